@@ -1,0 +1,149 @@
+namespace GC2GS.p004_ActorOp
+{
+	using System.Security.Cryptography.X509Certificates;
+	using ALBasicProtocolPack;
+	
+	/// <summary>
+	/// Request to reset a hero: category 0x4, command 0x9, carrying one item id.
+	/// </summary>
+	public class GC2GS_004_009_ActorRebirth : ALBasicProtocolPack._IALProtocolStructure
+	{
+		public GC2GS_004_009_ActorRebirth()
+		{
+			itemId = (int)(0);
+
+		}
+
+		public byte getMainOrder()
+		{
+			return 0x4;
+		}
+
+		public byte getSubOrder()
+		{
+			return 0x9;
+		}
+	
+		public int getItemId()
+		{
+			return itemId;
+		}
+
+		public void setItemId(int _itemId)
+		{
+			this.itemId = _itemId;
+		}
+	
+		/// <summary>
+		/// One int, so the body is 4 bytes.
+		/// </summary>
+		public int GetBufSize()
+		{
+			int iSize = 0;
+	
+			iSize += 4;
+		
+			return iSize;
+		}
+
+		/// <summary>
+		/// Two order bytes plus the id, giving 6.
+		/// </summary>
+		public int GetFullPackBufSize()
+		{
+			int iSize = 2;
+			// Main & Sub Order length
+	
+			iSize += 4;
+		
+			return iSize;
+		}
+
+		public void ReadUnzipBuf(ALProtocolBuf _buf)
+		{
+			itemId = _buf.getInt();
+		}
+
+		public void PutUnzipBuf(ALProtocolBuf _buf)
+		{
+			// Fill the packet
+			_buf.putInt(itemId);
+		}
+
+		/// <summary>
+		/// Allocates 6 bytes: the order bytes 0x4 and 0x9, then the id.
+		/// </summary>
+		public byte[] makeFullPackage()
+		{
+			// Calculate size of protocol
+			int iProtocolSize = GetBufSize();
+
+			// Calculate packet size(Real data size + 2bytes(protocol))
+			int iPacketSize = iProtocolSize + 2;
+
+			// Allocate size of buffer.
+			ALProtocolBuf buf = ALProtocolBuf.allocate(iPacketSize);
+
+			// Write protocol order.
+			buf.put(0x4);
+			buf.put(0x9);
+
+			// Fill the packet
+			PutUnzipBuf(buf);
+
+			return buf.getBuf();
+		}
+
+		/// <summary>
+		/// Appends to the given buffer; a null buffer is skipped.
+		/// </summary>
+		public void makeFullPackage(ALProtocolBuf _recBuf)
+		{
+			// null check
+			if (null == _recBuf)
+			{
+				return;
+			}
+
+			// Write protocol order.
+			_recBuf.put(0x4);
+			_recBuf.put(0x9);
+
+			// Fill the packet
+			PutUnzipBuf(_recBuf);
+		}
+
+		/// <summary>
+		/// Body only, with no order bytes.
+		/// </summary>
+		public byte[] makePackage()
+		{
+			// Calculate size of protocol
+			int iProtocolSize = GetBufSize();
+
+			// Allocate size of buffer.
+			ALProtocolBuf buf = ALProtocolBuf.allocate(iProtocolSize);
+
+			// Fill the packet
+			PutUnzipBuf(buf);
+
+			return buf.getBuf();
+		}
+
+		/// <summary>
+		/// Reads a body without the order bytes.
+		/// </summary>
+		public void readPackage(byte[] _buf)
+		{
+			ALProtocolBuf buf = new ALProtocolBuf(_buf);
+			ReadUnzipBuf(buf);
+		}
+
+		public void readPackage(ALProtocolBuf _buf)
+		{
+			ReadUnzipBuf(_buf);
+		}
+
+		private int itemId;
+	};
+};

@@ -1,0 +1,98 @@
+using ALBasicProtocolPack;
+
+namespace GC2GS.p004_ActorOp {
+	/// <summary>
+	/// Request for main order 4, sub order 12. Its layout matches the join request: actor item id,
+	/// then job id.
+	/// </summary>
+	public class GC2GS_004_012_ActorCastleJobRemove : _IALProtocolStructure {
+		int actorItemId;
+		int jobId;
+
+		public GC2GS_004_012_ActorCastleJobRemove () {
+			actorItemId = 0;
+			jobId = 0;
+		}
+
+		public byte getMainOrder () {
+			return 4;
+		}
+
+		public byte getSubOrder () {
+			return 12;
+		}
+
+		public int getActorItemId () {
+			return actorItemId;
+		}
+
+		public void setActorItemId (int _actorItemId) {
+			actorItemId = _actorItemId;
+		}
+
+		public int getJobId () {
+			return jobId;
+		}
+
+		public void setJobId (int _jobId) {
+			jobId = _jobId;
+		}
+
+		public int GetBufSize () {
+			// Two ints give a fixed 8-byte body.
+			int __result = 8;
+			return __result;
+		}
+
+		public int GetFullPackBufSize () {
+			int __result = 8 + 2;
+			return __result;
+		}
+
+		public void ReadUnzipBuf (ALProtocolBuf _buf) {
+			// The field order must mirror PutUnzipBuf, or the two ids trade places.
+			actorItemId = _buf.getInt ();
+			jobId = _buf.getInt ();
+		}
+
+		public void PutUnzipBuf (ALProtocolBuf _buf) {
+			_buf.putInt (actorItemId);
+			_buf.putInt (jobId);
+		}
+
+		public byte[] makeFullPackage () {
+			// 8 body bytes plus 2 order bytes gives 10 bytes.
+			int bufLength = GetBufSize () + 2;
+			ALProtocolBuf _buf = ALProtocolBuf.allocate (bufLength);
+			_buf.put (getMainOrder ());
+			_buf.put (getSubOrder ());
+			PutUnzipBuf (_buf);
+			return _buf.getBuf ();
+		}
+
+		public void makeFullPackage (ALProtocolBuf _recBuf) {
+			if (_recBuf == null) {
+				return;
+			}
+			_recBuf.put (getMainOrder ());
+			_recBuf.put (getSubOrder ());
+			PutUnzipBuf (_recBuf);
+		}
+
+		public byte[] makePackage () {
+			int bufLength = GetBufSize ();
+			ALProtocolBuf _buf = ALProtocolBuf.allocate (bufLength);
+			PutUnzipBuf (_buf);
+			return _buf.getBuf ();
+		}
+
+		public void readPackage (byte[] _buf) {
+			ALProtocolBuf recBuf = new ALProtocolBuf (_buf);
+			ReadUnzipBuf (recBuf);
+		}
+
+		public void readPackage (ALProtocolBuf _buf) {
+			ReadUnzipBuf (_buf);
+		}
+	}
+}

@@ -1,0 +1,113 @@
+using ALBasicProtocolPack;
+
+namespace GC2GS.p010_GuildOp
+{
+/// <summary>
+/// Request for order 10/13. Only the sub order differs from the agree request. The body is one long
+/// counted as 8 bytes, so the full package is 10 bytes.
+/// </summary>
+public class GC2GS_010_013_GuildPresidentRefuseApply : _IALProtocolStructure
+{
+	private long uid;
+	
+    public GC2GS_010_013_GuildPresidentRefuseApply()
+	{
+		uid = 0;
+	}
+	    
+	public byte getMainOrder()
+	{
+		return 10;
+	}
+	public byte getSubOrder()
+	{
+		return 13;
+	}
+
+	public long getUid()
+	{
+		return uid;
+	}
+
+	public void setUid(long _uid)
+	{
+		uid = _uid;
+	}
+
+	public System.Int32 GetBufSize()
+	{
+		System.Int32 nSize = 0;
+		nSize += 8;
+		return nSize;
+	}
+	
+	public System.Int32 GetFullPackBufSize()
+	{
+		System.Int32 nSize = 0;
+		nSize += 8;
+		return nSize + 2;
+	}
+	
+	public void ReadUnzipBuf( ALProtocolBuf _buf )
+	{
+		uid = _buf.getLong();
+
+	}
+
+	public void PutUnzipBuf( ALProtocolBuf _buf )
+	{
+		_buf.putLong(uid);
+
+	}
+	public byte[] makeFullPackage()
+	{
+		System.Int32 nSize = 0;
+		nSize += GetBufSize() + 2;
+		ALProtocolBuf mybuf = ALProtocolBuf.allocate(nSize);
+		mybuf.put(10);
+		mybuf.put(13);
+
+		this.PutUnzipBuf(mybuf);
+
+		return mybuf.getBuf();
+	}
+	
+	public void makeFullPackage(ALProtocolBuf _recBuf)
+	{
+		if(_recBuf == null)
+		{
+			return;
+		}
+		
+		_recBuf.put(10);
+		_recBuf.put(13);
+
+		this.PutUnzipBuf(_recBuf);
+	}
+
+	public byte[] makePackage()
+	{
+		System.Int32 nSize = 0;
+		nSize += GetBufSize();
+		ALProtocolBuf mybuf = ALProtocolBuf.allocate(nSize);
+
+		this.PutUnzipBuf(mybuf);
+
+		return mybuf.getBuf();
+	}
+	
+	/// <summary>
+	/// Takes a body without the two order bytes. Passing a full package would shift every field.
+	/// </summary>
+	public void readPackage(byte[] _buf)
+	{
+		ALProtocolBuf mybuf = new ALProtocolBuf(_buf);
+		this.ReadUnzipBuf(mybuf);
+	}
+
+	public void readPackage(ALProtocolBuf _buf)
+	{
+		this.ReadUnzipBuf(_buf);
+	}
+}
+}

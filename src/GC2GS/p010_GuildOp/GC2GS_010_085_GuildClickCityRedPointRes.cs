@@ -1,0 +1,76 @@
+using ALBasicProtocolPack;
+
+namespace GC2GS.p010_GuildOp {
+    /// <summary>
+    /// Reply to 10/85 with no fields; only its arrival carries meaning.
+    /// </summary>
+    public class GC2GS_010_085_GuildClickCityRedPointRes : _IALProtocolStructure {
+        public GC2GS_010_085_GuildClickCityRedPointRes() {
+        }
+
+        public byte getMainOrder() {
+            return 10;
+        }
+
+        public byte getSubOrder() {
+            return 85;
+        }
+
+        public int GetBufSize() {
+            int _retSize = 0;
+            return _retSize;
+        }
+
+        /// <summary>
+        /// Header only: 0 + 2 bytes.
+        /// </summary>
+        public int GetFullPackBufSize() {
+            int _retSize = 2;
+            return _retSize;
+        }
+
+        public void ReadUnzipBuf(ALProtocolBuf _buf) {
+        }
+
+        public void PutUnzipBuf(ALProtocolBuf _buf) {
+        }
+
+        public byte[] makeFullPackage() {
+            // Sized for the two header bytes; the body is empty.
+            int _protocolBufSize = this.GetBufSize() + 2;
+            ALProtocolBuf _buf = ALProtocolBuf.allocate(_protocolBufSize);
+            _buf.put(10);
+            _buf.put(85);
+            this.PutUnzipBuf(_buf);
+            return _buf.getBuf();
+        }
+
+        /// <summary>
+        /// A null target is ignored.
+        /// </summary>
+        public void makeFullPackage(ALProtocolBuf _recBuf) {
+            if(_recBuf == null) {
+                return;
+            }
+            _recBuf.put(10);
+            _recBuf.put(85);
+            this.PutUnzipBuf(_recBuf);
+        }
+
+        public byte[] makePackage() {
+            int _protocolBufSize = this.GetBufSize();
+            ALProtocolBuf _buf = ALProtocolBuf.allocate(_protocolBufSize);
+            this.PutUnzipBuf(_buf);
+            return _buf.getBuf();
+        }
+
+        public void readPackage(byte[] _buf) {
+            ALProtocolBuf _readBuf = new ALProtocolBuf(_buf);
+            this.ReadUnzipBuf(_readBuf);
+        }
+
+        public void readPackage(ALProtocolBuf _buf) {
+            this.ReadUnzipBuf(_buf);
+        }
+    }
+}

@@ -1,0 +1,98 @@
+namespace GC2GS.p028_ActivityOp
+{
+	using ALBasicProtocolPack;
+
+	// 取武林大会信息
+	public class GC2GS_028_007_ActicityHuntInfo : _IALProtocolStructure
+	{
+
+		public GC2GS_028_007_ActicityHuntInfo ()
+		{
+		}
+
+		public byte getMainOrder ()
+		{
+			return 28;
+		}
+		public byte getSubOrder ()
+		{
+			return 7;
+		}
+		// 获取包尺寸
+		public int GetBufSize ()
+		{
+			// There are no fields, so the body is zero bytes.
+			int total_size = 0;
+
+			return total_size;
+		}
+
+		public int GetFullPackBufSize ()
+		{
+			int total_size = 0 + 2;
+
+			return total_size;
+		}
+		// 解包
+		public void ReadUnzipBuf (ALProtocolBuf _buf)
+		{
+
+		}
+		// 封包
+		public void PutUnzipBuf (ALProtocolBuf _buf)
+		{
+
+		}
+
+		// 封ALF头包，在PutUnzipBuf().后面添加的，也要封进来
+		public byte[] makeFullPackage ()
+		{
+
+			// The buffer holds only the 2 order bytes.
+			int total_size = GetBufSize () + 2;
+			ALProtocolBuf newBuf = ALProtocolBuf.allocate (total_size);
+			newBuf.put ((byte)28);
+			newBuf.put ((byte)7);
+			PutUnzipBuf (newBuf);
+			return newBuf.getBuf ();
+		}
+		// 封ALF头包（使用已经分配好的包），_recBuf：接收到的包，一般做转发，用于减少Byte[]的分配
+		public void makeFullPackage (ALProtocolBuf _recBuf)
+		{
+
+			// A null buffer is silently ignored and nothing is written.
+			if (_recBuf == null) {
+				return;
+			}
+
+			_recBuf.put ((byte)28);
+			_recBuf.put ((byte)7);
+			PutUnzipBuf (_recBuf);
+		}
+		// 封包，转发包的时候用，不带ALF头的包
+		public byte[] makePackage ()
+		{
+
+			int total_size = GetBufSize ();
+			ALProtocolBuf newBuf = ALProtocolBuf.allocate (total_size);
+			PutUnzipBuf (newBuf);
+			return newBuf.getBuf ();
+		}
+		// 从缓存读包
+		public void readPackage (byte[] _buf)
+		{
+
+			ALProtocolBuf ab = new ALProtocolBuf (_buf);
+			ReadUnzipBuf (ab);
+
+		}
+		// 从缓存读包
+		public void readPackage (ALProtocolBuf _buf)
+		{
+
+			ReadUnzipBuf (_buf);
+
+		}
+	}
+
+}

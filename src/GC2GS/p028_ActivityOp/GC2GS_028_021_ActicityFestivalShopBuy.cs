@@ -1,0 +1,88 @@
+namespace GC2GS.p028_ActivityOp
+{
+	/// <summary>
+	/// Shop purchase request, main order 28 and sub order 21, carrying only the int index.
+	/// </summary>
+	public class GC2GS_028_021_ActicityFestivalShopBuy:ALBasicProtocolPack._IALProtocolStructure
+	{
+		private int index;
+		public GC2GS_028_021_ActicityFestivalShopBuy()
+		{
+			index=0;
+		}
+		public byte getMainOrder()
+		{
+			return 28;
+		}
+		public byte getSubOrder()
+		{
+			return 21;
+		}
+		public int getIndex()
+		{
+			return index;
+		}
+		public void setIndex(int _index)
+		{
+			this.index=_index;
+		}
+		public int GetBufSize()
+		{
+			// A fixed 4-byte body, or 6 bytes with the order bytes.
+			int _retSize=4;
+			return _retSize;
+		}
+		public int GetFullPackBufSize()
+		{
+			int _retSize=2+4;
+			return _retSize;
+		}
+		public void ReadUnzipBuf(ALBasicProtocolPack.ALProtocolBuf _buf)
+		{
+			index=_buf.getInt();
+		}
+		public void PutUnzipBuf(ALBasicProtocolPack.ALProtocolBuf _buf)
+		{
+			_buf.putInt(index);
+		}
+		public byte[] makeFullPackage()
+		{
+			int _bufSize=GetBufSize()+2;
+			ALBasicProtocolPack.ALProtocolBuf _buf=ALBasicProtocolPack.ALProtocolBuf.allocate(_bufSize);
+			_buf.put(28);
+			_buf.put(21);
+			PutUnzipBuf(_buf);
+			return _buf.getBuf();
+		}
+		/// <summary>
+		/// Does nothing when given a null buffer. Otherwise it writes the order bytes and then the
+		/// index.
+		/// </summary>
+		public void makeFullPackage(ALBasicProtocolPack.ALProtocolBuf _recBuf)
+		{
+			if (_recBuf==null)
+			{
+				return;
+			}
+			_recBuf.put(28);
+			_recBuf.put(21);
+			PutUnzipBuf(_recBuf);
+		}
+		public byte[] makePackage()
+		{
+			int _bufSize=GetBufSize();
+			ALBasicProtocolPack.ALProtocolBuf _buf=ALBasicProtocolPack.ALProtocolBuf.allocate(_bufSize);
+			PutUnzipBuf(_buf);
+			return _buf.getBuf();
+		}
+		public void readPackage(byte[] _buf)
+		{
+			ALBasicProtocolPack.ALProtocolBuf _bufTemp=new ALBasicProtocolPack.ALProtocolBuf(_buf);
+			ReadUnzipBuf(_bufTemp);
+		}
+		public void readPackage(ALBasicProtocolPack.ALProtocolBuf _buf)
+		{
+			ReadUnzipBuf(_buf);
+		}
+	}
+}

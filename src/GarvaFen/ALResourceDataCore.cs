@@ -1,0 +1,29 @@
+using UnityEngine;
+
+namespace GarvaFen
+{
+    public partial class ALResourceDataCore
+    {
+        static ALResourceDataCore               g_instance;
+
+        protected ALResourceDataCore()
+        {
+            textureMgr      = new ALTexture2DResourceMgr();
+            gameObjectMgr   = new ALGameObjectResourceMgr();
+        }
+        
+        /// <summary>
+        /// Created on first access and kept afterwards; the constructor is protected, so this is
+        /// the way in.
+        /// </summary>
+        public static ALResourceDataCore        Instance
+        { get {
+                if (g_instance == null)
+                {
+                    g_instance                  = new ALResourceDataCore();
+                }
+                return g_instance;
+            }
+        }
+    }
+}

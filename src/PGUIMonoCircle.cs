@@ -1,0 +1,13 @@
+public class PGUIMonoCircle : GarvaFen._AALBasicUIWndMono
+{
+	static public string assetPath
+	{
+		// Bundle path this window is loaded from.
+		get{ return "gui/plat_gui.unity3d";}
+	}
+	
+	static public string objName
+	{
+		get{ return "win_circle";}
+	}
+}

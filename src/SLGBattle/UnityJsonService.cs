@@ -1,0 +1,21 @@
+using UnityEngine;
+
+namespace SLGBattle
+{
+    /// <summary>
+    /// Thin wrapper over Unity's JsonUtility, so it serializes only what JsonUtility supports.
+    /// </summary>
+    public class UnityJsonService : IJsonService
+    {
+        public string ToJson(object obj)
+        {
+            var __json_strin = JsonUtility.ToJson(obj);
+            return __json_strin;
+        }
+
+        public T FromJson<T>(string json)
+        {
+            return JsonUtility.FromJson<T>(json);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+namespace SLGBattle.View
+{
+	/// <summary>
+	/// Separate from LoadingProgressViewComponent, so level loading and overall loading report
+	/// progress on their own.
+	/// </summary>
+	[Unique]
+	[View]
+	public class LoadLevelProgressViewComponent : IComponent
+	{
+		public bool IsDone;
+
+		/// <summary>
+		///     进度
+		/// </summary>
+		public float Progress;
+	}
+}

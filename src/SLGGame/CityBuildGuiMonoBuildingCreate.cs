@@ -1,0 +1,28 @@
+using UnityEngine;
+using GarvaFen;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Building create confirm window; objName "EditMapConfirm" lacks the Win_ prefix, loaded from
+    /// ui/ui_game.
+    /// </summary>
+    public class CityBuildGuiMonoBuildingCreate : _AALBasicUIWndMono
+    {
+        public static string objName
+        {
+            get
+            {
+                return "EditMapConfirm";
+            }
+        }
+        public static string assetPath
+        {
+            get
+            {
+                return "ui/ui_game";
+            }
+        }
+
+    }
+}

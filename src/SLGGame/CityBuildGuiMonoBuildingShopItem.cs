@@ -1,0 +1,14 @@
+using GarvaFen;
+using UnityEngine;
+using UnityEngine.UI;
+
+
+namespace SLGGame
+{
+    /// <summary>
+    /// One entry of the building shop grid; placed by its grid.
+    /// </summary>
+    public class CityBuildGuiMonoBuildingShopItem : _TALUGUIMonoGridItem
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using ALBasicProtocolPack;
+using GC2GS.p010_GuildOp;
+using XLua;
+
+namespace SLGGame
+{
+    [Hotfix]
+    [LuaCallCSharp]
+    public class GSSubDealer_010_035_GuildOneKeyHelpRes : WCGSubDealer<GC2GS_010_035_GuildOneKeyHelpRes>
+    {
+        /// <summary>
+        /// Helping all members updates state only on result 0. Failures show only a localized tip.
+        /// </summary>
+        protected override void _dealProtocolByLog(_IALProtocolDealer _dealer, GC2GS_010_035_GuildOneKeyHelpRes _msg)
+        {
+            if (_msg.getResultCode() == 0)
+                Singleton<GuildMgr>.instance.Recv_010_035_GuildOneKeyHelpRes(_msg);
+            else
+                SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("GuildError_" + (GuildResEnum)_msg.getResultCode()));
+        }
+    }
+}

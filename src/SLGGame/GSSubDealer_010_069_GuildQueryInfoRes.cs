@@ -1,0 +1,18 @@
+using GC2GS.p010_GuildOp;
+using SLG.Guild;
+using GC2GS;
+using GameMessage.Common;
+using RapidJSON;
+using SimpleJSON;
+using UnityEngine;
+using TitanEngine;
+namespace SLGGame
+{
+	public class GSSubDealer_010_069_GuildQueryInfoRes : WCGSubDealer<GC2GS_010_069_GuildQueryInfoRes>
+	{
+		protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS_010_069_GuildQueryInfoRes _msg)
+		{
+			GuildMgr.instance.Recv_010_069_GuildQueryInfoRes(_msg);
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using ALBasicProtocolPack;
+using GC2GS.p021_ShopOp;
+using UnityEngine;
+
+namespace SLGGame
+{
+	/// <summary>
+	/// On success, the goods are marked locked in the UI; on failure, it only logs.
+	/// </summary>
+	public class GSSubDealer_021_004_LockGoodsRes : WCGSubDealer<GC2GS_021_004_LockGoodsRes>
+	{
+		//--------------------------------------------------
+		protected override void _dealProtocolByLog(_IALProtocolDealer _dealer, GC2GS_021_004_LockGoodsRes _msg)
+		{
+			if (!_msg.getResult())
+			{
+				Debug.LogError("GSSubDealer_021_004_LockGoodsRes 锁定商品失败！");
+			}
+			else
+			{
+				SlgMsgSend.SendMsg(SlgMsgType.UPDATE_SHOP_LOCK,new SlgMsgGoodsLock(_msg.getGoodsId(),true));
+			}
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using RENNOTIA;
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+	/// <summary>
+	/// Single Road To Conquest entry; it has no asset path and lives inside the container.
+	/// </summary>
+	public class GUIMonoActivityRoadToConquestItem:_AALBasicUIWndMono 
+	{		
+
+	}
+}

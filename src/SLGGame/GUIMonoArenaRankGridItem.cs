@@ -1,0 +1,11 @@
+using GarvaFen;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// One row of the arena rank grid; placed by its grid.
+    /// </summary>
+    public  class GUIMonoArenaRankGridItem : _TALUGUIMonoGridItem
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using GarvaFen;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// One row of the reward preview grid; placed by its grid.
+    /// </summary>
+    public  class GUIMonoArenaRewardPreviewGridItem : _TALUGUIMonoGridItem
+    {
+    }
+}

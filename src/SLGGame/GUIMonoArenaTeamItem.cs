@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    /// <summary>
+    /// Item mono for a team entry in arena screens; has no prefab name.
+    /// </summary>
+    public  class GUIMonoArenaTeamItem : GarvaFen._AALBasicUIWndMono
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using GarvaFen;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Sub-window mono for the research description panel; no prefab name.
+    /// </summary>
+    public  class GUIMonoAstrologyResearchDesc : _AALBasicUIWndMono
+    {
+
+    }
+}

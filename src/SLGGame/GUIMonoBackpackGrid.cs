@@ -1,0 +1,16 @@
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Grid window whose entries are GUIMonoBackpackItem instances.
+    /// </summary>
+    public class GUIMonoBackpackGrid : _TALUGUIMonoGridWnd<GUIMonoBackpackItem>
+    {
+
+    }
+}

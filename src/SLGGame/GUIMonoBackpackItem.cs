@@ -1,0 +1,20 @@
+/*
+ * @Description: Item container,backpack item
+ */
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Grid item used by backpack, reward and equipment grids.
+    /// </summary>
+    public class GUIMonoBackpackItem : _TALUGUIMonoGridItem
+    {
+
+    }
+}

@@ -1,0 +1,27 @@
+using GarvaFen;
+using System;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Barracks window. Its nested type names also appear in GUIMonoHospital and
+    /// GUIMonoSubHospital.
+    /// </summary>
+    public class GUIMonoBarracks : _AALBasicUIWndMono
+    {
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_Barracks"; } }
+
+        [Serializable]
+        public class ManagingInfo
+        {
+        }
+
+        [Serializable]
+        public class ReadyManageInfo
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+/*
+ * @Desc: 战报 - 战斗详情
+ */
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Basic window with no members of its own.
+    /// </summary>
+    public class GUIMonoBattleDetailPlayInfo : _AALBasicUIWndMono
+    {
+
+    }
+}

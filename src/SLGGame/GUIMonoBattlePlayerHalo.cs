@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Sub-window mono for a battle player halo; no prefab name.
+    /// </summary>
+    public class GUIMonoBattlePlayerHalo : GarvaFen._AALBasicUIWndMono
+    {
+    
+
+    }
+}

@@ -1,0 +1,14 @@
+using GarvaFen;
+
+namespace SLGGame
+{
+public class GUIMonoBattleShadowDetail : _AALBasicUIWndMono
+{
+    /// <summary>
+    /// Static, so the bundle ui/ui_game and object Win_BattleShadowDetail are readable without an
+    /// instance.
+    /// </summary>
+    public static string assetPath { get { return "ui/ui_game"; } }
+    public static string objName { get { return "Win_BattleShadowDetail"; } }
+}
+}

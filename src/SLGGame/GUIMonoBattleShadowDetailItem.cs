@@ -1,0 +1,11 @@
+using GarvaFen;
+
+namespace SLGGame
+{
+/// <summary>
+/// Adds no members; all behavior comes from _AALBasicUIWndMono.
+/// </summary>
+public class GUIMonoBattleShadowDetailItem : _AALBasicUIWndMono
+{
+}
+}

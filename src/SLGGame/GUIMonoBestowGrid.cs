@@ -1,0 +1,14 @@
+using RENNOTIA;
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+	/// <summary>
+	/// Grid that holds bestow items.
+	/// </summary>
+	public class GUIMonoBestowGrid : _TALUGUIMonoGridWnd<GUIMonoBestowItem>
+	{
+	}
+}

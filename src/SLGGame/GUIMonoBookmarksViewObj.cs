@@ -1,0 +1,12 @@
+using UnityEngine;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Grid item for the bookmarks view; its behaviour comes from the grid item base class.
+    /// </summary>
+    public class GUIMonoBookmarksViewObj : GarvaFen._TALUGUIMonoGridItem
+    {
+    }
+}

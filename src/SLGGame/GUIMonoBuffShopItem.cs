@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+	/// <summary>
+	/// Grid item type held by GUIMonoBuffShopGrid.
+	/// </summary>
+	public class GUIMonoBuffShopItem : GarvaFen._TALUGUIMonoGridItem
+	{
+	}
+
+}

@@ -1,0 +1,47 @@
+using GarvaFen;
+using System;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Declares nested types with the same names as GuiMonoBuildingList's. They are distinct types
+    /// because each is nested in its own window.
+    /// </summary>
+    public class GUIMonoBuildingUpLevel : _AALBasicUIWndMono
+    {
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_BuildingUpLevel"; } }
+
+        [Serializable]
+        public class BuildingInfo
+        {
+        }
+
+        [Serializable]
+        public class BuildingUpgradeInfo
+        {
+        }
+
+        [Serializable]
+        public class BuildingUpgradeItem
+        {
+        }
+
+        [Serializable]
+        public class BuildingCreateItem
+        {
+        }
+
+        [Serializable]
+        public class BuildingUpgradeFunction
+        {
+        }
+
+        [Serializable]
+        public class BuildingReadyUpgradeFunction
+        {
+        }
+    }
+}

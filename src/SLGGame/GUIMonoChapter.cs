@@ -1,0 +1,21 @@
+/*
+ * @Description: 战斗关卡界面 Win_Chapter
+ */
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    public class GUIMonoChapter : _AALBasicUIWndMono
+    {
+        /// <summary>
+        /// Loaded from the shared asset by object name.
+        /// </summary>
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_Chapter"; } }
+    }
+}

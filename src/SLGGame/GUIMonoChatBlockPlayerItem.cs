@@ -1,0 +1,12 @@
+using UnityEngine;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// One row in the blocked-player grid.
+    /// </summary>
+    public class GUIMonoChatBlockPlayerItem : GarvaFen._TALUGUIMonoGridItem
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// One selectable emoji cell in the emoji grid.
+    /// </summary>
+    public class GUIMonoChatEmojiItem : GarvaFen._TALUGUIMonoGridItem
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// One city buff entry.
+    /// </summary>
+    public class GUIMonoCityBuffItem : GarvaFen._AALBasicUIWndMono
+    {
+    }
+}

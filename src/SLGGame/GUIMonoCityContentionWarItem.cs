@@ -1,0 +1,14 @@
+using RENNOTIA;
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+	/// <summary>
+	/// Single city contention war grid cell.
+	/// </summary>
+	public class GUIMonoCityContentionWarItem : _TALUGUIMonoGridItem
+	{
+	}
+}

@@ -1,0 +1,22 @@
+/*
+ * @Description: 关卡信息
+ */
+
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    public class GUIMonoDungeonInfo : _AALBasicUIWndMono
+    {
+        /// <summary>
+        /// Loaded from the shared asset by object name.
+        /// </summary>
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_DungeonInfo"; } }
+    }
+}

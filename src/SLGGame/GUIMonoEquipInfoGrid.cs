@@ -1,0 +1,17 @@
+using UnityEngine;
+using LuaInterface;
+using UnityEngine.UI;
+using DG.Tweening;
+using _HotfixScripts.Util;
+using GarvaFen;
+using System.Timers;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Grid typed to GUIMonoEquipInfoItem cells.
+    /// </summary>
+    public class GUIMonoEquipInfoGrid : _TALUGUIMonoGridWnd<GUIMonoEquipInfoItem>
+    {
+    }
+}

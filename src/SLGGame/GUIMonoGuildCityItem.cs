@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// One guild city entry.
+    /// </summary>
+    public class GUIMonoGuildCityItem : GarvaFen._AALBasicUIWndMono
+    {
+    }
+}

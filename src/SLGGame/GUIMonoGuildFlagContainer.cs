@@ -1,0 +1,12 @@
+using UnityEngine;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Container of guild flag choices.
+    /// </summary>
+    public class GUIMonoGuildFlagContainer : GarvaFen._TALUGUIMonoContainerWnd<SLGGame.GUIMonoGuildFlagContainerItem>
+    {
+    }
+}

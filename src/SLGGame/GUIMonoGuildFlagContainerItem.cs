@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// One guild flag choice.
+    /// </summary>
+    public class GUIMonoGuildFlagContainerItem : GarvaFen._AALBasicUIWndMono
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Grid of language choices.
+    /// </summary>
+    public class GUIMonoGuildLanguageSelectionGrid : GarvaFen._TALUGUIMonoGridWnd<SLGGame.GUIMonoGuildLanguageSelectionItem>
+    {
+    }
+}

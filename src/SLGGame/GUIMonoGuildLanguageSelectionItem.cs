@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// One language choice in the grid.
+    /// </summary>
+    public class GUIMonoGuildLanguageSelectionItem : GarvaFen._TALUGUIMonoGridItem
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Member row shared by the internal and applicant lists.
+    /// </summary>
+    public class GUIMonoGuildMemberItem : GarvaFen._TALUGUIMonoGridItem
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Container of tavern entries.
+    /// </summary>
+    public class GUIMonoGuildPubContainer : GarvaFen._TALUGUIMonoContainerWnd<SLGGame.GUIMonoGuildPubItem>
+    {
+    }
+}

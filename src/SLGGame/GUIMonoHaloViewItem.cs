@@ -1,0 +1,19 @@
+/*
+ * @Desc: 光耀物品
+ */
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// 光耀奖励物品
+    /// </summary>
+    public class GUIMonoHaloViewItem : _AALBasicUIWndMono
+    {
+    }
+}

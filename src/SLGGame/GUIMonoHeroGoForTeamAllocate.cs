@@ -1,0 +1,13 @@
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// A grid item, not a window, despite the allocate name.
+    /// </summary>
+    public class GUIMonoHeroGoForTeamAllocate : _TALUGUIMonoGridItem
+    {
+    }
+}

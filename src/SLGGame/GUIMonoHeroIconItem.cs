@@ -1,0 +1,12 @@
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+using SLG.Rule;
+using SLG.RuleTable;
+
+namespace SLGGame
+{
+    public class GUIMonoHeroIconItem : _TALUGUIMonoGridItem
+    {
+    }
+}

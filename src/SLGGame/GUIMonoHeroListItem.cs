@@ -1,0 +1,11 @@
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+using SLG.RuleTable;
+
+namespace SLGGame
+{
+    public class GUIMonoHeroListItem : _TALUGUIMonoGridItem
+    {
+    }
+}

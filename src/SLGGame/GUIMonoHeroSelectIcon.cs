@@ -1,0 +1,11 @@
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+using SLG.Rule;
+
+namespace SLGGame
+{
+    public class GUIMonoHeroSelectIcon : _TALUGUIMonoGridItem
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+using SLG.RuleTable;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Named an item but derives from the window base.
+    /// </summary>
+    public class GUIMonoHeroUpgradeStarSkillInfoItem : _AALBasicUIWndMono
+    {
+    }
+}

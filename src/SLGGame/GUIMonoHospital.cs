@@ -1,0 +1,37 @@
+using GarvaFen;
+using System;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Hospital window. Its four nested type names are repeated in GUIMonoSubHospital as separate
+    /// types.
+    /// </summary>
+    public class GUIMonoHospital : _AALBasicUIWndMono
+    {
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_Hospital"; } }
+
+        [Serializable]
+        public class ManagingInfo
+        {
+        }
+
+        [Serializable]
+        public class ReadyManageInfo
+        {
+        }
+
+        [Serializable]
+        public class ManagingFunction
+        {
+        }
+
+        [Serializable]
+        public class ReadyManageFunction
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Image-and-text element built on the basic window base class.
+    /// </summary>
+    public class GUIMonoImgText : GarvaFen._AALBasicUIWndMono
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using RENNOTIA;
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+	/// <summary>
+	/// Grid that holds invasion items.
+	/// </summary>
+	public class GUIMonoInvadeGrid:_TALUGUIMonoGridWnd<GUIMonoInvadeItem> 
+	{		
+	}
+}

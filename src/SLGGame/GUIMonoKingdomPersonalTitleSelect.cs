@@ -1,0 +1,37 @@
+using GarvaFen;
+using Excel4CSharp;
+using SLGGame;
+using UnityEngine;
+
+#pragma warning disable 109
+#pragma warning disable 414
+#pragma warning disable 1591
+
+namespace SLGGame
+{
+    public partial class GUIMonoKingdomPersonalTitleSelect : _AALBasicUIWndMono
+    {
+        /// <summary>
+        /// A constructor patch replaces this body when present; the static asset path and object
+        /// name are unaffected.
+        /// </summary>
+        public GUIMonoKingdomPersonalTitleSelect() : base()
+        {
+if (_c__Hotfix0_ctor != null){
+    _c__Hotfix0_ctor.__Gen_Delegate_Imp6(this);
+    return;
+}
+
+        }
+
+        /// <summary >
+        /// 相关资源的Assetbundle路径
+        /// </summary >
+        public static string assetPath { get { return "ui/ui_game"; } }
+
+        /// <summary >
+        /// 资源名字
+        /// </summary >
+        public static string objName { get { return "Win_KingdomPersonalTitleSelect"; } }
+    }
+}

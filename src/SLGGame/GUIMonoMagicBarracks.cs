@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+
+namespace SLGGame
+{
+    public class GUIMonoMagicBarracks : _AALBasicUIWndMono
+    {
+        /// <summary>
+        /// Static so the path and object name can be read without an instance.
+        /// </summary>
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_magicBarracks"; } }
+
+        [Serializable]
+        public class ManagingInfo
+        {
+            public ManagingInfo() { }
+        }
+
+        [Serializable]
+        public class ReadyManageInfo
+        {
+            public ReadyManageInfo() { }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+/*
+ * @Desc: 邮件
+ */
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    public class GUIMonoMailList : _AALBasicUIWndMono
+    {
+        /// <summary>
+        /// Loaded from the shared asset by object name.
+        /// </summary>
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_MailList"; } }
+    }
+}

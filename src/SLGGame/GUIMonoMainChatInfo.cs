@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Single info entry for the main-screen chat panel.
+    /// </summary>
+    public class GUIMonoMainChatInfo : GarvaFen._AALBasicUIWndMono
+    {
+    }
+}

@@ -1,0 +1,19 @@
+/*
+ * @Desc: 神秘商店列表
+ */
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Basic window with no members of its own.
+    /// </summary>
+    public class GUIMonoMerchantmanItem : _AALBasicUIWndMono
+    {
+    }
+}

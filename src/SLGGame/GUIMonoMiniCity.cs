@@ -1,0 +1,15 @@
+using RENNOTIA;
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+	/// <summary>
+	/// Mini city marker part; it has no asset path and is placed inside the mini map.
+	/// </summary>
+	public class GUIMonoMiniCity:_AALBasicUIWndMono 
+	{		
+
+	}
+}

@@ -1,0 +1,17 @@
+using RENNOTIA;
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+using Facebook.Unity;
+
+namespace SLGGame
+{
+	/// <summary>
+	/// Window script for the novice guide dialogue screen.
+	/// </summary>
+	public class GUIMonoNoviceGuideDialogue : _AALBasicUIWndMono
+	{
+		public static string assetPath => "ui/ui_game";
+		public static string objName => "Win_NoviceGuideDialogue";
+	}
+}

@@ -1,0 +1,15 @@
+using RENNOTIA;
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+	/// <summary>
+	/// Player city point info part; it has no asset path of its own.
+	/// </summary>
+	public class GUIMonoPlayerCityPointInfo:_AALBasicUIWndMono 
+	{		
+
+	}
+}

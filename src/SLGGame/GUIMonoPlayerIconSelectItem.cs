@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using GarvaFen;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Cell type for GUIMonoPlayerIconSelectGird; declares no members of its own.
+    /// </summary>
+    public class GUIMonoPlayerIconSelectItem : _TALUGUIMonoGridItem
+    {
+    }
+}

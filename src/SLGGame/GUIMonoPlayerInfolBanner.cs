@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using GarvaFen;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Player banner window; objName must match the prefab name inside "ui/ui_game" exactly.
+    /// </summary>
+    public class GUIMonoPlayerInfolBanner : _AALBasicUIWndMono
+    {
+        public static string assetPath
+        {
+            get{return"ui/ui_game";}
+        }
+        public static string objName
+        {
+            get{return"Win_PlayerInfolBanner";}
+        }
+    }
+}

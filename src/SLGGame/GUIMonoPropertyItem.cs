@@ -1,0 +1,11 @@
+using GarvaFen;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Item mono for one property row in wall building screens.
+    /// </summary>
+    public  class GUIMonoPropertyItem : _AALBasicUIWndMono
+    {
+    }
+}

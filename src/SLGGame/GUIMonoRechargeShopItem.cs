@@ -1,0 +1,20 @@
+/*
+ * @Desc: 购买钻石列表item
+ */
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Grid item shown inside the recharge shop grid.
+    /// </summary>
+    public class GUIMonoRechargeShopItem : _TALUGUIMonoGridItem
+    {
+
+    }
+}

@@ -1,0 +1,19 @@
+/*
+ * @Desc: 批量使用列表
+ */
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+namespace SLGGame
+{
+    /// <summary>
+    /// Container window holding GUIMonoResBundleUseItem entries.
+    /// </summary>
+    public class GUIMonoResBundleUseContainer : _TALUGUIMonoContainerWnd<GUIMonoResBundleUseItem>
+    {
+
+    }
+}

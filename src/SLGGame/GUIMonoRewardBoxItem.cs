@@ -1,0 +1,19 @@
+/*
+ * @Desc: 批量礼包物品
+ */
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Basic window with no members of its own.
+    /// </summary>
+    public class GUIMonoRewardBoxItem : _AALBasicUIWndMono
+    {
+    }
+}

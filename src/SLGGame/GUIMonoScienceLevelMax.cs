@@ -1,0 +1,12 @@
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+    public class GUIMonoScienceLevelMax : _AALBasicUIWndMono
+    {
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_ScienceLevelMax"; } }
+    }
+}

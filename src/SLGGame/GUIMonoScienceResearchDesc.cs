@@ -1,0 +1,13 @@
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// No assetPath or objName is declared here, unlike the top-level windows.
+    /// </summary>
+    public class GUIMonoScienceResearchDesc : _AALBasicUIWndMono
+    {
+    }
+}

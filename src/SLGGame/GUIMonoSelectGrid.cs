@@ -1,0 +1,12 @@
+using GarvaFen;
+using UnityEngine;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Binds GUIMonoSelectItem as the item type of this grid window.
+    /// </summary>
+    public class GUIMonoSelectGrid : _TALUGUIMonoGridWnd<GUIMonoSelectItem>
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using GarvaFen;
+
+namespace SLGGame
+{
+public class GUIMonoSetUp : _AALBasicUIWndMono
+{
+    /// <summary>
+    /// Static, so the bundle ui/ui_game and object Win_SetUp are readable without an instance.
+    /// </summary>
+    public static string assetPath { get { return "ui/ui_game"; } }
+    public static string objName { get { return "Win_SetUp"; } }
+}
+}

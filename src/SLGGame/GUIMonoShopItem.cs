@@ -1,0 +1,18 @@
+/*
+ * @Desc: 商店子物品
+ */
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+namespace SLGGame
+{
+    /// <summary>
+    /// Basic window with no members of its own.
+    /// </summary>
+    public class GUIMonoShopItem : _AALBasicUIWndMono
+    {
+    }
+}

@@ -1,0 +1,22 @@
+/*
+ * @Desc: 光辉奖励预览
+ */
+
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    public class GUIMonoSpecialGiftPreview : _AALBasicUIWndMono
+    {
+        /// <summary>
+        /// Loaded from the shared asset by object name.
+        /// </summary>
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_SpecialGiftPreview"; } }
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Sub-panel for applying guild members.
+    /// </summary>
+    public class GUIMonoSubApplyGuildMember : GarvaFen._AALBasicUIWndMono
+    {
+    }
+}

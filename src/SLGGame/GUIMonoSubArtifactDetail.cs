@@ -1,0 +1,15 @@
+using RENNOTIA;
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+	/// <summary>
+	/// Sub artifact detail part; it has no asset path and is placed inside another window.
+	/// </summary>
+	public class GUIMonoSubArtifactDetail:_AALBasicUIWndMono 
+	{		
+
+	}
+}

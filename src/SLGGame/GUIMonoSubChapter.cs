@@ -1,0 +1,19 @@
+/*
+ * @Desc: 关卡主线
+ */
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Basic window with no members of its own.
+    /// </summary>
+    public class GUIMonoSubChapter : _AALBasicUIWndMono
+    {
+    }
+}

@@ -1,0 +1,20 @@
+/*
+ * @Desc: 副武将卡片链接
+ */
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Basic window with no members of its own.
+    /// </summary>
+    public class GUIMonoSubGeneralItemSlot : _AALBasicUIWndMono
+    {
+
+    }
+}

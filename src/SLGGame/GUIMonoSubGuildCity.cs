@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Sub-panel for guild cities.
+    /// </summary>
+    public class GUIMonoSubGuildCity : GarvaFen._AALBasicUIWndMono
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using GarvaFen;
+
+namespace SLGGame
+{
+/// <summary>
+/// Adds no members; all behavior comes from _AALBasicUIWndMono.
+/// </summary>
+public class GUIMonoSubHeroItemSlot : _AALBasicUIWndMono
+{
+}
+
+}

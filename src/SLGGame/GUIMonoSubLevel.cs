@@ -1,0 +1,17 @@
+/*
+ * @Desc: 关卡副线
+ */
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Basic window with no members of its own.
+    /// </summary>
+    public class GUIMonoSubLevel :_AALBasicUIWndMono
+    {
+    }
+}

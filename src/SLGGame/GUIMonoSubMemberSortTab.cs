@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+
+namespace SLGGame
+{
+/// <summary>
+/// Adds no members; all behavior comes from _AALBasicUIWndMono.
+/// </summary>
+public class GUIMonoSubMemberSortTab : _AALBasicUIWndMono
+{
+}
+}

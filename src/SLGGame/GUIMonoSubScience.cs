@@ -1,0 +1,17 @@
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+using SLG.Rule;
+using System.Timers;
+using SLGGame;
+using DG.Tweening;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Declares no prefab names.
+    /// </summary>
+    public class GUIMonoSubScience : _AALBasicUIWndMono
+    {
+    }
+}

@@ -1,0 +1,19 @@
+/*
+ * @Desc: 侦查记录
+ */
+
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// 侦查记录
+    /// </summary>
+    public class GUIMonoSubSpiedOnItem : _AALBasicUIWndMono
+    {
+    }
+}

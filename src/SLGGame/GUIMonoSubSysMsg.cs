@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.UI;
+using XLua;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Subsystem message panel; speed is an inspector value.
+    /// </summary>
+    public class GUIMonoSubSysMsg : GarvaFen._AALBasicUIWndMono
+    {
+        public float speed = 200;
+    }
+}

@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+	/// <summary>
+	/// Empty subclass; all behaviour comes from the base window type.
+	/// </summary>
+	public class GUIMonoTalentAttributeInfo : GarvaFen._AALBasicUIWndMono
+	{
+	}
+
+}

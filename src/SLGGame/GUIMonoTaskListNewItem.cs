@@ -1,0 +1,15 @@
+using GarvaFen;
+using RENNOTIA;
+using Facebook.Unity;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+	/// <summary>
+	/// Task list entry used by the container; it has no asset path of its own.
+	/// </summary>
+	public class GUIMonoTaskListNewItem : _AALBasicUIWndMono
+	{
+	}
+}

@@ -1,0 +1,15 @@
+using RENNOTIA;
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+using Facebook.Unity;
+
+namespace SLGGame
+{
+	/// <summary>
+	/// Task list grid cell used by the grid window.
+	/// </summary>
+	public class GUIMonoTaskListNewItem1 : _TALUGUIMonoGridItem
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using RENNOTIA;
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Window script for the tip message popup in the shared game UI bundle.
+    /// </summary>
+    public class GUIMonoTipMessage:_AALBasicUIWndMono 
+    {
+        public static string assetPath => "ui/ui_game";
+
+        public static string objName => "Win_TipMessage";
+    }
+}

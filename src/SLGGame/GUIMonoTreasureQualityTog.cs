@@ -1,0 +1,15 @@
+using RENNOTIA;
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+	/// <summary>
+	/// Treasure quality toggle part, used inside another window.
+	/// </summary>
+	public class GUIMonoTreasureQualityTog:_AALBasicUIWndMono 
+	{		
+
+	}
+}

@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+	/// <summary>
+	/// Empty subclass used as a VIP list entry; behaviour comes from the base type.
+	/// </summary>
+	public class GUIMonoVipItem : GarvaFen._AALBasicUIWndMono
+	{
+	}
+
+}

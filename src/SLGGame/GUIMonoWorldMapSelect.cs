@@ -1,0 +1,34 @@
+using GarvaFen;
+using ALProtocol.Define;
+using ALProtocol.Define.Enum;
+using ALProtocol.Message;
+using ALUF.UI;
+using UnityEngine;
+using UnityEngine.UI;
+using SLGGame.DataType;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// World map selection window, loaded from the shared game UI bundle.
+    /// </summary>
+    public class GUIMonoWorldMapSelect : _AALBasicUIWndMono
+    {
+        public GUIMonoWorldMapSelect()
+        {
+        }
+
+        /// <summary>
+        /// Hides the base static, so resolution must go through this type.
+        /// </summary>
+        public new static string assetPath
+        {
+            get { return "ui/ui_game"; }
+        }
+
+        public new static string objName
+        {
+            get { return "Win_WorldMapSelect"; }
+        }
+    }
+}

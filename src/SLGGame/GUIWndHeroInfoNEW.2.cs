@@ -1,0 +1,86 @@
+using GarvaFen;
+using UnityEngine;
+using UnityEngine.Video;
+using UnityEngine.UI;
+using Spine.Unity;
+using Entitas;
+using SLGGame.HeroData;
+using SLGGame.HeroDisplay;
+using SLGGame.HeroTag;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Sub-panels carry no assetPath or objName, so they are never loaded as standalone windows
+    /// from these descriptors.
+    /// </summary>
+    public class GUIMonoSubHeroSkill : _AALBasicUIWndMono
+    {
+    }
+    public class GUIMonoSubSkillItem : _AALBasicUIWndMono
+    {
+    }
+    /// <summary>
+    /// Descriptor pairs locate a window: assetPath names the shared UI bundle, objName the prefab
+    /// inside it; both must match the bundle contents.
+    /// </summary>
+    public class GUIMonoHeroAttributeDetai : _AALBasicUIWndMono
+    {
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_HeroAttributeDetai"; } }
+    }
+    public class GUIMonoHeroInfoNEW : _AALBasicUIWndMono
+    {
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_HeroInfo"; } }
+    }
+
+    public class GUIMonoHeroInfoPreviewNEW : _AALBasicUIWndMono
+    {
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_HeroInfoPreview"; } }
+    }
+
+    public class GUIMonoHeroListNew : _AALBasicUIWndMono
+    {
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_HeroList"; } }
+    }
+    public class GUIMonoHeroUpgradeLevel : _AALBasicUIWndMono
+    {
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_HeroUpgradeLevel"; } }
+    }
+    public class GUIMonoHeroUpStarSuccess : _AALBasicUIWndMono
+    {
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_HeroUpStarSuccess"; } }
+    }
+    public class GUIMonoSubHeroArtifact : _AALBasicUIWndMono
+    {
+    }
+    public class GUIMonoSubHeroEquip : _AALBasicUIWndMono
+    {
+    }
+    public class GUIMonoSubHeroPerSkillGrows : _AALBasicUIWndMono
+    {
+    }
+    public class GUIMonoSubHeroPerStarGrows : _AALBasicUIWndMono
+    {
+    }
+    public class GUIMonoSubHeroRune : _AALBasicUIWndMono
+    {
+    }
+    public class GUIMonoSubHeroSkillDetail : _AALBasicUIWndMono
+    {
+    }
+    public class GUIMonoSubHeroSkillInfo : _AALBasicUIWndMono
+    {
+    }
+    public class GUIMonoSubHeroUpgradeStar : _AALBasicUIWndMono
+    {
+    }
+    public class GUIMonoSubWndHeroFate : _AALBasicUIWndMono
+    {
+    }
+}

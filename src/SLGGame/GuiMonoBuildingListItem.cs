@@ -1,0 +1,15 @@
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+using SLG.Rule;
+using FixMath.NET;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// List cell with no members of its own.
+    /// </summary>
+    public class GuiMonoBuildingListItem : _TALUGUIMonoGridItem
+    {
+    }
+}

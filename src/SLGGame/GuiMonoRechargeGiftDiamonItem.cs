@@ -1,0 +1,12 @@
+using GarvaFen;
+using UnityEngine;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Declares no members; derives from _AALBasicUIWndMono, not the grid item base.
+    /// </summary>
+    public class GuiMonoRechargeGiftDiamonItem : _AALBasicUIWndMono
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using GarvaFen;
+using UnityEngine;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Declares no members; serves as the item type of GuiMonoRechargeGiftGrid.
+    /// </summary>
+    public class GuiMonoRechargeGiftGridItem : _TALUGUIMonoGridItem
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Named an item but derives from the window base.
+    /// </summary>
+    public class GuiMonoSoliderResourceItem : _AALBasicUIWndMono
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+namespace SLGGame
+{
+    public class GuiMonoSpeedUpItem : _TALUGUIMonoGridItem
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using GarvaFen;
+using UnityEngine;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Declares no members; all behaviour comes from _AALBasicUIWndMono.
+    /// </summary>
+    public class GuiMonoSubRechargeGift : _AALBasicUIWndMono
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using GarvaFen;
+using DuloGames.UI;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Declares no members; serves as the item type of GuiMonoSubRechargeGiftGrid.
+    /// </summary>
+    public class GuiMonoSubRechargeGiftGridItem : _TALUGUIMonoGridItem
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace SLGGame
+{
+    /// <summary>
+    /// NotFight is 0, so a default value means no fight happened.
+    /// </summary>
+    public enum MarchFightResultEnum
+    {
+        NotFight,
+        Win, 
+        Fail,
+    }
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+using GarvaFen;
+using UnityEngine.EventSystems;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Per-pointer state for a button press, tracking where the press started, its movement, and
+    /// its timing.
+    /// </summary>
+    public class MouseOrTouch
+    {
+        public EALGUIOpButtonType btnType;
+        public Vector2 beginPos;
+        public Vector2 pos;
+        public Vector2 delta;
+        public Vector2 totalDelta;
+        public float clickTime = 0f;
+        public float pressTime = 0f;
+
+        public bool pressStarted = false;
+        public bool dragStarted = false;
+        public bool continuePressStarted = false;
+    	/// <summary>
+    	/// This starts true, unlike the other flags, so a new record counts as a fresh touch.
+    	/// </summary>
+    	public bool touchBegan = true;
+
+        public MouseOrTouch(EALGUIOpButtonType _type)
+        {
+            btnType = _type;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SLGGame
+{
+    /// <summary>
+    /// All is 0, so a default rule shows everything.
+    /// </summary>
+    public enum RadarShowRuleType
+    {   
+        All,
+        MonsterNormal,
+    }
+}

@@ -1,0 +1,12 @@
+namespace SLGGame.RefData
+{
+    /// <summary>
+    /// None is 0, so a Lua number 0 casts to None.
+    /// </summary>
+    public enum EnumSkillRange : sbyte
+    {
+        None,
+        Always,
+        Team
+    }
+}

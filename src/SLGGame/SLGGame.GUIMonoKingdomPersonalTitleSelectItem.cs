@@ -1,0 +1,26 @@
+using GarvaFen;
+using Excel4CSharp;
+using UnityEngine;
+
+#pragma warning disable 109
+#pragma warning disable 414
+#pragma warning disable 1591
+
+namespace SLGGame
+{
+    public partial class GUIMonoKingdomPersonalTitleSelectItem : _TALUGUIMonoGridItem
+    {
+        /// <summary>
+        /// When the constructor is patched, the script alone initialises this item and this body is
+        /// skipped.
+        /// </summary>
+        public GUIMonoKingdomPersonalTitleSelectItem() : base()
+        {
+if (_c__Hotfix0_ctor != null){
+    _c__Hotfix0_ctor.__Gen_Delegate_Imp6(this);
+    return;
+}
+
+        }
+    }
+}

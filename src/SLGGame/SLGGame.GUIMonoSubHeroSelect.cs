@@ -1,0 +1,25 @@
+using GarvaFen;
+using Excel4CSharp;
+using UnityEngine;
+
+#pragma warning disable 109
+#pragma warning disable 414
+#pragma warning disable 1591
+
+namespace SLGGame
+{
+    public partial class GUIMonoSubHeroSelect : _AALBasicUIWndMono
+    {
+        /// <summary>
+        /// A constructor patch, when present, runs instead of the built-in body that follows.
+        /// </summary>
+        public GUIMonoSubHeroSelect() : base()
+        {
+if (_c__Hotfix0_ctor != null){
+    _c__Hotfix0_ctor.__Gen_Delegate_Imp6(this);
+    return;
+}
+
+        }
+    }
+}

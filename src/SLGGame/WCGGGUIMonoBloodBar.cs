@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Sub-window mono for one blood bar; no prefab name.
+    /// </summary>
+    public  class WCGGGUIMonoBloodBar : GarvaFen._AALBasicUIWndMono
+    {
+    }
+}

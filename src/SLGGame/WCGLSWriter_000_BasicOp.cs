@@ -1,0 +1,11 @@
+using ALBasicProtocolPack;
+
+
+namespace SLGGame
+{
+    public class WCGLSWriter_000_BasicOp
+    {
+
+    }
+
+}

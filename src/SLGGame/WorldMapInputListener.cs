@@ -1,0 +1,297 @@
+using UnityEngine;
+namespace SLGGame
+{	public class WorldMapInputListener : _AWCGInput
+{
+    /// <summary>
+    /// pressCount is rebuilt from scratch on every press event as the number of the two tracked
+    /// touches (OP_BTN, ASSIST_BTN) that have pressStarted, so it ranges 0 to 2.
+    /// </summary>
+    private int pressCount;
+    /// <summary>
+    /// uiPressCount is kept by counting press and release events and is clamped to 0..2, so an
+    /// unmatched release cannot drive it negative; it is the count used while the mini-map is
+    /// shown.
+    /// </summary>
+    private int uiPressCount;
+    private bool _m_bIsLongPressTrigger = false;
+    private MouseOrTouch touchBegin;
+    private bool _isClick;
+    private bool doubleClick;
+    private bool isMiniMap;
+    private int oldFrame;
+    private bool showTip;
+    public WorldMapInputListener()
+	{
+	}
+
+    /// <summary>
+    /// Runs every frame: drives the task-bar effect from the idle timer, then pinch-zooms the world
+    /// camera or the mini-map while exactly two touches are down.
+    /// </summary>
+    public override void Update()
+	{
+        // passTime accumulates every frame and is never reset here; the effect shows only once it
+        // exceeds 4 seconds with no finger down.
+        SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.passTime += Time.deltaTime;
+        if (!WCGCameraController.instance.MainCameraEnable && !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow)
+        {
+            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.ShowMainTaskBarSfx(false);
+            return;
+        }
+        // Any held touch hides the task-bar effect immediately, whatever passTime is.
+        if (this.pressCount > 0)
+        {
+            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.ShowMainTaskBarSfx(false);
+        }
+        else if (SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.passTime > 4)
+        {
+            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.ShowMainTaskBarSfx(true);
+        }
+        if (this.GetRealPressCount() == 2)
+        {
+            bool flag = Singleton<WCGGame>.instance.isInTutorial;
+            if (!flag)
+            {
+                MouseOrTouch touch = Singleton<WCGInputListener>.instance.GetTouch(GarvaFen.EALGUIOpButtonType.OP_BTN);
+                MouseOrTouch touch2 = Singleton<WCGInputListener>.instance.GetTouch(GarvaFen.EALGUIOpButtonType.ASSIST_BTN);
+                bool flag2 = !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow;
+                if (flag2)
+                {
+                    // Re-checked here because the early return above only fires when both the main
+                    // camera is off and the mini-map is hidden.
+                    bool mainCameraEnable = WCGCameraController.instance.MainCameraEnable;
+                    if (!mainCameraEnable)
+                    {
+                        return;
+                    }
+                    Singleton<WorldMapCameraControl>.instance.ScaleCamera(touch, touch2);
+                    // Zooming closes any open world-map menu and refreshes point and focus tips so
+                    // they match the new scale.
+                    SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.SetWorldMapMenuType(WorldMapMenuType.None, Vector2.zero, WorldMapMenuResType.None);
+                    Singleton<WorldMapMgr>.instance.RefreshPointAndFouceTip(true);
+                }
+                else
+                {
+                    Singleton<WorldMapCameraControl>.instance.ScaleMiniMap(touch, touch2);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Call with true before false: the false branch restores whatever oldFrame holds, so calling
+    /// true twice without a false in between would save 60 as the value to restore.
+    /// </summary>
+    private void RefreshFrame(bool _isMove)
+	{
+        if (_isMove)
+        {
+            oldFrame = Application.targetFrameRate;
+            Application.targetFrameRate = 60;
+        }
+        else
+        {
+            Application.targetFrameRate = oldFrame;
+        }
+    }
+
+    public override void OnPress(GameObject _go,bool _press)
+    {
+        bool flag1 = Singleton<WCGGame>.instance.isInTutorial;
+        if (!flag1)
+        {
+            bool flag2 = !WCGCameraController.instance.MainCameraEnable && !MiniWorldMapMgr.instance.IsEnter;
+            if (!flag2)
+            {
+                // A release decrements and a press increments; the clamp absorbs extra releases,
+                // for example from a press that began while input was ignored.
+                this.uiPressCount = !_press ? ( this.uiPressCount - 1 ) : ( this.uiPressCount + 1 );
+                this.uiPressCount = Mathf.Clamp(this.uiPressCount, 0, 2);
+                // Reset before recounting so a stale value from an earlier event is never added
+                // to.
+                this.pressCount = 0;
+                MouseOrTouch touch = Singleton<WCGInputListener>.instance.GetTouch(GarvaFen.EALGUIOpButtonType.OP_BTN);
+                MouseOrTouch touch2 = Singleton<WCGInputListener>.instance.GetTouch(GarvaFen.EALGUIOpButtonType.ASSIST_BTN);
+                bool flag3 = touch.pressStarted;
+                if (flag3)
+                {
+                    this.pressCount++;
+                }
+                bool flag4 = touch2.pressStarted;
+                if (flag4)
+                {
+                    this.pressCount++;
+                }
+                int num2 = this.GetRealPressCount();
+                if (_press)
+                {
+                    // Only a press, not a release, opens a new drag operation; a release clears
+                    // the long-press flag so the next hold can trigger again.
+                    Singleton<WorldMapCameraControl>.instance.addDragOpSerialize();
+                }
+                else
+                {
+                    this._m_bIsLongPressTrigger = false;
+                }
+                if (num2 == 1)
+                {
+                    this._isClick = true;
+                    // Remembers whichever of the two touches is down, falling back to ASSIST_BTN
+                    // when OP_BTN has not started.
+                    this.touchBegin = (!touch.pressStarted ? touch2 : touch);
+                    // Captured at press time so the release can tell whether the gesture started
+                    // on the mini-map, even if the mini-map was toggled in between.
+                    this.isMiniMap = SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow;
+                    bool flag6 = !this.isMiniMap;
+                    if (flag6)
+                    {
+                        Singleton<WorldMapMgr>.instance.isMoving = true;
+                    }
+                }
+                else if (num2 == 0)
+                {
+                    // A release counts as a tap only if no drag cleared _isClick and no second
+                    // finger marked the gesture as a multi-touch.
+                    bool flag7 = this._isClick && !this.doubleClick;
+                    if (flag7)
+                    {
+                        Vector2 pos = this.touchBegin.pos;
+                        bool flag8 = !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow && !this.isMiniMap;
+                        if (flag8)
+                        {
+                            Singleton<WorldMapCameraControl>.instance.RecordBegin(pos, !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow);
+                            Singleton<WorldMapMgr>.instance.OnClick();
+                        }
+                        else if (MiniWorldMapMgr.instance.IsEnter)
+                        {
+                            Singleton<WorldMapCameraControl>.instance.RecordBegin(pos, !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow);
+                            MiniWorldMapMgr.instance.OnClick();
+                        }
+                    }
+                    // The multi-touch flag lasts until every finger is lifted, so lifting one
+                    // finger of a pinch does not start a drag or a tap.
+                    this.doubleClick = false;
+                    Singleton<WorldMapMgr>.instance.isMoving = false;
+                }
+                else if (num2 == 2)
+                {
+                    this._isClick = false;
+                    this.doubleClick = true;
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// While the mini-map is shown, the event-based count is used instead of the touch-state count.
+    /// </summary>
+    private int GetRealPressCount()
+	{
+        return (!SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow) ? this.pressCount : this.uiPressCount;
+    }
+
+    public override void OnDragStart(GameObject _go,MouseOrTouch _touchInfo)
+	{
+        bool flag = Singleton<WCGGame>.instance.isInTutorial;
+        if (!flag)
+        {
+            bool flag2 = this.doubleClick;
+            if (!flag2)
+            {
+                // Once a drag starts, the later release is no longer treated as a tap.
+                this._isClick = false;
+                // The frame rate goes up to 60 for the drag; OnDragEnd puts the saved value back.
+                this.RefreshFrame(true);
+                Singleton<WorldMapCameraControl>.instance.RecordBegin(_touchInfo.pos, !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow);
+                Singleton<WorldMapMgr>.instance.StopShowMarching();
+                SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.SetWorldMapMenuType(WorldMapMenuType.None, Vector2.zero, WorldMapMenuResType.None);
+            }
+        }
+    }
+
+    public override void OnDragOver(GameObject _overGo,GameObject _dragGo)
+	{
+    }
+
+    public override void OnDragOut(GameObject _outGo,GameObject _dragGo)
+	{
+    }
+
+    public override void OnDrag(GameObject _go,Vector2 _delta,MouseOrTouch _touchInfo)
+	{
+        bool flag = Singleton<WCGGame>.instance.isInTutorial;
+        if (!flag)
+        {
+            bool flag2 = this.doubleClick;
+            if (!flag2)
+            {
+                // With two fingers down, Update handles the gesture as a zoom, so panning is
+                // skipped.
+                bool flag3 = this.GetRealPressCount() >= 2;
+                if (!flag3)
+                {
+                    Singleton<WorldMapCameraControl>.instance.ChangeMousePos(_touchInfo.pos);
+                }
+            }
+        }
+    }
+
+    public override void OnDragEnd(GameObject _go)
+	{
+        bool flag = Singleton<WCGGame>.instance.isInTutorial;
+        if (!flag)
+        {
+            bool flag2 = this.GetRealPressCount() >= 2;
+            if (!flag2)
+            {
+                bool flag3 = this.doubleClick;
+                if (!flag3)
+                {
+                    bool flag4 = !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow;
+                    if (flag4)
+                    {
+                        Singleton<WorldMapCameraControl>.instance.onDragEnd();
+                    }
+                    // Mirrors OnDragStart, but is skipped when two fingers are down or in
+                    // multi-touch, so in those cases the raised frame rate is not restored here.
+                    this.RefreshFrame(false);
+                }
+            }
+        }
+    }
+
+    public override void OnDrop(GameObject _dropGo,GameObject _dragGo)
+	{
+    }
+
+    public override void OnClick(GameObject _go)
+	{
+        bool flag = this.GetRealPressCount() >= 2;
+        if (!flag)
+        {
+        }
+    }
+
+    public override void OnDoubleClick(GameObject _go)
+	{
+    }
+
+    public override void OnContinuePress(GameObject _go,float _time)
+	{
+        // Latches on the first continued-press event; only a release in OnPress clears it.
+        bool flag = !this._m_bIsLongPressTrigger;
+        if (flag)
+        {
+            this._m_bIsLongPressTrigger = true;
+        }
+    }
+
+    public override void OnHold(GameObject _go)
+	{
+        bool flag = this.GetRealPressCount() >= 2;
+        if (!flag)
+        {
+        }
+    }
+	}
+}

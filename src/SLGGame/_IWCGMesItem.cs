@@ -1,0 +1,10 @@
+namespace SLGGame
+{
+    public interface _IWCGMesItem
+    {
+        /// <summary>
+        /// Displays this item's message.
+        /// </summary>
+        void showMes();
+    }
+}

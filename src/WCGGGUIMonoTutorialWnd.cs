@@ -1,0 +1,11 @@
+using RENNOTIA;
+using GarvaFen;
+using UnityEngine.UI;
+using UnityEngine;
+
+/// <summary>
+/// Tutorial window part; it has no asset path of its own.
+/// </summary>
+public class WCGGGUIMonoTutorialWnd : _AALBasicUIWndMono 
+{		
+}

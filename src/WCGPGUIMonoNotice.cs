@@ -1,0 +1,25 @@
+using UnityEngine;
+using GarvaFen;
+
+/// <summary>
+/// Declares no assetPath or objName, unlike WCGPGUIMonoNotice below.
+/// </summary>
+public class WCGGGUIMonoNoticeInfo : _AALBasicUIWndMono
+{
+
+}
+
+/// <summary>
+/// Hides the base static assetPath and objName, which name this window's bundle and object.
+/// </summary>
+public class WCGPGUIMonoNotice : _AALBasicUIWndMono
+{
+    public static new string assetPath
+    {
+        get { return "gui/plat_gui.unity3d"; }
+    }
+    public static new string objName
+    {
+        get { return "win_before_notice"; }
+    }
+}

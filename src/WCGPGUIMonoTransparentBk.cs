@@ -1,0 +1,16 @@
+using GarvaFen;
+
+/// <summary>
+/// Hides the base static assetPath and objName, which name this window's bundle and object.
+/// </summary>
+public class WCGPGUIMonoTransparentBk : _AALBasicUIWndMono
+{
+    public static new string assetPath
+    {
+        get { return "gui/plat_gui.unity3d"; }
+    }
+    public static new string objName
+    {
+        get { return "win_transparent_bk"; }
+    }
+}

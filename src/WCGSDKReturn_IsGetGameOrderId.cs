@@ -1,0 +1,3 @@
+public class WCGSDKReturn_IsGetGameOrderId {
+    public int IsGetGameOrderId;
+}

@@ -1,0 +1,3 @@
+public class WCGSDKReturn_SDKShowPrice {
+    public string sdkShowPrice;
+}
