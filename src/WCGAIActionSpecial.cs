@@ -1,5 +1,5 @@
 using SLGBattle.RefData.Utils;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 using SLGGame.RefData;
 using SLGGame.RefData.SkillAI;
 using System;

@@ -1,4 +1,4 @@
-using SLGBattle.Services;
+using static SLGBattle.Services;
 using System;
 using System.Collections.Generic;
 using System.Xml;

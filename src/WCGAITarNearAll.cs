@@ -1,5 +1,5 @@
 using System;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 
 /**
  * 半径范围内所有敌人

@@ -1,5 +1,5 @@
 using System;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 
 /**
  * 选择最近的符合条件的目标

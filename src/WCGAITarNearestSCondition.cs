@@ -1,5 +1,5 @@
 using SLGBattle.RefData.Utils;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 using System;
 
 public class WCGAITarNearestSCondition : _AWCGBasicAITar

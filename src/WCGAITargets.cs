@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using SLGGame.RefData;
 using SLGGame.Utility;
 using AmazingGameFramework;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 
 /// <summary>
 /// Target rule: nearest unit within a range that matches a relation mask, optionally limited by

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Xml;
 using RefDB;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 
 using SLGGame.Utils.wcg;
 using Research.Timer;

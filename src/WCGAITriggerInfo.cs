@@ -1,7 +1,7 @@
 using System;
 using System.Xml;
 using System.Collections.Generic;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 
 /*
 	WCG AI 配置

@@ -48,19 +48,10 @@ public class WCGPlatInitParam
     public WCGGS2PlatInitResp _m_riGS2InitResp;
 }
 
-[Serializable]
-public class WCGAppLoginPlatformRefObj : _IALBasicRefObj
+public partial class WCGAppLoginPlatformRefObj : _IALBasicRefObj
 {
-    [CSharpCallLua]
-    public WCGAppLoginPlatformRefObj()
-    {
-    }
-
-    public long _refId => id;
-
     public long id;
     public string Desc;
-    public string adfrom;
     public EWCGAccountType accountType;
     /// <summary>
     /// Holds the helper name that createInitHelper switches on. The @ is needed because interface

@@ -7,7 +7,7 @@ using System.Security.Cryptography.X509Certificates;
 using WCGM;
 
 [System.Serializable]
-public class WCGAppLoginPlatformRefObj: GarvaFen._IALBasicRefObj{
+public partial class WCGAppLoginPlatformRefObj: GarvaFen._IALBasicRefObj{
 	public EWCGAppLoginPlatformType type;
 	public CYNOTOSpriteIndex icon;
 	public string name;

@@ -8,16 +8,8 @@ using fpmath;
 /// One row of the pay platform table, loaded through appPayPlatformMap in CYNOTORefCoreMgr. _refId
 /// exposes id as the key.
 /// </summary>
-[Serializable]
-public class WCGAppPayPlatformRefObj : _IALBasicRefObj
+public partial class WCGAppPayPlatformRefObj : _IALBasicRefObj
 {
-    [CSharpCallLua]
-    public WCGAppPayPlatformRefObj()
-    {
-    }
-
-    public long _refId => id;
-
     public long id;
     public EWCGPayPlatformType platform;
     public bool override_stores;

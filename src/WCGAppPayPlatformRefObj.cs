@@ -12,7 +12,7 @@ using Entitas;
 using GarvaFen;
 
 [System.Serializable]
-public class WCGAppPayPlatformRefObj : GarvaFen._IALBasicRefObj {
+public partial class WCGAppPayPlatformRefObj : GarvaFen._IALBasicRefObj {
 	public EWCGAppPayPlatformType type;
 	public string gameOrderId_address;
 	public string pay_address;

@@ -2,7 +2,7 @@ using System;
 using SLGGame.RefData;
 using SLGGame.Utility;
 using AmazingGameFramework;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 
 public abstract class _AWCGBasicBothCondition
 {

@@ -1,5 +1,5 @@
 using System;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 using TrueSync;
 
 //判断对局ID相等条件

@@ -1,5 +1,5 @@
 using System;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 using TrueSync;
 
 //判断队伍是否被灭条件

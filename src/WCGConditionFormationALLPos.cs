@@ -1,4 +1,4 @@
-using SLGBattle.Services;
+using static SLGBattle.Services;
 using TrueSync;
 
 // 阵型是否到达目的地

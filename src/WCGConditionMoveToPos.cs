@@ -1,5 +1,5 @@
 using System;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 using TrueSync;
 
 //阵型是否调整完成条件

@@ -1,6 +1,6 @@
 using System;
 using SLGBattle;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 
 /// <summary>
 ///     条件:移动类型

@@ -1,7 +1,7 @@
 using System;
 using SLGBattle.RefData;
 using SLGBattle.RefData.Utils;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 using SLGGame.RefData;
 using SLGGame.Utils.wcg;
 using Research.Vars;

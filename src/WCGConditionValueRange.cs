@@ -1,5 +1,5 @@
 using System;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 using TrueSync;
 
 //单位属性值相差范围条件

@@ -1,6 +1,6 @@
 using System;
 using LINK.Data;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 using SLGGame.RefData;
 using TrueSync;
 
@@ -10,22 +10,6 @@ using TrueSync;
 	heal 治疗
 */
 
-public enum HealTarget
-{
-    NULL,
-    My,
-    Enemy,
-    Num
-}
-public enum EffectGistType
-{
-	NULL,       //NULL
-	Attribute,      //对属性计算
-	Damage,     //基于伤害计算
-	Formula,    //伤害公式计算
-	
-	NUM//总数量，禁止扩充
-}
 public class WCGEffectHeal : _AWCGEffectInfo
 {
     private EnumAttribute _m_attributeType;

@@ -1,6 +1,6 @@
 using System;
 using LINK.Data;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 using SLGGame.Entitas;
 using SLGGame.RefData;
 using TrueSync;

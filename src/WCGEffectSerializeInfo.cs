@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 
 /*
 	WCG 配置结构

@@ -1,5 +1,5 @@
 using System;
-using SLGBattle.Services;
+using static SLGBattle.Services;
 using SLGGame.RefData;
 
 /// <summary>

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System;
 using SLGGame.RefData;
 using SLGGame.Config;
-using SLGBattle.Services;
+using static SLGBattle.Services;
  
 
 /// <summary>

@@ -5,38 +5,6 @@ using UnityEngine.UI;
 
 namespace SLGGame
 {
-    /// <summary>
-    /// 聊天发送-聊天频道类型 1-世界聊天 2-帮派聊天 3-系统公告 4-私聊
-    /// </summary>
-    public enum ChatType
-    {
-        /// <summary>
-        /// These are send-side values, and they number differently from ChatChannel: Guild is 2
-        /// here but 3 there.
-        /// </summary>
-        WORLD = 1,
-        GUILD = 2,
-        SYSTEM = 3,
-        WIS = 4
-    }
-
-    /// <summary>
-    /// 聊天显示内容-聊天频道类型 [0-组队频道/1-世界频道 / 2-系统频道 / 3-公会频道 / 4-私聊 / 5-公会招募频道 / 6-无]
-    /// </summary>
-    public enum ChatChannel
-    {
-        /// <summary>
-        /// ChatInfo casts the server chat type to this enum, so reordering members changes how
-        /// incoming channels are read.
-        /// </summary>
-        Team,
-        World,
-        System,
-        Guild,
-        WIS,
-        GuildRecruit,
-        NONE
-    }
 
     /// <summary>
     /// 聊天发送-私聊聊天类型

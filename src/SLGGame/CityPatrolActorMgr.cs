@@ -2,7 +2,7 @@ namespace SLGGame
 {
 	using GarvaFen;
 	using GC2GS;
-	using HeroModule;
+	using static SLGGame.HeroModule;
 	using PurchaseModule;
 	using System;
 	using System.Collections.Generic;

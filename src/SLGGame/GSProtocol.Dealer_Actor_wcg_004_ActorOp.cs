@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using ALBasicProtocolPack;
 using GC2GS;
 using GC2GS.p004_ActorOp;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 using SLGGame.RefData.Extron;
 using UnityEngine;

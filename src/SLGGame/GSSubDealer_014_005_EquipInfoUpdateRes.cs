@@ -1,6 +1,6 @@
 using GC2GS;
 using GC2GS.p014_EquipOp;
-using HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

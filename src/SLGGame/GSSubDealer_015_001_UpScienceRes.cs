@@ -1,5 +1,5 @@
 using GC2GS.p015_StudyOp;
-using RefData;
+using SLGGame.RefData;
 using UnityEngine;
 
 namespace SLGGame

@@ -2,7 +2,6 @@ namespace SLGGame
 {
 	using GarvaFen;
 
-	using RefData = SLGGame.RefData;
 
 
 	using UnityEngine;

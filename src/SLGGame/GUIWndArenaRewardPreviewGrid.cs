@@ -3,7 +3,6 @@ namespace SLGGame
 
 	using GarvaFen;
 
-	using RefData = SLGGame.RefData;
 
 	// U3DAutoGenHash=380ff40333b342f984bf01cc65a33b29
 

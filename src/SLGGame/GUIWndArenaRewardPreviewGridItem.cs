@@ -3,7 +3,6 @@ namespace SLGGame
 
 	using GarvaFen;
 
-	using RefData = SLGGame.RefData;
 
 	// U3DAutoGenHash=c4a13f2ef34448c6baa399ee08818709
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using GarvaFen;
 using System.Collections.Generic;
 using SLGGame.RefData;
-using SLGGame.HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

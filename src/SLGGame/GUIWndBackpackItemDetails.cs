@@ -4,7 +4,7 @@ using GarvaFen;
 using UnityEngine;
 using UnityEngine.UI;
 using SLGGame.RefData;
-using HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

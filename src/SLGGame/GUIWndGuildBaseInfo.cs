@@ -7,13 +7,6 @@ using GC2GS;
 
 namespace SLGGame
 {
-    public enum NoneGuildTogType
-    {
-        JoinGuild,      //申请加入
-        Application,    //已申请的
-        Invitation      //邀请
-    }
-
     public partial class GUIWndGuildBaseInfo : SLGBasicUIWnd<GUIWndGuildBaseInfo, GUIMonoGuildBaseInfo>
     {
         public GUIWndGuildBaseInfo()

@@ -4,7 +4,7 @@ using GarvaFen;
 using SLGGame;
 using SLGGame.RefData;
 using LitJson;
-using HeroModule;
+using static SLGGame.HeroModule;
 using UnityEngine;
 
 namespace SLGGame

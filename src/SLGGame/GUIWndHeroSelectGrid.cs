@@ -1,7 +1,7 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using HeroModule;
+    using static SLGGame.HeroModule;
     using RefData;
     using System;
     using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
 using SLGGame.RefData;
-using HeroModule;
+using static SLGGame.HeroModule;
 namespace SLGGame
 {
     public partial class GUIWndHeroUpgradeLevel : SLGBasicUIWnd<GUIWndHeroUpgradeLevel, GUIMonoHeroUpgradeLevel>

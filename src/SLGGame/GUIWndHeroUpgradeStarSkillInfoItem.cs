@@ -2,7 +2,7 @@ namespace SLGGame
 {
     using UnityEngine;
     using GarvaFen;
-    using HeroModule;
+    using static SLGGame.HeroModule;
     using RefData;
 
     public partial class GUIWndHeroUpgradeStarSkillInfoItem : _ATALBasicUISubWnd<GUIMonoHeroUpgradeStarSkillInfoItem>

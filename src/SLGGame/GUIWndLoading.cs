@@ -2,7 +2,7 @@ using GarvaFen;
 using DG.Tweening;
 using FixedPointMath;
 using GameFramework;
-using HeroModule;
+using static SLGGame.HeroModule;
 using Spine;
 using Spine.Unity;
 using UnityEngine;

@@ -1,4 +1,4 @@
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 using System;
 using System.Collections.Generic;

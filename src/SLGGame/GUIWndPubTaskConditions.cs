@@ -2,7 +2,7 @@ namespace SLGGame
 {
     using GarvaFen;
     using GC2GS;
-    using HeroModule;
+    using static SLGGame.HeroModule;
     using SLGGame.RefData;
     using System;
     using System.Collections.Generic;

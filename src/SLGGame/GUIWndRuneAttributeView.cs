@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using SLGGame.HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 using UnityEngine;
 using Object = UnityEngine.Object;

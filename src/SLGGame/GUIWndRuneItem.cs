@@ -1,4 +1,4 @@
-using SLGGame.HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,5 @@
 using FastBuf;
-using HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

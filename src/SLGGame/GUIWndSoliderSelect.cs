@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame;
 using SLGGame.RefData;
 using UnityEngine;

@@ -264,12 +264,4 @@ namespace SLGGame
 
         #endregion
     }
-
-    public enum CreateNameType
-    {
-        Non,
-        PlayName,
-        GuildName,
-        GuildCode,
-    }
 }

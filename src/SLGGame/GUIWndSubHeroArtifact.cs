@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using GarvaFen;
 using SLGGame.RefData;
 using PlayerModule.Protocol;
-using HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

@@ -1,5 +1,5 @@
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 using System.Collections.Generic;
 using UnityEngine;

@@ -3,7 +3,7 @@
 /// </summary>
 using GarvaFen;
 using SLGGame.RefData;
-using HeroModule;
+using static SLGGame.HeroModule;
 using UnityEngine;
 using System.Collections.Generic;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 using UnityEngine;
 using SLGGame.RefData;
 using SLGGame.SLGCommon;

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
 using SLGGame.RefData;
-using HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using GarvaFen;
 using SLGGame.RefData;
-using SLGGame.HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

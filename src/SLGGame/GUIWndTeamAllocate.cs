@@ -1,6 +1,6 @@
 using GC2GS;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 using SLGGame.RefData;
 using UnityEngine;
 using System;

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 using System;
 using UnityEngine.Events;
-using HeroModule;
+using static SLGGame.HeroModule;
 using InventoryModule;
 using GC2GS;
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using GarvaFen;
 using SLGGame.RefData;
-using SLGGame.HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

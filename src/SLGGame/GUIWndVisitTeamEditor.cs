@@ -7,7 +7,7 @@ using SLGGame.RefData;
 using GarvaFen;
 using BiDan;
 using DoBuildingList;
-using HeroModule;
+using static SLGGame.HeroModule;
 using LevelAndBattleList;
 using SLGGame;
 

@@ -7,7 +7,7 @@ using SLGGame.Msg;
 using SLGGame.RefData;
 using GarvaFen;
 using GC2GS;
-using HeroModule;
+using static SLGGame.HeroModule;
 
 namespace SLGGame
 {

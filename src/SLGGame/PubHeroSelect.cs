@@ -1,5 +1,5 @@
 using FormulaBase;
-using HeroModule;
+using static SLGGame.HeroModule;
 using System;
 
 namespace SLGGame

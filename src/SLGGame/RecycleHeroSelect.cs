@@ -1,7 +1,7 @@
 using BattleTeamModule;
 using FormulaBase;
 using GuildBuildDataModule;
-using HeroModule;
+using static SLGGame.HeroModule;
 using System;
 
 namespace SLGGame

@@ -1,6 +1,6 @@
 using FormulaBase;
 using GuildBuildDataModule;
-using HeroModule;
+using static SLGGame.HeroModule;
 using System;
 
 namespace SLGGame

@@ -1,6 +1,6 @@
 using System;
 using GarvaFen;
-using HeroModule;
+using static SLGGame.HeroModule;
 using AlphaTest.CityBuild;
 using CombatMode;
 using PlayerModule;

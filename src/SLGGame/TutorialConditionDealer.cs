@@ -3,7 +3,7 @@ using SLGGame;
 using SLGGame.RefData;
 using System;
 using System.Collections.Generic;
-using HeroModule;
+using static SLGGame.HeroModule;
 using UnityEngine;
 
 namespace SLGGame

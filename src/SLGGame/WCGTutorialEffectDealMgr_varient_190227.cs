@@ -6,26 +6,6 @@ using UnityEngine;
 namespace SLGGame
 {
 
-    public abstract class WCGTutorialEffectDealer
-    {
-        #region Methods
-
-        public virtual void DealTutorialEffect(_AWCGTutorialEffectInfo _effectInfo, long _timeline)
-        {
-        }
-
-        #endregion
-
-        #region Properties
-
-        public abstract SLGTutorialEffectType effectType
-        {
-            get;
-        }
-
-        #endregion
-    }
-
     public class ReceiveProtocol : WCGTutorialEffectDealer
     {
         #region Fields

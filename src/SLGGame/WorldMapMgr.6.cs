@@ -94,8 +94,6 @@ namespace SLGGame
             }
         }
 
-        private bool refreshTopObjVersion = false;
-
         public void RefreshTopObj()
         {
             if (!isShow || !isEnter)

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using FlatBuffers;
 
-namespace QuavaLix.RefData
+namespace SLGGame.RefData
 {
     /// <summary>
     /// 特效位置

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using FlatBuffers;
 
-namespace QuavaLix.RefData
+namespace SLGGame.RefData
 {
     /// <summary>
     ///ID

@@ -4,6 +4,7 @@ namespace SLGBattle.View
 	using UnityEngine;
 	using TrueSync;
 	using SLGGame;
+	using RefData = SLGGame.RefData;
 
 	public partial class ActorViewObj : IActorStateListener, IValocityListener, IActorHpListener, GarvaFen._IALCoroutineDealer
     {

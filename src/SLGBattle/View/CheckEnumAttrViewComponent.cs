@@ -9,7 +9,7 @@ namespace SLGBattle.View
 	/// initializer.
 	/// </summary>
 	[Unique]
-	[View]
+	[global::View]
 	public class CheckEnumAttrViewComponent : IComponent
 	{
 		/// <summary>

@@ -8,7 +8,7 @@ namespace SLGBattle.View
 	/// progress on their own.
 	/// </summary>
 	[Unique]
-	[View]
+	[global::View]
 	public class LoadLevelProgressViewComponent : IComponent
 	{
 		public bool IsDone;

@@ -7,7 +7,7 @@ namespace SLGBattle.View
 	/// Unique means the context holds one instance, read through the generated singleton accessors.
 	/// </summary>
 	[Unique]
-	[View]
+	[global::View]
 	public class LoadingProgressViewComponent : IComponent
 	{
 		/// <summary>

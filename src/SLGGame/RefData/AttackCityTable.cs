@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using FlatBuffers;
 using UnityEngine;
-using RefData;
+using SLGGame.RefData;
 
 namespace SLGGame.RefData
 {

@@ -1,5 +1,5 @@
 using UnityEngine;
-using RefData;
+using SLGGame.RefData;
 using System.Collections.Generic;
 
 namespace SLGGame.RefData
