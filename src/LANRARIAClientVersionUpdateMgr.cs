@@ -157,7 +157,7 @@ public class LANRARIAClientVersionUpdateMgr : LANRARIASingleton<LANRARIAClientVe
             // 退出程序
 
 
-            LANRARIAGame.Quit();
+            WCGGame.Quit();
         }
     }
 

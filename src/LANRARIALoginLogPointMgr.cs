@@ -42,7 +42,7 @@ public class LANRARIALoginLogPointMgr {
         
         // Both log kinds send the current account UID with the event index.
         LANRARIASingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(
-            Singleton<LANRARIAAccountMgr>.instance.UID.ToString(),
+            Singleton<WCGAccountMgr>.instance.UID.ToString(),
             _logPoint, string.Empty, true, false);
     }
     
@@ -53,7 +53,7 @@ public class LANRARIALoginLogPointMgr {
         }
         
         LANRARIASingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(
-            Singleton<LANRARIAAccountMgr>.instance.UID.ToString(),
+            Singleton<WCGAccountMgr>.instance.UID.ToString(),
             _logPoint, string.Empty, true, false);
     }
 

@@ -114,7 +114,7 @@ public partial class SDKLibTest : MonoBehaviour, IReqPriceInfoCallback, IReqBuyC
         if(_isSuc)
         {
             // The game quits once the URL has opened.
-            SLGGame.LANRARIAGame.Quit();
+            SLGGame.WCGGame.Quit();
         }
     }
 

@@ -1,4 +1,3 @@
-using SLGBattle.RefData.Utils;
 using static SLGBattle.Services;
 using SLGGame.RefData;
 using SLGGame.RefData.SkillAI;

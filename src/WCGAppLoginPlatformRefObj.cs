@@ -9,7 +9,7 @@ using WCGM;
 [System.Serializable]
 public partial class WCGAppLoginPlatformRefObj: GarvaFen._IALBasicRefObj{
 	public EWCGAppLoginPlatformType type;
-	public CYNOTOSpriteIndex icon;
+	public WCGGSpriteIndex icon;
 	public string name;
 	public string adfrom;
 	public string sign_address;

@@ -1,6 +1,4 @@
 using System;
-using SLGBattle.RefData;
-using SLGBattle.RefData.Utils;
 using static SLGBattle.Services;
 using SLGGame.RefData;
 using SLGGame.Utils.wcg;

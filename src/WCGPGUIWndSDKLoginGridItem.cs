@@ -53,7 +53,7 @@ using UnityEngine;
             
             if (null!= wnd.imgLoginIcon)
             {
-              _m_wLoginIcon = new CYNOTOGuiWndSprite(wnd.imgLoginIcon);
+              _m_wLoginIcon = new WCGGuiWndSprite(wnd.imgLoginIcon);
             }
             
             ALUGUICommon.combineBtnClick(wnd.btnLogin,_onClickLoginBtn);

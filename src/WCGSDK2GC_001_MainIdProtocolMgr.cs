@@ -173,7 +173,7 @@ public class WCGSDK2GC_001_006_RetGameBeforeNotice : _IWCGSDKCallbackDealer
     {
         // A null result here would throw on the next line, because _data is not checked.
         WCGSDKReturn_GameBeforeNotice _data = JsonMapper.ToObject<WCGSDKReturn_GameBeforeNotice>(_res);
-        WCGSingleton<WCGGameBeforeNoticeMgr>.instance.setGameBeforeNoticeMsg(_data.gameBeforeNotice);
+        WCGSingleton<LANRARIAGameBeforeNoticeMgr>.instance.setGameBeforeNoticeMsg(_data.gameBeforeNotice);
     }
 }
 

@@ -27,7 +27,7 @@ public class WCGSDKPayPlatformInfo {
 
     public bool initPayPlatformInfo(EWCGAppPayPlatformType _payType) {
         _m_ePayType = _payType;
-        LANRARIAAppPayPlatformRefObj refObj = LANRARIASingleton<CYNOTORefCoreMgr>.instance.appPayPlatformMap.getRef((int)_m_ePayType);
+        WCGAppPayPlatformRefObj refObj = LANRARIASingleton<CYNOTORefCoreMgr>.instance.appPayPlatformMap.getRef((int)_m_ePayType);
         // Returns false with both URLs left unchanged, so they are null on a fresh object.
         if (refObj == null) {
             UnityEngine.Debug.LogError("获取支付平台信息失败，原因：在随包资源APP表里面找不到该" + _m_ePayType + "平台数据");

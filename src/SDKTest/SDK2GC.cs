@@ -26,12 +26,12 @@ namespace SDKTest {
     /// </summary>
 	 internal class SDK2GC_002_001_RetAutoLogin : LoginCallBack, _IWCGSDKCallbackDealer {
 
-        private LANRARIAAccountInfo mAccountInfo = new LANRARIAAccountInfo();
+        private WCGAccountInfo mAccountInfo = new WCGAccountInfo();
 
         public SDK2GC_002_001_RetAutoLogin(ILoginCallback _callback) : base(_callback) {
         }
 
-        public LANRARIAAccountInfo LANRARIAAccountInfo {
+        public WCGAccountInfo WCGAccountInfo {
             get { return mAccountInfo; }
         }
 
@@ -101,12 +101,12 @@ namespace SDKTest {
 	/// </summary>
 	internal class SDK2GC_002_002_RetLogin : LoginCallBack, _IWCGSDKCallbackDealer {
 
-		private LANRARIAAccountInfo mAccountInfo = new LANRARIAAccountInfo();
+		private WCGAccountInfo mAccountInfo = new WCGAccountInfo();
 
 		public SDK2GC_002_002_RetLogin(ILoginCallback _callback) : base(_callback) {
 		}
 
-		public LANRARIAAccountInfo LANRARIAAccountInfo {
+		public WCGAccountInfo WCGAccountInfo {
 			get { return mAccountInfo; }
 		}
 

@@ -4,7 +4,7 @@ using DataCenter;
 using Entitas;
 using SLGGame;
 using SLGGame.RefData;
-using Services;
+using static SLGBattle.Services;
 using DG.Tweening;
 using TrueSync;
 

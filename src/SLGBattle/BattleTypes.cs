@@ -27,25 +27,7 @@ namespace SLGBattle
         TOWER,
     }
 
-    /// <summary>
-    /// Only one step after None is defined here.
-    /// </summary>
-    public enum BattleProces
-    {
-        None = 0,
-        ActorLoadingCompleted,
-    }
-
     public delegate void BattleReportProcessHandler(bool _succeed);
-
-    public enum BattleState
-    {
-        None = 0,
-        Loading,
-        Doing,
-        Stopping,
-        Over,
-    }
 
     /// <summary>
     /// Both times are TrueSync FP fixed-point values rather than float, so arithmetic on them gives
@@ -64,15 +46,6 @@ namespace SLGBattle
     {
         SKILL = 0,
         MOVE,
-    }
-
-    /// <summary>
-    /// Attacker is 0 and is therefore the default value of a Comp.
-    /// </summary>
-    public enum Comp
-    {
-        Attacker = 0,
-        Defender,
     }
 
     /// <summary>
@@ -100,27 +73,6 @@ namespace SLGBattle
         ADDANGER,
         REDUCEANGER,
         IMMUNE,
-    }
-
-    public enum HeroSkillState
-    {
-        None = 0,
-        HeroSkillStart,
-        HeroSkillOver,
-    }
-
-    public enum PlayerSkillState
-    {
-        None = 0,
-        PlayerSkillStart,
-        PlayerSkillOver,
-    }
-
-    public enum PrepareState
-    {
-        Battle = 0,
-        Wait,
-        Prepare,
     }
 
     public struct ShieldInfo

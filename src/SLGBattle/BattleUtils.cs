@@ -1,6 +1,6 @@
 using SLGGame.RefData;
 using TrueSync;
-using Services;
+using static SLGBattle.Services;
 
 namespace SLGBattle
 {

@@ -1,4 +1,4 @@
-using Services;
+using static SLGBattle.Services;
 using System;
 using System.Threading;
 

@@ -60,7 +60,7 @@ namespace SLGGame
                     if (_textAsset != null) {
 
                         // Each text asset is registered by its asset name.
-                        Singleton<LANRARIAGame>.instance.AddAI(_textAsset.name, _textAsset.text);
+                        Singleton<WCGGame>.instance.AddAI(_textAsset.name, _textAsset.text);
                     }
                 }
             }

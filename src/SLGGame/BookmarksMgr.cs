@@ -6,11 +6,11 @@ namespace SLGGame {
 	public partial class BookmarksMgr : Singleton<BookmarksMgr> {
 		public Dictionary<string, GC2GS_BookmarkInfo> bookmarksDic = new Dictionary<string, GC2GS_BookmarkInfo>();
 
-		public List<GC2GS_BookmarkInfo> GetBookmarksTypeList(BookmarksMgr.BookmarksType _type)
+		public List<GC2GS_BookmarkInfo> GetBookmarksTypeList(BookmarksType _type)
 		{
 			List<GC2GS_BookmarkInfo> result = new List<GC2GS_BookmarkInfo>();
 			foreach (GC2GS_BookmarkInfo info in this.bookmarksDic.Values) {
-				if (_type == BookmarksMgr.BookmarksType.All) {
+				if (_type == BookmarksType.All) {
 					result.Add(info);
 				}
 				else if ((int)_type == info.getType()) {

@@ -15,7 +15,7 @@ namespace SLGGame
         }
 
         protected override ALResourceCore _resCore =>
-            LANRARIAPlatResCore.instance;
+            WCGPlatResCore.instance;
 
         protected override string _resPath =>
             WCGPSOLoginCommonInfo.assetPath;

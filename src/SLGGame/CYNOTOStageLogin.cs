@@ -146,7 +146,7 @@ namespace SLGGame
         {
             // The flag is cleared before each request, so it reports only the latest reply.
             reqBeforeNoticeDone = false;
-            WCGSingleton<WCGGameBeforeNoticeMgr>.instance.reqGameBeforeNotice(RetGameBeforeNotice);
+            WCGSingleton<LANRARIAGameBeforeNoticeMgr>.instance.reqGameBeforeNotice(RetGameBeforeNotice);
         }
 
         void RetGameBeforeNotice()

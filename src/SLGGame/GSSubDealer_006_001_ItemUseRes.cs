@@ -10,7 +10,7 @@ namespace SLGGame
     /// Shows the items returned by a successful item use, choosing the display by which window is
     /// open. The list and dictionary fields are reused across messages and cleared before each use.
     /// </summary>
-    public class GSSubDealer_006_001_ItemUseRes : LANRARIASubDealer<GC2GS_006_001_ItemUseRes> {
+    public class GSSubDealer_006_001_ItemUseRes : WCGSubDealer<GC2GS_006_001_ItemUseRes> {
         List<int> idList = new List<int>();
         List<int> numList = new List<int>();
 		Dictionary<int, ItemReward> itemDic = new Dictionary<int, ItemReward>();

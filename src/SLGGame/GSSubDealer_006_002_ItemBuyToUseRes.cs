@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Handles the reply to buying an item and using it in one step.
     /// </summary>
-    public class GSSubDealer_006_002_ItemBuyToUseRes : LANRARIASubDealer<GC2GS_006_002_ItemBuyToUseRes> {
+    public class GSSubDealer_006_002_ItemBuyToUseRes : WCGSubDealer<GC2GS_006_002_ItemBuyToUseRes> {
         protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS_006_002_ItemBuyToUseRes _msg)
         {
             // On failure the character manager is not notified.

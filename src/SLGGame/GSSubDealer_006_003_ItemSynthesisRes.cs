@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Shows the merged item and notifies listeners that a merge finished.
     /// </summary>
-    public class GSSubDealer_006_003_ItemSynthesisRes : LANRARIASubDealer<GC2GS_006_003_ItemSynthesisRes> {
+    public class GSSubDealer_006_003_ItemSynthesisRes : WCGSubDealer<GC2GS_006_003_ItemSynthesisRes> {
         protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS_006_003_ItemSynthesisRes _msg)
         {
             if (_msg.getResultCode() != (int)ProtoErrorCode.SUCCESS)

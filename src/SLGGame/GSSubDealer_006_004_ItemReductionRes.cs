@@ -11,7 +11,7 @@ namespace SLGGame
     /// Shows what salvaging returned. Equipment is shown one entry per piece, other items as one
     /// stacked entry.
     /// </summary>
-    public class GSSubDealer_006_004_ItemReductionRes : LANRARIASubDealer<GC2GS_006_004_ItemReductionRes> {
+    public class GSSubDealer_006_004_ItemReductionRes : WCGSubDealer<GC2GS_006_004_ItemReductionRes> {
 		List<ItemReward> list = new List<ItemReward>();
         protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS_006_004_ItemReductionRes _msg)
         {

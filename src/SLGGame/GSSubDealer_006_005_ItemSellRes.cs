@@ -11,7 +11,7 @@ namespace SLGGame
     /// Shows what a sale returned. Equipment is shown one entry per piece, other items as one
     /// stacked entry.
     /// </summary>
-    public class GSSubDealer_006_005_ItemSellRes : LANRARIASubDealer<GC2GS_006_005_ItemSellRes>
+    public class GSSubDealer_006_005_ItemSellRes : WCGSubDealer<GC2GS_006_005_ItemSellRes>
     {
     	List<ItemReward> list = new List<ItemReward>();
         protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS_006_005_ItemSellRes _msg)

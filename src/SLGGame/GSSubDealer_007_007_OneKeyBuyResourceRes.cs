@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Reports a one-tap resource purchase. Success shows a localized tip, and failure only logs.
     /// </summary>
-    public class GSSubDealer_007_007_OneKeyBuyResourceRes : LANRARIASubDealer<GC2GS_007_007_OneKeyBuyResourceRes> {
+    public class GSSubDealer_007_007_OneKeyBuyResourceRes : WCGSubDealer<GC2GS_007_007_OneKeyBuyResourceRes> {
         protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS_007_007_OneKeyBuyResourceRes _msg)
         {
             if (_msg.getResultCode() != (int)ProtoErrorCode.SUCCESS)

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// The team manager hears about a team entering battle only when the result is success.
     /// </summary>
-    public class GSSubDealer_008_003_TeamIntoBattle : LANRARIASubDealer<GC2GS_008_003_TeamIntoBattleRes> {
+    public class GSSubDealer_008_003_TeamIntoBattle : WCGSubDealer<GC2GS_008_003_TeamIntoBattleRes> {
         protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS_008_003_TeamIntoBattleRes _msg)
         {
             if (_msg.getResultCode() != (int)ProtoErrorCode.SUCCESS)

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// The team manager hears about automatic allocation only when the result is success.
     /// </summary>
-    public class GSSubDealer_008_008_TeamAutoAllocation : LANRARIASubDealer<GC2GS_008_008_TeamAutoAllocationRes> {
+    public class GSSubDealer_008_008_TeamAutoAllocation : WCGSubDealer<GC2GS_008_008_TeamAutoAllocationRes> {
         protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS_008_008_TeamAutoAllocationRes _msg)
         {
             if (_msg.getResultCode() != (int)ProtoErrorCode.SUCCESS)

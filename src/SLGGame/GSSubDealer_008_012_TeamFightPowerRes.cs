@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Forwards the per-team combat power values to the team manager, with no result-code check.
     /// </summary>
-    public class GSSubDealer_008_012_TeamFightPowerRes : LANRARIASubDealer<GC2GS_008_012_TeamFightPowerRes> {
+    public class GSSubDealer_008_012_TeamFightPowerRes : WCGSubDealer<GC2GS_008_012_TeamFightPowerRes> {
         protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS_008_012_TeamFightPowerRes _msg)
         {
             BattleTeamMgr.instance.OnRecvTeamFightPowerUpdate(_msg.getTeamPowers());

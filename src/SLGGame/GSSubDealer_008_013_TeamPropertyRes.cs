@@ -7,7 +7,7 @@ namespace SLGGame
     /// Forwards hero properties and the attribute-check flag to the team manager, with no
     /// result-code check.
     /// </summary>
-    public class GSSubDealer_008_013_TeamPropertyRes : LANRARIASubDealer<GC2GS_008_013_TeamPropertyRes> {
+    public class GSSubDealer_008_013_TeamPropertyRes : WCGSubDealer<GC2GS_008_013_TeamPropertyRes> {
         protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS_008_013_TeamPropertyRes _msg)
         {
             BattleTeamMgr.instance.OnRecvTeamProperty(_msg.getMyHeros() ,_msg.getNeedCheckEnumAttr());

@@ -49,7 +49,7 @@ namespace SLGGame
                 return;
             }
 
-            buildingIcon = new LANRARIAGuiWndSprite(wnd.buildingIcon);
+            buildingIcon = new WCGGuiWndSprite(wnd.buildingIcon);
             ALUGUICommon.combineBtnClick(wnd.closeBtn, onClickCloseBtn);
         }
 

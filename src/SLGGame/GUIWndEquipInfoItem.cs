@@ -24,15 +24,15 @@ namespace SLGGame
 		{
 			if (null != this.wnd.imgBg)
 			{
-				this._m_wIconBg = new LANRARIAGuiWndSprite(this.wnd.imgBg);
+				this._m_wIconBg = new WCGGuiWndSprite(this.wnd.imgBg);
 			}
 			if (null != this.wnd.imgQuality)
 			{
-				this._m_wIconQuality = new LANRARIAGuiWndSprite(this.wnd.imgQuality);
+				this._m_wIconQuality = new WCGGuiWndSprite(this.wnd.imgQuality);
 			}
 			if (null != this.wnd.imgIcon)
 			{
-				this._m_wIcon = new LANRARIAGuiWndSprite(this.wnd.imgIcon);
+				this._m_wIcon = new WCGGuiWndSprite(this.wnd.imgIcon);
 			}
 			this.info = null;
 			ALUGUICommon.combineBtnClick(this.wnd.btnSelect, new Action<GameObject>(this.OnClickItem));

@@ -21,7 +21,7 @@ namespace SLGGame
         {
             if (wnd.imgIcon != null)
             {
-                _m_sIcon = new LANRARIAGuiWndSprite(wnd.imgIcon);
+                _m_sIcon = new WCGGuiWndSprite(wnd.imgIcon);
                 _m_sIcon.showWnd();
             }
             ALUGUICommon.combineBtnClick(wnd.btnStart, OnClickBegin);

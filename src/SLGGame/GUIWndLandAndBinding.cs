@@ -33,11 +33,11 @@ namespace SLGGame
         {
             if (null != wnd.appIconImg)
             {
-                appIcon = new CYNOTOGuiWndSprite(wnd.appIconImg);
+                appIcon = new WCGGuiWndSprite(wnd.appIconImg);
             }
             if (null != wnd.imgBindIcon)
             {
-                bindIcon = new CYNOTOGuiWndSprite(wnd.imgBindIcon);
+                bindIcon = new WCGGuiWndSprite(wnd.imgBindIcon);
             }
 
             ALUGUICommon.combineBtnClick(wnd.btnClose, OnClickClose);

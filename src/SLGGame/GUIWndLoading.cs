@@ -45,48 +45,48 @@ namespace SLGGame
         {
             if (null != wnd.styleImg)
             {
-                _m_wArmyType = new LANRARIAGuiWndSprite(wnd.styleImg);
+                _m_wArmyType = new WCGGuiWndSprite(wnd.styleImg);
             }
 
             if (null != wnd.campImg)
             {
-                _m_wCampType = new LANRARIAGuiWndSprite(wnd.campImg);
+                _m_wCampType = new WCGGuiWndSprite(wnd.campImg);
             }
 
             if (wnd.bgImg != null)
             {
-                bg = new LANRARIAGuiWndSprite(wnd.bgImg);
+                bg = new WCGGuiWndSprite(wnd.bgImg);
             }
 
             if (null != wnd.imgEvaluateAtk )
             {
-                _m_wSptAtk = new LANRARIAGuiWndSprite(wnd.imgEvaluateAtk);
+                _m_wSptAtk = new WCGGuiWndSprite(wnd.imgEvaluateAtk);
             }
 
             if (null != wnd.imgEvaluateDef)
             {
-                _m_wSptDef = new LANRARIAGuiWndSprite(wnd.imgEvaluateDef);
+                _m_wSptDef = new WCGGuiWndSprite(wnd.imgEvaluateDef);
             }
 
             if (null != wnd.imgEvaluateAux )
             {
-                _m_wSptAux = new LANRARIAGuiWndSprite(wnd.imgEvaluateAux);
+                _m_wSptAux = new WCGGuiWndSprite(wnd.imgEvaluateAux);
             }
 
             if (null != wnd.imgEvaluateStrategy )
             {
-                _m_wSptStrategy = new LANRARIAGuiWndSprite(wnd.imgEvaluateStrategy);
+                _m_wSptStrategy = new WCGGuiWndSprite(wnd.imgEvaluateStrategy);
             }
 
             if (null != wnd.imgEvaluateInterior)
             {
-                _m_wSptInterior = new LANRARIAGuiWndSprite(wnd.imgEvaluateInterior);
+                _m_wSptInterior = new WCGGuiWndSprite(wnd.imgEvaluateInterior);
             }
 
 
             if (null != wnd.imgEvaluateCharm)
             {
-                _m_wSpCharm = new LANRARIAGuiWndSprite(wnd.imgEvaluateCharm);
+                _m_wSpCharm = new WCGGuiWndSprite(wnd.imgEvaluateCharm);
             }
 
 

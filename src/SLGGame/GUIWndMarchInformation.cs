@@ -30,7 +30,7 @@ namespace SLGGame
         
         protected override void _onWndInitDone()
         {
-            _m_PlayerIcon = new LANRARIAGuiWndSprite(wnd.imgPlayerIcon);
+            _m_PlayerIcon = new WCGGuiWndSprite(wnd.imgPlayerIcon);
             
             ALUGUICommon.combineBtnClick(wnd.btnRecall, BtnRecallOnClick);
             ALUGUICommon.combineBtnClick(wnd.btnSpeedUp, BtnSpeedUpOnClick);

@@ -205,11 +205,11 @@ namespace SLGGame
                 }
                 if (null != base.wnd.imgGoods)
                 {
-                    this._m_wGoods = new LANRARIAGuiWndSprite(base.wnd.imgGoods);
+                    this._m_wGoods = new WCGGuiWndSprite(base.wnd.imgGoods);
                 }
                 if (null != base.wnd.imgPrice)
                 {
-                    this._m_wPrice = new LANRARIAGuiWndSprite(base.wnd.imgPrice);
+                    this._m_wPrice = new WCGGuiWndSprite(base.wnd.imgPrice);
                 }
                 ALUGUICommon.combineBtnClick(base.wnd.btnView, new Action<GameObject>(this.OnClickView));
                 ALUGUICommon.combineBtnClick(base.wnd.btnLock, new Action<GameObject>(this.OnClickLock));

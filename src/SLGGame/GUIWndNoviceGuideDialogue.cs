@@ -281,6 +281,14 @@ namespace SLGGame {
             RefreshOption(true);
         }
 
+        /// <summary>
+        /// Side of the screen a talk line shows on; a dialogue row of type 0 is Left, any other Right.
+        /// </summary>
+        public enum DialogueShowPosType {
+            Left,
+            Right,
+        }
+
         public partial class Talk {
             /// <summary>
             /// One queued line: which side shows it, the speaker card (0 for the player), the

@@ -62,11 +62,11 @@ namespace SLGGame {
 			}
 
 			if(null != wnd.imgResIcon) {
-				_m_wResIcon = new LANRARIAGuiWndSprite(wnd.imgResIcon);
+				_m_wResIcon = new WCGGuiWndSprite(wnd.imgResIcon);
 			}
 
 			if(null != wnd.imgTotalIcon) {
-				_m_wTotalIcon = new LANRARIAGuiWndSprite(wnd.imgTotalIcon);
+				_m_wTotalIcon = new WCGGuiWndSprite(wnd.imgTotalIcon);
 			}
 
 			if(null != wnd.sliderUse) {

@@ -62,7 +62,7 @@ namespace SLGGame
 
             if (null != wnd.imgIcon)
             {
-                _m_vResIcon = new LANRARIAGuiWndSprite(wnd.imgIcon);
+                _m_vResIcon = new WCGGuiWndSprite(wnd.imgIcon);
             }
 
 

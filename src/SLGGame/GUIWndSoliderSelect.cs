@@ -43,8 +43,8 @@ namespace SLGGame
                 soliderAttributeList.Add(new GUIWndTeamSoliderAttribute(wnd.soliderAttributeList[i]));
             }
 
-            _m_Icon = new LANRARIAGuiWndSprite(wnd.imgFrame);
-            _m_Frame = new LANRARIAGuiWndSprite(wnd.imgIcon);
+            _m_Icon = new WCGGuiWndSprite(wnd.imgFrame);
+            _m_Frame = new WCGGuiWndSprite(wnd.imgIcon);
         }
 
         /// <summary>

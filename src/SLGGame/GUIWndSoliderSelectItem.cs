@@ -8,8 +8,8 @@ namespace SLGGame
     public partial class GUIWndSoliderSelectItem : _ATALBasicUISubWnd<GUIMonoSoliderSelectItem>
     {
         public GUIWndSoliderSelectItem(GUIMonoSoliderSelectItem _wnd) : base(_wnd) {
-            _m_heroIcon = new LANRARIAGuiWndSprite(wnd.imgSolider);
-            _m_heroFrame = new LANRARIAGuiWndSprite(wnd.imgFrame);
+            _m_heroIcon = new WCGGuiWndSprite(wnd.imgSolider);
+            _m_heroFrame = new WCGGuiWndSprite(wnd.imgFrame);
         }
 
         #region _ATGUIWndBase_

@@ -20,7 +20,7 @@ namespace SLGGame
         {
             // The background sprite wrapper is created once after init, and its texture is
             // released on reset and discard.
-            _m_wSptBg = new LANRARIAGuiWndSprite(wnd.imgBg);
+            _m_wSptBg = new WCGGuiWndSprite(wnd.imgBg);
         }
 
         protected override void _onShowWnd()

@@ -25,7 +25,7 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(this.wnd.btnApp, this.OnClickApp);
             if (null != this.wnd.imgApp)
             {
-                this.appIcon = new CYNOTOGuiWndSprite(this.wnd.imgApp);
+                this.appIcon = new WCGGuiWndSprite(this.wnd.imgApp);
             }
         }
 

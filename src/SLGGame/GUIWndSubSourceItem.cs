@@ -17,7 +17,7 @@ namespace SLGGame {
 		/// </summary>
 		protected override void _onWndInitDone() {
 			if(null != wnd.imgIcon) {
-				_m_wSptIcon = new LANRARIAGuiWndSprite(wnd.imgIcon);
+				_m_wSptIcon = new WCGGuiWndSprite(wnd.imgIcon);
 			}
 			GarvaFen.ALUGUICommon.combineBtnClick(wnd.btnClick, OnClick);
 		}

@@ -19,7 +19,7 @@ namespace SLGGame
 			}
 			if (null != wnd.imgIcon)
 			{
-				_m_wIcon = new LANRARIAGuiWndSprite(wnd.imgIcon);
+				_m_wIcon = new WCGGuiWndSprite(wnd.imgIcon);
 			}
 		}
 

@@ -19,7 +19,7 @@ namespace SLGGame
 			}
 			if (null != wnd.imgIcon)
 			{
-				_m_sIcon = new LANRARIAGuiWndSprite(wnd.imgIcon);
+				_m_sIcon = new WCGGuiWndSprite(wnd.imgIcon);
 			}
 			ALUGUICommon.combineBtnClick(wnd.btnView, OnClickView);
 			ALUGUICommon.combineBtnClick(wnd.btnPosGoto, OnClickPosGoto);

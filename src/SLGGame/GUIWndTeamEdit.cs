@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIWndTeamEdit : SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>
 	{
+        public delegate void TeamEditorEvent();
         private GUIWndTeamDetailSiegeItem gUIWndTeamDetailSiegeItem;
         public List<GUIWndSiegeEquipMentItem> _m_SiegeEquipMentItemList = new List<GUIWndSiegeEquipMentItem>();
 		            

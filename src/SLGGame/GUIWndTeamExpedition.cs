@@ -12,6 +12,7 @@ namespace SLGGame
 
     public partial class GUIWndTeamExpedition : SLGBasicUIWnd<GUIWndTeamExpedition, GUIMonoTeamExpedition>
     {
+        public delegate void TeamEditorEvent();
 
         protected override string _monoAssetPath
         {

@@ -12,7 +12,7 @@ namespace SLGGame
         public GUIWndTeamSoliderAttribute(GUIMonoTeamSoliderAttribute _wnd)
             : base(_wnd)
         {
-            _m_Index = new MISATROSpriteIndex();
+            _m_Index = new WCGGSpriteIndex();
         }
 
         protected override void _onWndInitDone()
@@ -83,7 +83,7 @@ namespace SLGGame
         /// Soldier and hero variants of an attribute share one icon. For an unlisted type _m_Index
         /// keeps the ids of the previous call, so the old icon stays.
         /// </summary>
-        private MISATROSpriteIndex GetIcon(EnumAttribute soliderType)
+        private WCGGSpriteIndex GetIcon(EnumAttribute soliderType)
         {
             switch (soliderType)
             {

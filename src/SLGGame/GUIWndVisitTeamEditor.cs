@@ -15,6 +15,7 @@ namespace SLGGame
 {
     public partial class GuiWndVisitTeamEditor : SLGBasicUIWnd<GuiWndVisitTeamEditor, GuiMonoVisitTeamEditor>
     {
+        public delegate void TeamEditorEvent();
         protected override string _monoAssetPath
         {
             get { return GuiMonoVisitTeamEditor.assetPath; }

@@ -124,7 +124,7 @@ namespace SLGGame {
                 {
                     if (GeneralTable.Instance.AdaptationList(_index)== LoginUtils.GetDeviceModel())
                     {
-                        Singleton<LANRARIAGame>.instance.IsNeedAdaptation = true;
+                        Singleton<WCGGame>.instance.IsNeedAdaptation = true;
                         break;
                     }
                 }   

@@ -40,8 +40,8 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(this.wnd.btnCloseLogin, this.onClickCloseBtn);
             ALUGUICommon.combineBtnClick(this.wnd.btnLogin, this.onClickloginBtn);
 
-            this.appIcon1 = new CYNOTOGuiWndSprite(this.wnd.appIcomImgBinding);
-            this.appIcon2 = new CYNOTOGuiWndSprite(this.wnd.appIcomImgLogin);
+            this.appIcon1 = new WCGGuiWndSprite(this.wnd.appIcomImgBinding);
+            this.appIcon2 = new WCGGuiWndSprite(this.wnd.appIcomImgLogin);
         }
 
         /// <summary>

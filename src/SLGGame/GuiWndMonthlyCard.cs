@@ -669,8 +669,8 @@ namespace SLGGame
                 this.heroMonthlyCardRewardGrid = new GuiWndRechargeGiftBagDetailsGrid(this.wnd.heroMonthlyCardTipGrid);
                 this.kingMonthlyCardRewardGrid = new GuiWndRechargeGiftBagDetailsGrid(this.wnd.kingMonthlyCardTipGrid);
                 this.heroSelectGrid = new GUIWndMonthlyCardHeroSelectGrid(this.wnd.heroSelectGrid);
-                this.heroCardIcon = new LANRARIAGuiWndSprite(this.wnd.heroCardIconImg);
-                this.heroCardFrame = new LANRARIAGuiWndSprite(this.wnd.heroCardFrameImg);
+                this.heroCardIcon = new WCGGuiWndSprite(this.wnd.heroCardIconImg);
+                this.heroCardFrame = new WCGGuiWndSprite(this.wnd.heroCardFrameImg);
                 ALUGUICommon.combineBtnClick(this.wnd.closeBtn, new Action<GameObject>(this.OnClickCloseBtn));
                 ALUGUICommon.combineBtnClick(this.wnd.heroMonthlyCardBuyBtn, new Action<GameObject>(this.OnClickHeroMonthlyCardBuyBtn));
                 ALUGUICommon.combineBtnClick(this.wnd.kingMonthlyCardBuyBtn, new Action<GameObject>(this.OnClickKingMonthlyCardBuyBtn));

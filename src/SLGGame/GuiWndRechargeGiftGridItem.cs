@@ -127,10 +127,10 @@ namespace SLGGame
                 }
             }
 
-            bgImg = new LANRARIAGuiWndSprite(wnd.bgImg);
-            saleBgImg = new LANRARIAGuiWndSprite(wnd.saleImg);
-            rightDiscountIcon = new LANRARIAGuiWndSprite(wnd.rightDiscountImg);
-            leftDiscountIcon = new LANRARIAGuiWndSprite(wnd.leftDiscountImg);
+            bgImg = new WCGGuiWndSprite(wnd.bgImg);
+            saleBgImg = new WCGGuiWndSprite(wnd.saleImg);
+            rightDiscountIcon = new WCGGuiWndSprite(wnd.rightDiscountImg);
+            leftDiscountIcon = new WCGGuiWndSprite(wnd.leftDiscountImg);
 
             ALUGUICommon.combineBtnClick(wnd.buyBtn, onClickBuyBtn);
             ALUGUICommon.combineBtnClick(wnd.detailsBtn, onClickDetailsBtn);

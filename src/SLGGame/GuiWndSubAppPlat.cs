@@ -27,11 +27,11 @@ namespace SLGGame
             ALUGUICommon.combineBtnClick(this.wnd.btnDeviceLogin, this.onClickdeviceIdLoginBtn);
             if (null != this.wnd.appImg1)
             {
-                this.appIcon1 = new CYNOTOGuiWndSprite(this.wnd.appImg1);
+                this.appIcon1 = new WCGGuiWndSprite(this.wnd.appImg1);
             }
             if (null != this.wnd.appImg2)
             {
-                this.appIcon2 = new CYNOTOGuiWndSprite(this.wnd.appImg2);
+                this.appIcon2 = new WCGGuiWndSprite(this.wnd.appImg2);
             }
         }
 

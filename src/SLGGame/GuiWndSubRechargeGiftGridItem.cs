@@ -57,7 +57,7 @@ namespace SLGGame
                 this.rewardGrid = new GuiWndRechargeGiftBagDetailsGrid(base.wnd.rewardGrid);
                 if (base.wnd.topBgImg != null)
                 {
-                    this.topBg = new LANRARIAGuiWndSprite(base.wnd.topBgImg);
+                    this.topBg = new WCGGuiWndSprite(base.wnd.topBgImg);
                 }
             }
         }

@@ -199,7 +199,7 @@ namespace SLGGame
             this.oneRewardItemGrid = new GuiWndRechargeGiftBagDetailsGrid(this.wnd.oneRewardItemGrid);
             this.twoRewardItemGrid1 = new GuiWndRechargeGiftBagDetailsGrid(this.wnd.twoRewardItemGrid1);
             this.twoRewardItemGrid2 = new GuiWndRechargeGiftBagDetailsGrid(this.wnd.twoRewardItemGrid2);
-            this.bg = new LANRARIAGuiWndSprite(this.wnd.bgImg);
+            this.bg = new WCGGuiWndSprite(this.wnd.bgImg);
             ALUGUICommon.combineBtnClick(this.wnd.closeBtn, new Action<GameObject>(this.OnClickCloseBtn));
             ALUGUICommon.combineBtnClick(this.wnd.oneRewardBuyBtn, new Action<GameObject>(this.OnClickOneRewardBuyBtn));
             ALUGUICommon.combineBtnClick(this.wnd.twoRewardBuyBtn1, new Action<GameObject>(this.OnClickTwoRewardBuyBtn1));

@@ -35,7 +35,7 @@ namespace SLGGame
         {
             get
             {
-                return LANRARIAPlatResCore.instance;
+                return WCGPlatResCore.instance;
             }
         }
 

@@ -23,7 +23,7 @@ namespace SLGGame
         }
         protected override string _monoAssetPath { get { return WCGPGUIMonoLoadingBk.assetPath; } }
         protected override string _monoObjName { get { return WCGPGUIMonoLoadingBk.objName; } }
-        protected override ALResourceCore _resourceCore { get { return LANRARIAPlatResCore.instance; } }
+        protected override ALResourceCore _resourceCore { get { return WCGPlatResCore.instance; } }
 
         protected override void _onShowWnd() { 
 

@@ -11,7 +11,7 @@ namespace SLGGame
             get {
                 // This opponent is the current player when its uid matches the logged-in account's
                 // UID.
-                return _m_lUid == LANRARIAAccountMgr.instance.UID;
+                return _m_lUid == WCGAccountMgr.instance.UID;
             }
         }
 

@@ -521,11 +521,11 @@ public partial class CYNOTOSpriteResCore : _ATALObjCore<Sprite>, SLGGame.SLGResC
     }
 
     /// <summary>
-    /// Entries of this core are CYNOTOSpriteLoadedObjInfo built from the same id pair.
+    /// Entries of this core are WCGGSpriteLoadedObjInfo built from the same id pair.
     /// </summary>
     protected override _ATALLoadedObjInfo<Sprite> _createLoadedObjInfo(int _mainId, int _subId)
     {
-        return new CYNOTOSpriteLoadedObjInfo(_mainId, _subId);
+        return new WCGGSpriteLoadedObjInfo(_mainId, _subId);
     }
 
 

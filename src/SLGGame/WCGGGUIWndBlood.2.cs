@@ -251,7 +251,7 @@ namespace SLGGame
 				{
 					this.tipType = _monoSpecialHurtTipUI.tip_type;
 					this.disableTime = _monoSpecialHurtTipUI.resTipObj.disableTime;
-					this.tipUICache = new WCGSpecialHurtTipUICache(_trans);
+					this.tipUICache = new LANRARIASpecialHurtTipUICache(_trans);
 					this.tipUICache.init(_monoSpecialHurtTipUI.resTipObj);
 				}
 			}

@@ -20,12 +20,12 @@ namespace SLGGame {
 		public WCGGGUIWndBloodBar(WCGGGUIMonoBloodBar _wnd):base(_wnd) {
 			vOffset = Vector2.zero;
 			// 添加Buff图标
-			this._m_BuffIcon = new List<LANRARIAGuiWndSprite>();
+			this._m_BuffIcon = new List<WCGGuiWndSprite>();
 			int count = 0;
 			// One wrapper is built per buff image, so _m_BuffIcon[i] always pairs with
 			// imgBuffIcon[i]; RefreshBuffIcon indexes both with the same i.
 			while( count < this.wnd.imgBuffIcon.Count){
-				LANRARIAGuiWndSprite icon = new LANRARIAGuiWndSprite(this.wnd.imgBuffIcon[count]);
+				WCGGuiWndSprite icon = new WCGGuiWndSprite(this.wnd.imgBuffIcon[count]);
 				this._m_BuffIcon.Add(icon);
 				count++;
 			}

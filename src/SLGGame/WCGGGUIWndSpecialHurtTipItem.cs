@@ -89,7 +89,7 @@ namespace SLGGame
 		{
 			// The world position is projected each call, so the tip follows the camera as it
 			// moves.
-			Vector3	pos = LANRARIACameraController.instance.controlCamera.WorldToScreenPoint(_m_vWorldPos);
+			Vector3	pos = WCGCameraController.instance.controlCamera.WorldToScreenPoint(_m_vWorldPos);
 			pos         = GarvaFen._AALMonoMain.instance.swapUIVector(pos);
 			GarvaFen.ALUGUICommon.setUIPos(getGameObj(),pos );
 

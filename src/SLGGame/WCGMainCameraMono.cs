@@ -3,7 +3,6 @@ using System;
 using GarvaFen;
 using SLGGame;
 using SLGGame.Data;
-using SLGGame.Protocol.C;
 using TableTool;
 using WCGNetwork;
 

@@ -6,7 +6,6 @@ using TableTool;
 using SLGGame.Event;
 using WCGHotPatch;
 using WCGNetwork;
-using SLGGame.Protocol.C;
 using SLGGame.Data;
 using XEventSystem;
 using System.Collections;
@@ -194,7 +193,7 @@ namespace SLGGame
             }
 
             WCGSDKMainId004ProtocolMgr.instance.processAD("", EWCGMivitoPHPEventIndex.CHECKCLIENTVERSON_BEGIN);
-            WCGClientVersionUpdateMgr.instance.checkClientVersion(_onCheckClientVersionUpdateFinish);
+            LANRARIAClientVersionUpdateMgr.instance.checkClientVersion(_onCheckClientVersionUpdateFinish);
         }
 
         void _retStorageSize(bool _isSuc, long _size)

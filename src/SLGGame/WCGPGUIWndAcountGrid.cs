@@ -65,7 +65,7 @@ namespace SLGGame
 
         protected override ALResourceCore _resourceCore
         {
-            get { return LANRARIAPlatResCore.instance; }
+            get { return WCGPlatResCore.instance; }
         }
 
         //===============================
@@ -117,7 +117,7 @@ namespace SLGGame
 
         //===============================
         // Controll method
-        public void setAccountList(List<LANRARIAAccountInfo> _acountList)
+        public void setAccountList(List<WCGAccountInfo> _acountList)
         {
             _m_lAcountList = _acountList;
             if (null == _m_lAcountList)

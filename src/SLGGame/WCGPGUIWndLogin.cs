@@ -23,7 +23,7 @@ namespace SLGGame
         public WCGPGUIWndLogin() : base(EALUIWndLayer.NOTICE) {}
         protected override string _monoAssetPath { get { return WCGPGUIMonoLogin.assetPath; } }
         protected override string _monoObjName { get { return WCGPGUIMonoLogin.objName; } }
-        protected override ALResourceCore _resourceCore { get { return LANRARIAPlatResCore.instance; } }
+        protected override ALResourceCore _resourceCore { get { return WCGPlatResCore.instance; } }
 
         protected override void _onShowWnd() { 
 
@@ -79,7 +79,7 @@ namespace SLGGame
             }
             // The background Spine actor is frozen before the login request is sent. If the
             // background or its LoginMono is missing, this step is skipped.
-            GameObject bgCamera = ((_AALMonoMain.instance as LANRARIAMainCameraMono).loginBG);
+            GameObject bgCamera = ((_AALMonoMain.instance as WCGMainCameraMono).loginBG);
             if (bgCamera != null)
             {
                 LoginMono loginMono = bgCamera.GetComponent<LoginMono>();

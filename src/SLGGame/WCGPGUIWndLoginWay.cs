@@ -22,7 +22,7 @@ namespace SLGGame
         public WCGPGUIWndLoginWay() : base(EALUIWndLayer.NOTICE) {}
         protected override string _monoAssetPath { get { return WCGPGUIMonoLoginWay.assetPath; } }
         protected override string _monoObjName { get { return WCGPGUIMonoLoginWay.objName; } }
-        protected override ALResourceCore _resourceCore { get { return LANRARIAPlatResCore.instance; } }
+        protected override ALResourceCore _resourceCore { get { return WCGPlatResCore.instance; } }
 
         protected override void _onShowWnd() { 
 

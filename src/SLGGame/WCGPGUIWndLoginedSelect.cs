@@ -23,7 +23,7 @@ namespace SLGGame
         public WCGPGUIWndLoginedSelect() : base(EALUIWndLayer.NOTICE) {}
         protected override string _monoAssetPath { get { return WCGPGUIMonoLoginedSelect.assetPath; } }
         protected override string _monoObjName { get { return WCGPGUIMonoLoginedSelect.objName; } }
-        protected override ALResourceCore _resourceCore { get { return LANRARIAPlatResCore.instance; } }
+        protected override ALResourceCore _resourceCore { get { return WCGPlatResCore.instance; } }
 
         private void OnAcountChanged(string newName)
         {
@@ -37,7 +37,7 @@ namespace SLGGame
             WCGPGUIWndAcountGrid.instance.onSelectAccount += OnAcountChanged;
             // Starts with the account manager's current user. A later pick in the account grid
             // overwrites this label.
-            ALUGUICommon.setLabelTxt(wnd.txtSelectAcount, Singleton<LANRARIAAccountMgr>.instance.User);
+            ALUGUICommon.setLabelTxt(wnd.txtSelectAcount, Singleton<WCGAccountMgr>.instance.User);
             //获取缓存的登录账号
         }
 
@@ -74,7 +74,7 @@ namespace SLGGame
                 return;
             // The account is looked up by the label text, so the label alone records which account
             // was picked.
-            var accountInfo = Singleton<LANRARIAAccountMgr>.instance.getAccountInfo(wnd.txtSelectAcount.text);
+            var accountInfo = Singleton<WCGAccountMgr>.instance.getAccountInfo(wnd.txtSelectAcount.text);
 
             if (accountInfo == null)
             {
@@ -84,7 +84,7 @@ namespace SLGGame
             }
             // Freezes the background Spine actor before the login request, the same as the
             // manual-input window.
-            GameObject bgCamera = ((_AALMonoMain.instance as LANRARIAMainCameraMono).loginBG);
+            GameObject bgCamera = ((_AALMonoMain.instance as WCGMainCameraMono).loginBG);
             if (bgCamera != null)
             {
                 LoginMono loginMono = bgCamera.GetComponent<LoginMono>();

@@ -33,7 +33,7 @@ namespace SLGGame
         }
         protected override string _monoAssetPath { get { return WCGPGUIMonoMesItem_OneBtn.assetPath; } }
         protected override string _monoObjName { get { return WCGPGUIMonoMesItem_OneBtn.objName; } }
-        protected override ALResourceCore _resourceCore { get { return LANRARIAPlatResCore.instance; } }
+        protected override ALResourceCore _resourceCore { get { return WCGPlatResCore.instance; } }
 
         protected override void _onShowWnd() 
         { 
@@ -110,7 +110,7 @@ namespace SLGGame
         }
         protected override string _monoAssetPath { get { return WCGPGUIMonoMesItem_TwoBtn.assetPath; } }
         protected override string _monoObjName { get { return WCGPGUIMonoMesItem_TwoBtn.objName; } }
-        protected override ALResourceCore _resourceCore { get { return LANRARIAPlatResCore.instance; } }
+        protected override ALResourceCore _resourceCore { get { return WCGPlatResCore.instance; } }
 
         protected override void _onShowWnd() 
         { 

@@ -21,7 +21,7 @@ namespace SLGGame
 
         protected override ALResourceCore _resourceCore
         {
-            get { return LANRARIAPlatResCore.instance; }
+            get { return WCGPlatResCore.instance; }
         }
 
         public WCGPGUIWndSDKInit()

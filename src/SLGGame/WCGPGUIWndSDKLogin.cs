@@ -18,7 +18,7 @@ namespace SLGGame
 
         protected override ALResourceCore _resourceCore
         {
-            get { return LANRARIAPlatResCore.instance; }
+            get { return WCGPlatResCore.instance; }
         }
 
         public WCGPGUIWndSDKLogin()

@@ -33,7 +33,7 @@ namespace SLGGame
             WCGPGUIWndAcountGrid.instance.showWnd(null);
             // Passes a copy of the account list, so changes made by the window do not reach the
             // manager's own list.
-            WCGPGUIWndAcountGrid.instance.setAccountList(LANRARIAAccountMgr.instance.cloneList());
+            WCGPGUIWndAcountGrid.instance.setAccountList(WCGAccountMgr.instance.cloneList());
 
             // Any account operation closes this scene.
             WCGPGUIWndAcountGrid.instance.onAccountOp += quitScene;

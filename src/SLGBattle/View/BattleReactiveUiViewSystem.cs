@@ -6,7 +6,7 @@ using SLGGame.RefData;
 using TrueSync;
 using UnityEngine;
 using GarvaFen;
-using Services;
+using static SLGBattle.Services;
 
 namespace SLGBattle.View
 {

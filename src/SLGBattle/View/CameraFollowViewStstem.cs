@@ -47,7 +47,7 @@ namespace SLGBattle.View {
       _m_InitPos = true;
       SingletonMonoBehaviour<BattleControllerMono>.Instance.effectCamera.orthographicSize = 17;
       
-      this._radialBlurEffect = Singleton<LANRARIAGame>.instance.mainCamera.AddMissingComponent<RadialBlurEffect2>();
+      this._radialBlurEffect = Singleton<WCGGame>.instance.mainCamera.AddMissingComponent<RadialBlurEffect2>();
       SLGGameResModule.instance.loadAsset(DmConstant.ShaderString, _shaderString, _onAssetLoaded);
 
       _m_Contexts.logic.battleEntity.AddPlayerSkillStateListener(this);
@@ -139,7 +139,7 @@ namespace SLGBattle.View {
           if (!_m_InitPos) {
             // 5 is subtracted from the current camera Z because _m_CamerOffer is 5, so the
             // smoothing starts from the same frame as the target.
-            _m_SetCameraPostionZ = Mathf.SmoothDamp(LANRARIACameraController.instance.cameraPostion.z - _m_CamerOffer, totalPosZ, ref velocity, 0.1f);
+            _m_SetCameraPostionZ = Mathf.SmoothDamp(WCGCameraController.instance.cameraPostion.z - _m_CamerOffer, totalPosZ, ref velocity, 0.1f);
           }
           else {
             _m_SetCameraPostionZ = totalPosZ;
@@ -151,7 +151,7 @@ namespace SLGBattle.View {
     }
 
     public void Initialize() {
-      _m_Camer = LANRARIACameraController.instance.controlCamera;
+      _m_Camer = WCGCameraController.instance.controlCamera;
       CalcCameraOffset.Init();
       _m_logic.battleEntity.AddBattleStateListener(this);
     }
@@ -199,7 +199,7 @@ namespace SLGBattle.View {
         this._radialBlurEffect.enabled = true;
 
         _radialBlurEffect.blurFactor = 0;
-        LANRARIACameraController.instance.setCameraPosTransMoveToPosZ(0, (float)_m_logic.victoryPos.VictoryPos.x + 35.0f, (float)_m_logic.victoryPos.VictoryPos.z - _m_SetCameraPostionZ-25f, 0.4f);
+        WCGCameraController.instance.setCameraPosTransMoveToPosZ(0, (float)_m_logic.victoryPos.VictoryPos.x + 35.0f, (float)_m_logic.victoryPos.VictoryPos.z - _m_SetCameraPostionZ-25f, 0.4f);
         DOTween.To(() => this._radialBlurEffect.blurFactor, x => this._radialBlurEffect.blurFactor = x, 0.08f, 0.2f).SetEase(Ease.Linear).SetUpdate(true).OnComplete(RecoverBlurFactor);
         // Time freezes during the zoom. Every tween here uses SetUpdate(true) so it runs on
         // unscaled time; without that it would never advance.
@@ -241,7 +241,7 @@ namespace SLGBattle.View {
 
         // Centre Z is the heroes' average Z. The offset is taken relative to _m_SetCameraPostionZ,
         // the base that the follow logic last applied.
-        LANRARIACameraController.instance.setCameraPosTransMoveToPosZ(0, 60, _victoryCentrePos - 25.0f - _m_SetCameraPostionZ, 0.5f);
+        WCGCameraController.instance.setCameraPosTransMoveToPosZ(0, 60, _victoryCentrePos - 25.0f - _m_SetCameraPostionZ, 0.5f);
       }
 
 
@@ -284,7 +284,7 @@ namespace SLGBattle.View {
     }
 
     public void TearDown() {
-      LANRARIACameraController.instance.setCameraPosTransMoveToPosZ(0,60.0f, 5f);
+      WCGCameraController.instance.setCameraPosTransMoveToPosZ(0,60.0f, 5f);
       // Only the battle-state listener is removed. The two skill listeners added in the
       // constructor stay registered.
       if (_m_logic.battleEntity.hasBattleStateListener) {
