@@ -2,6 +2,7 @@ using System; using System.Collections.Generic; using UnityEngine; using UnityEn
 using DG.Tweening;
 using Skeleton;
 using GarvaFen;
+using SLGGame;
 using FairyGUI.Utils;
 using System.Security.Cryptography.X509Certificates;
 using WCGM;

@@ -1,3 +1,4 @@
+using GarvaFen;
 /**
 * 抽象ResObj的控制
 * 

@@ -1,3 +1,4 @@
+using GC2GS;
 using GC2GS.p013_MainCityOp;
 using UnityEngine;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using GarvaFen;
 using System.Collections.Generic;
 using GC2GS;
 using SLGGame.RefData;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GarvaFen;
-using SLGGame.GC2GS;
+using GC2GS;
 using SLGGame.RefData;
 using UnityEngine;
 using UnityEngine.UI;

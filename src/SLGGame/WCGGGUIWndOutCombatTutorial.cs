@@ -1,5 +1,5 @@
 namespace SLGGame {
-    public class WCGGGUIWndOutCombatTutorial : _ATWCGGGUIWndTutoriallBase<global::SLGGame.WCGGGUIMonoTutorialWnd> {
+    public class WCGGGUIWndOutCombatTutorial : _ATWCGGGUIWndTutoriallBase<global::WCGGGUIMonoTutorialWnd> {
         public WCGGGUIWndOutCombatTutorial(string _assetPath, string _assetName, string _detailPath, string _clickEvent) : base(_assetPath, _assetName, _detailPath, _clickEvent) {
         }
 

@@ -1546,7 +1546,7 @@ namespace SLGBattle.View
             {
                 case BattleProces.ActorLoadingCompleted:
                     {
-                        var _list1 = SLGBattle.ContextsExtensions.GetEntitiesWithActorInstanceBattlegroundID(_m_Contexts.logic, 0);
+                        var _list1 = ContextsExtensions.GetEntitiesWithActorInstanceBattlegroundID(_m_Contexts.logic, 0);
                         foreach (var _logicEntity in _list1)
                         {                                                       
                             if (actorViewDic.ContainsKey(_logicEntity.actorInstance.InstanceId))
@@ -1554,7 +1554,7 @@ namespace SLGBattle.View
                                 ShowActorMode(_logicEntity.actorInstance.InstanceId);
                             }
                         }
-                        var _list2 = SLGBattle.ContextsExtensions.GetEntitiesWithActorInstanceBattlegroundID(_m_Contexts.logic, 1);
+                        var _list2 = ContextsExtensions.GetEntitiesWithActorInstanceBattlegroundID(_m_Contexts.logic, 1);
                         foreach (var _logicEntity in _list2)
                         {                      
                             if (actorViewDic.ContainsKey(_logicEntity.actorInstance.InstanceId))
@@ -1570,7 +1570,7 @@ namespace SLGBattle.View
         {
             try
             {
-                var _list = SLGBattle.ContextsExtensions.GetEntitiesWithActorInstanceBattlegroundID(_m_Contexts.logic, CurBattleGround);
+                var _list = ContextsExtensions.GetEntitiesWithActorInstanceBattlegroundID(_m_Contexts.logic, CurBattleGround);
                 foreach (var _logicEntity in _list)
                 {
                     if (lifeBarDic.ContainsKey(_logicEntity.actorInstance.InstanceId))
