@@ -2,14 +2,15 @@ using System; using System.Collections.Generic; using UnityEngine; using UnityEn
 using DG.Tweening;
 using Skeleton;
 using GarvaFen;
+using SLGGame;
 using FairyGUI.Utils;
 using System.Security.Cryptography.X509Certificates;
 using WCGM;
 
 [System.Serializable]
-public class WCGAppLoginPlatformRefObj: GarvaFen._IALBasicRefObj{
+public partial class WCGAppLoginPlatformRefObj: GarvaFen._IALBasicRefObj{
 	public EWCGAppLoginPlatformType type;
-	public CYNOTOSpriteIndex icon;
+	public WCGGSpriteIndex icon;
 	public string name;
 	public string adfrom;
 	public string sign_address;

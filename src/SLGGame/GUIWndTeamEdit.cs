@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GarvaFen;
-using SLGGame.GC2GS;
+using GC2GS;
 using SLGGame.RefData;
 using UnityEngine;
 using UnityEngine.UI;
@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIWndTeamEdit : SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>
 	{
+        public delegate void TeamEditorEvent();
         private GUIWndTeamDetailSiegeItem gUIWndTeamDetailSiegeItem;
         public List<GUIWndSiegeEquipMentItem> _m_SiegeEquipMentItemList = new List<GUIWndSiegeEquipMentItem>();
 		            
