@@ -9,9 +9,6 @@ namespace XLua
     {
         #region SLGGameRefDataEnumUnitType
 
-        internal ObjectCasters objectCasters;
-        private int SLGGameRefDataEnumUnitType_TypeID = -1;
-        private int SLGGameRefDataEnumUnitType_EnumRef = -1;
         
         
         /// <summary>
@@ -140,8 +137,6 @@ namespace XLua
         
         #region SLGGameRefDataEnumMasterSkillType
 
-        private int SLGGameRefDataEnumMasterSkillType_TypeID = -1;
-        private int SLGGameRefDataEnumMasterSkillType_EnumRef = -1;
         
         
         /// <summary>
@@ -236,8 +231,6 @@ namespace XLua
         
         #region SLGGameRefDataEnumSkillCamp
 
-        private int SLGGameRefDataEnumSkillCamp_TypeID = -1;
-        private int SLGGameRefDataEnumSkillCamp_EnumRef = -1;
         
         
         /// <summary>
@@ -330,8 +323,6 @@ namespace XLua
         
         #region SLGGameRefDataEnumSkillRange
 
-        private int SLGGameRefDataEnumSkillRange_TypeID = -1;
-        private int SLGGameRefDataEnumSkillRange_EnumRef = -1;
         
         
         /// <summary>
@@ -424,8 +415,6 @@ namespace XLua
         
         #region SLGGameRefDataEnumSkillTarget
 
-        private int SLGGameRefDataEnumSkillTarget_TypeID = -1;
-        private int SLGGameRefDataEnumSkillTarget_EnumRef = -1;
         
         
         /// <summary>
@@ -518,8 +507,6 @@ namespace XLua
         
         #region SLGGameRefDataEnumSkillScene
 
-        private int SLGGameRefDataEnumSkillScene_TypeID = -1;
-        private int SLGGameRefDataEnumSkillScene_EnumRef = -1;
         
         
         /// <summary>
@@ -612,8 +599,6 @@ namespace XLua
         
         #region SLGGameRefDataEnumBuildBuffType
 
-        private int SLGGameRefDataEnumBuildBuffType_TypeID = -1;
-        private int SLGGameRefDataEnumBuildBuffType_EnumRef = -1;
         
         
         /// <summary>
@@ -706,8 +691,6 @@ namespace XLua
         
         #region SLGGameRefDataEnumPlayerBuffValueType
 
-        private int SLGGameRefDataEnumPlayerBuffValueType_TypeID = -1;
-        private int SLGGameRefDataEnumPlayerBuffValueType_EnumRef = -1;
         
         
         /// <summary>
@@ -800,8 +783,6 @@ namespace XLua
         
         #region SLGGameRefDataEnumRangeType
 
-        private int SLGGameRefDataEnumRangeType_TypeID = -1;
-        private int SLGGameRefDataEnumRangeType_EnumRef = -1;
         
         
         /// <summary>
