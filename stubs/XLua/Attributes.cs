@@ -71,6 +71,13 @@ namespace XLua
     public abstract partial class DelegateBridgeBase
     {
         protected DelegateBridgeBase() : base(0, null) { }
+
+        internal void bind(int reference, LuaEnv env)
+        {
+            luaReference = reference;
+            luaEnv = env;
+            errorFuncRef = env.errorFuncRef;
+        }
     }
 }
 

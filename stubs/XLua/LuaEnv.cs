@@ -58,7 +58,8 @@ end)
                 translator.OpenLib(rawL);
                 if (initers != null) foreach (var init in initers) init(this, translator);
 
-                DoString("return function(e) return debug.traceback(tostring(e), 2) end", "error_func");
+                LuaAPI.luaL_loadbuffer(rawL, Encoding.UTF8.GetBytes("return function(e) return debug.traceback(tostring(e), 2) end"), "error_func");
+                LuaAPI.lua_pcall(rawL, 0, 1, 0);
                 errorFuncRef = LuaAPI.luaL_ref(rawL);
                 LuaAPI.lua_settop(rawL, 0);
 

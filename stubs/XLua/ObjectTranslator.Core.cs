@@ -566,7 +566,9 @@ return M
             switch (LuaAPI.lua_type(L, index))
             {
                 case LuaTypes.LUA_TNONE: case LuaTypes.LUA_TNIL: return !type.IsValueType || under != type;
-                case LuaTypes.LUA_TNUMBER: return under == typeof(object) || under.IsEnum || (under.IsPrimitive && under != typeof(bool) && under != typeof(IntPtr)) || under == typeof(decimal);
+                case LuaTypes.LUA_TNUMBER:
+                    if (LuaAPI.lua_isinteger(L, index) == 0) return under == typeof(object) || under == typeof(float) || under == typeof(double) || under == typeof(decimal);
+                    return under == typeof(object) || under.IsEnum || (under.IsPrimitive && under != typeof(bool) && under != typeof(IntPtr)) || under == typeof(decimal);
                 case LuaTypes.LUA_TSTRING: return type == typeof(string) || type == typeof(byte[]) || type == typeof(object);
                 case LuaTypes.LUA_TBOOLEAN: return under == typeof(bool) || type == typeof(object);
                 case LuaTypes.LUA_TLIGHTUSERDATA: return type == typeof(IntPtr) || type == typeof(object);
@@ -596,8 +598,15 @@ return M
             if (lt != LuaTypes.LUA_TFUNCTION && lt != LuaTypes.LUA_TTABLE) return null;
             LuaAPI.lua_pushvalue(L, index);
             int reference = LuaAPI.luaL_ref(L);
-            Type bridgeType = typeof(ObjectTranslator).Assembly.GetType("XLua.DelegateBridge");
-            var bridge = (DelegateBridgeBase)Activator.CreateInstance(bridgeType, reference, luaEnv);
+            // the generated constructor (int, LuaEnv) when its file is in the build
+            ConstructorInfo ctor = typeof(DelegateBridge).GetConstructor(new[] { typeof(int), typeof(LuaEnv) });
+            DelegateBridgeBase bridge;
+            if (ctor != null) bridge = (DelegateBridgeBase)ctor.Invoke(new object[] { reference, luaEnv });
+            else
+            {
+                bridge = (DelegateBridgeBase)Activator.CreateInstance(typeof(DelegateBridge), true);
+                bridge.bind(reference, luaEnv);
+            }
             return bridge.CreateDelegate(type);
         }
 
@@ -689,7 +698,7 @@ return M
             if (p != null && p.GetIndexParameters().Length == 0) { PushAny(L, p.GetValue(target, null)); return 1; }
             FieldInfo f = type.GetField(name, flags);
             if (f != null) { PushAny(L, f.GetValue(target)); return 1; }
-            if (type.GetMethod(name, flags) != null || hasMethod(type, name, flags))
+            if (hasMethod(type, name, flags))
             {
                 PushFunction(L, methodFunction(type, name, target == null));
                 return 1;

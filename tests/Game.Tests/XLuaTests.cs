@@ -1,0 +1,55 @@
+using System;
+using SLGGame.RefData;
+using XLua;
+using XLua.CSObjectWrap;
+using Xunit;
+
+public class XLuaTests
+{
+    static XLuaTests()
+    {
+        // what the generated initializers do for this enum (their files still wait for other parts)
+        LuaEnv.AddIniter((env, translator) =>
+        {
+            translator.DelayWrapLoader(typeof(EnumBuildingType), SLGGameRefDataEnumBuildingTypeWrap.__Register);
+            translator.RegisterPushAndGetAndUpdate<EnumBuildingType>(translator.PushSLGGameRefDataEnumBuildingType, translator.Get, translator.UpdateSLGGameRefDataEnumBuildingType);
+        });
+    }
+
+    // Lua reads an enum of the game through its generated wrapper and calls the wrapper's
+    // __CastFrom; the values come back to C# as the enum.
+    [Fact]
+    public void LuaUsesGeneratedEnumWrapper()
+    {
+        using (var env = new LuaEnv())
+        {
+            object[] r = env.DoString(@"
+                local T = CS.SLGGame.RefData.EnumBuildingType
+                return T.Farm, T.__CastFrom(" + (int)EnumBuildingType.Hospital + @"), rawequal(T.__CastFrom('Farm'), T.Farm)");
+            Assert.Equal(EnumBuildingType.Farm, r[0]);
+            Assert.Equal(EnumBuildingType.Hospital, r[1]);
+            Assert.Equal(true, r[2]);
+        }
+    }
+
+    // C# calls Lua functions through delegates and a table; a Lua error surfaces as an exception.
+    [Fact]
+    public void CSharpCallsLuaAndLuaErrorsThrow()
+    {
+        using (var env = new LuaEnv())
+        {
+            env.AddLoader((ref string path) => path == "calc" ? System.Text.Encoding.UTF8.GetBytes("return { scale = 10 }") : null);
+            env.DoString("local calc = require 'calc' function combine(a, b) return a * calc.scale + b end function fail() error('broken') end");
+            var combine = env.Global.Get<Func<double, double, double>>("combine");
+            Assert.Equal(32.0, combine(3, 2));
+            var t = env.NewTable();
+            t.Set("n", 7);
+            env.Global.Set("t", t);
+            Assert.Equal(17L, Convert.ToInt64(env.DoString("return combine(1, t.n)")[0]));
+            var fail = env.Global.Get<Action>("fail");
+            var e = Assert.Throws<LuaException>(() => fail());
+            Assert.Contains("broken", e.Message);
+            Assert.Throws<LuaException>(() => env.DoString("local x = nil; return x.y"));
+        }
+    }
+}
