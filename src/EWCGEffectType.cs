@@ -1,0 +1,37 @@
+/// <summary>
+/// Kinds of skill effect. Effect strings name them (parsed by name, case-insensitive), so only
+/// the names matter.
+/// </summary>
+public enum EWCGEffectType {
+	NONE = -1,
+	DMG,
+	DMG_S,
+	DMG_N,
+	DMG_X,
+	DMG_HPPCT,
+	HEAL,
+	SET_HP,
+	ADD_SP,
+	RMV_SP,
+	SET_SP,
+	ADD_BUF,
+	SET_BUF,
+	SET_G_BUF,
+	DEL_BUF,
+	DEL_G_BUF,
+	DEL_T_BUF,
+	RM_BUF,
+	RM_T_BUF,
+	DISPEL,
+	PURIFY,
+	INTERRUPT,
+	RESET_CD,
+	FORCE_ACTION,
+	MOVE,
+	SUMMON,
+	SET_AI_V,
+	DO_TRIG,
+	PLAY_SFX,
+	EFFECT,
+	SPECIAL,
+}
