@@ -1729,7 +1729,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.ActorInstanceComponent actorInstance { get { return (SLGBattle.ActorInstanceComponent)GetComponent(LogicComponentsLookup.ActorInstance); } }
     public bool hasActorInstance { get { return HasComponent(LogicComponentsLookup.ActorInstance); } }
 
-    public void AddActorInstance(uint newInstanceId, ActorData newActorRef, ActorLvlData newActorLvlRef, int newAiRefId, int newArmyRefID, int newBattlegroundID, int newTeamIndex, TSVector2 newBirthPos, TSVector2 newPreparePos, Comp newComp, ActorProperties newProperties) {
+    public void AddActorInstance(uint newInstanceId, SLGBattle.ActorData newActorRef, SLGBattle.ActorLvlData newActorLvlRef, int newAiRefId, int newArmyRefID, int newBattlegroundID, int newTeamIndex, TSVector2 newBirthPos, TSVector2 newPreparePos, SLGBattle.Comp newComp, SLGBattle.ActorProperties newProperties) {
         var index = LogicComponentsLookup.ActorInstance;
         var component = CreateComponent<SLGBattle.ActorInstanceComponent>(index);
         component.InstanceId = newInstanceId;
@@ -1746,7 +1746,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceActorInstance(uint newInstanceId, ActorData newActorRef, ActorLvlData newActorLvlRef, int newAiRefId, int newArmyRefID, int newBattlegroundID, int newTeamIndex, TSVector2 newBirthPos, TSVector2 newPreparePos, Comp newComp, ActorProperties newProperties) {
+    public void ReplaceActorInstance(uint newInstanceId, SLGBattle.ActorData newActorRef, SLGBattle.ActorLvlData newActorLvlRef, int newAiRefId, int newArmyRefID, int newBattlegroundID, int newTeamIndex, TSVector2 newBirthPos, TSVector2 newPreparePos, SLGBattle.Comp newComp, SLGBattle.ActorProperties newProperties) {
         var index = LogicComponentsLookup.ActorInstance;
         var component = CreateComponent<SLGBattle.ActorInstanceComponent>(index);
         component.InstanceId = newInstanceId;
@@ -1935,7 +1935,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.AIComponent aI { get { return (SLGBattle.AIComponent)GetComponent(LogicComponentsLookup.AI); } }
     public bool hasAI { get { return HasComponent(LogicComponentsLookup.AI); } }
 
-    public void AddAI(int newId, MainAIRef newAiRef) {
+    public void AddAI(int newId, SLGBattle.MainAIRef newAiRef) {
         var index = LogicComponentsLookup.AI;
         var component = CreateComponent<SLGBattle.AIComponent>(index);
         component.Id = newId;
@@ -1943,7 +1943,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceAI(int newId, MainAIRef newAiRef) {
+    public void ReplaceAI(int newId, SLGBattle.MainAIRef newAiRef) {
         var index = LogicComponentsLookup.AI;
         var component = CreateComponent<SLGBattle.AIComponent>(index);
         component.Id = newId;
@@ -2114,7 +2114,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.BattleComponent battle { get { return (SLGBattle.BattleComponent)GetComponent(LogicComponentsLookup.Battle); } }
     public bool hasBattle { get { return HasComponent(LogicComponentsLookup.Battle); } }
 
-    public void AddBattle(int newIndex, int newAdditionInfo, bool newHasView, int newLevleId, int newTeamId, int newMaxBattleNum, int newBattleType, List<ActorCreateInfo> newActorCreateInfoList, PlayrerBattleInfo newAttackInfo, PlayrerBattleInfo newDefenceInfo) {
+    public void AddBattle(int newIndex, int newAdditionInfo, bool newHasView, int newLevleId, int newTeamId, int newMaxBattleNum, int newBattleType, List<SLGBattle.ActorCreateInfo> newActorCreateInfoList, SLGBattle.PlayrerBattleInfo newAttackInfo, SLGBattle.PlayrerBattleInfo newDefenceInfo) {
         var index = LogicComponentsLookup.Battle;
         var component = CreateComponent<SLGBattle.BattleComponent>(index);
         component.Index = newIndex;
@@ -2130,7 +2130,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceBattle(int newIndex, int newAdditionInfo, bool newHasView, int newLevleId, int newTeamId, int newMaxBattleNum, int newBattleType, List<ActorCreateInfo> newActorCreateInfoList, PlayrerBattleInfo newAttackInfo, PlayrerBattleInfo newDefenceInfo) {
+    public void ReplaceBattle(int newIndex, int newAdditionInfo, bool newHasView, int newLevleId, int newTeamId, int newMaxBattleNum, int newBattleType, List<SLGBattle.ActorCreateInfo> newActorCreateInfoList, SLGBattle.PlayrerBattleInfo newAttackInfo, SLGBattle.PlayrerBattleInfo newDefenceInfo) {
         var index = LogicComponentsLookup.Battle;
         var component = CreateComponent<SLGBattle.BattleComponent>(index);
         component.Index = newIndex;
@@ -2178,14 +2178,14 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.BattleProcesComponent battleProces { get { return (SLGBattle.BattleProcesComponent)GetComponent(LogicComponentsLookup.BattleProces); } }
     public bool hasBattleProces { get { return HasComponent(LogicComponentsLookup.BattleProces); } }
 
-    public void AddBattleProces(BattleProces newBattleProceType) {
+    public void AddBattleProces(SLGBattle.BattleProces newBattleProceType) {
         var index = LogicComponentsLookup.BattleProces;
         var component = CreateComponent<SLGBattle.BattleProcesComponent>(index);
         component.BattleProceType = newBattleProceType;
         AddComponent(index, component);
     }
 
-    public void ReplaceBattleProces(BattleProces newBattleProceType) {
+    public void ReplaceBattleProces(SLGBattle.BattleProces newBattleProceType) {
         var index = LogicComponentsLookup.BattleProces;
         var component = CreateComponent<SLGBattle.BattleProcesComponent>(index);
         component.BattleProceType = newBattleProceType;
@@ -2201,7 +2201,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.BattleStateComponent battleState { get { return (SLGBattle.BattleStateComponent)GetComponent(LogicComponentsLookup.BattleState); } }
     public bool hasBattleState { get { return HasComponent(LogicComponentsLookup.BattleState); } }
 
-    public void AddBattleState(BattleState newBattleState, bool newVictory) {
+    public void AddBattleState(SLGBattle.BattleState newBattleState, bool newVictory) {
         var index = LogicComponentsLookup.BattleState;
         var component = CreateComponent<SLGBattle.BattleStateComponent>(index);
         component.BattleState = newBattleState;
@@ -2209,7 +2209,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceBattleState(BattleState newBattleState, bool newVictory) {
+    public void ReplaceBattleState(SLGBattle.BattleState newBattleState, bool newVictory) {
         var index = LogicComponentsLookup.BattleState;
         var component = CreateComponent<SLGBattle.BattleStateComponent>(index);
         component.BattleState = newBattleState;
@@ -2288,7 +2288,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.BuffManageComponent buffManage { get { return (SLGBattle.BuffManageComponent)GetComponent(LogicComponentsLookup.BuffManage); } }
     public bool hasBuffManage { get { return HasComponent(LogicComponentsLookup.BuffManage); } }
 
-    public void AddBuffManage(uint newHeroInstanceId, Dictionary<long, BuffInfo> newBuffDic) {
+    public void AddBuffManage(uint newHeroInstanceId, Dictionary<long, SLGBattle.BuffInfo> newBuffDic) {
         var index = LogicComponentsLookup.BuffManage;
         var component = CreateComponent<SLGBattle.BuffManageComponent>(index);
         component.HeroInstanceId = newHeroInstanceId;
@@ -2296,7 +2296,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceBuffManage(uint newHeroInstanceId, Dictionary<long, BuffInfo> newBuffDic) {
+    public void ReplaceBuffManage(uint newHeroInstanceId, Dictionary<long, SLGBattle.BuffInfo> newBuffDic) {
         var index = LogicComponentsLookup.BuffManage;
         var component = CreateComponent<SLGBattle.BuffManageComponent>(index);
         component.HeroInstanceId = newHeroInstanceId;
@@ -2313,7 +2313,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.BuffPropertiesComponent buffProperties { get { return (SLGBattle.BuffPropertiesComponent)GetComponent(LogicComponentsLookup.BuffProperties); } }
     public bool hasBuffProperties { get { return HasComponent(LogicComponentsLookup.BuffProperties); } }
 
-    public void AddBuffProperties(uint newHeroInstanceId, ActorProperties newBuffActorProperties) {
+    public void AddBuffProperties(uint newHeroInstanceId, SLGBattle.ActorProperties newBuffActorProperties) {
         var index = LogicComponentsLookup.BuffProperties;
         var component = CreateComponent<SLGBattle.BuffPropertiesComponent>(index);
         component.HeroInstanceId = newHeroInstanceId;
@@ -2321,7 +2321,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceBuffProperties(uint newHeroInstanceId, ActorProperties newBuffActorProperties) {
+    public void ReplaceBuffProperties(uint newHeroInstanceId, SLGBattle.ActorProperties newBuffActorProperties) {
         var index = LogicComponentsLookup.BuffProperties;
         var component = CreateComponent<SLGBattle.BuffPropertiesComponent>(index);
         component.HeroInstanceId = newHeroInstanceId;
@@ -2338,7 +2338,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.BulletInstanceComponent bulletInstance { get { return (SLGBattle.BulletInstanceComponent)GetComponent(LogicComponentsLookup.BulletInstance); } }
     public bool hasBulletInstance { get { return HasComponent(LogicComponentsLookup.BulletInstance); } }
 
-    public void AddBulletInstance(int newInstanceId, SLGGame.RefData.Bullet newBulletRef, int newSkillRefId, FP newBulletRadius, ActorData newCasterActorRef, FP newCasterRadius, uint newCasterInstanceId, ActorData newInjuredActorRef, FP newInjuredRadius, uint newInjuredInstanceId, FP newCreateTime, TSVector newBeginPos, TSVector newEndPos, bool newIsCastSkill) {
+    public void AddBulletInstance(int newInstanceId, SLGGame.RefData.Bullet newBulletRef, int newSkillRefId, FP newBulletRadius, SLGBattle.ActorData newCasterActorRef, FP newCasterRadius, uint newCasterInstanceId, SLGBattle.ActorData newInjuredActorRef, FP newInjuredRadius, uint newInjuredInstanceId, FP newCreateTime, TSVector newBeginPos, TSVector newEndPos, bool newIsCastSkill) {
         var index = LogicComponentsLookup.BulletInstance;
         var component = CreateComponent<SLGBattle.BulletInstanceComponent>(index);
         component.InstanceId = newInstanceId;
@@ -2358,7 +2358,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceBulletInstance(int newInstanceId, SLGGame.RefData.Bullet newBulletRef, int newSkillRefId, FP newBulletRadius, ActorData newCasterActorRef, FP newCasterRadius, uint newCasterInstanceId, ActorData newInjuredActorRef, FP newInjuredRadius, uint newInjuredInstanceId, FP newCreateTime, TSVector newBeginPos, TSVector newEndPos, bool newIsCastSkill) {
+    public void ReplaceBulletInstance(int newInstanceId, SLGGame.RefData.Bullet newBulletRef, int newSkillRefId, FP newBulletRadius, SLGBattle.ActorData newCasterActorRef, FP newCasterRadius, uint newCasterInstanceId, SLGBattle.ActorData newInjuredActorRef, FP newInjuredRadius, uint newInjuredInstanceId, FP newCreateTime, TSVector newBeginPos, TSVector newEndPos, bool newIsCastSkill) {
         var index = LogicComponentsLookup.BulletInstance;
         var component = CreateComponent<SLGBattle.BulletInstanceComponent>(index);
         component.InstanceId = newInstanceId;
@@ -2435,14 +2435,14 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.CreateActorCommandComponent createActorCommand { get { return (SLGBattle.CreateActorCommandComponent)GetComponent(LogicComponentsLookup.CreateActorCommand); } }
     public bool hasCreateActorCommand { get { return HasComponent(LogicComponentsLookup.CreateActorCommand); } }
 
-    public void AddCreateActorCommand(ActorCreateInfo newActorCreateInfo) {
+    public void AddCreateActorCommand(SLGBattle.ActorCreateInfo newActorCreateInfo) {
         var index = LogicComponentsLookup.CreateActorCommand;
         var component = CreateComponent<SLGBattle.CreateActorCommandComponent>(index);
         component.ActorCreateInfo = newActorCreateInfo;
         AddComponent(index, component);
     }
 
-    public void ReplaceCreateActorCommand(ActorCreateInfo newActorCreateInfo) {
+    public void ReplaceCreateActorCommand(SLGBattle.ActorCreateInfo newActorCreateInfo) {
         var index = LogicComponentsLookup.CreateActorCommand;
         var component = CreateComponent<SLGBattle.CreateActorCommandComponent>(index);
         component.ActorCreateInfo = newActorCreateInfo;
@@ -2483,7 +2483,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.DelaySkillEffectComponent delaySkillEffect { get { return (SLGBattle.DelaySkillEffectComponent)GetComponent(LogicComponentsLookup.DelaySkillEffect); } }
     public bool hasDelaySkillEffect { get { return HasComponent(LogicComponentsLookup.DelaySkillEffect); } }
 
-    public void AddDelaySkillEffect(int newSkillID, uint newCasterID, FP newCastTime, FP newEffectDelayTime, List<uint> newTargetInstanceList, List<WCGEffectSerializeInfo> newEffectInfoList, SLGGame.RefData.Effect newEffectObj, bool newIsHited, bool newIsCastSkill, EWCGSpecialHurtTipType newHurtTipType) {
+    public void AddDelaySkillEffect(int newSkillID, uint newCasterID, FP newCastTime, FP newEffectDelayTime, List<uint> newTargetInstanceList, List<WCGEffectSerializeInfo> newEffectInfoList, SLGGame.RefData.Effect newEffectObj, bool newIsHited, bool newIsCastSkill, SLGBattle.EWCGSpecialHurtTipType newHurtTipType) {
         var index = LogicComponentsLookup.DelaySkillEffect;
         var component = CreateComponent<SLGBattle.DelaySkillEffectComponent>(index);
         component.SkillID = newSkillID;
@@ -2499,7 +2499,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceDelaySkillEffect(int newSkillID, uint newCasterID, FP newCastTime, FP newEffectDelayTime, List<uint> newTargetInstanceList, List<WCGEffectSerializeInfo> newEffectInfoList, SLGGame.RefData.Effect newEffectObj, bool newIsHited, bool newIsCastSkill, EWCGSpecialHurtTipType newHurtTipType) {
+    public void ReplaceDelaySkillEffect(int newSkillID, uint newCasterID, FP newCastTime, FP newEffectDelayTime, List<uint> newTargetInstanceList, List<WCGEffectSerializeInfo> newEffectInfoList, SLGGame.RefData.Effect newEffectObj, bool newIsHited, bool newIsCastSkill, SLGBattle.EWCGSpecialHurtTipType newHurtTipType) {
         var index = LogicComponentsLookup.DelaySkillEffect;
         var component = CreateComponent<SLGBattle.DelaySkillEffectComponent>(index);
         component.SkillID = newSkillID;
@@ -2626,7 +2626,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.DotManageComponent dotManage { get { return (SLGBattle.DotManageComponent)GetComponent(LogicComponentsLookup.DotManage); } }
     public bool hasDotManage { get { return HasComponent(LogicComponentsLookup.DotManage); } }
 
-    public void AddDotManage(uint newHeroInstanceId, List<DotInfo> newDotInfoList) {
+    public void AddDotManage(uint newHeroInstanceId, List<SLGBattle.DotInfo> newDotInfoList) {
         var index = LogicComponentsLookup.DotManage;
         var component = CreateComponent<SLGBattle.DotManageComponent>(index);
         component.HeroInstanceId = newHeroInstanceId;
@@ -2634,7 +2634,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceDotManage(uint newHeroInstanceId, List<DotInfo> newDotInfoList) {
+    public void ReplaceDotManage(uint newHeroInstanceId, List<SLGBattle.DotInfo> newDotInfoList) {
         var index = LogicComponentsLookup.DotManage;
         var component = CreateComponent<SLGBattle.DotManageComponent>(index);
         component.HeroInstanceId = newHeroInstanceId;
@@ -2651,7 +2651,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.EnemySkillStateComponent enemySkillState { get { return (SLGBattle.EnemySkillStateComponent)GetComponent(LogicComponentsLookup.EnemySkillState); } }
     public bool hasEnemySkillState { get { return HasComponent(LogicComponentsLookup.EnemySkillState); } }
 
-    public void AddEnemySkillState(PlayerSkillState newPlayerSkillStatus, int newSkillID) {
+    public void AddEnemySkillState(SLGBattle.PlayerSkillState newPlayerSkillStatus, int newSkillID) {
         var index = LogicComponentsLookup.EnemySkillState;
         var component = CreateComponent<SLGBattle.EnemySkillStateComponent>(index);
         component.PlayerSkillStatus = newPlayerSkillStatus;
@@ -2659,7 +2659,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceEnemySkillState(PlayerSkillState newPlayerSkillStatus, int newSkillID) {
+    public void ReplaceEnemySkillState(SLGBattle.PlayerSkillState newPlayerSkillStatus, int newSkillID) {
         var index = LogicComponentsLookup.EnemySkillState;
         var component = CreateComponent<SLGBattle.EnemySkillStateComponent>(index);
         component.PlayerSkillStatus = newPlayerSkillStatus;
@@ -2776,7 +2776,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.HealComponent heal { get { return (SLGBattle.HealComponent)GetComponent(LogicComponentsLookup.Heal); } }
     public bool hasHeal { get { return HasComponent(LogicComponentsLookup.Heal); } }
 
-    public void AddHeal(FP newHealValue, int newSkillID, uint newAttackInstanceId, uint newInjuredInstanceId, EWCGSpecialHurtTipType newHurtTipType, bool newIsCastSkill) {
+    public void AddHeal(FP newHealValue, int newSkillID, uint newAttackInstanceId, uint newInjuredInstanceId, SLGBattle.EWCGSpecialHurtTipType newHurtTipType, bool newIsCastSkill) {
         var index = LogicComponentsLookup.Heal;
         var component = CreateComponent<SLGBattle.HealComponent>(index);
         component.HealValue = newHealValue;
@@ -2788,7 +2788,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceHeal(FP newHealValue, int newSkillID, uint newAttackInstanceId, uint newInjuredInstanceId, EWCGSpecialHurtTipType newHurtTipType, bool newIsCastSkill) {
+    public void ReplaceHeal(FP newHealValue, int newSkillID, uint newAttackInstanceId, uint newInjuredInstanceId, SLGBattle.EWCGSpecialHurtTipType newHurtTipType, bool newIsCastSkill) {
         var index = LogicComponentsLookup.Heal;
         var component = CreateComponent<SLGBattle.HealComponent>(index);
         component.HealValue = newHealValue;
@@ -2834,7 +2834,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.HeroSkillStateComponent heroSkillState { get { return (SLGBattle.HeroSkillStateComponent)GetComponent(LogicComponentsLookup.HeroSkillState); } }
     public bool hasHeroSkillState { get { return HasComponent(LogicComponentsLookup.HeroSkillState); } }
 
-    public void AddHeroSkillState(HeroSkillState newHeroSkillStatus, uint newHeroInstanceID) {
+    public void AddHeroSkillState(SLGBattle.HeroSkillState newHeroSkillStatus, uint newHeroInstanceID) {
         var index = LogicComponentsLookup.HeroSkillState;
         var component = CreateComponent<SLGBattle.HeroSkillStateComponent>(index);
         component.HeroSkillStatus = newHeroSkillStatus;
@@ -2842,7 +2842,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceHeroSkillState(HeroSkillState newHeroSkillStatus, uint newHeroInstanceID) {
+    public void ReplaceHeroSkillState(SLGBattle.HeroSkillState newHeroSkillStatus, uint newHeroInstanceID) {
         var index = LogicComponentsLookup.HeroSkillState;
         var component = CreateComponent<SLGBattle.HeroSkillStateComponent>(index);
         component.HeroSkillStatus = newHeroSkillStatus;
@@ -3151,7 +3151,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.PlayerSkillCommandComponent playerSkillCommand { get { return (SLGBattle.PlayerSkillCommandComponent)GetComponent(LogicComponentsLookup.PlayerSkillCommand); } }
     public bool hasPlayerSkillCommand { get { return HasComponent(LogicComponentsLookup.PlayerSkillCommand); } }
 
-    public void AddPlayerSkillCommand(Comp newPlayerComp, PlayerSkillInfo newSkillInfo) {
+    public void AddPlayerSkillCommand(SLGBattle.Comp newPlayerComp, SLGBattle.PlayerSkillInfo newSkillInfo) {
         var index = LogicComponentsLookup.PlayerSkillCommand;
         var component = CreateComponent<SLGBattle.PlayerSkillCommandComponent>(index);
         component.PlayerComp = newPlayerComp;
@@ -3159,7 +3159,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplacePlayerSkillCommand(Comp newPlayerComp, PlayerSkillInfo newSkillInfo) {
+    public void ReplacePlayerSkillCommand(SLGBattle.Comp newPlayerComp, SLGBattle.PlayerSkillInfo newSkillInfo) {
         var index = LogicComponentsLookup.PlayerSkillCommand;
         var component = CreateComponent<SLGBattle.PlayerSkillCommandComponent>(index);
         component.PlayerComp = newPlayerComp;
@@ -3253,7 +3253,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.PlayerSkillMessageComponent playerSkillMessage { get { return (SLGBattle.PlayerSkillMessageComponent)GetComponent(LogicComponentsLookup.PlayerSkillMessage); } }
     public bool hasPlayerSkillMessage { get { return HasComponent(LogicComponentsLookup.PlayerSkillMessage); } }
 
-    public void AddPlayerSkillMessage(PlayerBaseInfo newAttacker, PlayerBaseInfo newDefender) {
+    public void AddPlayerSkillMessage(SLGBattle.PlayerBaseInfo newAttacker, SLGBattle.PlayerBaseInfo newDefender) {
         var index = LogicComponentsLookup.PlayerSkillMessage;
         var component = CreateComponent<SLGBattle.PlayerSkillMessageComponent>(index);
         component.Attacker = newAttacker;
@@ -3261,7 +3261,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplacePlayerSkillMessage(PlayerBaseInfo newAttacker, PlayerBaseInfo newDefender) {
+    public void ReplacePlayerSkillMessage(SLGBattle.PlayerBaseInfo newAttacker, SLGBattle.PlayerBaseInfo newDefender) {
         var index = LogicComponentsLookup.PlayerSkillMessage;
         var component = CreateComponent<SLGBattle.PlayerSkillMessageComponent>(index);
         component.Attacker = newAttacker;
@@ -3278,7 +3278,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.PlayerSkillStateComponent playerSkillState { get { return (SLGBattle.PlayerSkillStateComponent)GetComponent(LogicComponentsLookup.PlayerSkillState); } }
     public bool hasPlayerSkillState { get { return HasComponent(LogicComponentsLookup.PlayerSkillState); } }
 
-    public void AddPlayerSkillState(PlayerSkillState newPlayerSkillStatus, int newSkillID) {
+    public void AddPlayerSkillState(SLGBattle.PlayerSkillState newPlayerSkillStatus, int newSkillID) {
         var index = LogicComponentsLookup.PlayerSkillState;
         var component = CreateComponent<SLGBattle.PlayerSkillStateComponent>(index);
         component.PlayerSkillStatus = newPlayerSkillStatus;
@@ -3286,7 +3286,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplacePlayerSkillState(PlayerSkillState newPlayerSkillStatus, int newSkillID) {
+    public void ReplacePlayerSkillState(SLGBattle.PlayerSkillState newPlayerSkillStatus, int newSkillID) {
         var index = LogicComponentsLookup.PlayerSkillState;
         var component = CreateComponent<SLGBattle.PlayerSkillStateComponent>(index);
         component.PlayerSkillStatus = newPlayerSkillStatus;
@@ -3330,14 +3330,14 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.PrepareStateComponent prepareState { get { return (SLGBattle.PrepareStateComponent)GetComponent(LogicComponentsLookup.PrepareState); } }
     public bool hasPrepareState { get { return HasComponent(LogicComponentsLookup.PrepareState); } }
 
-    public void AddPrepareState(PrepareState newPrepare) {
+    public void AddPrepareState(SLGBattle.PrepareState newPrepare) {
         var index = LogicComponentsLookup.PrepareState;
         var component = CreateComponent<SLGBattle.PrepareStateComponent>(index);
         component.Prepare = newPrepare;
         AddComponent(index, component);
     }
 
-    public void ReplacePrepareState(PrepareState newPrepare) {
+    public void ReplacePrepareState(SLGBattle.PrepareState newPrepare) {
         var index = LogicComponentsLookup.PrepareState;
         var component = CreateComponent<SLGBattle.PrepareStateComponent>(index);
         component.Prepare = newPrepare;
@@ -3353,7 +3353,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.RecordRealNumberComponent recordRealNumber { get { return (SLGBattle.RecordRealNumberComponent)GetComponent(LogicComponentsLookup.RecordRealNumber); } }
     public bool hasRecordRealNumber { get { return HasComponent(LogicComponentsLookup.RecordRealNumber); } }
 
-    public void AddRecordRealNumber(int newSeverlCombatNumber, int newClientCombatNumber, List<ActorCreateInfo> newActorCreateInfoList) {
+    public void AddRecordRealNumber(int newSeverlCombatNumber, int newClientCombatNumber, List<SLGBattle.ActorCreateInfo> newActorCreateInfoList) {
         var index = LogicComponentsLookup.RecordRealNumber;
         var component = CreateComponent<SLGBattle.RecordRealNumberComponent>(index);
         component.SeverlCombatNumber = newSeverlCombatNumber;
@@ -3362,7 +3362,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceRecordRealNumber(int newSeverlCombatNumber, int newClientCombatNumber, List<ActorCreateInfo> newActorCreateInfoList) {
+    public void ReplaceRecordRealNumber(int newSeverlCombatNumber, int newClientCombatNumber, List<SLGBattle.ActorCreateInfo> newActorCreateInfoList) {
         var index = LogicComponentsLookup.RecordRealNumber;
         var component = CreateComponent<SLGBattle.RecordRealNumberComponent>(index);
         component.SeverlCombatNumber = newSeverlCombatNumber;
@@ -3432,7 +3432,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.ShieldManageComponent shieldManage { get { return (SLGBattle.ShieldManageComponent)GetComponent(LogicComponentsLookup.ShieldManage); } }
     public bool hasShieldManage { get { return HasComponent(LogicComponentsLookup.ShieldManage); } }
 
-    public void AddShieldManage(uint newHeroInstanceId, List<ShieldInfo> newShieldInfoList) {
+    public void AddShieldManage(uint newHeroInstanceId, List<SLGBattle.ShieldInfo> newShieldInfoList) {
         var index = LogicComponentsLookup.ShieldManage;
         var component = CreateComponent<SLGBattle.ShieldManageComponent>(index);
         component.HeroInstanceId = newHeroInstanceId;
@@ -3440,7 +3440,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceShieldManage(uint newHeroInstanceId, List<ShieldInfo> newShieldInfoList) {
+    public void ReplaceShieldManage(uint newHeroInstanceId, List<SLGBattle.ShieldInfo> newShieldInfoList) {
         var index = LogicComponentsLookup.ShieldManage;
         var component = CreateComponent<SLGBattle.ShieldManageComponent>(index);
         component.HeroInstanceId = newHeroInstanceId;
@@ -3457,7 +3457,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.SkillComponent skill { get { return (SLGBattle.SkillComponent)GetComponent(LogicComponentsLookup.Skill); } }
     public bool hasSkill { get { return HasComponent(LogicComponentsLookup.Skill); } }
 
-    public void AddSkill(SkillLevelData newSkillLevelRef, FP newCastTime, FP newDuration, FP newHitDelay, bool newIsHited, uint newOwerInstanceId, uint newTargetInstanceId, int newBulletId, EWCGSpecialHurtTipType newHurtTipType, bool newIsCastSkill, TSVector newTowards) {
+    public void AddSkill(SLGBattle.SkillLevelData newSkillLevelRef, FP newCastTime, FP newDuration, FP newHitDelay, bool newIsHited, uint newOwerInstanceId, uint newTargetInstanceId, int newBulletId, SLGBattle.EWCGSpecialHurtTipType newHurtTipType, bool newIsCastSkill, TSVector newTowards) {
         var index = LogicComponentsLookup.Skill;
         var component = CreateComponent<SLGBattle.SkillComponent>(index);
         component.SkillLevelRef = newSkillLevelRef;
@@ -3474,7 +3474,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceSkill(SkillLevelData newSkillLevelRef, FP newCastTime, FP newDuration, FP newHitDelay, bool newIsHited, uint newOwerInstanceId, uint newTargetInstanceId, int newBulletId, EWCGSpecialHurtTipType newHurtTipType, bool newIsCastSkill, TSVector newTowards) {
+    public void ReplaceSkill(SLGBattle.SkillLevelData newSkillLevelRef, FP newCastTime, FP newDuration, FP newHitDelay, bool newIsHited, uint newOwerInstanceId, uint newTargetInstanceId, int newBulletId, SLGBattle.EWCGSpecialHurtTipType newHurtTipType, bool newIsCastSkill, TSVector newTowards) {
         var index = LogicComponentsLookup.Skill;
         var component = CreateComponent<SLGBattle.SkillComponent>(index);
         component.SkillLevelRef = newSkillLevelRef;
@@ -3500,14 +3500,14 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.SkillCooldownComponent skillCooldown { get { return (SLGBattle.SkillCooldownComponent)GetComponent(LogicComponentsLookup.SkillCooldown); } }
     public bool hasSkillCooldown { get { return HasComponent(LogicComponentsLookup.SkillCooldown); } }
 
-    public void AddSkillCooldown(List<SkillCooldown> newCooldownData) {
+    public void AddSkillCooldown(List<SLGBattle.SkillCooldown> newCooldownData) {
         var index = LogicComponentsLookup.SkillCooldown;
         var component = CreateComponent<SLGBattle.SkillCooldownComponent>(index);
         component.CooldownData = newCooldownData;
         AddComponent(index, component);
     }
 
-    public void ReplaceSkillCooldown(List<SkillCooldown> newCooldownData) {
+    public void ReplaceSkillCooldown(List<SLGBattle.SkillCooldown> newCooldownData) {
         var index = LogicComponentsLookup.SkillCooldown;
         var component = CreateComponent<SLGBattle.SkillCooldownComponent>(index);
         component.CooldownData = newCooldownData;
@@ -3523,14 +3523,14 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.SkillDamageAllInfoComponent skillDamageAllInfo { get { return (SLGBattle.SkillDamageAllInfoComponent)GetComponent(LogicComponentsLookup.SkillDamageAllInfo); } }
     public bool hasSkillDamageAllInfo { get { return HasComponent(LogicComponentsLookup.SkillDamageAllInfo); } }
 
-    public void AddSkillDamageAllInfo(Dictionary<uint, SkillDamageInfo> newDicSkillDamageAllInfo) {
+    public void AddSkillDamageAllInfo(Dictionary<uint, SLGBattle.SkillDamageInfo> newDicSkillDamageAllInfo) {
         var index = LogicComponentsLookup.SkillDamageAllInfo;
         var component = CreateComponent<SLGBattle.SkillDamageAllInfoComponent>(index);
         component.DicSkillDamageAllInfo = newDicSkillDamageAllInfo;
         AddComponent(index, component);
     }
 
-    public void ReplaceSkillDamageAllInfo(Dictionary<uint, SkillDamageInfo> newDicSkillDamageAllInfo) {
+    public void ReplaceSkillDamageAllInfo(Dictionary<uint, SLGBattle.SkillDamageInfo> newDicSkillDamageAllInfo) {
         var index = LogicComponentsLookup.SkillDamageAllInfo;
         var component = CreateComponent<SLGBattle.SkillDamageAllInfoComponent>(index);
         component.DicSkillDamageAllInfo = newDicSkillDamageAllInfo;
@@ -3798,7 +3798,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.WoundComponent wound { get { return (SLGBattle.WoundComponent)GetComponent(LogicComponentsLookup.Wound); } }
     public bool hasWound { get { return HasComponent(LogicComponentsLookup.Wound); } }
 
-    public void AddWound(FP newDamageValue, int newSkillID, SLGGame.RefData.Effect newEffectData, uint newAttackInstanceId, uint newInjuredInstanceId, int newAttackInRefID, EWCGSpecialHurtTipType newHurtTipType, EWCGDmgType newDmgType) {
+    public void AddWound(FP newDamageValue, int newSkillID, SLGGame.RefData.Effect newEffectData, uint newAttackInstanceId, uint newInjuredInstanceId, int newAttackInRefID, SLGBattle.EWCGSpecialHurtTipType newHurtTipType, EWCGDmgType newDmgType) {
         var index = LogicComponentsLookup.Wound;
         var component = CreateComponent<SLGBattle.WoundComponent>(index);
         component.DamageValue = newDamageValue;
@@ -3812,7 +3812,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceWound(FP newDamageValue, int newSkillID, SLGGame.RefData.Effect newEffectData, uint newAttackInstanceId, uint newInjuredInstanceId, int newAttackInRefID, EWCGSpecialHurtTipType newHurtTipType, EWCGDmgType newDmgType) {
+    public void ReplaceWound(FP newDamageValue, int newSkillID, SLGGame.RefData.Effect newEffectData, uint newAttackInstanceId, uint newInjuredInstanceId, int newAttackInRefID, SLGBattle.EWCGSpecialHurtTipType newHurtTipType, EWCGDmgType newDmgType) {
         var index = LogicComponentsLookup.Wound;
         var component = CreateComponent<SLGBattle.WoundComponent>(index);
         component.DamageValue = newDamageValue;
