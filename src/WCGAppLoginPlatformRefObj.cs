@@ -7,9 +7,9 @@ using System.Security.Cryptography.X509Certificates;
 using WCGM;
 
 [System.Serializable]
-public class WCGAppLoginPlatformRefObj: GarvaFen._IALBasicRefObj{
+public partial class WCGAppLoginPlatformRefObj: GarvaFen._IALBasicRefObj{
 	public EWCGAppLoginPlatformType type;
-	public CYNOTOSpriteIndex icon;
+	public WCGGSpriteIndex icon;
 	public string name;
 	public string adfrom;
 	public string sign_address;

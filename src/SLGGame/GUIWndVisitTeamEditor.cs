@@ -7,7 +7,7 @@ using SLGGame.RefData;
 using GarvaFen;
 using BiDan;
 using DoBuildingList;
-using HeroModule;
+using static SLGGame.HeroModule;
 using LevelAndBattleList;
 using SLGGame;
 
@@ -15,6 +15,7 @@ namespace SLGGame
 {
     public partial class GuiWndVisitTeamEditor : SLGBasicUIWnd<GuiWndVisitTeamEditor, GuiMonoVisitTeamEditor>
     {
+        public delegate void TeamEditorEvent();
         protected override string _monoAssetPath
         {
             get { return GuiMonoVisitTeamEditor.assetPath; }
