@@ -9,7 +9,6 @@ namespace XLua
     {
         #region SLGGameRefDataEnumUnitType
 
-        internal ObjectCasters objectCasters;
         
         
         /// <summary>
