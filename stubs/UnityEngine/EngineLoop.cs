@@ -171,6 +171,26 @@ namespace UnityEngine
             RunDestroys();
         }
 
+        // Runs the static methods marked [RuntimeInitializeOnLoadMethod(loadType)] in the game assembly, as the
+        // engine does at start (SubsystemRegistration, AfterAssembliesLoaded, BeforeSplashScreen, BeforeSceneLoad,
+        // then AfterSceneLoad once the first scene is there). Returns how many ran.
+        public static int RunRuntimeInitializeMethods(RuntimeInitializeLoadType loadType)
+        {
+            int n = 0;
+            Type[] types;
+            try { types = typeof(EngineLoop).Assembly.GetTypes(); }
+            catch (ReflectionTypeLoadException e) { types = Array.FindAll(e.Types, t => t != null); }
+            foreach (Type t in types)
+                foreach (MethodInfo mi in t.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    var a = (RuntimeInitializeOnLoadMethodAttribute)Attribute.GetCustomAttribute(mi, typeof(RuntimeInitializeOnLoadMethodAttribute));
+                    if (a == null || a.loadType != loadType || mi.GetParameters().Length != 0 || mi.ContainsGenericParameters) continue;
+                    try { mi.Invoke(null, null); n++; }
+                    catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+                }
+            return n;
+        }
+
         // OnApplicationPause / OnApplicationFocus / OnApplicationQuit to every behaviour.
         public static void SendApplicationPause(bool paused) { Broadcast("OnApplicationPause", paused); }
         public static void SendApplicationFocus(bool focus) { Broadcast("OnApplicationFocus", focus); }

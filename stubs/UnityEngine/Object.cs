@@ -192,8 +192,9 @@ namespace UnityEngine
             if (c is Behaviour b && activeInHierarchy) b.OnBecameActive();
             return c;
         }
-        internal Component AddComponentRaw(Type componentType)
+        internal Component AddComponentRaw(Type componentType, bool addRequired = true)
         {
+            if (addRequired)
             foreach (object a in componentType.GetCustomAttributes(typeof(RequireComponent), true))
             {
                 var rc = (RequireComponent)a;

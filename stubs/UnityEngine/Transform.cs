@@ -259,8 +259,16 @@ namespace UnityEngine
             GameObject srcGo = (original as GameObject) ?? (original as Component)?.gameObject;
             if (srcGo == null)
             {
-                var map0 = new Dictionary<object, object>();
-                Object copy = (Object)CloneInstance(original, map0, 0);
+                Object copy;
+                if (original is Material mat) copy = new Material(mat);
+                else if (original is TextAsset ta) copy = new TextAsset((byte[])ta.bytes.Clone());
+                else
+                {
+                    try { copy = (Object)Activator.CreateInstance(original.GetType(), true); }
+                    catch (MissingMethodException) { copy = (Object)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(original.GetType()); }
+                    CopyFields(original, copy, new Dictionary<object, object>(ReferenceEqualityComparer.Instance));
+                    if (copy is ScriptableObject) { Messages.Call(copy, "Awake"); Messages.Call(copy, "OnEnable"); }
+                }
                 copy.name = original.name + "(Clone)";
                 return copy;
             }
@@ -289,7 +297,7 @@ namespace UnityEngine
             foreach (Component c in src.m_components)
             {
                 if (c is Transform || !Object.Alive(c)) continue;
-                Component nc = go.AddComponentRaw(c.GetType());
+                Component nc = go.AddComponentRaw(c.GetType(), false);
                 if (c is Behaviour b) ((Behaviour)nc).enabled = b.enabled;
                 map[c] = nc;
             }
@@ -305,8 +313,20 @@ namespace UnityEngine
         static bool Serialized(FieldInfo f)
         {
             if (f.IsStatic || f.IsInitOnly || f.IsLiteral || f.IsNotSerialized) return false;
-            if (typeof(Delegate).IsAssignableFrom(f.FieldType)) return false;
-            return f.IsPublic || f.IsDefined(typeof(SerializeField), false);
+            return (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && CanSerialize(f.FieldType, 0);
+        }
+        // The types the engine serializes: primitives, enums, strings, engine objects and structs, arrays and
+        // lists of those, and the game's own [Serializable] classes and structs. Other fields keep the values the
+        // clone's constructor gave them.
+        static bool CanSerialize(Type t, int depth)
+        {
+            if (t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t)) return true;
+            if (depth > 0 && (t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)))) return false;
+            if (t.IsArray) return t.GetArrayRank() == 1 && CanSerialize(t.GetElementType(), depth + 1);
+            if (t.IsGenericType) return t.GetGenericTypeDefinition() == typeof(List<>) && CanSerialize(t.GetGenericArguments()[0], depth + 1);
+            if (typeof(Delegate).IsAssignableFrom(t) || t.IsInterface || t.IsAbstract) return false;
+            if (t.Assembly != typeof(Object).Assembly) return false;
+            return t.Namespace == "UnityEngine" ? t.IsValueType || t == typeof(AnimationCurve) || t == typeof(Gradient) || t == typeof(RectOffset) : t.IsSerializable;
         }
 
         static void CopyFields(object src, object dst, Dictionary<object, object> map)
@@ -343,18 +363,19 @@ namespace UnityEngine
                 foreach (object e in (IList)v) nl.Add(Copy(e, map, depth + 1));
                 return nl;
             }
-            if (t.IsSerializable && !(v is Delegate)) return CloneInstance(v, map, depth + 1);
+            if (t.IsSerializable && t.Assembly == typeof(Object).Assembly && !(v is Delegate)) return CloneInstance(v, map, depth + 1);
             return v;
         }
 
+        // A plain [Serializable] object: a new instance with its serialized fields copied.
         static object CloneInstance(object v, Dictionary<object, object> map, int depth)
         {
             object n;
             try { n = Activator.CreateInstance(v.GetType(), true); }
             catch (MissingMethodException) { n = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(v.GetType()); }
-            for (Type t = v.GetType(); t != null && t != typeof(Object) && t != typeof(object); t = t.BaseType)
+            for (Type t = v.GetType(); t != null && t != typeof(object); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (!f.IsInitOnly && !f.IsNotSerialized) f.SetValue(n, Copy(f.GetValue(v), map, depth));
+                    if (Serialized(f)) f.SetValue(n, Copy(f.GetValue(v), map, depth));
             return n;
         }
     }
