@@ -18,6 +18,8 @@ namespace SLGGame
 
 		private List<ChatInfo> _m_lChatInfoList;
 
+		private Dictionary<RectTransform, GUIWndChatItem> chatItemList;
+
 		protected override void SetNewItemSize(RectTransform _transform, int _itemIdx, bool _isInit = true)
 		{
 			if (_m_lChatInfoList != null)
