@@ -2,6 +2,7 @@
 // src/Unity/Networking/BackgroundDownloadEditor.cs builds on. Start hands each download to that
 // class, which fetches the file with UnityWebRequest.
 using System;
+using System.Reflection;
 using UnityEngine;
 
 namespace Unity.Networking
@@ -39,10 +40,22 @@ namespace Unity.Networking
 
         protected abstract float GetProgress();
 
-        /// <summary>Starts downloading config.url to config.destPath.</summary>
+        /// <summary>
+        /// Starts downloading config.url to config.destPath with the downloader of this platform,
+        /// the game's BackgroundDownloadEditor (found by name, since it lives in src/).
+        /// </summary>
         public static BackgroundDownload Start(BackgroundDownloadConfig config)
         {
-            return new BackgroundDownloadEditor(config);
+            Type impl = typeof(BackgroundDownload).Assembly.GetType("Unity.Networking.BackgroundDownloadEditor");
+            if (impl == null) throw new NotSupportedException("No background downloader is built in");
+            try
+            {
+                return (BackgroundDownload)Activator.CreateInstance(impl, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { config }, null);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException ?? e;
+            }
         }
 
         public virtual void Dispose() { }
