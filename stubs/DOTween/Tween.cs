@@ -236,3 +236,9 @@ namespace DG.Tweening.Plugins.Options
     public struct VectorOptions { public bool snapping; }
     public struct ColorOptions { public bool alphaOnly; }
 }
+
+// DOTween namespaces that the code names in `using` lines only.
+namespace DG.Tweening.Plugins.Core.PathCore { }
+namespace DG.Tweening.Paths { }
+namespace DG.Tweening.Core.Enums { }
+namespace DG.Tweening.Core.Easing { }
