@@ -98,8 +98,8 @@ namespace UnityEngine.UI
 
         protected float DeleteItemAtStart()
         {
-            if (m_CellSizes.Count == 0) return 0f;
-            if (totalCount >= 0 && itemTypeEnd >= totalCount - 1 && m_CellSizes.Count == 1) return 0f;
+            // The last line stays, so the list never empties itself.
+            if (m_CellSizes.Count <= 1) return 0f;
             float size = m_CellSizes[0];
             m_CellSizes.RemoveAt(0);
             for (int i = 0; i < cellsPerLine && m_Cells.Count > 0; i++)
