@@ -1,7 +1,8 @@
 // Stands in for the namespaces that src/ names only in `using` lines (libraries and modules that
 // are not here, and leftovers). No type is reached through any of them, so each is declared empty.
-// Left out on purpose: names that would collide with a type, an alias or an attribute of the same
-// name (Utils, GC, Hotfix, HotFix, Logic, Skeleton, Game, ...), and the namespaces of other stand-ins.
+// Left out on purpose: names that would collide with a type, alias, attribute or qualified name
+// of the same name (Utils, GC, Hotfix, HotFix, Logic, HeroModule, Services, Skill, View, ...),
+// and the namespaces that other stand-ins declare.
 
 namespace _HotfixScripts.Util { }
 namespace addPack { }
@@ -46,6 +47,7 @@ namespace Client { }
 namespace Client.FunctionGuide { }
 namespace ClientServerCommon { }
 namespace cn.bmob.io { }
+namespace com.talkingdata.sdk { }
 namespace CombatMode { }
 namespace ConfigUtility { }
 namespace cs { }
@@ -93,6 +95,7 @@ namespace FogSystem { }
 namespace FormulaBase { }
 namespace fpmath { }
 namespace Framework { }
+namespace Game { }
 namespace GameClient { }
 namespace GameCore { }
 namespace GameFramework
@@ -144,6 +147,7 @@ namespace MSGPackLibrary { }
 namespace NetMessage { }
 namespace NorleRiaApp.Common.Models { }
 namespace OopsFramework { }
+namespace Open.Foundation.Game { }
 namespace OpenResource { }
 namespace ParadoxNotion.Serialization { }
 namespace PD.SDK { }
@@ -155,9 +159,13 @@ namespace PureMVC.Interfaces { }
 namespace RapidJSON { }
 namespace RefDB { }
 namespace RefTable { }
+namespace Research.Timer { }
+namespace Research.Vars { }
 namespace SCGGameConst { }
+namespace Science.MISATRO { }
 namespace ScrollRectExtension { }
 namespace SimpleJSON { }
+namespace Skeleton { }
 namespace SLG { }
 namespace SLG.Bigworld.RefData { }
 namespace SLG.Chat { }
@@ -171,6 +179,7 @@ namespace SLG.RuleTable { }
 namespace SLGCommon { }
 namespace SLGDefine { }
 namespace SLGGame.ClientData { }
+namespace SLGGame.com.evtafen { }
 namespace SLGGame.CommonUtility { }
 namespace SLGGame.Config { }
 namespace SLGGame.CustomBehaviors { }
