@@ -13,25 +13,20 @@ namespace Facebook.Unity
 
     public interface IResult
     {
-        string Error { get; }
         bool Cancelled { get; }
-        string RawResult { get; }
     }
 
     public interface ILoginResult : IResult
     {
-        AccessToken AccessToken { get; }
     }
 
     public class AccessToken
     {
-        public AccessToken(string userId)
-        {
-            UserId = userId;
-        }
-
         /// <summary>The token of the signed-in user; null, since nobody signs in here.</summary>
-        public static AccessToken CurrentAccessToken { get; private set; }
+        public static AccessToken CurrentAccessToken
+        {
+            get { return null; }
+        }
 
         public string UserId { get; private set; }
     }
@@ -69,10 +64,10 @@ namespace Facebook.Unity
 
         private sealed class LoginResult : ILoginResult
         {
-            public string Error { get { return null; } }
-            public bool Cancelled { get { return true; } }
-            public string RawResult { get { return "{\"cancelled\":true}"; } }
-            public AccessToken AccessToken { get { return null; } }
+            public bool Cancelled
+            {
+                get { return true; }
+            }
         }
     }
 }

@@ -1,7 +1,6 @@
 // Stands in for Google Play Games for Unity (namespaces GooglePlayGames, GooglePlayGames.BasicApi
 // and below): the members src/ calls, and the types and enum values that the generated Lua
 // wrappers name. Plain: the platform initializes and activates, nobody is signed in.
-using System;
 
 namespace GooglePlayGames
 {
@@ -17,31 +16,20 @@ namespace GooglePlayGames
 
     public class PlayGamesPlatform
     {
-        private static PlayGamesPlatform instance;
-        private PlayGamesClientConfiguration configuration;
+        private static PlayGamesClientConfiguration configuration;
 
         public static bool DebugLogEnabled { get; set; }
 
-        public static PlayGamesPlatform Instance
+        public static void InitializeInstance(PlayGamesClientConfiguration clientConfiguration)
         {
-            get
-            {
-                if (instance == null)
-                    instance = new PlayGamesPlatform();
-                return instance;
-            }
+            configuration = clientConfiguration;
         }
 
-        public static void InitializeInstance(PlayGamesClientConfiguration configuration)
+        public static void Activate()
         {
-            Instance.configuration = configuration;
         }
 
-        public static PlayGamesPlatform Activate()
-        {
-            return Instance;
-        }
-
+        /// <summary>Nobody is signed in, so there is nothing to sign out.</summary>
         public void SignOut()
         {
         }
