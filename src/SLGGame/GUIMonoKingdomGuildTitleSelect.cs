@@ -11,6 +11,7 @@ namespace SLGGame
 {
     public partial class GUIMonoKingdomGuildTitleSelect : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// A set constructor patch replaces this body; the static asset path and object name below
         /// stay unpatched.

@@ -11,6 +11,7 @@ namespace SLGGame
 {
     public partial class GUIMonoKingdomGuildTitleSelectGrid : _TALUGUIMonoGridWnd<GUIMonoKingdomGuildTitleSelectItem>
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// When a script patch is set for the constructor, it runs in place of this body and
         /// returns before the grid's own setup here.

@@ -11,6 +11,7 @@ namespace SLGGame
 {
     public partial class GUIMonoKingdomPersonalTitle : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// A constructor patch, when set, replaces this body; assetPath and objName below are not
         /// routed through it.

@@ -11,6 +11,7 @@ namespace SLGGame
 {
     public partial class GUIMonoKingdomPersonalTitleContainer : _TALUGUIMonoContainerWnd<GUIMonoKingdomPersonalTitleItem>
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// When a script patch is set, it runs instead of this constructor body and returns before
         /// the container setup here.

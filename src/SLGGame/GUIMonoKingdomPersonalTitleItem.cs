@@ -11,6 +11,7 @@ namespace SLGGame
 {
     public partial class GUIMonoKingdomPersonalTitleItem : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// A set constructor patch runs in place of this body and returns early, so nothing below
         /// it executes.

@@ -11,6 +11,7 @@ namespace SLGGame
 {
     public partial class GUIMonoKingdomPersonalTitleSelect : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// A constructor patch replaces this body when present; the static asset path and object
         /// name are unaffected.

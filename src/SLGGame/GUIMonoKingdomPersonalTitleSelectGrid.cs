@@ -11,6 +11,7 @@ namespace SLGGame
 {
     public partial class GUIMonoKingdomPersonalTitleSelectGrid : _TALUGUIMonoGridWnd<GUIMonoKingdomPersonalTitleSelectItem>
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// If a script patch is installed for the constructor, it runs instead of this body and
         /// returns before the grid setup here.

@@ -8,6 +8,21 @@ namespace SLGGame
 
     public partial class GUIWndHeroInfoPreviewNEW : SLGBasicUIWnd<GUIWndHeroInfoPreviewNEW, GUIMonoHeroInfoPreviewNEW>
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
+        private static XLua.DelegateBridge __Hotfix0__onWndInitDone;
+        private static XLua.DelegateBridge __Hotfix0__onShowWnd;
+        private static XLua.DelegateBridge __Hotfix0__onHideWnd;
+        private static XLua.DelegateBridge __Hotfix0__onReset;
+        private static XLua.DelegateBridge __Hotfix0__onDiscard;
+        private static XLua.DelegateBridge __Hotfix0_OnClickClose;
+        private static XLua.DelegateBridge __Hotfix0_OnClickProduce;
+        private static XLua.DelegateBridge __Hotfix0_OnClickLeft;
+        private static XLua.DelegateBridge __Hotfix0_OnClickRight;
+        private static XLua.DelegateBridge __Hotfix0_OpenWnd;
+        private static XLua.DelegateBridge __Hotfix0_RefreshWnd;
+        private static XLua.DelegateBridge __Hotfix0_SetHeroDetailInfo;
+        private static XLua.DelegateBridge __Hotfix0_SetHeroAvatar;
+        private static XLua.DelegateBridge __Hotfix0_RefreshButton;
         /// <summary>
         /// xLua hotfix hook: in this file, when a Lua delegate is registered for a method, it runs
         /// in place of the C# body and the method returns right after it. The constructor is the

@@ -9,6 +9,25 @@ namespace SLGGame
 
     public partial class GUIWndHeroListNew : SLGBasicUIWnd<GUIWndHeroListNew, GUIMonoHeroListNew>
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
+        private static XLua.DelegateBridge __Hotfix0__onWndInitDone;
+        private static XLua.DelegateBridge __Hotfix0__onShowWnd;
+        private static XLua.DelegateBridge __Hotfix0__onHideWnd;
+        private static XLua.DelegateBridge __Hotfix0__onReset;
+        private static XLua.DelegateBridge __Hotfix0__onDiscard;
+        private static XLua.DelegateBridge __Hotfix0_OnClickClose;
+        private static XLua.DelegateBridge __Hotfix0_OpenWnd;
+        private static XLua.DelegateBridge __Hotfix0_OnClickHeroList;
+        private static XLua.DelegateBridge __Hotfix0_OnClickHeroManual;
+        private static XLua.DelegateBridge __Hotfix0_SetSelectHorizontalTab;
+        private static XLua.DelegateBridge __Hotfix0_SetSelectVerticalTab;
+        private static XLua.DelegateBridge __Hotfix0_OnSelectTab;
+        private static XLua.DelegateBridge __Hotfix0_PredicateCardChipList;
+        private static XLua.DelegateBridge __Hotfix1_PredicateCardChipList;
+        private static XLua.DelegateBridge __Hotfix0_SetHeroList;
+        private static XLua.DelegateBridge __Hotfix0_SetHeroManual;
+        private static XLua.DelegateBridge __Hotfix0_SortHeroListByRank;
+        private static XLua.DelegateBridge __Hotfix0_SortHeroManualByQuality;
         /// <summary>
         /// The working lists are created before the hotfix delegate runs, so a Lua constructor body
         /// finds them already allocated.

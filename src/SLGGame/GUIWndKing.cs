@@ -4,6 +4,22 @@ namespace SLGGame
 {
     public partial class GUIWndKing : SLGBasicUIWnd<GUIWndKing, GUIMonoKing>
     {
+        private static DelegateBridge _c__Hotfix0_ctor;
+        private static DelegateBridge __Hotfix0__onWndInitDone;
+        private static DelegateBridge __Hotfix0__onShowWnd;
+        private static DelegateBridge __Hotfix0__onHideWnd;
+        private static DelegateBridge __Hotfix0__onReset;
+        private static DelegateBridge __Hotfix0__onDiscard;
+        private static DelegateBridge __Hotfix0_OnClickClose;
+        private static DelegateBridge __Hotfix0_OnClickAnnounce;
+        private static DelegateBridge __Hotfix0_OnClickPersonalTitle;
+        private static DelegateBridge __Hotfix0_OnClickGuildTitle;
+        private static DelegateBridge __Hotfix0_UpdateRemainTime;
+        private static DelegateBridge __Hotfix0_UpdateState;
+        private static DelegateBridge __Hotfix0_UpdateKing;
+        private static DelegateBridge __Hotfix0_RefreshCityState;
+        private static DelegateBridge __Hotfix0_RefreshKing;
+        private static DelegateBridge __Hotfix0_RefreshWnd;
         /// <summary>
         /// The main kingdom screen sits on the NORMAL layer. The announcement and title screens it
         /// opens use the ADDITION layer.

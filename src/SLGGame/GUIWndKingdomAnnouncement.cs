@@ -5,6 +5,23 @@ namespace SLGGame
 {
     public partial class GUIWndKingdomAnnouncement : SLGBasicUIWnd<GUIWndKingdomAnnouncement, GUIMonoKingdomAnnouncement>
     {
+        private static DelegateBridge _c__Hotfix0_ctor;
+        private static DelegateBridge __Hotfix0__onWndInitDone;
+        private static DelegateBridge __Hotfix0__onShowWnd;
+        private static DelegateBridge __Hotfix0__onHideWnd;
+        private static DelegateBridge __Hotfix0__onReset;
+        private static DelegateBridge __Hotfix0__onDiscard;
+        private static DelegateBridge __Hotfix0_UpdateKing;
+        private static DelegateBridge __Hotfix0_UpdateAnnouce;
+        private static DelegateBridge __Hotfix0_OnClickClose;
+        private static DelegateBridge __Hotfix0_OnClickEdit;
+        private static DelegateBridge __Hotfix0_OnClickCancel;
+        private static DelegateBridge __Hotfix0_OnClickOK;
+        private static DelegateBridge __Hotfix0_OnClickTranslate;
+        private static DelegateBridge __Hotfix0_TranslateText;
+        private static DelegateBridge __Hotfix0_RefreshTranslateText;
+        private static DelegateBridge __Hotfix0_EnterEdit;
+        private static DelegateBridge __Hotfix0_RefreshAnnouce;
         /// <summary>
         /// This screen opens on top of the kingdom screen on the ADDITION layer.
         /// </summary>

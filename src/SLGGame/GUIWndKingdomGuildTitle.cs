@@ -6,6 +6,15 @@ namespace SLGGame
 {
     public partial class GUIWndKingdomGuildTitle : SLGBasicUIWnd<GUIWndKingdomGuildTitle, GUIMonoKingdomGuildTitle>
     {
+        private static DelegateBridge _c__Hotfix0_ctor;
+        private static DelegateBridge __Hotfix0__onWndInitDone;
+        private static DelegateBridge __Hotfix0__onShowWnd;
+        private static DelegateBridge __Hotfix0__onHideWnd;
+        private static DelegateBridge __Hotfix0__onReset;
+        private static DelegateBridge __Hotfix0__onDiscard;
+        private static DelegateBridge __Hotfix0_OnClickClose;
+        private static DelegateBridge __Hotfix0_RefreshGuildStaticTitle;
+        private static DelegateBridge __Hotfix0_RefreshGuildTitle;
         /// <summary>
         /// This screen opens on the ADDITION layer above the kingdom screen.
         /// </summary>

@@ -9,6 +9,7 @@ namespace SLGGame
 {
     public partial class GuiMonoMonthlyCard : _AALBasicUIWndMono
     {
+        private static DelegateBridge _c__Hotfix0_ctor;
         // Methods
         public GuiMonoMonthlyCard()
         {

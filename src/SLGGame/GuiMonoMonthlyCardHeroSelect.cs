@@ -8,6 +8,7 @@ namespace SLGGame
 {
     public partial class GUIMonoMonthlyCardHeroSelectGrid : _TALUGUIMonoGridWnd<GUIMonoMonthlyCardHeroSelectGridItem>
     {
+        private static DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// Grid whose cells are GUIMonoMonthlyCardHeroSelectGridItem, one per hero offered for the
         /// card.
@@ -22,6 +23,7 @@ namespace SLGGame
 
     public partial class GUIMonoMonthlyCardHeroSelectGridItem : _TALUGUIMonoGridItem
     {
+        private static DelegateBridge _c__Hotfix0_ctor;
         public GUIMonoMonthlyCardHeroSelectGridItem()
         {
             DelegateBridge hotfix = _c__Hotfix0_ctor;

@@ -7,6 +7,7 @@ namespace SLGGame
 {
     public partial class GuiMonoPaymentSwitch : _AALBasicUIWndMono
     {
+        private static DelegateBridge _c__Hotfix0_ctor;
         public GuiMonoPaymentSwitch()
         {
             DelegateBridge hotfix = _c__Hotfix0_ctor;

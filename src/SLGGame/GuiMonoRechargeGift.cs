@@ -8,6 +8,7 @@ namespace SLGGame
 {
     public partial class GuiMonoRechargeGift : _AALBasicUIWndMono
     {
+        private static DelegateBridge _c__Hotfix0_ctor;
         public GuiMonoRechargeGift()
         {
             // The null check lets construction work whether or not a patch is bound.

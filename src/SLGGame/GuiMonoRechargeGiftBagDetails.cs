@@ -8,6 +8,7 @@ namespace SLGGame
 {
     public partial class GuiMonoRechargeGiftBagDetails : _AALBasicUIWndMono
     {
+        private static DelegateBridge _c__Hotfix0_ctor;
         public GuiMonoRechargeGiftBagDetails()
         {
             DelegateBridge hotfix = _c__Hotfix0_ctor;
@@ -30,6 +31,7 @@ namespace SLGGame
 
     public partial class GuiMonoRechargeGiftBagDetailsGrid : _TALUGUIMonoGridWnd<GuiMonoRechargeGiftBagDetailsGridItem>
     {
+        private static DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// Grid of GuiMonoRechargeGiftBagDetailsGridItem entries listing a gift bag's details.
         /// </summary>

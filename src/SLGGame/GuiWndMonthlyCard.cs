@@ -10,6 +10,28 @@ namespace SLGGame
     [Hotfix]
     public partial class GuiWndMonthlyCard : SLGBasicUIWnd<GuiWndMonthlyCard, GuiMonoMonthlyCard>
     {
+        private static DelegateBridge _c__Hotfix0_ctor;
+        private static DelegateBridge __Hotfix0_BuyGiftCallBack1;
+        private static DelegateBridge __Hotfix0_BuyGiftCallBack2;
+        private static DelegateBridge __Hotfix0_OnClickCloseBtn;
+        private static DelegateBridge __Hotfix0_OnClickHeroCardBtn;
+        private static DelegateBridge __Hotfix0_OnClickHeroMonthlyCardBuyBtn;
+        private static DelegateBridge __Hotfix0_OnClickHeroMonthlyCardGiftBtn;
+        private static DelegateBridge __Hotfix0_OnClickHeroMonthlyCardRewardBtn;
+        private static DelegateBridge __Hotfix0_OnClickHeroTipCloseBtn;
+        private static DelegateBridge __Hotfix0_OnClickKingMonthlyCardBuyBtn;
+        private static DelegateBridge __Hotfix0_OnClickKingMonthlyCardGiftBtn;
+        private static DelegateBridge __Hotfix0_OnClickKingMonthlyCardRewardBtn;
+        private static DelegateBridge __Hotfix0_OnClickKingTipCloseBtn;
+        private static DelegateBridge __Hotfix0_OnClickSelectHeroBtn;
+        private static DelegateBridge __Hotfix0_RefreshHeroCard;
+        private static DelegateBridge __Hotfix0_RefreshHeroMonthlyCardInfo;
+        private static DelegateBridge __Hotfix0_RefreshKingMonthlyCardInfo;
+        private static DelegateBridge __Hotfix0__onDiscard;
+        private static DelegateBridge __Hotfix0__onHideWnd;
+        private static DelegateBridge __Hotfix0__onReset;
+        private static DelegateBridge __Hotfix0__onShowWnd;
+        private static DelegateBridge __Hotfix0__onWndInitDone;
         public GuiWndMonthlyCard() : base(EALUIWndLayer.ADDITION)
         {
             // Fixed ids of the two cards, used as keys for the month gift table, the goods config,

@@ -13,6 +13,11 @@ namespace SLGGame
 {
     public partial class IgnoreRaycast : MonoBehaviour, ICanvasRaycastFilter
     {
+        private static XLua.DelegateBridge __Hotfix0_OnEnable;
+        private static XLua.DelegateBridge __Hotfix0_OnDisable;
+        private static XLua.DelegateBridge __Hotfix0_IsRaycastLocationValid;
+        private static XLua.DelegateBridge __Hotfix0_SetDestroyCountTime;
+        private static XLua.DelegateBridge __Hotfix0_Update;
         public void OnEnable()
         {
             var gen_to_be_invoked = __Hotfix0_OnEnable;

@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoBuildingSetJob : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// A set constructor patch replaces this body entirely; the asset path and object name
         /// below are plain static getters.

@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoBuildingSetJobContainer : _TALUGUIMonoContainerWnd<GUIMonoBuildingSetJobItem>
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// If the constructor patch is present, it runs in place of this body and returns before
         /// the container setup.

@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoBuildingSetJobItem : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// A patched constructor handles this instance and returns before the built-in body.
         /// </summary>

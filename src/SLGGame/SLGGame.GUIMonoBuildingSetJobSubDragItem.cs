@@ -11,6 +11,11 @@ namespace SLGGame
 {
     public partial class GUIMonoBuildingSetJobSubDragItem : UnityEngine.MonoBehaviour, UnityEngine.EventSystems.IBeginDragHandler, UnityEngine.EventSystems.IEndDragHandler, UnityEngine.EventSystems.IDragHandler, UnityEngine.EventSystems.IEventSystemHandler
     {
+        private static XLua.DelegateBridge __Hotfix0_Awake;
+        private static XLua.DelegateBridge __Hotfix0_InitInfo;
+        private static XLua.DelegateBridge __Hotfix0_OnBeginDrag;
+        private static XLua.DelegateBridge __Hotfix0_OnDrag;
+        private static XLua.DelegateBridge __Hotfix0_OnEndDrag;
         /// <summary>
         /// Caches the RectTransform and the starting parent, since the drag reparents this object
         /// and must put it back afterwards.

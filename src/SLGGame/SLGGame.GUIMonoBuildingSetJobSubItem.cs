@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoBuildingSetJobSubItem : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// If a script patch exists for the constructor, it replaces this body and returns early.
         /// </summary>

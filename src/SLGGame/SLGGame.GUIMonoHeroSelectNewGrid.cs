@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoHeroSelectNewGrid : _TALUGUIMonoGridWnd<GUIMonoHeroSelectNewItem>
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// A set constructor patch runs in place of this body and skips the grid's own setup.
         /// </summary>

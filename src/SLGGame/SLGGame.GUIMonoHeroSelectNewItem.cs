@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoHeroSelectNewItem : _TALUGUIMonoGridItem
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// When patched, the constructor gives this item to the script and returns at once.
         /// </summary>

@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoKingdomGuildTitleItem : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// A patched constructor handles this instance alone, skipping the built-in body below.
         /// </summary>

@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoKingdomGuildTitleSelectItem : _TALUGUIMonoGridItem
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// If the constructor patch exists, it alone initialises this grid item and the body is
         /// skipped.

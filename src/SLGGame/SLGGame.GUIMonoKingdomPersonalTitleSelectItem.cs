@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoKingdomPersonalTitleSelectItem : _TALUGUIMonoGridItem
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// When the constructor is patched, the script alone initialises this item and this body is
         /// skipped.

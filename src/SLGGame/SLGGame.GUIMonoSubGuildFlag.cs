@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoSubGuildFlag : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// When a script patch is installed for the constructor, it runs instead of the built-in
         /// body and nothing after it executes.

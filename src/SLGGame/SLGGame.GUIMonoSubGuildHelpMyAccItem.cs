@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoSubGuildHelpMyAccItem : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// A patched constructor replaces this body entirely and returns before any built-in setup.
         /// </summary>

@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoSubGuildHelpOtherAccItem : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// If the constructor patch is set, it alone initialises the item and this body is skipped.
         /// </summary>

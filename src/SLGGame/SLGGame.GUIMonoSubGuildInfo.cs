@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoSubGuildInfo : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// A non-null constructor patch takes over and the built-in body after it never runs.
         /// </summary>

@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoSubGuildInvitation : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// When patched, the constructor hands this instance to the script and returns at once.
         /// </summary>

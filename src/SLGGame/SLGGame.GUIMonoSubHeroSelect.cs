@@ -10,6 +10,7 @@ namespace SLGGame
 {
     public partial class GUIMonoSubHeroSelect : _AALBasicUIWndMono
     {
+        private static XLua.DelegateBridge _c__Hotfix0_ctor;
         /// <summary>
         /// A constructor patch, when present, runs instead of the built-in body that follows.
         /// </summary>
