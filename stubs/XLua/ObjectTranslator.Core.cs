@@ -290,7 +290,9 @@ return M
         public void RegisterPushAndGetAndUpdate<T>(Action<IntPtr, T> push, GetFunc<T> get, Action<IntPtr, int, T> update)
         {
             pushers[typeof(T)] = (L, o) => push(L, (T)o);
-            getters[typeof(T)] = (L, i) => { T v; get(L, i, out v); return v; };
+            // the generic Get<T> of this file reads through the getters itself
+            if (!(get.Method.IsGenericMethod && get.Method.DeclaringType == typeof(ObjectTranslator)))
+                getters[typeof(T)] = (L, i) => { T v; get(L, i, out v); return v; };
         }
 
         internal bool TryDelayWrapLoader(IntPtr L, Type type)
@@ -467,6 +469,8 @@ return M
             Type t = typeOf(LuaAPI.xlua_gettypeid(L, idx));
             Func<IntPtr, int, object> get;
             if (t != null && getters.TryGetValue(t, out get)) return get(L, LuaAPI.lua_absindex(L, idx));
+            int v;
+            if (t != null && t.IsEnum && CopyByValue.UnPack(LuaAPI.lua_touserdata(L, idx), 0, out v)) return Enum.ToObject(t, v);
             return null;
         }
 

@@ -1,0 +1,81 @@
+// Push/Get/Update for the enums that ObjectTranslator_AddInitializers registers but no generated part
+// defined (SLGGame_Pending); same form as the generated ObjectTranslator.2-8.
+using XLua;
+using LuaAPI = XLua.LuaDLL.Lua;
+using RealStatePtr = System.IntPtr;
+
+namespace XLua
+{
+	public partial class ObjectTranslator
+	{
+		public void PushSLGGameResouceType(RealStatePtr L, SLGGame.ResouceType val)
+		{
+			bool is_first;
+			if (SLGGameResouceType_TypeID == -1)
+			{
+				SLGGameResouceType_TypeID = getTypeId(L, typeof(SLGGame.ResouceType), out is_first, XLua.ObjectTranslator.LOGLEVEL.WARN);
+				if (SLGGameResouceType_EnumRef == -1)
+				{
+					Utils.LoadCSTable(L, typeof(SLGGame.ResouceType));
+					SLGGameResouceType_EnumRef = LuaAPI.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
+				}
+			}
+			if (LuaAPI.xlua_tryget_cachedud(L, (int)val, SLGGameResouceType_EnumRef) == 1)
+			{
+				return;
+			}
+			RealStatePtr buff = LuaAPI.xlua_pushstruct(L, 4, SLGGameResouceType_TypeID);
+			if (!CopyByValue.Pack(buff, 0, (int)val))
+			{
+				throw new System.Exception("pack fail fail for SLGGame.ResouceType ,value=" + val);
+			}
+			LuaAPI.lua_getref(L, SLGGameResouceType_EnumRef);
+			LuaAPI.lua_pushvalue(L, -2);
+			LuaAPI.xlua_rawseti(L, -2, (int)val);
+			LuaAPI.lua_pop(L, 1);
+		}
+
+		public void Get(RealStatePtr L, int index, out SLGGame.ResouceType val)
+		{
+			LuaTypes type = LuaAPI.lua_type(L, index);
+			if (type == LuaTypes.LUA_TUSERDATA)
+			{
+				if (LuaAPI.xlua_gettypeid(L, index) != SLGGameResouceType_TypeID)
+				{
+					throw new System.Exception("invalid userdata for SLGGame.ResouceType");
+				}
+				RealStatePtr buff = LuaAPI.lua_touserdata(L, index);
+				int tmp_val;
+				if (!CopyByValue.UnPack(buff, 0, out tmp_val))
+				{
+					throw new System.Exception("unpack fail for SLGGame.ResouceType");
+				}
+				val = (SLGGame.ResouceType)tmp_val;
+			}
+			else
+			{
+				val = (SLGGame.ResouceType)objectCasters.GetCaster(typeof(SLGGame.ResouceType))(L, index, null);
+			}
+		}
+
+		public void UpdateSLGGameResouceType(RealStatePtr L, int index, SLGGame.ResouceType val)
+		{
+			if (LuaAPI.lua_type(L, index) == LuaTypes.LUA_TUSERDATA)
+			{
+				if (LuaAPI.xlua_gettypeid(L, index) != SLGGameResouceType_TypeID)
+				{
+					throw new System.Exception("invalid userdata for SLGGame.ResouceType");
+				}
+				RealStatePtr buff = LuaAPI.lua_touserdata(L, index);
+				if (!CopyByValue.Pack(buff, 0, (int)val))
+				{
+					throw new System.Exception("pack fail for SLGGame.ResouceType ,value=" + val);
+				}
+			}
+			else
+			{
+				throw new System.Exception("try to update a data with lua type:" + LuaAPI.lua_type(L, index));
+			}
+		}
+	}
+}
