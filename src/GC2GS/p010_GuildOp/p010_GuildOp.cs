@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Utils;
 using ALClient;
 
 namespace GC2GS.p010_GuildOp {
