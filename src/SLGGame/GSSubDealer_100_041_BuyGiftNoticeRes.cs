@@ -47,7 +47,7 @@ namespace SLGGame
                     // offers match the purchase.
                     if (SLGBasicUIWnd<GuiWndRechargeGiftBagList, GuiMonoRechargeGiftBagList>.instance.isShow)
                     {
-                        WCGGSClientListener.instance.sendMesByLog(GC2GS.p030_GiftOp.Writer_030_GiftOp.make_001_GiftInfoList());
+                        WCGGSClientListener.instance.sendMesByLog(Writer_030_GiftOp.make_001_GiftInfoList());
                     }
                     return;
                 }
@@ -94,7 +94,7 @@ namespace SLGGame
                 }
                 if (SLGBasicUIWnd<GuiWndRechargeGiftBagList, GuiMonoRechargeGiftBagList>.instance.isShow)
                 {
-                    WCGGSClientListener.instance.sendMesByLog(GC2GS.p030_GiftOp.Writer_030_GiftOp.make_001_GiftInfoList());
+                    WCGGSClientListener.instance.sendMesByLog(Writer_030_GiftOp.make_001_GiftInfoList());
                 }
             }
         }
