@@ -1,0 +1,127 @@
+using UnityEngine;
+using System.Collections.Generic;
+using FlatBuffers;
+
+namespace SLGGame.RefData
+{
+
+	/// <summary>
+	/// Loads ScienceDoc.bytes and indexes rows by Id in a dictionary. Misses log an error and return row 0.
+	/// </summary>
+	public class ScienceDocTable : IRefData
+	{
+	    private static string dataFile = "ScienceDoc.bytes";
+	    private static ScienceDocRefData	_m_RefData;
+	    private static Dictionary<int, ScienceDoc> _DataDic = new Dictionary<int, ScienceDoc>();
+	    private static ScienceDoc _m_FakeData;
+
+		private static bool isLoaded = false;
+		private static ScienceDocTable _m_instace;
+		public static bool IsLoaded {
+			get { return isLoaded; }
+		}
+
+		public static bool ContainsKey(int _key)
+		{
+			if (_m_RefData.ByteBuffer == null)
+			{
+				return false;
+			}
+		    return _DataDic.ContainsKey(_key);
+		}
+
+		public static ScienceDoc ScienceDocsByKey(int _key)
+		{
+			if (_m_RefData.ByteBuffer == null) {
+			} else if (_DataDic.ContainsKey(_key)) {
+				return _DataDic[_key];
+			}
+
+		    Debug.LogErrorFormat(" key = {0} 的数据不存在",_key);
+		    return FakeData();
+		}
+
+		public static int Count
+		{
+			get 
+			{
+			    int ret = 0;
+				if (_m_RefData.ByteBuffer != null)
+				{
+					ret = _m_RefData.ScienceDocsLength;
+		        }
+		        return ret;
+			}
+		}
+
+		public static ScienceDoc ScienceDocs(int _index)
+		{
+			if (_m_RefData.ByteBuffer == null) {
+			} else if (_index >= _m_RefData.ScienceDocsLength) {
+			} else {		
+	            ScienceDoc? ret = _m_RefData.ScienceDocs(_index);
+	            if(ret != null)
+	            {
+	                return (ScienceDoc)ret;
+	            }
+			}
+
+		    Debug.LogErrorFormat(" 下标 = {0} 的数据不存在", _index);
+		    return FakeData();
+		}
+		
+		/// <summary>
+		/// Row 0 is read once and then reused. At least one loaded row is required.
+		/// </summary>
+		private static ScienceDoc FakeData()
+		{
+		    if (_m_FakeData.ByteBuffer != null)
+		    {
+		        return _m_FakeData;
+		    }
+
+		    ScienceDoc? ret = _m_RefData.ScienceDocs(0);
+            _m_FakeData = (ScienceDoc)ret;
+            return (ScienceDoc)ret;
+		}
+
+		#region RefData
+
+        [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
+        public static void Register()
+        {
+            _m_instace = new ScienceDocTable ();
+            CLRefDataModule.AddRefData(_m_instace);
+        }
+
+		private static void LoadData()
+		{
+            byte[] byteData = CLRefDataModule.GetFlatBuffersData(dataFile);
+            if (byteData == null)
+                return;
+
+            ByteBuffer bb = new ByteBuffer(byteData);
+            _m_RefData = ScienceDocRefData.GetRootAsScienceDocRefData(bb);
+
+            int _DataNum = Count;
+            for (int dataIndex = 0; dataIndex < _DataNum; ++dataIndex)
+            {
+                ScienceDoc _tmp = ScienceDocs(dataIndex);
+                if (_DataDic.ContainsKey(_tmp.Id))
+                {
+                    Debug.LogFormat("{0} Key重复!", _tmp.Id);
+                    continue;
+                }
+                _DataDic.Add(_tmp.Id, _tmp);
+            }
+			isLoaded = true;
+		}
+
+		public void Init()
+		{
+			LoadData();
+		}
+
+		#endregion
+	}
+}
