@@ -35,6 +35,8 @@ namespace FlatBuffers
 
         public void AddInt(int x) { _b.AddInt(x); }
         public void AddOffset(int off) { _b.AddOffset(off); }
+        public void AddSbyte(sbyte x) { _b.AddSbyte(x); }
+        public void AddFloat(float x) { _b.AddFloat(x); }
         public void AddInt(int o, int x, int d) { _b.AddInt(o, x, d); }
         public void AddSbyte(int o, sbyte x, sbyte d) { _b.AddSbyte(o, x, d); }
         public void AddFloat(int o, float x, double d) { _b.AddFloat(o, x, d); }

@@ -6,7 +6,7 @@ namespace SLGGame.RefData
 using FlatBuffers;
 
 /// <summary>
-/// Fixed 12-byte struct: a passive effect type (0), its value (4) and how the value reads (8).
+/// Fixed 12-byte struct: a passive effect type (an int at 0), its value (4) and how the value reads (8).
 /// </summary>
 public struct StructPassiveEffectType : IFlatbufferObject
 {
@@ -15,7 +15,7 @@ public struct StructPassiveEffectType : IFlatbufferObject
   public void __init(int _i, ByteBuffer _bb) { __p.bb_pos = _i; __p.bb = _bb; }
   public StructPassiveEffectType __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
-  public EnumPassiveEffectType Type { get { return (EnumPassiveEffectType)__p.bb.GetSbyte(__p.bb_pos + 0); } }
+  public EnumPassiveEffectType Type { get { return (EnumPassiveEffectType)__p.bb.GetInt(__p.bb_pos + 0); } }
   public float Value { get { return __p.bb.GetFloat(__p.bb_pos + 4); } }
   public EnumBuffValueType ValueType { get { return (EnumBuffValueType)__p.bb.GetSbyte(__p.bb_pos + 8); } }
 
@@ -24,8 +24,7 @@ public struct StructPassiveEffectType : IFlatbufferObject
     builder.Pad(3);
     builder.PutSbyte((sbyte)ValueType);
     builder.PutFloat(Value);
-    builder.Pad(3);
-    builder.PutSbyte((sbyte)Type);
+    builder.PutInt((int)Type);
     return new Offset<StructPassiveEffectType>(builder.Offset);
   }
 };
