@@ -1,5 +1,4 @@
 using GC2GS.p015_StudyOp;
-using RefData;
 using UnityEngine;
 
 namespace SLGGame

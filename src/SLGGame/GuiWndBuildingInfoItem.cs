@@ -2,7 +2,6 @@ namespace SLGGame {
 
 using GarvaFen;
 using FlatBuffers;
-using RefData;
 using UnityEngine;
 
 public partial class GuiWndBuildingInfoItem : _ATALUGUIBasicGridItemWnd<GuiMonoBuildingInfoItem> {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using FlatBuffers;
 using UnityEngine;
-using RefData;
 
 namespace SLGGame.RefData
 {

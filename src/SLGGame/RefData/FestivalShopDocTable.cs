@@ -1,5 +1,4 @@
 using UnityEngine;
-using RefData;
 using System.Collections.Generic;
 
 namespace SLGGame.RefData
