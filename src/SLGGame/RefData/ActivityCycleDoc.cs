@@ -41,6 +41,13 @@ public struct ActivityCycleDoc : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetTipsBytes() { return __p.__vector_as_arraysegment(16); }
 #endif
+  public int Type { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public string Explain { get { int o = __p.__offset(20); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetExplainBytes() { return __p.__vector_as_span(20); }
+#else
+  public ArraySegment<byte>? GetExplainBytes() { return __p.__vector_as_arraysegment(20); }
+#endif
 
   public static Offset<ActivityCycleDoc> CreateActivityCycleDoc(FlatBufferBuilder builder,
       int id = 0,
@@ -49,8 +56,12 @@ public struct ActivityCycleDoc : IFlatbufferObject
       StringOffset nameOffset = default(StringOffset),
       VectorOffset iconOffset = default(VectorOffset),
       int activityType = 0,
-      StringOffset tipsOffset = default(StringOffset)) {
-    builder.StartObject(7);
+      StringOffset tipsOffset = default(StringOffset),
+      int type = 0,
+      StringOffset explainOffset = default(StringOffset)) {
+    builder.StartObject(9);
+    ActivityCycleDoc.AddExplain(builder, explainOffset);
+    ActivityCycleDoc.AddType(builder, type);
     ActivityCycleDoc.AddTips(builder, tipsOffset);
     ActivityCycleDoc.AddActivityType(builder, activityType);
     ActivityCycleDoc.AddIcon(builder, iconOffset);
@@ -61,7 +72,7 @@ public struct ActivityCycleDoc : IFlatbufferObject
     return ActivityCycleDoc.EndActivityCycleDoc(builder);
   }
 
-  public static void StartActivityCycleDoc(FlatBufferBuilder builder) { builder.StartObject(7); }
+  public static void StartActivityCycleDoc(FlatBufferBuilder builder) { builder.StartObject(9); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddSortWeight(FlatBufferBuilder builder, float sortWeight) { builder.AddFloat(1, sortWeight, 0.0f); }
   public static void AddIsDailyActivity(FlatBufferBuilder builder, int isDailyActivity) { builder.AddInt(2, isDailyActivity, 0); }
@@ -71,6 +82,8 @@ public struct ActivityCycleDoc : IFlatbufferObject
   public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static void AddActivityType(FlatBufferBuilder builder, int activityType) { builder.AddInt(5, activityType, 0); }
   public static void AddTips(FlatBufferBuilder builder, StringOffset tipsOffset) { builder.AddOffset(6, tipsOffset.Value, 0); }
+  public static void AddType(FlatBufferBuilder builder, int type) { builder.AddInt(7, type, 0); }
+  public static void AddExplain(FlatBufferBuilder builder, StringOffset explainOffset) { builder.AddOffset(8, explainOffset.Value, 0); }
   public static Offset<ActivityCycleDoc> EndActivityCycleDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<ActivityCycleDoc>(o);

@@ -42,6 +42,7 @@ public struct ActivityHuntDoc : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetExplainBytes() { return __p.__vector_as_arraysegment(18); }
 #endif
+  public int Type { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<ActivityHuntDoc> CreateActivityHuntDoc(FlatBufferBuilder builder,
       int id = 0,
@@ -51,8 +52,10 @@ public struct ActivityHuntDoc : IFlatbufferObject
       VectorOffset iconOffset = default(VectorOffset),
       int activityType = 0,
       StringOffset tipsOffset = default(StringOffset),
-      StringOffset explainOffset = default(StringOffset)) {
-    builder.StartObject(8);
+      StringOffset explainOffset = default(StringOffset),
+      int type = 0) {
+    builder.StartObject(9);
+    ActivityHuntDoc.AddType(builder, type);
     ActivityHuntDoc.AddExplain(builder, explainOffset);
     ActivityHuntDoc.AddTips(builder, tipsOffset);
     ActivityHuntDoc.AddActivityType(builder, activityType);
@@ -64,7 +67,7 @@ public struct ActivityHuntDoc : IFlatbufferObject
     return ActivityHuntDoc.EndActivityHuntDoc(builder);
   }
 
-  public static void StartActivityHuntDoc(FlatBufferBuilder builder) { builder.StartObject(8); }
+  public static void StartActivityHuntDoc(FlatBufferBuilder builder) { builder.StartObject(9); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddSortWeight(FlatBufferBuilder builder, float sortWeight) { builder.AddFloat(1, sortWeight, 0.0f); }
   public static void AddIsDailyActivity(FlatBufferBuilder builder, int isDailyActivity) { builder.AddInt(2, isDailyActivity, 0); }
@@ -74,6 +77,7 @@ public struct ActivityHuntDoc : IFlatbufferObject
   public static void AddActivityType(FlatBufferBuilder builder, int activityType) { builder.AddInt(5, activityType, 0); }
   public static void AddTips(FlatBufferBuilder builder, StringOffset tipsOffset) { builder.AddOffset(6, tipsOffset.Value, 0); }
   public static void AddExplain(FlatBufferBuilder builder, StringOffset explainOffset) { builder.AddOffset(7, explainOffset.Value, 0); }
+  public static void AddType(FlatBufferBuilder builder, int type) { builder.AddInt(8, type, 0); }
   public static Offset<ActivityHuntDoc> EndActivityHuntDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<ActivityHuntDoc>(o);

@@ -57,6 +57,15 @@ public struct ActivityPubTaskDoc : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetNameBytes() { return __p.__vector_as_arraysegment(22); }
 #endif
+  public StructCommonResource? Icon(int j) { int o = __p.__offset(24); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int IconLength { get { int o = __p.__offset(24); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public int Type { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public string Explain { get { int o = __p.__offset(28); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetExplainBytes() { return __p.__vector_as_span(28); }
+#else
+  public ArraySegment<byte>? GetExplainBytes() { return __p.__vector_as_arraysegment(28); }
+#endif
 
   public static Offset<ActivityPubTaskDoc> CreateActivityPubTaskDoc(FlatBufferBuilder builder,
       int id = 0,
@@ -68,8 +77,14 @@ public struct ActivityPubTaskDoc : IFlatbufferObject
       StringOffset taskDescOffset = default(StringOffset),
       VectorOffset requireStarOffset = default(VectorOffset),
       int activityType = 0,
-      StringOffset nameOffset = default(StringOffset)) {
-    builder.StartObject(10);
+      StringOffset nameOffset = default(StringOffset),
+      VectorOffset iconOffset = default(VectorOffset),
+      int type = 0,
+      StringOffset explainOffset = default(StringOffset)) {
+    builder.StartObject(13);
+    ActivityPubTaskDoc.AddExplain(builder, explainOffset);
+    ActivityPubTaskDoc.AddType(builder, type);
+    ActivityPubTaskDoc.AddIcon(builder, iconOffset);
     ActivityPubTaskDoc.AddName(builder, nameOffset);
     ActivityPubTaskDoc.AddActivityType(builder, activityType);
     ActivityPubTaskDoc.AddRequireStar(builder, requireStarOffset);
@@ -83,7 +98,7 @@ public struct ActivityPubTaskDoc : IFlatbufferObject
     return ActivityPubTaskDoc.EndActivityPubTaskDoc(builder);
   }
 
-  public static void StartActivityPubTaskDoc(FlatBufferBuilder builder) { builder.StartObject(10); }
+  public static void StartActivityPubTaskDoc(FlatBufferBuilder builder) { builder.StartObject(13); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddRewardList(FlatBufferBuilder builder, VectorOffset rewardListOffset) { builder.AddOffset(1, rewardListOffset.Value, 0); }
   public static void StartRewardListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
@@ -101,6 +116,10 @@ public struct ActivityPubTaskDoc : IFlatbufferObject
   public static void StartRequireStarVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static void AddActivityType(FlatBufferBuilder builder, int activityType) { builder.AddInt(8, activityType, 0); }
   public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(9, nameOffset.Value, 0); }
+  public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(10, iconOffset.Value, 0); }
+  public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
+  public static void AddType(FlatBufferBuilder builder, int type) { builder.AddInt(11, type, 0); }
+  public static void AddExplain(FlatBufferBuilder builder, StringOffset explainOffset) { builder.AddOffset(12, explainOffset.Value, 0); }
   public static Offset<ActivityPubTaskDoc> EndActivityPubTaskDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<ActivityPubTaskDoc>(o);

@@ -81,14 +81,14 @@ public struct ActorLvl : IFlatbufferObject
   public int FinalDmgBounus { get { int o = __p.__offset(88); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int FinalDmgReduction { get { int o = __p.__offset(90); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int AiId { get { int o = __p.__offset(92); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int SoldierGrowPhyAtk { get { int o = __p.__offset(94); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int SoldierGrowPhyDef { get { int o = __p.__offset(96); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int SoldierGrowMagDef { get { int o = __p.__offset(98); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int SoldierGrowHP { get { int o = __p.__offset(100); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int HeroGrowPhyAtk { get { int o = __p.__offset(102); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int HeroGrowPhyDef { get { int o = __p.__offset(104); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int HeroGrowMagAtk { get { int o = __p.__offset(106); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int HeroGrowMagDef { get { int o = __p.__offset(108); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int HeroGrowPhyAtk { get { int o = __p.__offset(94); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int HeroGrowPhyDef { get { int o = __p.__offset(96); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int HeroGrowMagAtk { get { int o = __p.__offset(98); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int HeroGrowMagDef { get { int o = __p.__offset(100); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int SoldierGrowPhyAtk { get { int o = __p.__offset(102); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int SoldierGrowPhyDef { get { int o = __p.__offset(104); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int SoldierGrowMagDef { get { int o = __p.__offset(106); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int SoldierGrowHP { get { int o = __p.__offset(108); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int Count { get { int o = __p.__offset(110); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int Level { get { int o = __p.__offset(112); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public float AtkSpeed { get { int o = __p.__offset(114); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
@@ -159,14 +159,14 @@ public struct ActorLvl : IFlatbufferObject
       int finalDmgBounus = 0,
       int finalDmgReduction = 0,
       int aiId = 0,
-      int soldierGrowPhyAtk = 0,
-      int soldierGrowPhyDef = 0,
-      int soldierGrowMagDef = 0,
-      int soldierGrowHP = 0,
       int heroGrowPhyAtk = 0,
       int heroGrowPhyDef = 0,
       int heroGrowMagAtk = 0,
       int heroGrowMagDef = 0,
+      int soldierGrowPhyAtk = 0,
+      int soldierGrowPhyDef = 0,
+      int soldierGrowMagDef = 0,
+      int soldierGrowHP = 0,
       int count = 0,
       int level = 0,
       float atkSpeed = 0.0f,
@@ -191,14 +191,14 @@ public struct ActorLvl : IFlatbufferObject
     ActorLvl.AddAtkSpeed(builder, atkSpeed);
     ActorLvl.AddLevel(builder, level);
     ActorLvl.AddCount(builder, count);
-    ActorLvl.AddHeroGrowMagDef(builder, heroGrowMagDef);
-    ActorLvl.AddHeroGrowMagAtk(builder, heroGrowMagAtk);
-    ActorLvl.AddHeroGrowPhyDef(builder, heroGrowPhyDef);
-    ActorLvl.AddHeroGrowPhyAtk(builder, heroGrowPhyAtk);
     ActorLvl.AddSoldierGrowHP(builder, soldierGrowHP);
     ActorLvl.AddSoldierGrowMagDef(builder, soldierGrowMagDef);
     ActorLvl.AddSoldierGrowPhyDef(builder, soldierGrowPhyDef);
     ActorLvl.AddSoldierGrowPhyAtk(builder, soldierGrowPhyAtk);
+    ActorLvl.AddHeroGrowMagDef(builder, heroGrowMagDef);
+    ActorLvl.AddHeroGrowMagAtk(builder, heroGrowMagAtk);
+    ActorLvl.AddHeroGrowPhyDef(builder, heroGrowPhyDef);
+    ActorLvl.AddHeroGrowPhyAtk(builder, heroGrowPhyAtk);
     ActorLvl.AddAiId(builder, aiId);
     ActorLvl.AddFinalDmgReduction(builder, finalDmgReduction);
     ActorLvl.AddFinalDmgBounus(builder, finalDmgBounus);
@@ -298,14 +298,14 @@ public struct ActorLvl : IFlatbufferObject
   public static void AddFinalDmgBounus(FlatBufferBuilder builder, int finalDmgBounus) { builder.AddInt(42, finalDmgBounus, 0); }
   public static void AddFinalDmgReduction(FlatBufferBuilder builder, int finalDmgReduction) { builder.AddInt(43, finalDmgReduction, 0); }
   public static void AddAiId(FlatBufferBuilder builder, int aiId) { builder.AddInt(44, aiId, 0); }
-  public static void AddSoldierGrowPhyAtk(FlatBufferBuilder builder, int soldierGrowPhyAtk) { builder.AddInt(45, soldierGrowPhyAtk, 0); }
-  public static void AddSoldierGrowPhyDef(FlatBufferBuilder builder, int soldierGrowPhyDef) { builder.AddInt(46, soldierGrowPhyDef, 0); }
-  public static void AddSoldierGrowMagDef(FlatBufferBuilder builder, int soldierGrowMagDef) { builder.AddInt(47, soldierGrowMagDef, 0); }
-  public static void AddSoldierGrowHP(FlatBufferBuilder builder, int soldierGrowHP) { builder.AddInt(48, soldierGrowHP, 0); }
-  public static void AddHeroGrowPhyAtk(FlatBufferBuilder builder, int heroGrowPhyAtk) { builder.AddInt(49, heroGrowPhyAtk, 0); }
-  public static void AddHeroGrowPhyDef(FlatBufferBuilder builder, int heroGrowPhyDef) { builder.AddInt(50, heroGrowPhyDef, 0); }
-  public static void AddHeroGrowMagAtk(FlatBufferBuilder builder, int heroGrowMagAtk) { builder.AddInt(51, heroGrowMagAtk, 0); }
-  public static void AddHeroGrowMagDef(FlatBufferBuilder builder, int heroGrowMagDef) { builder.AddInt(52, heroGrowMagDef, 0); }
+  public static void AddHeroGrowPhyAtk(FlatBufferBuilder builder, int heroGrowPhyAtk) { builder.AddInt(45, heroGrowPhyAtk, 0); }
+  public static void AddHeroGrowPhyDef(FlatBufferBuilder builder, int heroGrowPhyDef) { builder.AddInt(46, heroGrowPhyDef, 0); }
+  public static void AddHeroGrowMagAtk(FlatBufferBuilder builder, int heroGrowMagAtk) { builder.AddInt(47, heroGrowMagAtk, 0); }
+  public static void AddHeroGrowMagDef(FlatBufferBuilder builder, int heroGrowMagDef) { builder.AddInt(48, heroGrowMagDef, 0); }
+  public static void AddSoldierGrowPhyAtk(FlatBufferBuilder builder, int soldierGrowPhyAtk) { builder.AddInt(49, soldierGrowPhyAtk, 0); }
+  public static void AddSoldierGrowPhyDef(FlatBufferBuilder builder, int soldierGrowPhyDef) { builder.AddInt(50, soldierGrowPhyDef, 0); }
+  public static void AddSoldierGrowMagDef(FlatBufferBuilder builder, int soldierGrowMagDef) { builder.AddInt(51, soldierGrowMagDef, 0); }
+  public static void AddSoldierGrowHP(FlatBufferBuilder builder, int soldierGrowHP) { builder.AddInt(52, soldierGrowHP, 0); }
   public static void AddCount(FlatBufferBuilder builder, int count) { builder.AddInt(53, count, 0); }
   public static void AddLevel(FlatBufferBuilder builder, int level) { builder.AddInt(54, level, 0); }
   public static void AddAtkSpeed(FlatBufferBuilder builder, float atkSpeed) { builder.AddFloat(55, atkSpeed, 0.0f); }

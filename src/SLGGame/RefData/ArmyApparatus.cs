@@ -20,49 +20,76 @@ public struct ArmyApparatus : IFlatbufferObject
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int ActorId { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public StructAppAttribute? AppAttribute(int j) { int o = __p.__offset(8); return o != 0 ? (StructAppAttribute?)(new StructAppAttribute()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
-  public int AppAttributeLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public StructBuildingCost? CostType(int j) { int o = __p.__offset(10); return o != 0 ? (StructBuildingCost?)(new StructBuildingCost()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
-  public int CostTypeLength { get { int o = __p.__offset(10); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public int AppLv { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public StructBuildingCost? CostType(int j) { int o = __p.__offset(8); return o != 0 ? (StructBuildingCost?)(new StructBuildingCost()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int CostTypeLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public int AppLv { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public StructAppAttribute? AppAttribute(int j) { int o = __p.__offset(12); return o != 0 ? (StructAppAttribute?)(new StructAppAttribute()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int AppAttributeLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
   public EnumBuffValueType BuffValueType { get { int o = __p.__offset(14); return o != 0 ? (EnumBuffValueType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumBuffValueType)0; } }
   public EnumQuality AppQuality { get { int o = __p.__offset(16); return o != 0 ? (EnumQuality)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumQuality)0; } }
   public int Appname { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int BuffValue { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int ScienceId { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int PassiveType { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public EnumAppType AppType { get { int o = __p.__offset(26); return o != 0 ? (EnumAppType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumAppType)0; } }
-  public int Score { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int SciencePlusType { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int ScienceLv { get { int o = __p.__offset(32); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int ArmyApparatusTable { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int PassiveType { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumAppType AppType { get { int o = __p.__offset(28); return o != 0 ? (EnumAppType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumAppType)0; } }
+  public int EnumBuildingType { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int RequireBuilding(int j) { int o = __p.__offset(32); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public int RequireBuildingLength { get { int o = __p.__offset(32); return o != 0 ? __p.__vector_len(o) : 0; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetRequireBuildingBytes() { return __p.__vector_as_span(32); }
+#else
+  public ArraySegment<byte>? GetRequireBuildingBytes() { return __p.__vector_as_arraysegment(32); }
+#endif
+  public int Score { get { int o = __p.__offset(34); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int SciencePlusType { get { int o = __p.__offset(36); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int ScienceLv { get { int o = __p.__offset(38); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int RequireApp(int j) { int o = __p.__offset(40); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public int RequireAppLength { get { int o = __p.__offset(40); return o != 0 ? __p.__vector_len(o) : 0; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetRequireAppBytes() { return __p.__vector_as_span(40); }
+#else
+  public ArraySegment<byte>? GetRequireAppBytes() { return __p.__vector_as_arraysegment(40); }
+#endif
+  public int ItemTable { get { int o = __p.__offset(42); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<ArmyApparatus> CreateArmyApparatus(FlatBufferBuilder builder,
       int id = 0,
       int actorId = 0,
-      VectorOffset appAttributeOffset = default(VectorOffset),
       VectorOffset costTypeOffset = default(VectorOffset),
       int appLv = 0,
+      VectorOffset appAttributeOffset = default(VectorOffset),
       EnumBuffValueType buffValueType = (EnumBuffValueType)0,
       EnumQuality appQuality = (EnumQuality)0,
       int appname = 0,
       int buffValue = 0,
       int scienceId = 0,
+      int armyApparatusTable = 0,
       int passiveType = 0,
       EnumAppType appType = (EnumAppType)0,
+      int enumBuildingType = 0,
+      VectorOffset requireBuildingOffset = default(VectorOffset),
       int score = 0,
       int sciencePlusType = 0,
-      int scienceLv = 0) {
-    builder.StartObject(15);
+      int scienceLv = 0,
+      VectorOffset requireAppOffset = default(VectorOffset),
+      int itemTable = 0) {
+    builder.StartObject(20);
+    ArmyApparatus.AddItemTable(builder, itemTable);
+    ArmyApparatus.AddRequireApp(builder, requireAppOffset);
     ArmyApparatus.AddScienceLv(builder, scienceLv);
     ArmyApparatus.AddSciencePlusType(builder, sciencePlusType);
     ArmyApparatus.AddScore(builder, score);
+    ArmyApparatus.AddRequireBuilding(builder, requireBuildingOffset);
+    ArmyApparatus.AddEnumBuildingType(builder, enumBuildingType);
     ArmyApparatus.AddPassiveType(builder, passiveType);
+    ArmyApparatus.AddArmyApparatusTable(builder, armyApparatusTable);
     ArmyApparatus.AddScienceId(builder, scienceId);
     ArmyApparatus.AddBuffValue(builder, buffValue);
     ArmyApparatus.AddAppname(builder, appname);
+    ArmyApparatus.AddAppAttribute(builder, appAttributeOffset);
     ArmyApparatus.AddAppLv(builder, appLv);
     ArmyApparatus.AddCostType(builder, costTypeOffset);
-    ArmyApparatus.AddAppAttribute(builder, appAttributeOffset);
     ArmyApparatus.AddActorId(builder, actorId);
     ArmyApparatus.AddId(builder, id);
     ArmyApparatus.AddAppType(builder, appType);
@@ -71,24 +98,33 @@ public struct ArmyApparatus : IFlatbufferObject
     return ArmyApparatus.EndArmyApparatus(builder);
   }
 
-  public static void StartArmyApparatus(FlatBufferBuilder builder) { builder.StartObject(15); }
+  public static void StartArmyApparatus(FlatBufferBuilder builder) { builder.StartObject(20); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddActorId(FlatBufferBuilder builder, int actorId) { builder.AddInt(1, actorId, 0); }
-  public static void AddAppAttribute(FlatBufferBuilder builder, VectorOffset appAttributeOffset) { builder.AddOffset(2, appAttributeOffset.Value, 0); }
-  public static void StartAppAttributeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddCostType(FlatBufferBuilder builder, VectorOffset costTypeOffset) { builder.AddOffset(3, costTypeOffset.Value, 0); }
+  public static void AddCostType(FlatBufferBuilder builder, VectorOffset costTypeOffset) { builder.AddOffset(2, costTypeOffset.Value, 0); }
   public static void StartCostTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddAppLv(FlatBufferBuilder builder, int appLv) { builder.AddInt(4, appLv, 0); }
+  public static void AddAppLv(FlatBufferBuilder builder, int appLv) { builder.AddInt(3, appLv, 0); }
+  public static void AddAppAttribute(FlatBufferBuilder builder, VectorOffset appAttributeOffset) { builder.AddOffset(4, appAttributeOffset.Value, 0); }
+  public static void StartAppAttributeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static void AddBuffValueType(FlatBufferBuilder builder, EnumBuffValueType buffValueType) { builder.AddSbyte(5, (sbyte)buffValueType, 0); }
   public static void AddAppQuality(FlatBufferBuilder builder, EnumQuality appQuality) { builder.AddSbyte(6, (sbyte)appQuality, 0); }
   public static void AddAppname(FlatBufferBuilder builder, int appname) { builder.AddInt(7, appname, 0); }
   public static void AddBuffValue(FlatBufferBuilder builder, int buffValue) { builder.AddInt(8, buffValue, 0); }
   public static void AddScienceId(FlatBufferBuilder builder, int scienceId) { builder.AddInt(9, scienceId, 0); }
-  public static void AddPassiveType(FlatBufferBuilder builder, int passiveType) { builder.AddInt(10, passiveType, 0); }
-  public static void AddAppType(FlatBufferBuilder builder, EnumAppType appType) { builder.AddSbyte(11, (sbyte)appType, 0); }
-  public static void AddScore(FlatBufferBuilder builder, int score) { builder.AddInt(12, score, 0); }
-  public static void AddSciencePlusType(FlatBufferBuilder builder, int sciencePlusType) { builder.AddInt(13, sciencePlusType, 0); }
-  public static void AddScienceLv(FlatBufferBuilder builder, int scienceLv) { builder.AddInt(14, scienceLv, 0); }
+  public static void AddArmyApparatusTable(FlatBufferBuilder builder, int armyApparatusTable) { builder.AddInt(10, armyApparatusTable, 0); }
+  public static void AddPassiveType(FlatBufferBuilder builder, int passiveType) { builder.AddInt(11, passiveType, 0); }
+  public static void AddAppType(FlatBufferBuilder builder, EnumAppType appType) { builder.AddSbyte(12, (sbyte)appType, 0); }
+  public static void AddEnumBuildingType(FlatBufferBuilder builder, int enumBuildingType) { builder.AddInt(13, enumBuildingType, 0); }
+  public static void AddRequireBuilding(FlatBufferBuilder builder, VectorOffset requireBuildingOffset) { builder.AddOffset(14, requireBuildingOffset.Value, 0); }
+  public static VectorOffset CreateRequireBuildingVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+  public static void StartRequireBuildingVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void AddScore(FlatBufferBuilder builder, int score) { builder.AddInt(15, score, 0); }
+  public static void AddSciencePlusType(FlatBufferBuilder builder, int sciencePlusType) { builder.AddInt(16, sciencePlusType, 0); }
+  public static void AddScienceLv(FlatBufferBuilder builder, int scienceLv) { builder.AddInt(17, scienceLv, 0); }
+  public static void AddRequireApp(FlatBufferBuilder builder, VectorOffset requireAppOffset) { builder.AddOffset(18, requireAppOffset.Value, 0); }
+  public static VectorOffset CreateRequireAppVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+  public static void StartRequireAppVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void AddItemTable(FlatBufferBuilder builder, int itemTable) { builder.AddInt(19, itemTable, 0); }
   public static Offset<ArmyApparatus> EndArmyApparatus(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<ArmyApparatus>(o);

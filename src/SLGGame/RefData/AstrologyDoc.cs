@@ -22,69 +22,102 @@ public struct AstrologyDoc : IFlatbufferObject
   public int PassiveType { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public StructBuildingCost? CostType(int j) { int o = __p.__offset(8); return o != 0 ? (StructBuildingCost?)(new StructBuildingCost()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int CostTypeLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public EnumBuffValueType BuffValueType { get { int o = __p.__offset(10); return o != 0 ? (EnumBuffValueType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumBuffValueType)0; } }
-  public StructBulletPos? BulletDeviationXYZ(int j) { int o = __p.__offset(12); return o != 0 ? (StructBulletPos?)(new StructBulletPos()).__assign(__p.__vector(o) + j * 12, __p.bb) : null; }
-  public int BulletDeviationXYZLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public float SfxPlayTime { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
-  public int SkillLv { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int SkillLv { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumBuffValueType BuffValueType { get { int o = __p.__offset(12); return o != 0 ? (EnumBuffValueType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumBuffValueType)0; } }
+  public StructBulletPos? BulletDeviationXYZ(int j) { int o = __p.__offset(14); return o != 0 ? (StructBulletPos?)(new StructBulletPos()).__assign(__p.__vector(o) + j * 12, __p.bb) : null; }
+  public int BulletDeviationXYZLength { get { int o = __p.__offset(14); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public float SfxPlayTime { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
   public int BuffValue { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int AstrologySfx { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int SfxDeviationY { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int ScienceId { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public StructAppAttribute? AppAttribute(int j) { int o = __p.__offset(26); return o != 0 ? (StructAppAttribute?)(new StructAppAttribute()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int AppAttributeLength { get { int o = __p.__offset(26); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public int Score { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public float BlackScreenFreezeTime { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
-  public int Duration { get { int o = __p.__offset(32); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int BuffIcon(int j) { int o = __p.__offset(34); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
-  public int BuffIconLength { get { int o = __p.__offset(34); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public int AstrologyDocTable { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int Score { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int AstrologyTypeDoc { get { int o = __p.__offset(32); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int EnumBuildingType { get { int o = __p.__offset(34); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int RequireId1(int j) { int o = __p.__offset(36); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public int RequireId1Length { get { int o = __p.__offset(36); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
-  public Span<byte> GetBuffIconBytes() { return __p.__vector_as_span(34); }
+  public Span<byte> GetRequireId1Bytes() { return __p.__vector_as_span(36); }
 #else
-  public ArraySegment<byte>? GetBuffIconBytes() { return __p.__vector_as_arraysegment(34); }
+  public ArraySegment<byte>? GetRequireId1Bytes() { return __p.__vector_as_arraysegment(36); }
 #endif
-  public int Appname { get { int o = __p.__offset(36); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public EnumAppType AppType { get { int o = __p.__offset(38); return o != 0 ? (EnumAppType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumAppType)0; } }
-  public int SciencePlusType { get { int o = __p.__offset(40); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int ScienceLv { get { int o = __p.__offset(42); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public float BlackScreenFreezeTime { get { int o = __p.__offset(38); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+  public int Duration { get { int o = __p.__offset(40); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int BuffIcon(int j) { int o = __p.__offset(42); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public int BuffIconLength { get { int o = __p.__offset(42); return o != 0 ? __p.__vector_len(o) : 0; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetBuffIconBytes() { return __p.__vector_as_span(42); }
+#else
+  public ArraySegment<byte>? GetBuffIconBytes() { return __p.__vector_as_arraysegment(42); }
+#endif
+  public int Appname { get { int o = __p.__offset(44); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumAppType AppType { get { int o = __p.__offset(46); return o != 0 ? (EnumAppType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumAppType)0; } }
+  public int SciencePlusType { get { int o = __p.__offset(48); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int ScienceLv { get { int o = __p.__offset(50); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int AstrologyTypeDocTable { get { int o = __p.__offset(52); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int RequireId2(int j) { int o = __p.__offset(54); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public int RequireId2Length { get { int o = __p.__offset(54); return o != 0 ? __p.__vector_len(o) : 0; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetRequireId2Bytes() { return __p.__vector_as_span(54); }
+#else
+  public ArraySegment<byte>? GetRequireId2Bytes() { return __p.__vector_as_arraysegment(54); }
+#endif
+  public int ItemTable { get { int o = __p.__offset(56); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<AstrologyDoc> CreateAstrologyDoc(FlatBufferBuilder builder,
       int id = 0,
       int passiveType = 0,
       VectorOffset costTypeOffset = default(VectorOffset),
+      int skillLv = 0,
       EnumBuffValueType buffValueType = (EnumBuffValueType)0,
       VectorOffset bulletDeviationXYZOffset = default(VectorOffset),
       float sfxPlayTime = 0.0f,
-      int skillLv = 0,
       int buffValue = 0,
       int astrologySfx = 0,
       int sfxDeviationY = 0,
       int scienceId = 0,
       VectorOffset appAttributeOffset = default(VectorOffset),
+      int astrologyDocTable = 0,
       int score = 0,
+      int astrologyTypeDoc = 0,
+      int enumBuildingType = 0,
+      VectorOffset requireId1Offset = default(VectorOffset),
       float blackScreenFreezeTime = 0.0f,
       int duration = 0,
       VectorOffset buffIconOffset = default(VectorOffset),
       int appname = 0,
       EnumAppType appType = (EnumAppType)0,
       int sciencePlusType = 0,
-      int scienceLv = 0) {
-    builder.StartObject(20);
+      int scienceLv = 0,
+      int astrologyTypeDocTable = 0,
+      VectorOffset requireId2Offset = default(VectorOffset),
+      int itemTable = 0) {
+    builder.StartObject(27);
+    AstrologyDoc.AddItemTable(builder, itemTable);
+    AstrologyDoc.AddRequireId2(builder, requireId2Offset);
+    AstrologyDoc.AddAstrologyTypeDocTable(builder, astrologyTypeDocTable);
     AstrologyDoc.AddScienceLv(builder, scienceLv);
     AstrologyDoc.AddSciencePlusType(builder, sciencePlusType);
     AstrologyDoc.AddAppname(builder, appname);
     AstrologyDoc.AddBuffIcon(builder, buffIconOffset);
     AstrologyDoc.AddDuration(builder, duration);
     AstrologyDoc.AddBlackScreenFreezeTime(builder, blackScreenFreezeTime);
+    AstrologyDoc.AddRequireId1(builder, requireId1Offset);
+    AstrologyDoc.AddEnumBuildingType(builder, enumBuildingType);
+    AstrologyDoc.AddAstrologyTypeDoc(builder, astrologyTypeDoc);
     AstrologyDoc.AddScore(builder, score);
+    AstrologyDoc.AddAstrologyDocTable(builder, astrologyDocTable);
     AstrologyDoc.AddAppAttribute(builder, appAttributeOffset);
     AstrologyDoc.AddScienceId(builder, scienceId);
     AstrologyDoc.AddSfxDeviationY(builder, sfxDeviationY);
     AstrologyDoc.AddAstrologySfx(builder, astrologySfx);
     AstrologyDoc.AddBuffValue(builder, buffValue);
-    AstrologyDoc.AddSkillLv(builder, skillLv);
     AstrologyDoc.AddSfxPlayTime(builder, sfxPlayTime);
     AstrologyDoc.AddBulletDeviationXYZ(builder, bulletDeviationXYZOffset);
+    AstrologyDoc.AddSkillLv(builder, skillLv);
     AstrologyDoc.AddCostType(builder, costTypeOffset);
     AstrologyDoc.AddPassiveType(builder, passiveType);
     AstrologyDoc.AddId(builder, id);
@@ -93,32 +126,43 @@ public struct AstrologyDoc : IFlatbufferObject
     return AstrologyDoc.EndAstrologyDoc(builder);
   }
 
-  public static void StartAstrologyDoc(FlatBufferBuilder builder) { builder.StartObject(20); }
+  public static void StartAstrologyDoc(FlatBufferBuilder builder) { builder.StartObject(27); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddPassiveType(FlatBufferBuilder builder, int passiveType) { builder.AddInt(1, passiveType, 0); }
   public static void AddCostType(FlatBufferBuilder builder, VectorOffset costTypeOffset) { builder.AddOffset(2, costTypeOffset.Value, 0); }
   public static void StartCostTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddBuffValueType(FlatBufferBuilder builder, EnumBuffValueType buffValueType) { builder.AddSbyte(3, (sbyte)buffValueType, 0); }
-  public static void AddBulletDeviationXYZ(FlatBufferBuilder builder, VectorOffset bulletDeviationXYZOffset) { builder.AddOffset(4, bulletDeviationXYZOffset.Value, 0); }
+  public static void AddSkillLv(FlatBufferBuilder builder, int skillLv) { builder.AddInt(3, skillLv, 0); }
+  public static void AddBuffValueType(FlatBufferBuilder builder, EnumBuffValueType buffValueType) { builder.AddSbyte(4, (sbyte)buffValueType, 0); }
+  public static void AddBulletDeviationXYZ(FlatBufferBuilder builder, VectorOffset bulletDeviationXYZOffset) { builder.AddOffset(5, bulletDeviationXYZOffset.Value, 0); }
   public static void StartBulletDeviationXYZVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(12, numElems, 4); }
-  public static void AddSfxPlayTime(FlatBufferBuilder builder, float sfxPlayTime) { builder.AddFloat(5, sfxPlayTime, 0.0f); }
-  public static void AddSkillLv(FlatBufferBuilder builder, int skillLv) { builder.AddInt(6, skillLv, 0); }
+  public static void AddSfxPlayTime(FlatBufferBuilder builder, float sfxPlayTime) { builder.AddFloat(6, sfxPlayTime, 0.0f); }
   public static void AddBuffValue(FlatBufferBuilder builder, int buffValue) { builder.AddInt(7, buffValue, 0); }
   public static void AddAstrologySfx(FlatBufferBuilder builder, int astrologySfx) { builder.AddInt(8, astrologySfx, 0); }
   public static void AddSfxDeviationY(FlatBufferBuilder builder, int sfxDeviationY) { builder.AddInt(9, sfxDeviationY, 0); }
   public static void AddScienceId(FlatBufferBuilder builder, int scienceId) { builder.AddInt(10, scienceId, 0); }
   public static void AddAppAttribute(FlatBufferBuilder builder, VectorOffset appAttributeOffset) { builder.AddOffset(11, appAttributeOffset.Value, 0); }
   public static void StartAppAttributeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddScore(FlatBufferBuilder builder, int score) { builder.AddInt(12, score, 0); }
-  public static void AddBlackScreenFreezeTime(FlatBufferBuilder builder, float blackScreenFreezeTime) { builder.AddFloat(13, blackScreenFreezeTime, 0.0f); }
-  public static void AddDuration(FlatBufferBuilder builder, int duration) { builder.AddInt(14, duration, 0); }
-  public static void AddBuffIcon(FlatBufferBuilder builder, VectorOffset buffIconOffset) { builder.AddOffset(15, buffIconOffset.Value, 0); }
+  public static void AddAstrologyDocTable(FlatBufferBuilder builder, int astrologyDocTable) { builder.AddInt(12, astrologyDocTable, 0); }
+  public static void AddScore(FlatBufferBuilder builder, int score) { builder.AddInt(13, score, 0); }
+  public static void AddAstrologyTypeDoc(FlatBufferBuilder builder, int astrologyTypeDoc) { builder.AddInt(14, astrologyTypeDoc, 0); }
+  public static void AddEnumBuildingType(FlatBufferBuilder builder, int enumBuildingType) { builder.AddInt(15, enumBuildingType, 0); }
+  public static void AddRequireId1(FlatBufferBuilder builder, VectorOffset requireId1Offset) { builder.AddOffset(16, requireId1Offset.Value, 0); }
+  public static VectorOffset CreateRequireId1Vector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+  public static void StartRequireId1Vector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void AddBlackScreenFreezeTime(FlatBufferBuilder builder, float blackScreenFreezeTime) { builder.AddFloat(17, blackScreenFreezeTime, 0.0f); }
+  public static void AddDuration(FlatBufferBuilder builder, int duration) { builder.AddInt(18, duration, 0); }
+  public static void AddBuffIcon(FlatBufferBuilder builder, VectorOffset buffIconOffset) { builder.AddOffset(19, buffIconOffset.Value, 0); }
   public static VectorOffset CreateBuffIconVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartBuffIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-  public static void AddAppname(FlatBufferBuilder builder, int appname) { builder.AddInt(16, appname, 0); }
-  public static void AddAppType(FlatBufferBuilder builder, EnumAppType appType) { builder.AddSbyte(17, (sbyte)appType, 0); }
-  public static void AddSciencePlusType(FlatBufferBuilder builder, int sciencePlusType) { builder.AddInt(18, sciencePlusType, 0); }
-  public static void AddScienceLv(FlatBufferBuilder builder, int scienceLv) { builder.AddInt(19, scienceLv, 0); }
+  public static void AddAppname(FlatBufferBuilder builder, int appname) { builder.AddInt(20, appname, 0); }
+  public static void AddAppType(FlatBufferBuilder builder, EnumAppType appType) { builder.AddSbyte(21, (sbyte)appType, 0); }
+  public static void AddSciencePlusType(FlatBufferBuilder builder, int sciencePlusType) { builder.AddInt(22, sciencePlusType, 0); }
+  public static void AddScienceLv(FlatBufferBuilder builder, int scienceLv) { builder.AddInt(23, scienceLv, 0); }
+  public static void AddAstrologyTypeDocTable(FlatBufferBuilder builder, int astrologyTypeDocTable) { builder.AddInt(24, astrologyTypeDocTable, 0); }
+  public static void AddRequireId2(FlatBufferBuilder builder, VectorOffset requireId2Offset) { builder.AddOffset(25, requireId2Offset.Value, 0); }
+  public static VectorOffset CreateRequireId2Vector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+  public static void StartRequireId2Vector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void AddItemTable(FlatBufferBuilder builder, int itemTable) { builder.AddInt(26, itemTable, 0); }
   public static Offset<AstrologyDoc> EndAstrologyDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<AstrologyDoc>(o);

@@ -20,54 +20,55 @@ public struct BuildingInfo : IFlatbufferObject
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public EnumBuildingType BuildingType { get { int o = __p.__offset(6); return o != 0 ? (EnumBuildingType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumBuildingType)0; } }
-  public int RefData { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int RequireValue(int j) { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
-  public int RequireValueLength { get { int o = __p.__offset(10); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public int RequireValue(int j) { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public int RequireValueLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
-  public Span<byte> GetRequireValueBytes() { return __p.__vector_as_span(10); }
+  public Span<byte> GetRequireValueBytes() { return __p.__vector_as_span(8); }
 #else
-  public ArraySegment<byte>? GetRequireValueBytes() { return __p.__vector_as_arraysegment(10); }
+  public ArraySegment<byte>? GetRequireValueBytes() { return __p.__vector_as_arraysegment(8); }
 #endif
-  public EnumBuildAttributeType BuildAttributeType { get { int o = __p.__offset(12); return o != 0 ? (EnumBuildAttributeType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumBuildAttributeType)0; } }
-  public StructBuildingCost? BuildingCost(int j) { int o = __p.__offset(14); return o != 0 ? (StructBuildingCost?)(new StructBuildingCost()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
-  public int BuildingCostLength { get { int o = __p.__offset(14); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public int OrderId { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public string BuildingName { get { int o = __p.__offset(18); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+  public EnumBuildAttributeType BuildAttributeType { get { int o = __p.__offset(10); return o != 0 ? (EnumBuildAttributeType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumBuildAttributeType)0; } }
+  public StructBuildingCost? BuildingCost(int j) { int o = __p.__offset(12); return o != 0 ? (StructBuildingCost?)(new StructBuildingCost()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int BuildingCostLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public int OrderId { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public string BuildingName { get { int o = __p.__offset(16); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 #if ENABLE_SPAN_T
-  public Span<byte> GetBuildingNameBytes() { return __p.__vector_as_span(18); }
+  public Span<byte> GetBuildingNameBytes() { return __p.__vector_as_span(16); }
 #else
-  public ArraySegment<byte>? GetBuildingNameBytes() { return __p.__vector_as_arraysegment(18); }
+  public ArraySegment<byte>? GetBuildingNameBytes() { return __p.__vector_as_arraysegment(16); }
 #endif
-  public EnumRequireType RequireType { get { int o = __p.__offset(20); return o != 0 ? (EnumRequireType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumRequireType)0; } }
-  public StructCommonResource? BuildingIcon(int j) { int o = __p.__offset(22); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
-  public int BuildingIconLength { get { int o = __p.__offset(22); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public int BuildAble { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int ItemType { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public StructCommonResource? Icon(int j) { int o = __p.__offset(28); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
-  public int IconLength { get { int o = __p.__offset(28); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public StructCommonResource? Model(int j) { int o = __p.__offset(30); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
-  public int ModelLength { get { int o = __p.__offset(30); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public StructBuildingUpgradeCost? BuildingUpgradeCost(int j) { int o = __p.__offset(32); return o != 0 ? (StructBuildingUpgradeCost?)(new StructBuildingUpgradeCost()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
-  public int BuildingUpgradeCostLength { get { int o = __p.__offset(32); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public int LimitShow { get { int o = __p.__offset(34); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public StructCommonResource? MainBubble(int j) { int o = __p.__offset(36); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
-  public int MainBubbleLength { get { int o = __p.__offset(36); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public StructCommonResource? SubBubble(int j) { int o = __p.__offset(38); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
-  public int SubBubbleLength { get { int o = __p.__offset(38); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public StructCommonResource? FlyBubble(int j) { int o = __p.__offset(40); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
-  public int FlyBubbleLength { get { int o = __p.__offset(40); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public StructCommonResource? IsShowBubble() { int o = __p.__offset(42); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(o + __p.bb_pos, __p.bb) : null; }
-  public int MaxLevel { get { int o = __p.__offset(44); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public float CureSpeed { get { int o = __p.__offset(46); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
-  public StructCommonResource? IsFull() { int o = __p.__offset(48); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(o + __p.bb_pos, __p.bb) : null; }
-  public int BuildingState { get { int o = __p.__offset(50); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public StructCommonResource? GetWoundedAllNum() { int o = __p.__offset(52); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(o + __p.bb_pos, __p.bb) : null; }
-  public float CostTime { get { int o = __p.__offset(54); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+  public EnumRequireType RequireType { get { int o = __p.__offset(18); return o != 0 ? (EnumRequireType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumRequireType)0; } }
+  public StructCommonResource? BuildingIcon(int j) { int o = __p.__offset(20); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int BuildingIconLength { get { int o = __p.__offset(20); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public bool BuildAble { get { int o = __p.__offset(22); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
+  public int ItemType { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public StructCommonResource? Icon(int j) { int o = __p.__offset(26); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int IconLength { get { int o = __p.__offset(26); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public StructCommonResource? Model(int j) { int o = __p.__offset(28); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int ModelLength { get { int o = __p.__offset(28); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public StructBuildingUpgradeCost? BuildingUpgradeCost(int j) { int o = __p.__offset(30); return o != 0 ? (StructBuildingUpgradeCost?)(new StructBuildingUpgradeCost()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int BuildingUpgradeCostLength { get { int o = __p.__offset(30); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public int LimitShow { get { int o = __p.__offset(32); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public StructCommonResource? MainBubble(int j) { int o = __p.__offset(34); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int MainBubbleLength { get { int o = __p.__offset(34); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public StructCommonResource? SubBubble(int j) { int o = __p.__offset(36); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int SubBubbleLength { get { int o = __p.__offset(36); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public StructCommonResource? FlyBubble(int j) { int o = __p.__offset(38); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int FlyBubbleLength { get { int o = __p.__offset(38); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public int MaxLevel { get { int o = __p.__offset(40); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public float CureSpeed { get { int o = __p.__offset(42); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+  public int BuildingState { get { int o = __p.__offset(44); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public float CostTime { get { int o = __p.__offset(46); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+  public string UpgradeDes(int j) { int o = __p.__offset(48); return o != 0 ? __p.__string(__p.__vector(o) + j * 4) : null; }
+  public int UpgradeDesLength { get { int o = __p.__offset(48); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public int SizeX { get { int o = __p.__offset(50); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int SizeY { get { int o = __p.__offset(52); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public bool UpdateAble { get { int o = __p.__offset(54); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
+  public bool MoveAble { get { int o = __p.__offset(56); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
 
   public static Offset<BuildingInfo> CreateBuildingInfo(FlatBufferBuilder builder,
       int id = 0,
       EnumBuildingType buildingType = (EnumBuildingType)0,
-      int refData = 0,
       VectorOffset requireValueOffset = default(VectorOffset),
       EnumBuildAttributeType buildAttributeType = (EnumBuildAttributeType)0,
       VectorOffset buildingCostOffset = default(VectorOffset),
@@ -75,7 +76,7 @@ public struct BuildingInfo : IFlatbufferObject
       StringOffset buildingNameOffset = default(StringOffset),
       EnumRequireType requireType = (EnumRequireType)0,
       VectorOffset buildingIconOffset = default(VectorOffset),
-      int buildAble = 0,
+      bool buildAble = false,
       int itemType = 0,
       VectorOffset iconOffset = default(VectorOffset),
       VectorOffset modelOffset = default(VectorOffset),
@@ -84,17 +85,19 @@ public struct BuildingInfo : IFlatbufferObject
       VectorOffset mainBubbleOffset = default(VectorOffset),
       VectorOffset subBubbleOffset = default(VectorOffset),
       VectorOffset flyBubbleOffset = default(VectorOffset),
-      Offset<StructCommonResource> isShowBubbleOffset = default(Offset<StructCommonResource>),
       int maxLevel = 0,
       float cureSpeed = 0.0f,
-      Offset<StructCommonResource> isFullOffset = default(Offset<StructCommonResource>),
       int buildingState = 0,
-      Offset<StructCommonResource> getWoundedAllNumOffset = default(Offset<StructCommonResource>),
-      float costTime = 0.0f) {
-    builder.StartObject(26);
-    BuildingInfo.AddGetWoundedAllNum(builder, getWoundedAllNumOffset);
-    BuildingInfo.AddIsFull(builder, isFullOffset);
-    BuildingInfo.AddIsShowBubble(builder, isShowBubbleOffset);
+      float costTime = 0.0f,
+      VectorOffset upgradeDesOffset = default(VectorOffset),
+      int sizeX = 0,
+      int sizeY = 0,
+      bool updateAble = false,
+      bool moveAble = false) {
+    builder.StartObject(27);
+    BuildingInfo.AddSizeY(builder, sizeY);
+    BuildingInfo.AddSizeX(builder, sizeX);
+    BuildingInfo.AddUpgradeDes(builder, upgradeDesOffset);
     BuildingInfo.AddCostTime(builder, costTime);
     BuildingInfo.AddBuildingState(builder, buildingState);
     BuildingInfo.AddCureSpeed(builder, cureSpeed);
@@ -107,57 +110,61 @@ public struct BuildingInfo : IFlatbufferObject
     BuildingInfo.AddModel(builder, modelOffset);
     BuildingInfo.AddIcon(builder, iconOffset);
     BuildingInfo.AddItemType(builder, itemType);
-    BuildingInfo.AddBuildAble(builder, buildAble);
     BuildingInfo.AddBuildingIcon(builder, buildingIconOffset);
     BuildingInfo.AddBuildingName(builder, buildingNameOffset);
     BuildingInfo.AddOrderId(builder, orderId);
     BuildingInfo.AddBuildingCost(builder, buildingCostOffset);
     BuildingInfo.AddRequireValue(builder, requireValueOffset);
-    BuildingInfo.AddRefData(builder, refData);
     BuildingInfo.AddId(builder, id);
+    BuildingInfo.AddMoveAble(builder, moveAble);
+    BuildingInfo.AddUpdateAble(builder, updateAble);
+    BuildingInfo.AddBuildAble(builder, buildAble);
     BuildingInfo.AddRequireType(builder, requireType);
     BuildingInfo.AddBuildAttributeType(builder, buildAttributeType);
     BuildingInfo.AddBuildingType(builder, buildingType);
     return BuildingInfo.EndBuildingInfo(builder);
   }
 
-  public static void StartBuildingInfo(FlatBufferBuilder builder) { builder.StartObject(26); }
+  public static void StartBuildingInfo(FlatBufferBuilder builder) { builder.StartObject(27); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddBuildingType(FlatBufferBuilder builder, EnumBuildingType buildingType) { builder.AddSbyte(1, (sbyte)buildingType, 0); }
-  public static void AddRefData(FlatBufferBuilder builder, int refData) { builder.AddInt(2, refData, 0); }
-  public static void AddRequireValue(FlatBufferBuilder builder, VectorOffset requireValueOffset) { builder.AddOffset(3, requireValueOffset.Value, 0); }
+  public static void AddRequireValue(FlatBufferBuilder builder, VectorOffset requireValueOffset) { builder.AddOffset(2, requireValueOffset.Value, 0); }
   public static VectorOffset CreateRequireValueVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartRequireValueVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-  public static void AddBuildAttributeType(FlatBufferBuilder builder, EnumBuildAttributeType buildAttributeType) { builder.AddSbyte(4, (sbyte)buildAttributeType, 0); }
-  public static void AddBuildingCost(FlatBufferBuilder builder, VectorOffset buildingCostOffset) { builder.AddOffset(5, buildingCostOffset.Value, 0); }
+  public static void AddBuildAttributeType(FlatBufferBuilder builder, EnumBuildAttributeType buildAttributeType) { builder.AddSbyte(3, (sbyte)buildAttributeType, 0); }
+  public static void AddBuildingCost(FlatBufferBuilder builder, VectorOffset buildingCostOffset) { builder.AddOffset(4, buildingCostOffset.Value, 0); }
   public static void StartBuildingCostVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddOrderId(FlatBufferBuilder builder, int orderId) { builder.AddInt(6, orderId, 0); }
-  public static void AddBuildingName(FlatBufferBuilder builder, StringOffset buildingNameOffset) { builder.AddOffset(7, buildingNameOffset.Value, 0); }
-  public static void AddRequireType(FlatBufferBuilder builder, EnumRequireType requireType) { builder.AddSbyte(8, (sbyte)requireType, 0); }
-  public static void AddBuildingIcon(FlatBufferBuilder builder, VectorOffset buildingIconOffset) { builder.AddOffset(9, buildingIconOffset.Value, 0); }
+  public static void AddOrderId(FlatBufferBuilder builder, int orderId) { builder.AddInt(5, orderId, 0); }
+  public static void AddBuildingName(FlatBufferBuilder builder, StringOffset buildingNameOffset) { builder.AddOffset(6, buildingNameOffset.Value, 0); }
+  public static void AddRequireType(FlatBufferBuilder builder, EnumRequireType requireType) { builder.AddSbyte(7, (sbyte)requireType, 0); }
+  public static void AddBuildingIcon(FlatBufferBuilder builder, VectorOffset buildingIconOffset) { builder.AddOffset(8, buildingIconOffset.Value, 0); }
   public static void StartBuildingIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddBuildAble(FlatBufferBuilder builder, int buildAble) { builder.AddInt(10, buildAble, 0); }
-  public static void AddItemType(FlatBufferBuilder builder, int itemType) { builder.AddInt(11, itemType, 0); }
-  public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(12, iconOffset.Value, 0); }
+  public static void AddBuildAble(FlatBufferBuilder builder, bool buildAble) { builder.AddBool(9, buildAble, false); }
+  public static void AddItemType(FlatBufferBuilder builder, int itemType) { builder.AddInt(10, itemType, 0); }
+  public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(11, iconOffset.Value, 0); }
   public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddModel(FlatBufferBuilder builder, VectorOffset modelOffset) { builder.AddOffset(13, modelOffset.Value, 0); }
+  public static void AddModel(FlatBufferBuilder builder, VectorOffset modelOffset) { builder.AddOffset(12, modelOffset.Value, 0); }
   public static void StartModelVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddBuildingUpgradeCost(FlatBufferBuilder builder, VectorOffset buildingUpgradeCostOffset) { builder.AddOffset(14, buildingUpgradeCostOffset.Value, 0); }
+  public static void AddBuildingUpgradeCost(FlatBufferBuilder builder, VectorOffset buildingUpgradeCostOffset) { builder.AddOffset(13, buildingUpgradeCostOffset.Value, 0); }
   public static void StartBuildingUpgradeCostVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddLimitShow(FlatBufferBuilder builder, int limitShow) { builder.AddInt(15, limitShow, 0); }
-  public static void AddMainBubble(FlatBufferBuilder builder, VectorOffset mainBubbleOffset) { builder.AddOffset(16, mainBubbleOffset.Value, 0); }
+  public static void AddLimitShow(FlatBufferBuilder builder, int limitShow) { builder.AddInt(14, limitShow, 0); }
+  public static void AddMainBubble(FlatBufferBuilder builder, VectorOffset mainBubbleOffset) { builder.AddOffset(15, mainBubbleOffset.Value, 0); }
   public static void StartMainBubbleVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddSubBubble(FlatBufferBuilder builder, VectorOffset subBubbleOffset) { builder.AddOffset(17, subBubbleOffset.Value, 0); }
+  public static void AddSubBubble(FlatBufferBuilder builder, VectorOffset subBubbleOffset) { builder.AddOffset(16, subBubbleOffset.Value, 0); }
   public static void StartSubBubbleVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddFlyBubble(FlatBufferBuilder builder, VectorOffset flyBubbleOffset) { builder.AddOffset(18, flyBubbleOffset.Value, 0); }
+  public static void AddFlyBubble(FlatBufferBuilder builder, VectorOffset flyBubbleOffset) { builder.AddOffset(17, flyBubbleOffset.Value, 0); }
   public static void StartFlyBubbleVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddIsShowBubble(FlatBufferBuilder builder, Offset<StructCommonResource> isShowBubbleOffset) { builder.AddStruct(19, isShowBubbleOffset.Value, 0); }
-  public static void AddMaxLevel(FlatBufferBuilder builder, int maxLevel) { builder.AddInt(20, maxLevel, 0); }
-  public static void AddCureSpeed(FlatBufferBuilder builder, float cureSpeed) { builder.AddFloat(21, cureSpeed, 0.0f); }
-  public static void AddIsFull(FlatBufferBuilder builder, Offset<StructCommonResource> isFullOffset) { builder.AddStruct(22, isFullOffset.Value, 0); }
-  public static void AddBuildingState(FlatBufferBuilder builder, int buildingState) { builder.AddInt(23, buildingState, 0); }
-  public static void AddGetWoundedAllNum(FlatBufferBuilder builder, Offset<StructCommonResource> getWoundedAllNumOffset) { builder.AddStruct(24, getWoundedAllNumOffset.Value, 0); }
-  public static void AddCostTime(FlatBufferBuilder builder, float costTime) { builder.AddFloat(25, costTime, 0.0f); }
+  public static void AddMaxLevel(FlatBufferBuilder builder, int maxLevel) { builder.AddInt(18, maxLevel, 0); }
+  public static void AddCureSpeed(FlatBufferBuilder builder, float cureSpeed) { builder.AddFloat(19, cureSpeed, 0.0f); }
+  public static void AddBuildingState(FlatBufferBuilder builder, int buildingState) { builder.AddInt(20, buildingState, 0); }
+  public static void AddCostTime(FlatBufferBuilder builder, float costTime) { builder.AddFloat(21, costTime, 0.0f); }
+  public static void AddUpgradeDes(FlatBufferBuilder builder, VectorOffset upgradeDesOffset) { builder.AddOffset(22, upgradeDesOffset.Value, 0); }
+  public static VectorOffset CreateUpgradeDesVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
+  public static void StartUpgradeDesVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void AddSizeX(FlatBufferBuilder builder, int sizeX) { builder.AddInt(23, sizeX, 0); }
+  public static void AddSizeY(FlatBufferBuilder builder, int sizeY) { builder.AddInt(24, sizeY, 0); }
+  public static void AddUpdateAble(FlatBufferBuilder builder, bool updateAble) { builder.AddBool(25, updateAble, false); }
+  public static void AddMoveAble(FlatBufferBuilder builder, bool moveAble) { builder.AddBool(26, moveAble, false); }
   public static Offset<BuildingInfo> EndBuildingInfo(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<BuildingInfo>(o);

@@ -37,6 +37,13 @@ public struct CityMap : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetGoBytes() { return __p.__vector_as_arraysegment(20); }
 #endif
+  public int MapTag { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public string FileName { get { int o = __p.__offset(24); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetFileNameBytes() { return __p.__vector_as_span(24); }
+#else
+  public ArraySegment<byte>? GetFileNameBytes() { return __p.__vector_as_arraysegment(24); }
+#endif
 
   public static Offset<CityMap> CreateCityMap(FlatBufferBuilder builder,
       int id = 0,
@@ -47,9 +54,13 @@ public struct CityMap : IFlatbufferObject
       int playerLevel = 0,
       StringOffset nameOffset = default(StringOffset),
       int mainCtiyLevel = 0,
-      StringOffset goOffset = default(StringOffset)) {
-    builder.StartObject(9);
+      StringOffset goOffset = default(StringOffset),
+      int mapTag = 0,
+      StringOffset fileNameOffset = default(StringOffset)) {
+    builder.StartObject(11);
     CityMap.AddModel(builder, modelOffset);
+    CityMap.AddFileName(builder, fileNameOffset);
+    CityMap.AddMapTag(builder, mapTag);
     CityMap.AddGo(builder, goOffset);
     CityMap.AddMainCtiyLevel(builder, mainCtiyLevel);
     CityMap.AddName(builder, nameOffset);
@@ -61,7 +72,7 @@ public struct CityMap : IFlatbufferObject
     return CityMap.EndCityMap(builder);
   }
 
-  public static void StartCityMap(FlatBufferBuilder builder) { builder.StartObject(9); }
+  public static void StartCityMap(FlatBufferBuilder builder) { builder.StartObject(11); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddRankId(FlatBufferBuilder builder, int rankId) { builder.AddInt(1, rankId, 0); }
   public static void AddBossPos(FlatBufferBuilder builder, int bossPos) { builder.AddInt(2, bossPos, 0); }
@@ -71,6 +82,8 @@ public struct CityMap : IFlatbufferObject
   public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(6, nameOffset.Value, 0); }
   public static void AddMainCtiyLevel(FlatBufferBuilder builder, int mainCtiyLevel) { builder.AddInt(7, mainCtiyLevel, 0); }
   public static void AddGo(FlatBufferBuilder builder, StringOffset goOffset) { builder.AddOffset(8, goOffset.Value, 0); }
+  public static void AddMapTag(FlatBufferBuilder builder, int mapTag) { builder.AddInt(9, mapTag, 0); }
+  public static void AddFileName(FlatBufferBuilder builder, StringOffset fileNameOffset) { builder.AddOffset(10, fileNameOffset.Value, 0); }
   public static Offset<CityMap> EndCityMap(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<CityMap>(o);

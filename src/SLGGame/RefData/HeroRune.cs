@@ -24,13 +24,17 @@ public struct HeroRune : IFlatbufferObject
   public StructCostMaterialList? CostMaterialList(int j) { int o = __p.__offset(8); return o != 0 ? (StructCostMaterialList?)(new StructCostMaterialList()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int CostMaterialListLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
   public int CostGold { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public StructCommonResource? Icon(int j) { int o = __p.__offset(12); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int IconLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
 
   public static Offset<HeroRune> CreateHeroRune(FlatBufferBuilder builder,
       int id = 0,
       VectorOffset attributeTypeOffset = default(VectorOffset),
       VectorOffset costMaterialListOffset = default(VectorOffset),
-      int costGold = 0) {
-    builder.StartObject(4);
+      int costGold = 0,
+      VectorOffset iconOffset = default(VectorOffset)) {
+    builder.StartObject(5);
+    HeroRune.AddIcon(builder, iconOffset);
     HeroRune.AddCostGold(builder, costGold);
     HeroRune.AddCostMaterialList(builder, costMaterialListOffset);
     HeroRune.AddAttributeType(builder, attributeTypeOffset);
@@ -38,13 +42,15 @@ public struct HeroRune : IFlatbufferObject
     return HeroRune.EndHeroRune(builder);
   }
 
-  public static void StartHeroRune(FlatBufferBuilder builder) { builder.StartObject(4); }
+  public static void StartHeroRune(FlatBufferBuilder builder) { builder.StartObject(5); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddAttributeType(FlatBufferBuilder builder, VectorOffset attributeTypeOffset) { builder.AddOffset(1, attributeTypeOffset.Value, 0); }
   public static void StartAttributeTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static void AddCostMaterialList(FlatBufferBuilder builder, VectorOffset costMaterialListOffset) { builder.AddOffset(2, costMaterialListOffset.Value, 0); }
   public static void StartCostMaterialListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static void AddCostGold(FlatBufferBuilder builder, int costGold) { builder.AddInt(3, costGold, 0); }
+  public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(4, iconOffset.Value, 0); }
+  public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static Offset<HeroRune> EndHeroRune(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<HeroRune>(o);

@@ -20,14 +20,14 @@ public struct HeroStar : IFlatbufferObject
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int CostGold { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int StarLv { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int SkillLv { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int CritValue { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int PercisionValue { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int CritResistValue { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int DodgeValue { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int Anger { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int Troops { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int SkillLv { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int CritValue { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int PercisionValue { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int CritResistValue { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int DodgeValue { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int Anger { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int Troops { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int StarLv { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int CostCard { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int Count { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int GrowTroops { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -39,7 +39,6 @@ public struct HeroStar : IFlatbufferObject
   public static Offset<HeroStar> CreateHeroStar(FlatBufferBuilder builder,
       int id = 0,
       int costGold = 0,
-      int starLv = 0,
       int skillLv = 0,
       int critValue = 0,
       int percisionValue = 0,
@@ -47,6 +46,7 @@ public struct HeroStar : IFlatbufferObject
       int dodgeValue = 0,
       int anger = 0,
       int troops = 0,
+      int starLv = 0,
       int costCard = 0,
       int count = 0,
       int growTroops = 0,
@@ -62,6 +62,7 @@ public struct HeroStar : IFlatbufferObject
     HeroStar.AddGrowTroops(builder, growTroops);
     HeroStar.AddCount(builder, count);
     HeroStar.AddCostCard(builder, costCard);
+    HeroStar.AddStarLv(builder, starLv);
     HeroStar.AddTroops(builder, troops);
     HeroStar.AddAnger(builder, anger);
     HeroStar.AddDodgeValue(builder, dodgeValue);
@@ -69,7 +70,6 @@ public struct HeroStar : IFlatbufferObject
     HeroStar.AddPercisionValue(builder, percisionValue);
     HeroStar.AddCritValue(builder, critValue);
     HeroStar.AddSkillLv(builder, skillLv);
-    HeroStar.AddStarLv(builder, starLv);
     HeroStar.AddCostGold(builder, costGold);
     HeroStar.AddId(builder, id);
     return HeroStar.EndHeroStar(builder);
@@ -78,14 +78,14 @@ public struct HeroStar : IFlatbufferObject
   public static void StartHeroStar(FlatBufferBuilder builder) { builder.StartObject(17); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddCostGold(FlatBufferBuilder builder, int costGold) { builder.AddInt(1, costGold, 0); }
-  public static void AddStarLv(FlatBufferBuilder builder, int starLv) { builder.AddInt(2, starLv, 0); }
-  public static void AddSkillLv(FlatBufferBuilder builder, int skillLv) { builder.AddInt(3, skillLv, 0); }
-  public static void AddCritValue(FlatBufferBuilder builder, int critValue) { builder.AddInt(4, critValue, 0); }
-  public static void AddPercisionValue(FlatBufferBuilder builder, int percisionValue) { builder.AddInt(5, percisionValue, 0); }
-  public static void AddCritResistValue(FlatBufferBuilder builder, int critResistValue) { builder.AddInt(6, critResistValue, 0); }
-  public static void AddDodgeValue(FlatBufferBuilder builder, int dodgeValue) { builder.AddInt(7, dodgeValue, 0); }
-  public static void AddAnger(FlatBufferBuilder builder, int anger) { builder.AddInt(8, anger, 0); }
-  public static void AddTroops(FlatBufferBuilder builder, int troops) { builder.AddInt(9, troops, 0); }
+  public static void AddSkillLv(FlatBufferBuilder builder, int skillLv) { builder.AddInt(2, skillLv, 0); }
+  public static void AddCritValue(FlatBufferBuilder builder, int critValue) { builder.AddInt(3, critValue, 0); }
+  public static void AddPercisionValue(FlatBufferBuilder builder, int percisionValue) { builder.AddInt(4, percisionValue, 0); }
+  public static void AddCritResistValue(FlatBufferBuilder builder, int critResistValue) { builder.AddInt(5, critResistValue, 0); }
+  public static void AddDodgeValue(FlatBufferBuilder builder, int dodgeValue) { builder.AddInt(6, dodgeValue, 0); }
+  public static void AddAnger(FlatBufferBuilder builder, int anger) { builder.AddInt(7, anger, 0); }
+  public static void AddTroops(FlatBufferBuilder builder, int troops) { builder.AddInt(8, troops, 0); }
+  public static void AddStarLv(FlatBufferBuilder builder, int starLv) { builder.AddInt(9, starLv, 0); }
   public static void AddCostCard(FlatBufferBuilder builder, int costCard) { builder.AddInt(10, costCard, 0); }
   public static void AddCount(FlatBufferBuilder builder, int count) { builder.AddInt(11, count, 0); }
   public static void AddGrowTroops(FlatBufferBuilder builder, int growTroops) { builder.AddInt(12, growTroops, 0); }

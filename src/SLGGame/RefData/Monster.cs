@@ -21,8 +21,8 @@ public struct Monster : IFlatbufferObject
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int ActorId { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int Level { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int ArmyActorId { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int Troops { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int Troops { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int ArmyActorId { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int ActiveSkillId { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public float MoveSpeed { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
   public float AtkSpeed { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
@@ -59,8 +59,8 @@ public struct Monster : IFlatbufferObject
       int id = 0,
       int actorId = 0,
       int level = 0,
-      int armyActorId = 0,
       int troops = 0,
+      int armyActorId = 0,
       int activeSkillId = 0,
       float moveSpeed = 0.0f,
       float atkSpeed = 0.0f,
@@ -124,8 +124,8 @@ public struct Monster : IFlatbufferObject
     Monster.AddAtkSpeed(builder, atkSpeed);
     Monster.AddMoveSpeed(builder, moveSpeed);
     Monster.AddActiveSkillId(builder, activeSkillId);
-    Monster.AddTroops(builder, troops);
     Monster.AddArmyActorId(builder, armyActorId);
+    Monster.AddTroops(builder, troops);
     Monster.AddLevel(builder, level);
     Monster.AddActorId(builder, actorId);
     Monster.AddId(builder, id);
@@ -136,8 +136,8 @@ public struct Monster : IFlatbufferObject
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddActorId(FlatBufferBuilder builder, int actorId) { builder.AddInt(1, actorId, 0); }
   public static void AddLevel(FlatBufferBuilder builder, int level) { builder.AddInt(2, level, 0); }
-  public static void AddArmyActorId(FlatBufferBuilder builder, int armyActorId) { builder.AddInt(3, armyActorId, 0); }
-  public static void AddTroops(FlatBufferBuilder builder, int troops) { builder.AddInt(4, troops, 0); }
+  public static void AddTroops(FlatBufferBuilder builder, int troops) { builder.AddInt(3, troops, 0); }
+  public static void AddArmyActorId(FlatBufferBuilder builder, int armyActorId) { builder.AddInt(4, armyActorId, 0); }
   public static void AddActiveSkillId(FlatBufferBuilder builder, int activeSkillId) { builder.AddInt(5, activeSkillId, 0); }
   public static void AddMoveSpeed(FlatBufferBuilder builder, float moveSpeed) { builder.AddFloat(6, moveSpeed, 0.0f); }
   public static void AddAtkSpeed(FlatBufferBuilder builder, float atkSpeed) { builder.AddFloat(7, atkSpeed, 0.0f); }

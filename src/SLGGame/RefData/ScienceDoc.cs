@@ -32,26 +32,40 @@ public struct ScienceDoc : IFlatbufferObject
   public StructAppAttribute? AppAttribute(int j) { int o = __p.__offset(22); return o != 0 ? (StructAppAttribute?)(new StructAppAttribute()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int AppAttributeLength { get { int o = __p.__offset(22); return o != 0 ? __p.__vector_len(o) : 0; } }
   public int PassiveType { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int ScienceType { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int Appname { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public EnumAppType AppType { get { int o = __p.__offset(30); return o != 0 ? (EnumAppType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumAppType)0; } }
-  public int SciencePlusType { get { int o = __p.__offset(32); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int Restrain(int j) { int o = __p.__offset(34); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
-  public int RestrainLength { get { int o = __p.__offset(34); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public int SciencePlusType { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int RequireId1(int j) { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public int RequireId1Length { get { int o = __p.__offset(28); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
-  public Span<byte> GetRestrainBytes() { return __p.__vector_as_span(34); }
+  public Span<byte> GetRequireId1Bytes() { return __p.__vector_as_span(28); }
 #else
-  public ArraySegment<byte>? GetRestrainBytes() { return __p.__vector_as_arraysegment(34); }
+  public ArraySegment<byte>? GetRequireId1Bytes() { return __p.__vector_as_arraysegment(28); }
 #endif
-  public int Forborn(int j) { int o = __p.__offset(36); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
-  public int ForbornLength { get { int o = __p.__offset(36); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public int ScienceType { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int Appname { get { int o = __p.__offset(32); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumAppType AppType { get { int o = __p.__offset(34); return o != 0 ? (EnumAppType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumAppType)0; } }
+  public int Restrain(int j) { int o = __p.__offset(36); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public int RestrainLength { get { int o = __p.__offset(36); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
-  public Span<byte> GetForbornBytes() { return __p.__vector_as_span(36); }
+  public Span<byte> GetRestrainBytes() { return __p.__vector_as_span(36); }
 #else
-  public ArraySegment<byte>? GetForbornBytes() { return __p.__vector_as_arraysegment(36); }
+  public ArraySegment<byte>? GetRestrainBytes() { return __p.__vector_as_arraysegment(36); }
 #endif
-  public float RecruitSpeed { get { int o = __p.__offset(38); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
-  public int ProductPram { get { int o = __p.__offset(40); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int Forborn(int j) { int o = __p.__offset(38); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public int ForbornLength { get { int o = __p.__offset(38); return o != 0 ? __p.__vector_len(o) : 0; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetForbornBytes() { return __p.__vector_as_span(38); }
+#else
+  public ArraySegment<byte>? GetForbornBytes() { return __p.__vector_as_arraysegment(38); }
+#endif
+  public float RecruitSpeed { get { int o = __p.__offset(40); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+  public int ProductPram { get { int o = __p.__offset(42); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int RequireId2(int j) { int o = __p.__offset(44); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public int RequireId2Length { get { int o = __p.__offset(44); return o != 0 ? __p.__vector_len(o) : 0; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetRequireId2Bytes() { return __p.__vector_as_span(44); }
+#else
+  public ArraySegment<byte>? GetRequireId2Bytes() { return __p.__vector_as_arraysegment(44); }
+#endif
 
   public static Offset<ScienceDoc> CreateScienceDoc(FlatBufferBuilder builder,
       int id = 0,
@@ -65,22 +79,26 @@ public struct ScienceDoc : IFlatbufferObject
       VectorOffset cruitCostOffset = default(VectorOffset),
       VectorOffset appAttributeOffset = default(VectorOffset),
       int passiveType = 0,
+      int sciencePlusType = 0,
+      VectorOffset requireId1Offset = default(VectorOffset),
       int scienceType = 0,
       int appname = 0,
       EnumAppType appType = (EnumAppType)0,
-      int sciencePlusType = 0,
       VectorOffset restrainOffset = default(VectorOffset),
       VectorOffset forbornOffset = default(VectorOffset),
       float recruitSpeed = 0.0f,
-      int productPram = 0) {
-    builder.StartObject(19);
+      int productPram = 0,
+      VectorOffset requireId2Offset = default(VectorOffset)) {
+    builder.StartObject(21);
+    ScienceDoc.AddRequireId2(builder, requireId2Offset);
     ScienceDoc.AddProductPram(builder, productPram);
     ScienceDoc.AddRecruitSpeed(builder, recruitSpeed);
     ScienceDoc.AddForborn(builder, forbornOffset);
     ScienceDoc.AddRestrain(builder, restrainOffset);
-    ScienceDoc.AddSciencePlusType(builder, sciencePlusType);
     ScienceDoc.AddAppname(builder, appname);
     ScienceDoc.AddScienceType(builder, scienceType);
+    ScienceDoc.AddRequireId1(builder, requireId1Offset);
+    ScienceDoc.AddSciencePlusType(builder, sciencePlusType);
     ScienceDoc.AddPassiveType(builder, passiveType);
     ScienceDoc.AddAppAttribute(builder, appAttributeOffset);
     ScienceDoc.AddCruitCost(builder, cruitCostOffset);
@@ -96,7 +114,7 @@ public struct ScienceDoc : IFlatbufferObject
     return ScienceDoc.EndScienceDoc(builder);
   }
 
-  public static void StartScienceDoc(FlatBufferBuilder builder) { builder.StartObject(19); }
+  public static void StartScienceDoc(FlatBufferBuilder builder) { builder.StartObject(21); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddScienceId(FlatBufferBuilder builder, int scienceId) { builder.AddInt(1, scienceId, 0); }
   public static void AddScienceLv(FlatBufferBuilder builder, int scienceLv) { builder.AddInt(2, scienceLv, 0); }
@@ -111,18 +129,24 @@ public struct ScienceDoc : IFlatbufferObject
   public static void AddAppAttribute(FlatBufferBuilder builder, VectorOffset appAttributeOffset) { builder.AddOffset(9, appAttributeOffset.Value, 0); }
   public static void StartAppAttributeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static void AddPassiveType(FlatBufferBuilder builder, int passiveType) { builder.AddInt(10, passiveType, 0); }
-  public static void AddScienceType(FlatBufferBuilder builder, int scienceType) { builder.AddInt(11, scienceType, 0); }
-  public static void AddAppname(FlatBufferBuilder builder, int appname) { builder.AddInt(12, appname, 0); }
-  public static void AddAppType(FlatBufferBuilder builder, EnumAppType appType) { builder.AddSbyte(13, (sbyte)appType, 0); }
-  public static void AddSciencePlusType(FlatBufferBuilder builder, int sciencePlusType) { builder.AddInt(14, sciencePlusType, 0); }
-  public static void AddRestrain(FlatBufferBuilder builder, VectorOffset restrainOffset) { builder.AddOffset(15, restrainOffset.Value, 0); }
+  public static void AddSciencePlusType(FlatBufferBuilder builder, int sciencePlusType) { builder.AddInt(11, sciencePlusType, 0); }
+  public static void AddRequireId1(FlatBufferBuilder builder, VectorOffset requireId1Offset) { builder.AddOffset(12, requireId1Offset.Value, 0); }
+  public static VectorOffset CreateRequireId1Vector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+  public static void StartRequireId1Vector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void AddScienceType(FlatBufferBuilder builder, int scienceType) { builder.AddInt(13, scienceType, 0); }
+  public static void AddAppname(FlatBufferBuilder builder, int appname) { builder.AddInt(14, appname, 0); }
+  public static void AddAppType(FlatBufferBuilder builder, EnumAppType appType) { builder.AddSbyte(15, (sbyte)appType, 0); }
+  public static void AddRestrain(FlatBufferBuilder builder, VectorOffset restrainOffset) { builder.AddOffset(16, restrainOffset.Value, 0); }
   public static VectorOffset CreateRestrainVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartRestrainVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-  public static void AddForborn(FlatBufferBuilder builder, VectorOffset forbornOffset) { builder.AddOffset(16, forbornOffset.Value, 0); }
+  public static void AddForborn(FlatBufferBuilder builder, VectorOffset forbornOffset) { builder.AddOffset(17, forbornOffset.Value, 0); }
   public static VectorOffset CreateForbornVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartForbornVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-  public static void AddRecruitSpeed(FlatBufferBuilder builder, float recruitSpeed) { builder.AddFloat(17, recruitSpeed, 0.0f); }
-  public static void AddProductPram(FlatBufferBuilder builder, int productPram) { builder.AddInt(18, productPram, 0); }
+  public static void AddRecruitSpeed(FlatBufferBuilder builder, float recruitSpeed) { builder.AddFloat(18, recruitSpeed, 0.0f); }
+  public static void AddProductPram(FlatBufferBuilder builder, int productPram) { builder.AddInt(19, productPram, 0); }
+  public static void AddRequireId2(FlatBufferBuilder builder, VectorOffset requireId2Offset) { builder.AddOffset(20, requireId2Offset.Value, 0); }
+  public static VectorOffset CreateRequireId2Vector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+  public static void StartRequireId2Vector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<ScienceDoc> EndScienceDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<ScienceDoc>(o);

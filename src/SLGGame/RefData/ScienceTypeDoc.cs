@@ -25,16 +25,16 @@ public struct ScienceTypeDoc : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetLevelUpDesBytes() { return __p.__vector_as_arraysegment(6); }
 #endif
-  public string ScienceName { get { int o = __p.__offset(8); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+  public int ScienceLvLimt { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public StructCommonResource? ScienceIcon(int j) { int o = __p.__offset(10); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int ScienceIconLength { get { int o = __p.__offset(10); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public string ScienceName { get { int o = __p.__offset(12); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 #if ENABLE_SPAN_T
-  public Span<byte> GetScienceNameBytes() { return __p.__vector_as_span(8); }
+  public Span<byte> GetScienceNameBytes() { return __p.__vector_as_span(12); }
 #else
-  public ArraySegment<byte>? GetScienceNameBytes() { return __p.__vector_as_arraysegment(8); }
+  public ArraySegment<byte>? GetScienceNameBytes() { return __p.__vector_as_arraysegment(12); }
 #endif
-  public int ScienceIntroduce { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int ScienceLvLimt { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public StructCommonResource? ScienceIcon(int j) { int o = __p.__offset(14); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
-  public int ScienceIconLength { get { int o = __p.__offset(14); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public int ScienceIntroduce { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public string AstrologyName { get { int o = __p.__offset(16); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetAstrologyNameBytes() { return __p.__vector_as_span(16); }
@@ -46,19 +46,19 @@ public struct ScienceTypeDoc : IFlatbufferObject
   public static Offset<ScienceTypeDoc> CreateScienceTypeDoc(FlatBufferBuilder builder,
       int id = 0,
       StringOffset levelUpDesOffset = default(StringOffset),
-      StringOffset scienceNameOffset = default(StringOffset),
-      int scienceIntroduce = 0,
       int scienceLvLimt = 0,
       VectorOffset scienceIconOffset = default(VectorOffset),
+      StringOffset scienceNameOffset = default(StringOffset),
+      int scienceIntroduce = 0,
       StringOffset astrologyNameOffset = default(StringOffset),
       int skillLvMax = 0) {
     builder.StartObject(8);
     ScienceTypeDoc.AddSkillLvMax(builder, skillLvMax);
     ScienceTypeDoc.AddAstrologyName(builder, astrologyNameOffset);
-    ScienceTypeDoc.AddScienceIcon(builder, scienceIconOffset);
-    ScienceTypeDoc.AddScienceLvLimt(builder, scienceLvLimt);
     ScienceTypeDoc.AddScienceIntroduce(builder, scienceIntroduce);
     ScienceTypeDoc.AddScienceName(builder, scienceNameOffset);
+    ScienceTypeDoc.AddScienceIcon(builder, scienceIconOffset);
+    ScienceTypeDoc.AddScienceLvLimt(builder, scienceLvLimt);
     ScienceTypeDoc.AddLevelUpDes(builder, levelUpDesOffset);
     ScienceTypeDoc.AddId(builder, id);
     return ScienceTypeDoc.EndScienceTypeDoc(builder);
@@ -67,11 +67,11 @@ public struct ScienceTypeDoc : IFlatbufferObject
   public static void StartScienceTypeDoc(FlatBufferBuilder builder) { builder.StartObject(8); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddLevelUpDes(FlatBufferBuilder builder, StringOffset levelUpDesOffset) { builder.AddOffset(1, levelUpDesOffset.Value, 0); }
-  public static void AddScienceName(FlatBufferBuilder builder, StringOffset scienceNameOffset) { builder.AddOffset(2, scienceNameOffset.Value, 0); }
-  public static void AddScienceIntroduce(FlatBufferBuilder builder, int scienceIntroduce) { builder.AddInt(3, scienceIntroduce, 0); }
-  public static void AddScienceLvLimt(FlatBufferBuilder builder, int scienceLvLimt) { builder.AddInt(4, scienceLvLimt, 0); }
-  public static void AddScienceIcon(FlatBufferBuilder builder, VectorOffset scienceIconOffset) { builder.AddOffset(5, scienceIconOffset.Value, 0); }
+  public static void AddScienceLvLimt(FlatBufferBuilder builder, int scienceLvLimt) { builder.AddInt(2, scienceLvLimt, 0); }
+  public static void AddScienceIcon(FlatBufferBuilder builder, VectorOffset scienceIconOffset) { builder.AddOffset(3, scienceIconOffset.Value, 0); }
   public static void StartScienceIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
+  public static void AddScienceName(FlatBufferBuilder builder, StringOffset scienceNameOffset) { builder.AddOffset(4, scienceNameOffset.Value, 0); }
+  public static void AddScienceIntroduce(FlatBufferBuilder builder, int scienceIntroduce) { builder.AddInt(5, scienceIntroduce, 0); }
   public static void AddAstrologyName(FlatBufferBuilder builder, StringOffset astrologyNameOffset) { builder.AddOffset(6, astrologyNameOffset.Value, 0); }
   public static void AddSkillLvMax(FlatBufferBuilder builder, int skillLvMax) { builder.AddInt(7, skillLvMax, 0); }
   public static Offset<ScienceTypeDoc> EndScienceTypeDoc(FlatBufferBuilder builder) {

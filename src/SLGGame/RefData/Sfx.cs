@@ -28,10 +28,10 @@ public struct Sfx : IFlatbufferObject
   public int PassiveType { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int AstrologySfx { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public float SfxPlayTime { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
-  public int MaxCacheCount { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int MinCacheCount { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int MainId { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int SubId { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int MainId { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int SubId { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int MaxCacheCount { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int MinCacheCount { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int BreakActorPos { get { int o = __p.__offset(32); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int PlayPos { get { int o = __p.__offset(34); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public EnumSfxRangePosType PlayRangePos { get { int o = __p.__offset(36); return o != 0 ? (EnumSfxRangePosType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumSfxRangePosType)0; } }
@@ -56,10 +56,10 @@ public struct Sfx : IFlatbufferObject
       int passiveType = 0,
       int astrologySfx = 0,
       float sfxPlayTime = 0.0f,
-      int maxCacheCount = 0,
-      int minCacheCount = 0,
       int mainId = 0,
       int subId = 0,
+      int maxCacheCount = 0,
+      int minCacheCount = 0,
       int breakActorPos = 0,
       int playPos = 0,
       EnumSfxRangePosType playRangePos = (EnumSfxRangePosType)0,
@@ -73,10 +73,10 @@ public struct Sfx : IFlatbufferObject
     Sfx.AddBlackScreenFreezeTime(builder, blackScreenFreezeTime);
     Sfx.AddPlayPos(builder, playPos);
     Sfx.AddBreakActorPos(builder, breakActorPos);
-    Sfx.AddSubId(builder, subId);
-    Sfx.AddMainId(builder, mainId);
     Sfx.AddMinCacheCount(builder, minCacheCount);
     Sfx.AddMaxCacheCount(builder, maxCacheCount);
+    Sfx.AddSubId(builder, subId);
+    Sfx.AddMainId(builder, mainId);
     Sfx.AddSfxPlayTime(builder, sfxPlayTime);
     Sfx.AddAstrologySfx(builder, astrologySfx);
     Sfx.AddPassiveType(builder, passiveType);
@@ -101,10 +101,10 @@ public struct Sfx : IFlatbufferObject
   public static void AddPassiveType(FlatBufferBuilder builder, int passiveType) { builder.AddInt(7, passiveType, 0); }
   public static void AddAstrologySfx(FlatBufferBuilder builder, int astrologySfx) { builder.AddInt(8, astrologySfx, 0); }
   public static void AddSfxPlayTime(FlatBufferBuilder builder, float sfxPlayTime) { builder.AddFloat(9, sfxPlayTime, 0.0f); }
-  public static void AddMaxCacheCount(FlatBufferBuilder builder, int maxCacheCount) { builder.AddInt(10, maxCacheCount, 0); }
-  public static void AddMinCacheCount(FlatBufferBuilder builder, int minCacheCount) { builder.AddInt(11, minCacheCount, 0); }
-  public static void AddMainId(FlatBufferBuilder builder, int mainId) { builder.AddInt(12, mainId, 0); }
-  public static void AddSubId(FlatBufferBuilder builder, int subId) { builder.AddInt(13, subId, 0); }
+  public static void AddMainId(FlatBufferBuilder builder, int mainId) { builder.AddInt(10, mainId, 0); }
+  public static void AddSubId(FlatBufferBuilder builder, int subId) { builder.AddInt(11, subId, 0); }
+  public static void AddMaxCacheCount(FlatBufferBuilder builder, int maxCacheCount) { builder.AddInt(12, maxCacheCount, 0); }
+  public static void AddMinCacheCount(FlatBufferBuilder builder, int minCacheCount) { builder.AddInt(13, minCacheCount, 0); }
   public static void AddBreakActorPos(FlatBufferBuilder builder, int breakActorPos) { builder.AddInt(14, breakActorPos, 0); }
   public static void AddPlayPos(FlatBufferBuilder builder, int playPos) { builder.AddInt(15, playPos, 0); }
   public static void AddPlayRangePos(FlatBufferBuilder builder, EnumSfxRangePosType playRangePos) { builder.AddSbyte(16, (sbyte)playRangePos, 0); }

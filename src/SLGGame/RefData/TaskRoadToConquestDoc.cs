@@ -21,20 +21,29 @@ public struct TaskRoadToConquestDoc : IFlatbufferObject
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public StructCommonResource? RoadToConquestSpite(int j) { int o = __p.__offset(6); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int RoadToConquestSpiteLength { get { int o = __p.__offset(6); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public string RoadToConquestDes { get { int o = __p.__offset(8); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetRoadToConquestDesBytes() { return __p.__vector_as_span(8); }
+#else
+  public ArraySegment<byte>? GetRoadToConquestDesBytes() { return __p.__vector_as_arraysegment(8); }
+#endif
 
   public static Offset<TaskRoadToConquestDoc> CreateTaskRoadToConquestDoc(FlatBufferBuilder builder,
       int id = 0,
-      VectorOffset roadToConquestSpiteOffset = default(VectorOffset)) {
-    builder.StartObject(2);
+      VectorOffset roadToConquestSpiteOffset = default(VectorOffset),
+      StringOffset roadToConquestDesOffset = default(StringOffset)) {
+    builder.StartObject(3);
+    TaskRoadToConquestDoc.AddRoadToConquestDes(builder, roadToConquestDesOffset);
     TaskRoadToConquestDoc.AddRoadToConquestSpite(builder, roadToConquestSpiteOffset);
     TaskRoadToConquestDoc.AddId(builder, id);
     return TaskRoadToConquestDoc.EndTaskRoadToConquestDoc(builder);
   }
 
-  public static void StartTaskRoadToConquestDoc(FlatBufferBuilder builder) { builder.StartObject(2); }
+  public static void StartTaskRoadToConquestDoc(FlatBufferBuilder builder) { builder.StartObject(3); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddRoadToConquestSpite(FlatBufferBuilder builder, VectorOffset roadToConquestSpiteOffset) { builder.AddOffset(1, roadToConquestSpiteOffset.Value, 0); }
   public static void StartRoadToConquestSpiteVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
+  public static void AddRoadToConquestDes(FlatBufferBuilder builder, StringOffset roadToConquestDesOffset) { builder.AddOffset(2, roadToConquestDesOffset.Value, 0); }
   public static Offset<TaskRoadToConquestDoc> EndTaskRoadToConquestDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<TaskRoadToConquestDoc>(o);

@@ -54,6 +54,10 @@ public struct Vip : IFlatbufferObject
   public int VipWarTokenBuyTimes { get { int o = __p.__offset(34); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int VipHuntTokenBuyTimes { get { int o = __p.__offset(36); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int VipGoldBuyTimes { get { int o = __p.__offset(38); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int VipLevelTimeMax { get { int o = __p.__offset(40); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int VipEliteLevelTimeMax { get { int o = __p.__offset(42); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public bool VipNormalGuildGiftOK { get { int o = __p.__offset(44); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
+  public bool VipRareGuildGiftOK { get { int o = __p.__offset(46); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
 
   public static Offset<Vip> CreateVip(FlatBufferBuilder builder,
       int id = 0,
@@ -73,8 +77,14 @@ public struct Vip : IFlatbufferObject
       int vipEnergyBuyTimes = 0,
       int vipWarTokenBuyTimes = 0,
       int vipHuntTokenBuyTimes = 0,
-      int vipGoldBuyTimes = 0) {
-    builder.StartObject(18);
+      int vipGoldBuyTimes = 0,
+      int vipLevelTimeMax = 0,
+      int vipEliteLevelTimeMax = 0,
+      bool vipNormalGuildGiftOK = false,
+      bool vipRareGuildGiftOK = false) {
+    builder.StartObject(22);
+    Vip.AddVipEliteLevelTimeMax(builder, vipEliteLevelTimeMax);
+    Vip.AddVipLevelTimeMax(builder, vipLevelTimeMax);
     Vip.AddVipGoldBuyTimes(builder, vipGoldBuyTimes);
     Vip.AddVipHuntTokenBuyTimes(builder, vipHuntTokenBuyTimes);
     Vip.AddVipWarTokenBuyTimes(builder, vipWarTokenBuyTimes);
@@ -93,10 +103,12 @@ public struct Vip : IFlatbufferObject
     Vip.AddVipMarchSpeedUpTimes(builder, vipMarchSpeedUpTimes);
     Vip.AddIcon(builder, iconOffset);
     Vip.AddId(builder, id);
+    Vip.AddVipRareGuildGiftOK(builder, vipRareGuildGiftOK);
+    Vip.AddVipNormalGuildGiftOK(builder, vipNormalGuildGiftOK);
     return Vip.EndVip(builder);
   }
 
-  public static void StartVip(FlatBufferBuilder builder) { builder.StartObject(18); }
+  public static void StartVip(FlatBufferBuilder builder) { builder.StartObject(22); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(1, iconOffset.Value, 0); }
   public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
@@ -120,6 +132,10 @@ public struct Vip : IFlatbufferObject
   public static void AddVipWarTokenBuyTimes(FlatBufferBuilder builder, int vipWarTokenBuyTimes) { builder.AddInt(15, vipWarTokenBuyTimes, 0); }
   public static void AddVipHuntTokenBuyTimes(FlatBufferBuilder builder, int vipHuntTokenBuyTimes) { builder.AddInt(16, vipHuntTokenBuyTimes, 0); }
   public static void AddVipGoldBuyTimes(FlatBufferBuilder builder, int vipGoldBuyTimes) { builder.AddInt(17, vipGoldBuyTimes, 0); }
+  public static void AddVipLevelTimeMax(FlatBufferBuilder builder, int vipLevelTimeMax) { builder.AddInt(18, vipLevelTimeMax, 0); }
+  public static void AddVipEliteLevelTimeMax(FlatBufferBuilder builder, int vipEliteLevelTimeMax) { builder.AddInt(19, vipEliteLevelTimeMax, 0); }
+  public static void AddVipNormalGuildGiftOK(FlatBufferBuilder builder, bool vipNormalGuildGiftOK) { builder.AddBool(20, vipNormalGuildGiftOK, false); }
+  public static void AddVipRareGuildGiftOK(FlatBufferBuilder builder, bool vipRareGuildGiftOK) { builder.AddBool(21, vipRareGuildGiftOK, false); }
   public static Offset<Vip> EndVip(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<Vip>(o);

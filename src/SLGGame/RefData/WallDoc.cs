@@ -22,13 +22,22 @@ public struct WallDoc : IFlatbufferObject
   public int WallDur { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int CrystalMax { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int ReWallDur { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int CoopNum { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int GarNum { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int Recrystal { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<WallDoc> CreateWallDoc(FlatBufferBuilder builder,
       int id = 0,
       int wallDur = 0,
       int crystalMax = 0,
-      int reWallDur = 0) {
-    builder.StartObject(4);
+      int reWallDur = 0,
+      int coopNum = 0,
+      int garNum = 0,
+      int recrystal = 0) {
+    builder.StartObject(7);
+    WallDoc.AddRecrystal(builder, recrystal);
+    WallDoc.AddGarNum(builder, garNum);
+    WallDoc.AddCoopNum(builder, coopNum);
     WallDoc.AddReWallDur(builder, reWallDur);
     WallDoc.AddCrystalMax(builder, crystalMax);
     WallDoc.AddWallDur(builder, wallDur);
@@ -36,11 +45,14 @@ public struct WallDoc : IFlatbufferObject
     return WallDoc.EndWallDoc(builder);
   }
 
-  public static void StartWallDoc(FlatBufferBuilder builder) { builder.StartObject(4); }
+  public static void StartWallDoc(FlatBufferBuilder builder) { builder.StartObject(7); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddWallDur(FlatBufferBuilder builder, int wallDur) { builder.AddInt(1, wallDur, 0); }
   public static void AddCrystalMax(FlatBufferBuilder builder, int crystalMax) { builder.AddInt(2, crystalMax, 0); }
   public static void AddReWallDur(FlatBufferBuilder builder, int reWallDur) { builder.AddInt(3, reWallDur, 0); }
+  public static void AddCoopNum(FlatBufferBuilder builder, int coopNum) { builder.AddInt(4, coopNum, 0); }
+  public static void AddGarNum(FlatBufferBuilder builder, int garNum) { builder.AddInt(5, garNum, 0); }
+  public static void AddRecrystal(FlatBufferBuilder builder, int recrystal) { builder.AddInt(6, recrystal, 0); }
   public static Offset<WallDoc> EndWallDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<WallDoc>(o);
