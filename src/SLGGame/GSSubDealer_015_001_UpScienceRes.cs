@@ -1,4 +1,5 @@
 using GC2GS.p015_StudyOp;
+using RefData;
 using UnityEngine;
 
 namespace SLGGame

@@ -1,6 +1,7 @@
 namespace SLGGame {
 using GarvaFen;
 using FlatBuffers;
+using RefData;
 using System.Collections.Generic;
 
 public partial class GuiWndBuildingInfoGird : _AALUGUIBasicGridSubWnd<GuiMonoBuildingInfoItem, GuiMonoBuildingInfoGrid, GuiWndBuildingInfoItem> {

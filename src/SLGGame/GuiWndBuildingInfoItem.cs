@@ -2,6 +2,7 @@ namespace SLGGame {
 
 using GarvaFen;
 using FlatBuffers;
+using RefData;
 using UnityEngine;
 
 public partial class GuiWndBuildingInfoItem : _ATALUGUIBasicGridItemWnd<GuiMonoBuildingInfoItem> {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using FlatBuffers;
 using UnityEngine;
+using RefData;
 
 namespace SLGGame.RefData
 {

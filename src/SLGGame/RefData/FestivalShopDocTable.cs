@@ -1,4 +1,5 @@
 using UnityEngine;
+using RefData;
 using System.Collections.Generic;
 
 namespace SLGGame.RefData
