@@ -1935,7 +1935,7 @@ public sealed class LogicEntity : Entitas.Entity {
     public SLGBattle.AIComponent aI { get { return (SLGBattle.AIComponent)GetComponent(LogicComponentsLookup.AI); } }
     public bool hasAI { get { return HasComponent(LogicComponentsLookup.AI); } }
 
-    public void AddAI(int newId, SLGBattle.MainAIRef newAiRef) {
+    public void AddAI(int newId, MainAIRef newAiRef) {
         var index = LogicComponentsLookup.AI;
         var component = CreateComponent<SLGBattle.AIComponent>(index);
         component.Id = newId;
@@ -1943,7 +1943,7 @@ public sealed class LogicEntity : Entitas.Entity {
         AddComponent(index, component);
     }
 
-    public void ReplaceAI(int newId, SLGBattle.MainAIRef newAiRef) {
+    public void ReplaceAI(int newId, MainAIRef newAiRef) {
         var index = LogicComponentsLookup.AI;
         var component = CreateComponent<SLGBattle.AIComponent>(index);
         component.Id = newId;
