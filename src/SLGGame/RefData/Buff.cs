@@ -37,7 +37,13 @@ public struct Buff : IFlatbufferObject
   public float IntervalCheckTime { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
   public int BuffSuperpositionRule { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int ShieldValueType { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int BuffIconLength { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int BuffIcon(int j) { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public int BuffIconLength { get { int o = __p.__offset(28); return o != 0 ? __p.__vector_len(o) : 0; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetBuffIconBytes() { return __p.__vector_as_span(28); }
+#else
+  public ArraySegment<byte>? GetBuffIconBytes() { return __p.__vector_as_arraysegment(28); }
+#endif
 
   public static Offset<Buff> CreateBuff(FlatBufferBuilder builder,
       int id = 0,
@@ -52,9 +58,9 @@ public struct Buff : IFlatbufferObject
       float intervalCheckTime = 0.0f,
       int buffSuperpositionRule = 0,
       int shieldValueType = 0,
-      int buffIconLength = 0) {
+      VectorOffset buffIconOffset = default(VectorOffset)) {
     builder.StartObject(13);
-    Buff.AddBuffIconLength(builder, buffIconLength);
+    Buff.AddBuffIcon(builder, buffIconOffset);
     Buff.AddShieldValueType(builder, shieldValueType);
     Buff.AddBuffSuperpositionRule(builder, buffSuperpositionRule);
     Buff.AddIntervalCheckTime(builder, intervalCheckTime);
@@ -86,7 +92,9 @@ public struct Buff : IFlatbufferObject
   public static void AddIntervalCheckTime(FlatBufferBuilder builder, float intervalCheckTime) { builder.AddFloat(9, intervalCheckTime, 0.0f); }
   public static void AddBuffSuperpositionRule(FlatBufferBuilder builder, int buffSuperpositionRule) { builder.AddInt(10, buffSuperpositionRule, 0); }
   public static void AddShieldValueType(FlatBufferBuilder builder, int shieldValueType) { builder.AddInt(11, shieldValueType, 0); }
-  public static void AddBuffIconLength(FlatBufferBuilder builder, int buffIconLength) { builder.AddInt(12, buffIconLength, 0); }
+  public static void AddBuffIcon(FlatBufferBuilder builder, VectorOffset buffIconOffset) { builder.AddOffset(12, buffIconOffset.Value, 0); }
+  public static VectorOffset CreateBuffIconVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+  public static void StartBuffIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<Buff> EndBuff(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<Buff>(o);

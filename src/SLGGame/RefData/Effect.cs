@@ -19,19 +19,19 @@ public struct Effect : IFlatbufferObject
   public Effect __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int EffectInfoList { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public string EffectInfoList { get { int o = __p.__offset(6); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetEffectInfoListBytes() { return __p.__vector_as_span(6); }
+#else
+  public ArraySegment<byte>? GetEffectInfoListBytes() { return __p.__vector_as_arraysegment(6); }
+#endif
   public int EffectTargetCount { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public EnumRangePos RangePos { get { int o = __p.__offset(10); return o != 0 ? (EnumRangePos)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumRangePos)0; } }
-  public int WithoutTarget { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int TarInfoList(int j) { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public bool WithoutTarget { get { int o = __p.__offset(12); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
+  public StructSkillEffectTarInfo? TarInfoList(int j) { int o = __p.__offset(14); return o != 0 ? (StructSkillEffectTarInfo?)(new StructSkillEffectTarInfo()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int TarInfoListLength { get { int o = __p.__offset(14); return o != 0 ? __p.__vector_len(o) : 0; } }
-#if ENABLE_SPAN_T
-  public Span<byte> GetTarInfoListBytes() { return __p.__vector_as_span(14); }
-#else
-  public ArraySegment<byte>? GetTarInfoListBytes() { return __p.__vector_as_arraysegment(14); }
-#endif
-  public int UseDodge { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int UseCrit { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public bool UseDodge { get { int o = __p.__offset(16); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
+  public bool UseCrit { get { int o = __p.__offset(18); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
   public int DmgFixImmuneStateType(int j) { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
   public int DmgFixImmuneStateTypeLength { get { int o = __p.__offset(20); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
@@ -68,13 +68,13 @@ public struct Effect : IFlatbufferObject
 
   public static Offset<Effect> CreateEffect(FlatBufferBuilder builder,
       int id = 0,
-      int effectInfoList = 0,
+      StringOffset effectInfoListOffset = default(StringOffset),
       int effectTargetCount = 0,
       EnumRangePos rangePos = (EnumRangePos)0,
-      int withoutTarget = 0,
+      bool withoutTarget = false,
       VectorOffset tarInfoListOffset = default(VectorOffset),
-      int useDodge = 0,
-      int useCrit = 0,
+      bool useDodge = false,
+      bool useCrit = false,
       VectorOffset dmgFixImmuneStateTypeOffset = default(VectorOffset),
       float effectDelayTime = 0.0f,
       VectorOffset effectTriggerProbabilityOffset = default(VectorOffset),
@@ -94,28 +94,27 @@ public struct Effect : IFlatbufferObject
     Effect.AddEffectTriggerProbability(builder, effectTriggerProbabilityOffset);
     Effect.AddEffectDelayTime(builder, effectDelayTime);
     Effect.AddDmgFixImmuneStateType(builder, dmgFixImmuneStateTypeOffset);
+    Effect.AddTarInfoList(builder, tarInfoListOffset);
+    Effect.AddEffectTargetCount(builder, effectTargetCount);
+    Effect.AddEffectInfoList(builder, effectInfoListOffset);
+    Effect.AddId(builder, id);
     Effect.AddUseCrit(builder, useCrit);
     Effect.AddUseDodge(builder, useDodge);
-    Effect.AddTarInfoList(builder, tarInfoListOffset);
     Effect.AddWithoutTarget(builder, withoutTarget);
-    Effect.AddEffectTargetCount(builder, effectTargetCount);
-    Effect.AddEffectInfoList(builder, effectInfoList);
-    Effect.AddId(builder, id);
     Effect.AddRangePos(builder, rangePos);
     return Effect.EndEffect(builder);
   }
 
   public static void StartEffect(FlatBufferBuilder builder) { builder.StartObject(17); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-  public static void AddEffectInfoList(FlatBufferBuilder builder, int effectInfoList) { builder.AddInt(1, effectInfoList, 0); }
+  public static void AddEffectInfoList(FlatBufferBuilder builder, StringOffset effectInfoListOffset) { builder.AddOffset(1, effectInfoListOffset.Value, 0); }
   public static void AddEffectTargetCount(FlatBufferBuilder builder, int effectTargetCount) { builder.AddInt(2, effectTargetCount, 0); }
   public static void AddRangePos(FlatBufferBuilder builder, EnumRangePos rangePos) { builder.AddSbyte(3, (sbyte)rangePos, 0); }
-  public static void AddWithoutTarget(FlatBufferBuilder builder, int withoutTarget) { builder.AddInt(4, withoutTarget, 0); }
+  public static void AddWithoutTarget(FlatBufferBuilder builder, bool withoutTarget) { builder.AddBool(4, withoutTarget, false); }
   public static void AddTarInfoList(FlatBufferBuilder builder, VectorOffset tarInfoListOffset) { builder.AddOffset(5, tarInfoListOffset.Value, 0); }
-  public static VectorOffset CreateTarInfoListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartTarInfoListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-  public static void AddUseDodge(FlatBufferBuilder builder, int useDodge) { builder.AddInt(6, useDodge, 0); }
-  public static void AddUseCrit(FlatBufferBuilder builder, int useCrit) { builder.AddInt(7, useCrit, 0); }
+  public static void StartTarInfoListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
+  public static void AddUseDodge(FlatBufferBuilder builder, bool useDodge) { builder.AddBool(6, useDodge, false); }
+  public static void AddUseCrit(FlatBufferBuilder builder, bool useCrit) { builder.AddBool(7, useCrit, false); }
   public static void AddDmgFixImmuneStateType(FlatBufferBuilder builder, VectorOffset dmgFixImmuneStateTypeOffset) { builder.AddOffset(8, dmgFixImmuneStateTypeOffset.Value, 0); }
   public static VectorOffset CreateDmgFixImmuneStateTypeVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartDmgFixImmuneStateTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }

@@ -19,7 +19,12 @@ public struct GrandMapCity : IFlatbufferObject
   public GrandMapCity __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public StructCommonResource? Name { get { int o = __p.__offset(6); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(o + __p.bb_pos, __p.bb) : null; } }
+  public string Name { get { int o = __p.__offset(6); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetNameBytes() { return __p.__vector_as_span(6); }
+#else
+  public ArraySegment<byte>? GetNameBytes() { return __p.__vector_as_arraysegment(6); }
+#endif
   public float PosX { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
   public float PosY { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
   public EnumCityType CityType { get { int o = __p.__offset(12); return o != 0 ? (EnumCityType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumCityType)0; } }
@@ -53,7 +58,7 @@ public struct GrandMapCity : IFlatbufferObject
 
   public static Offset<GrandMapCity> CreateGrandMapCity(FlatBufferBuilder builder,
       int id = 0,
-      Offset<StructCommonResource> nameOffset = default(Offset<StructCommonResource>),
+      StringOffset nameOffset = default(StringOffset),
       float posX = 0.0f,
       float posY = 0.0f,
       EnumCityType cityType = (EnumCityType)0,
@@ -66,7 +71,6 @@ public struct GrandMapCity : IFlatbufferObject
       VectorOffset visitAbilityOffset = default(VectorOffset),
       VectorOffset guildGoalsRequireListOffset = default(VectorOffset)) {
     builder.StartObject(13);
-    GrandMapCity.AddName(builder, nameOffset);
     GrandMapCity.AddGuildGoalsRequireList(builder, guildGoalsRequireListOffset);
     GrandMapCity.AddVisitAbility(builder, visitAbilityOffset);
     GrandMapCity.AddDefaultLevel(builder, defaultLevel);
@@ -77,6 +81,7 @@ public struct GrandMapCity : IFlatbufferObject
     GrandMapCity.AddSubCityId(builder, subCityIdOffset);
     GrandMapCity.AddPosY(builder, posY);
     GrandMapCity.AddPosX(builder, posX);
+    GrandMapCity.AddName(builder, nameOffset);
     GrandMapCity.AddId(builder, id);
     GrandMapCity.AddCityType(builder, cityType);
     return GrandMapCity.EndGrandMapCity(builder);
@@ -84,7 +89,7 @@ public struct GrandMapCity : IFlatbufferObject
 
   public static void StartGrandMapCity(FlatBufferBuilder builder) { builder.StartObject(13); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-  public static void AddName(FlatBufferBuilder builder, Offset<StructCommonResource> nameOffset) { builder.AddStruct(1, nameOffset.Value, 0); }
+  public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(1, nameOffset.Value, 0); }
   public static void AddPosX(FlatBufferBuilder builder, float posX) { builder.AddFloat(2, posX, 0.0f); }
   public static void AddPosY(FlatBufferBuilder builder, float posY) { builder.AddFloat(3, posY, 0.0f); }
   public static void AddCityType(FlatBufferBuilder builder, EnumCityType cityType) { builder.AddSbyte(4, (sbyte)cityType, 0); }
