@@ -34,14 +34,14 @@ public struct ActivityCycleDoc : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetIconBytes() { return __p.__vector_as_arraysegment(12); }
 #endif
-  public int ActivityType { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumActivityType ActivityType { get { int o = __p.__offset(14); return o != 0 ? (EnumActivityType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumActivityType)0; } }
   public string Tips { get { int o = __p.__offset(16); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetTipsBytes() { return __p.__vector_as_span(16); }
 #else
   public ArraySegment<byte>? GetTipsBytes() { return __p.__vector_as_arraysegment(16); }
 #endif
-  public int Type { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumActivityType Type { get { int o = __p.__offset(18); return o != 0 ? (EnumActivityType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumActivityType)0; } }
   public string Explain { get { int o = __p.__offset(20); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetExplainBytes() { return __p.__vector_as_span(20); }
@@ -55,20 +55,20 @@ public struct ActivityCycleDoc : IFlatbufferObject
       int isDailyActivity = 0,
       StringOffset nameOffset = default(StringOffset),
       VectorOffset iconOffset = default(VectorOffset),
-      int activityType = 0,
+      EnumActivityType activityType = (EnumActivityType)0,
       StringOffset tipsOffset = default(StringOffset),
-      int type = 0,
+      EnumActivityType type = (EnumActivityType)0,
       StringOffset explainOffset = default(StringOffset)) {
     builder.StartObject(9);
     ActivityCycleDoc.AddExplain(builder, explainOffset);
-    ActivityCycleDoc.AddType(builder, type);
     ActivityCycleDoc.AddTips(builder, tipsOffset);
-    ActivityCycleDoc.AddActivityType(builder, activityType);
     ActivityCycleDoc.AddIcon(builder, iconOffset);
     ActivityCycleDoc.AddName(builder, nameOffset);
     ActivityCycleDoc.AddIsDailyActivity(builder, isDailyActivity);
     ActivityCycleDoc.AddSortWeight(builder, sortWeight);
     ActivityCycleDoc.AddId(builder, id);
+    ActivityCycleDoc.AddType(builder, type);
+    ActivityCycleDoc.AddActivityType(builder, activityType);
     return ActivityCycleDoc.EndActivityCycleDoc(builder);
   }
 
@@ -80,9 +80,9 @@ public struct ActivityCycleDoc : IFlatbufferObject
   public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(4, iconOffset.Value, 0); }
   public static VectorOffset CreateIconVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-  public static void AddActivityType(FlatBufferBuilder builder, int activityType) { builder.AddInt(5, activityType, 0); }
+  public static void AddActivityType(FlatBufferBuilder builder, EnumActivityType activityType) { builder.AddSbyte(5, (sbyte)activityType, 0); }
   public static void AddTips(FlatBufferBuilder builder, StringOffset tipsOffset) { builder.AddOffset(6, tipsOffset.Value, 0); }
-  public static void AddType(FlatBufferBuilder builder, int type) { builder.AddInt(7, type, 0); }
+  public static void AddType(FlatBufferBuilder builder, EnumActivityType type) { builder.AddSbyte(7, (sbyte)type, 0); }
   public static void AddExplain(FlatBufferBuilder builder, StringOffset explainOffset) { builder.AddOffset(8, explainOffset.Value, 0); }
   public static Offset<ActivityCycleDoc> EndActivityCycleDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();

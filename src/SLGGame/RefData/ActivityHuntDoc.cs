@@ -29,7 +29,7 @@ public struct ActivityHuntDoc : IFlatbufferObject
 #endif
   public StructCommonResource? Icon(int j) { int o = __p.__offset(12); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int IconLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public int ActivityType { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumActivityType ActivityType { get { int o = __p.__offset(14); return o != 0 ? (EnumActivityType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumActivityType)0; } }
   public string Tips { get { int o = __p.__offset(16); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetTipsBytes() { return __p.__vector_as_span(16); }
@@ -42,7 +42,7 @@ public struct ActivityHuntDoc : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetExplainBytes() { return __p.__vector_as_arraysegment(18); }
 #endif
-  public int Type { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumActivityType Type { get { int o = __p.__offset(20); return o != 0 ? (EnumActivityType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumActivityType)0; } }
 
   public static Offset<ActivityHuntDoc> CreateActivityHuntDoc(FlatBufferBuilder builder,
       int id = 0,
@@ -50,20 +50,20 @@ public struct ActivityHuntDoc : IFlatbufferObject
       int isDailyActivity = 0,
       StringOffset nameOffset = default(StringOffset),
       VectorOffset iconOffset = default(VectorOffset),
-      int activityType = 0,
+      EnumActivityType activityType = (EnumActivityType)0,
       StringOffset tipsOffset = default(StringOffset),
       StringOffset explainOffset = default(StringOffset),
-      int type = 0) {
+      EnumActivityType type = (EnumActivityType)0) {
     builder.StartObject(9);
-    ActivityHuntDoc.AddType(builder, type);
     ActivityHuntDoc.AddExplain(builder, explainOffset);
     ActivityHuntDoc.AddTips(builder, tipsOffset);
-    ActivityHuntDoc.AddActivityType(builder, activityType);
     ActivityHuntDoc.AddIcon(builder, iconOffset);
     ActivityHuntDoc.AddName(builder, nameOffset);
     ActivityHuntDoc.AddIsDailyActivity(builder, isDailyActivity);
     ActivityHuntDoc.AddSortWeight(builder, sortWeight);
     ActivityHuntDoc.AddId(builder, id);
+    ActivityHuntDoc.AddType(builder, type);
+    ActivityHuntDoc.AddActivityType(builder, activityType);
     return ActivityHuntDoc.EndActivityHuntDoc(builder);
   }
 
@@ -74,10 +74,10 @@ public struct ActivityHuntDoc : IFlatbufferObject
   public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(3, nameOffset.Value, 0); }
   public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(4, iconOffset.Value, 0); }
   public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddActivityType(FlatBufferBuilder builder, int activityType) { builder.AddInt(5, activityType, 0); }
+  public static void AddActivityType(FlatBufferBuilder builder, EnumActivityType activityType) { builder.AddSbyte(5, (sbyte)activityType, 0); }
   public static void AddTips(FlatBufferBuilder builder, StringOffset tipsOffset) { builder.AddOffset(6, tipsOffset.Value, 0); }
   public static void AddExplain(FlatBufferBuilder builder, StringOffset explainOffset) { builder.AddOffset(7, explainOffset.Value, 0); }
-  public static void AddType(FlatBufferBuilder builder, int type) { builder.AddInt(8, type, 0); }
+  public static void AddType(FlatBufferBuilder builder, EnumActivityType type) { builder.AddSbyte(8, (sbyte)type, 0); }
   public static Offset<ActivityHuntDoc> EndActivityHuntDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<ActivityHuntDoc>(o);

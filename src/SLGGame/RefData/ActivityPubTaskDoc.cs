@@ -50,7 +50,7 @@ public struct ActivityPubTaskDoc : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetRequireStarBytes() { return __p.__vector_as_arraysegment(18); }
 #endif
-  public int ActivityType { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumActivityType ActivityType { get { int o = __p.__offset(20); return o != 0 ? (EnumActivityType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumActivityType)0; } }
   public string Name { get { int o = __p.__offset(22); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetNameBytes() { return __p.__vector_as_span(22); }
@@ -59,7 +59,7 @@ public struct ActivityPubTaskDoc : IFlatbufferObject
 #endif
   public StructCommonResource? Icon(int j) { int o = __p.__offset(24); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int IconLength { get { int o = __p.__offset(24); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public int Type { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumActivityType Type { get { int o = __p.__offset(26); return o != 0 ? (EnumActivityType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumActivityType)0; } }
   public string Explain { get { int o = __p.__offset(28); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetExplainBytes() { return __p.__vector_as_span(28); }
@@ -76,17 +76,15 @@ public struct ActivityPubTaskDoc : IFlatbufferObject
       VectorOffset rewardIdOffset = default(VectorOffset),
       StringOffset taskDescOffset = default(StringOffset),
       VectorOffset requireStarOffset = default(VectorOffset),
-      int activityType = 0,
+      EnumActivityType activityType = (EnumActivityType)0,
       StringOffset nameOffset = default(StringOffset),
       VectorOffset iconOffset = default(VectorOffset),
-      int type = 0,
+      EnumActivityType type = (EnumActivityType)0,
       StringOffset explainOffset = default(StringOffset)) {
     builder.StartObject(13);
     ActivityPubTaskDoc.AddExplain(builder, explainOffset);
-    ActivityPubTaskDoc.AddType(builder, type);
     ActivityPubTaskDoc.AddIcon(builder, iconOffset);
     ActivityPubTaskDoc.AddName(builder, nameOffset);
-    ActivityPubTaskDoc.AddActivityType(builder, activityType);
     ActivityPubTaskDoc.AddRequireStar(builder, requireStarOffset);
     ActivityPubTaskDoc.AddTaskDesc(builder, taskDescOffset);
     ActivityPubTaskDoc.AddRewardId(builder, rewardIdOffset);
@@ -95,6 +93,8 @@ public struct ActivityPubTaskDoc : IFlatbufferObject
     ActivityPubTaskDoc.AddSortWeight(builder, sortWeight);
     ActivityPubTaskDoc.AddRewardList(builder, rewardListOffset);
     ActivityPubTaskDoc.AddId(builder, id);
+    ActivityPubTaskDoc.AddType(builder, type);
+    ActivityPubTaskDoc.AddActivityType(builder, activityType);
     return ActivityPubTaskDoc.EndActivityPubTaskDoc(builder);
   }
 
@@ -114,11 +114,11 @@ public struct ActivityPubTaskDoc : IFlatbufferObject
   public static void AddRequireStar(FlatBufferBuilder builder, VectorOffset requireStarOffset) { builder.AddOffset(7, requireStarOffset.Value, 0); }
   public static VectorOffset CreateRequireStarVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartRequireStarVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-  public static void AddActivityType(FlatBufferBuilder builder, int activityType) { builder.AddInt(8, activityType, 0); }
+  public static void AddActivityType(FlatBufferBuilder builder, EnumActivityType activityType) { builder.AddSbyte(8, (sbyte)activityType, 0); }
   public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(9, nameOffset.Value, 0); }
   public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(10, iconOffset.Value, 0); }
   public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddType(FlatBufferBuilder builder, int type) { builder.AddInt(11, type, 0); }
+  public static void AddType(FlatBufferBuilder builder, EnumActivityType type) { builder.AddSbyte(11, (sbyte)type, 0); }
   public static void AddExplain(FlatBufferBuilder builder, StringOffset explainOffset) { builder.AddOffset(12, explainOffset.Value, 0); }
   public static Offset<ActivityPubTaskDoc> EndActivityPubTaskDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();

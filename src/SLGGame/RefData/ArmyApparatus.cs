@@ -42,7 +42,7 @@ public struct ArmyApparatus : IFlatbufferObject
   public ArraySegment<byte>? GetRequireBuildingBytes() { return __p.__vector_as_arraysegment(32); }
 #endif
   public int Score { get { int o = __p.__offset(34); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int SciencePlusType { get { int o = __p.__offset(36); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumSciencePlusType SciencePlusType { get { int o = __p.__offset(36); return o != 0 ? (EnumSciencePlusType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumSciencePlusType)0; } }
   public int ScienceLv { get { int o = __p.__offset(38); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int RequireApp(int j) { int o = __p.__offset(40); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
   public int RequireAppLength { get { int o = __p.__offset(40); return o != 0 ? __p.__vector_len(o) : 0; } }
@@ -70,7 +70,7 @@ public struct ArmyApparatus : IFlatbufferObject
       int enumBuildingType = 0,
       VectorOffset requireBuildingOffset = default(VectorOffset),
       int score = 0,
-      int sciencePlusType = 0,
+      EnumSciencePlusType sciencePlusType = (EnumSciencePlusType)0,
       int scienceLv = 0,
       VectorOffset requireAppOffset = default(VectorOffset),
       int itemTable = 0) {
@@ -78,7 +78,6 @@ public struct ArmyApparatus : IFlatbufferObject
     ArmyApparatus.AddItemTable(builder, itemTable);
     ArmyApparatus.AddRequireApp(builder, requireAppOffset);
     ArmyApparatus.AddScienceLv(builder, scienceLv);
-    ArmyApparatus.AddSciencePlusType(builder, sciencePlusType);
     ArmyApparatus.AddScore(builder, score);
     ArmyApparatus.AddRequireBuilding(builder, requireBuildingOffset);
     ArmyApparatus.AddEnumBuildingType(builder, enumBuildingType);
@@ -92,6 +91,7 @@ public struct ArmyApparatus : IFlatbufferObject
     ArmyApparatus.AddCostType(builder, costTypeOffset);
     ArmyApparatus.AddActorId(builder, actorId);
     ArmyApparatus.AddId(builder, id);
+    ArmyApparatus.AddSciencePlusType(builder, sciencePlusType);
     ArmyApparatus.AddAppType(builder, appType);
     ArmyApparatus.AddAppQuality(builder, appQuality);
     ArmyApparatus.AddBuffValueType(builder, buffValueType);
@@ -119,7 +119,7 @@ public struct ArmyApparatus : IFlatbufferObject
   public static VectorOffset CreateRequireBuildingVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartRequireBuildingVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static void AddScore(FlatBufferBuilder builder, int score) { builder.AddInt(15, score, 0); }
-  public static void AddSciencePlusType(FlatBufferBuilder builder, int sciencePlusType) { builder.AddInt(16, sciencePlusType, 0); }
+  public static void AddSciencePlusType(FlatBufferBuilder builder, EnumSciencePlusType sciencePlusType) { builder.AddSbyte(16, (sbyte)sciencePlusType, 0); }
   public static void AddScienceLv(FlatBufferBuilder builder, int scienceLv) { builder.AddInt(17, scienceLv, 0); }
   public static void AddRequireApp(FlatBufferBuilder builder, VectorOffset requireAppOffset) { builder.AddOffset(18, requireAppOffset.Value, 0); }
   public static VectorOffset CreateRequireAppVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }

@@ -55,7 +55,7 @@ public struct AstrologyDoc : IFlatbufferObject
 #endif
   public int Appname { get { int o = __p.__offset(44); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public EnumAppType AppType { get { int o = __p.__offset(46); return o != 0 ? (EnumAppType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumAppType)0; } }
-  public int SciencePlusType { get { int o = __p.__offset(48); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumSciencePlusType SciencePlusType { get { int o = __p.__offset(48); return o != 0 ? (EnumSciencePlusType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumSciencePlusType)0; } }
   public int ScienceLv { get { int o = __p.__offset(50); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int AstrologyTypeDocTable { get { int o = __p.__offset(52); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int RequireId2(int j) { int o = __p.__offset(54); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
@@ -90,7 +90,7 @@ public struct AstrologyDoc : IFlatbufferObject
       VectorOffset buffIconOffset = default(VectorOffset),
       int appname = 0,
       EnumAppType appType = (EnumAppType)0,
-      int sciencePlusType = 0,
+      EnumSciencePlusType sciencePlusType = (EnumSciencePlusType)0,
       int scienceLv = 0,
       int astrologyTypeDocTable = 0,
       VectorOffset requireId2Offset = default(VectorOffset),
@@ -100,7 +100,6 @@ public struct AstrologyDoc : IFlatbufferObject
     AstrologyDoc.AddRequireId2(builder, requireId2Offset);
     AstrologyDoc.AddAstrologyTypeDocTable(builder, astrologyTypeDocTable);
     AstrologyDoc.AddScienceLv(builder, scienceLv);
-    AstrologyDoc.AddSciencePlusType(builder, sciencePlusType);
     AstrologyDoc.AddAppname(builder, appname);
     AstrologyDoc.AddBuffIcon(builder, buffIconOffset);
     AstrologyDoc.AddDuration(builder, duration);
@@ -121,6 +120,7 @@ public struct AstrologyDoc : IFlatbufferObject
     AstrologyDoc.AddCostType(builder, costTypeOffset);
     AstrologyDoc.AddPassiveType(builder, passiveType);
     AstrologyDoc.AddId(builder, id);
+    AstrologyDoc.AddSciencePlusType(builder, sciencePlusType);
     AstrologyDoc.AddAppType(builder, appType);
     AstrologyDoc.AddBuffValueType(builder, buffValueType);
     return AstrologyDoc.EndAstrologyDoc(builder);
@@ -156,7 +156,7 @@ public struct AstrologyDoc : IFlatbufferObject
   public static void StartBuffIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static void AddAppname(FlatBufferBuilder builder, int appname) { builder.AddInt(20, appname, 0); }
   public static void AddAppType(FlatBufferBuilder builder, EnumAppType appType) { builder.AddSbyte(21, (sbyte)appType, 0); }
-  public static void AddSciencePlusType(FlatBufferBuilder builder, int sciencePlusType) { builder.AddInt(22, sciencePlusType, 0); }
+  public static void AddSciencePlusType(FlatBufferBuilder builder, EnumSciencePlusType sciencePlusType) { builder.AddSbyte(22, (sbyte)sciencePlusType, 0); }
   public static void AddScienceLv(FlatBufferBuilder builder, int scienceLv) { builder.AddInt(23, scienceLv, 0); }
   public static void AddAstrologyTypeDocTable(FlatBufferBuilder builder, int astrologyTypeDocTable) { builder.AddInt(24, astrologyTypeDocTable, 0); }
   public static void AddRequireId2(FlatBufferBuilder builder, VectorOffset requireId2Offset) { builder.AddOffset(25, requireId2Offset.Value, 0); }

@@ -32,10 +32,10 @@ public struct Buff : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetImmunityControlBytes() { return __p.__vector_as_arraysegment(16); }
 #endif
-  public int BuffType { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumPassiveEffectType BuffType { get { int o = __p.__offset(18); return o != 0 ? (EnumPassiveEffectType)__p.bb.GetInt(o + __p.bb_pos) : (EnumPassiveEffectType)0; } }
   public int IntervalEffect { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public float IntervalCheckTime { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
-  public int BuffSuperpositionRule { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumBuffSuperpositionRule BuffSuperpositionRule { get { int o = __p.__offset(24); return o != 0 ? (EnumBuffSuperpositionRule)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumBuffSuperpositionRule)0; } }
   public int ShieldValueType { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int BuffIcon(int j) { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
   public int BuffIconLength { get { int o = __p.__offset(28); return o != 0 ? __p.__vector_len(o) : 0; } }
@@ -53,16 +53,15 @@ public struct Buff : IFlatbufferObject
       int sfxId = 0,
       int groupLevel = 0,
       VectorOffset immunityControlOffset = default(VectorOffset),
-      int buffType = 0,
+      EnumPassiveEffectType buffType = (EnumPassiveEffectType)0,
       int intervalEffect = 0,
       float intervalCheckTime = 0.0f,
-      int buffSuperpositionRule = 0,
+      EnumBuffSuperpositionRule buffSuperpositionRule = (EnumBuffSuperpositionRule)0,
       int shieldValueType = 0,
       VectorOffset buffIconOffset = default(VectorOffset)) {
     builder.StartObject(13);
     Buff.AddBuffIcon(builder, buffIconOffset);
     Buff.AddShieldValueType(builder, shieldValueType);
-    Buff.AddBuffSuperpositionRule(builder, buffSuperpositionRule);
     Buff.AddIntervalCheckTime(builder, intervalCheckTime);
     Buff.AddIntervalEffect(builder, intervalEffect);
     Buff.AddBuffType(builder, buffType);
@@ -71,6 +70,7 @@ public struct Buff : IFlatbufferObject
     Buff.AddSfxId(builder, sfxId);
     Buff.AddProperty(builder, propertyOffset);
     Buff.AddId(builder, id);
+    Buff.AddBuffSuperpositionRule(builder, buffSuperpositionRule);
     Buff.AddBuffAdditionType(builder, buffAdditionType);
     Buff.AddBuffEffectType(builder, buffEffectType);
     return Buff.EndBuff(builder);
@@ -87,10 +87,10 @@ public struct Buff : IFlatbufferObject
   public static void AddImmunityControl(FlatBufferBuilder builder, VectorOffset immunityControlOffset) { builder.AddOffset(6, immunityControlOffset.Value, 0); }
   public static VectorOffset CreateImmunityControlVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartImmunityControlVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
-  public static void AddBuffType(FlatBufferBuilder builder, int buffType) { builder.AddInt(7, buffType, 0); }
+  public static void AddBuffType(FlatBufferBuilder builder, EnumPassiveEffectType buffType) { builder.AddInt(7, (int)buffType, 0); }
   public static void AddIntervalEffect(FlatBufferBuilder builder, int intervalEffect) { builder.AddInt(8, intervalEffect, 0); }
   public static void AddIntervalCheckTime(FlatBufferBuilder builder, float intervalCheckTime) { builder.AddFloat(9, intervalCheckTime, 0.0f); }
-  public static void AddBuffSuperpositionRule(FlatBufferBuilder builder, int buffSuperpositionRule) { builder.AddInt(10, buffSuperpositionRule, 0); }
+  public static void AddBuffSuperpositionRule(FlatBufferBuilder builder, EnumBuffSuperpositionRule buffSuperpositionRule) { builder.AddSbyte(10, (sbyte)buffSuperpositionRule, 0); }
   public static void AddShieldValueType(FlatBufferBuilder builder, int shieldValueType) { builder.AddInt(11, shieldValueType, 0); }
   public static void AddBuffIcon(FlatBufferBuilder builder, VectorOffset buffIconOffset) { builder.AddOffset(12, buffIconOffset.Value, 0); }
   public static VectorOffset CreateBuffIconVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }

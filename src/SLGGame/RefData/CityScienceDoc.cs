@@ -20,23 +20,23 @@ public struct CityScienceDoc : IFlatbufferObject
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int ScienceValue { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int SciencePlusType { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumSciencePlusType SciencePlusType { get { int o = __p.__offset(8); return o != 0 ? (EnumSciencePlusType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumSciencePlusType)0; } }
 
   public static Offset<CityScienceDoc> CreateCityScienceDoc(FlatBufferBuilder builder,
       int id = 0,
       int scienceValue = 0,
-      int sciencePlusType = 0) {
+      EnumSciencePlusType sciencePlusType = (EnumSciencePlusType)0) {
     builder.StartObject(3);
-    CityScienceDoc.AddSciencePlusType(builder, sciencePlusType);
     CityScienceDoc.AddScienceValue(builder, scienceValue);
     CityScienceDoc.AddId(builder, id);
+    CityScienceDoc.AddSciencePlusType(builder, sciencePlusType);
     return CityScienceDoc.EndCityScienceDoc(builder);
   }
 
   public static void StartCityScienceDoc(FlatBufferBuilder builder) { builder.StartObject(3); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddScienceValue(FlatBufferBuilder builder, int scienceValue) { builder.AddInt(1, scienceValue, 0); }
-  public static void AddSciencePlusType(FlatBufferBuilder builder, int sciencePlusType) { builder.AddInt(2, sciencePlusType, 0); }
+  public static void AddSciencePlusType(FlatBufferBuilder builder, EnumSciencePlusType sciencePlusType) { builder.AddSbyte(2, (sbyte)sciencePlusType, 0); }
   public static Offset<CityScienceDoc> EndCityScienceDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<CityScienceDoc>(o);

@@ -32,7 +32,7 @@ public struct Effect : IFlatbufferObject
   public int TarInfoListLength { get { int o = __p.__offset(14); return o != 0 ? __p.__vector_len(o) : 0; } }
   public bool UseDodge { get { int o = __p.__offset(16); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
   public bool UseCrit { get { int o = __p.__offset(18); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
-  public int DmgFixImmuneStateType(int j) { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public EnumImmuneEffectType DmgFixImmuneStateType(int j) { int o = __p.__offset(20); return o != 0 ? (EnumImmuneEffectType)__p.bb.GetSbyte(__p.__vector(o) + j * 1) : (EnumImmuneEffectType)0; }
   public int DmgFixImmuneStateTypeLength { get { int o = __p.__offset(20); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetDmgFixImmuneStateTypeBytes() { return __p.__vector_as_span(20); }
@@ -116,8 +116,8 @@ public struct Effect : IFlatbufferObject
   public static void AddUseDodge(FlatBufferBuilder builder, bool useDodge) { builder.AddBool(6, useDodge, false); }
   public static void AddUseCrit(FlatBufferBuilder builder, bool useCrit) { builder.AddBool(7, useCrit, false); }
   public static void AddDmgFixImmuneStateType(FlatBufferBuilder builder, VectorOffset dmgFixImmuneStateTypeOffset) { builder.AddOffset(8, dmgFixImmuneStateTypeOffset.Value, 0); }
-  public static VectorOffset CreateDmgFixImmuneStateTypeVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartDmgFixImmuneStateTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static VectorOffset CreateDmgFixImmuneStateTypeVector(FlatBufferBuilder builder, EnumImmuneEffectType[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
+  public static void StartDmgFixImmuneStateTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
   public static void AddEffectDelayTime(FlatBufferBuilder builder, float effectDelayTime) { builder.AddFloat(9, effectDelayTime, 0.0f); }
   public static void AddEffectTriggerProbability(FlatBufferBuilder builder, VectorOffset effectTriggerProbabilityOffset) { builder.AddOffset(10, effectTriggerProbabilityOffset.Value, 0); }
   public static VectorOffset CreateEffectTriggerProbabilityVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }

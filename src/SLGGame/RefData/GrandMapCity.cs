@@ -41,7 +41,7 @@ public struct GrandMapCity : IFlatbufferObject
   public int OffsetX { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int OffsetY { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int DefaultLevel { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int VisitAbility(int j) { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public EnumAttribute VisitAbility(int j) { int o = __p.__offset(26); return o != 0 ? (EnumAttribute)__p.bb.GetSbyte(__p.__vector(o) + j * 1) : (EnumAttribute)0; }
   public int VisitAbilityLength { get { int o = __p.__offset(26); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetVisitAbilityBytes() { return __p.__vector_as_span(26); }
@@ -103,8 +103,8 @@ public struct GrandMapCity : IFlatbufferObject
   public static void AddOffsetY(FlatBufferBuilder builder, int offsetY) { builder.AddInt(9, offsetY, 0); }
   public static void AddDefaultLevel(FlatBufferBuilder builder, int defaultLevel) { builder.AddInt(10, defaultLevel, 0); }
   public static void AddVisitAbility(FlatBufferBuilder builder, VectorOffset visitAbilityOffset) { builder.AddOffset(11, visitAbilityOffset.Value, 0); }
-  public static VectorOffset CreateVisitAbilityVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartVisitAbilityVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static VectorOffset CreateVisitAbilityVector(FlatBufferBuilder builder, EnumAttribute[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
+  public static void StartVisitAbilityVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
   public static void AddGuildGoalsRequireList(FlatBufferBuilder builder, VectorOffset guildGoalsRequireListOffset) { builder.AddOffset(12, guildGoalsRequireListOffset.Value, 0); }
   public static VectorOffset CreateGuildGoalsRequireListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartGuildGoalsRequireListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }

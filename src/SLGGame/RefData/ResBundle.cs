@@ -23,7 +23,7 @@ public struct ResBundle : IFlatbufferObject
   public int Quantity { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public StructCommonResource? ResIcon(int j) { int o = __p.__offset(10); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int ResIconLength { get { int o = __p.__offset(10); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public int SpeedUpType { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumSpeedUpType SpeedUpType { get { int o = __p.__offset(12); return o != 0 ? (EnumSpeedUpType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumSpeedUpType)0; } }
   public float Time { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
   public int RewardId { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
@@ -32,16 +32,16 @@ public struct ResBundle : IFlatbufferObject
       EnumItemType itemType = (EnumItemType)0,
       int quantity = 0,
       VectorOffset resIconOffset = default(VectorOffset),
-      int speedUpType = 0,
+      EnumSpeedUpType speedUpType = (EnumSpeedUpType)0,
       float time = 0.0f,
       int rewardId = 0) {
     builder.StartObject(7);
     ResBundle.AddRewardId(builder, rewardId);
     ResBundle.AddTime(builder, time);
-    ResBundle.AddSpeedUpType(builder, speedUpType);
     ResBundle.AddResIcon(builder, resIconOffset);
     ResBundle.AddQuantity(builder, quantity);
     ResBundle.AddId(builder, id);
+    ResBundle.AddSpeedUpType(builder, speedUpType);
     ResBundle.AddItemType(builder, itemType);
     return ResBundle.EndResBundle(builder);
   }
@@ -52,7 +52,7 @@ public struct ResBundle : IFlatbufferObject
   public static void AddQuantity(FlatBufferBuilder builder, int quantity) { builder.AddInt(2, quantity, 0); }
   public static void AddResIcon(FlatBufferBuilder builder, VectorOffset resIconOffset) { builder.AddOffset(3, resIconOffset.Value, 0); }
   public static void StartResIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
-  public static void AddSpeedUpType(FlatBufferBuilder builder, int speedUpType) { builder.AddInt(4, speedUpType, 0); }
+  public static void AddSpeedUpType(FlatBufferBuilder builder, EnumSpeedUpType speedUpType) { builder.AddSbyte(4, (sbyte)speedUpType, 0); }
   public static void AddTime(FlatBufferBuilder builder, float time) { builder.AddFloat(5, time, 0.0f); }
   public static void AddRewardId(FlatBufferBuilder builder, int rewardId) { builder.AddInt(6, rewardId, 0); }
   public static Offset<ResBundle> EndResBundle(FlatBufferBuilder builder) {

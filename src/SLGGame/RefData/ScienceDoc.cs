@@ -32,7 +32,7 @@ public struct ScienceDoc : IFlatbufferObject
   public StructAppAttribute? AppAttribute(int j) { int o = __p.__offset(22); return o != 0 ? (StructAppAttribute?)(new StructAppAttribute()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int AppAttributeLength { get { int o = __p.__offset(22); return o != 0 ? __p.__vector_len(o) : 0; } }
   public int PassiveType { get { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int SciencePlusType { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumSciencePlusType SciencePlusType { get { int o = __p.__offset(26); return o != 0 ? (EnumSciencePlusType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumSciencePlusType)0; } }
   public int RequireId1(int j) { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
   public int RequireId1Length { get { int o = __p.__offset(28); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
@@ -43,14 +43,14 @@ public struct ScienceDoc : IFlatbufferObject
   public int ScienceType { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int Appname { get { int o = __p.__offset(32); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public EnumAppType AppType { get { int o = __p.__offset(34); return o != 0 ? (EnumAppType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumAppType)0; } }
-  public int Restrain(int j) { int o = __p.__offset(36); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public EnumArmyKindType Restrain(int j) { int o = __p.__offset(36); return o != 0 ? (EnumArmyKindType)__p.bb.GetSbyte(__p.__vector(o) + j * 1) : (EnumArmyKindType)0; }
   public int RestrainLength { get { int o = __p.__offset(36); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetRestrainBytes() { return __p.__vector_as_span(36); }
 #else
   public ArraySegment<byte>? GetRestrainBytes() { return __p.__vector_as_arraysegment(36); }
 #endif
-  public int Forborn(int j) { int o = __p.__offset(38); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public EnumArmyKindType Forborn(int j) { int o = __p.__offset(38); return o != 0 ? (EnumArmyKindType)__p.bb.GetSbyte(__p.__vector(o) + j * 1) : (EnumArmyKindType)0; }
   public int ForbornLength { get { int o = __p.__offset(38); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetForbornBytes() { return __p.__vector_as_span(38); }
@@ -79,7 +79,7 @@ public struct ScienceDoc : IFlatbufferObject
       VectorOffset cruitCostOffset = default(VectorOffset),
       VectorOffset appAttributeOffset = default(VectorOffset),
       int passiveType = 0,
-      int sciencePlusType = 0,
+      EnumSciencePlusType sciencePlusType = (EnumSciencePlusType)0,
       VectorOffset requireId1Offset = default(VectorOffset),
       int scienceType = 0,
       int appname = 0,
@@ -98,7 +98,6 @@ public struct ScienceDoc : IFlatbufferObject
     ScienceDoc.AddAppname(builder, appname);
     ScienceDoc.AddScienceType(builder, scienceType);
     ScienceDoc.AddRequireId1(builder, requireId1Offset);
-    ScienceDoc.AddSciencePlusType(builder, sciencePlusType);
     ScienceDoc.AddPassiveType(builder, passiveType);
     ScienceDoc.AddAppAttribute(builder, appAttributeOffset);
     ScienceDoc.AddCruitCost(builder, cruitCostOffset);
@@ -110,6 +109,7 @@ public struct ScienceDoc : IFlatbufferObject
     ScienceDoc.AddScienceId(builder, scienceId);
     ScienceDoc.AddId(builder, id);
     ScienceDoc.AddAppType(builder, appType);
+    ScienceDoc.AddSciencePlusType(builder, sciencePlusType);
     ScienceDoc.AddBuffValueType(builder, buffValueType);
     return ScienceDoc.EndScienceDoc(builder);
   }
@@ -129,7 +129,7 @@ public struct ScienceDoc : IFlatbufferObject
   public static void AddAppAttribute(FlatBufferBuilder builder, VectorOffset appAttributeOffset) { builder.AddOffset(9, appAttributeOffset.Value, 0); }
   public static void StartAppAttributeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static void AddPassiveType(FlatBufferBuilder builder, int passiveType) { builder.AddInt(10, passiveType, 0); }
-  public static void AddSciencePlusType(FlatBufferBuilder builder, int sciencePlusType) { builder.AddInt(11, sciencePlusType, 0); }
+  public static void AddSciencePlusType(FlatBufferBuilder builder, EnumSciencePlusType sciencePlusType) { builder.AddSbyte(11, (sbyte)sciencePlusType, 0); }
   public static void AddRequireId1(FlatBufferBuilder builder, VectorOffset requireId1Offset) { builder.AddOffset(12, requireId1Offset.Value, 0); }
   public static VectorOffset CreateRequireId1Vector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartRequireId1Vector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
@@ -137,11 +137,11 @@ public struct ScienceDoc : IFlatbufferObject
   public static void AddAppname(FlatBufferBuilder builder, int appname) { builder.AddInt(14, appname, 0); }
   public static void AddAppType(FlatBufferBuilder builder, EnumAppType appType) { builder.AddSbyte(15, (sbyte)appType, 0); }
   public static void AddRestrain(FlatBufferBuilder builder, VectorOffset restrainOffset) { builder.AddOffset(16, restrainOffset.Value, 0); }
-  public static VectorOffset CreateRestrainVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartRestrainVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static VectorOffset CreateRestrainVector(FlatBufferBuilder builder, EnumArmyKindType[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
+  public static void StartRestrainVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
   public static void AddForborn(FlatBufferBuilder builder, VectorOffset forbornOffset) { builder.AddOffset(17, forbornOffset.Value, 0); }
-  public static VectorOffset CreateForbornVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartForbornVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static VectorOffset CreateForbornVector(FlatBufferBuilder builder, EnumArmyKindType[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
+  public static void StartForbornVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
   public static void AddRecruitSpeed(FlatBufferBuilder builder, float recruitSpeed) { builder.AddFloat(18, recruitSpeed, 0.0f); }
   public static void AddProductPram(FlatBufferBuilder builder, int productPram) { builder.AddInt(19, productPram, 0); }
   public static void AddRequireId2(FlatBufferBuilder builder, VectorOffset requireId2Offset) { builder.AddOffset(20, requireId2Offset.Value, 0); }

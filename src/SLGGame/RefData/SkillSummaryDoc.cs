@@ -20,8 +20,8 @@ public struct SkillSummaryDoc : IFlatbufferObject
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int PassiveSkillType { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int BuffValueType { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int BuffType { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumBuffValueType BuffValueType { get { int o = __p.__offset(8); return o != 0 ? (EnumBuffValueType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumBuffValueType)0; } }
+  public EnumPassiveEffectType BuffType { get { int o = __p.__offset(10); return o != 0 ? (EnumPassiveEffectType)__p.bb.GetInt(o + __p.bb_pos) : (EnumPassiveEffectType)0; } }
   public int ScienceLv { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public string Name { get { int o = __p.__offset(14); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 #if ENABLE_SPAN_T
@@ -33,25 +33,25 @@ public struct SkillSummaryDoc : IFlatbufferObject
   public static Offset<SkillSummaryDoc> CreateSkillSummaryDoc(FlatBufferBuilder builder,
       int id = 0,
       int passiveSkillType = 0,
-      int buffValueType = 0,
-      int buffType = 0,
+      EnumBuffValueType buffValueType = (EnumBuffValueType)0,
+      EnumPassiveEffectType buffType = (EnumPassiveEffectType)0,
       int scienceLv = 0,
       StringOffset nameOffset = default(StringOffset)) {
     builder.StartObject(6);
     SkillSummaryDoc.AddName(builder, nameOffset);
     SkillSummaryDoc.AddScienceLv(builder, scienceLv);
     SkillSummaryDoc.AddBuffType(builder, buffType);
-    SkillSummaryDoc.AddBuffValueType(builder, buffValueType);
     SkillSummaryDoc.AddPassiveSkillType(builder, passiveSkillType);
     SkillSummaryDoc.AddId(builder, id);
+    SkillSummaryDoc.AddBuffValueType(builder, buffValueType);
     return SkillSummaryDoc.EndSkillSummaryDoc(builder);
   }
 
   public static void StartSkillSummaryDoc(FlatBufferBuilder builder) { builder.StartObject(6); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddPassiveSkillType(FlatBufferBuilder builder, int passiveSkillType) { builder.AddInt(1, passiveSkillType, 0); }
-  public static void AddBuffValueType(FlatBufferBuilder builder, int buffValueType) { builder.AddInt(2, buffValueType, 0); }
-  public static void AddBuffType(FlatBufferBuilder builder, int buffType) { builder.AddInt(3, buffType, 0); }
+  public static void AddBuffValueType(FlatBufferBuilder builder, EnumBuffValueType buffValueType) { builder.AddSbyte(2, (sbyte)buffValueType, 0); }
+  public static void AddBuffType(FlatBufferBuilder builder, EnumPassiveEffectType buffType) { builder.AddInt(3, (int)buffType, 0); }
   public static void AddScienceLv(FlatBufferBuilder builder, int scienceLv) { builder.AddInt(4, scienceLv, 0); }
   public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(5, nameOffset.Value, 0); }
   public static Offset<SkillSummaryDoc> EndSkillSummaryDoc(FlatBufferBuilder builder) {

@@ -29,7 +29,7 @@ public struct SoliderDoc : IFlatbufferObject
   public int CureCostLength { get { int o = __p.__offset(16); return o != 0 ? __p.__vector_len(o) : 0; } }
   public float RecruitSpeed { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
   public float CureSpeed { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
-  public int Forborn(int j) { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public EnumArmyKindType Forborn(int j) { int o = __p.__offset(22); return o != 0 ? (EnumArmyKindType)__p.bb.GetSbyte(__p.__vector(o) + j * 1) : (EnumArmyKindType)0; }
   public int ForbornLength { get { int o = __p.__offset(22); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetForbornBytes() { return __p.__vector_as_span(22); }
@@ -41,7 +41,7 @@ public struct SoliderDoc : IFlatbufferObject
   public int PhyDefStar { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int MagDefStar { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int HaloNum { get { int o = __p.__offset(32); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int Restrain(int j) { int o = __p.__offset(34); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public EnumArmyKindType Restrain(int j) { int o = __p.__offset(34); return o != 0 ? (EnumArmyKindType)__p.bb.GetSbyte(__p.__vector(o) + j * 1) : (EnumArmyKindType)0; }
   public int RestrainLength { get { int o = __p.__offset(34); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetRestrainBytes() { return __p.__vector_as_span(34); }
@@ -111,16 +111,16 @@ public struct SoliderDoc : IFlatbufferObject
   public static void AddRecruitSpeed(FlatBufferBuilder builder, float recruitSpeed) { builder.AddFloat(7, recruitSpeed, 0.0f); }
   public static void AddCureSpeed(FlatBufferBuilder builder, float cureSpeed) { builder.AddFloat(8, cureSpeed, 0.0f); }
   public static void AddForborn(FlatBufferBuilder builder, VectorOffset forbornOffset) { builder.AddOffset(9, forbornOffset.Value, 0); }
-  public static VectorOffset CreateForbornVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartForbornVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static VectorOffset CreateForbornVector(FlatBufferBuilder builder, EnumArmyKindType[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
+  public static void StartForbornVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
   public static void AddHpStar(FlatBufferBuilder builder, int hpStar) { builder.AddInt(10, hpStar, 0); }
   public static void AddAtkStar(FlatBufferBuilder builder, int atkStar) { builder.AddInt(11, atkStar, 0); }
   public static void AddPhyDefStar(FlatBufferBuilder builder, int phyDefStar) { builder.AddInt(12, phyDefStar, 0); }
   public static void AddMagDefStar(FlatBufferBuilder builder, int magDefStar) { builder.AddInt(13, magDefStar, 0); }
   public static void AddHaloNum(FlatBufferBuilder builder, int haloNum) { builder.AddInt(14, haloNum, 0); }
   public static void AddRestrain(FlatBufferBuilder builder, VectorOffset restrainOffset) { builder.AddOffset(15, restrainOffset.Value, 0); }
-  public static VectorOffset CreateRestrainVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartRestrainVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static VectorOffset CreateRestrainVector(FlatBufferBuilder builder, EnumArmyKindType[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
+  public static void StartRestrainVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
   public static void AddScore(FlatBufferBuilder builder, int score) { builder.AddInt(16, score, 0); }
   public static void AddBuildingType(FlatBufferBuilder builder, EnumBuildingType buildingType) { builder.AddSbyte(17, (sbyte)buildingType, 0); }
   public static void AddScienceLv(FlatBufferBuilder builder, int scienceLv) { builder.AddInt(18, scienceLv, 0); }

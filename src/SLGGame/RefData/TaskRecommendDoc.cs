@@ -20,23 +20,23 @@ public struct TaskRecommendDoc : IFlatbufferObject
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int TaskId { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int TaskMainType { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public EnumTagType TaskMainType { get { int o = __p.__offset(8); return o != 0 ? (EnumTagType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumTagType)0; } }
 
   public static Offset<TaskRecommendDoc> CreateTaskRecommendDoc(FlatBufferBuilder builder,
       int id = 0,
       int taskId = 0,
-      int taskMainType = 0) {
+      EnumTagType taskMainType = (EnumTagType)0) {
     builder.StartObject(3);
-    TaskRecommendDoc.AddTaskMainType(builder, taskMainType);
     TaskRecommendDoc.AddTaskId(builder, taskId);
     TaskRecommendDoc.AddId(builder, id);
+    TaskRecommendDoc.AddTaskMainType(builder, taskMainType);
     return TaskRecommendDoc.EndTaskRecommendDoc(builder);
   }
 
   public static void StartTaskRecommendDoc(FlatBufferBuilder builder) { builder.StartObject(3); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddTaskId(FlatBufferBuilder builder, int taskId) { builder.AddInt(1, taskId, 0); }
-  public static void AddTaskMainType(FlatBufferBuilder builder, int taskMainType) { builder.AddInt(2, taskMainType, 0); }
+  public static void AddTaskMainType(FlatBufferBuilder builder, EnumTagType taskMainType) { builder.AddSbyte(2, (sbyte)taskMainType, 0); }
   public static Offset<TaskRecommendDoc> EndTaskRecommendDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<TaskRecommendDoc>(o);
