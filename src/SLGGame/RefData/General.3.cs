@@ -50,7 +50,7 @@ public partial struct General : IFlatbufferObject
   public StructGuildFlag? BattleMapArena { get { int o = __p.__offset(606); return o != 0 ? (StructGuildFlag?)(new StructGuildFlag()).__assign(o + __p.bb_pos, __p.bb) : null; } }
   public StructGuildFlag? BattleMapPlayerCastle { get { int o = __p.__offset(608); return o != 0 ? (StructGuildFlag?)(new StructGuildFlag()).__assign(o + __p.bb_pos, __p.bb) : null; } }
   public StructGuildFlag? BattleMapMob { get { int o = __p.__offset(610); return o != 0 ? (StructGuildFlag?)(new StructGuildFlag()).__assign(o + __p.bb_pos, __p.bb) : null; } }
-  public EnumPassiveEffectType NotRefreshScienceList(int j) { int o = __p.__offset(612); return o != 0 ? (EnumPassiveEffectType)__p.bb.GetInt(__p.__vector(o) + j * 4) : EnumPassiveEffectType.Fatal; }
+  public EnumPassiveEffectType NotRefreshScienceList(int j) { int o = __p.__offset(612); return o != 0 ? (EnumPassiveEffectType)__p.bb.GetInt(__p.__vector(o) + j * 4) : EnumPassiveEffectType.None; }
   public int NotRefreshScienceListLength { get { int o = __p.__offset(612); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetNotRefreshScienceListBytes() { return __p.__vector_as_span<int>(612, 4); }
