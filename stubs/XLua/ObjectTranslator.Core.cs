@@ -551,6 +551,20 @@ return M
                 LuaAPI.lua_pushvalue(L, index);
                 return bridgeCreators[type](LuaAPI.luaL_ref(L), luaEnv);
             }
+            if (lt == LuaTypes.LUA_TTABLE && under.IsValueType && !under.IsPrimitive && !under.IsEnum)
+            {
+                // a table such as {x = 1, y = 2} fills the public fields of a value type
+                object boxed = Activator.CreateInstance(under);
+                int t = LuaAPI.lua_absindex(L, index);
+                foreach (FieldInfo f in under.GetFields(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    LuaAPI.lua_pushstring(L, f.Name);
+                    LuaAPI.lua_rawget(L, t);
+                    if (!LuaAPI.lua_isnil(L, -1)) f.SetValue(boxed, GetObject(L, -1, f.FieldType));
+                    LuaAPI.lua_pop(L, 1);
+                }
+                return boxed;
+            }
             if (lt == LuaTypes.LUA_TUSERDATA && type == typeof(LuaTable)) return null;
             object o = natural(L, index);
             if (o == null || type.IsInstanceOfType(o)) return o;

@@ -1,7 +1,7 @@
 using XLua;
 using SLGGame.RefData;
 using LuaAPI = XLua.LuaDLL.Lua;
-using RealStatePtr = XLua.LuaDLL.RealStatePtr;
+using RealStatePtr = System.IntPtr;
 using LuaCSFunction = XLua.LuaDLL.lua_CSFunction;
 
 
