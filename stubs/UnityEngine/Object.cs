@@ -212,7 +212,7 @@ namespace UnityEngine
             Transform old = m_transform;
             t.m_gameObject = this;
             t.m_parent = old.m_parent;
-            t.m_localPosition = old.m_localPosition;
+            t.localPosition = old.m_localPosition;
             t.m_localRotation = old.m_localRotation;
             t.m_localScale = old.m_localScale;
             t.m_children.AddRange(old.m_children);
