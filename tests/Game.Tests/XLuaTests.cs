@@ -32,7 +32,8 @@ public class XLuaTests
         }
     }
 
-    // C# calls Lua functions through delegates and a table; a Lua error surfaces as an exception.
+    // C# calls Lua functions through delegates (a generated bridge method where one fits) and a
+    // table; a Lua error surfaces as an exception.
     [Fact]
     public void CSharpCallsLuaAndLuaErrorsThrow()
     {
@@ -42,6 +43,11 @@ public class XLuaTests
             env.DoString("local calc = require 'calc' function combine(a, b) return a * calc.scale + b end function fail() error('broken') end");
             var combine = env.Global.Get<Func<double, double, double>>("combine");
             Assert.Equal(32.0, combine(3, 2));
+            // a delegate whose signature a generated bridge method has is bound to that method
+            env.DoString("function describe(a, b, c) return a .. b .. c end");
+            var describe = env.Global.Get<Func<object, object, object, string>>("describe");
+            Assert.StartsWith("__Gen_Delegate_Imp", describe.Method.Name);
+            Assert.Equal("x12", describe("x", 1, 2));
             var t = env.NewTable();
             t.Set("n", 7);
             env.Global.Set("t", t);
