@@ -51,6 +51,7 @@ end)
             {
                 // the generated initers register themselves from a static constructor
                 RunClassConstructor("XLua.CSObjectWrap.XLua_Gen_Initer_Register__");
+                AddGeneratedIniters();
                 rawL = LuaAPI.luaL_newstate();
                 LuaAPI.luaL_openlibs(rawL);
                 translator = ObjectTranslator.Create(this, rawL);
@@ -69,6 +70,22 @@ end)
                 LuaAPI.lua_rotate(rawL, -2, 1);
                 if (LuaAPI.lua_pcall(rawL, 1, 0, 0) != 0) ThrowExceptionFromError(top - 1);
                 LuaAPI.lua_settop(rawL, 0);
+            }
+        }
+
+        static bool generatedInitersAdded;
+
+        // the generated ObjectTranslator.IniterAdder* classes hold an Init(LuaEnv, ObjectTranslator)
+        // that registers the generated pushers; each is added once
+        static void AddGeneratedIniters()
+        {
+            if (generatedInitersAdded) return;
+            generatedInitersAdded = true;
+            foreach (Type t in typeof(ObjectTranslator).GetNestedTypes(BindingFlags.NonPublic | BindingFlags.Public))
+            {
+                if (!t.Name.StartsWith("IniterAdder")) continue;
+                MethodInfo m = t.GetMethod("Init", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(LuaEnv), typeof(ObjectTranslator) }, null);
+                if (m != null) AddIniter((Action<LuaEnv, ObjectTranslator>)Delegate.CreateDelegate(typeof(Action<LuaEnv, ObjectTranslator>), m));
             }
         }
 
