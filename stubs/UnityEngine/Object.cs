@@ -309,6 +309,16 @@ namespace UnityEngine
             return l.ToArray();
         }
 
+        // An engine notice (OnTransformParentChanged, OnRectTransformDimensionsChange) to the awake behaviours
+        // of this object and its children, while active.
+        internal void Notify(string message)
+        {
+            if (!activeInHierarchy) return;
+            foreach (Component c in m_components.ToArray())
+                if (c is MonoBehaviour mb && mb.m_awoken && Alive(mb)) Messages.Call(mb, message);
+            foreach (Transform ch in m_transform.m_children.ToArray()) ch.m_gameObject.Notify(message);
+        }
+
         public void SendMessage(string methodName) { SendMessage(methodName, null); }
         public void SendMessage(string methodName, object value)
         {

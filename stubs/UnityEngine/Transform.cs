@@ -99,6 +99,7 @@ namespace UnityEngine
             }
             bool now = go != null && go.activeInHierarchy;
             if (was != now) { if (now) go.Activate(); else go.Deactivate(); }
+            if (go != null) go.Notify("OnTransformParentChanged");
         }
         public void DetachChildren() { foreach (Transform c in m_children.ToArray()) c.SetParent(null, true); }
         public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.m_parent) if (ReferenceEquals(t, p)) return true; return false; }
@@ -144,10 +145,12 @@ namespace UnityEngine
         Vector2 m_anchoredPosition, m_sizeDelta = new Vector2(100f, 100f), m_pivot = new Vector2(0.5f, 0.5f);
         float m_z;
 
-        public Vector2 anchorMin { get { return m_anchorMin; } set { m_anchorMin = value; } }
-        public Vector2 anchorMax { get { return m_anchorMax; } set { m_anchorMax = value; } }
+        public Vector2 anchorMin { get { return m_anchorMin; } set { if (Set(ref m_anchorMin, value)) Resized(); } }
+        public Vector2 anchorMax { get { return m_anchorMax; } set { if (Set(ref m_anchorMax, value)) Resized(); } }
         public Vector2 pivot { get { return m_pivot; } set { m_pivot = value; } }
-        public Vector2 sizeDelta { get { return m_sizeDelta; } set { m_sizeDelta = value; } }
+        public Vector2 sizeDelta { get { return m_sizeDelta; } set { if (Set(ref m_sizeDelta, value)) Resized(); } }
+        static bool Set(ref Vector2 field, Vector2 value) { if (field.Equals(value)) return false; field = value; return true; }
+        void Resized() { if (m_gameObject != null) m_gameObject.Notify("OnRectTransformDimensionsChange"); }
         public Vector2 anchoredPosition { get { return m_anchoredPosition; } set { m_anchoredPosition = value; } }
         public Vector3 anchoredPosition3D
         {
@@ -187,7 +190,7 @@ namespace UnityEngine
             set
             {
                 Vector2 d = value - offsetMin;
-                m_sizeDelta -= d;
+                sizeDelta = m_sizeDelta - d;
                 m_anchoredPosition += Vector2.Scale(d, Vector2.one - m_pivot);
             }
         }
@@ -197,7 +200,7 @@ namespace UnityEngine
             set
             {
                 Vector2 d = value - offsetMax;
-                m_sizeDelta += d;
+                sizeDelta = m_sizeDelta + d;
                 m_anchoredPosition += Vector2.Scale(d, m_pivot);
             }
         }
@@ -207,7 +210,7 @@ namespace UnityEngine
             int i = (int)axis;
             Vector2 sd = m_sizeDelta;
             sd[i] = size - ps[i] * (m_anchorMax[i] - m_anchorMin[i]);
-            m_sizeDelta = sd;
+            sizeDelta = sd;
         }
         public void SetInsetAndSizeFromParentEdge(Edge edge, float inset, float size)
         {
@@ -217,7 +220,8 @@ namespace UnityEngine
             Vector2 amin = m_anchorMin, amax = m_anchorMax, sd = m_sizeDelta, ap = m_anchoredPosition;
             amin[axis] = a; amax[axis] = a; sd[axis] = size;
             ap[axis] = end ? -inset - size * (1f - m_pivot[axis]) : inset + size * m_pivot[axis];
-            m_anchorMin = amin; m_anchorMax = amax; m_sizeDelta = sd; m_anchoredPosition = ap;
+            m_anchorMin = amin; m_anchorMax = amax; m_anchoredPosition = ap; m_sizeDelta = sd;
+            Resized();
         }
         public void GetLocalCorners(Vector3[] corners)
         {
