@@ -3,8 +3,6 @@ using System.Xml;
 using RefDB;
 using static SLGBattle.Services;
 
-using SLGGame.Utils.wcg;
-using Research.Timer;
 
 /// <summary>
 /// A battlefield timer and the node list it evaluates. Child ai_n elements become timer nodes, not

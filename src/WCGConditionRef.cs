@@ -1,8 +1,6 @@
 using System;
 using static SLGBattle.Services;
 using SLGGame.RefData;
-using SLGGame.Utils.wcg;
-using Research.Vars;
 using RefDB;
 
 /// <summary>

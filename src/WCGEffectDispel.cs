@@ -1,7 +1,6 @@
 using System;
 using LINK.Data;
 using static SLGBattle.Services;
-using SLGGame.Entitas;
 using SLGGame.RefData;
 using TrueSync;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Entitas;
 using Entitas.CodeGeneration.Attributes;
 using SLGGame;
-using RefData = SLGGame.RefData;
 using Sys = System;
 using TrueSync;
 

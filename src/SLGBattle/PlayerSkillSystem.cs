@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Entitas;
 using TrueSync;
-using RefData = SLGGame.RefData;
 
 
 namespace SLGBattle
