@@ -99,6 +99,7 @@ namespace TrueSync
         public static explicit operator int(FP value) { return value.AsInt(); }
         public static explicit operator long(FP value) { return value.AsLong(); }
         public static explicit operator uint(FP value) { return (uint)value.AsLong(); }
+        public static explicit operator ushort(FP value) { return (ushort)value.AsLong(); }
 
         public bool Equals(FP other) { return _serializedValue == other._serializedValue; }
         public override bool Equals(object obj) { return obj is FP && ((FP)obj)._serializedValue == _serializedValue; }

@@ -98,6 +98,13 @@ namespace TrueSync
 
         public TSVector2 ToTSVector2() { return new TSVector2(x, y); }
 
+        public void Set(FP x, FP y, FP z)
+        {
+            this.x = x;
+            this.y = y;
+            this.z = z;
+        }
+
         public static FP Distance(TSVector a, TSVector b) { return (a - b).magnitude; }
 
         public static TSVector Normalize(TSVector v)
