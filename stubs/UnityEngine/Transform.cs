@@ -99,6 +99,7 @@ namespace UnityEngine
             }
             bool now = go != null && go.activeInHierarchy;
             if (was != now) { if (now) go.Activate(); else go.Deactivate(); }
+            if (go != null) go.Notify("OnTransformParentChanged");
         }
         public void DetachChildren() { foreach (Transform c in m_children.ToArray()) c.SetParent(null, true); }
         public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.m_parent) if (ReferenceEquals(t, p)) return true; return false; }
@@ -144,10 +145,12 @@ namespace UnityEngine
         Vector2 m_anchoredPosition, m_sizeDelta = new Vector2(100f, 100f), m_pivot = new Vector2(0.5f, 0.5f);
         float m_z;
 
-        public Vector2 anchorMin { get { return m_anchorMin; } set { m_anchorMin = value; } }
-        public Vector2 anchorMax { get { return m_anchorMax; } set { m_anchorMax = value; } }
+        public Vector2 anchorMin { get { return m_anchorMin; } set { if (Set(ref m_anchorMin, value)) Resized(); } }
+        public Vector2 anchorMax { get { return m_anchorMax; } set { if (Set(ref m_anchorMax, value)) Resized(); } }
         public Vector2 pivot { get { return m_pivot; } set { m_pivot = value; } }
-        public Vector2 sizeDelta { get { return m_sizeDelta; } set { m_sizeDelta = value; } }
+        public Vector2 sizeDelta { get { return m_sizeDelta; } set { if (Set(ref m_sizeDelta, value)) Resized(); } }
+        static bool Set(ref Vector2 field, Vector2 value) { if (field.Equals(value)) return false; field = value; return true; }
+        void Resized() { if (m_gameObject != null) m_gameObject.Notify("OnRectTransformDimensionsChange"); }
         public Vector2 anchoredPosition { get { return m_anchoredPosition; } set { m_anchoredPosition = value; } }
         public Vector3 anchoredPosition3D
         {
@@ -187,7 +190,7 @@ namespace UnityEngine
             set
             {
                 Vector2 d = value - offsetMin;
-                m_sizeDelta -= d;
+                sizeDelta = m_sizeDelta - d;
                 m_anchoredPosition += Vector2.Scale(d, Vector2.one - m_pivot);
             }
         }
@@ -197,7 +200,7 @@ namespace UnityEngine
             set
             {
                 Vector2 d = value - offsetMax;
-                m_sizeDelta += d;
+                sizeDelta = m_sizeDelta + d;
                 m_anchoredPosition += Vector2.Scale(d, m_pivot);
             }
         }
@@ -207,7 +210,7 @@ namespace UnityEngine
             int i = (int)axis;
             Vector2 sd = m_sizeDelta;
             sd[i] = size - ps[i] * (m_anchorMax[i] - m_anchorMin[i]);
-            m_sizeDelta = sd;
+            sizeDelta = sd;
         }
         public void SetInsetAndSizeFromParentEdge(Edge edge, float inset, float size)
         {
@@ -217,7 +220,8 @@ namespace UnityEngine
             Vector2 amin = m_anchorMin, amax = m_anchorMax, sd = m_sizeDelta, ap = m_anchoredPosition;
             amin[axis] = a; amax[axis] = a; sd[axis] = size;
             ap[axis] = end ? -inset - size * (1f - m_pivot[axis]) : inset + size * m_pivot[axis];
-            m_anchorMin = amin; m_anchorMax = amax; m_sizeDelta = sd; m_anchoredPosition = ap;
+            m_anchorMin = amin; m_anchorMax = amax; m_anchoredPosition = ap; m_sizeDelta = sd;
+            Resized();
         }
         public void GetLocalCorners(Vector3[] corners)
         {
@@ -259,8 +263,16 @@ namespace UnityEngine
             GameObject srcGo = (original as GameObject) ?? (original as Component)?.gameObject;
             if (srcGo == null)
             {
-                var map0 = new Dictionary<object, object>();
-                Object copy = (Object)CloneInstance(original, map0, 0);
+                Object copy;
+                if (original is Material mat) copy = new Material(mat);
+                else if (original is TextAsset ta) copy = new TextAsset((byte[])ta.bytes.Clone());
+                else
+                {
+                    try { copy = (Object)Activator.CreateInstance(original.GetType(), true); }
+                    catch (MissingMethodException) { copy = (Object)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(original.GetType()); }
+                    CopyFields(original, copy, new Dictionary<object, object>(ReferenceEqualityComparer.Instance));
+                    if (copy is ScriptableObject) { Messages.Call(copy, "Awake"); Messages.Call(copy, "OnEnable"); }
+                }
                 copy.name = original.name + "(Clone)";
                 return copy;
             }
@@ -289,7 +301,7 @@ namespace UnityEngine
             foreach (Component c in src.m_components)
             {
                 if (c is Transform || !Object.Alive(c)) continue;
-                Component nc = go.AddComponentRaw(c.GetType());
+                Component nc = go.AddComponentRaw(c.GetType(), false);
                 if (c is Behaviour b) ((Behaviour)nc).enabled = b.enabled;
                 map[c] = nc;
             }
@@ -305,8 +317,20 @@ namespace UnityEngine
         static bool Serialized(FieldInfo f)
         {
             if (f.IsStatic || f.IsInitOnly || f.IsLiteral || f.IsNotSerialized) return false;
-            if (typeof(Delegate).IsAssignableFrom(f.FieldType)) return false;
-            return f.IsPublic || f.IsDefined(typeof(SerializeField), false);
+            return (f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && CanSerialize(f.FieldType, 0);
+        }
+        // The types the engine serializes: primitives, enums, strings, engine objects and structs, arrays and
+        // lists of those, and the game's own [Serializable] classes and structs. Other fields keep the values the
+        // clone's constructor gave them.
+        static bool CanSerialize(Type t, int depth)
+        {
+            if (t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t)) return true;
+            if (depth > 0 && (t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)))) return false;
+            if (t.IsArray) return t.GetArrayRank() == 1 && CanSerialize(t.GetElementType(), depth + 1);
+            if (t.IsGenericType) return t.GetGenericTypeDefinition() == typeof(List<>) && CanSerialize(t.GetGenericArguments()[0], depth + 1);
+            if (typeof(Delegate).IsAssignableFrom(t) || t.IsInterface || t.IsAbstract) return false;
+            if (t.Assembly != typeof(Object).Assembly) return false;
+            return t.Namespace == "UnityEngine" ? t.IsValueType || t == typeof(AnimationCurve) || t == typeof(Gradient) || t == typeof(RectOffset) : t.IsSerializable;
         }
 
         static void CopyFields(object src, object dst, Dictionary<object, object> map)
@@ -343,18 +367,19 @@ namespace UnityEngine
                 foreach (object e in (IList)v) nl.Add(Copy(e, map, depth + 1));
                 return nl;
             }
-            if (t.IsSerializable && !(v is Delegate)) return CloneInstance(v, map, depth + 1);
+            if (t.IsSerializable && t.Assembly == typeof(Object).Assembly && !(v is Delegate)) return CloneInstance(v, map, depth + 1);
             return v;
         }
 
+        // A plain [Serializable] object: a new instance with its serialized fields copied.
         static object CloneInstance(object v, Dictionary<object, object> map, int depth)
         {
             object n;
             try { n = Activator.CreateInstance(v.GetType(), true); }
             catch (MissingMethodException) { n = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(v.GetType()); }
-            for (Type t = v.GetType(); t != null && t != typeof(Object) && t != typeof(object); t = t.BaseType)
+            for (Type t = v.GetType(); t != null && t != typeof(object); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (!f.IsInitOnly && !f.IsNotSerialized) f.SetValue(n, Copy(f.GetValue(v), map, depth));
+                    if (Serialized(f)) f.SetValue(n, Copy(f.GetValue(v), map, depth));
             return n;
         }
     }

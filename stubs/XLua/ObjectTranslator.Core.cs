@@ -290,7 +290,9 @@ return M
         public void RegisterPushAndGetAndUpdate<T>(Action<IntPtr, T> push, GetFunc<T> get, Action<IntPtr, int, T> update)
         {
             pushers[typeof(T)] = (L, o) => push(L, (T)o);
-            getters[typeof(T)] = (L, i) => { T v; get(L, i, out v); return v; };
+            // the generic Get<T> of this file reads through the getters itself
+            if (!(get.Method.IsGenericMethod && get.Method.DeclaringType == typeof(ObjectTranslator)))
+                getters[typeof(T)] = (L, i) => { T v; get(L, i, out v); return v; };
         }
 
         internal bool TryDelayWrapLoader(IntPtr L, Type type)
@@ -467,6 +469,8 @@ return M
             Type t = typeOf(LuaAPI.xlua_gettypeid(L, idx));
             Func<IntPtr, int, object> get;
             if (t != null && getters.TryGetValue(t, out get)) return get(L, LuaAPI.lua_absindex(L, idx));
+            int v;
+            if (t != null && t.IsEnum && CopyByValue.UnPack(LuaAPI.lua_touserdata(L, idx), 0, out v)) return Enum.ToObject(t, v);
             return null;
         }
 
@@ -546,6 +550,20 @@ return M
             {
                 LuaAPI.lua_pushvalue(L, index);
                 return bridgeCreators[type](LuaAPI.luaL_ref(L), luaEnv);
+            }
+            if (lt == LuaTypes.LUA_TTABLE && under.IsValueType && !under.IsPrimitive && !under.IsEnum)
+            {
+                // a table such as {x = 1, y = 2} fills the public fields of a value type
+                object boxed = Activator.CreateInstance(under);
+                int t = LuaAPI.lua_absindex(L, index);
+                foreach (FieldInfo f in under.GetFields(BindingFlags.Public | BindingFlags.Instance))
+                {
+                    LuaAPI.lua_pushstring(L, f.Name);
+                    LuaAPI.lua_rawget(L, t);
+                    if (!LuaAPI.lua_isnil(L, -1)) f.SetValue(boxed, GetObject(L, -1, f.FieldType));
+                    LuaAPI.lua_pop(L, 1);
+                }
+                return boxed;
             }
             if (lt == LuaTypes.LUA_TUSERDATA && type == typeof(LuaTable)) return null;
             object o = natural(L, index);
