@@ -1,0 +1,8 @@
+/// <summary>
+/// Members as the Lua wrappers and the callers name them; the values run in order from 0.
+/// </summary>
+public enum EWCGAIActionRes {
+	FAIL,
+	DEAL_SUC,
+	DONE_SUC
+}

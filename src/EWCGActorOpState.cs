@@ -1,0 +1,7 @@
+/// <summary>
+/// Members as the Lua wrappers and the callers name them; the values run in order from 0.
+/// </summary>
+public enum EWCGActorOpState {
+	DEFENCE,
+	BATTLE
+}

@@ -1,0 +1,15 @@
+/// <summary>
+/// Members as the Lua wrappers and the callers name them; the values run in order from 0.
+/// </summary>
+public enum EWCGActorSpecialType {
+	NONE,
+	MECHINE,
+	HUGE,
+	UNDEAD,
+	SUMMON,
+	ELEMENT,
+	ENERGY,
+	SOUL,
+	NONORGANIC,
+	NEUTRAL
+}

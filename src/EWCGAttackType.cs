@@ -1,0 +1,11 @@
+/// <summary>
+/// Members as the Lua wrappers and the callers name them; the values run in order from 0.
+/// </summary>
+public enum EWCGAttackType {
+	NONE,
+	NORMAL,
+	STRIKE,
+	MAGIC,
+	SIEGE,
+	HERO
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Members as the Lua wrappers and the callers name them; the values run in order from 0.
+/// </summary>
+public enum EWCGMapRemark {
+	NONE,
+	SCALE,
+	ATTACK,
+	DEFENSE
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Members as the Lua wrappers and the callers name them; the values run in order from 0.
+/// </summary>
+public enum EWCGPosState {
+	NONE,
+	IDLE,
+	MOVE,
+	TELEPORT,
+	PUSH
+}
