@@ -1,0 +1,47 @@
+using System;
+using UnityEngine;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// A grid cell of a map: x along the width, z along the length. A value type, so a copy never
+    /// changes the original.
+    /// </summary>
+    [Serializable]
+    public struct DLMapPos
+    {
+        public int x;
+        public int z;
+
+        public DLMapPos(int _x, int _z)
+        {
+            x = _x;
+            z = _z;
+        }
+
+        public DLMapPos(DLMapPos _pos)
+        {
+            x = _pos.x;
+            z = _pos.z;
+        }
+
+        public void set(DLMapPos _pos)
+        {
+            x = _pos.x;
+            z = _pos.z;
+        }
+
+        /// <summary>
+        /// The cell as (x, z); the world map compares it with its Vector2 positions.
+        /// </summary>
+        public Vector2 ToVector2()
+        {
+            return new Vector2(x, z);
+        }
+
+        public override string ToString()
+        {
+            return "(" + x + "," + z + ")";
+        }
+    }
+}
