@@ -212,7 +212,7 @@ namespace UnityEngine
             Transform old = m_transform;
             t.m_gameObject = this;
             t.m_parent = old.m_parent;
-            t.m_localPosition = old.m_localPosition;
+            t.localPosition = old.m_localPosition;
             t.m_localRotation = old.m_localRotation;
             t.m_localScale = old.m_localScale;
             t.m_children.AddRange(old.m_children);
@@ -307,6 +307,16 @@ namespace UnityEngine
             for (Transform t = m_transform; t != null; t = t.m_parent)
                 if (includeInactive || t.m_gameObject.activeInHierarchy) l.AddRange(t.m_gameObject.GetComponents<T>());
             return l.ToArray();
+        }
+
+        // An engine notice (OnTransformParentChanged, OnRectTransformDimensionsChange) to the awake behaviours
+        // of this object and its children, while active.
+        internal void Notify(string message)
+        {
+            if (!activeInHierarchy) return;
+            foreach (Component c in m_components.ToArray())
+                if (c is MonoBehaviour mb && mb.m_awoken && Alive(mb)) Messages.Call(mb, message);
+            foreach (Transform ch in m_transform.m_children.ToArray()) ch.m_gameObject.Notify(message);
         }
 
         public void SendMessage(string methodName) { SendMessage(methodName, null); }
