@@ -24,7 +24,7 @@ namespace SLGGame
             Dictionary<int, int> mailCount = MailMgr.instance.mailCount;
             MailMainType iconType = mailInfo.mailMainType;
             mailCount[(int)iconType] = mailCount[(int)iconType] - 1;
-            MailMgr.instance.mailCount[(int)MailMainType.COLLECT] = MailMgr.instance.mailCount[(int)MailMainType.COLLECT] + 1;
+            MailMgr.instance.mailCount[(int)MailMainType.Collect] = MailMgr.instance.mailCount[(int)MailMainType.Collect] + 1;
             GUIWndTipMessage.instance.showTextInfo(SLGLanguageSqlite.instance.getLanguage("CollectSucceed"));
             SlgMsgSend.SendMsg(SlgMsgType.UPDATE_MAIL_Collect, _msg.getId());
         }
