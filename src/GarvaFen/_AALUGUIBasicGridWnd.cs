@@ -44,7 +44,7 @@ namespace GarvaFen
 
             if (null != wnd.scrollRect)
             {
-                if (wnd.layoutStyle == EGridLayoutStyle.EGLS_HORIZONTAL)
+                if (wnd.layoutStyle == ALGUIListLayoutStyle.HORIZONTAL)
                 {
                     wnd.scrollRect.horizontal = true;
                     wnd.scrollRect.vertical = false;
@@ -110,7 +110,7 @@ namespace GarvaFen
         public Vector2 getItemPos(int _idx)
         {
             Vector2 retv;
-            if (wnd.layoutStyle == EGridLayoutStyle.EGLS_HORIZONTAL)
+            if (wnd.layoutStyle == ALGUIListLayoutStyle.HORIZONTAL)
             {
                 retv.x = (_idx / _m_iPerUnitItemCount) * (wnd.itemTemplate.width + wnd.spaceSize.x) + wnd.spaceSize.x;
                 retv.y = -((_idx % _m_iPerUnitItemCount) * (wnd.itemTemplate.height + wnd.spaceSize.y) + wnd.spaceSize.y);
@@ -238,7 +238,7 @@ namespace GarvaFen
             }
             _m_fWidth = wnd.gridAreaMaskObj.rect.width;
             _m_fHeight = wnd.gridAreaMaskObj.rect.height;
-            if (wnd.layoutStyle == EGridLayoutStyle.EGLS_HORIZONTAL)
+            if (wnd.layoutStyle == ALGUIListLayoutStyle.HORIZONTAL)
             {
                 _m_iPerUnitItemCount = (int)((_m_fHeight - wnd.spaceSize.y) / (wnd.itemTemplate.height + wnd.spaceSize.y));
                 // Adds 2 lines beyond what fits so that partly visible lines at both edges still
@@ -283,7 +283,7 @@ namespace GarvaFen
             // Ceiling division. Example: 10 items at 3 per line gives 4 lines.
             _m_iLineCount = (_m_iTotalCount + _m_iPerUnitItemCount - 1) / _m_iPerUnitItemCount;
 
-            if (wnd.layoutStyle == EGridLayoutStyle.EGLS_HORIZONTAL)
+            if (wnd.layoutStyle == ALGUIListLayoutStyle.HORIZONTAL)
             {
                 _m_fAllWidth = _m_iLineCount * (wnd.itemTemplate.width + wnd.spaceSize.x) + wnd.spaceSize.x;
                 _m_fAllHeight = _m_iPerUnitItemCount * (wnd.itemTemplate.height + wnd.spaceSize.y) + wnd.spaceSize.y;
@@ -348,7 +348,7 @@ namespace GarvaFen
             }
             _m_bNeedForceRefresh = false;
 
-            if (wnd.layoutStyle == EGridLayoutStyle.EGLS_HORIZONTAL)
+            if (wnd.layoutStyle == ALGUIListLayoutStyle.HORIZONTAL)
             {
                 if (_m_vGridCurShowRect.x <= 0)
                 {
@@ -446,7 +446,7 @@ namespace GarvaFen
                     break;
                 }
                 _m_wTmpItem.showWnd();
-                if (wnd.layoutStyle == EGridLayoutStyle.EGLS_HORIZONTAL)
+                if (wnd.layoutStyle == ALGUIListLayoutStyle.HORIZONTAL)
                 {
                     ALUGUICommon.setUIPos(_m_wTmpItem.wnd.gameObject
                         , (_m_iTmpi2 / _m_iPerUnitItemCount) * (wnd.itemTemplate.width + wnd.spaceSize.x) + wnd.spaceSize.x

@@ -138,6 +138,11 @@ namespace GarvaFen
                 _monoObjName,
                 wndLayer,
                 _monoAssetPath) as T;
+            // Without art the prefab is blank: the window gets a blank placeholder view.
+            if (null == _m_monoWnd)
+            {
+                _m_monoWnd = _createBlankView();
+            }
 
             // The cast with "as" gives null when the loaded object's component is not a T, so a
             // wrong asset type is reported here rather than failing later.

@@ -7,7 +7,7 @@ namespace GarvaFen {
 	/// Base for a sub-window owning a scroll list of item windows built from a template; items live
 	/// in _m_lItemWndList in insertion order and are parented under wnd.itemContainer.
 	/// </summary>
-	public abstract class _ATALUGUISubWndBasicCustomContainer<_T_ITEM_MONO, _T_CONTAINER_MONO, _T_ITEM_WND> : _ATALBasicUISubWnd<_T_CONTAINER_MONO> where _T_ITEM_MONO : _AALBasicUIWndMono where _T_CONTAINER_MONO : _TALUGUIMonoCustomContainerWnd where _T_ITEM_WND : _ATALBasicUISubWnd<_T_ITEM_MONO> {
+	public abstract partial class _ATALUGUISubWndBasicCustomContainer<_T_ITEM_MONO, _T_CONTAINER_MONO, _T_ITEM_WND> : _ATALBasicUISubWnd<_T_CONTAINER_MONO> where _T_ITEM_MONO : _AALBasicUIWndMono where _T_CONTAINER_MONO : _TALUGUIMonoCustomContainerWnd where _T_ITEM_WND : _ATALBasicUISubWnd<_T_ITEM_MONO> {
 		protected _ATALUGUISubWndBasicCustomContainer(_T_CONTAINER_MONO _containerMono)
 			: base(_containerMono) {
 			_m_lItemWndList = new List<_T_ITEM_WND>();
