@@ -1,0 +1,14 @@
+using UnityEngine;
+using GarvaFen;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// Resident activity window, loaded as Win_ActivityResident from ui/ui_game.
+    /// </summary>
+    public class GUIMonoActivityResident : _AALBasicUIWndMono
+    {
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_ActivityResident"; } }
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+using GarvaFen;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// App switch window, loaded as Win_AppSwitch from ui/ui_game.
+    /// </summary>
+    public class GUIMonoAppSwitch : _AALBasicUIWndMono
+    {
+        public static string assetPath { get { return "ui/ui_game"; } }
+        public static string objName { get { return "Win_AppSwitch"; } }
+    }
+}

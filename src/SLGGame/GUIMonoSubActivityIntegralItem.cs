@@ -1,0 +1,13 @@
+using UnityEngine;
+using GarvaFen;
+
+namespace SLGGame
+{
+    /// <summary>
+    /// A points stage of an activity.
+    /// </summary>
+    public class GUIMonoSubActivityIntegralItem : _AALBasicUIWndMono
+    {
+
+    }
+}
