@@ -59,7 +59,7 @@ public class CYNOTORefCoreMgr : WCGSingleton<CYNOTORefCoreMgr>
     {
         WCGSingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(
             string.Empty,
-            WCG004Protocol.EWCGMivitoPHPEventIndex.PLAT_REFDATA_INIT_FAIL,
+            EWCGMivitoPHPEventIndex.PLAT_REFDATA_INIT_FAIL,
             string.Empty,
             true,
             false);
@@ -87,7 +87,7 @@ public class CYNOTORefCoreMgr : WCGSingleton<CYNOTORefCoreMgr>
     {
         WCGSingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(
             string.Empty,
-            WCG004Protocol.EWCGMivitoPHPEventIndex.PLAT_REFDATA_INIT_DONE,
+            EWCGMivitoPHPEventIndex.PLAT_REFDATA_INIT_DONE,
             string.Empty,
             true,
             false);

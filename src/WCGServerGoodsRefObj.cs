@@ -29,7 +29,7 @@ public class WCGServerGoodsRefObj: GarvaFen._IALBasicRefObj {
 	public int gem_count = 0;
 
 	public WCGGTextureIndex icon = null;
-	public WCGGSpriteIndex quality_icon = null;
+	public SLGGame.WCGGSpriteIndex quality_icon = null;
 	public string goods_name = null;
 	public string goods_desc = null;
 	//商店商品的样式
