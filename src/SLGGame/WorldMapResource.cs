@@ -188,7 +188,7 @@ namespace SLGGame
             playerInfoList.Clear();
         }
 
-        public void SetData(p005_WorldCityOp.GC2GS_005_001_LoadWorldCityRes _msg, List<GC2GS_WorldCityMarchInfo> _marchList)
+        public void SetData(GC2GS.p005_WorldCityOp.GC2GS_005_001_LoadWorldCityRes _msg, List<GC2GS_WorldCityMarchInfo> _marchList)
         {
             // curShowDic is cleared only here, while each list setter clears its own dictionary.
             // Marches are applied before the map objects.
@@ -286,7 +286,7 @@ namespace SLGGame
         }
 
         //刷新玩家是否被点燃
-        public void RefreshBeFire(p100_NoticeOp.GC2GS_100_050_OtherCastleFireNoticeRes _msg)
+        public void RefreshBeFire(GC2GS.p100_NoticeOp.GC2GS_100_050_OtherCastleFireNoticeRes _msg)
         {
             Vector2 vec = new Vector2(_msg.getX(), _msg.getY());
             if (userDic.ContainsKey(vec))
@@ -778,7 +778,7 @@ namespace SLGGame
         {
         }
 
-        public void RefreshGoldMineInfo(p005_WorldCityOp.GC2GS_005_055_GetWorldGoldMineInfoRes _msg)
+        public void RefreshGoldMineInfo(GC2GS.p005_WorldCityOp.GC2GS_005_055_GetWorldGoldMineInfoRes _msg)
         {
             // Totals are rebuilt from zero on every reply. Guild fields come from the message and
             // are the same for every collecting team.
@@ -787,7 +787,7 @@ namespace SLGGame
             goldCollect = 0;
             for(int i = 0; i < _msg.getCollectingUserTeamInfos().Count; i++)
             {
-                p005_WorldCityOp.GC2GS_WorldGoldMineInfoCollectingTeamInfo m_scInfo = _msg.getCollectingUserTeamInfos()[i];
+                GC2GS.p005_WorldCityOp.GC2GS_WorldGoldMineInfoCollectingTeamInfo m_scInfo = _msg.getCollectingUserTeamInfos()[i];
                 ResPlayerInfo resPlayerInfo = new ResPlayerInfo();
                 resPlayerInfo.uid = m_scInfo.getUid(); 
                 resPlayerInfo.name = m_scInfo.getName();
