@@ -1,11 +1,12 @@
 /// <summary>
-/// Members as the Lua wrappers and the callers name them; the values run in order from 0.
+/// Hand-written AI targets: the actor itself or its owner, or a position (own, birth, or the one
+/// cached earlier). Parsed by name.
 /// </summary>
 public enum EWCGAITarSpecialType {
-	NONE,
+	NONE = -1,
 	SELF,
-	SELF_POS,
 	OWNER,
+	SELF_POS,
 	BIRTH_POS,
-	CACHE_POS
+	CACHE_POS,
 }
