@@ -1,0 +1,145 @@
+// Stand-in for the game's PHP web endpoints (the login config service) on 127.0.0.1: the client
+// version's config txt (GET /<major>_<minor>_<revision>_<build>_android.txt, the JSON keys that
+// WCGPHPConfigMgr reads, pointing the client at the login server stand-in), and the POST
+// /Source/index/type/<n> services the start asks: 906 platform maintenance (no), 501 notice before
+// the game, 403 store goods (none), 103 game function switches (none). Anything else is 404.
+using System;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using LitJson;
+
+namespace StandInServers
+{
+    public sealed class StandInPhpServer
+    {
+        private readonly int _m_port;
+        private readonly string _m_loginServerIp;
+        private readonly int _m_loginServerPort;
+        private HttpListener _m_listener;
+
+        /// <summary> the notice the 501 service gives </summary>
+        public string notice = "Welcome. The servers of this run are local stand-ins.";
+
+        public StandInPhpServer(int _port, string _loginServerIp, int _loginServerPort)
+        {
+            _m_port = _port;
+            _m_loginServerIp = _loginServerIp;
+            _m_loginServerPort = _loginServerPort;
+        }
+
+        public string baseUrl { get { return "http://127.0.0.1:" + _m_port; } }
+
+        public void start()
+        {
+            _m_listener = new HttpListener();
+            _m_listener.Prefixes.Add(baseUrl + "/");
+            _m_listener.Start();
+            Thread t = new Thread(_loop);
+            t.IsBackground = true;
+            t.Name = "php endpoints";
+            t.Start();
+            Console.WriteLine("[php endpoints] listening on " + baseUrl);
+        }
+
+        public void stop()
+        {
+            try { _m_listener?.Close(); } catch (Exception) { }
+        }
+
+        private void _loop()
+        {
+            while (true)
+            {
+                HttpListenerContext ctx;
+                try
+                {
+                    ctx = _m_listener.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                try
+                {
+                    _answer(ctx);
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine("[php endpoints] " + e.Message);
+                    try { ctx.Response.Abort(); } catch (Exception) { }
+                }
+            }
+        }
+
+        private void _answer(HttpListenerContext _ctx)
+        {
+            string path = _ctx.Request.Url.AbsolutePath;
+            // the form is read and dropped: the answers do not depend on it
+            using (StreamReader r = new StreamReader(_ctx.Request.InputStream))
+                r.ReadToEnd();
+
+            string body = null;
+            if (Regex.IsMatch(path, @"^/\d+_\d+_\d+_\d+_\w+\.txt$"))
+                body = configTxt();
+            else
+            {
+                Match m = Regex.Match(path, @"^/Source/index/type/(\d+)$");
+                if (m.Success)
+                {
+                    switch (m.Groups[1].Value)
+                    {
+                        case "906": body = "false"; break;
+                        case "501": body = notice; break;
+                        case "403": body = "[[],{}]"; break;
+                        case "103": body = "[]"; break;
+                    }
+                }
+            }
+            Console.WriteLine("[php endpoints] " + _ctx.Request.HttpMethod + " " + path + (body == null ? " -> 404" : " -> 200"));
+            byte[] bytes = Encoding.UTF8.GetBytes(body ?? "not found");
+            _ctx.Response.StatusCode = body == null ? 404 : 200;
+            _ctx.Response.ContentType = "text/plain; charset=utf-8";
+            _ctx.Response.ContentLength64 = bytes.Length;
+            _ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            _ctx.Response.OutputStream.Close();
+        }
+
+        /// <summary> the config of the client's version </summary>
+        public string configTxt()
+        {
+            JsonData j = new JsonData();
+            j["status"] = true;
+            j["newestVersion"] = "1.0.0";
+            j["forceUpdate"] = false;
+            j["updateUrl"] = string.Empty;
+            j["ifshowUpdate"] = false;
+            j["platform"] = 1;
+            j["platUrlPath"] = "plat";
+            j["gameUrlPath"] = "v1_0_0";
+            j["ip4"] = _m_loginServerIp;
+            j["ip6"] = string.Empty;
+            j["serverPort"] = _m_loginServerPort.ToString();
+            j["purchaseUrl"] = baseUrl;
+            j["loginUrl"] = baseUrl;
+            j["cdnUrl"] = baseUrl + "/res";
+            j["rawUrl"] = string.Empty;
+            j["custUrl"] = string.Empty;
+            j["custEmail"] = string.Empty;
+            j["gameid"] = "1";
+            j["carrier"] = string.Empty;
+            j["channel"] = "local";
+            j["aosP"] = string.Empty;
+            j["aosZ"] = string.Empty;
+            j["accS"] = false;
+            j["serverId"] = "1";
+            j["ifpushnew"] = false;
+            j["ifpushbyversion"] = false;
+            j["server_status"] = "NEW";
+            j["guideUrl"] = baseUrl;
+            return j.ToJson();
+        }
+    }
+}
