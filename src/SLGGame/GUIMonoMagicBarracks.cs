@@ -5,7 +5,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-    public class GUIMonoMagicBarracks : _AALBasicUIWndMono
+    public partial class GUIMonoMagicBarracks : _AALBasicUIWndMono
     {
         /// <summary>
         /// Static so the path and object name can be read without an instance.
@@ -14,13 +14,13 @@ namespace SLGGame
         public static string objName { get { return "Win_magicBarracks"; } }
 
         [Serializable]
-        public class ManagingInfo
+        public partial class ManagingInfo
         {
             public ManagingInfo() { }
         }
 
         [Serializable]
-        public class ReadyManageInfo
+        public partial class ReadyManageInfo
         {
             public ReadyManageInfo() { }
         }

@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoMagicInfo : _AALBasicUIWndMono
+    public partial class GUIMonoMagicInfo : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_MagicInfo"; } }

@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoMailBattleRecord : _AALBasicUIWndMono
+    public partial class GUIMonoMailBattleRecord : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by object name.

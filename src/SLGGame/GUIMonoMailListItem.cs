@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// 邮件item
     /// </summary>
-    public class GUIMonoMailListItem : _AALBasicUIWndMono
+    public partial class GUIMonoMailListItem : _AALBasicUIWndMono
     {
     }
 }

@@ -9,7 +9,7 @@ namespace SLGGame
     /// <summary>
     /// The main window prefab is looked up by this exact name in the shared ui/ui_game bundle.
     /// </summary>
-    public class GUIMonoMain : _AALBasicUIWndMono
+    public partial class GUIMonoMain : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_Main"; } }

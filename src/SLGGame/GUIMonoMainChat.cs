@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Main-screen chat panel built on the basic window base class.
     /// </summary>
-    public class GUIMonoMainChat : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoMainChat : GarvaFen._AALBasicUIWndMono
     {
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Single info entry for the main-screen chat panel.
     /// </summary>
-    public class GUIMonoMainChatInfo : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoMainChatInfo : GarvaFen._AALBasicUIWndMono
     {
     }
 }

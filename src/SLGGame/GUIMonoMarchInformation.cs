@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the march information screen.
 	/// </summary>
-	public class GUIMonoMarchInformation : _AALBasicUIWndMono 
+	public partial class GUIMonoMarchInformation : _AALBasicUIWndMono 
 	{
 		public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_MarchInformation";

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the march retreat screen.
 	/// </summary>
-	public class GUIMonoMarchRetreat:_AALBasicUIWndMono 
+	public partial class GUIMonoMarchRetreat:_AALBasicUIWndMono 
 	{
         public static string assetPath => "ui/ui_game";
 

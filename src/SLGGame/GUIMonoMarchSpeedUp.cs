@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the march speed up screen.
 	/// </summary>
-	public class GUIMonoMarchSpeedUp:_AALBasicUIWndMono
+	public partial class GUIMonoMarchSpeedUp:_AALBasicUIWndMono
 	{
         public static string assetPath => "ui/ui_game";
         public static string objName => "Win_MarchSpeedUp";

@@ -6,7 +6,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoMaterialSynthesis : _AALBasicUIWndMono
+    public partial class GUIMonoMaterialSynthesis : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by the object name below.

@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoMerchantman : _AALBasicUIWndMono
+    public partial class GUIMonoMerchantman : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by object name.

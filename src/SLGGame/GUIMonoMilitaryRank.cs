@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Window loaded from the "ui/ui_game" bundle as the prefab named by objName.
     /// </summary>
-    public class GUIMonoMilitaryRank : _AALBasicUIWndMono
+    public partial class GUIMonoMilitaryRank : _AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Declares no members; all behaviour comes from _AALBasicUIWndMono.
     /// </summary>
-    public class GUIMonoMilitaryRankItem : _AALBasicUIWndMono
+    public partial class GUIMonoMilitaryRankItem : _AALBasicUIWndMono
     {
     }
 }

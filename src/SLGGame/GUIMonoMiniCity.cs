@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Mini city marker part; it has no asset path and is placed inside the mini map.
 	/// </summary>
-	public class GUIMonoMiniCity:_AALBasicUIWndMono 
+	public partial class GUIMonoMiniCity:_AALBasicUIWndMono 
 	{		
 
 	}

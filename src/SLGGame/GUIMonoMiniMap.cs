@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the mini map screen.
 	/// </summary>
-	public class GUIMonoMiniMap : _AALBasicUIWndMono
+	public partial class GUIMonoMiniMap : _AALBasicUIWndMono
 	{
 		public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_MiniMap";
@@ -16,7 +16,7 @@ namespace SLGGame
 		/// Serializable so detail entries can be set in the inspector.
 		/// </summary>
 		[System.Serializable]
-		public class MiniMapDetailInfo
+		public partial class MiniMapDetailInfo
 		{
 			
 		}

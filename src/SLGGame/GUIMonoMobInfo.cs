@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the mob info screen.
 	/// </summary>
-	public class GUIMonoMobInfo:_AALBasicUIWndMono 
+	public partial class GUIMonoMobInfo:_AALBasicUIWndMono 
 	{
         public static string assetPath => "ui/ui_game";
 

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Mob point info part; it has no asset path of its own.
 	/// </summary>
-	public class GUIMonoMobPointInfo:_AALBasicUIWndMono 
+	public partial class GUIMonoMobPointInfo:_AALBasicUIWndMono 
 	{		
 
 	}

@@ -10,7 +10,7 @@ namespace SLGGame
 	/// Window script for the novice guide chapter screen, loaded from the asset bundle and object
 	/// named below.
 	/// </summary>
-	public class GUIMonoNoviceGuideChapter : _AALBasicUIWndMono
+	public partial class GUIMonoNoviceGuideChapter : _AALBasicUIWndMono
 	{
 		public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_NoviceGuideChapter";

@@ -10,7 +10,7 @@ namespace SLGGame
 	/// Window script for the novice guide chapter reward screen, loaded from the shared game UI
 	/// bundle.
 	/// </summary>
-	public class GUIMonoNoviceGuideChapterReward : _AALBasicUIWndMono
+	public partial class GUIMonoNoviceGuideChapterReward : _AALBasicUIWndMono
 	{
 		public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_NoviceGuideChapterReward";

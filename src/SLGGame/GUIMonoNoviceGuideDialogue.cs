@@ -9,7 +9,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the novice guide dialogue screen.
 	/// </summary>
-	public class GUIMonoNoviceGuideDialogue : _AALBasicUIWndMono
+	public partial class GUIMonoNoviceGuideDialogue : _AALBasicUIWndMono
 	{
 		public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_NoviceGuideDialogue";

@@ -9,7 +9,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the novice guide subtitle screen.
 	/// </summary>
-	public class GUIMonoNoviceGuideSubtitle: _AALBasicUIWndMono
+	public partial class GUIMonoNoviceGuideSubtitle: _AALBasicUIWndMono
 	{
 		public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_NoviceGuideSubtitle";

@@ -10,7 +10,7 @@ namespace SLGGame
 	/// Window script for the novice guide tips screen; asset path and object name locate its
 	/// prefab.
 	/// </summary>
-	public class GUIMonoNoviceGuideTips : _AALBasicUIWndMono
+	public partial class GUIMonoNoviceGuideTips : _AALBasicUIWndMono
 	{
 		public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_NoviceGuideTips";

@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoOnlineGift : _AALBasicUIWndMono
+    public partial class GUIMonoOnlineGift : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by object name.

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Window for other cities, loaded from "ui/ui_game" as prefab "Win_OtherCity".
     /// </summary>
-    public class GUIMonoOtherCity : _AALBasicUIWndMono
+    public partial class GUIMonoOtherCity : _AALBasicUIWndMono
     {
         public static string assetPath
         {

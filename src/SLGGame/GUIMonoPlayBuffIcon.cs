@@ -9,7 +9,7 @@ namespace SLGGame
     /// <summary>
     /// Basic window with no members of its own.
     /// </summary>
-    public class GUIMonoPlayBuffIcon : _AALBasicUIWndMono
+    public partial class GUIMonoPlayBuffIcon : _AALBasicUIWndMono
     {
     }
 }

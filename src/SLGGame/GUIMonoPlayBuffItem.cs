@@ -5,7 +5,7 @@ namespace SLGGame
 /// <summary>
 /// Adds no members; all behavior comes from _AALBasicUIWndMono.
 /// </summary>
-public class GUIMonoPlayBuffItem : _AALBasicUIWndMono
+public partial class GUIMonoPlayBuffItem : _AALBasicUIWndMono
 {
 }
 }

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Attribute bonus window; assetPath and objName together locate its prefab to load.
     /// </summary>
-    public class GUIMonoPlayerAttributeBonus : _AALBasicUIWndMono
+    public partial class GUIMonoPlayerAttributeBonus : _AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Cell type for GUIMonoPlayerAttributeGird; declares no members of its own.
     /// </summary>
-    public class GUIMonoPlayerAttributeItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoPlayerAttributeItem : _TALUGUIMonoGridItem
     {
     }
 }

@@ -2,7 +2,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-public class GUIMonoPlayerBuff : _AALBasicUIWndMono
+public partial class GUIMonoPlayerBuff : _AALBasicUIWndMono
 {
     /// <summary>
     /// Static, so the bundle ui/ui_game and object Win_PlayerBuff are readable without an instance.

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Player city point info part; it has no asset path of its own.
 	/// </summary>
-	public class GUIMonoPlayerCityPointInfo:_AALBasicUIWndMono 
+	public partial class GUIMonoPlayerCityPointInfo:_AALBasicUIWndMono 
 	{		
 
 	}

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Economic skill window; objName must match the prefab name inside "ui/ui_game" exactly.
     /// </summary>
-    public class GUIMonoPlayerEconomicsSKill : _AALBasicUIWndMono
+    public partial class GUIMonoPlayerEconomicsSKill : _AALBasicUIWndMono
     {
         public static string assetPath
         {

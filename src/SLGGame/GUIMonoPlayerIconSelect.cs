@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Avatar selection window; objName must match the prefab name inside "ui/ui_game" exactly.
     /// </summary>
-    public class GUIMonoPlayerIconSelect : _AALBasicUIWndMono
+    public partial class GUIMonoPlayerIconSelect : _AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -5,7 +5,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-    public class GUIMonoPlayerInfoDetail : _AALBasicUIWndMono
+    public partial class GUIMonoPlayerInfoDetail : _AALBasicUIWndMono
     {
 
         /// <summary>
@@ -13,7 +13,7 @@ namespace SLGGame
         /// yet.
         /// </summary>
         [System.Serializable]
-        public class InteriorItem
+        public partial class InteriorItem
         {
 
         }
@@ -21,13 +21,13 @@ namespace SLGGame
         /// Serializable nested type with no members yet, like InteriorItem.
         /// </summary>
         [System.Serializable]
-        public class PlayerInfoItem
+        public partial class PlayerInfoItem
         {
             
         }
 
         [System.Serializable]
-        public class MilitaryItem
+        public partial class MilitaryItem
         {
 
         }

@@ -11,7 +11,7 @@ namespace SLGGame
     /// <summary>
     /// Player info window; its layout is loaded by the asset path and object name below.
     /// </summary>
-    public class GUIMonoPlayerInfoView : _AALBasicUIWndMono
+    public partial class GUIMonoPlayerInfoView : _AALBasicUIWndMono
     {
         public GUIMonoPlayerInfoView()
         {

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Player banner window; objName must match the prefab name inside "ui/ui_game" exactly.
     /// </summary>
-    public class GUIMonoPlayerInfolBanner : _AALBasicUIWndMono
+    public partial class GUIMonoPlayerInfolBanner : _AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Level-up window, loaded from "ui/ui_game" as prefab "Win_PlayerLevelUp".
     /// </summary>
-    public class GUIMonoPlayerLevelUp : _AALBasicUIWndMono
+    public partial class GUIMonoPlayerLevelUp : _AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Skill window, loaded from "ui/ui_game" as prefab "Win_PlayerSKill".
     /// </summary>
-    public class GUIMonoPlayerSKill : _AALBasicUIWndMono
+    public partial class GUIMonoPlayerSKill : _AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Declares no members; all behaviour comes from _AALBasicUIWndMono.
     /// </summary>
-    public class GUIMonoPlayerStrategySKill : _AALBasicUIWndMono
+    public partial class GUIMonoPlayerStrategySKill : _AALBasicUIWndMono
     {
     }
 }

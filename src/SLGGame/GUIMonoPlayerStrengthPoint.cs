@@ -2,7 +2,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-public class GUIMonoPlayerStrengthPoint : _AALBasicUIWndMono
+public partial class GUIMonoPlayerStrengthPoint : _AALBasicUIWndMono
 {
     /// <summary>
     /// Static, so the bundle ui/ui_game and object Win_PlayerStrengthPoint are readable without an

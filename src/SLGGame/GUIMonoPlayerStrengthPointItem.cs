@@ -5,7 +5,7 @@ namespace SLGGame
 /// <summary>
 /// Adds no members; all behavior comes from _AALBasicUIWndMono.
 /// </summary>
-public class GUIMonoPlayerStrengthPointItem : _AALBasicUIWndMono
+public partial class GUIMonoPlayerStrengthPointItem : _AALBasicUIWndMono
 {
 }
 }

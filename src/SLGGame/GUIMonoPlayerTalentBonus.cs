@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Talent bonus window; objName must match the prefab name inside "ui/ui_game" exactly.
     /// </summary>
-    public class GUIMonoPlayerTalentBonus : _AALBasicUIWndMono
+    public partial class GUIMonoPlayerTalentBonus : _AALBasicUIWndMono
     {
         public static string assetPath
         {

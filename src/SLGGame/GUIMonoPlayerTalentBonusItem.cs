@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Cell type for GUIMonoPlayerTalentBonusGird; declares no members of its own.
     /// </summary>
-    public class GUIMonoPlayerTalentBonusItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoPlayerTalentBonusItem : _TALUGUIMonoGridItem
     {
     }
 }

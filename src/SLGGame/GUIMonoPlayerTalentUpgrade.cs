@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Talent upgrade window; objName must match the prefab name inside "ui/ui_game" exactly.
     /// </summary>
-    public class GUIMonoPlayerTalentUpgrade : _AALBasicUIWndMono
+    public partial class GUIMonoPlayerTalentUpgrade : _AALBasicUIWndMono
     {
         public static string assetPath
         {

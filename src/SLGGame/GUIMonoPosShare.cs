@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Position share window, loaded as Win_PosShare from ui/ui_game.
     /// </summary>
-    public class GUIMonoPosShare : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoPosShare : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Power change window, loaded as Win_PowerChange from ui/ui_game.
     /// </summary>
-    public class GUIMonoPowerChange : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoPowerChange : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -5,7 +5,7 @@ namespace SLGGame
     /// <summary>
     /// Item mono for one property row in wall building screens.
     /// </summary>
-    public  class GUIMonoPropertyItem : _AALBasicUIWndMono
+    public  partial class GUIMonoPropertyItem : _AALBasicUIWndMono
     {
     }
 }

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Prosperity window, loaded from "ui/ui_game" as prefab "Win_Prosperity".
     /// </summary>
-    public class GUIMonoProsperity : _AALBasicUIWndMono
+    public partial class GUIMonoProsperity : _AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Tavern task conditions window, loaded as Win_PubTaskConditions from the ui/ui_game bundle.
     /// </summary>
-    public class GUIMonoPubTaskConditions : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoPubTaskConditions : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

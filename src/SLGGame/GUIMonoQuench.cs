@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Quench window, loaded as "Win_Quench" from the ui/ui_game bundle.
     /// </summary>
-    public  class GUIMonoQuench : GarvaFen._AALBasicUIWndMono
+    public  partial class GUIMonoQuench : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

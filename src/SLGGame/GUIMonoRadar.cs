@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// Radar window, loaded from the shared game UI bundle under its own object name.
     /// </summary>
-    public class GUIMonoRadar : _AALBasicUIWndMono
+    public partial class GUIMonoRadar : _AALBasicUIWndMono
     {
         public GUIMonoRadar()
         {

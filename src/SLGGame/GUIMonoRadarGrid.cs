@@ -19,7 +19,7 @@ namespace SLGGame
     }
 
     // Grid Item Wnd.
-    public class GUIMonoRadarGridItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoRadarGridItem : _TALUGUIMonoGridItem
     {
         public GUIMonoRadarGridItem()
         {

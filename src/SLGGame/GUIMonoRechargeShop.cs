@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoRechargeShop : _AALBasicUIWndMono
+    public partial class GUIMonoRechargeShop : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by object name.

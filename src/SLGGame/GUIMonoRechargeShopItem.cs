@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// Grid item shown inside the recharge shop grid.
     /// </summary>
-    public class GUIMonoRechargeShopItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoRechargeShopItem : _TALUGUIMonoGridItem
     {
 
     }

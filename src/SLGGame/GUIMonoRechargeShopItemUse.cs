@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoRechargeShopItemUse : _AALBasicUIWndMono
+    public partial class GUIMonoRechargeShopItemUse : _AALBasicUIWndMono
     {
         /// <summary>
         /// Purchase step for one recharge entry, loaded from the shared asset.

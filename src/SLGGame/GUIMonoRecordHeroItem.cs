@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// 记录武将属性
     /// </summary>
-    public class GUIMonoRecordHeroItem : _AALBasicUIWndMono
+    public partial class GUIMonoRecordHeroItem : _AALBasicUIWndMono
     {
     }
 }

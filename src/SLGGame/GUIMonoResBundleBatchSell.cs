@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoResBundleBatchSell : _AALBasicUIWndMono
+    public partial class GUIMonoResBundleBatchSell : _AALBasicUIWndMono
     {
         /// <summary>
         /// Batch buying of resource bundles, from the shared asset.

@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoResBundleBatchUse : _AALBasicUIWndMono
+    public partial class GUIMonoResBundleBatchUse : _AALBasicUIWndMono
     {
         /// <summary>
         /// Batch use of resource bundles, from the shared asset.

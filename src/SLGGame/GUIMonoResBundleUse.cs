@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoResBundleUse : _AALBasicUIWndMono
+    public partial class GUIMonoResBundleUse : _AALBasicUIWndMono
     {
         /// <summary>
         /// List use of resource bundles, from the shared asset.

@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// Container window holding GUIMonoResBundleUseItem entries.
     /// </summary>
-    public class GUIMonoResBundleUseContainer : _TALUGUIMonoContainerWnd<GUIMonoResBundleUseItem>
+    public partial class GUIMonoResBundleUseContainer : _TALUGUIMonoContainerWnd<GUIMonoResBundleUseItem>
     {
 
     }

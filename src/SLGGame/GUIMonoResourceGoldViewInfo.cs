@@ -11,7 +11,7 @@ namespace SLGGame
 	/// <summary>
 	/// Gold resource info window, loaded from the shared game UI bundle.
 	/// </summary>
-	public class GUIMonoResourceGoldViewInfo : _AALBasicUIWndMono
+	public partial class GUIMonoResourceGoldViewInfo : _AALBasicUIWndMono
 	{
 		public GUIMonoResourceGoldViewInfo()
 		{

@@ -12,7 +12,7 @@ namespace SLGGame
 	/// <summary>
 	/// Resource point info window; declares no asset path or object name of its own.
 	/// </summary>
-	public class GUIMonoResourcePointInfo : _AALBasicUIWndMono
+	public partial class GUIMonoResourcePointInfo : _AALBasicUIWndMono
 	{
 		public GUIMonoResourcePointInfo()
 		{

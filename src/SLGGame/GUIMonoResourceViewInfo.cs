@@ -11,7 +11,7 @@ namespace SLGGame
 	/// <summary>
 	/// Resource info window, loaded from the shared game UI bundle.
 	/// </summary>
-	public class GUIMonoResourceViewInfo : _AALBasicUIWndMono
+	public partial class GUIMonoResourceViewInfo : _AALBasicUIWndMono
 	{
 		public GUIMonoResourceViewInfo()
 		{

@@ -9,7 +9,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the reward bag info screen, found by the asset path and object name below.
 	/// </summary>
-	public class GUIMonoRewardBagInfo : _AALBasicUIWndMono
+	public partial class GUIMonoRewardBagInfo : _AALBasicUIWndMono
 	{
 		public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_RewardBagInfo";

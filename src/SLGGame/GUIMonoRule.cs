@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Rule window, loaded as Win_Rule from ui/ui_game.
     /// </summary>
-    public class GUIMonoRule : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoRule : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

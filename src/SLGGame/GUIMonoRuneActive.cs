@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoRuneActive : _AALBasicUIWndMono
+    public partial class GUIMonoRuneActive : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         /// <summary>

@@ -6,7 +6,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoRuneAttributeView : _AALBasicUIWndMono
+    public partial class GUIMonoRuneAttributeView : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         /// <summary>

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Basic window with no members of its own.
     /// </summary>
-    public class GUIMonoRuneItem : _AALBasicUIWndMono
+    public partial class GUIMonoRuneItem : _AALBasicUIWndMono
     {
 
     }

@@ -6,7 +6,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoRuneStage : _AALBasicUIWndMono
+    public partial class GUIMonoRuneStage : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         /// <summary>

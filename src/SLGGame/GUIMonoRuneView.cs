@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// Basic window with no members of its own.
     /// </summary>
-    public class GUIMonoRuneView : _AALBasicUIWndMono
+    public partial class GUIMonoRuneView : _AALBasicUIWndMono
     {
     }
 }

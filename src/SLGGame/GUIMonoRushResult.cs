@@ -11,7 +11,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoRushResult : _AALBasicUIWndMono
+    public partial class GUIMonoRushResult : _AALBasicUIWndMono
     {
         public GUIMonoRushResult() : base()
         {

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Science window. The tree pages have their own prefabs, listed in GUIMonoScienceTree.
     /// </summary>
-    public class GUIMonoScience : _AALBasicUIWndMono
+    public partial class GUIMonoScience : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_Science"; } }

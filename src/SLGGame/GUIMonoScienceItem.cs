@@ -10,7 +10,7 @@ namespace SLGGame
     /// Derives from the window base, not the grid item base, even though it is named an item. No
     /// assetPath or objName is declared.
     /// </summary>
-    public class GUIMonoScienceItem : _AALBasicUIWndMono
+    public partial class GUIMonoScienceItem : _AALBasicUIWndMono
     {
     }
 }

@@ -8,23 +8,23 @@ namespace SLGGame
     /// <summary>
     /// Research window. The three nested Serializable types below are empty.
     /// </summary>
-    public class GUIMonoScienceResearch : _AALBasicUIWndMono
+    public partial class GUIMonoScienceResearch : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_ScienceResearch"; } }
 
         [Serializable]
-        public class ScienceUpgradeInfo
+        public partial class ScienceUpgradeInfo
         {
         }
 
         [Serializable]
-        public class ScienceReadyUpgradeInfo
+        public partial class ScienceReadyUpgradeInfo
         {
         }
 
         [Serializable]
-        public class ScienceTime
+        public partial class ScienceTime
         {
         }
     }

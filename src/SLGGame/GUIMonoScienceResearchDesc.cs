@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// No assetPath or objName is declared here, unlike the top-level windows.
     /// </summary>
-    public class GUIMonoScienceResearchDesc : _AALBasicUIWndMono
+    public partial class GUIMonoScienceResearchDesc : _AALBasicUIWndMono
     {
     }
 }

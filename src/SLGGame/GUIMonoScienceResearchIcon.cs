@@ -6,7 +6,7 @@ using SLG.RuleTable;
 
 namespace SLGGame
 {
-    public class GUIMonoScienceResearchIcon : _AALBasicUIWndMono
+    public partial class GUIMonoScienceResearchIcon : _AALBasicUIWndMono
     {
     }
 }

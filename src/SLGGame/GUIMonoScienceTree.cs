@@ -8,7 +8,7 @@ namespace SLGGame
     /// One class with eight prefab names instead of a single objName. Code that expects an objName
     /// property will not find one on this class.
     /// </summary>
-    public class GUIMonoScienceTree : _AALBasicUIWndMono
+    public partial class GUIMonoScienceTree : _AALBasicUIWndMono
     {
         /// <summary>
         /// All eight tree prefabs share this bundle path.

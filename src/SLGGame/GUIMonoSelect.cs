@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoSelect : _AALBasicUIWndMono
+    public partial class GUIMonoSelect : _AALBasicUIWndMono
     {
         /// <summary>
         /// Shares the ui/ui_game path with other windows; only objName differs.

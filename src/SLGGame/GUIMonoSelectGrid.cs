@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Binds GUIMonoSelectItem as the item type of this grid window.
     /// </summary>
-    public class GUIMonoSelectGrid : _TALUGUIMonoGridWnd<GUIMonoSelectItem>
+    public partial class GUIMonoSelectGrid : _TALUGUIMonoGridWnd<GUIMonoSelectItem>
     {
     }
 }

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Declares no members; serves as the item type of GUIMonoSelectGrid.
     /// </summary>
-    public class GUIMonoSelectItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoSelectItem : _TALUGUIMonoGridItem
     {
     }
 }

@@ -2,7 +2,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-public class GUIMonoSetUp : _AALBasicUIWndMono
+public partial class GUIMonoSetUp : _AALBasicUIWndMono
 {
     /// <summary>
     /// Static, so the bundle ui/ui_game and object Win_SetUp are readable without an instance.

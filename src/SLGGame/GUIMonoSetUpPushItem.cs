@@ -5,7 +5,7 @@ namespace SLGGame
 /// <summary>
 /// Adds no members; all behavior comes from _AALBasicUIWndMono.
 /// </summary>
-public class GUIMonoSetUpPushItem : _AALBasicUIWndMono
+public partial class GUIMonoSetUpPushItem : _AALBasicUIWndMono
 {
 }
 }

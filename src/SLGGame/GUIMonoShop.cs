@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoShop : _AALBasicUIWndMono
+    public partial class GUIMonoShop : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by object name.

@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// Basic window with no members of its own.
     /// </summary>
-    public class GUIMonoShopItem : _AALBasicUIWndMono
+    public partial class GUIMonoShopItem : _AALBasicUIWndMono
     {
     }
 }

@@ -10,7 +10,7 @@ namespace SLGGame
     /// attribute values rather than repeating the string.
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_SiegeEquipment.prefab")]
-    public class GUIMonoSiegeEquipment : _AALBasicUIWndMono
+    public partial class GUIMonoSiegeEquipment : _AALBasicUIWndMono
     {
         //View
         /// <summary>

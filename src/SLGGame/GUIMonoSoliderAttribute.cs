@@ -8,7 +8,7 @@ namespace SLGGame
     /// Solider is spelled this way across class and prefab names, for example Win_SoliderManage.
     /// Keep the spelling when matching.
     /// </summary>
-    public class GUIMonoSoliderAttribute : _AALBasicUIWndMono
+    public partial class GUIMonoSoliderAttribute : _AALBasicUIWndMono
     {
     }
 }

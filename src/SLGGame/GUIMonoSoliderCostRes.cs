@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoSoliderCostRes : _AALBasicUIWndMono
+    public partial class GUIMonoSoliderCostRes : _AALBasicUIWndMono
     {
     }
 }

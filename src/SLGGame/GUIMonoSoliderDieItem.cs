@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// Basic window with no members of its own.
     /// </summary>
-    public class GUIMonoSoliderDieItem : _AALBasicUIWndMono
+    public partial class GUIMonoSoliderDieItem : _AALBasicUIWndMono
     {
     }
 }

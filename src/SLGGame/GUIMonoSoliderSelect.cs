@@ -10,7 +10,7 @@ namespace SLGGame
     /// path and name.
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_SoliderSelect.prefab")]
-    public class GUIMonoSoliderSelect : _AALBasicUIWndMono
+    public partial class GUIMonoSoliderSelect : _AALBasicUIWndMono
     {
         //View
         /// <summary>

@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoSoliderSubApparatus : _AALBasicUIWndMono
+    public partial class GUIMonoSoliderSubApparatus : _AALBasicUIWndMono
     {
     }
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoSoliderSubScience : _AALBasicUIWndMono
+    public partial class GUIMonoSoliderSubScience : _AALBasicUIWndMono
     {
     }
 }

@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoSource : _AALBasicUIWndMono
+    public partial class GUIMonoSource : _AALBasicUIWndMono
     {
         /// <summary>
         /// Item source window, loaded from the shared asset.

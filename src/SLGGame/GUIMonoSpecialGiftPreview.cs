@@ -11,7 +11,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoSpecialGiftPreview : _AALBasicUIWndMono
+    public partial class GUIMonoSpecialGiftPreview : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by object name.

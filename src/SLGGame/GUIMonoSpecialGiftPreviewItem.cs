@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// Basic window with no members of its own.
     /// </summary>
-    public class GUIMonoSpecialGiftPreviewItem : _AALBasicUIWndMono
+    public partial class GUIMonoSpecialGiftPreviewItem : _AALBasicUIWndMono
     {
     }
 }

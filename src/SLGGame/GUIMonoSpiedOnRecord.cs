@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoSpiedOnRecord : _AALBasicUIWndMono
+    public partial class GUIMonoSpiedOnRecord : _AALBasicUIWndMono
     {
         /// <summary>
         /// The object name differs from the class name; the prefab is found by this name.

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Sub artifact detail part; it has no asset path and is placed inside another window.
 	/// </summary>
-	public class GUIMonoSubArtifactDetail:_AALBasicUIWndMono 
+	public partial class GUIMonoSubArtifactDetail:_AALBasicUIWndMono 
 	{		
 
 	}

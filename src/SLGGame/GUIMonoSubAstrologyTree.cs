@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoSubAstrologyTree : _AALBasicUIWndMono
+    public partial class GUIMonoSubAstrologyTree : _AALBasicUIWndMono
     {
     }
 }

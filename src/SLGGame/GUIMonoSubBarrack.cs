@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoSubBarrack : _AALBasicUIWndMono
+    public partial class GUIMonoSubBarrack : _AALBasicUIWndMono
     {
     }
 }

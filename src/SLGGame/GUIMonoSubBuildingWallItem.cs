@@ -5,7 +5,7 @@ namespace SLGGame
     /// <summary>
     /// Sub-window mono for one item in the wall building screen.
     /// </summary>
-    public class GUIMonoSubBuildingWallItem : _AALBasicUIWndMono
+    public partial class GUIMonoSubBuildingWallItem : _AALBasicUIWndMono
 				{
     }
 }

@@ -11,7 +11,7 @@ namespace SLGGame
     /// <summary>
     /// City hegemony sub-panel with no members of its own.
     /// </summary>
-    public class GUIMonoSubCityHegemonyInfo : _AALBasicUIWndMono
+    public partial class GUIMonoSubCityHegemonyInfo : _AALBasicUIWndMono
     {
         public GUIMonoSubCityHegemonyInfo()
         {

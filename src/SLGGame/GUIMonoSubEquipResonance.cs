@@ -5,7 +5,7 @@ using System.Timers;
 
 namespace SLGGame
 {
-    public class GUIMonoSubEquipResonance : _AALBasicUIWndMono
+    public partial class GUIMonoSubEquipResonance : _AALBasicUIWndMono
     {
     }
 }

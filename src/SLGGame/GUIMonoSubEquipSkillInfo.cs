@@ -5,7 +5,7 @@ using SLG.RuleTable;
 
 namespace SLGGame
 {
-    public class GUIMonoSubEquipSkillInfo : _AALBasicUIWndMono
+    public partial class GUIMonoSubEquipSkillInfo : _AALBasicUIWndMono
     {
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Sub-panel for guild cities.
     /// </summary>
-    public class GUIMonoSubGuildCity : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoSubGuildCity : GarvaFen._AALBasicUIWndMono
     {
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Sub-panel for guild creation.
     /// </summary>
-    public class GUIMonoSubGuildCreate : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoSubGuildCreate : GarvaFen._AALBasicUIWndMono
     {
     }
 }

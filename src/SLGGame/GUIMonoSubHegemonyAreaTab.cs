@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// Hegemony area tab sub-panel with no members of its own.
     /// </summary>
-    public class GUIMonoSubHegemonyAreaTab : _AALBasicUIWndMono
+    public partial class GUIMonoSubHegemonyAreaTab : _AALBasicUIWndMono
     {
         public GUIMonoSubHegemonyAreaTab()
         {

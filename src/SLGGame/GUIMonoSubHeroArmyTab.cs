@@ -5,7 +5,7 @@ using System.Timers;
 
 namespace SLGGame
 {
-    public class GUIMonoSubHeroArmyTab : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroArmyTab : _AALBasicUIWndMono
     {
     }
 }

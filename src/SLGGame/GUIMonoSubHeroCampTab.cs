@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoSubHeroCampTab : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroCampTab : _AALBasicUIWndMono
     {
     }
 }

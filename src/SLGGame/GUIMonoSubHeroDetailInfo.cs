@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Adds no members; all behavior comes from _AALBasicUIWndMono.
     /// </summary>
-    public class GUIMonoSubHeroDetailInfo : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroDetailInfo : _AALBasicUIWndMono
 	{
 	}
 }

@@ -6,7 +6,7 @@ using System.Timers;
 
 namespace SLGGame
 {
-    public class GUIMonoSubHeroEquipDetail : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroEquipDetail : _AALBasicUIWndMono
     {
     }
 }

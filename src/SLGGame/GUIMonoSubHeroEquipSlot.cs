@@ -5,7 +5,7 @@ using System.Timers;
 
 namespace SLGGame
 {
-    public class GUIMonoSubHeroEquipSlot : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroEquipSlot : _AALBasicUIWndMono
     {
     }
 }

@@ -5,7 +5,7 @@ using SLG.RuleTable;
 
 namespace SLGGame
 {
-    public class GUIMonoSubHeroFate : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroFate : _AALBasicUIWndMono
     {
     }
 }

@@ -8,7 +8,7 @@ namespace SLGGame
 /// <summary>
 /// Adds no members; all behavior comes from _AALBasicUIWndMono.
 /// </summary>
-public class GUIMonoSubHeroItemSlot : _AALBasicUIWndMono
+public partial class GUIMonoSubHeroItemSlot : _AALBasicUIWndMono
 {
 }
 

@@ -6,7 +6,7 @@ using SLGGame;
 
 namespace SLGGame
 {
-    public class GUIMonoSubHeroListTab : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroListTab : _AALBasicUIWndMono
     {
     }
 }

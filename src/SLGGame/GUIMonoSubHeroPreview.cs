@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoSubHeroPreview : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroPreview : _AALBasicUIWndMono
     {
     }
 }

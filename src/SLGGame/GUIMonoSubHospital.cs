@@ -8,25 +8,25 @@ namespace SLGGame
     /// <summary>
     /// Same nested names as GUIMonoHospital, with no prefab names of its own.
     /// </summary>
-    public class GUIMonoSubHospital : _AALBasicUIWndMono
+    public partial class GUIMonoSubHospital : _AALBasicUIWndMono
     {
         [Serializable]
-        public class ManagingInfo
+        public partial class ManagingInfo
         {
         }
 
         [Serializable]
-        public class ReadyManageInfo
+        public partial class ReadyManageInfo
         {
         }
 
         [Serializable]
-        public class ManagingFunction
+        public partial class ManagingFunction
         {
         }
 
         [Serializable]
-        public class ReadyManageFunction
+        public partial class ReadyManageFunction
         {
         }
     }

@@ -11,7 +11,7 @@ namespace SLGGame
     /// <summary>
     /// Basic window with no members of its own.
     /// </summary>
-    public class GUIMonoSubLevel :_AALBasicUIWndMono
+    public partial class GUIMonoSubLevel :_AALBasicUIWndMono
     {
     }
 }

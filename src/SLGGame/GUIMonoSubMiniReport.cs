@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// Mini report sub-panel with no members of its own.
     /// </summary>
-    public class GUIMonoSubMiniReport : _AALBasicUIWndMono
+    public partial class GUIMonoSubMiniReport : _AALBasicUIWndMono
     {
         public GUIMonoSubMiniReport()
         {

@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// Resource player info sub-panel with no members of its own.
     /// </summary>
-    public class GUIMonoSubResPlayerInfo : _AALBasicUIWndMono
+    public partial class GUIMonoSubResPlayerInfo : _AALBasicUIWndMono
     {
         public GUIMonoSubResPlayerInfo()
         {

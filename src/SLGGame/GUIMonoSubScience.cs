@@ -11,7 +11,7 @@ namespace SLGGame
     /// <summary>
     /// Declares no prefab names.
     /// </summary>
-    public class GUIMonoSubScience : _AALBasicUIWndMono
+    public partial class GUIMonoSubScience : _AALBasicUIWndMono
     {
     }
 }

@@ -11,7 +11,7 @@ namespace SLGGame
     /// <summary>
     /// Skill icon sub-panel with no members of its own.
     /// </summary>
-    public class GUIMonoSubSkillIcon : _AALBasicUIWndMono
+    public partial class GUIMonoSubSkillIcon : _AALBasicUIWndMono
     {
         public GUIMonoSubSkillIcon()
         {

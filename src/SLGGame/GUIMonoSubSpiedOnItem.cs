@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// 侦查记录
     /// </summary>
-    public class GUIMonoSubSpiedOnItem : _AALBasicUIWndMono
+    public partial class GUIMonoSubSpiedOnItem : _AALBasicUIWndMono
     {
     }
 }

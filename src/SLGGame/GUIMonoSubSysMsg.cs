@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Subsystem message panel; speed is an inspector value.
     /// </summary>
-    public class GUIMonoSubSysMsg : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoSubSysMsg : GarvaFen._AALBasicUIWndMono
     {
         public float speed = 200;
     }

@@ -11,7 +11,7 @@ namespace SLGGame
     /// <summary>
     /// Title icon sub-panel with no members of its own.
     /// </summary>
-    public class GUIMonoSubTitleIcon : _AALBasicUIWndMono
+    public partial class GUIMonoSubTitleIcon : _AALBasicUIWndMono
     {
         public GUIMonoSubTitleIcon()
         {

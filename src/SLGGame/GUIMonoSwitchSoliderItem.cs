@@ -8,7 +8,7 @@ namespace SLGGame
     /// 更换士兵小界面的士兵预制组件
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_SwitchSoliderItem.prefab", _TALUGUIMonoBaseWnd.GUIDepthLayer.GUIDepthLayer_1)]
-    public class GUIMonoSwitchSoliderItem : _AALBasicUIWndMono
+    public partial class GUIMonoSwitchSoliderItem : _AALBasicUIWndMono
     {
     }
 }

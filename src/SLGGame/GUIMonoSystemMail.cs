@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoSystemMail : _AALBasicUIWndMono
+    public partial class GUIMonoSystemMail : _AALBasicUIWndMono
     {
         /// <summary>
         /// Mail sub-window loaded by this object name from the shared asset.

@@ -4,7 +4,7 @@ namespace SLGGame
 	/// Empty subclass; the misspelled name stays as it is because the type name is what identifies
 	/// it.
 	/// </summary>
-	public class GUIMonoTalentUnlcokDesc : GarvaFen._AALBasicUIWndMono
+	public partial class GUIMonoTalentUnlcokDesc : GarvaFen._AALBasicUIWndMono
 	{
 	}
 

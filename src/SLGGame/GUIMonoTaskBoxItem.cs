@@ -10,7 +10,7 @@ namespace SLGGame
 	/// Task box entry; it has no asset path, so it is placed inside another window rather than
 	/// opened alone.
 	/// </summary>
-	public class GUIMonoTaskBoxItem : _AALBasicUIWndMono
+	public partial class GUIMonoTaskBoxItem : _AALBasicUIWndMono
 	{
 	}
 }

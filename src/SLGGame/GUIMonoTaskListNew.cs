@@ -9,7 +9,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the task list screen, found by the asset path and object name below.
 	/// </summary>
-	public class GUIMonoTaskListNew : _AALBasicUIWndMono
+	public partial class GUIMonoTaskListNew : _AALBasicUIWndMono
 	{
 		public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_TaskListNew";

@@ -9,7 +9,7 @@ namespace SLGGame
 	/// <summary>
 	/// Task list entry used by the container; it has no asset path of its own.
 	/// </summary>
-	public class GUIMonoTaskListNewItem : _AALBasicUIWndMono
+	public partial class GUIMonoTaskListNewItem : _AALBasicUIWndMono
 	{
 	}
 }

@@ -9,7 +9,7 @@ namespace SLGGame
 	/// <summary>
 	/// Task list grid cell used by the grid window.
 	/// </summary>
-	public class GUIMonoTaskListNewItem1 : _TALUGUIMonoGridItem
+	public partial class GUIMonoTaskListNewItem1 : _TALUGUIMonoGridItem
 	{
 	}
 }

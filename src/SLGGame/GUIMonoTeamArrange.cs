@@ -9,7 +9,7 @@ namespace SLGGame
    /// 阵容预制组件
    /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_TeamArrange.prefab")]
-    public class GUIMonoTeamArrange : _AALBasicUIWndMono
+    public partial class GUIMonoTeamArrange : _AALBasicUIWndMono
     {   
         /// <summary>
         /// 获取预制组件资源路径

@@ -9,7 +9,7 @@ namespace SLGGame
     /// A detail row on depth layer 1, above its parent window.
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_TeamDetailItem.prefab", _TALUGUIMonoBaseWnd.GUIDepthLayer.GUIDepthLayer_1)]
-    public class GUIMonoTeamDetailItem : _AALBasicUIWndMono
+    public partial class GUIMonoTeamDetailItem : _AALBasicUIWndMono
     {
     }
 }

@@ -9,7 +9,7 @@ namespace SLGGame
     /// 这是攻防武器的详情预制组件类
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_TeamDetailSiegeItem.prefab")]
-    public class GUIMonoTeamDetailSiegeItem : _AALBasicUIWndMono
+    public partial class GUIMonoTeamDetailSiegeItem : _AALBasicUIWndMono
     {
 
     }

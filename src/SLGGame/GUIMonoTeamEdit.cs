@@ -11,7 +11,7 @@ namespace SLGGame
     /// 方便窗口和该预制组件的组件和功能的绑定。
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_TeamEdit.prefab")]
-    public class GUIMonoTeamEdit : _AALBasicUIWndMono
+    public partial class GUIMonoTeamEdit : _AALBasicUIWndMono
     { 
         /// <summary>
         ///  获取队伍编辑界面的预制组件

@@ -11,7 +11,7 @@ namespace SLGGame
     /// 方便窗口和该预制组件的组件和功能的绑定。
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_TeamExpedition.prefab")]
-    public class GUIMonoTeamExpedition : _AALBasicUIWndMono
+    public partial class GUIMonoTeamExpedition : _AALBasicUIWndMono
     {       
         /// <summary>
         /// 获取自主赴征的预制组件资源路径

@@ -5,7 +5,7 @@ using GarvaFen;
 
 namespace SLGGame
 {   [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_TeamGarrisonManage.prefab")]
-    public class GUIMonoTeamGarrisonManage : _AALBasicUIWndMono
+    public partial class GUIMonoTeamGarrisonManage : _AALBasicUIWndMono
     {
         /// <summary>
         /// 获取驻军管理的预制组件

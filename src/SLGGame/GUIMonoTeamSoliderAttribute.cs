@@ -9,7 +9,7 @@ using SLGGame;
 namespace SLGGame
 
 {   [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_TeamSoliderAttribute.prefab", _TALUGUIMonoBaseWnd.GUIDepthLayer.GUIDepthLayer_1)]
-    public class GUIMonoTeamSoliderAttribute : _AALBasicUIWndMono
+    public partial class GUIMonoTeamSoliderAttribute : _AALBasicUIWndMono
     {
     }
 

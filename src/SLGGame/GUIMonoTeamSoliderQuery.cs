@@ -9,7 +9,7 @@ namespace SLGGame
     /// Binds the soldier query window to its prefab. The static accessors expose its path and name.
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_SoliderQuery.prefab")]
-    public class GUIMonoTeamSoliderQuery : _AALBasicUIWndMono
+    public partial class GUIMonoTeamSoliderQuery : _AALBasicUIWndMono
     {
         //View
         /// <summary>

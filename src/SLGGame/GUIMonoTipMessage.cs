@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Window script for the tip message popup in the shared game UI bundle.
     /// </summary>
-    public class GUIMonoTipMessage:_AALBasicUIWndMono 
+    public partial class GUIMonoTipMessage:_AALBasicUIWndMono 
     {
         public static string assetPath => "ui/ui_game";
 

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Text line part of the tip message; it has no asset path of its own.
 	/// </summary>
-	public class GUIMonoTipMessageTxtInfo : _AALBasicUIWndMono	
+	public partial class GUIMonoTipMessageTxtInfo : _AALBasicUIWndMono	
 	{	
 	}
 }

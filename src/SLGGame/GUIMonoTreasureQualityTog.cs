@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Treasure quality toggle part, used inside another window.
 	/// </summary>
-	public class GUIMonoTreasureQualityTog:_AALBasicUIWndMono 
+	public partial class GUIMonoTreasureQualityTog:_AALBasicUIWndMono 
 	{		
 
 	}

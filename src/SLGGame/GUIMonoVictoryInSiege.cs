@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Siege victory window, loaded as Win_VictoryInSiege from ui/ui_game.
     /// </summary>
-    public class GUIMonoVictoryInSiege : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoVictoryInSiege : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

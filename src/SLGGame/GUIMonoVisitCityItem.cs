@@ -8,7 +8,7 @@ namespace SLGGame
 /// <summary>
 /// Adds no members; all behavior comes from _TALUGUIMonoGridItem.
 /// </summary>
-public class GUIMonoVisitCityItem : _TALUGUIMonoGridItem
+public partial class GUIMonoVisitCityItem : _TALUGUIMonoGridItem
 {
 }
 }

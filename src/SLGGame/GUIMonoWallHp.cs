@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Wall HP window, loaded as "Win_WallHp" from ui/ui_game.
     /// </summary>
-    public  class GUIMonoWallHp : GarvaFen._AALBasicUIWndMono
+    public  partial class GUIMonoWallHp : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

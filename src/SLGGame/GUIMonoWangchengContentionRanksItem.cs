@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// One row of the contention ranks list, with no members of its own.
     /// </summary>
-    public class GUIMonoWangchengContentionRanksItem : _AALBasicUIWndMono
+    public partial class GUIMonoWangchengContentionRanksItem : _AALBasicUIWndMono
     {
         public GUIMonoWangchengContentionRanksItem()
         {

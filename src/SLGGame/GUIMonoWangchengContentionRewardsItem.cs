@@ -13,7 +13,7 @@ namespace SLGGame
 	/// <summary>
 	/// One reward entry of the contention window, with no members of its own.
 	/// </summary>
-	public class GUIMonoWangchengContentionRewardsItem : _AALBasicUIWndMono
+	public partial class GUIMonoWangchengContentionRewardsItem : _AALBasicUIWndMono
 	{
 		public GUIMonoWangchengContentionRewardsItem()
 		{

@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// Contention war window, loaded from the shared game UI bundle.
     /// </summary>
-    public class GUIMonoWangchengContentionWar : _AALBasicUIWndMono
+    public partial class GUIMonoWangchengContentionWar : _AALBasicUIWndMono
     {
         /// <summary>
         /// Serializable, so Unity can store instances of it in the inspector.

@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// World city point info panel with no members of its own.
     /// </summary>
-    public class GUIMonoWorldCityPointInfo : _AALBasicUIWndMono
+    public partial class GUIMonoWorldCityPointInfo : _AALBasicUIWndMono
     {
         public GUIMonoWorldCityPointInfo()
         {

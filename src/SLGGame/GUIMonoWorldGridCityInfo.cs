@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// World grid city info panel with no members of its own.
     /// </summary>
-    public class GUIMonoWorldGridCityInfo : _AALBasicUIWndMono
+    public partial class GUIMonoWorldGridCityInfo : _AALBasicUIWndMono
     {
         public GUIMonoWorldGridCityInfo()
         {

@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// Panel for a garrison player on a world grid cell.
     /// </summary>
-    public class GUIMonoWorldGridGarrisonPlayerInfo : _AALBasicUIWndMono
+    public partial class GUIMonoWorldGridGarrisonPlayerInfo : _AALBasicUIWndMono
     {
         public GUIMonoWorldGridGarrisonPlayerInfo()
         {

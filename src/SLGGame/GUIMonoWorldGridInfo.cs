@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// World grid info window, loaded from the shared game UI bundle.
     /// </summary>
-    public class GUIMonoWorldGridInfo : _AALBasicUIWndMono
+    public partial class GUIMonoWorldGridInfo : _AALBasicUIWndMono
     {
         public GUIMonoWorldGridInfo()
         {

@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// World map grid panel with no members of its own.
     /// </summary>
-    public class GUIMonoWorldMapGrid : _AALBasicUIWndMono
+    public partial class GUIMonoWorldMapGrid : _AALBasicUIWndMono
     {
         public GUIMonoWorldMapGrid()
         {

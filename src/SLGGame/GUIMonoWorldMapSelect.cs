@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// World map selection window, loaded from the shared game UI bundle.
     /// </summary>
-    public class GUIMonoWorldMapSelect : _AALBasicUIWndMono
+    public partial class GUIMonoWorldMapSelect : _AALBasicUIWndMono
     {
         public GUIMonoWorldMapSelect()
         {

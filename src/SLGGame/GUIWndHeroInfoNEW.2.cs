@@ -14,10 +14,10 @@ namespace SLGGame
     /// Sub-panels carry no assetPath or objName, so they are never loaded as standalone windows
     /// from these descriptors.
     /// </summary>
-    public class GUIMonoSubHeroSkill : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroSkill : _AALBasicUIWndMono
     {
     }
-    public class GUIMonoSubSkillItem : _AALBasicUIWndMono
+    public partial class GUIMonoSubSkillItem : _AALBasicUIWndMono
     {
     }
     /// <summary>
@@ -56,31 +56,31 @@ namespace SLGGame
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_HeroUpStarSuccess"; } }
     }
-    public class GUIMonoSubHeroArtifact : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroArtifact : _AALBasicUIWndMono
     {
     }
-    public class GUIMonoSubHeroEquip : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroEquip : _AALBasicUIWndMono
     {
     }
-    public class GUIMonoSubHeroPerSkillGrows : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroPerSkillGrows : _AALBasicUIWndMono
     {
     }
-    public class GUIMonoSubHeroPerStarGrows : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroPerStarGrows : _AALBasicUIWndMono
     {
     }
-    public class GUIMonoSubHeroRune : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroRune : _AALBasicUIWndMono
     {
     }
-    public class GUIMonoSubHeroSkillDetail : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroSkillDetail : _AALBasicUIWndMono
     {
     }
-    public class GUIMonoSubHeroSkillInfo : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroSkillInfo : _AALBasicUIWndMono
     {
     }
-    public class GUIMonoSubHeroUpgradeStar : _AALBasicUIWndMono
+    public partial class GUIMonoSubHeroUpgradeStar : _AALBasicUIWndMono
     {
     }
-    public class GUIMonoSubWndHeroFate : _AALBasicUIWndMono
+    public partial class GUIMonoSubWndHeroFate : _AALBasicUIWndMono
     {
     }
 }

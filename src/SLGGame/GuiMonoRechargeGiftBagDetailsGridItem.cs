@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Declares no members; all behaviour comes from _TALUGUIMonoGridItem.
     /// </summary>
-    public class GuiMonoRechargeGiftBagDetailsGridItem : _TALUGUIMonoGridItem
+    public partial class GuiMonoRechargeGiftBagDetailsGridItem : _TALUGUIMonoGridItem
     {
     }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GuiMonoRechargeGiftBagList : _AALBasicUIWndMono
+    public partial class GuiMonoRechargeGiftBagList : _AALBasicUIWndMono
     {
         /// <summary>
         /// Several windows share the ui/ui_game path, so only objName tells this one apart.

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Declares no members; derives from _AALBasicUIWndMono, not the grid item base.
     /// </summary>
-    public class GuiMonoRechargeGiftDiamonItem : _AALBasicUIWndMono
+    public partial class GuiMonoRechargeGiftDiamonItem : _AALBasicUIWndMono
     {
     }
 }

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Declares no members; serves as the item type of GuiMonoRechargeGiftGrid.
     /// </summary>
-    public class GuiMonoRechargeGiftGridItem : _TALUGUIMonoGridItem
+    public partial class GuiMonoRechargeGiftGridItem : _TALUGUIMonoGridItem
     {
     }
 }

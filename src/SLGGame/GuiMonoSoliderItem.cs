@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GuiMonoSoliderItem : _TALUGUIMonoGridItem
+    public partial class GuiMonoSoliderItem : _TALUGUIMonoGridItem
     {
     }
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GuiMonoSoliderManage : _AALBasicUIWndMono
+    public partial class GuiMonoSoliderManage : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         /// <summary>

@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GuiMonoSoliderManageItem : _TALUGUIMonoGridItem
+    public partial class GuiMonoSoliderManageItem : _TALUGUIMonoGridItem
     {
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Named an item but derives from the window base.
     /// </summary>
-    public class GuiMonoSoliderResourceItem : _AALBasicUIWndMono
+    public partial class GuiMonoSoliderResourceItem : _AALBasicUIWndMono
     {
     }
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GuiMonoSpeedUpItem : _TALUGUIMonoGridItem
+    public partial class GuiMonoSpeedUpItem : _TALUGUIMonoGridItem
     {
     }
 }

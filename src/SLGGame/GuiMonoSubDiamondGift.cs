@@ -9,7 +9,7 @@ namespace SLGGame
     /// <summary>
     /// Declares no members; all behaviour comes from _AALBasicUIWndMono.
     /// </summary>
-    public class GuiMonoSubDiamondGift : _AALBasicUIWndMono
+    public partial class GuiMonoSubDiamondGift : _AALBasicUIWndMono
     {
     }
 }

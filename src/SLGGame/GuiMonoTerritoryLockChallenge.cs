@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Window with only its bundle and prefab names.
     /// </summary>
-    public class GuiMonoTerritoryLockChallenge : _AALBasicUIWndMono
+    public partial class GuiMonoTerritoryLockChallenge : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_TerritoryLockChallenge"; } }

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Declares no members; all behaviour comes from _AALBasicUIWndMono.
     /// </summary>
-    public class GuiMonoTriggerGiftBagTog : _AALBasicUIWndMono
+    public partial class GuiMonoTriggerGiftBagTog : _AALBasicUIWndMono
     {
     }
 }

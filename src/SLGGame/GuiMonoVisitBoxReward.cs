@@ -9,7 +9,7 @@ namespace SLGGame
     /// 游历奖励页面
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_Boxreward.prefab")]
-    public class GuiMonoVisitBoxReward : _AALBasicUIWndMono
+    public partial class GuiMonoVisitBoxReward : _AALBasicUIWndMono
     {
         //View
         /// <summary>

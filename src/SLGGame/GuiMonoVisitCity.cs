@@ -9,7 +9,7 @@ namespace SLGGame
     /// Binds the visit city window to its prefab. assetPath and objName read the attribute values.
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_VisitCity.prefab")]
-    public class GuiMonoVisitCity : _AALBasicUIWndMono
+    public partial class GuiMonoVisitCity : _AALBasicUIWndMono
     {
         //View
         /// <summary>

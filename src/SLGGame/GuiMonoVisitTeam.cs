@@ -9,7 +9,7 @@ namespace SLGGame
     /// 游历组队页面
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_Visitteam.prefab")]
-    public class GuiMonoVisitTeam : _AALBasicUIWndMono
+    public partial class GuiMonoVisitTeam : _AALBasicUIWndMono
     {
         //View
         /// <summary>

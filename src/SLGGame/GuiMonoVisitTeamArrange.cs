@@ -10,7 +10,7 @@ namespace SLGGame
     /// attribute's path and name.
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_VisitTeamArrange.prefab")]
-    public class GuiMonoVisitTeamArrange : _AALBasicUIWndMono
+    public partial class GuiMonoVisitTeamArrange : _AALBasicUIWndMono
     {
         /// <summary>
         /// 获取预制组件

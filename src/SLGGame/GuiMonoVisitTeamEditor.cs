@@ -8,7 +8,7 @@ namespace SLGGame
     /// 游历队伍编辑界面预制组件
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_VisitTeamEidt.prefab")]
-    public class GuiMonoVisitTeamEditor : _AALBasicUIWndMono
+    public partial class GuiMonoVisitTeamEditor : _AALBasicUIWndMono
     {
         //View
         /// <summary>

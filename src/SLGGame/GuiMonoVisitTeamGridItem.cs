@@ -9,7 +9,7 @@ namespace SLGGame
     /// 游历队伍
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_VisitteamGridItem.prefab", _TALUGUIMonoBaseWnd.GUIDepthLayer.GUIDepthLayer_1)]
-    public class GuiMonoVisitTeamGridItem : _AALBasicUIWndMono
+    public partial class GuiMonoVisitTeamGridItem : _AALBasicUIWndMono
     {
 
     }

@@ -1,0 +1,15 @@
+// The view's UI fields that its windows use (the other half of GUIMonoMonthlyCardHeroSelectGrid).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+using GarvaFen;
+using XLua;
+
+namespace SLGGame
+{
+    public partial class GUIMonoMonthlyCardHeroSelectGrid
+    {
+        public GameObject selectGo;
+    }
+}

@@ -1,0 +1,16 @@
+// The view's UI fields that its windows use (the other half of GUIMonoMonthlyCardHeroSelectGridItem).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+using GarvaFen;
+using XLua;
+
+namespace SLGGame
+{
+    public partial class GUIMonoMonthlyCardHeroSelectGridItem
+    {
+        public Image iconImg;
+        public Image qualityImg;
+    }
+}

@@ -1,0 +1,16 @@
+// The view's UI fields that its windows use (the other half of GUIMonoPowerChange).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using XLua;
+
+namespace SLGGame
+{
+    public partial class GUIMonoPowerChange
+    {
+        public GameObject goDown;
+        public GameObject goUp;
+        public Text txtPowerDown;
+        public Text txtPowerUp;
+    }
+}

@@ -1,0 +1,21 @@
+// The view's UI fields that its windows use (the other half of GUIMonoRushResult).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    public partial class GUIMonoRushResult
+    {
+        public GameObject btnClose;
+        public GameObject goExtraParent;
+        public GameObject goExtraReward;
+        public GameObject monoExtraItem;
+        public List<GUIMonoSubRushResult> monoItemList;
+        public float relativeTime;
+        public ScrollRect scrollRect;
+    }
+}

@@ -1,0 +1,20 @@
+// The view's UI fields that its windows use (the other half of GUIMonoScienceItem).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+using SLG.Rule;
+using SLG.RuleTable;
+
+namespace SLGGame
+{
+    public partial class GUIMonoScienceItem
+    {
+        public GameObject downLineGo;
+        public GameObject enterBtn;
+        public GUIMonoScienceResearchIcon icon;
+        public int scienceId;
+        public GameObject upHorizontalLineGo;
+        public GameObject upLineGo;
+    }
+}

@@ -1,0 +1,15 @@
+// The view's UI fields that its windows use (the other half of GUIMonoSpecialGiftPreviewItem).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    public partial class GUIMonoSpecialGiftPreviewItem
+    {
+        public GUIMonoBackpackItem monoItem;
+    }
+}

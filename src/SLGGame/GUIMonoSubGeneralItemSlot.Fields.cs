@@ -1,0 +1,17 @@
+// The view's UI fields that its windows use (the other half of GUIMonoSubGeneralItemSlot).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    public partial class GUIMonoSubGeneralItemSlot
+    {
+        public GameObject btnClick;
+        public GameObject btnItemSign;
+        public GUIMonoBackpackItem monoItem;
+    }
+}

@@ -1,0 +1,15 @@
+// The view's UI fields that its windows use (the other half of GUIMonoSubGuildInvitation).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+using Excel4CSharp;
+
+namespace SLGGame
+{
+    public partial class GUIMonoSubGuildInvitation
+    {
+        public GameObject goNoInvite;
+        public GUIMonoGuildInviteGrid monoInviteGrid;
+    }
+}

@@ -1,0 +1,29 @@
+// The view's UI fields that its windows use (the other half of GUIMonoSubHeroEquip).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+using UnityEngine.Video;
+using Spine.Unity;
+using Entitas;
+using SLGGame.HeroData;
+using SLGGame.HeroDisplay;
+using SLGGame.HeroTag;
+
+namespace SLGGame
+{
+    public partial class GUIMonoSubHeroEquip
+    {
+        public GameObject btnAutoWear;
+        public GameObject btnOneKeyEquip;
+        public GameObject btnShowDetail;
+        public GameObject goOneKeyEquipRed;
+        public GUIMonoSubHeroEquipSlot monoEquipBody;
+        public GUIMonoSubHeroEquipDetail monoEquipDetail;
+        public GUIMonoSubHeroEquipSlot monoEquipHead;
+        public GUIMonoSubHeroEquipSlot monoEquipLeg;
+        public GUIMonoSubHeroEquipSlot monoEquipWeapon;
+        public Text txtOneKeyCostGold;
+        public Text txtResonance;
+    }
+}

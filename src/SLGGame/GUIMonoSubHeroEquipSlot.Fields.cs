@@ -1,0 +1,17 @@
+// The view's UI fields that its windows use (the other half of GUIMonoSubHeroEquipSlot).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+using System.Timers;
+
+namespace SLGGame
+{
+    public partial class GUIMonoSubHeroEquipSlot
+    {
+        public GameObject btnClick;
+        public GameObject goItemExist;
+        public GameObject goItemRedIcon;
+        public GUIMonoEquipInfoItem monoItem;
+    }
+}

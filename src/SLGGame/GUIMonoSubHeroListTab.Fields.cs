@@ -1,0 +1,17 @@
+// The view's UI fields that its windows use (the other half of GUIMonoSubHeroListTab).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+using System.Timers;
+using SLGGame;
+
+namespace SLGGame
+{
+    public partial class GUIMonoSubHeroListTab
+    {
+        public GameObject goRedIcon;
+        public HeroListTabType tabBookmark;
+        public Toggle togType;
+    }
+}

@@ -1,0 +1,26 @@
+// The view's UI fields that its windows use (the other half of GUIMonoSubSkillItem).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+using UnityEngine.Video;
+using Spine.Unity;
+using Entitas;
+using SLGGame.HeroData;
+using SLGGame.HeroDisplay;
+using SLGGame.HeroTag;
+
+namespace SLGGame
+{
+    public partial class GUIMonoSubSkillItem
+    {
+        public GameObject btnGo;
+        public GameObject btnSelectGo;
+        public GameObject goUnlock;
+        public Image imgFrame;
+        public Image imgSkillIcon;
+        public Text txtSkillDesc;
+        public Text txtSkillLevel;
+        public Text txtSkillName;
+    }
+}

@@ -1,0 +1,18 @@
+// The view's UI fields that its windows use (the other half of GUIMonoSubSourceItem).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using GarvaFen;
+using GameScript;
+
+namespace SLGGame
+{
+    public partial class GUIMonoSubSourceItem
+    {
+        public GameObject btnClick;
+        public GameObject goLock;
+        public Image imgIcon;
+        public Text txtName;
+    }
+}

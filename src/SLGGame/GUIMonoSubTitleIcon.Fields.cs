@@ -1,0 +1,21 @@
+// The view's UI fields that its windows use (the other half of GUIMonoSubTitleIcon).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+using ALProtocol.Define;
+using ALProtocol.Define.Enum;
+using ALProtocol.Message;
+using ALUF.UI;
+
+namespace SLGGame
+{
+    public partial class GUIMonoSubTitleIcon
+    {
+        public GameObject btnTitle;
+        public GameObject goTip;
+        public Image imgTitle;
+        public Text txtSingleTitle;
+        public Text txtTitle;
+    }
+}

@@ -1,0 +1,17 @@
+// The view's UI fields that its windows use (the other half of GUIMonoTeamSoliderAttribute).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using DG.Tweening;
+using Spine.Unity;
+using GarvaFen;
+using SLGGame;
+
+namespace SLGGame
+{
+    public partial class GUIMonoTeamSoliderAttribute
+    {
+        public Image imgIcon;
+        public List<Image> startList;
+    }
+}

@@ -1,0 +1,13 @@
+// The view's UI fields that its windows use (the other half of GUIMonoVictoryInSiege).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using XLua;
+
+namespace SLGGame
+{
+    public partial class GUIMonoVictoryInSiege
+    {
+        public TextAmend txtTip;
+    }
+}

@@ -1,0 +1,25 @@
+// The view's UI fields that its windows use (the other half of GUIMonoWangchengContentionRanks).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+using ALProtocol.Define;
+using ALProtocol.Define.Enum;
+using ALProtocol.Message;
+using ALUF.UI;
+using SLGGame.DataType;
+using SLGGame.Define.WangChengContention;
+
+namespace SLGGame
+{
+    public partial class GUIMonoWangchengContentionRanks
+    {
+        public GameObject btnClose;
+        public GameObject goRank;
+        public GameObject goReward;
+        public List<GUIMonoWangchengContentionRanksItem> rankList;
+        public int rewardLimit;
+        public List<GUIMonoWangchengContentionRewardsItem> rewardsList;
+        public Text txtTitle;
+    }
+}

@@ -1,0 +1,20 @@
+// The view's UI fields that its windows use (the other half of GUIMonoWangchengContentionRanksItem).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+using ALProtocol.Define;
+using ALProtocol.Define.Enum;
+using ALProtocol.Message;
+using ALUF.UI;
+using SLGGame.DataType;
+
+namespace SLGGame
+{
+    public partial class GUIMonoWangchengContentionRanksItem
+    {
+        public Text txtName;
+        public Text txtNo;
+        public Text txtValue;
+    }
+}

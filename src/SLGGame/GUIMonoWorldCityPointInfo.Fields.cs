@@ -1,0 +1,25 @@
+// The view's UI fields that its windows use (the other half of GUIMonoWorldCityPointInfo).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+using ALProtocol.Define;
+using ALProtocol.Define.Enum;
+using ALProtocol.Message;
+using ALUF.UI;
+using SLGGame.DataType;
+
+namespace SLGGame
+{
+    public partial class GUIMonoWorldCityPointInfo
+    {
+        public GameObject goBaseInfo;
+        public GameObject goBattle;
+        public GameObject goShield;
+        public Text lblLv;
+        public Text lblName;
+        public Slider sliderWallDurable;
+        public Text txtRemainTime;
+        public Text txtWallDurable;
+    }
+}

@@ -1,0 +1,22 @@
+// The view's UI fields that its windows use (the other half of GUIMonoWorldGridGarrisonPlayerInfo).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+using ALProtocol.Define;
+using ALProtocol.Define.Enum;
+using ALProtocol.Message;
+using ALUF.UI;
+using SLGGame.DataType;
+using SLGGame.Define.WangChengContention;
+
+namespace SLGGame
+{
+    public partial class GUIMonoWorldGridGarrisonPlayerInfo
+    {
+        public GameObject goName;
+        public GameObject goPower;
+        public Text txtGarrisonName;
+        public Text txtGarrisonPower;
+    }
+}

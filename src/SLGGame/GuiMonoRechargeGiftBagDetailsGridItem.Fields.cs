@@ -1,0 +1,13 @@
+// The view's UI fields that its windows use (the other half of GuiMonoRechargeGiftBagDetailsGridItem).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+
+namespace SLGGame
+{
+    public partial class GuiMonoRechargeGiftBagDetailsGridItem
+    {
+        public GUIMonoBackpackItem item;
+    }
+}

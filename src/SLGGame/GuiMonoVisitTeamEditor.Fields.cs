@@ -1,0 +1,53 @@
+// The view's UI fields that its windows use (the other half of GuiMonoVisitTeamEditor).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using GarvaFen;
+
+namespace SLGGame
+{
+    public partial class GuiMonoVisitTeamEditor
+    {
+        public Text boxHideTxt;
+        public Image boxImg;
+        public Text boxNameTxt;
+        public Slider[] boxRateSldArray;
+        public Text boxRateTxt;
+        public GameObject boxRewardGo;
+        public List<GUIMonoBackpackItem> boxRewardItemList;
+        public Text boxShowTxt;
+        public GameObject boxSwitchBtn;
+        public GameObject btnAutoSupply;
+        public GameObject btnClosed;
+        public GameObject btnClosedHeroSelect;
+        public GameObject btnFirstSkillLock;
+        public GameObject btnHalo;
+        public GameObject btnSecondSkillLock;
+        public GameObject btnSupply;
+        public GameObject btnSupplyComplete;
+        public GameObject btnTeamSkill1;
+        public GameObject btnTeamSkill2;
+        public GameObject goAddFirstSkill;
+        public GameObject goAddSecondSkill;
+        public GameObject goEffect;
+        public GameObject goHeroSelect;
+        public GameObject goMark;
+        public GameObject goSiegeEquipmentSelect;
+        public List<GUIMonoSiegeEquipMentItem> gUIMonoSiegeEquipMentItem;
+        public List<GUIMonoHaloItem> haloItemList;
+        public GUIMonoHeroSelectGrid heroSelectGrid;
+        public Image imgFirstSkill;
+        public Image imgSecondSkill;
+        public List<GUIMonoTeamDetailItem> teamDetailItemList;
+        public GUIMonoTeamDetailSiegeItem teamDetailSiegeItem;
+        public List<GUIMonoTeamListItem> teamListItemList;
+        public Toggle togAll;
+        public Toggle togFantasy;
+        public Toggle togHistory;
+        public Toggle togMyth;
+        public Text txtFirstSkill;
+        public Text txtSecondSkill;
+        public Text txtSkillLock1;
+        public Text txtSkillLock2;
+    }
+}
