@@ -115,6 +115,7 @@ namespace SLGGame
         void AnalyzeAllFx(bool _single)
         {
             stepCounter.resetAll();
+            mInitTexNames = GetTextureMemAndCount();
             // A single test counts as one step, and a full run counts one step per table entry.
             // The all-done delegate fires when these are all reported, which clears testing.
             stepCounter.chgTotalStepCount(_single ? 1 : RefData.SfxTable.Count);

@@ -13,6 +13,9 @@ namespace SLGGame
     public partial class PrefabCacheMgr
     {
         private static PrefabCacheMgr _g_instance;
+        // Pools by merged prefab main/sub id, all under one root object.
+        private Dictionary<long, PrefabCache> _m_dPrefabCache;
+        private GameObject _m_gRootGo;
 
         /// <summary>
         /// 获取预制体缓存管理器的唯一引用

@@ -8,6 +8,9 @@ namespace SLGGame {
     /// 飘字缓存
     /// </summary>
     public partial class UiFlyItemCache {
+        // Items free for reuse, and items flying now.
+        private List<UiFlyItem> unUseItemList;
+        private List<UiFlyItem> useItemList;
         private Transform parent;
         public UiFlyItemCache(Transform _parent) {
             unUseItemList = new List<UiFlyItem>();

@@ -17,6 +17,12 @@ namespace SLGGame
         /// </summary>
         private bool inMove = false;
         private bool inAttack = false;
+        private WCGActorModel model;
+        private AnimState idleStateList;
+        private AnimState[] moveStateList;
+        private AnimState[] attackStateList;
+        private AnimState[] deathStateList;
+        private AnimState curAnimstage;
 
         //diretion
         public EWCGAnimDirection direction;
