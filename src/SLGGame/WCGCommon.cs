@@ -204,6 +204,17 @@ namespace   SLGGame
 
         //=========================================
 
+        // A world position in the local space of _trans (for UI objects under it).
+        public static Vector3 WorldPositionToLocalPosition(this Transform _trans, Vector3 _worldPos)
+        {
+            return _trans.InverseTransformPoint(_worldPos);
+        }
+
+        public static void setUIPos(this GameObject _go, Vector2 _pos)
+        {
+            GarvaFen.ALUGUICommon.setUIPos(_go, _pos);
+        }
+
         public static T AddMissingComponent<T> (this GameObject _go) where T : Component
         {
             T _com = _go.GetComponent<T>();
