@@ -8,6 +8,7 @@ namespace SLGGame
         private long _m_lBuildingUID;
         private List<BuildingAreaTipItem> _m_lBuildingAreaView;
         private BuildingAreaTipItem _m_tempTip;
+        private GameObject _m_gParent;
 
         /// <summary>
         /// The setter also renames the parent GameObject, so the hierarchy name stays equal to the
