@@ -10,6 +10,8 @@ namespace SLGGame
 	{
 		private float _m_fProcessTime;
 		private _AWCGTutorialNoticeRectDealer _rectDealer;
+		private System.Action<Rect> _callback;
+		private Rect _rect;
 	
 		public FindRectTask(_AWCGTutorialNoticeRectDealer _rectDealer, System.Action<Rect> _callback)
 		{

@@ -7,6 +7,7 @@ namespace SLGGame
         /// Kept with the model so it goes back to the right pool.
         /// </summary>
         private ResourcesBubbleIndex _m_miModelIndex = null;
+        private GameObject model;
         public ResourcesBubbleIndex ModelIndex
         {
             get

@@ -11,6 +11,8 @@ namespace SLGGame
     [LuaCallCSharp]
     public partial class WCGActor2DModelCache : _AALCacheController<WCGActorModel, WCGActorModel>, SLGResCacheInterface
     {
+        private WCGModelIndex _m_modelIndex;
+        private GameObject _m_gRootGo;
         /// <summary>
         /// Pool keeps between 1 and 50 models for one model index; instances sit under a root
         /// attached to the main city.

@@ -10,6 +10,8 @@ namespace SLGGame
     [LuaCallCSharp]
     public partial class WCGActor3DModelCache : _AALCacheController<WCGActorRace, WCGActorRace>, SLGResCacheInterface
     {
+        private WCGModelIndex _m_modelIndex;
+        private GameObject _m_gRootGo;
         /// <summary>
         /// Pool keeps between 1 and 50 models; its root has no parent, so it sits at the scene
         /// root.
