@@ -3,6 +3,9 @@ using UnityEngine;
 
 public partial class ParticleSystemList : MonoBehaviour
 {
+    public List<ParticleSystem> particleSystemList;
+    public List<Animation> effectAnimation;
+    public List<Animator> effectAnimator;
     /// <summary>
     /// Each call makes a new list, so calling it again replaces earlier results instead of adding
     /// to them. Without includeInactive, inactive children are skipped.

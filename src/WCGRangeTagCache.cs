@@ -3,6 +3,8 @@ using UnityEngine;
 using GarvaFen;
 public partial class WCGRangeTagCache : _AALCacheController<_AWCGBasicRangeTagMono, _AWCGBasicRangeTagMono>
 {
+    private SLGEffectRangeType _m_eRangeType;
+    private GameObject _m_goRootGo;
     public WCGRangeTagCache(SLGEffectRangeType _rangeType)
         : base(1, 4)
     {

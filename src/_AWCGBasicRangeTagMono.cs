@@ -40,6 +40,12 @@ public abstract partial class _AWCGBasicRangeTagMono : MonoBehaviour
 
     }
 
+    // Destroys the tag's object when its cache discards it.
+    public virtual void releaseGameObj()
+    {
+        ALCommon.releaseGameObj(this);
+    }
+
     public virtual void setMaxWidth(float _width)
     {
 

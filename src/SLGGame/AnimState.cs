@@ -4,6 +4,7 @@ namespace SLGGame
 {
     public partial class AnimState : fsm.State
     {
+        private WCGActorModel model;
         private EWCGActorState animType;
         public EWCGActorState AnimType
         {

@@ -5,6 +5,7 @@ namespace SLGGame
 {
     public partial class BuildingAreaTipItem
     {
+        private WCGBuildingAreaView _m_viViewItem;
         /// <summary>
         /// The offsets are accepted but not used.
         /// </summary>

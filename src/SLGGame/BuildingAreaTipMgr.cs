@@ -5,6 +5,8 @@ namespace SLGGame
 {
     public partial class BuildingAreaTipMgr
     {
+        private WCGBuildingAreaTipGoCache _m_gcCache;
+        private GameObject _m_sRootGo;
         /// <summary>
         /// Eagerly created so the first access to instance never sees null; the root GameObject is
         /// made in the constructor.

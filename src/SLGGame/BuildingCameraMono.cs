@@ -5,6 +5,7 @@ namespace SLGGame
 {
     public partial class BuildingCameraMono : MonoBehaviour
     {
+        public Camera buildingCamera;
         /// <summary>
         /// Copies position, rotation and scale from the control camera every frame so both cameras
         /// stay aligned; skipped while either camera is missing.

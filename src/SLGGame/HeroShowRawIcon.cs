@@ -5,6 +5,8 @@ namespace SLGGame
 {
     public partial class HeroShowRawIcon : MonoBehaviour, IDragHandler, IPointerClickHandler, IEndDragHandler
     {
+        // Set while the hero is being dragged, so the drag's end is not taken as a click.
+        private bool _m_IsDrag;
         private void Awake()
         {
         }

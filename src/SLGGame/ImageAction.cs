@@ -12,6 +12,13 @@ namespace SLGGame
 {
     public partial class ImageAction : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
     {
+        // Seconds a press must last before pressStartEvent fires.
+        private float responseDelay;
+        private UnityAction pressStartEvent;
+        private UnityAction pressEndEvent;
+        private bool isPress;
+        private bool pressStarted;
+        private float pressTimer;
         //设置长按事件
         public void SetPressEvent(float _responseDelay, UnityAction _pressStart, UnityAction _pressEnd)
         {

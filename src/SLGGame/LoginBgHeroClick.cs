@@ -5,6 +5,7 @@ namespace SLGGame
 {
     public partial class LoginBgHeroClick : MonoBehaviour, IPointerClickHandler
     {
+        public Spine.Unity.SkeletonGraphic graphic;
         void Update()
         {
             // startingLoop false means the one-off is playing; once track 0 completes, the looping

@@ -14,6 +14,9 @@ namespace SLGGame
 {
     public partial class MarchingAirShipMono : MonoBehaviour
     {
+        private MarchingPathMono _m_MarchingPathMono;
+        // Soldiers of the unit sorted by height, so lower ones draw in front.
+        private System.Collections.Generic.List<SoldierSort> _soldierListYPos = new System.Collections.Generic.List<SoldierSort>();
         public MarchingPathMono GetMarchingPathMono()
         {
             return _m_MarchingPathMono;

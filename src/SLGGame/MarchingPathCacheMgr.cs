@@ -20,6 +20,7 @@ namespace SLGGame
 	/// </summary>
 	public partial class MarchingPathCacheMgr
 	{
+		private MarchingPathGoCache _m_MarchingPathGoCache;
 		private static MarchingPathCacheMgr _g_instance = new MarchingPathCacheMgr();
 		private Dictionary<long, List<MarchingPathItem>> _m_DicMarchingPathGoCache;
 

@@ -5,6 +5,7 @@ namespace SLGGame
 {
     public partial class MarioDebug : MonoBehaviour
     {
+        private AssetBundleManifest _m_abManifest;
         void Awake()
         {
         }

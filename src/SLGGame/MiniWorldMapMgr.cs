@@ -9,6 +9,7 @@ namespace SLGGame
 {
     public partial class MiniWorldMapMgr
     {
+        private List<GUIWndMiniCity> wndCityList;
         public static MiniWorldMapMgr instance
         {
             get

@@ -4,6 +4,10 @@ namespace SLGGame
 {
     public partial class MonsterExhibitionMono : MonoBehaviour
     {
+        // Set on the prefab: the object that shows the monster, and the model it plays.
+        public GameObject MonsterExhibition;
+        public WCGSOModel WCGModel;
+        private WCGSpriteAnim actorAnim;
         private void Awake()
         {
             // _anim 的初始化

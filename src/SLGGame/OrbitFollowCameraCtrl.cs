@@ -4,6 +4,10 @@ namespace SLGGame
 {
     public partial class OrbitFollowCameraCtrl : MonoBehaviour
     {
+        public static OrbitFollowCameraCtrl inst;
+        // Called when the tour animation ends and the camera hides.
+        public System.Action delegateHandle;
+        private Animation anim;
         private void Awake()
         {
             if (null == inst)

@@ -7,6 +7,8 @@ namespace SLGGame
     // GameObject 缓存管理
     public partial class PrefabCache : _AALCacheController<GameObject, GameObject>, SLGResCacheInterface
     {
+        private string objName;
+        private string warning_Text;
         /// <summary>
         /// Default pool keeps between 50 and 100 items and registers itself with the resource
         /// module so it can be discarded with the other caches.

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 
 namespace SLGGame {
     public partial class RollBackButtonMgr : Singleton<RollBackButtonMgr> {
+        // Back buttons in the order they were registered; the last one is the active one.
+        private List<RollBackButtonTrigger> _m_lRollBackBtn;
         public RollBackButtonMgr() : base() {
             this._m_lRollBackBtn = new List<RollBackButtonTrigger>();
         }

@@ -5,6 +5,7 @@ namespace SLGGame
 {
     public partial class RollBackButtonTrigger : MonoBehaviour
     {
+        private ALUGUIEventTriggerListener _m_btnUIEventTriggerListener;
         /// <summary>
         /// Registration follows the enabled state, so only active triggers stay in
         /// RollBackButtonMgr.

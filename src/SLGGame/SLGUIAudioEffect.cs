@@ -7,6 +7,9 @@ namespace SLGGame
 {
     public partial class SLGUIAudioEffect : MonoBehaviour
     {
+        // Set on the window prefab: audio ids played when the window opens and when it closes.
+        public System.Collections.Generic.List<int> openWndAudioIdList;
+        public System.Collections.Generic.List<int> closeWndAudioIdList;
         /// <summary>
         /// Plays each listed sound in order when the window object is enabled; a null list plays
         /// nothing.
