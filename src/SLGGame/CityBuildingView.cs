@@ -57,6 +57,18 @@ namespace SLGGame
 		}
 
 		private Transform trans;
+		private GameObject go;
+		private GameObject _m_g3DModelGo;
+		private GameObject colliderGo;
+		private WCGActorModel _m_a2DModel;
+		private WCGActorRace _m_a3DModel;
+		private GameObject arrowGo;
+		private GameObject buildingGo;
+		private GameObject idleGO;
+		private GameObject investigationGO;
+		private GameObject normalGo;
+		private GameObject brokenGo;
+		private GameObject dailyRewardGo;
 
 		private WCGModelIndex _m_miModelIndex;
 

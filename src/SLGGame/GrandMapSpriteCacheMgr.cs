@@ -5,6 +5,7 @@ namespace SLGGame
 
     public partial class GrandMapSpriteCacheMgr
     {
+        private GrandMap2DSpriteCache _m_d2DSpriteCache;
         private static GrandMapSpriteCacheMgr _g_instance = new GrandMapSpriteCacheMgr();
 
         [Hotfix]

@@ -5,6 +5,7 @@ namespace SLGGame
     // 销毁的时候, 会将该类回收, 所以该类里面的数据要设计一些做到即使重复使用也没问题
     public partial class LifeBarViewObj
     {
+        public WCGGGUIWndBloodBar BloodBar;
         public RectTransform ActorLifeBarGo;
 
         public RefData.Actor ActorRef;

@@ -13,6 +13,7 @@ namespace SLGGame
 	public partial class MarchingPathItem
 	{
 		public int TeamIndex;// 军团编号
+		public GameObject Item;
 	}
 
 	/// <summary>

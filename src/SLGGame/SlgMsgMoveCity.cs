@@ -6,6 +6,8 @@ namespace SLGGame
 	{
 		public long userID;
 		public Vector3 moveVec;
+		// Screen position the move effect starts from.
+		public Vector3 pos;
 
 		/// <summary>
 		/// Pairs a user id with a move vector.
