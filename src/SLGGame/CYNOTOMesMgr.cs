@@ -66,6 +66,18 @@ namespace SLGGame
             showMes(new WCGMesItem_TwoBtn(_mes, _leftBtnTxt, _clickLeftBtnDelegate, _rightBtnTxt, _clickRightBtnDelegate));
         }
 
+        // The language table the messages are looked up in.
+        public SLGLanguageSqlite getSLGLanguageSqlite()
+        {
+            return SLGLanguageSqlite.instance;
+        }
+
+        // A short text tip, shown without buttons.
+        public void showTips(string _tips)
+        {
+            GUIWndTipMessage.instance.showTextInfo(_tips);
+        }
+
         //弹窗展示完毕
         public void setMesShowDone()
         {

@@ -8,6 +8,15 @@ namespace SLGGame
 {
     public partial class GUITeamDetailMoveMono : MonoBehaviour, IBeginDragHandler, IEndDragHandler, IDragHandler
     {
+        // Glow shown while the hero is dragged; bound on the prefab.
+        public GameObject goEffect;
+        private RectTransform rect;
+        private int heroID;
+        // Index of the team the hero is shown in.
+        private int select;
+        // False while the team is marching, which blocks the drag.
+        private bool isResponse;
+        private Vector3 _oldPos;
         /// <summary>
         /// Caches the RectTransform that SetDraggedPosition moves.
         /// </summary>

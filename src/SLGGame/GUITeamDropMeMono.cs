@@ -7,6 +7,9 @@ namespace SLGGame
 {
     public partial class GUITeamDropMeMono : MonoBehaviour, IDropHandler
     {
+        private int index;
+        private int team;
+        private GUITeamDetailMoveMono gUITeamDetailMoveMono;
         /// <summary>
         /// index is this slot's position and team is the team it belongs to.
         /// </summary>

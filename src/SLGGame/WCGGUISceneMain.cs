@@ -14,6 +14,9 @@ namespace SLGGame
     {
         private SLGUIViewType _m_eViewType = SLGUIViewType.MAINCITY;
         private SLGUIViewType mainType;
+        // Scene roots, found by name on first use.
+        private GameObject mainCityRoot;
+        private GameObject mapRoot;
         public GameObject MainCityRoot
         {
             get
