@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Account lockout window, loaded as Win_AccountLockout from the ui/ui_game bundle.
     /// </summary>
-    public class GUIMonoAccountLockout : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoAccountLockout : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the Road To Conquest activity screen in the shared game UI bundle.
 	/// </summary>
-	public class GUIMonoActivityRoadToConquest:_AALBasicUIWndMono 
+	public partial class GUIMonoActivityRoadToConquest:_AALBasicUIWndMono 
 	{		
         public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_ActivityRoadToConquest";

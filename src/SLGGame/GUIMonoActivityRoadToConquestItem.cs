@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Single Road To Conquest entry; it has no asset path and lives inside the container.
 	/// </summary>
-	public class GUIMonoActivityRoadToConquestItem:_AALBasicUIWndMono 
+	public partial class GUIMonoActivityRoadToConquestItem:_AALBasicUIWndMono 
 	{		
 
 	}

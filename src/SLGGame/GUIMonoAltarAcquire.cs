@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Altar acquisition window, loaded as Win_AltarAcquire from ui/ui_game.
     /// </summary>
-    public class GUIMonoAltarAcquire : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoAltarAcquire : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -3,7 +3,7 @@ namespace SLGGame
 	/// <summary>
 	/// 武器信息
 	/// </summary>
-	public  class GuiMonoApparatusInfo : GarvaFen._AALBasicUIWndMono
+	public partial class GuiMonoApparatusInfo : GarvaFen._AALBasicUIWndMono
 	{
 		/// <summary>
 		/// Prefab name "Win_ArmsInfo" differs from the class name, so search by this string.

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Item mono for one apparatus entry in the wall building screens.
     /// </summary>
-    public  class GUIMonoApparatusItem : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoApparatusItem : GarvaFen._AALBasicUIWndMono
     {
     }
 }

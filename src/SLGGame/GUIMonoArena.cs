@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Main arena window; objName and assetPath name the prefab and its bundle.
     /// </summary>
-    public  class GUIMonoArena : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoArena : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

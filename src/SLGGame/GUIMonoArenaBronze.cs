@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Bronze arena window, loaded as "Win_ArenaBronze" from the ui/ui_game bundle.
     /// </summary>
-    public  class GUIMonoArenaBronze : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoArenaBronze : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

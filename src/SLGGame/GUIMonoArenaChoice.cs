@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Arena opponent-choice window, loaded as "Win_ArenaChoice" from ui/ui_game.
     /// </summary>
-    public  class GUIMonoArenaChoice : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoArenaChoice : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

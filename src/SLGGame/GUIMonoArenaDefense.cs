@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Arena defense window, loaded as "Win_ArenaDefense" from ui/ui_game.
     /// </summary>
-    public  class GUIMonoArenaDefense : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoArenaDefense : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

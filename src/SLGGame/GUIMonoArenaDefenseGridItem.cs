@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Item mono for a defense grid entry; no prefab name of its own.
     /// </summary>
-    public  class GUIMonoArenaDefenseGridItem : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoArenaDefenseGridItem : GarvaFen._AALBasicUIWndMono
     {
     }
 }

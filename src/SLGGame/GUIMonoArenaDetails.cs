@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Arena details window, loaded as "Win_ArenaDetails" from ui/ui_game.
     /// </summary>
-    public  class GUIMonoArenaDetails : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoArenaDetails : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Item mono for a hero row inside arena details; not loaded alone.
     /// </summary>
-    public  class GUIMonoArenaHeroDetailsItem : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoArenaHeroDetailsItem : GarvaFen._AALBasicUIWndMono
     {
     }
 }

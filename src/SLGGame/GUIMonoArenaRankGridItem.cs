@@ -5,7 +5,7 @@ namespace SLGGame
     /// <summary>
     /// One row of the arena rank grid; placed by its grid.
     /// </summary>
-    public  class GUIMonoArenaRankGridItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoArenaRankGridItem : _TALUGUIMonoGridItem
     {
     }
 }

@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Arena record window, loaded as "Win_ArenaRecord" from ui/ui_game.
     /// </summary>
-    public  class GUIMonoArenaRecord : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoArenaRecord : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

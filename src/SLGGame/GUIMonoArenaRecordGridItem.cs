@@ -5,7 +5,7 @@ namespace SLGGame
     /// <summary>
     /// One row of the arena record grid; placed by its grid.
     /// </summary>
-    public  class GUIMonoArenaRecordGridItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoArenaRecordGridItem : _TALUGUIMonoGridItem
     {
     }
 }

@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Arena reward preview window, loaded as "Win_ArenaRewardPreview" from ui/ui_game.
     /// </summary>
-    public  class GUIMonoArenaRewardPreview : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoArenaRewardPreview : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

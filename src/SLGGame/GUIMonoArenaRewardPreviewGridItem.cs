@@ -5,7 +5,7 @@ namespace SLGGame
     /// <summary>
     /// One row of the reward preview grid; placed by its grid.
     /// </summary>
-    public  class GUIMonoArenaRewardPreviewGridItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoArenaRewardPreviewGridItem : _TALUGUIMonoGridItem
     {
     }
 }

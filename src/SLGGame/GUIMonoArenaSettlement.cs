@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Arena settlement window; unlike most arena windows it loads from ui/ui_battle.
     /// </summary>
-    public  class GUIMonoArenaSettlement : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoArenaSettlement : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Arena team edit window, loaded as "Win_ArenaTeamEdit" from ui/ui_game.
     /// </summary>
-    public  class GUIMonoArenaTeamEdit : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoArenaTeamEdit : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

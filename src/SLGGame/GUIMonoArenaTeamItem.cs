@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Item mono for a team entry in arena screens; has no prefab name.
     /// </summary>
-    public  class GUIMonoArenaTeamItem : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoArenaTeamItem : GarvaFen._AALBasicUIWndMono
     {
     }
 }

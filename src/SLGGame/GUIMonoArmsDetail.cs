@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// Arms detail window from the shared bundle.
     /// </summary>
-    public class GUIMonoArmsDetail : _AALBasicUIWndMono
+    public partial class GUIMonoArmsDetail : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_ArmsDetail"; } }

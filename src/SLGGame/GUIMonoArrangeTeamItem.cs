@@ -3,7 +3,7 @@ namespace SLGGame
 	/// <summary>
 	/// Empty subclass; all behaviour comes from the base window type.
 	/// </summary>
-	public class GUIMonoArrangeTeamItem : GarvaFen._AALBasicUIWndMono
+	public partial class GUIMonoArrangeTeamItem : GarvaFen._AALBasicUIWndMono
 	{
 	}
 

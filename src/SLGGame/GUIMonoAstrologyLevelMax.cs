@@ -4,7 +4,7 @@ using GarvaFen;
 namespace SLGGame
 {
     // 天时n级升满
-    public  class GUIMonoAstrologyLevelMax : _AALBasicUIWndMono
+    public partial class GUIMonoAstrologyLevelMax : _AALBasicUIWndMono
     {
 
         /// <summary>

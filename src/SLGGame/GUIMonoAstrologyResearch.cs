@@ -8,7 +8,7 @@ namespace SLGGame
     /// Astrology research window; nested serializable classes group its inspector fields for the
     /// researching, ready and countdown states.
     /// </summary>
-    public class GUIMonoAstrologyResearch : _AALBasicUIWndMono
+    public partial class GUIMonoAstrologyResearch : _AALBasicUIWndMono
     {
         public static string objName
         {
@@ -25,15 +25,15 @@ namespace SLGGame
             }
         }
         [Serializable]
-        public class AstrologyUpgradeInfo                           //升级中的升级=研究中
+        public partial class AstrologyUpgradeInfo                           //升级中的升级=研究中
         {
         }
         [Serializable]
-        public class AstrologyReadyUpgradeInfo                              //可开始升级的开始研究
+        public partial class AstrologyReadyUpgradeInfo                              //可开始升级的开始研究
         {
         }
         [Serializable]
-        public class AstrologyTime                          //升级倒数时间
+        public partial class AstrologyTime                          //升级倒数时间
         {
         }
     }

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Sub-window mono for the research description panel; no prefab name.
     /// </summary>
-    public  class GUIMonoAstrologyResearchDesc : _AALBasicUIWndMono
+    public partial class GUIMonoAstrologyResearchDesc : _AALBasicUIWndMono
     {
 
     }

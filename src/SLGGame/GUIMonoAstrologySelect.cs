@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Astrology select window, loaded as "Win_AstrologySelect" from the ui/ui_game bundle.
     /// </summary>
-    public  class GUIMonoAstrologySelect : _AALBasicUIWndMono
+    public partial class GUIMonoAstrologySelect : _AALBasicUIWndMono
     {
         public static string objName
         {

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Grid item for one team in astrology screens; placed by its grid.
     /// </summary>
-    public  class GUIMonoAstrologyTeamItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoAstrologyTeamItem : _TALUGUIMonoGridItem
     {
     }			
 }

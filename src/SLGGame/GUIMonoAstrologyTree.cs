@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Astrology tree window, loaded as "Win_AstrologyTree" from the ui/ui_game bundle.
     /// </summary>
-    public  class GUIMonoAstrologyTree : _AALBasicUIWndMono
+    public partial class GUIMonoAstrologyTree : _AALBasicUIWndMono
     {
         public static string objName
         {

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Attribute panel built on the basic window base class.
     /// </summary>
-    public class GUIMonoAttribute : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoAttribute : GarvaFen._AALBasicUIWndMono
     {
     }
 }

@@ -9,7 +9,7 @@ namespace SLGGame
     /// <summary>
     /// Grid window whose entries are GUIMonoBackpackItem instances.
     /// </summary>
-    public class GUIMonoBackpackGrid : _TALUGUIMonoGridWnd<GUIMonoBackpackItem>
+    public partial class GUIMonoBackpackGrid : _TALUGUIMonoGridWnd<GUIMonoBackpackItem>
     {
 
     }

@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// Grid item used by backpack, reward and equipment grids.
     /// </summary>
-    public class GUIMonoBackpackItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoBackpackItem : _TALUGUIMonoGridItem
     {
 
     }

@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// Basic UI window with no members of its own.
     /// </summary>
-    public class GUIMonoBackpackItemDetails : _AALBasicUIWndMono
+    public partial class GUIMonoBackpackItemDetails : _AALBasicUIWndMono
     {
     }
 }

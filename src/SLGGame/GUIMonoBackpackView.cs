@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoBackpackView : _AALBasicUIWndMono
+    public partial class GUIMonoBackpackView : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared "ui/ui_game" asset under the object name below.

@@ -9,18 +9,18 @@ namespace SLGGame
     /// Barracks window. Its nested type names also appear in GUIMonoHospital and
     /// GUIMonoSubHospital.
     /// </summary>
-    public class GUIMonoBarracks : _AALBasicUIWndMono
+    public partial class GUIMonoBarracks : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_Barracks"; } }
 
         [Serializable]
-        public class ManagingInfo
+        public partial class ManagingInfo
         {
         }
 
         [Serializable]
-        public class ReadyManageInfo
+        public partial class ReadyManageInfo
         {
         }
     }

@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoBatchUse : _AALBasicUIWndMono
+    public partial class GUIMonoBatchUse : _AALBasicUIWndMono
     {
         /// <summary>
         /// Opened from the item details page; lives in the shared asset.

@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// Basic window with no members of its own.
     /// </summary>
-    public class GUIMonoBattleDetailPlayInfo : _AALBasicUIWndMono
+    public partial class GUIMonoBattleDetailPlayInfo : _AALBasicUIWndMono
     {
 
     }

@@ -6,7 +6,7 @@ namespace SLGGame
 	/// <summary>
 	/// Item mono for a hero inside battle screens; not loaded alone.
 	/// </summary>
-	public  class GUIMonoBattleHeroItem : GarvaFen._AALBasicUIWndMono
+	public partial class GUIMonoBattleHeroItem : GarvaFen._AALBasicUIWndMono
 	{
 	}
 }

@@ -5,7 +5,7 @@ namespace SLGGame
 	/// <summary>
 	/// Battle window loaded as "Win_BattleNew" from ui/ui_battle.
 	/// </summary>
-	public  class GUIMonoBattleNew : GarvaFen._AALBasicUIWndMono
+	public partial class GUIMonoBattleNew : GarvaFen._AALBasicUIWndMono
 	{
 		public static string objName
 		{

@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Battle pause window, loaded as "Win_BattlePause" from the ui/ui_battle bundle.
     /// </summary>
-    public  class GUIMonoBattlePause : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoBattlePause : GarvaFen._AALBasicUIWndMono
     {
 
         public static string objName

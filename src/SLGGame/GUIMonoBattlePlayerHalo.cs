@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Sub-window mono for a battle player halo; no prefab name.
     /// </summary>
-    public class GUIMonoBattlePlayerHalo : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoBattlePlayerHalo : GarvaFen._AALBasicUIWndMono
     {
     
 

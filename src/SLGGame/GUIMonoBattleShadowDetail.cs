@@ -2,7 +2,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-public class GUIMonoBattleShadowDetail : _AALBasicUIWndMono
+public partial class GUIMonoBattleShadowDetail : _AALBasicUIWndMono
 {
     /// <summary>
     /// Static, so the bundle ui/ui_game and object Win_BattleShadowDetail are readable without an

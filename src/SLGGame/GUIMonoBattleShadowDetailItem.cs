@@ -5,7 +5,7 @@ namespace SLGGame
 /// <summary>
 /// Adds no members; all behavior comes from _AALBasicUIWndMono.
 /// </summary>
-public class GUIMonoBattleShadowDetailItem : _AALBasicUIWndMono
+public partial class GUIMonoBattleShadowDetailItem : _AALBasicUIWndMono
 {
 }
 }

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the bestow screen.
 	/// </summary>
-	public class GUIMonoBestow : _AALBasicUIWndMono
+	public partial class GUIMonoBestow : _AALBasicUIWndMono
 	{
 		public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_Bestow";
@@ -16,7 +16,7 @@ namespace SLGGame
         /// Serializable so reward entries can be edited in the inspector.
         /// </summary>
         [System.Serializable]
-        public class RewardItem
+        public partial class RewardItem
         {
             
         }

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Single bestow grid cell.
 	/// </summary>
-	public class GUIMonoBestowItem : _TALUGUIMonoGridItem
+	public partial class GUIMonoBestowItem : _TALUGUIMonoGridItem
 	{
 	}
 }

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Grid item for the bookmarks view; its behaviour comes from the grid item base class.
     /// </summary>
-    public class GUIMonoBookmarksViewObj : GarvaFen._TALUGUIMonoGridItem
+    public partial class GUIMonoBookmarksViewObj : GarvaFen._TALUGUIMonoGridItem
     {
     }
 }

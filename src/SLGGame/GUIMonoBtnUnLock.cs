@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Unlock button window, loaded as Win_BtnUnLock from ui/ui_game.
     /// </summary>
-    public class GUIMonoBtnUnLock : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoBtnUnLock : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

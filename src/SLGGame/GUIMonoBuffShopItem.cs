@@ -3,7 +3,7 @@ namespace SLGGame
 	/// <summary>
 	/// Grid item type held by GUIMonoBuffShopGrid.
 	/// </summary>
-	public class GUIMonoBuffShopItem : GarvaFen._TALUGUIMonoGridItem
+	public partial class GUIMonoBuffShopItem : GarvaFen._TALUGUIMonoGridItem
 	{
 	}
 

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Building apparatus window, loaded as "Win_BuildingApparatus" from the ui/ui_game bundle.
     /// </summary>
-    public class GUIMonoBuildingApparatus : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoBuildingApparatus : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

@@ -9,18 +9,18 @@ namespace SLGGame
     /// The class name ends in New, but the prefab name is Win_BuildingApparatusInfo. Search by the
     /// string when locating the prefab.
     /// </summary>
-    public class GUIMonoBuildingApparatusNew : _AALBasicUIWndMono
+    public partial class GUIMonoBuildingApparatusNew : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_BuildingApparatusInfo"; } }
 
         [Serializable]
-        public class ApparatusUpgradeInfo
+        public partial class ApparatusUpgradeInfo
         {
         }
 
         [Serializable]
-        public class ApparatusReadyUpgradeInfo
+        public partial class ApparatusReadyUpgradeInfo
         {
         }
     }

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 
 namespace SLGGame
 {
-    public class GUIMonoBuildingRecycle : _AALBasicUIWndMono
+    public partial class GUIMonoBuildingRecycle : _AALBasicUIWndMono
     {
         /// <summary>
         /// Shares the ui/ui_game path with other windows, so objName identifies this one.

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the building treasure screen.
 	/// </summary>
-	public class GUIMonoBuildingTreasure:_AALBasicUIWndMono 
+	public partial class GUIMonoBuildingTreasure:_AALBasicUIWndMono 
 	{		
         public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_BuildingTreasure";

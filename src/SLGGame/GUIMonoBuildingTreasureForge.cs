@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the treasure forge screen.
 	/// </summary>
-	public class GUIMonoBuildingTreasureForge:_AALBasicUIWndMono 
+	public partial class GUIMonoBuildingTreasureForge:_AALBasicUIWndMono 
 	{		
         public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_BuildingTreasureForge";

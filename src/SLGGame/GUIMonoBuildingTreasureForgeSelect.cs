@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the forge selection screen.
 	/// </summary>
-	public class GUIMonoBuildingTreasureForgeSelect:_AALBasicUIWndMono 
+	public partial class GUIMonoBuildingTreasureForgeSelect:_AALBasicUIWndMono 
 	{		
         public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_BuildingTreasureForgeSelect";

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the treasure upgrade selection screen.
 	/// </summary>
-	public class GUIMonoBuildingTreasureUpgradeSelect:_AALBasicUIWndMono 
+	public partial class GUIMonoBuildingTreasureUpgradeSelect:_AALBasicUIWndMono 
 	{		
         public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_BuildingTreasureUpgradeSelect";

@@ -9,18 +9,18 @@ namespace SLGGame
     /// Declares nested types with the same names as GuiMonoBuildingList's. They are distinct types
     /// because each is nested in its own window.
     /// </summary>
-    public class GUIMonoBuildingUpLevel : _AALBasicUIWndMono
+    public partial class GUIMonoBuildingUpLevel : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_BuildingUpLevel"; } }
 
         [Serializable]
-        public class BuildingInfo
+        public partial class BuildingInfo
         {
         }
 
         [Serializable]
-        public class BuildingUpgradeInfo
+        public partial class BuildingUpgradeInfo
         {
         }
 
@@ -35,12 +35,12 @@ namespace SLGGame
         }
 
         [Serializable]
-        public class BuildingUpgradeFunction
+        public partial class BuildingUpgradeFunction
         {
         }
 
         [Serializable]
-        public class BuildingReadyUpgradeFunction
+        public partial class BuildingReadyUpgradeFunction
         {
         }
     }

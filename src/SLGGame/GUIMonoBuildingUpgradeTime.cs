@@ -8,7 +8,7 @@ namespace SLGGame
     /// The class name uses the GUIMono prefix while neighbours use GuiMono. Both spellings occur,
     /// so search for both.
     /// </summary>
-    public class GUIMonoBuildingUpgradeTime : _AALBasicUIWndMono
+    public partial class GUIMonoBuildingUpgradeTime : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_BuildingUpgradeTime"; } }

@@ -5,7 +5,7 @@ namespace SLGGame
     /// <summary>
     /// Wall building window, loaded as "Win_BuildingWall" from the ui/ui_game bundle.
     /// </summary>
-    public  class GUIMonoBuildingWall : _AALBasicUIWndMono
+    public partial class GUIMonoBuildingWall : _AALBasicUIWndMono
     {
         public static string objName
         {

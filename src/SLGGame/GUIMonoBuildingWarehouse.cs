@@ -10,13 +10,13 @@ namespace SLGGame
     /// <summary>
     /// Warehouse window with one empty nested Serializable type.
     /// </summary>
-    public class GUIMonoBuildingWarehouse : _AALBasicUIWndMono
+    public partial class GUIMonoBuildingWarehouse : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_BuildingWarehouse"; } }
 
         [Serializable]
-        public class ResourceItemInfo
+        public partial class ResourceItemInfo
         {
         }
     }

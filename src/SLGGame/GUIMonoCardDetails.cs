@@ -2,7 +2,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-public class GUIMonoCardDetails : _AALBasicUIWndMono
+public partial class GUIMonoCardDetails : _AALBasicUIWndMono
 { 
     /// <summary>
     /// Static, so the bundle ui/ui_game and object Win_CardDetails are readable without an

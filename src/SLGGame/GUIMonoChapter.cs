@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoChapter : _AALBasicUIWndMono
+    public partial class GUIMonoChapter : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by object name.

@@ -14,7 +14,7 @@ namespace SLGGame
     /// <summary>
     /// 章节信息大包窗口
     /// </summary>
-    public class GUIMonoChapterBagInfo : _AALBasicUIWndMono
+    public partial class GUIMonoChapterBagInfo : _AALBasicUIWndMono
     {
         /// <summary>
         /// Both names must match the prefab inside the shared "ui/ui_game" asset.

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// One row in the blocked-player grid.
     /// </summary>
-    public class GUIMonoChatBlockPlayerItem : GarvaFen._TALUGUIMonoGridItem
+    public partial class GUIMonoChatBlockPlayerItem : GarvaFen._TALUGUIMonoGridItem
     {
     }
 }

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// One selectable emoji cell in the emoji grid.
     /// </summary>
-    public class GUIMonoChatEmojiItem : GarvaFen._TALUGUIMonoGridItem
+    public partial class GUIMonoChatEmojiItem : GarvaFen._TALUGUIMonoGridItem
     {
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Chat info panel built on the basic window base class.
     /// </summary>
-    public class GUIMonoChatInfoItem : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoChatInfoItem : GarvaFen._AALBasicUIWndMono
     {
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// One city buff entry.
     /// </summary>
-    public class GUIMonoCityBuffItem : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoCityBuffItem : GarvaFen._AALBasicUIWndMono
     {
     }
 }

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the city contention war screen.
 	/// </summary>
-	public class GUIMonoCityContentionWar : _AALBasicUIWndMono
+	public partial class GUIMonoCityContentionWar : _AALBasicUIWndMono
 	{
 		public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_CityContentionWar";

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the city contention war bestow screen.
 	/// </summary>
-	public class GUIMonoCityContentionWarBestow : _AALBasicUIWndMono
+	public partial class GUIMonoCityContentionWarBestow : _AALBasicUIWndMono
 	{
 		public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_CityContentionWarBestow";
@@ -16,7 +16,7 @@ namespace SLGGame
         /// Serializable so reward entries show in the inspector.
         /// </summary>
         [System.Serializable]
-        public class RewardItem
+        public partial class RewardItem
         {
             
         }

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Single city contention war grid cell.
 	/// </summary>
-	public class GUIMonoCityContentionWarItem : _TALUGUIMonoGridItem
+	public partial class GUIMonoCityContentionWarItem : _TALUGUIMonoGridItem
 	{
 	}
 }

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the city teaching screen.
 	/// </summary>
-	public class GUIMonoCityTeaching:_AALBasicUIWndMono 
+	public partial class GUIMonoCityTeaching:_AALBasicUIWndMono 
 	{		
         public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_CityTeaching";

@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// Grid item used inside the daily check-in grid.
     /// </summary>
-    public class GuiMonoDailyCheckinGridItem : _TALUGUIMonoGridItem
+    public partial class GuiMonoDailyCheckinGridItem : _TALUGUIMonoGridItem
     {
 
     }

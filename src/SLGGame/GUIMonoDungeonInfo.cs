@@ -11,7 +11,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoDungeonInfo : _AALBasicUIWndMono
+    public partial class GUIMonoDungeonInfo : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by object name.

@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoDungeonReward : _AALBasicUIWndMono
+    public partial class GUIMonoDungeonReward : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by object name.

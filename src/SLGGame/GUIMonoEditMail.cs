@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoEditMail : _AALBasicUIWndMono
+    public partial class GUIMonoEditMail : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by object name.

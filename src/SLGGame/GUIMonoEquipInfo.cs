@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoEquipInfo : _AALBasicUIWndMono
+    public partial class GUIMonoEquipInfo : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_EquipInfo"; } }

@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// Reuses the backpack item grid entry for equipment display.
     /// </summary>
-    public class GUIMonoEquipInfoItem : GUIMonoBackpackItem
+    public partial class GUIMonoEquipInfoItem : GUIMonoBackpackItem
     {
 
     }

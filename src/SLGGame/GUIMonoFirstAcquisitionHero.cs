@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// First-hero-acquired window, loaded as Win_FirstAcquisitionHero from the ui/ui_game bundle.
     /// </summary>
-    public class GUIMonoFirstAcquisitionHero : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoFirstAcquisitionHero : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -10,7 +10,7 @@ namespace SLGGame
     /// Binds this window class to its prefab. It has no static path or name accessors.
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_prop/Win_GarrisonListItem.prefab")]
-    public class GUIMonoGarrisonListItem : _AALBasicUIWndMono
+    public partial class GUIMonoGarrisonListItem : _AALBasicUIWndMono
     {
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// General confirmation window, loaded as Win_GeneralConfirm from the ui/ui_game bundle.
     /// </summary>
-    public class GUIMonoGeneralConfirm : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGeneralConfirm : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

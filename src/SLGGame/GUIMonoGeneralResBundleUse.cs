@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Resource bundle use window, loaded as Win_GeneralResBundleUse from ui/ui_game.
     /// </summary>
-    public class GUIMonoGeneralResBundleUse : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGeneralResBundleUse : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

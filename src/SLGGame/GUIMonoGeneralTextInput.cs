@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// General text input window, loaded as Win_GeneralTextInput from the ui/ui_game bundle.
     /// </summary>
-    public class GUIMonoGeneralTextInput : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGeneralTextInput : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

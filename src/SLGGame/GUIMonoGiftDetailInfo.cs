@@ -6,7 +6,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoGiftDetailInfo : _AALBasicUIWndMono
+    public partial class GUIMonoGiftDetailInfo : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared "ui/ui_game" asset by object name.

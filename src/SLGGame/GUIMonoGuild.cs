@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Guild main window, loaded as Win_Guild from ui/ui_game.
     /// </summary>
-    public class GUIMonoGuild : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuild : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

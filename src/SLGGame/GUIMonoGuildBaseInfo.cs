@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Guild base info window, loaded as Win_GuildBaseInfo from the ui/ui_game bundle.
     /// </summary>
-    public class GUIMonoGuildBaseInfo : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildBaseInfo : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Guild city buff window, loaded as Win_GuildCityBuffInfo from the ui/ui_game bundle.
     /// </summary>
-    public class GUIMonoGuildCityBuffInfo : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildCityBuffInfo : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// One row in the guild city buff info window.
     /// </summary>
-    public class GUIMonoGuildCityBuffInfoItem : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildCityBuffInfoItem : GarvaFen._AALBasicUIWndMono
     {
     }
 }

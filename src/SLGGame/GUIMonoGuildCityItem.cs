@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// One guild city entry.
     /// </summary>
-    public class GUIMonoGuildCityItem : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildCityItem : GarvaFen._AALBasicUIWndMono
     {
     }
 }

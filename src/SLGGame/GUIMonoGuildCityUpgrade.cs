@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Guild city upgrade window, loaded as Win_GuildCityUpgrade from the ui/ui_game bundle.
     /// </summary>
-    public class GUIMonoGuildCityUpgrade : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildCityUpgrade : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {
@@ -28,7 +28,7 @@ namespace SLGGame
         /// Serializable, so Unity can show and save it in the inspector.
         /// </summary>
         [Serializable]
-        public class CityBuffDesc
+        public partial class CityBuffDesc
         {
         }
     }

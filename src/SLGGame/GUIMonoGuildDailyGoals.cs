@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Guild daily goals window, loaded as Win_GuildDailyGoals from the ui/ui_game bundle.
     /// </summary>
-    public class GUIMonoGuildDailyGoals : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildDailyGoals : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

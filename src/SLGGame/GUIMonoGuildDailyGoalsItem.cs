@@ -9,7 +9,7 @@ namespace SLGGame
     /// <summary>
     /// One daily goal entry.
     /// </summary>
-    public class GUIMonoGuildDailyGoalsItem : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildDailyGoalsItem : GarvaFen._AALBasicUIWndMono
     {
     }
 }

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Daily goal reward window, loaded as Win_GuildDailyGoalsReward from ui/ui_game.
     /// </summary>
-    public class GUIMonoGuildDailyGoalsReward : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildDailyGoalsReward : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Guild donation window, loaded as Win_GuildDonate from ui/ui_game.
     /// </summary>
-    public class GUIMonoGuildDonate : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildDonate : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Guild flag window, loaded as Win_GuildFlag from ui/ui_game.
     /// </summary>
-    public class GUIMonoGuildFlag : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildFlag : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Container of guild flag choices.
     /// </summary>
-    public class GUIMonoGuildFlagContainer : GarvaFen._TALUGUIMonoContainerWnd<SLGGame.GUIMonoGuildFlagContainerItem>
+    public partial class GUIMonoGuildFlagContainer : GarvaFen._TALUGUIMonoContainerWnd<SLGGame.GUIMonoGuildFlagContainerItem>
     {
     }
 }

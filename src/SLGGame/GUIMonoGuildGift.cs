@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Guild gift window, loaded as Win_GuildGift from the ui/ui_game bundle.
     /// </summary>
-    public class GUIMonoGuildGift : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildGift : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

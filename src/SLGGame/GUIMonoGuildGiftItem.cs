@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// One row in the guild gift grid.
     /// </summary>
-    public class GUIMonoGuildGiftItem : GarvaFen._TALUGUIMonoGridItem
+    public partial class GUIMonoGuildGiftItem : GarvaFen._TALUGUIMonoGridItem
     {
     }
 }

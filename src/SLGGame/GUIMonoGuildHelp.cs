@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Guild help window, loaded as Win_GuildHelp from ui/ui_game.
     /// </summary>
-    public class GUIMonoGuildHelp : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildHelp : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

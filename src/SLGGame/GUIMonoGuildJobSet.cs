@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Guild job setting window, loaded as Win_GuildJobSet from ui/ui_game.
     /// </summary>
-    public class GUIMonoGuildJobSet : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildJobSet : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

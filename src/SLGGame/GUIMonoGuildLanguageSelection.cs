@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Guild language window, loaded as Win_GuildLanguageSelection from the ui/ui_game bundle.
     /// </summary>
-    public class GUIMonoGuildLanguageSelection : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildLanguageSelection : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Grid of language choices.
     /// </summary>
-    public class GUIMonoGuildLanguageSelectionGrid : GarvaFen._TALUGUIMonoGridWnd<SLGGame.GUIMonoGuildLanguageSelectionItem>
+    public partial class GUIMonoGuildLanguageSelectionGrid : GarvaFen._TALUGUIMonoGridWnd<SLGGame.GUIMonoGuildLanguageSelectionItem>
     {
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// One language choice in the grid.
     /// </summary>
-    public class GUIMonoGuildLanguageSelectionItem : GarvaFen._TALUGUIMonoGridItem
+    public partial class GUIMonoGuildLanguageSelectionItem : GarvaFen._TALUGUIMonoGridItem
     {
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Guild row shared by the join, apply and invite lists.
     /// </summary>
-    public class GUIMonoGuildListItem : GarvaFen._TALUGUIMonoGridItem
+    public partial class GUIMonoGuildListItem : GarvaFen._TALUGUIMonoGridItem
     {
     }
 }

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Guild manage window, loaded as Win_GuildManage from ui/ui_game.
     /// </summary>
-    public class GUIMonoGuildManage : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildManage : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

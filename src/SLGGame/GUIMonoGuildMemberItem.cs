@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Member row shared by the internal and applicant lists.
     /// </summary>
-    public class GUIMonoGuildMemberItem : GarvaFen._TALUGUIMonoGridItem
+    public partial class GUIMonoGuildMemberItem : GarvaFen._TALUGUIMonoGridItem
     {
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// No-guild window, loaded as Win_GuildNone from ui/ui_game.
     /// </summary>
-    public class GUIMonoGuildNone : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildNone : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

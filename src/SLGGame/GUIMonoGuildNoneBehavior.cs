@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// No-guild behaviour window, loaded as Win_GuildNoneBehavior from ui/ui_game.
     /// </summary>
-    public class GUIMonoGuildNoneBehavior : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildNoneBehavior : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Guild tavern window, loaded as Win_GuildPub from ui/ui_game.
     /// </summary>
-    public class GUIMonoGuildPub : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildPub : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

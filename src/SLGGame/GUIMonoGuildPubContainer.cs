@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Container of tavern entries.
     /// </summary>
-    public class GUIMonoGuildPubContainer : GarvaFen._TALUGUIMonoContainerWnd<SLGGame.GUIMonoGuildPubItem>
+    public partial class GUIMonoGuildPubContainer : GarvaFen._TALUGUIMonoContainerWnd<SLGGame.GUIMonoGuildPubItem>
     {
     }
 }

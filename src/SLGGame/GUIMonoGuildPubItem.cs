@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// One tavern entry.
     /// </summary>
-    public class GUIMonoGuildPubItem : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildPubItem : GarvaFen._AALBasicUIWndMono
     {
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Guild recruit window, loaded as Win_GuildRecruit from ui/ui_game.
     /// </summary>
-    public class GUIMonoGuildRecruit : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildRecruit : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

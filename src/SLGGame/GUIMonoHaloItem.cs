@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// The item type that GUIMonoTeamHaloGrid fills its container with.
     /// </summary>
-    public class GUIMonoHaloItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoHaloItem : _TALUGUIMonoGridItem
 
     {
     }

@@ -9,7 +9,7 @@ namespace SLGGame
     /// name taken from this attribute.
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_HaloOverview.prefab")]
-    public class GUIMonoHaloOverview : _AALBasicUIWndMono
+    public partial class GUIMonoHaloOverview : _AALBasicUIWndMono
     {
         /// <summary>
         /// 获取预制组件资源路径

@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// 光耀奖励物品
     /// </summary>
-    public class GUIMonoHaloViewItem : _AALBasicUIWndMono
+    public partial class GUIMonoHaloViewItem : _AALBasicUIWndMono
     {
     }
 }

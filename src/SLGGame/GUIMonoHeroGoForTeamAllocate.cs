@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// A grid item, not a window, despite the allocate name.
     /// </summary>
-    public class GUIMonoHeroGoForTeamAllocate : _TALUGUIMonoGridItem
+    public partial class GUIMonoHeroGoForTeamAllocate : _TALUGUIMonoGridItem
     {
     }
 }

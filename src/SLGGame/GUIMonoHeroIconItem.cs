@@ -6,7 +6,7 @@ using SLG.RuleTable;
 
 namespace SLGGame
 {
-    public class GUIMonoHeroIconItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoHeroIconItem : _TALUGUIMonoGridItem
     {
     }
 }

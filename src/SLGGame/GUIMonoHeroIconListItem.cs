@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoHeroIconListItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoHeroIconListItem : _TALUGUIMonoGridItem
     {
     }
 }

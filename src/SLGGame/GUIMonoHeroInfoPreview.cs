@@ -10,7 +10,7 @@ namespace SLGGame
     /// <summary>
     /// Hero preview window. GUIMonoSubHeroPreview is a separate class with no prefab names.
     /// </summary>
-    public class GUIMonoHeroInfoPreview : _AALBasicUIWndMono
+    public partial class GUIMonoHeroInfoPreview : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_HeroInfoPreview"; } }

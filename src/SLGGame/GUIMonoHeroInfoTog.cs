@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoHeroInfoTog : _AALBasicUIWndMono
+    public partial class GUIMonoHeroInfoTog : _AALBasicUIWndMono
     {
     }
 }

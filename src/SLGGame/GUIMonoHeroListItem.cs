@@ -5,7 +5,7 @@ using SLG.RuleTable;
 
 namespace SLGGame
 {
-    public class GUIMonoHeroListItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoHeroListItem : _TALUGUIMonoGridItem
     {
     }
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoHeroManualListItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoHeroManualListItem : _TALUGUIMonoGridItem
     {
     }
 }

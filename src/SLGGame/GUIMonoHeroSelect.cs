@@ -8,7 +8,7 @@ namespace SLGGame
     /// Hero select window. Its grids use GUIMonoHeroSelectItem, and GUIMonoHeroGrid uses
     /// GUIMonoHeroSelectIcon.
     /// </summary>
-    public class GUIMonoHeroSelect : _AALBasicUIWndMono
+    public partial class GUIMonoHeroSelect : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_HeroSelect"; } }

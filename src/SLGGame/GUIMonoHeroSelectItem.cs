@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GUIMonoHeroSelectItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoHeroSelectItem : _TALUGUIMonoGridItem
     {
     }
 }

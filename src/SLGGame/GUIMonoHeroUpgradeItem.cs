@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// Grid item used inside the hero upgrade container.
     /// </summary>
-    public class GUIMonoHeroUpgradeItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoHeroUpgradeItem : _TALUGUIMonoGridItem
     {
     }
 }

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Named an item but derives from the window base.
     /// </summary>
-    public class GUIMonoHeroUpgradeStarSkillInfoItem : _AALBasicUIWndMono
+    public partial class GUIMonoHeroUpgradeStarSkillInfoItem : _AALBasicUIWndMono
     {
     }
 }

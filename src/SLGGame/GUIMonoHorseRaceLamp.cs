@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the scrolling announcement banner.
 	/// </summary>
-	public class GUIMonoHorseRaceLamp : _AALBasicUIWndMono 
+	public partial class GUIMonoHorseRaceLamp : _AALBasicUIWndMono 
 	{
         public static string assetPath => "ui/ui_game";
 

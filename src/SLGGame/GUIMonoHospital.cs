@@ -9,28 +9,28 @@ namespace SLGGame
     /// Hospital window. Its four nested type names are repeated in GUIMonoSubHospital as separate
     /// types.
     /// </summary>
-    public class GUIMonoHospital : _AALBasicUIWndMono
+    public partial class GUIMonoHospital : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_Hospital"; } }
 
         [Serializable]
-        public class ManagingInfo
+        public partial class ManagingInfo
         {
         }
 
         [Serializable]
-        public class ReadyManageInfo
+        public partial class ReadyManageInfo
         {
         }
 
         [Serializable]
-        public class ManagingFunction
+        public partial class ManagingFunction
         {
         }
 
         [Serializable]
-        public class ReadyManageFunction
+        public partial class ReadyManageFunction
         {
         }
     }

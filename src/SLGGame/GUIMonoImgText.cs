@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Image-and-text element built on the basic window base class.
     /// </summary>
-    public class GUIMonoImgText : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoImgText : GarvaFen._AALBasicUIWndMono
     {
     }
 }

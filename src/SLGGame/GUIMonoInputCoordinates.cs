@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the coordinate input screen.
 	/// </summary>
-	public class GUIMonoInputCoordinates:_AALBasicUIWndMono 
+	public partial class GUIMonoInputCoordinates:_AALBasicUIWndMono 
 	{		
         public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_InputCoordinates";

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the invasion screen.
 	/// </summary>
-	public class GUIMonoInvade:_AALBasicUIWndMono 
+	public partial class GUIMonoInvade:_AALBasicUIWndMono 
 	{
         public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_Invade";

@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Single invasion grid cell.
 	/// </summary>
-	public class GUIMonoInvadeItem:_TALUGUIMonoGridItem
+	public partial class GUIMonoInvadeItem:_TALUGUIMonoGridItem
 	{
 	}
 }

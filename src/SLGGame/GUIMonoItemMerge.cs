@@ -12,7 +12,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoItemMerge : _AALBasicUIWndMono
+    public partial class GUIMonoItemMerge : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         /// <summary>

@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoItemReceive : _AALBasicUIWndMono
+    public partial class GUIMonoItemReceive : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by object name.

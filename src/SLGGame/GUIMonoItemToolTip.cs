@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// Window script for the general item tooltip.
 	/// </summary>
-	public class GUIMonoItemToolTip:_AALBasicUIWndMono
+	public partial class GUIMonoItemToolTip:_AALBasicUIWndMono
 	{		
         public static string assetPath => "ui/ui_game";
 		public static string objName => "Win_GeneralItemTip";

@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoItemUse : _AALBasicUIWndMono
+    public partial class GUIMonoItemUse : _AALBasicUIWndMono
     {
         /// <summary>
         /// Shares the "ui/ui_game" asset; objName must match the prefab.

@@ -12,7 +12,7 @@ namespace SLGGame
     /// <summary>
     /// 物品使用的道具
     /// </summary>
-    public class GUIMonoItemUseItem : _AALBasicUIWndMono
+    public partial class GUIMonoItemUseItem : _AALBasicUIWndMono
     {
     }
 }

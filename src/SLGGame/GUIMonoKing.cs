@@ -2,7 +2,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-public class GUIMonoKing : _AALBasicUIWndMono
+public partial class GUIMonoKing : _AALBasicUIWndMono
 {
     /// <summary>
     /// Static, so the bundle ui/ui_game and object Win_King are readable without an instance.

@@ -2,7 +2,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-public class GUIMonoKingdomAnnouncement : _AALBasicUIWndMono
+public partial class GUIMonoKingdomAnnouncement : _AALBasicUIWndMono
 {
     /// <summary>
     /// Static, so the bundle ui/ui_game and object Win_KingdomAnnouncement are readable without an

@@ -2,7 +2,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-    public class GUIMonoKingdomGuildTitle : _AALBasicUIWndMono
+    public partial class GUIMonoKingdomGuildTitle : _AALBasicUIWndMono
 	{
         /// <summary>
         /// Static, so the bundle ui/ui_game and object Win_KingdomGuildTitle are readable without

@@ -2,7 +2,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-	public class GUIMonoLandAndBinding : _AALBasicUIWndMono
+	public partial class GUIMonoLandAndBinding : _AALBasicUIWndMono
 	{
 		/// <summary>
 		/// Static, so the bundle ui/ui_game and object Win_LandAndBinding are readable without an

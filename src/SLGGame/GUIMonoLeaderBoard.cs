@@ -2,7 +2,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-public class GUIMonoLeaderBoard : _AALBasicUIWndMono
+public partial class GUIMonoLeaderBoard : _AALBasicUIWndMono
 {
     /// <summary>
     /// Static, so the bundle ui/ui_game and object Win_LeaderBoard are readable without an

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Adds no members; all behavior comes from _AALBasicUIWndMono.
     /// </summary>
-    public class GUIMonoLeaderBoardDetail : _AALBasicUIWndMono
+    public partial class GUIMonoLeaderBoardDetail : _AALBasicUIWndMono
 	{
 	}
 }

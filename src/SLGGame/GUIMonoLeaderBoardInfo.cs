@@ -2,7 +2,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-public class GUIMonoLeaderBoardInfo : _AALBasicUIWndMono
+public partial class GUIMonoLeaderBoardInfo : _AALBasicUIWndMono
 {
     /// <summary>
     /// Static, so the bundle ui/ui_game and object Win_LeaderBoardInfo are readable without an

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Adds no members; all behavior comes from _TALUGUIMonoGridItem.
     /// </summary>
-    public class GUIMonoLeaderBoardItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoLeaderBoardItem : _TALUGUIMonoGridItem
 	{
 	}
 }

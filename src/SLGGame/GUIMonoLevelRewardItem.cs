@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// Grid item used inside the level reward container.
     /// </summary>
-    public class GUIMonoLevelRewardItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoLevelRewardItem : _TALUGUIMonoGridItem
     {
 
     }

@@ -9,7 +9,7 @@ namespace SLGGame
     /// Binds the loading window to its prefab. The accessors expose its path and name.
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_Loading.prefab")]
-    public class GUIMonoLoading : _AALBasicUIWndMono
+    public partial class GUIMonoLoading : _AALBasicUIWndMono
     {     
         /// <summary>
         /// 获取进度条预制组件

@@ -24,34 +24,34 @@ namespace SLGGame
     /// Descriptor pairs locate a window: assetPath names the shared UI bundle, objName the prefab
     /// inside it; both must match the bundle contents.
     /// </summary>
-    public class GUIMonoHeroAttributeDetai : _AALBasicUIWndMono
+    public partial class GUIMonoHeroAttributeDetai : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_HeroAttributeDetai"; } }
     }
-    public class GUIMonoHeroInfoNEW : _AALBasicUIWndMono
+    public partial class GUIMonoHeroInfoNEW : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_HeroInfo"; } }
     }
 
-    public class GUIMonoHeroInfoPreviewNEW : _AALBasicUIWndMono
+    public partial class GUIMonoHeroInfoPreviewNEW : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_HeroInfoPreview"; } }
     }
 
-    public class GUIMonoHeroListNew : _AALBasicUIWndMono
+    public partial class GUIMonoHeroListNew : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_HeroList"; } }
     }
-    public class GUIMonoHeroUpgradeLevel : _AALBasicUIWndMono
+    public partial class GUIMonoHeroUpgradeLevel : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_HeroUpgradeLevel"; } }
     }
-    public class GUIMonoHeroUpStarSuccess : _AALBasicUIWndMono
+    public partial class GUIMonoHeroUpStarSuccess : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_HeroUpStarSuccess"; } }

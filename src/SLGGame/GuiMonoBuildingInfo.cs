@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Building info window, loaded as "Win_BuildingInfo" from ui/ui_game.
     /// </summary>
-    public  class GuiMonoBuildingInfo : GarvaFen._AALBasicUIWndMono
+    public partial class GuiMonoBuildingInfo : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

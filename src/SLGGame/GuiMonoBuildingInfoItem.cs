@@ -9,7 +9,7 @@ namespace SLGGame
     /// <summary>
     /// Item class with no members of its own; everything it does comes from _TALUGUIMonoGridItem.
     /// </summary>
-    public class GuiMonoBuildingInfoItem : _TALUGUIMonoGridItem
+    public partial class GuiMonoBuildingInfoItem : _TALUGUIMonoGridItem
     {
     }
 }

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// One building level label inside GuiMonoBuildingLevelGrid.
     /// </summary>
-    public  class GuiMonoBuildingLevelItem : _AALBasicUIWndMono
+    public partial class GuiMonoBuildingLevelItem : _AALBasicUIWndMono
     {
     }
 }

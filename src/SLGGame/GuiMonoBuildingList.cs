@@ -9,7 +9,7 @@ namespace SLGGame
     /// Window for the building list. Like the other windows here, it names its prefab with two
     /// static properties rather than fields.
     /// </summary>
-    public class GuiMonoBuildingList : _AALBasicUIWndMono
+    public partial class GuiMonoBuildingList : _AALBasicUIWndMono
     {
         /// <summary>
         /// Every window in this set returns the same bundle path, so several windows come from one
@@ -27,12 +27,12 @@ namespace SLGGame
         /// removing one changes what serialized data it can bind to.
         /// </summary>
         [Serializable]
-        public class BuildingInfo
+        public partial class BuildingInfo
         {
         }
 
         [Serializable]
-        public class BuildingUpgradeInfo
+        public partial class BuildingUpgradeInfo
         {
         }
 
@@ -47,12 +47,12 @@ namespace SLGGame
         }
 
         [Serializable]
-        public class BuildingUpgradeFunction
+        public partial class BuildingUpgradeFunction
         {
         }
 
         [Serializable]
-        public class BuildingReadyUpgradeFunction
+        public partial class BuildingReadyUpgradeFunction
         {
         }
 
@@ -61,12 +61,12 @@ namespace SLGGame
         /// the first six names.
         /// </summary>
         [Serializable]
-        public class BuildingUpgradeList
+        public partial class BuildingUpgradeList
         {
         }
 
         [Serializable]
-        public class BuildingUpgradeListItem
+        public partial class BuildingUpgradeListItem
         {
         }
     }

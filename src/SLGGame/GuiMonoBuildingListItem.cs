@@ -9,7 +9,7 @@ namespace SLGGame
     /// <summary>
     /// List cell with no members of its own.
     /// </summary>
-    public class GuiMonoBuildingListItem : _TALUGUIMonoGridItem
+    public partial class GuiMonoBuildingListItem : _TALUGUIMonoGridItem
     {
     }
 }

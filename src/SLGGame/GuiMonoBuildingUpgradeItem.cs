@@ -8,14 +8,14 @@ namespace SLGGame
     /// <summary>
     /// Upgrade cell whose only member is the nested ConditionItem type.
     /// </summary>
-    public class GuiMonoBuildingUpgradeItem : _TALUGUIMonoGridItem
+    public partial class GuiMonoBuildingUpgradeItem : _TALUGUIMonoGridItem
     {
         /// <summary>
         /// Empty Serializable type nested in the item, so its full name includes
         /// GuiMonoBuildingUpgradeItem.
         /// </summary>
         [Serializable]
-        public class ConditionItem
+        public partial class ConditionItem
         {
         }
     }

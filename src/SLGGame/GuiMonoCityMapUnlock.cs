@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// The window object is looked up by this exact name in the shared ui/ui_game bundle.
     /// </summary>
-    public class GuiMonoCityMapUnlock : _AALBasicUIWndMono
+    public partial class GuiMonoCityMapUnlock : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_CityMapUnlock"; } }

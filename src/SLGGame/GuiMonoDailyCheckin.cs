@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GuiMonoDailyCheckin : _AALBasicUIWndMono
+    public partial class GuiMonoDailyCheckin : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by object name.

@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace SLGGame
 {
-    public class GuiMonoHospitalGridItem : _TALUGUIMonoGridItem
+    public partial class GuiMonoHospitalGridItem : _TALUGUIMonoGridItem
     {
     }
 }

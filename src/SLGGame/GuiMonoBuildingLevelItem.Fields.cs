@@ -1,0 +1,12 @@
+// The view's UI fields that its windows use (the other half of GuiMonoBuildingLevelItem).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace SLGGame
+{
+    public partial class GuiMonoBuildingLevelItem
+    {
+        public Text levelTxt;
+    }
+}
