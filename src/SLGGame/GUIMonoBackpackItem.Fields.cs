@@ -19,6 +19,7 @@ namespace SLGGame
         public Image imgIcon;
         public Image imgQuality;
         public Image imgShard;
+        public new Text name;
         public Text number;
         public Text numberRangeTxt;
         public Text txtEquipLevel;

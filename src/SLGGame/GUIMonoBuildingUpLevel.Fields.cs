@@ -16,6 +16,13 @@ namespace SLGGame
         public BuildingReadyUpgradeFunction upgradeReadyFunction;
         public GameObject upgradeReadyParentGo;
 
+        public partial class BuildingCreateItem
+        {
+            public Text currentLevel;
+            public GameObject parentGo;
+            public Text upgradeName;
+        }
+
         public partial class BuildingInfo
         {
             public Text buildingExpTxt;
@@ -62,6 +69,14 @@ namespace SLGGame
             public Slider progressSlider;
             public Text timeTxt;
             public BuildingUpgradeItem upgradeItem;
+        }
+
+        public partial class BuildingUpgradeItem
+        {
+            public Text currentLevel;
+            public GameObject parentGo;
+            public Text upgradeLevel;
+            public Text upgradeName;
         }
     }
 }

@@ -25,12 +25,12 @@ namespace SLGGame
         }
 
         [Serializable]
-        public class BuildingUpgradeItem
+        public partial class BuildingUpgradeItem
         {
         }
 
         [Serializable]
-        public class BuildingCreateItem
+        public partial class BuildingCreateItem
         {
         }
 

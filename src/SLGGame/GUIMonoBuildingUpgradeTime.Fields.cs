@@ -9,10 +9,8 @@ namespace SLGGame
     {
         public List<UpgradeTimeItem> itemList;
 
-        [System.Serializable]
-        public class UpgradeTimeItem
+        public class UpgradeTimeItem : MonoBehaviour
         {
-            public GameObject gameObject;
             public GameObject GuildHelpBtn;
             public Slider progressSlider;
             public GameObject speedUpBtn;

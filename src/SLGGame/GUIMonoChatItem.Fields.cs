@@ -9,5 +9,7 @@ namespace SLGGame
     {
         public GUIMonoChatInfoItem monoChatLeft;
         public GUIMonoChatInfoItem monoChatRight;
+        private LayoutElement element;
+        private GUIWndChatItem item;
     }
 }

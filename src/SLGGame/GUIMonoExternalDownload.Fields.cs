@@ -11,5 +11,7 @@ namespace SLGGame
         public Slider sldProgress;
         public Text txtDescribe;
         public Text txtProgress;
+        public Text txtRandom;
+        private float lastShowTime;
     }
 }

@@ -8,5 +8,10 @@ namespace SLGGame
     public partial class GUIMonoBuildingSetJobSubDragItem
     {
         public bool draging;
+        private Vector3 _oldPos;
+        private int heroID;
+        private int index;
+        private Transform oldParent;
+        private RectTransform rect;
     }
 }
