@@ -24,6 +24,11 @@ namespace SLGGame
 		/// 直接设置主UI显示隐藏状态
 		/// </summary>
 		/// <param name="_show"></param>
+		public void RefreshAnimMainSample()
+		{
+			RefreshAnimMainSample(showMainUI);
+		}
+
 		public void RefreshAnimMainSample(bool _show, bool _containInit = true)
 		{
 			if (null != wnd && null != wnd.animMainUI)

@@ -33,6 +33,14 @@ namespace SLGGame
             PlayerPrefs.Save();
         }
 
+        /// <summary>
+        /// Forgets the saved pair (a refused token, or a logout): the next login asks again.
+        /// </summary>
+        public void ClearSettinInfo()
+        {
+            SaveLoginToken(string.Empty, string.Empty);
+        }
+
         public string GetLoginUID()
         {
             return _m_sLoginUID;

@@ -371,6 +371,13 @@ namespace UnityEngine
         public TouchPhase phase { get; set; }
     }
 
+    // The GUI event being handled: with no input device, no key is ever in it.
+    public class Event
+    {
+        public static Event current { get; } = new Event();
+        public KeyCode keyCode { get; set; }
+    }
+
     // No input device: nothing is pressed, no touch.
     public static class Input
     {
