@@ -15,7 +15,7 @@ namespace StandInServers
 {
     /// <summary>
     /// The starting city the game server stand-in gives a new account. The ref ids are keys of the
-    /// shipped config tables (BuildingInfo, General).
+    /// shipped config tables (BuildingInfo, General, Vip).
     /// </summary>
     public static class StandInStartingCity
     {
@@ -23,6 +23,8 @@ namespace StandInServers
         public const int CASTLE_REF_ID = 1001;
         /// <summary> General key of the first hero </summary>
         public const int HERO_REF_ID = 1;
+        /// <summary> Vip key of the starting VIP level (a key of 0 is a default value the table builder leaves unwritten) </summary>
+        public const int VIP_LEVEL = 1;
         public const int CITY_POS_X = 100;
         public const int CITY_POS_Y = 100;
         /// <summary> the first area of the city map, unlocked (unlock stage 2) </summary>
@@ -131,7 +133,7 @@ namespace StandInServers
             GC2GS_001_002_GetMyUserInfoRes res = new GC2GS_001_002_GetMyUserInfoRes();
             res.setName("Lord" + _uid);
             res.setLevel(1);
-            res.setVipLevel(0);
+            res.setVipLevel(StandInStartingCity.VIP_LEVEL);
             res.setPosX(StandInStartingCity.CITY_POS_X);
             res.setPosY(StandInStartingCity.CITY_POS_Y);
             res.setGold(1000);

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using ALBasicProtocolPack;
+using GarvaFen;
+using GC2GS.p001_BasicOp;
+using StandInServers;
+using WCGGC2LS.p001_BasicOp;
+using WCGGS2GC.p001_BasicOp;
+using WCGLS2GC.p001_BasicOp;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class StartTests
+    {
+        private sealed class Client : _AALBasicClient
+        {
+            public readonly List<byte[]> received = new List<byte[]>();
+            public string loginRet;
+            public bool connectFailed, loginFailed;
+
+            public Client(int _port, string _user, string _password)
+                : base("127.0.0.1", _port, 0, _user, _password, string.Empty) { }
+
+            public override void receiveMes(byte[] _msg) { received.Add(_msg); }
+            public override void LoginSuc(string _customRetMsg) { loginRet = _customRetMsg; }
+            public override void LoginFail() { loginFailed = true; }
+            public override void ConnectFail() { connectFailed = true; }
+            public override void InitFail() { }
+            public override void Disconnect(DisconnectReason _reason) { }
+            protected override bool _onInitConnection() { return true; }
+
+            /// <summary> delivers callbacks as the frame loop does until _done or 5 s </summary>
+            public void pumpUntil(Func<bool> _done)
+            {
+                Stopwatch w = Stopwatch.StartNew();
+                while (!_done() && w.ElapsedMilliseconds < 5000)
+                {
+                    dealAllClientMes();
+                    Thread.Sleep(5);
+                }
+                Assert.True(_done());
+            }
+
+            public T next<T>() where T : _IALProtocolStructure, new()
+            {
+                int n = received.Count;
+                pumpUntil(() => received.Count > n);
+                T mes = new T();
+                ALProtocolBuf buf = new ALProtocolBuf(received[n]);
+                Assert.Equal(mes.getMainOrder(), buf.get());
+                Assert.Equal(mes.getSubOrder(), buf.get());
+                mes.readPackage(buf);
+                return mes;
+            }
+        }
+
+        private static ALSOGlobalSetting _setting(int _lsPort)
+        {
+            ALSOGlobalSetting s = UnityEngine.ScriptableObject.CreateInstance<ALSOGlobalSetting>();
+            s.platInfo.port = _lsPort;
+            s.platInfo.phpUrlForLoginList.Add("http://127.0.0.1:" + (_lsPort + 2));
+            return s;
+        }
+
+        [Fact]
+        public void LoginLegOfTheStartReachesTheStartingCity()
+        {
+            StandInServerSet servers = StandInServerSet.start(_setting(25101));
+            try
+            {
+                Client ls = new Client(25101, "player1", string.Empty);
+                ls.login(1 << 20);
+                ls.pumpUntil(() => ls.loginRet != null);
+                ls.sendMes(new WCGGC2LS_001_001_ReqBasicInfo());
+                long uid = ls.next<WCGLS2GC_001_001_RetBasicInfo>().getUid();
+                ls.sendMes(new WCGGC2LS_001_002_EnterGame());
+                WCGLS2GC_001_002_EnterGameRes enter = ls.next<WCGLS2GC_001_002_EnterGameRes>();
+                Assert.True(enter.getRes());
+                ls.logout();
+
+                Client gs = new Client(enter.getGateServerPort(), uid.ToString(), enter.getCheckCode());
+                gs.login(1 << 20);
+                gs.next<WCGGS2GC_001_001_RetBasicInfo>();
+                gs.sendMes(new GC2GS_001_002_GetMyUserInfo());
+                GC2GS_001_002_GetMyUserInfoRes city = gs.next<GC2GS_001_002_GetMyUserInfoRes>();
+                Assert.Equal(StandInStartingCity.CASTLE_REF_ID, city.getBldgList()[0].getBldgItemId());
+                gs.logout();
+
+                // a check code the login server did not give is refused
+                Client forged = new Client(enter.getGateServerPort(), uid.ToString(), "forged");
+                forged.login(1 << 20);
+                forged.pumpUntil(() => forged.loginFailed);
+            }
+            finally
+            {
+                servers.stop();
+            }
+        }
+
+        [Fact]
+        public void LoginServerDownRunsTheConnectFailPath()
+        {
+            StandInServerSet servers = StandInServerSet.start(_setting(25201), false);
+            try
+            {
+                Client ls = new Client(25201, "player1", string.Empty);
+                ls.login(1 << 20);
+                ls.pumpUntil(() => ls.connectFailed);
+                Assert.Null(ls.loginRet);
+            }
+            finally
+            {
+                servers.stop();
+            }
+        }
+
+        [Fact]
+        public void TheStartRunsItsBoundedFrames()
+        {
+            string repo = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(repo, "Game.csproj")))
+                repo = Path.GetDirectoryName(repo);
+            string hostDll = Path.Combine(AppContext.BaseDirectory, "host.dll");
+            ProcessStartInfo psi = new ProcessStartInfo("dotnet")
+            {
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false,
+            };
+            psi.ArgumentList.Add(hostDll);
+            psi.ArgumentList.Add("--frames");
+            psi.ArgumentList.Add("60");
+            psi.ArgumentList.Add("--root");
+            psi.ArgumentList.Add(Path.Combine(repo, "UnityData"));
+            using Process p = Process.Start(psi);
+            p.ErrorDataReceived += (s, e) => { };
+            p.BeginErrorReadLine();
+            string log = p.StandardOutput.ReadToEnd();
+            Assert.True(p.WaitForExit(60000));
+            Assert.Equal(0, p.ExitCode);
+            Assert.Contains("[login server] listening on 127.0.0.1:15101", log);
+            Assert.Contains("[host] stopped after 60 frames", log);
+        }
+    }
+}
