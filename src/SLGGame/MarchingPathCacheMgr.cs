@@ -13,6 +13,7 @@ namespace SLGGame
 	public partial class MarchingPathItem
 	{
 		public int TeamIndex;// 军团编号
+		public GameObject Item;
 	}
 
 	/// <summary>
@@ -20,6 +21,7 @@ namespace SLGGame
 	/// </summary>
 	public partial class MarchingPathCacheMgr
 	{
+		private MarchingPathGoCache _m_MarchingPathGoCache;
 		private static MarchingPathCacheMgr _g_instance = new MarchingPathCacheMgr();
 		private Dictionary<long, List<MarchingPathItem>> _m_DicMarchingPathGoCache;
 
