@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    /// <summary>
+    /// No caller names a member; the Lua wrappers only pass the type.
+    /// </summary>
+    public enum ResouceType
+    {
+    }
+}
