@@ -4,6 +4,8 @@ using UnityEngine;
 [RequireComponent(typeof(Camera))]
 public partial class PostEffectBase : MonoBehaviour
 {
+    // The shader the effect's material is made from; set on the camera.
+    public Shader shader;
     //shader生成的材质
     protected Material _material;
 
