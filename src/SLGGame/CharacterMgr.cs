@@ -397,12 +397,12 @@ namespace SLGGame
             for (int i = 0; i < _msg.getCounterList().Count; i++)
             {
                 var counter = _msg.getCounterList()[i];
-                if (counter.getCounterType() == (int)CounterTypeEnum.BUILDINGTYPE)
+                if (counter.getCounterType() == (int)CounterTypeEnum.BldgQueue)
                 {
                     ////城建队列
                     holdUpgradeNum = counter.getCount();
                 }
-                else if (counter.getCounterType() == (int)CounterTypeEnum.SCIENCETYPE)
+                else if (counter.getCounterType() == (int)CounterTypeEnum.ScienceQueue)
                 {
                     //科研队列
                     holdScienceUpgradeNum = counter.getCount();
@@ -420,7 +420,7 @@ namespace SLGGame
             int _hasAttackedCnt = 0;
             // TryGetValue leaves the count at 0 when the counter is absent, so the red point is
             // then cleared.
-            countTypeDic.TryGetValue((int)CounterTypeEnum.PVP_BATTLE_ER_HISTORY_NUM, out _hasAttackedCnt);
+            countTypeDic.TryGetValue((int)CounterTypeEnum.Arean1challengedNewRecord, out _hasAttackedCnt);
             Singleton<ArenaMgr>.instance.SetBeAttackedRedpoint(_hasAttackedCnt > 0);
             Singleton<AIHelpMgr>.instance.Login();
         }

@@ -66,7 +66,7 @@ namespace SLGGame
         private void _onCalculationOutPut(object _objs)
         {
             var data = (WallBuidlingModel)Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.CityWall);
-            realRecoverSpeed = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.Recrystal, data.WallRefData.Recrystal);
+            realRecoverSpeed = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.ReCrystal, data.WallRefData.Recrystal);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace SLGGame
                     // and LOCK branches run.
                     Singleton<CityMapModel>.instance.ChangeCityMapUnlockState(
                         _msg.getCityMapList()[index].getId(), (CityMapUnlockState)_msg.getCityMapList()[index].getUnlockStage());
-                    if (_msg.getCityMapList()[index].getUnlockStage()==(int)CityMapUnlockState.UNLOCK)
+                    if (_msg.getCityMapList()[index].getUnlockStage()==(int)CityMapUnlockState.Unlock)
                     {
                         Singleton<CityMapModel>.instance.SaveMapUnLock(_msg.getCityMapList()[index].getId());
                         // The building shop red point is refreshed only while the main window is

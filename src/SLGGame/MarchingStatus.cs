@@ -17,5 +17,7 @@ namespace SLGGame
         Fighting,//战斗中
         FightWin, //战斗胜利
         FightLose,//战斗失败
+        Colonization,//殖民占领
+        Arrest,//通缉
     }
 }

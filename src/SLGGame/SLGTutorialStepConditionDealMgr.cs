@@ -249,7 +249,7 @@ namespace SLGGame
                     // The cloud remains while map 2 is unlocked below the Clear state; a missing
                     // model counts as no cloud.
                     if (model != null
-                        && model.UnLockState < BaseMapModel.EnumUnLockState.Clear)
+                        && model.UnLockState < CityMapUnlockState.Unlock)
                     {
                         result = true;
                     }
