@@ -9,6 +9,8 @@ namespace SLGGame
 {
     public partial class CityBuildCameraControl : Singleton<CityBuildCameraControl>,GarvaFen._IALCameraExtraController
     {
+        // Area the camera may move in.
+        private Rect _m_rEnableRect;
         public long opSerialize { get { return _m_iOpSerialize; } }
         public long dragOpSerialize { get { return _m_lDragSerialize; } }
         public bool enable { get { return true; } }

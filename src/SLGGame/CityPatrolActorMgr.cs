@@ -11,6 +11,7 @@ namespace SLGGame
 
 	public partial class CityPatrolActorMgr : Singleton<CityPatrolActorMgr>
 	{
+		private GameObject _m_goRootGo;
 		private List<CityPatrolSheep> sheepList = new List<CityPatrolSheep>();
 		private List<CityPatrolActor> actorList = new List<CityPatrolActor>();
 		public ALResObjListContainer alResObjList = new ALResObjListContainer();

@@ -5,6 +5,7 @@ namespace SLGGame
 {
 	public	partial class	LANRARIASpecialHurtTipUICache:GarvaFen._AALUICacheController<WCGGGUIWndSpecialHurtTipItem, WCGGGUIMonoSpecialHurtTipInfo> , SLGResCacheInterface
 	{
+		private Transform _m_tParentTrans;
 
 
 		/// <summary>

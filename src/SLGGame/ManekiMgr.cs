@@ -8,6 +8,10 @@ namespace SLGGame
 {
     public partial class ManekiMgr : Singleton<ManekiMgr>
     {
+        // Effects playing now by id, effect object pools by effect index, and the root they hang under.
+        private Dictionary<long, WCGSfxMono> _m_lSfxMap;
+        private Dictionary<long, WCGSfxGoCache> _m_dicSfxCache;
+        private GameObject _m_goRootGo;
         ALResObjListContainer _m_alResObjList = new ALResObjListContainer();
 
         public ManekiMgr()

@@ -6,6 +6,7 @@ namespace SLGGame
 
     public partial class ManekiObj
     {
+        private WCGSfxMono _m_sfxMono;
         private ManekiMgr _m_sSfxMgr;
         private long _m_lSfxSerialize;
         private long _m_lSfxIndex;

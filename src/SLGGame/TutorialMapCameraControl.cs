@@ -10,6 +10,8 @@ namespace SLGGame
 {
 	public partial class TutorialMapCameraControl : Singleton<TutorialMapCameraControl>, _IALCameraExtraController
 	{
+		// Area the camera may move in.
+		private Rect _m_rEnableRect;
 		//重用数据
 		private static float _g_fMaxDragDis;
 

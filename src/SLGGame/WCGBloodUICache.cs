@@ -8,6 +8,7 @@ namespace SLGGame
 	[Hotfix]
 	public partial class WCGBloodUICache : _AALUICacheController<WCGGGUIWndBloodBar, WCGGGUIMonoBloodBar>, SLGResCacheInterface
 	{
+		private UnityEngine.Transform _m_tParentTrans;
 		/// <summary>
 		/// A null window leaves the parent transform unset, so created bars are placed at the scene
 		/// root.

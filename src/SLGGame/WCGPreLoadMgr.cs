@@ -11,6 +11,9 @@ namespace SLGGame
 
     public partial class WCGPreLoadMgr
     {
+        private Dictionary<long, GameObject> _m_dModelMap;
+        private Dictionary<long, WCGSfxGoCache> _m_dicSfxCache;
+        private Dictionary<long, WCGSfxMono> _m_lSfxMap;
         private Dictionary<int, WCGMainAIRef> _m_dAIRefMap;
         private ALResObjListContainer _m_alResObjList = new ALResObjListContainer();
         private List<long> sfxList;

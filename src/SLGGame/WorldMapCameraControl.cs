@@ -12,6 +12,8 @@ namespace SLGGame
     /// </summary>
     public partial class WorldMapCameraControl : Singleton<WorldMapCameraControl>, GarvaFen._IALCameraExtraController
     {
+        // Area the camera may move in.
+        private Rect _m_rEnableRect;
         // 空间不够时最大拖拽的距离。不大于0时不能拖出边界。
         private static float _g_fMaxDragDis;
         /// <summary>
