@@ -11,6 +11,8 @@ namespace SLGGame
 	
 	public partial class BuildingBubbleMgr : GarvaFen.Singleton<BuildingBubbleMgr>
 	{
+		// Root of every building bubble; shown and hidden with the main city.
+		public static GameObject buildingRoot;
 		/// <summary>
 		/// Bubbles are keyed by building uid; at most one bubble per building is kept.
 		/// </summary>
@@ -31,12 +33,12 @@ namespace SLGGame
 		{
 			// The root is created once and reused on later Init calls, so hiding or showing it
 			// toggles every bubble together.
-			if (this.buildingRoot == null)
+			if (buildingRoot == null)
 			{
-				this.buildingRoot = new GameObject();
-				this.buildingRoot.name = "BuildingBubble_Root";
-				this.buildingRoot.transform.parent = WCGGUISceneMain.instance.MainCityRoot.transform;
-				RectTransform component = this.buildingRoot.AddComponent<RectTransform>();
+				buildingRoot = new GameObject();
+				buildingRoot.name = "BuildingBubble_Root";
+				buildingRoot.transform.parent = WCGGUISceneMain.instance.MainCityRoot.transform;
+				RectTransform component = buildingRoot.AddComponent<RectTransform>();
 				component.anchorMin = Vector2.zero;
 				component.anchorMax = Vector2.one;
 				component.anchoredPosition3D = Vector3.zero;
@@ -127,12 +129,12 @@ namespace SLGGame
 
 		public void HideBubble()
 		{
-			this.buildingRoot.SetActive(false);
+			buildingRoot.SetActive(false);
 		}
 
 		public void ShowBubble()
 		{
-			this.buildingRoot.SetActive(true);
+			buildingRoot.SetActive(true);
 		}
 
 		private void RemoveBubbleByUid(long uid)

@@ -454,6 +454,7 @@ namespace SLGGame
 	{
 		private SLGGame.RefData.CityMap mapRefdata;
 		private BaseMapModel mapModel;
+		private GameObject go;
 
 		public GameObject Go
 		{

@@ -104,6 +104,7 @@ namespace SLGGame
     public partial class SlgMsgItemDetails
     {
         public bool isShow;
+        public GUIWndBackpackItem item;
         public SlgMsgItemDetails(bool _isShow, GUIWndBackpackItem _item)
         {
             this.isShow = _isShow;
