@@ -113,7 +113,7 @@ namespace SLGGame
         void TransitionToCloud()
         {
             // The sort order is applied only after the load world city response has been received.
-            TransitionUtil.PlaySfx(DmConstant.WorldMapCloudTutorialMainId, DmConstant.WorldMapCloudTutorialSubId, DmConstant.SfxPixelUnitCount * 2, _sfxObj => WCGGSClientListener.instance.DoActAfterRecv(() =>
+            TransitionUtil.PlaySfx(DmConstant.CloudSfxMainId, DmConstant.CloudSfxSubId, DmConstant.SfxPixelUnitCount * 2, _sfxObj => WCGGSClientListener.instance.DoActAfterRecv(() =>
             {
                 _sfxObj.sfxMono.setOrder(2);
             },
