@@ -14,6 +14,8 @@ namespace SLGGame
     [LuaCallCSharp]
     public partial class BattleControllerMono : SingletonMonoBehaviour<BattleControllerMono>
     {
+        // Camera that draws battle effects; set by the battle stage from the main camera.
+        public Camera effectCamera;
         public BattleControllerMono()
         {
             LevelId = 2;

@@ -35,6 +35,21 @@ namespace SLGGame
             }, null);
         }
 
+        /// <summary>
+        /// Loads map region _grandIdx (sub id 0) for slot _slot of the block around _centerIdx and
+        /// hands its ids to _loadedCall once it is loaded; a region already cached answers at once.
+        /// </summary>
+        public void onLoadMap(bool _isFirstTime, int _lastIdx, int _centerIdx, int _grandIdx, int _slot, Action<int, int> _loadedCall)
+        {
+            LoadGrandMap(_grandIdx, 0, () =>
+            {
+                if (_loadedCall != null)
+                {
+                    _loadedCall(_grandIdx, 0);
+                }
+            });
+        }
+
         public void LoadGrandMap(int _mainId, int _subId, Action _loadedCall)
         {
             // The shared index object is overwritten on every call, and the asynchronous load
