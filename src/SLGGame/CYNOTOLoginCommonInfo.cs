@@ -7,6 +7,8 @@ namespace SLGGame
     /// </summary>
     public class CYNOTOLoginCommonInfo : _ATALBasicSingleRefObj<WCGPSOLoginCommonInfo>
     {
+        private static CYNOTOLoginCommonInfo _g_instance;
+
         static CYNOTOLoginCommonInfo()
         {
             // The static constructor makes the instance up front; the null check in the getter

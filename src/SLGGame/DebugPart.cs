@@ -264,7 +264,7 @@ namespace SLGGame
         /// Static, so the text in this box is shared by every DebugPart and kept after the
         /// component is destroyed.
         /// </summary>
-        static string jpushExport = string.Empty;
+        public static string jpushExport = string.Empty;
 
         private void Show_JPush()
         {

@@ -17,7 +17,7 @@ namespace SLGGame
     /// normal login up to 10 times, watches the heartbeat every second, and reconnects silently
     /// while keeping unsent messages for resending.
     /// </summary>
-    public class WCGGSClientListener : GarvaFen._AALBasicClient
+    public partial class WCGGSClientListener : GarvaFen._AALBasicClient
     {
         private static WCGGSClientListener _g_instance;
         private static string _g_reloginKey;
@@ -173,6 +173,7 @@ namespace SLGGame
         public override void receiveMes(byte[] _msg)
         {
             Singleton<WCGGSProtocolDispather>.instance.DealProtocol(this, _msg);
+            _dealActAfterRecv(_msg);
         }
 
         public override void InitFail()

@@ -29,6 +29,9 @@ namespace SLGGame
 
 		private bool _m_RemoveResInited;
 		private float _m_startDownloadTime;
+
+		/// <summary> the boot scene's main mono, set by Init </summary>
+		public WCGMainCameraMono mainCamera;
 		public int ServerTimeZone
 		{
 			get
@@ -56,7 +59,7 @@ namespace SLGGame
 
 			this.setAndroidQuality();
 			Application.runInBackground = true;
-			base.mainCamera = (_AALMonoMain.instance as WCGMainCameraMono);
+			this.mainCamera = (_AALMonoMain.instance as WCGMainCameraMono);
 		}
 
 		public void setEditorQuality()

@@ -29,5 +29,8 @@ namespace SLGGame
         public string outputPlayerResFilePath;
 
         public bool forceTutorialDelay;
+
+        /// <summary> the debug panel prefab, created at launch when showDebug is on </summary>
+        public UnityEngine.GameObject debug;
     }
 }

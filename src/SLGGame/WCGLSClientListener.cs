@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using GarvaFen;
 using ALBasicProtocolPack;
-using EntitasLSGC.AIOperation;
 using UnityEngine.UI;
 
 namespace SLGGame

@@ -245,6 +245,9 @@ namespace SLGGame
 
         protected override void _onUpdate()
         {
+            // Delivers the login and game servers' packages and connection events on this thread.
+            _AALBasicClient.dealAllClientMes();
+
             Singleton<WCGInputListener>.instance.Update();
 
             WCGCameraController.instance.frameCheck();

@@ -3,7 +3,6 @@ using GarvaFen;
 using System.Collections.Generic;
 using System;
 using TableTool;
-using SLGGame.Event;
 using WCGHotPatch;
 using WCGNetwork;
 using SLGGame.Data;

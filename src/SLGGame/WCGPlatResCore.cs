@@ -14,6 +14,15 @@ namespace SLGGame
 
         }
 
+        /// <summary>
+        /// The platform resources ship inside the package, so their local version set is always
+        /// read before the core reports itself ready.
+        /// </summary>
+        public void init(System.Action _delegate)
+        {
+            init(_delegate, true);
+        }
+
         private static WCGPlatResCore _g_instance = new WCGPlatResCore("wcg_plat");
         public static WCGPlatResCore instance
         {
