@@ -93,6 +93,14 @@ namespace GarvaFen
         }
 
         /// <summary>
+        /// Runs in the first pass after _delay seconds of game time have gone by.
+        /// </summary>
+        public void addMonoTask(_IALBaseMonoTask _task, float _delay)
+        {
+            addLaterMonoTask(_task, _delay);
+        }
+
+        /// <summary>
         /// Runs in the next gui pass.
         /// </summary>
         public void addGuiMonoTask(_IALBaseMonoTask _task)
