@@ -3,7 +3,7 @@ using GarvaFen;
 
 namespace SLGGame
 {
-    public class GUIWndVisitCityGrid : _AALUGUIBasicGridSubWnd<GUIMonoVisitCityItem , GUIMonoVisitCityGrid , GUIWndVisitCityItem>
+    public partial class GUIWndVisitCityGrid : _AALUGUIBasicGridSubWnd<GUIMonoVisitCityItem , GUIMonoVisitCityGrid , GUIWndVisitCityItem>
     {
         public GUIWndVisitCityGrid(GUIMonoVisitCityGrid _gridMono) : base(_gridMono) { }
 
