@@ -1,0 +1,8 @@
+// The window's own fields that its methods use (the other half of GUIWndActivityResident).
+namespace SLGGame
+{
+    public partial class GUIWndActivityResident
+    {
+        private GUIWndActivityContainer _m_wGUIWndActivityContainer;
+    }
+}

@@ -1,0 +1,8 @@
+// The window's own fields that its methods use (the other half of GUIWndAstrologyTeamItem).
+namespace SLGGame
+{
+    public partial class GUIWndAstrologyTeamItem
+    {
+        private WCGGuiWndSprite _m_AstrologyIcon;
+    }
+}

@@ -1,0 +1,9 @@
+// The window's own fields that its methods use (the other half of GUIWndChatItem).
+namespace SLGGame
+{
+    public partial class GUIWndChatItem
+    {
+        private GUIWndChatInfoItem _m_wLeftChatInfo;
+        private GUIWndChatInfoItem _m_wRightChatInfo;
+    }
+}

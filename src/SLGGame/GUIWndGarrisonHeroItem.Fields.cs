@@ -1,0 +1,9 @@
+// The window's own fields that its methods use (the other half of GUIWndGarrisonHeroItem).
+namespace SLGGame
+{
+    public partial class GUIWndGarrisonHeroItem
+    {
+        private WCGGuiWndSprite _m_ImgArmyIcon;
+        private WCGGuiWndSprite _m_ImgFrame;
+    }
+}

@@ -1,0 +1,10 @@
+// The window's own fields that its methods use (the other half of GUIWndResBundleUseContainer).
+namespace SLGGame
+{
+    using System.Collections.Generic;
+
+    public partial class GUIWndResBundleUseContainer
+    {
+        private List<GUIWndResBundleUseItem> _m_vItemList;
+    }
+}

@@ -1,0 +1,8 @@
+// The window's own fields that its methods use (the other half of GUIWndResBundleUseItem).
+namespace SLGGame
+{
+    public partial class GUIWndResBundleUseItem
+    {
+        private GUIWndBackpackItem _m_wBackpackItem;
+    }
+}

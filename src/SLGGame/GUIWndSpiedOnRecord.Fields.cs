@@ -1,0 +1,10 @@
+// The window's own fields that its methods use (the other half of GUIWndSpiedOnRecord).
+namespace SLGGame
+{
+    using System.Collections.Generic;
+
+    public partial class GUIWndSpiedOnRecord
+    {
+        private List<GUIWndSubSpiedOnRecord> _m_wSubRecords;
+    }
+}

@@ -1,0 +1,12 @@
+// The window's own fields that its methods use (the other half of GUIWndSubSkillIcon).
+namespace SLGGame
+{
+    using System.Collections.Generic;
+    using UnityEngine;
+
+    public partial class GUIWndSubSkillIcon
+    {
+        private WCGGuiWndSprite _m_vIcon;
+        private List<GameObject> _m_vNoCloseList;
+    }
+}

@@ -1,0 +1,12 @@
+// The window's own fields that its methods use (the other half of GUIWndSubTitleIcon).
+namespace SLGGame
+{
+    using System.Collections.Generic;
+    using UnityEngine;
+
+    public partial class GUIWndSubTitleIcon
+    {
+        private List<GameObject> _m_vNoCloseList;
+        private WCGGuiWndSprite _m_vTitle;
+    }
+}

@@ -1,0 +1,10 @@
+// The window's own fields that its methods use (the other half of GUIWndTeamSoliderGrid).
+namespace SLGGame
+{
+    using System.Collections.Generic;
+
+    public partial class GUIWndTeamSoliderGrid
+    {
+        private List<int> _m_ArmyIDList;
+    }
+}
