@@ -110,7 +110,7 @@ namespace SLGGame
 
         private void OnRecvGetGuildInfo(object _obj)
         {
-            var _info = (GuildInfo) _obj;
+            var _info = _obj is SlgMsgGuildCheckState _state ? _state.info : (GuildInfo) _obj;
             // The guild id is compared with the same stored uid field, which holds a guild id when
             // the popup was opened for a guild.
             if (_m_vUid != _info.guildSid)
