@@ -2,7 +2,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using System;
 using GarvaFen;
 
 namespace SLGGame
@@ -26,7 +25,7 @@ namespace SLGGame
         public Text soliderNameTxt_0;
         public Text soliderNameTxt_1;
         public Image soliderTypeIcon;
-        public List<GameObject> starsList;
+        public List<StarsItem> starsList;
 
         public partial class ManagingInfo
         {
@@ -50,6 +49,13 @@ namespace SLGGame
             public Text realTime;
             public List<GuiMonoSoliderResourceItem> resouceItemList;
             public Text totalTxt;
+        }
+
+        [System.Serializable]
+        public class StarsItem
+        {
+            public Image icon;
+            public List<Image> stars;
         }
     }
 }

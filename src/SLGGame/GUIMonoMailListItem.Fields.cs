@@ -2,9 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening;
 using GarvaFen;
-using GameScript;
 
 namespace SLGGame
 {

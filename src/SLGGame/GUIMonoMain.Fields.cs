@@ -3,18 +3,16 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using DG.Tweening;
-using SLGGame;
 
 namespace SLGGame
 {
     public partial class GUIMonoMain
     {
         public GameObject ActivityBtn100Go;
-        public Animation[] animaMaxTip;
-        public GameObject[] animMainUI;
+        public Animation animaMaxTip;
+        public Animation animMainUI;
         public Animation aniProsperity;
-        public GameObject[] aniSearch;
+        public Animation aniSearch;
         public GameObject btnActivity;
         public GameObject btnActivityDaily;
         public GameObject btnAddDiamond;
@@ -74,6 +72,7 @@ namespace SLGGame
         public GameObject goBackpackRedIcon;
         public GameObject goBubble;
         public GameObject goBuffTime;
+        public GameObject goCenter;
         public GameObject goDungeonRedIcon;
         public GameObject goExecutionMaxTip;
         public GameObject goForceMaxTip;
@@ -124,7 +123,7 @@ namespace SLGGame
         public GameObject queueBtnImag2;
         public GameObject queueCountGo;
         public Text queueCountTxt;
-        public GameObject[] queueItemList;
+        public GuiMonoQueueItem[] queueItemList;
         public GameObject queueRootGo;
         public GameObject RechargeGiftBagBtn;
         public GameObject rechargeGiftRedIconGo;

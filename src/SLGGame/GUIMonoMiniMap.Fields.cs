@@ -2,14 +2,13 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using RENNOTIA;
 using GarvaFen;
 
 namespace SLGGame
 {
     public partial class GUIMonoMiniMap
     {
-        public GameObject[] animReport;
+        public Animation animReport;
         public GameObject btnClose;
         public GameObject btnGoto;
         public GameObject btnInput;
@@ -29,7 +28,7 @@ namespace SLGGame
         public Text lblPosX;
         public Text lblPosY;
         public Image miniMapImg;
-        public GameObject monoMiniReport;
+        public GUIMonoSubMiniReport monoMiniReport;
         public ScrollRect scrollReport;
 
         public partial class MiniMapDetailInfo

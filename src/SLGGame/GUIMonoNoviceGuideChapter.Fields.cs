@@ -2,9 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using RENNOTIA;
 using GarvaFen;
-using Facebook.Unity;
 
 namespace SLGGame
 {
@@ -15,7 +13,7 @@ namespace SLGGame
         public GameObject goHasRec;
         public GameObject goParent;
         public GameObject goUnReach;
-        public GameObject monoItemReward;
+        public GUIMonoBackpackItem monoItemReward;
         public GUIMonoItemReceiveGrid monoReceiveGrid;
         public GUIMonoTaskListNewContainer monoTaskContainer;
         public Text txtChapter;

@@ -2,9 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using RENNOTIA;
 using GarvaFen;
-using Facebook.Unity;
 
 namespace SLGGame
 {

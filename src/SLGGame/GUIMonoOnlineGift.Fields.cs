@@ -2,9 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening;
 using GarvaFen;
-using GameScript;
 
 namespace SLGGame
 {
@@ -14,7 +12,7 @@ namespace SLGGame
         public GameObject btnReach;
         public GameObject btnUnReach;
         public GameObject goReward;
-        public GameObject monoRewardItem;
+        public GUIMonoBackpackItem monoRewardItem;
         public GameObject[] noticeTxtList;
         public Text unReachTxt;
     }

@@ -2,7 +2,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using XLua;
 
 namespace SLGGame
 {
@@ -14,7 +13,7 @@ namespace SLGGame
         public List<GUIMonoSubHeroItemSlot> monoItemList;
         public List<GUIMonoBackpackItem> monoRewardList;
         public GUIMonoSubHeroSelect monoSubHeroSelect;
-        public GameObject monoTaskCondition;
+        public GUIMonoImgText monoTaskCondition;
         public Text txtConditionPower;
         public Text txtConditionTime;
         public Text txtPower;

@@ -2,9 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening;
 using GarvaFen;
-using GameScript;
 
 namespace SLGGame
 {
@@ -15,7 +13,7 @@ namespace SLGGame
         public GameObject btnClose;
         public GameObject btnReduce;
         public Image imgCost;
-        public Text inputText;
+        public InputField inputText;
         public GUIMonoBackpackItem monoItem;
         public Slider slider;
         public Text txtCost;

@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using ALProtocol.Define;
-using ALProtocol.Define.Enum;
-using ALProtocol.Message;
-using ALUF.UI;
 
 namespace SLGGame
 {

@@ -2,9 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using RENNOTIA;
 using GarvaFen;
-using Facebook.Unity;
 
 namespace SLGGame
 {
@@ -15,6 +13,6 @@ namespace SLGGame
         public GameObject btnReceived;
         public GameObject btnUnReached;
         public GameObject goParent;
-        public GameObject monoItem;
+        public GUIMonoBackpackItem monoItem;
     }
 }

@@ -2,15 +2,13 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening;
 using GarvaFen;
-using GameScript;
 
 namespace SLGGame
 {
     public partial class GUIMonoRuneAttributeView
     {
-        public GameObject attrMono;
+        public GUIMonoAttribute attrMono;
         public GameObject goDown;
         public GameObject goParent;
         public GameObject goPower;

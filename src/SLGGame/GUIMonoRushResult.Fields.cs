@@ -2,9 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening;
 using GarvaFen;
-using GameScript;
 
 namespace SLGGame
 {
@@ -13,7 +11,7 @@ namespace SLGGame
         public GameObject btnClose;
         public GameObject goExtraParent;
         public GameObject goExtraReward;
-        public GameObject monoExtraItem;
+        public GUIMonoBackpackItem monoExtraItem;
         public List<GUIMonoSubRushResult> monoItemList;
         public float relativeTime;
         public ScrollRect scrollRect;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using SLG.Rule;
-using SLG.RuleTable;
 
 namespace SLGGame
 {

@@ -39,9 +39,9 @@ namespace SLGGame
         public GameObject goWarfare;
         public Text inputContent;
         public Text inputTitle;
-        public GameObject monoPushItem;
-        public Toggle sldAudio;
-        public Toggle sldMusic;
+        public GUIMonoSetUpPushItem monoPushItem;
+        public Slider sldAudio;
+        public Slider sldMusic;
         public Toggle tgAdvanceSelectOff;
         public Toggle tgAdvanceSelectOn;
         public Toggle tgAudioOff;

@@ -2,9 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening;
 using GarvaFen;
-using GameScript;
 
 namespace SLGGame
 {
@@ -15,7 +13,7 @@ namespace SLGGame
         public GameObject goNullTips;
         public GameObject goViewPoint;
         public GUIMonoBackpackItem monoItem;
-        public GameObject monoSourceItem;
+        public GUIMonoSubSourceItem monoSourceItem;
         public ScrollRect scrollRect;
         public Text txtItemHave;
     }

@@ -2,9 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening;
 using GarvaFen;
-using GameScript;
 
 namespace SLGGame
 {
@@ -14,7 +12,7 @@ namespace SLGGame
         public GameObject btnNext;
         public GameObject btnPre;
         public GameObject goRecord;
-        public GameObject prefabItem;
+        public GUIMonoSubSpiedOnRecord prefabItem;
         public ScrollRect scrollRect;
         public Text txtPage;
         public Text txtSubTitle;

@@ -8,7 +8,7 @@ namespace SLGGame
 {
     public partial class GUIMonoSubBarrack
     {
-        public List<GameObject> barrackGroupItemList;
+        public List<BarrackGroupItem> barrackGroupItemList;
         public GameObject cancelBtn;
         public GameObject funGo;
         public GameObject nullGo;
@@ -18,5 +18,11 @@ namespace SLGGame
         public GameObject speedBtn;
         public Slider timeSld;
         public Text timeTxt;
+
+        [System.Serializable]
+        public class BarrackGroupItem
+        {
+            public List<GuiMonoSoliderItem> soliderItem;
+        }
     }
 }

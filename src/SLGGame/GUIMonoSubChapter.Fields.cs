@@ -2,9 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening;
 using GarvaFen;
-using GameScript;
 
 namespace SLGGame
 {
@@ -14,7 +12,7 @@ namespace SLGGame
         public GameObject goNormalChapterBg;
         public GameObject goParent;
         public Image imgBg;
-        public GameObject monoLevel;
+        public GUIMonoSubLevel monoLevel;
         public Text txtChapterName;
     }
 }

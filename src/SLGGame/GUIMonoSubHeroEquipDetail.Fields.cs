@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using SLG.Rule;
-using System.Timers;
 
 namespace SLGGame
 {
@@ -12,7 +10,7 @@ namespace SLGGame
     {
         public GameObject btnClose;
         public GameObject goEquipResParent;
-        public GameObject monoEquipResonance;
+        public GUIMonoSubEquipResonance monoEquipResonance;
         public ScrollRect scrollRect;
     }
 }

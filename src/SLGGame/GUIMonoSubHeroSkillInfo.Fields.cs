@@ -3,12 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using UnityEngine.Video;
-using Spine.Unity;
-using Entitas;
-using SLGGame.HeroData;
-using SLGGame.HeroDisplay;
-using SLGGame.HeroTag;
 
 namespace SLGGame
 {

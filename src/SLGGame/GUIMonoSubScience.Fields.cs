@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using SLG.Rule;
-using System.Timers;
-using SLGGame;
-using DG.Tweening;
 
 namespace SLGGame
 {

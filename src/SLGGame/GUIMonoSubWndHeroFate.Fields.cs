@@ -3,12 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using UnityEngine.Video;
-using Spine.Unity;
-using Entitas;
-using SLGGame.HeroData;
-using SLGGame.HeroDisplay;
-using SLGGame.HeroTag;
 
 namespace SLGGame
 {
@@ -17,6 +11,9 @@ namespace SLGGame
         public GameObject[] goActivationSign;
         public GameObject[] goInactivatedSign;
         public GameObject goParent;
+        public GUIMonoSubHeroFate monoHeroFateFour;
+        public GUIMonoSubHeroFate monoHeroFateThree;
+        public GUIMonoSubHeroFate monoHeroFateTwo;
         public List<Toggle> togListFate;
         public Text[] txtListFate;
     }

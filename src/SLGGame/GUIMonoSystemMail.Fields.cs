@@ -2,9 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening;
 using GarvaFen;
-using GameScript;
 
 namespace SLGGame
 {
@@ -24,7 +22,7 @@ namespace SLGGame
         public GameObject goExpensive;
         public GameObject goPreReward;
         public GameObject goRank;
-        public GameObject goRankItem;
+        public GUIMonoWangchengContentionRanksItem goRankItem;
         public GameObject goRewardInfo;
         public List<GUIMonoBackpackItem> goRewardItemList;
         public GameObject goTranslate;

@@ -3,7 +3,7 @@ namespace SLGGame
 	/// <summary>
 	/// Empty subclass; all behaviour comes from the base window type.
 	/// </summary>
-	public class GUIMonoTalentAttributeInfo : GarvaFen._AALBasicUIWndMono
+	public partial class GUIMonoTalentAttributeInfo : GarvaFen._AALBasicUIWndMono
 	{
 	}
 

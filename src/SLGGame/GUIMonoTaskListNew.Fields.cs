@@ -2,9 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using RENNOTIA;
 using GarvaFen;
-using Facebook.Unity;
 
 namespace SLGGame
 {
@@ -18,12 +16,12 @@ namespace SLGGame
         public GameObject goReward;
         public GUIMonoTaskListNewItem monoReceiveTask;
         public GUIMonoTaskListNewItem monoRecommendTask;
-        public GameObject monoRewardItem;
+        public GUIMonoBackpackItem monoRewardItem;
         public List<GUIMonoTaskBoxItem> monoRewardItemList;
         public GUIMonoTaskListNewContainer monoTaskActivityContainer;
         public GUIMonoTaskListNewContainer monoTaskMainlineContainer;
         public GUIMonoTaskListNewGrid monoTaskMainlineGrid;
-        public GameObject monoTaskNewItem;
+        public GUIMonoTaskListNewItem monoTaskNewItem;
         public Slider sliderTask;
         public Toggle togActivity;
         public Toggle togMainLine;

@@ -2,9 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using RENNOTIA;
 using GarvaFen;
-using Facebook.Unity;
 
 namespace SLGGame
 {
@@ -17,7 +15,7 @@ namespace SLGGame
         public GameObject goParent;
         public GameObject goSelect;
         public Image imgIcon;
-        public GameObject monoItemReward;
+        public GUIMonoBackpackItem monoItemReward;
         public ScrollRect scrollRect;
         public Slider slider;
         public Text txtActivity;

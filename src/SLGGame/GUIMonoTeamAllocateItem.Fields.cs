@@ -16,7 +16,7 @@ namespace SLGGame
         public GUIMonoHeroIconItem heroIconItem;
         public Image imgSoldierFrame;
         public Image imgSoldierIcon;
-        public Toggle sldQuantity;
+        public Slider sldQuantity;
         public Text txtHasSoldierQuantity;
         public Text txtMaxSoldierQuantity;
         public Text txtSoldierType;

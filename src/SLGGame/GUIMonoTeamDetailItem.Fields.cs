@@ -17,6 +17,7 @@ namespace SLGGame
         public GameObject goHeroInfo;
         public GameObject goSelectFrame;
         public GameObject goTips;
+        public GUIMonoHeroIconItem heroIconItem;
         public Image imgArmyFrame;
         public Image imgArmyIcon;
         public int index;

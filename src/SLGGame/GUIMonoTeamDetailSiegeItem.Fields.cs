@@ -14,7 +14,7 @@ namespace SLGGame
         public GameObject goHeroInfo;
         public GameObject goSelectFrame;
         public Image imgHeroIcon;
-        public List<GameObject> InstrumentModellList;
+        public List<UISoilderModel> InstrumentModellList;
         public SkeletonGraphic InstrumentSkeletonGraphic;
         public GameObject isCanEdit;
         public Text txtHeroLevel;

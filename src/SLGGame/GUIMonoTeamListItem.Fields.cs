@@ -16,7 +16,7 @@ namespace SLGGame
         public GameObject goRedPoint;
         public GameObject goSelected;
         public GameObject goSelectedPart2;
-        public GameObject index;
+        public int index;
         public Text txtLockLvl;
         public Text txtPowerNum;
         public Text txtStatus;

@@ -2,10 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using DG.Tweening;
-using Spine.Unity;
 using GarvaFen;
-using SLGGame;
 
 namespace SLGGame
 {

@@ -3,12 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using ALProtocol.Define;
-using ALProtocol.Define.Enum;
-using ALProtocol.Message;
-using ALUF.UI;
-using SLGGame.DataType;
-using SLGGame.Define.WangChengContention;
 
 namespace SLGGame
 {

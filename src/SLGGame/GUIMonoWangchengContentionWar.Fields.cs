@@ -2,12 +2,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using System;
 using GarvaFen;
-using ALProtocol.Define;
-using ALProtocol.Define.Enum;
-using ALProtocol.Message;
-using ALUF.UI;
 
 namespace SLGGame
 {
@@ -19,9 +14,16 @@ namespace SLGGame
         public GameObject btnGoto3;
         public GameObject btnGoto4;
         public GameObject btnGoto5;
-        public List<GameObject> cityList;
+        public List<OccupyCityInfo> cityList;
         public Slider sldRemain;
         public Text txtRemain;
         public Text txtTip;
+
+        public partial class OccupyCityInfo
+        {
+            public Image imgIcon;
+            public Text txtGuildName;
+            public Text txtName;
+        }
     }
 }

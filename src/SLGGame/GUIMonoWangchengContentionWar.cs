@@ -18,7 +18,7 @@ namespace SLGGame
         /// Serializable, so Unity can store instances of it in the inspector.
         /// </summary>
         [System.Serializable]
-        public class OccupyCityInfo
+        public partial class OccupyCityInfo
         {
             public OccupyCityInfo()
             {

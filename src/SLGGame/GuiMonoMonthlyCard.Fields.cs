@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using UnityEngine.EventSystems;
-using UnityEngine.Events;
-using XLua;
 
 namespace SLGGame
 {

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using UnityEngine.EventSystems;
-using XLua;
 
 namespace SLGGame
 {

@@ -7,7 +7,7 @@ namespace SLGGame
 {
     public partial class GuiMonoResources
     {
-        public GameObject[] aniWnd;
+        public Animation aniWnd;
         public GameObject diamondBtn;
         public Text diamondTxt;
         public GameObject goldBtn;

@@ -8,7 +8,14 @@ namespace SLGGame
 {
     public partial class GuiMonoVisitBoxReward
     {
-        public GameObject[] boxItemArray;
+        public BoxItem[] boxItemArray;
         public GameObject closeBtn;
+
+        [System.Serializable]
+        public class BoxItem
+        {
+            public Image boxIcon;
+            public GUIMonoBackpackItem[] itemArray;
+        }
     }
 }

@@ -13,8 +13,8 @@ namespace SLGGame
         public Text curRateTxt;
         public GUIMonoHeroIconItem heroIcon;
         public Text preRateTxt;
-        public GameObject[] rateSldArray;
-        public GameObject[] rateSldArray2;
+        public Slider[] rateSldArray;
+        public Slider[] rateSldArray2;
         public Text visitTimeTxt;
     }
 }
