@@ -13,7 +13,7 @@ namespace SLGGame
     /// <summary>
     /// Basic window with no members of its own.
     /// </summary>
-    public class GUIMonoMerchantmanSubItem : _AALBasicUIWndMono
+    public partial class GUIMonoMerchantmanSubItem : _AALBasicUIWndMono
     {
     }
 }

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Cell type for GUIMonoPlayerIconSelectGird; declares no members of its own.
     /// </summary>
-    public class GUIMonoPlayerIconSelectItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoPlayerIconSelectItem : _TALUGUIMonoGridItem
     {
     }
 }

@@ -8,7 +8,7 @@ namespace SLGGame
     /// <summary>
     /// Declares no members; all behaviour comes from _AALBasicUIWndMono.
     /// </summary>
-    public class GUIMonoPlayerInfo : _AALBasicUIWndMono
+    public partial class GUIMonoPlayerInfo : _AALBasicUIWndMono
     {
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Tavern hero list window, loaded as Win_PubHeroList from ui/ui_game.
     /// </summary>
-    public class GUIMonoPubHeroList : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoPubHeroList : GarvaFen._AALBasicUIWndMono
     {
         public static string assetPath
         {

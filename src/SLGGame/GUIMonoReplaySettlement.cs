@@ -3,7 +3,7 @@ namespace SLGGame
     /// <summary>
     /// Replay settlement window, loaded as "Win_ReplaySettlement" from ui/ui_battle.
     /// </summary>
-    public  class GUIMonoReplaySettlement : GarvaFen._AALBasicUIWndMono
+    public  partial class GUIMonoReplaySettlement : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

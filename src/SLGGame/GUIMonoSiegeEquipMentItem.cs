@@ -9,7 +9,7 @@ namespace SLGGame
     /// A grid item on depth layer 1, so it draws above its parent window.
     /// </summary>
     [ALUIBindComponent_AutoCreate("Client/Outer/a_local/ngui/prefab/gui_game/Win_SiegeEquipmentItem.prefab", _TALUGUIMonoBaseWnd.GUIDepthLayer.GUIDepthLayer_1)]
-    public class GUIMonoSiegeEquipMentItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoSiegeEquipMentItem : _TALUGUIMonoGridItem
     {
     }
 }

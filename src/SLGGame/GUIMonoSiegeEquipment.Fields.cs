@@ -10,5 +10,9 @@ namespace SLGGame
     {
         public GameObject btnClose;
         public List<GUIMonoSiegeEquipMentItem> gUIMonoSiegeEquipMentItem;
+
+        // Prefab path and object name, read from the class's ALUIBindComponent_AutoCreate attribute.
+        public static string attrAssetPath { get { return ((ALUIBindComponent_AutoCreate)System.Attribute.GetCustomAttribute(typeof(GUIMonoSiegeEquipment), typeof(ALUIBindComponent_AutoCreate))).prefabPath; } }
+        public static string attrObjName { get { return System.IO.Path.GetFileNameWithoutExtension(attrAssetPath); } }
     }
 }

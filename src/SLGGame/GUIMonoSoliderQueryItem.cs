@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// The item type used by GUIMonoTeamSoliderGrid.
     /// </summary>
-    public class GUIMonoSoliderQueryItem : _TALUGUIMonoGridItem
+    public partial class GUIMonoSoliderQueryItem : _TALUGUIMonoGridItem
     {
 
     }

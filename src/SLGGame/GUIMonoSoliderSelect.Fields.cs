@@ -19,5 +19,9 @@ namespace SLGGame
         public Text txtHasNum;
         public Text txtSoliderType;
         public Text txtTroops;
+
+        // Prefab path and object name, read from the class's ALUIBindComponent_AutoCreate attribute.
+        public static string attrAssetPath { get { return ((ALUIBindComponent_AutoCreate)System.Attribute.GetCustomAttribute(typeof(GUIMonoSoliderSelect), typeof(ALUIBindComponent_AutoCreate))).prefabPath; } }
+        public static string attrObjName { get { return System.IO.Path.GetFileNameWithoutExtension(attrAssetPath); } }
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Sub-panel for applying guild members.
     /// </summary>
-    public class GUIMonoSubApplyGuildMember : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoSubApplyGuildMember : GarvaFen._AALBasicUIWndMono
     {
     }
 }

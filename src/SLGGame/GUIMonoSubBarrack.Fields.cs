@@ -20,7 +20,7 @@ namespace SLGGame
         public Text timeTxt;
 
         [System.Serializable]
-        public class BarrackGroupItem
+        public class BarrackGroupItem : MonoBehaviour
         {
             public List<GuiMonoSoliderItem> soliderItem;
         }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Sub-panel for guild applications.
     /// </summary>
-    public class GUIMonoSubGuildApplication : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoSubGuildApplication : GarvaFen._AALBasicUIWndMono
     {
     }
 }

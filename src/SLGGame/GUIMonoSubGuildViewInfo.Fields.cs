@@ -14,5 +14,6 @@ namespace SLGGame
         public GameObject btnKickoutGuild;
         public GameObject btnSendMail;
         public GameObject btnViewInfo;
+        public RectTransform goRect;
     }
 }

@@ -48,5 +48,9 @@ namespace SLGGame
         public Text txtSkillLock2;
         public Text txtTroops;
         public Text txtWeight;
+
+        // Prefab path and object name, read from the class's ALUIBindComponent_AutoCreate attribute.
+        public static string attrAssetPath { get { return ((ALUIBindComponent_AutoCreate)System.Attribute.GetCustomAttribute(typeof(GUIMonoTeamEdit), typeof(ALUIBindComponent_AutoCreate))).prefabPath; } }
+        public static string attrObjName { get { return System.IO.Path.GetFileNameWithoutExtension(attrAssetPath); } }
     }
 }

@@ -18,5 +18,9 @@ namespace SLGGame
         public GUIMonoTeamSkillItem teamSkillItem1;
         public GUIMonoTeamSkillItem teamSkillItem2;
         public Text txtArmyNum;
+
+        // Prefab path and object name, read from the class's ALUIBindComponent_AutoCreate attribute.
+        public static string attrAssetPath { get { return ((ALUIBindComponent_AutoCreate)System.Attribute.GetCustomAttribute(typeof(GUIMonoTeamGarrisonManage), typeof(ALUIBindComponent_AutoCreate))).prefabPath; } }
+        public static string attrObjName { get { return System.IO.Path.GetFileNameWithoutExtension(attrAssetPath); } }
     }
 }

@@ -15,5 +15,9 @@ namespace SLGGame
         public Toggle togRaider;
         public Toggle togWing;
         public Toggle togWitch;
+
+        // Prefab path and object name, read from the class's ALUIBindComponent_AutoCreate attribute.
+        public static string attrAssetPath { get { return ((ALUIBindComponent_AutoCreate)System.Attribute.GetCustomAttribute(typeof(GUIMonoTeamSoliderQuery), typeof(ALUIBindComponent_AutoCreate))).prefabPath; } }
+        public static string attrObjName { get { return System.IO.Path.GetFileNameWithoutExtension(attrAssetPath); } }
     }
 }

@@ -11,5 +11,9 @@ namespace SLGGame
         public GameObject btnClosed;
         public GameObject btnSwitchSolide;
         public List<GUIMonoSwitchSoliderItem> SwitchSoliderItemList;
+
+        // Prefab path and object name, read from the class's ALUIBindComponent_AutoCreate attribute.
+        public static string attrAssetPath { get { return ((ALUIBindComponent_AutoCreate)System.Attribute.GetCustomAttribute(typeof(GUIMonoTeamSwitchSolider), typeof(ALUIBindComponent_AutoCreate))).prefabPath; } }
+        public static string attrObjName { get { return System.IO.Path.GetFileNameWithoutExtension(attrAssetPath); } }
     }
 }

@@ -10,6 +10,7 @@ namespace SLGGame
     {
         public Animation aniShake;
         public Animation aniUp;
+        public GameObject parentGo;
         public Text txtContent;
     }
 }

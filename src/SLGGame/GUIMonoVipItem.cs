@@ -3,7 +3,7 @@ namespace SLGGame
 	/// <summary>
 	/// Empty subclass used as a VIP list entry; behaviour comes from the base type.
 	/// </summary>
-	public class GUIMonoVipItem : GarvaFen._AALBasicUIWndMono
+	public partial class GUIMonoVipItem : GarvaFen._AALBasicUIWndMono
 	{
 	}
 

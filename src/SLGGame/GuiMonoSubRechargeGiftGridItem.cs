@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Declares no members; serves as the item type of GuiMonoSubRechargeGiftGrid.
     /// </summary>
-    public class GuiMonoSubRechargeGiftGridItem : _TALUGUIMonoGridItem
+    public partial class GuiMonoSubRechargeGiftGridItem : _TALUGUIMonoGridItem
     {
     }
 }

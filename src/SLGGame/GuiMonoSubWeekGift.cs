@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Declares no members; all behaviour comes from _AALBasicUIWndMono.
     /// </summary>
-    public class GuiMonoSubWeekGift : _AALBasicUIWndMono
+    public partial class GuiMonoSubWeekGift : _AALBasicUIWndMono
     {
     }
 }

@@ -11,6 +11,10 @@ namespace SLGGame
         public BoxItem[] boxItemArray;
         public GameObject closeBtn;
 
+        // Prefab path and object name, read from the class's ALUIBindComponent_AutoCreate attribute.
+        public static string attrAssetPath { get { return ((ALUIBindComponent_AutoCreate)System.Attribute.GetCustomAttribute(typeof(GuiMonoVisitBoxReward), typeof(ALUIBindComponent_AutoCreate))).prefabPath; } }
+        public static string attrObjName { get { return System.IO.Path.GetFileNameWithoutExtension(attrAssetPath); } }
+
         [System.Serializable]
         public class BoxItem
         {
