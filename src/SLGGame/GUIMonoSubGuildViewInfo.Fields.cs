@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using Excel4CSharp;
 
 namespace SLGGame
 {
@@ -15,5 +14,6 @@ namespace SLGGame
         public GameObject btnKickoutGuild;
         public GameObject btnSendMail;
         public GameObject btnViewInfo;
+        public RectTransform goRect;
     }
 }

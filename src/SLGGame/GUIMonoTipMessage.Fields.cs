@@ -2,7 +2,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using RENNOTIA;
 using GarvaFen;
 
 namespace SLGGame
@@ -11,6 +10,7 @@ namespace SLGGame
     {
         public Animation aniShake;
         public Animation aniUp;
+        public GameObject parentGo;
         public Text txtContent;
     }
 }
