@@ -29,7 +29,7 @@ namespace GarvaFen
         /// Shows _value (a string, a number...) on the label: the Text or InputField of the part,
         /// else the first Text under it (a button's caption).
         /// </summary>
-        public static void setLabelTxt(Component _label, object _value)
+        public static void setLabelTxt(this Component _label, object _value)
         {
             if (null == _label)
             {
@@ -49,7 +49,7 @@ namespace GarvaFen
             setLabelTxt(_label.gameObject, _value);
         }
 
-        public static void setLabelTxt(GameObject _go, object _value)
+        public static void setLabelTxt(this GameObject _go, object _value)
         {
             if (null == _go)
             {
@@ -77,7 +77,7 @@ namespace GarvaFen
         #endregion
 
         #region active
-        public static void setGameObjEnable(GameObject _go, bool _enable = true)
+        public static void setGameObjEnable(this GameObject _go, bool _enable = true)
         {
             if (null == _go || _go.activeSelf == _enable)
             {
@@ -86,17 +86,17 @@ namespace GarvaFen
             _go.SetActive(_enable);
         }
 
-        public static void setGameObjEnable(Component _com, bool _enable = true)
+        public static void setGameObjEnable(this Component _com, bool _enable = true)
         {
             setGameObjEnable(_objOf(_com), _enable);
         }
 
-        public static void setGameObjDisable(GameObject _go)
+        public static void setGameObjDisable(this GameObject _go)
         {
             setGameObjEnable(_go, false);
         }
 
-        public static void setGameObjDisable(Component _com)
+        public static void setGameObjDisable(this Component _com)
         {
             setGameObjEnable(_objOf(_com), false);
         }
@@ -107,7 +107,7 @@ namespace GarvaFen
         /// Fills the bar to _scale (0 empty, 1 full): a Slider's normalized value, or an Image's
         /// fill amount.
         /// </summary>
-        public static void setSliderScale(Component _slider, double _scale)
+        public static void setSliderScale(this Component _slider, double _scale)
         {
             if (null == _slider)
             {
@@ -135,7 +135,7 @@ namespace GarvaFen
             }
         }
 
-        public static void setSliderScale(GameObject _go, double _scale)
+        public static void setSliderScale(this GameObject _go, double _scale)
         {
             if (null == _go)
             {
@@ -144,7 +144,7 @@ namespace GarvaFen
             setSliderScale(_go.transform, _scale);
         }
 
-        public static void setUIObjScale(GameObject _go, float _scale)
+        public static void setUIObjScale(this GameObject _go, float _scale)
         {
             if (null == _go)
             {
@@ -153,12 +153,12 @@ namespace GarvaFen
             _go.transform.localScale = new Vector3(_scale, _scale, _scale);
         }
 
-        public static void setUIObjScale(Component _com, float _scale)
+        public static void setUIObjScale(this Component _com, float _scale)
         {
             setUIObjScale(_objOf(_com), _scale);
         }
 
-        public static void setUIObjColor(Component _com, Color _color)
+        public static void setUIObjColor(this Component _com, Color _color)
         {
             if (null == _com)
             {
@@ -175,7 +175,7 @@ namespace GarvaFen
             }
         }
 
-        public static void setUIObjColor(GameObject _go, Color _color)
+        public static void setUIObjColor(this GameObject _go, Color _color)
         {
             if (null == _go)
             {
@@ -185,7 +185,7 @@ namespace GarvaFen
         }
 
         /// <summary> places the part at (_x, _y) from its anchor (its local position when it has no rect) </summary>
-        public static void setUIPos(GameObject _go, float _x, float _y)
+        public static void setUIPos(this GameObject _go, float _x, float _y)
         {
             if (null == _go)
             {
@@ -201,17 +201,17 @@ namespace GarvaFen
             _go.transform.localPosition = new Vector3(_x, _y, pos.z);
         }
 
-        public static void setUIPos(GameObject _go, Vector2 _pos)
+        public static void setUIPos(this GameObject _go, Vector2 _pos)
         {
             setUIPos(_go, _pos.x, _pos.y);
         }
 
-        public static void setUIPos(Component _com, float _x, float _y)
+        public static void setUIPos(this Component _com, float _x, float _y)
         {
             setUIPos(_objOf(_com), _x, _y);
         }
 
-        public static void setUIPos(Component _com, Vector2 _pos)
+        public static void setUIPos(this Component _com, Vector2 _pos)
         {
             setUIPos(_objOf(_com), _pos.x, _pos.y);
         }
@@ -219,7 +219,7 @@ namespace GarvaFen
 
         #region button
         /// <summary> makes the button clickable (interactable) or not </summary>
-        public static void setButtonEnable(GameObject _go, bool _enable = true)
+        public static void setButtonEnable(this GameObject _go, bool _enable = true)
         {
             if (null == _go)
             {
@@ -232,17 +232,17 @@ namespace GarvaFen
             }
         }
 
-        public static void setButtonEnable(Component _com, bool _enable = true)
+        public static void setButtonEnable(this Component _com, bool _enable = true)
         {
             setButtonEnable(_objOf(_com), _enable);
         }
 
-        public static void setButtonDisable(GameObject _go)
+        public static void setButtonDisable(this GameObject _go)
         {
             setButtonEnable(_go, false);
         }
 
-        public static void setButtonDisable(Component _com)
+        public static void setButtonDisable(this Component _com)
         {
             setButtonEnable(_objOf(_com), false);
         }
@@ -251,7 +251,7 @@ namespace GarvaFen
         /// Calls _delegate with the part's object each time it is clicked: a listener on the
         /// onClick of its Button (a Button is added to a part that has none).
         /// </summary>
-        public static void combineBtnClick(GameObject _go, Action<GameObject> _delegate)
+        public static void combineBtnClick(this GameObject _go, Action<GameObject> _delegate)
         {
             if (null == _go || null == _delegate)
             {
@@ -268,13 +268,13 @@ namespace GarvaFen
             _g_tClickDic.GetOrCreateValue(btn).Add(new KeyValuePair<Action<GameObject>, UnityAction>(_delegate, call));
         }
 
-        public static void combineBtnClick(Component _com, Action<GameObject> _delegate)
+        public static void combineBtnClick(this Component _com, Action<GameObject> _delegate)
         {
             combineBtnClick(_objOf(_com), _delegate);
         }
 
         /// <summary> removes the click listeners combineBtnClick added for _delegate </summary>
-        public static void removeBtnClick(GameObject _go, Action<GameObject> _delegate)
+        public static void removeBtnClick(this GameObject _go, Action<GameObject> _delegate)
         {
             if (null == _go || null == _delegate)
             {
@@ -296,13 +296,13 @@ namespace GarvaFen
             }
         }
 
-        public static void removeBtnClick(Component _com, Action<GameObject> _delegate)
+        public static void removeBtnClick(this Component _com, Action<GameObject> _delegate)
         {
             removeBtnClick(_objOf(_com), _delegate);
         }
 
         /// <summary> calls _delegate once when the part is held down for a second </summary>
-        public static void combineBtnLongPress(GameObject _go, Action _delegate)
+        public static void combineBtnLongPress(this GameObject _go, Action _delegate)
         {
             if (null == _go || null == _delegate)
             {
@@ -311,13 +311,13 @@ namespace GarvaFen
             _PressListener.get(_go).onLongPress += _delegate;
         }
 
-        public static void combineBtnLongPress(Component _com, Action _delegate)
+        public static void combineBtnLongPress(this Component _com, Action _delegate)
         {
             combineBtnLongPress(_objOf(_com), _delegate);
         }
 
         /// <summary> calls _delegate when a press on the part is released </summary>
-        public static void combineBtnPressUp(GameObject _go, Action _delegate)
+        public static void combineBtnPressUp(this GameObject _go, Action _delegate)
         {
             if (null == _go || null == _delegate)
             {
@@ -326,7 +326,7 @@ namespace GarvaFen
             _PressListener.get(_go).onPressUp += _delegate;
         }
 
-        public static void combineBtnPressUp(Component _com, Action _delegate)
+        public static void combineBtnPressUp(this Component _com, Action _delegate)
         {
             combineBtnPressUp(_objOf(_com), _delegate);
         }

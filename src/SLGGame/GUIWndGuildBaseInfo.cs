@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
+using GarvaFen;
 using DataCenter;
 using SLGGame.RefData;
 using GC2GS;
