@@ -106,6 +106,14 @@ namespace GarvaFen
             if (null != _progress)
                 _progress.SetProgress(_versionInfo.fileSize, _versionInfo.fileSize);
 
+            addPatchFileInfo(_versionInfo);
+        }
+
+        /// <summary>
+        /// Lists _versionInfo's asset, already in the patch folder, as patched.
+        /// </summary>
+        public void addPatchFileInfo(ALAssetBundleVersionInfo _versionInfo)
+        {
             lock (_m_oLock)
             {
                 _m_dVersionDic[_versionInfo.assetPath] = _versionInfo;

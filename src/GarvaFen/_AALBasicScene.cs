@@ -14,6 +14,8 @@ namespace GarvaFen
         private bool _m_bIsEntered;
         private bool _m_bIsInited;
         private List<Action> _m_lInitDelegateList;
+        private List<Action> _m_lEnterDelegateList = new List<Action>();
+        private List<Action> _m_lQuitDelegateList = new List<Action>();
 
         protected _AALBasicScene(int _sceneType)
         {
@@ -59,6 +61,36 @@ namespace GarvaFen
             _m_lInitDelegateList.Add(_delegate);
         }
 
+        /// <summary>
+        /// Runs _delegate once when the scene is next entered: now if it is entered already.
+        /// </summary>
+        public void regEnterDelegate(Action _delegate)
+        {
+            if (null == _delegate)
+                return;
+            if (_m_bIsEntered)
+                _delegate();
+            else
+                _m_lEnterDelegateList.Add(_delegate);
+        }
+
+        /// <summary>
+        /// Runs _delegate once when the scene is next quit.
+        /// </summary>
+        public void regQuitDelegate(Action _delegate)
+        {
+            if (null != _delegate)
+                _m_lQuitDelegateList.Add(_delegate);
+        }
+
+        private static void _runOnce(List<Action> _list)
+        {
+            List<Action> delegateList = new List<Action>(_list);
+            _list.Clear();
+            for (int i = 0; i < delegateList.Count; i++)
+                delegateList[i]();
+        }
+
         public virtual void setSceneInited()
         {
             if (!_m_bIsEntered || _m_bIsInited)
@@ -78,6 +110,7 @@ namespace GarvaFen
             _m_bIsEntered = true;
             _m_bIsInited = false;
             _onEnterScene();
+            _runOnce(_m_lEnterDelegateList);
         }
 
         internal void _quit()
@@ -85,6 +118,7 @@ namespace GarvaFen
             _m_bIsEntered = false;
             _m_bIsInited = false;
             _onQuitScene();
+            _runOnce(_m_lQuitDelegateList);
         }
 
         protected abstract void _onEnterScene();

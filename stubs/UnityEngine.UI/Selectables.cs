@@ -255,6 +255,8 @@ namespace UnityEngine.UI
         public class OnChangeEvent : UnityEvent<string> { }
 
         [SerializeField] protected Text m_TextComponent;
+        // the height its text takes: the text component's, no text component no height
+        public float preferredHeight { get { return m_TextComponent != null ? m_TextComponent.preferredHeight : 0f; } }
         [SerializeField] protected Graphic m_Placeholder;
         [SerializeField] private ContentType m_ContentType = ContentType.Standard;
         [SerializeField] private LineType m_LineType = LineType.SingleLine;

@@ -313,6 +313,14 @@ namespace UnityEngine
         public Color GetPixelBilinear(float u, float v) { return GetPixel((int)(u * m_width), (int)(v * m_height)); }
         public Color[] GetPixels() { return Array.ConvertAll(m_pixels, c => (Color)c); }
         public Color[] GetPixels(int miplevel) { return GetPixels(); }
+        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight)
+        {
+            var block = new Color[blockWidth * blockHeight];
+            for (int j = 0; j < blockHeight; j++)
+                for (int i = 0; i < blockWidth; i++)
+                    block[j * blockWidth + i] = GetPixel(x + i, y + j);
+            return block;
+        }
         public Color32[] GetPixels32() { return (Color32[])m_pixels.Clone(); }
         public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < m_width && y < m_height) m_pixels[y * m_width + x] = color; }
         public void SetPixels(Color[] colors) { for (int i = 0; i < Math.Min(colors.Length, m_pixels.Length); i++) m_pixels[i] = colors[i]; }
