@@ -15,7 +15,6 @@ namespace GarvaFen
         private bool _m_bIsInited;
         private List<Action> _m_lInitDelegateList;
         private List<Action> _m_lEnterDelegateList = new List<Action>();
-        private List<Action> _m_lQuitDelegateList = new List<Action>();
 
         protected _AALBasicScene(int _sceneType)
         {
@@ -74,15 +73,6 @@ namespace GarvaFen
                 _m_lEnterDelegateList.Add(_delegate);
         }
 
-        /// <summary>
-        /// Runs _delegate once when the scene is next quit.
-        /// </summary>
-        public void regQuitDelegate(Action _delegate)
-        {
-            if (null != _delegate)
-                _m_lQuitDelegateList.Add(_delegate);
-        }
-
         private static void _runOnce(List<Action> _list)
         {
             List<Action> delegateList = new List<Action>(_list);
@@ -99,10 +89,7 @@ namespace GarvaFen
             _m_bIsInited = true;
             _onSceneInited();
 
-            List<Action> delegateList = new List<Action>(_m_lInitDelegateList);
-            _m_lInitDelegateList.Clear();
-            for (int i = 0; i < delegateList.Count; i++)
-                delegateList[i]();
+            _runOnce(_m_lInitDelegateList);
         }
 
         internal void _enter()
@@ -118,7 +105,6 @@ namespace GarvaFen
             _m_bIsEntered = false;
             _m_bIsInited = false;
             _onQuitScene();
-            _runOnce(_m_lQuitDelegateList);
         }
 
         protected abstract void _onEnterScene();
