@@ -5,6 +5,8 @@ namespace GarvaFen
     public partial class ALResourceDataCore
     {
         static ALResourceDataCore               g_instance;
+        public ALTexture2DResourceMgr           textureMgr;
+        public ALGameObjectResourceMgr          gameObjectMgr;
 
         protected ALResourceDataCore()
         {

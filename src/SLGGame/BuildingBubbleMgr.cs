@@ -9,7 +9,7 @@ namespace SLGGame
 	using UnityEngine.EventSystems;
 	using UnityEngine.UI;
 	
-	public partial class BuildingBubbleMgr : GarvaFen.Singleton<BuildingBubbleMgr>
+	public partial class BuildingBubbleMgr : Singleton<BuildingBubbleMgr>
 	{
 		// Root of every building bubble; shown and hidden with the main city.
 		public static GameObject buildingRoot;

@@ -1,6 +1,7 @@
 #region Using
 
 using System;
+using GarvaFen;
 using UnityEngine;
 using UnityEngine.Audio;
 using System.Collections.Generic;

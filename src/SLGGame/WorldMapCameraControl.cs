@@ -1,5 +1,6 @@
 namespace SLGGame
 {
+    using GarvaFen;
     using System;
     using System.Collections.Generic;
     using UnityEngine;

@@ -1,0 +1,11 @@
+namespace GarvaFen
+{
+    public enum ALLogLevel
+    {
+        DEBUG,
+        WARNING,
+        ERROR,
+        CRUSH,
+        SYS_OUT,
+    }
+}

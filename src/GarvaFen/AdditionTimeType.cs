@@ -1,0 +1,11 @@
+namespace GarvaFen
+{
+    /// <summary>
+    /// How long an addition object lives: until removed, or until its timer runs out.
+    /// </summary>
+    public enum AdditionTimeType
+    {
+        INFINATE,
+        TIMER,
+    }
+}

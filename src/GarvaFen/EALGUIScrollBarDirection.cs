@@ -1,0 +1,8 @@
+namespace GarvaFen
+{
+    public enum EALGUIScrollBarDirection
+    {
+        VERTICAL,
+        HORIZONTAL,
+    }
+}
