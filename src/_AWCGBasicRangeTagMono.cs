@@ -6,6 +6,14 @@ public abstract partial class _AWCGBasicRangeTagMono : MonoBehaviour
     /// <summary>
     /// Every hook defaults to a no-op, so a shape overrides only what it uses.
     /// </summary>
+    /// <summary>
+    /// Places the tag at a world position; shapes that keep a cached root transform override it.
+    /// </summary>
+    public virtual void setPos(Vector3 _pos)
+    {
+        transform.position = _pos;
+    }
+
     public virtual void setTargetRelativePos(Vector3 _pos, float _minDis = 0f)
     {
 

@@ -33,6 +33,14 @@ namespace GarvaFen
             }
         }
 
+        /// <summary>
+        /// Same as Instance; some callers use this spelling.
+        /// </summary>
+        public static ALSOGlobalSetting instance
+        {
+            get { return Instance; }
+        }
+
         /// <summary> the full game resources ship in the package (to unpack on first start) </summary>
         public bool isFullGameRes = false;
         /// <summary> the packaged resources are Lz4 bundles, read in place without unpacking </summary>
