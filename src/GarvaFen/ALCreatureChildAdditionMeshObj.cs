@@ -5,6 +5,10 @@
      {
          public partial class ALCreatureChildAdditionMeshObj : ALCreatureChildAdditionObj
          {
+             private ALCreatureAdditionObjMgr _m_momParentAdditionObjMgr;
+             private bool _m_bIsActive;
+             private List<SkinnedMeshRenderer> _m_lSkinnedRenderList;
+
              protected internal ALCreatureChildAdditionMeshObj(
                  ALCreatureAdditionObjMgr _parentMgr,
                  _AALSOBasicAdditionMeshObjInfo _additionObjInfo,

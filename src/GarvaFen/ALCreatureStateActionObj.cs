@@ -4,6 +4,8 @@ namespace GarvaFen
 {
     public partial class ALCreatureStateActionObj : ALBaseCreatureActionObj
     {
+        protected _AALBaseCharacterActionState actionStateObj;
+
         /// <summary>
         /// The creature control comes from the parent state, so _parentState must not be null.
         /// </summary>

@@ -5,6 +5,10 @@ namespace GarvaFen
 {
     public partial class ALAdditionObjTimer : MonoBehaviour
     {
+        public ALCreatureAdditionObj additionObj;
+        public float lifeTime;
+        private float aliveTime;
+
         private void Start()
         {
             // Lifetime is counted from Start, not from when the component was added.
@@ -25,6 +29,8 @@ namespace GarvaFen
      
     public partial class ALCreatureActionAnimationSession : ALCreatureAnimationSession
     {
+        private ALBaseCreatureActionObj _m_aoParentActionObj;
+
         /// <summary>
         /// The time scale is read from the action once, at construction.
         /// </summary>

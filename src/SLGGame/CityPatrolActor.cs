@@ -1,5 +1,6 @@
 namespace SLGGame
 {
+    using GarvaFen;
     using SLGGame.RefData;
     using System;
     using System.Collections.Generic;

@@ -1,5 +1,6 @@
 namespace SLGGame
 {
+  using GarvaFen;
   public class CityPatrolSheep
   {
     private int mapId = 0;

@@ -1,5 +1,6 @@
 namespace SLGBattle.View
 {
+	using GarvaFen;
 	using System.Collections.Generic;
 	using UnityEngine;
 	using TrueSync;
