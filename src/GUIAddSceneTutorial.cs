@@ -261,6 +261,7 @@ public partial class WCGGGUIAddSceneTutorial : _ATWCGBasicAdditionUIScene<WCGGGU
         /// 加载完成后调用.
         /// </summary>
         private System.Action _m_dDoneDelegate;
+        private SLGGame.WCGGGUIWndTutorial _m_wnd;
 
         /// <summary>
         /// 教程添加信息.

@@ -125,6 +125,7 @@ public partial class WCGGGUIAddSceneOutCombatTutorial : _ATWCGBasicAdditionUISce
 		/// completion.
 		/// </summary>
 		private System.Action _m_dDoneDelegate;
+		private SLGGame.WCGGGUIWndOutCombatTutorial _m_wnd;
 		/// <summary>
 		/// 教程添加信息.
 		/// </summary>

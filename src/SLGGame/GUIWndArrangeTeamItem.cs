@@ -10,7 +10,7 @@ namespace SLGGame
     /// 编辑队伍界面
     /// </summary>
     /// 
-    [HotFix]
+    [XLua.Hotfix]
     public class GUIWndArrangeTeamItem : _ATALBasicUISubWnd<GUIMonoArrangeTeamItem>
     {
         #region Members

@@ -1,5 +1,4 @@
 using GarvaFen;
-using HotFix;
 using SLGGame.RefData;
 
 using UnityEngine;

@@ -4,7 +4,6 @@ using DG.Tweening;
 using Spine.Unity;
 using UnityEngine;
 using UnityEngine.UI;
-using SLGGame.Tutorial;
 
 namespace SLGGame
 {

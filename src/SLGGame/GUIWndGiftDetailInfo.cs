@@ -9,7 +9,7 @@ namespace SLGGame
     /// <summary>
     /// 物品详细说明窗口
     /// </summary>
-    [Hotfix(Hotfix.Modules.Game)]
+    [XLua.Hotfix]
     public partial class GUIWndGiftDetailInfo : SLGBasicUIWnd<GUIWndGiftDetailInfo, GUIMonoGiftDetailInfo>
     {
         public GUIWndGiftDetailInfo() : base(GarvaFen.EALUIWndLayer.ADDITION)

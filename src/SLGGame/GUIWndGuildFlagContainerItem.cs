@@ -1,4 +1,5 @@
 using System;
+using GarvaFen;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -9,7 +9,7 @@ namespace SLGGame
     /// <summary>
     /// 物品合成窗口
     /// </summary>
-    [Hotfix(Hotfix.Modules.Game)]
+    [XLua.Hotfix]
     public partial class GUIWndItemMerge : SLGBasicUIWnd<GUIWndItemMerge, GUIMonoItemMerge>
     {
         public GUIWndItemMerge() : base(GarvaFen.EALUIWndLayer.ADDITION)

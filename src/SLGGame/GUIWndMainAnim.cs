@@ -1,5 +1,6 @@
 using System;
 using GarvaFen;
+using SLGGame.RefData;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;

@@ -11,7 +11,7 @@ namespace SLGGame
     /// <summary>
     /// 材料合成分解窗口
     /// </summary>
-    [Hotfix(Hotfix.Modules.Game)]
+    [XLua.Hotfix]
     public partial class GUIWndMaterialSynthesis : SLGBasicUIWnd<GUIWndMaterialSynthesis, GUIMonoMaterialSynthesis>
     {
         public GUIWndMaterialSynthesis() : base(GarvaFen.EALUIWndLayer.ADDITION)

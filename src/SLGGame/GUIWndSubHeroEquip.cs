@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GarvaFen;
-using Hotfix;
 using PlayerModule;
 using SLGGame.RefData;
 using UnityEngine;

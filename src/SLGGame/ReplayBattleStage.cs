@@ -1,7 +1,6 @@
 using SLGBattle;
 using SLGGame;
 using SLGGame.RefData;
-using SLGGame.View;
 using UnityEngine;
 using XLua;
 

@@ -103,6 +103,9 @@ namespace SLGGame
 		private const string tutorialToggleKey = "SLGTutorialToggle";
         private const string tutorialBattleToggleKey = "SLGTutorialBattleToggle";
 		private const string tutorialServerKey = "SLGTutorialServerToggle";
+		/// <summary> optional-tutorial targets: the ids each highlighted button completes, and its highlight effect </summary>
+		private Dictionary<GameObject, List<long>> optionTutorialDic;
+		private Dictionary<GameObject, ManekiObj> optionTutorialManekiDic;
 		private void Init()
 		{
 			UINameToViewType = new Dictionary<string, int>();

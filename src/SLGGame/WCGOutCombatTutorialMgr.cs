@@ -296,7 +296,7 @@ public class WCGOutCombatTutorialMgr : Singleton<WCGOutCombatTutorialMgr> {
 			                              _AWCGBasicUIScene.curWCGUISceneType,
 			                              _AWCGBasicUIScene.curWCGUIViewType);
 		
-		if (_end.eStageType == (WCGGameStageType)SLGGameStageType.WoldMap) {
+		if (_end.eStageType == SLGStageType.MAIN) {
 			if (startNode.eViewType == SLGUIViewType.MAINCITY || startNode.eViewType == SLGUIViewType.WORLDMAP) {
 				return true;
 			}
@@ -319,7 +319,7 @@ public class WCGOutCombatTutorialMgr : Singleton<WCGOutCombatTutorialMgr> {
 
         // Only end_node_id[0] is checked for the world-map shortcut and used as the search target.
         // The list must have at least one entry or this throws.
-        bool bInDataEnd = _tutorialRef.end_node_id[0].eStageType == (WCGGameStageType)SLGGameStageType.WoldMap && (startNode.eViewType == SLGUIViewType.MAINCITY || startNode.eViewType == SLGUIViewType.WORLDMAP);
+        bool bInDataEnd = _tutorialRef.end_node_id[0].eStageType == SLGStageType.MAIN && (startNode.eViewType == SLGUIViewType.MAINCITY || startNode.eViewType == SLGUIViewType.WORLDMAP);
         if (!bInDataEnd) {
             for (int i = 0; i < _tutorialRef.end_node_id.Count; i++) {
                 if (_tutorialRef.end_node_id[i] == startNode) {

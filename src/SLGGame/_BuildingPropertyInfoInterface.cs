@@ -9,11 +9,6 @@ namespace SLGGame
     {
         public BuildingPropertyType type;
 
-        // Each kind of building fills in its own properties on the building list and on the upgrade window.
-        public abstract void SetBuildingPropertyInfo(BaseBuildingModel info, GuiMonoBuildingList wnd);
-
-        public abstract void SetBuildingPropertyInfo(BaseBuildingModel info, GUIMonoBuildingUpLevel wnd);
-
         /// <summary>
         /// Fills the property rows first and then the next-level rows for the list window; the
         /// overload below does the same for the level-up window.

@@ -12,7 +12,7 @@ namespace SLGGame.RefData
     /// <summary>
     /// 特效位置
     /// </summary>
-    public class PosEffectTable : RefData.IRefData
+    public class PosEffectTable : IRefData
     {		
 		#region Members
 			

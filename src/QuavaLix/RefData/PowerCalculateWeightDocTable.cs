@@ -8,7 +8,7 @@ namespace SLGGame.RefData
     /// <summary>
     ///ID
     /// </summary>
-    public class PowerCalculateWeightDocTable : RefData.IRefData
+    public class PowerCalculateWeightDocTable : IRefData
     {		
 		#region Members
 			

@@ -67,7 +67,7 @@ public class CLRefDataModule
                     TextAssetDic.Add(asset.name, asset.bytes);
                 if (_call != null)
                     _call();
-            });
+            }, null);
         }
 
         else

@@ -7,7 +7,7 @@ using global::System;
 using global::FlatBuffers;
 
 /// <summary>
-/// One row of TriggerDialogueDoc.bytes, keyed by Id.
+/// One row of TriggerDialogueDoc.bytes, keyed by Id: a story dialogue (TalkId, a GuideDialogue id) and the condition groups that trigger it (ConditionGroupObj text).
 /// </summary>
 public struct TriggerDialogueDoc : IFlatbufferObject
 {
@@ -19,36 +19,24 @@ public struct TriggerDialogueDoc : IFlatbufferObject
   public TriggerDialogueDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int ConditionGroupObj { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public string ConditionGroupObj { get { int o = __p.__offset(6); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
   public int TalkId { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int Split(int j) { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
-  public int SplitLength { get { int o = __p.__offset(10); return o != 0 ? __p.__vector_len(o) : 0; } }
-#if ENABLE_SPAN_T
-  public Span<byte> GetSplitBytes() { return __p.__vector_as_span(10); }
-#else
-  public ArraySegment<byte>? GetSplitBytes() { return __p.__vector_as_arraysegment(10); }
-#endif
 
   public static Offset<TriggerDialogueDoc> CreateTriggerDialogueDoc(FlatBufferBuilder builder,
       int id = 0,
-      int conditionGroupObj = 0,
-      int talkId = 0,
-      VectorOffset splitOffset = default(VectorOffset)) {
-    builder.StartObject(4);
-    TriggerDialogueDoc.AddSplit(builder, splitOffset);
-    TriggerDialogueDoc.AddTalkId(builder, talkId);
-    TriggerDialogueDoc.AddConditionGroupObj(builder, conditionGroupObj);
+      StringOffset conditionGroupObjOffset = default(StringOffset),
+      int talkId = 0) {
+    builder.StartObject(3);
     TriggerDialogueDoc.AddId(builder, id);
+    TriggerDialogueDoc.AddConditionGroupObj(builder, conditionGroupObjOffset);
+    TriggerDialogueDoc.AddTalkId(builder, talkId);
     return TriggerDialogueDoc.EndTriggerDialogueDoc(builder);
   }
 
-  public static void StartTriggerDialogueDoc(FlatBufferBuilder builder) { builder.StartObject(4); }
+  public static void StartTriggerDialogueDoc(FlatBufferBuilder builder) { builder.StartObject(3); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-  public static void AddConditionGroupObj(FlatBufferBuilder builder, int conditionGroupObj) { builder.AddInt(1, conditionGroupObj, 0); }
+  public static void AddConditionGroupObj(FlatBufferBuilder builder, StringOffset conditionGroupObjOffset) { builder.AddOffset(1, conditionGroupObjOffset.Value, 0); }
   public static void AddTalkId(FlatBufferBuilder builder, int talkId) { builder.AddInt(2, talkId, 0); }
-  public static void AddSplit(FlatBufferBuilder builder, VectorOffset splitOffset) { builder.AddOffset(3, splitOffset.Value, 0); }
-  public static VectorOffset CreateSplitVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartSplitVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<TriggerDialogueDoc> EndTriggerDialogueDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<TriggerDialogueDoc>(o);

@@ -7,7 +7,7 @@ using global::System;
 using global::FlatBuffers;
 
 /// <summary>
-/// One row of TutorialEdge.bytes, keyed by Id.
+/// One row of TutorialEdge.bytes, keyed by Id: a move between two screens (StartNodeId, EndNodeId as "stage:scene:view") and the tutorial window that shows it (TutorialInfo "assetPath:objName", DetailPath, ClickEvent).
 /// </summary>
 public struct TutorialEdge : IFlatbufferObject
 {
@@ -20,40 +20,35 @@ public struct TutorialEdge : IFlatbufferObject
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public string DetailPath { get { int o = __p.__offset(6); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
-#if ENABLE_SPAN_T
-  public Span<byte> GetDetailPathBytes() { return __p.__vector_as_span(6); }
-#else
-  public ArraySegment<byte>? GetDetailPathBytes() { return __p.__vector_as_arraysegment(6); }
-#endif
-  public int ClickEvent { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int StartNodeId { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int EndNodeId { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int TutorialInfo { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public string ClickEvent { get { int o = __p.__offset(8); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+  public string StartNodeId { get { int o = __p.__offset(10); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+  public string EndNodeId { get { int o = __p.__offset(12); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+  public string TutorialInfo { get { int o = __p.__offset(14); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 
   public static Offset<TutorialEdge> CreateTutorialEdge(FlatBufferBuilder builder,
       int id = 0,
       StringOffset detailPathOffset = default(StringOffset),
-      int clickEvent = 0,
-      int startNodeId = 0,
-      int endNodeId = 0,
-      int tutorialInfo = 0) {
+      StringOffset clickEventOffset = default(StringOffset),
+      StringOffset startNodeIdOffset = default(StringOffset),
+      StringOffset endNodeIdOffset = default(StringOffset),
+      StringOffset tutorialInfoOffset = default(StringOffset)) {
     builder.StartObject(6);
-    TutorialEdge.AddTutorialInfo(builder, tutorialInfo);
-    TutorialEdge.AddEndNodeId(builder, endNodeId);
-    TutorialEdge.AddStartNodeId(builder, startNodeId);
-    TutorialEdge.AddClickEvent(builder, clickEvent);
-    TutorialEdge.AddDetailPath(builder, detailPathOffset);
     TutorialEdge.AddId(builder, id);
+    TutorialEdge.AddDetailPath(builder, detailPathOffset);
+    TutorialEdge.AddClickEvent(builder, clickEventOffset);
+    TutorialEdge.AddStartNodeId(builder, startNodeIdOffset);
+    TutorialEdge.AddEndNodeId(builder, endNodeIdOffset);
+    TutorialEdge.AddTutorialInfo(builder, tutorialInfoOffset);
     return TutorialEdge.EndTutorialEdge(builder);
   }
 
   public static void StartTutorialEdge(FlatBufferBuilder builder) { builder.StartObject(6); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddDetailPath(FlatBufferBuilder builder, StringOffset detailPathOffset) { builder.AddOffset(1, detailPathOffset.Value, 0); }
-  public static void AddClickEvent(FlatBufferBuilder builder, int clickEvent) { builder.AddInt(2, clickEvent, 0); }
-  public static void AddStartNodeId(FlatBufferBuilder builder, int startNodeId) { builder.AddInt(3, startNodeId, 0); }
-  public static void AddEndNodeId(FlatBufferBuilder builder, int endNodeId) { builder.AddInt(4, endNodeId, 0); }
-  public static void AddTutorialInfo(FlatBufferBuilder builder, int tutorialInfo) { builder.AddInt(5, tutorialInfo, 0); }
+  public static void AddClickEvent(FlatBufferBuilder builder, StringOffset clickEventOffset) { builder.AddOffset(2, clickEventOffset.Value, 0); }
+  public static void AddStartNodeId(FlatBufferBuilder builder, StringOffset startNodeIdOffset) { builder.AddOffset(3, startNodeIdOffset.Value, 0); }
+  public static void AddEndNodeId(FlatBufferBuilder builder, StringOffset endNodeIdOffset) { builder.AddOffset(4, endNodeIdOffset.Value, 0); }
+  public static void AddTutorialInfo(FlatBufferBuilder builder, StringOffset tutorialInfoOffset) { builder.AddOffset(5, tutorialInfoOffset.Value, 0); }
   public static Offset<TutorialEdge> EndTutorialEdge(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<TutorialEdge>(o);
