@@ -9,7 +9,7 @@ namespace SLGGame
 	using UnityEngine.EventSystems;
 	using UnityEngine.UI;
 	
-	public partial class BuildingBubbleMgr : GarvaFen.Singleton<BuildingBubbleMgr>
+	public partial class BuildingBubbleMgr : Singleton<BuildingBubbleMgr>
 	{
 		// Root of every building bubble; shown and hidden with the main city.
 		public static GameObject buildingRoot;
@@ -185,7 +185,7 @@ namespace SLGGame
 			if (list.Count > 0)
 			{
 				// One sound plays per collect batch, not per building, and none for an empty list.
-				GarvaFen.Singleton<PlayAudioMgr>.instance.playOneShotClip(20035, null, WCGGame.instance.mainCamera.transform.position);
+				Singleton<PlayAudioMgr>.instance.playOneShotClip(20035, null, WCGGame.instance.mainCamera.transform.position);
 			}
 		}
 

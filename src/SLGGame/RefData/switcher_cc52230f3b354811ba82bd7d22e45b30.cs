@@ -199,10 +199,10 @@ namespace SLGGame.RefData
 		/// </summary>
 		public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 		/// <summary>
-		/// An absent field reads as EnumBattleReport.Attack. That is also the value the builder
+		/// An absent field reads as EnumBattleReport.None. That is also the value the builder
 		/// drops as a default, since AddSbyte is given default 0.
 		/// </summary>
-		public EnumBattleReport Type { get { int o = __p.__offset(6); return o != 0 ? (EnumBattleReport)__p.bb.GetSbyte(o + __p.bb_pos) : EnumBattleReport.Attack; } }
+		public EnumBattleReport Type { get { int o = __p.__offset(6); return o != 0 ? (EnumBattleReport)__p.bb.GetSbyte(o + __p.bb_pos) : EnumBattleReport.None; } }
 		/// <summary>
 		/// Icon is a struct stored inline in the table, so its position is o + bb_pos with no
 		/// indirection. It is null when the field is absent.
