@@ -185,7 +185,7 @@ namespace SLGGame
 			if (list.Count > 0)
 			{
 				// One sound plays per collect batch, not per building, and none for an empty list.
-				GarvaFen.Singleton<PlayAudioMgr>.instance.playOneShotClip(20035, null, WCGGame.instance.mainCamera.transform.position);
+				Singleton<PlayAudioMgr>.instance.playOneShotClip(20035, null, WCGGame.instance.mainCamera.transform.position);
 			}
 		}
 
