@@ -634,7 +634,7 @@ namespace SLGBattle
 
             // A group with a set condition operator is a leaf. Otherwise it is a branch whose
             // children are combined by judgeType.
-            if (_condition.conditionObj.conditionType != EWCGSingleConditionOperator.Null)
+            if (_condition.conditionObj.conditionType != EWCGSingleConditionType.NONE)
             {
                 return IsConditionEnable(_condition.conditionObj.condition, _actorEntity);
             }
@@ -822,9 +822,9 @@ namespace SLGBattle
                 }
 
                 var libMelayTowerGroup = _logic.GetEntitiesWithActorType(EnumActorType.BUILDINGSPLIT);
-                foreach (var entity in libMelayTowerGroup)
+                foreach (var towerEntity in libMelayTowerGroup)
                 {
-                    entity.isActorDead = true;
+                    towerEntity.isActorDead = true;
                 }
             }
             catch (System.Exception e)

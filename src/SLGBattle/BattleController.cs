@@ -884,7 +884,7 @@ namespace SLGBattle
                 _replaySystems.Cleanup();
             }
             // Init systems only run until the battle passes the Inited state.
-            if (_m_initSystems != null && preBattleState <= BattleState.Inited)
+            if (_m_initSystems != null && preBattleState <= BattleState.Loading)
             {
                 _m_initSystems.Execute();
             }

@@ -51,7 +51,7 @@ namespace SLGBattle
             _logic.ReplaceDefenderGSSwitch(false, FP.Zero);
             _logic.ReplaceBattleProces(BattleProces.None);
             _logic.ReplaceBattleState(BattleState.Loading, false);
-            _logic.ReplaceBattleGroundState(BattleGround.Idle);
+            _logic.ReplaceBattleGroundState(1);
             _logic.ReplacePrepareState(PrepareState.Battle);
             _logic.ReplaceHeroSkillState(HeroSkillState.None, 0);
             _logic.ReplaceActorHierarchy(0, 0);

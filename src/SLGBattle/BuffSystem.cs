@@ -176,7 +176,7 @@ namespace SLGBattle
             if (injured != null && !injured.isActorDead && injured.hasBuffProperties && castActor != null)
             {
                 var buff = BuffTable.BuffsByKey((int) BuffID);
-                var buffType = buff.BuffType;
+                var buffType = (EnumBuffType)buff.BuffType;
                 switch (buffType)
                 {
                     case EnumBuffType.HealDot:
@@ -203,7 +203,7 @@ namespace SLGBattle
 
                         if (injured.hasShieldManage)
                         {
-                            var shieldValueType = buff.ShieldValueType;
+                            var shieldValueType = (EnumShieldValueType)buff.ShieldValueType;
                             switch (shieldValueType)
                             {
                                 case EnumShieldValueType.Formula:
@@ -247,7 +247,7 @@ namespace SLGBattle
                                     {
                                         // With no damage recorded for the caster's current skill,
                                         // the damage stays 0 and no shield is added.
-                                        var damage = 0.0f.ToFP();
+                                        var damage = FP.Zero;
                                         if (_m_Logic.skillDamageAllInfo.DicSkillDamageAllInfo.ContainsKey(
                                             castActor.actorInstance.InstanceId))
                                         {
@@ -329,7 +329,7 @@ namespace SLGBattle
                         {
                             var injuredBuff = BuffTable.BuffsByKey((int) injuredBuffInstanceDataId);
 
-                            if (injuredBuff.BuffEffectType == buff.ImmunityControl(i))
+                            if (injuredBuff.BuffEffectType == (EnumBuffEffectType)buff.ImmunityControl(i))
                             {
                                 this._m_Tempbuff.Add(injuredBuffInstanceDataId);
                             }
@@ -347,7 +347,7 @@ namespace SLGBattle
 
 
                 // Buffs with no status effect stop here; no status entity is created for them.
-                if (buff.BuffEffectType == EnumBuffEffectType.NONE)
+                if (buff.BuffEffectType == EnumBuffEffectType.None)
                 {
                     return;
                 }
@@ -468,7 +468,7 @@ namespace SLGBattle
             if (injured != null && !injured.isActorDead && injured.hasBuffProperties)
             {
                 var buff = BuffTable.BuffsByKey((int) BuffID);
-                var buffType = buff.BuffType;
+                var buffType = (EnumBuffType)buff.BuffType;
                 var buffEffectType = buff.BuffEffectType;
                 switch (buffType)
                 {
@@ -507,7 +507,7 @@ namespace SLGBattle
 
                 // The buff's record has already been removed from the dictionary, so any remaining
                 // buff with the same effect type keeps the status active.
-                if (buffEffectType == EnumBuffEffectType.NONE)
+                if (buffEffectType == EnumBuffEffectType.None)
                 {
                     return;
                 }

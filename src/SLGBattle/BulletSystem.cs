@@ -169,16 +169,16 @@ namespace SLGBattle
                         {
                             return;
                         }
-                        var _hurtTipType = EWCGSpecialHurtTipType.NONE;
+                        var _hurtTipType = EWCGSpecialHurtTipType.None;
                         // A basic attack shows no special hurt tip. Any other skill's bullet shows
                         // the NORMAL tip.
                         if (_attacker.actorInstance.ActorLvlRef.AttackSkillId == _bulletComp.SkillRefId)
                         {
-                            _hurtTipType = EWCGSpecialHurtTipType.NONE;
+                            _hurtTipType = EWCGSpecialHurtTipType.None;
                         }
                         else
                         {
-                            _hurtTipType = EWCGSpecialHurtTipType.NORMAL;
+                            _hurtTipType = EWCGSpecialHurtTipType.Skill;
                         }
                         _m_Meta.service.I.SkillUtils.HandleDealBUlletEffect(_m_Context,
                             _bulletComp.SkillRefId, _attacker, _injured, _bulletComp.BulletRef.ActiveEffectList(0),
@@ -199,14 +199,14 @@ namespace SLGBattle
                         {
                             return;
                         }
-                        var _hurtTipType = EWCGSpecialHurtTipType.NONE;
+                        var _hurtTipType = EWCGSpecialHurtTipType.None;
                         if (_attacker.actorInstance.ActorLvlRef.AttackSkillId == _bulletComp.SkillRefId)
                         {
-                            _hurtTipType = EWCGSpecialHurtTipType.NONE;
+                            _hurtTipType = EWCGSpecialHurtTipType.None;
                         }
                         else
                         {
-                            _hurtTipType = EWCGSpecialHurtTipType.NORMAL;
+                            _hurtTipType = EWCGSpecialHurtTipType.Skill;
                         }
                         _m_Meta.service.I.SkillUtils.HandleDealBUlletEffect(_m_Context,
                             _bulletComp.SkillRefId, _attacker, _injured, _bulletComp.BulletRef.ActiveEffectList(0),

@@ -18,7 +18,7 @@ namespace SLGBattle
                     // The compressed bytes are not kept; success is reported only after both JSON
                     // conversion and compression finish without throwing.
                     string jsonData = JsonService.ToJson(tempRecord);
-                    var jsonDataBytes = ZipService.CompressString(jsonData);
+                    var jsonDataBytes = Services.ZipService.CompressString(jsonData);
                     if (m_callback != null)
                         m_callback((true));
                     return;

@@ -5,6 +5,7 @@ using Entitas.CodeGeneration.Attributes;
 using SLGGame;
 using Sys = System;
 using TrueSync;
+using RefData = SLGGame.RefData;
 
 /// <summary>
 /// 几个注意事项：

@@ -63,7 +63,7 @@ namespace SLGBattle
                 if (_attackerEntity.actorInstance.Comp == Comp.Defender)
                 {
                     // A Defender's pending effect is dropped whenever preparation is not Ready.
-                    if (_m_logic.prepareState.Prepare != PrepareState.Ready)
+                    if (_m_logic.prepareState.Prepare != PrepareState.Battle)
                     {
                         _m_destroyedSkillEntityList.Add(_m_SkillEffectList[i]);
                         continue;

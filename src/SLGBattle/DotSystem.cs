@@ -121,11 +121,11 @@ namespace SLGBattle
                                             if (!_m_contexts.meta.service.I.SkillUtils.ImmunityDamage(_actorEntity,_dotData.EffectData, _parameterData.DmgType))
                                             {
                                                 _m_contexts.meta.service.I.BattleUtils.CreateWoundComponent(_m_contexts.logic,
-                                                    SkillUtils.DamageType.COMMON, _dotData.EffectData,
+                                                    _dotData.SkillID, _dotData.EffectData,
                                                     (int) _dotData.ParameterList[j].ParameterVale,
                                                     _dotData.ReleaserID, _dotManage.HeroInstanceId,
                                                     _dotData.ReleaserRefID,
-                                                    EWCGSpecialHurtTipType.NORMAL,
+                                                    EWCGSpecialHurtTipType.Skill,
                                                     _dotData.ParameterList[j].DmgType);
                                             }
                                             break;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Entitas;
 using TrueSync;
+using RefData = SLGGame.RefData;
 
 
 namespace SLGBattle

@@ -115,7 +115,7 @@ namespace SLGBattle
 
             // No step runs while the battle is preparing, so agents stay frozen even though
             // preferred velocities were set above.
-            if (_m_SoldierMoves.count > 0 && _m_Logic.prepareState.Prepare == PrepareState.False)
+            if (_m_SoldierMoves.count > 0 && _m_Logic.prepareState.Prepare == PrepareState.Battle)
             {
                 Simulator.Instance.setTimeStep((float)_m_Logic.time.DeltaTime);
                 Simulator.Instance.doStep();
@@ -349,7 +349,7 @@ namespace SLGBattle
             // Only player soldiers are stopped; enemy soldiers keep their agents and move state.
             foreach (var normal in normals)
             {
-                if (normal.actorInstance.Comp == Comp.Player)
+                if (normal.actorInstance.Comp == Comp.Attacker)
                 {
                     // 设置停止移动
                     var _agentId = RVO.Simulator.Instance.GetAgnetIdByExternalId(normal.actorInstance.InstanceId);

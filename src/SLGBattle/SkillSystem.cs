@@ -187,7 +187,7 @@ namespace SLGBattle
             {
                 var ower = _m_logicContext.GetEntityWithActorInstanceInstanceId(OwerInstanceId);
 
-                if (_m_logicContext.prepareState.Prepare == PrepareState.False)
+                if (_m_logicContext.prepareState.Prepare == PrepareState.Battle)
                 {
                     ower.isFighting = true;
                 }
@@ -239,7 +239,7 @@ namespace SLGBattle
                             && SkillLevelRef.Id == ower.actorInstance.ActorLvlRef.AttackSkillId)
                         {
                             // 非演武时，释放完普攻更新技能释放开关，以便响应可释放事件
-                            if(_m_logicContext.prepareState.Prepare == PrepareState.False 
+                            if(_m_logicContext.prepareState.Prepare == PrepareState.Battle 
                                 && !_m_logicContext.skillReleaseSwitch.IsCanCastSkill)
                             {
                                 _m_logicContext.ReplaceSkillReleaseSwitch(true);
@@ -276,7 +276,7 @@ namespace SLGBattle
             {
                 // The first player hero in the list is the one kept; later player heroes still get
                 // their own birth passives.
-                if(tmpHero.actorInstance.Comp == Comp.Player && _playerHero == null)
+                if(tmpHero.actorInstance.Comp == Comp.Attacker && _playerHero == null)
                 {
                     _playerHero = tmpHero;
                 }

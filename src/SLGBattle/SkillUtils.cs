@@ -24,8 +24,8 @@ namespace SLGBattle
         /// </summary>
         public bool IsPVEBattle(Contexts _contexts)
         {
-            return _contexts.logic.battle.BattleType == (int) EnumBattleType.PVEKARAWAR ||
-                   _contexts.logic.battle.BattleType == (int) EnumBattleType.PVEBOSSWAR;
+            return _contexts.logic.battle.BattleType == (int) EnumBattleType.LevelStageFight ||
+                   _contexts.logic.battle.BattleType == (int) EnumBattleType.WildFight;
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace SLGBattle
         {
             // HOME heroes are always keyed with battleground 0, and GUEST heroes with the current
             // battleground.
-            int battlegroundID = _comp == Comp.HOME ? 0 : _contexts.logic.battleGroundState.CurBattleGround;
+            int battlegroundID = _comp == Comp.Attacker ? 0 : _contexts.logic.battleGroundState.CurBattleGround;
             HashSet<LogicEntity> hero = _contexts.logic.GetEntitiesWithActorMark(_contexts.meta.service.I.SkillUtils
                 .GetActorTypeMark((int) _comp, battlegroundID, (int) EnumActorType.HERO));
             float centralPointZ = 0;
@@ -93,7 +93,7 @@ namespace SLGBattle
         {
             //根据阵营和战场id获取英雄
             HashSet<LogicEntity> attackerHero =
-                _contexts.logic.GetEntitiesWithActorMark(GetActorTypeMark((int) Comp.HOME, 0,
+                _contexts.logic.GetEntitiesWithActorMark(GetActorTypeMark((int) Comp.Attacker, 0,
                     (int) EnumActorType.HERO));
 
             foreach (LogicEntity item in attackerHero)
@@ -108,7 +108,7 @@ namespace SLGBattle
             }
 
             HashSet<LogicEntity> defenderHero =
-                _contexts.logic.GetEntitiesWithActorMark(GetActorTypeMark((int) Comp.GUEST,
+                _contexts.logic.GetEntitiesWithActorMark(GetActorTypeMark((int) Comp.Defender,
                     _contexts.logic.battleGroundState.CurBattleGround,
                     (int) EnumActorType.HERO));
 
@@ -145,7 +145,7 @@ namespace SLGBattle
             AstrologyDoc astrologyDoc = AstrologyDocTable.AstrologyDocsByKey(skillID);
             // HOME casts from the attacker hero; otherwise the roles are swapped so the GUEST hero
             // is the caster.
-            if (_comp == Comp.HOME)
+            if (_comp == Comp.Attacker)
             {
                 _contexts.logic.fightGlobalSkill.IsAttackerGSkillInRelease = true;
                 _contexts.logic.fightGlobalSkill.AttackerInReleaseTime = (FP) astrologyDoc.SfxPlayTime;
@@ -188,7 +188,7 @@ namespace SLGBattle
                 float centralPointZ = GetTeamCentralPoint(_contexts, (Comp) comp);
                 AstrologyDoc astrologtDoc = AstrologyDocTable.AstrologyDocsByKey(_effect.Id);
                 // The bullet z offset is mirrored for GUEST so it points toward the enemy side.
-                centralPointZ += _attackerActor.actorInstance.Comp == Comp.HOME
+                centralPointZ += _attackerActor.actorInstance.Comp == Comp.Attacker
                     ? astrologtDoc.BulletDeviationXYZ(0).Value.Z
                     : -astrologtDoc.BulletDeviationXYZ(0).Value.Z;
                 for (int i = 0; i < _m_GlobalSkillBulletList.Count; i++)
@@ -251,7 +251,7 @@ namespace SLGBattle
             bool isInRelease;
             bool isEnable;
             FP inReleaseTime;
-            if (_comp == Comp.HOME)
+            if (_comp == Comp.Attacker)
             {
                 isEnable = _logic.attackerGSSwitch.IsAttackerGSOpen;
                 isInRelease = _logic.fightGlobalSkill.IsAttackerGSkillInRelease;
@@ -1237,7 +1237,7 @@ namespace SLGBattle
                                 {
                                     for (int j = 0; j < buffObj.ImmunityControlLength; j++)
                                     {
-                                        if (buffObj.ImmunityControl(j) == buff.BuffEffectType)
+                                        if ((EnumBuffEffectType)buffObj.ImmunityControl(j) == buff.BuffEffectType)
                                         {
                                             LogicEntity immune = _contexts.logic.CreateEntity();
                                             immune.AddImmuneNotice(_effectTarget.actorInstance.InstanceId);
@@ -1413,7 +1413,7 @@ namespace SLGBattle
                                 else if (_caster.actorInstance.ActorRef.Id ==
                                          GeneralTable.Instance.ActorIdToRocketCar)
                                 {
-                                    if (_contexts.logic.battle.BattleType == (int) EnumBattleType.PVEKARAWAR)
+                                    if (_contexts.logic.battle.BattleType == (int) EnumBattleType.LevelStageFight)
                                     {
                                         extraParam = (FP) GeneralTable.Instance.RocketCarDamageAdditionCoefficient;
                                     }
@@ -1426,7 +1426,7 @@ namespace SLGBattle
 
                         for (int j = 0; j < _effectObj.DmgFixSoldierTypeLength; j++)
                         {
-                            if (_effectObj.DmgFixSoldierType(j) ==
+                            if ((EnumArmyKindType)_effectObj.DmgFixSoldierType(j) ==
                                 _effectTarget.actorInstance.ActorRef.ArmyKindtype)
                             {
                                 // DmgFixSoldierValue is applied as a fraction: 0.2 adds 20%. Only
@@ -1438,7 +1438,7 @@ namespace SLGBattle
 
                         for (int j = 0; j < _effectObj.DmgFixStateTypeLength; j++)
                         {
-                            if (IsHeroInCondition(_effectTarget, _effectObj.DmgFixStateType(j)))
+                            if (IsHeroInCondition(_effectTarget, (EnumBuffEffectType)_effectObj.DmgFixStateType(j)))
                             {
                                 damValue += (damValue * _effectObj.DmgFixStateValue);
                                 break;
@@ -1492,7 +1492,7 @@ namespace SLGBattle
             switch (_effectHeal.GistType)
             {
                 case EffectGistType.Attribute:
-                    uint heroID = _effectHeal.TargetType == EffectTargetType.INS
+                    uint heroID = _effectHeal.TargetType == HealTarget.SELF
                         ? _caster.actorInstance.InstanceId
                         : _tarID;
                     healAmount += _effectHeal.BaseValue + GetCurrentAttribute(_contexts.logic, heroID,
@@ -1843,7 +1843,7 @@ namespace SLGBattle
             Effect _effectObj, ref List<uint> _relationTypeInstanceList)
         {
             _relationTypeInstanceList.Clear();
-            switch (_effectObj.RelationType)
+            switch ((EnumETRelationType)_effectObj.RelationType)
             {
                 case EnumETRelationType.ALLY:
                     HashSet<LogicEntity> friends =
@@ -1877,17 +1877,17 @@ namespace SLGBattle
                     }
 
                     HashSet<LogicEntity> enemies;
-                    if (_caster.actorInstance.Comp == Comp.HOME)
+                    if (_caster.actorInstance.Comp == Comp.Attacker)
                     {
                         // HOME fights GUEST heroes on the current battleground, and GUEST fights
                         // HOME heroes, who are always keyed with battleground 0.
-                        enemies = _logic.GetEntitiesWithActorMark(GetActorTypeMark((int) Comp.GUEST,
+                        enemies = _logic.GetEntitiesWithActorMark(GetActorTypeMark((int) Comp.Defender,
                             _logic.battleGroundState.CurBattleGround,
                             (int) EnumActorType.HERO));
                     }
                     else
                     {
-                        enemies = _logic.GetEntitiesWithActorMark(GetActorTypeMark((int) Comp.HOME, 0,
+                        enemies = _logic.GetEntitiesWithActorMark(GetActorTypeMark((int) Comp.Attacker, 0,
                             (int) EnumActorType.HERO));
                     }
 
@@ -1939,7 +1939,7 @@ namespace SLGBattle
             LogicContext _logic = _contexts.logic;
             MetaContext meta = _contexts.meta;
             _targetInstanceList.Clear();
-            switch (_effectObj.RangeType)
+            switch ((EnumRangeType)_effectObj.RangeType)
             {
                 case EnumRangeType.SINGLE:
                     // SINGLE adds at most one id and returns before the sort and trim. Any other

@@ -5,6 +5,7 @@ namespace SLGBattle.View
 	using TrueSync;
 	using SLGGame;
 	using RefData = SLGGame.RefData;
+	using GarvaFen;
 
 	public partial class ActorViewObj : IActorStateListener, IValocityListener, IActorHpListener, GarvaFen._IALCoroutineDealer
     {

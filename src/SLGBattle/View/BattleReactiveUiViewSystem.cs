@@ -277,7 +277,7 @@ namespace SLGBattle.View
                         }
                         // Until preparation has finished, attacker HP changes do not remove escort
                         // troops.
-                        if (_m_logic.prepareState.Prepare != EnumBattlePrepareState.Prepared && comp == Comp.Attacker)
+                        if (_m_logic.prepareState.Prepare != PrepareState.Battle && comp == Comp.Attacker)
                         {
                             return;
                         }
@@ -382,7 +382,7 @@ namespace SLGBattle.View
             {
                 HaloDoc haloDoc = HaloDocTable.HaloDocs(i);
                 bool isHalo = false;
-                switch (haloDoc.HaloCamp)
+                switch ((EnumActorCampType)haloDoc.HaloCamp)
                 {
                     case EnumActorCampType.Fantasy:
                         isHalo = fantasy >= haloDoc.HaloNum;
@@ -755,7 +755,7 @@ namespace SLGBattle.View
                 // purified.
                 if (logicEntity.actorInstance.ActorRef.Id == msg.value)
                 {
-                    _m_Contexts.meta.service.I.SkillUtils.PurifyBuff(logicEntity, _m_Contexts.logic, GeneralTable.Instance.PurifyEachRoundLevel);
+                    _m_Contexts.meta.service.I.SkillUtils.PurifyBuff(logicEntity, _m_Contexts.logic, GeneralTable.Instance.PurifyEachRoundLevel, -1);
                     break;
                 }
             }

@@ -2,7 +2,6 @@ using SLGSScene;
 using SLGGame;
 using SLGGame.RefData;
 using UnityEngine;
-using Logger = SLGGame.Logger;
 namespace SLGBattle.View
 {
     /// <summary>

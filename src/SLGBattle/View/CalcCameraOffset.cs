@@ -20,10 +20,10 @@ namespace SLGBattle.View
         /// </summary>
         static bool IsTouch(out Touch capturedTouch)
         {
-            var count = Input.touchCount;
+            var count = UnityEngine.Input.touchCount;
             if (count > 0)
             {
-                var touch = Input.GetTouch(0);
+                var touch = UnityEngine.Input.GetTouch(0);
                 var isTouch = false;
                 isTouch = touch.phase == TouchPhase.Began ||
                                 touch.phase == TouchPhase.Moved ||

@@ -34,6 +34,7 @@ namespace SLGBattle.View {
     float _m_MoveOffset;
     float _m_AttackerHeroPosZ;
 
+    RadialBlurEffect2 _radialBlurEffect;
     string _shaderString = "NewUnlitShader";
     float velocity;
 

@@ -46,12 +46,12 @@ namespace SLGBattle.View
         public void enterScene(SLGUIViewType _viewType, bool _hasEnter = false)
         {
             // An unset view keeps the current one; if that is also unset, BATTLE is used.
-            if (_viewType == SLGUIViewType.UI_NONE)
+            if (_viewType == SLGUIViewType.NONE)
             {
                 _viewType = _m_eViewType;
             }
 
-            if (_viewType == SLGUIViewType.UI_NONE)
+            if (_viewType == SLGUIViewType.NONE)
             {
                 _viewType = SLGUIViewType.BATTLE;
             }

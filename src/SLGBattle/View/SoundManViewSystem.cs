@@ -181,7 +181,7 @@ namespace SLGBattle.View
 
         public void OnPrepareState(LogicEntity entity, PrepareState Prepare)
         {
-            if (Prepare == PrepareState.START)
+            if (Prepare == PrepareState.Prepare)
             {
                 if (!_m_Contexts.meta.isSkip)
                 {

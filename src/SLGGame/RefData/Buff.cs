@@ -44,6 +44,7 @@ public struct Buff : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetBuffIconBytes() { return __p.__vector_as_arraysegment(28); }
 #endif
+  public int MaxIntervalCount { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<Buff> CreateBuff(FlatBufferBuilder builder,
       int id = 0,
@@ -58,8 +59,10 @@ public struct Buff : IFlatbufferObject
       float intervalCheckTime = 0.0f,
       EnumBuffSuperpositionRule buffSuperpositionRule = (EnumBuffSuperpositionRule)0,
       int shieldValueType = 0,
-      VectorOffset buffIconOffset = default(VectorOffset)) {
-    builder.StartObject(13);
+      VectorOffset buffIconOffset = default(VectorOffset),
+      int maxIntervalCount = 0) {
+    builder.StartObject(14);
+    Buff.AddMaxIntervalCount(builder, maxIntervalCount);
     Buff.AddBuffIcon(builder, buffIconOffset);
     Buff.AddShieldValueType(builder, shieldValueType);
     Buff.AddIntervalCheckTime(builder, intervalCheckTime);
@@ -76,7 +79,7 @@ public struct Buff : IFlatbufferObject
     return Buff.EndBuff(builder);
   }
 
-  public static void StartBuff(FlatBufferBuilder builder) { builder.StartObject(13); }
+  public static void StartBuff(FlatBufferBuilder builder) { builder.StartObject(14); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddBuffEffectType(FlatBufferBuilder builder, EnumBuffEffectType buffEffectType) { builder.AddSbyte(1, (sbyte)buffEffectType, 0); }
   public static void AddProperty(FlatBufferBuilder builder, VectorOffset propertyOffset) { builder.AddOffset(2, propertyOffset.Value, 0); }
@@ -95,6 +98,7 @@ public struct Buff : IFlatbufferObject
   public static void AddBuffIcon(FlatBufferBuilder builder, VectorOffset buffIconOffset) { builder.AddOffset(12, buffIconOffset.Value, 0); }
   public static VectorOffset CreateBuffIconVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartBuffIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void AddMaxIntervalCount(FlatBufferBuilder builder, int maxIntervalCount) { builder.AddInt(13, maxIntervalCount, 0); }
   public static Offset<Buff> EndBuff(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<Buff>(o);

@@ -36,6 +36,8 @@ public struct Bullet : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetSfxIdBytes() { return __p.__vector_as_arraysegment(14); }
 #endif
+  public EnumBulletType BulletType { get { int o = __p.__offset(16); return o != 0 ? (EnumBulletType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumBulletType)0; } }
+  public int HitSfxId { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<Bullet> CreateBullet(FlatBufferBuilder builder,
       int id = 0,
@@ -43,8 +45,12 @@ public struct Bullet : IFlatbufferObject
       int bulletLength = 0,
       float speed = 0.0f,
       float activeEffectDelayTime = 0.0f,
-      VectorOffset sfxIdOffset = default(VectorOffset)) {
-    builder.StartObject(6);
+      VectorOffset sfxIdOffset = default(VectorOffset),
+      EnumBulletType bulletType = (EnumBulletType)0,
+      int hitSfxId = 0) {
+    builder.StartObject(8);
+    Bullet.AddHitSfxId(builder, hitSfxId);
+    Bullet.AddBulletType(builder, bulletType);
     Bullet.AddSfxId(builder, sfxIdOffset);
     Bullet.AddActiveEffectDelayTime(builder, activeEffectDelayTime);
     Bullet.AddSpeed(builder, speed);
@@ -54,7 +60,7 @@ public struct Bullet : IFlatbufferObject
     return Bullet.EndBullet(builder);
   }
 
-  public static void StartBullet(FlatBufferBuilder builder) { builder.StartObject(6); }
+  public static void StartBullet(FlatBufferBuilder builder) { builder.StartObject(8); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddActiveEffectList(FlatBufferBuilder builder, VectorOffset activeEffectListOffset) { builder.AddOffset(1, activeEffectListOffset.Value, 0); }
   public static VectorOffset CreateActiveEffectListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
@@ -65,6 +71,8 @@ public struct Bullet : IFlatbufferObject
   public static void AddSfxId(FlatBufferBuilder builder, VectorOffset sfxIdOffset) { builder.AddOffset(5, sfxIdOffset.Value, 0); }
   public static VectorOffset CreateSfxIdVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartSfxIdVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void AddBulletType(FlatBufferBuilder builder, EnumBulletType bulletType) { builder.AddSbyte(6, (sbyte)bulletType, 0); }
+  public static void AddHitSfxId(FlatBufferBuilder builder, int hitSfxId) { builder.AddInt(7, hitSfxId, 0); }
   public static Offset<Bullet> EndBullet(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<Bullet>(o);

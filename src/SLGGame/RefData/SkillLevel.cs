@@ -63,6 +63,7 @@ public struct SkillLevel : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetScienceNameBytes() { return __p.__vector_as_arraysegment(26); }
 #endif
+  public string ActionName { get { int o = __p.__offset(28); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 
   public static Offset<SkillLevel> CreateSkillLevel(FlatBufferBuilder builder,
       int id = 0,
@@ -76,8 +77,10 @@ public struct SkillLevel : IFlatbufferObject
       float castDistance = 0.0f,
       StringOffset growthDescOffset = default(StringOffset),
       Offset<StructCommonResource> scienceIconOffset = default(Offset<StructCommonResource>),
-      StringOffset scienceNameOffset = default(StringOffset)) {
-    builder.StartObject(12);
+      StringOffset scienceNameOffset = default(StringOffset),
+      StringOffset actionNameOffset = default(StringOffset)) {
+    builder.StartObject(13);
+    SkillLevel.AddActionName(builder, actionNameOffset);
     SkillLevel.AddScienceIcon(builder, scienceIconOffset);
     SkillLevel.AddScienceName(builder, scienceNameOffset);
     SkillLevel.AddGrowthDesc(builder, growthDescOffset);
@@ -93,7 +96,7 @@ public struct SkillLevel : IFlatbufferObject
     return SkillLevel.EndSkillLevel(builder);
   }
 
-  public static void StartSkillLevel(FlatBufferBuilder builder) { builder.StartObject(12); }
+  public static void StartSkillLevel(FlatBufferBuilder builder) { builder.StartObject(13); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddDescArgs(FlatBufferBuilder builder, VectorOffset descArgsOffset) { builder.AddOffset(1, descArgsOffset.Value, 0); }
   public static VectorOffset CreateDescArgsVector(FlatBufferBuilder builder, float[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddFloat(data[i]); return builder.EndVector(); }
@@ -111,6 +114,7 @@ public struct SkillLevel : IFlatbufferObject
   public static void AddGrowthDesc(FlatBufferBuilder builder, StringOffset growthDescOffset) { builder.AddOffset(9, growthDescOffset.Value, 0); }
   public static void AddScienceIcon(FlatBufferBuilder builder, Offset<StructCommonResource> scienceIconOffset) { builder.AddStruct(10, scienceIconOffset.Value, 0); }
   public static void AddScienceName(FlatBufferBuilder builder, StringOffset scienceNameOffset) { builder.AddOffset(11, scienceNameOffset.Value, 0); }
+  public static void AddActionName(FlatBufferBuilder builder, StringOffset actionNameOffset) { builder.AddOffset(12, actionNameOffset.Value, 0); }
   public static Offset<SkillLevel> EndSkillLevel(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<SkillLevel>(o);

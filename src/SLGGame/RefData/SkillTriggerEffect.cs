@@ -34,13 +34,16 @@ public struct SkillTriggerEffect : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetPlaySfxIdListBytes() { return __p.__vector_as_arraysegment(10); }
 #endif
+  public float TriggerEffectDelayTime { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
   public static Offset<SkillTriggerEffect> CreateSkillTriggerEffect(FlatBufferBuilder builder,
       int id = 0,
       VectorOffset triggerEffectListOffset = default(VectorOffset),
       int triggerType = 0,
-      VectorOffset playSfxIdListOffset = default(VectorOffset)) {
-    builder.StartObject(4);
+      VectorOffset playSfxIdListOffset = default(VectorOffset),
+      float triggerEffectDelayTime = 0.0f) {
+    builder.StartObject(5);
+    SkillTriggerEffect.AddTriggerEffectDelayTime(builder, triggerEffectDelayTime);
     SkillTriggerEffect.AddPlaySfxIdList(builder, playSfxIdListOffset);
     SkillTriggerEffect.AddTriggerType(builder, triggerType);
     SkillTriggerEffect.AddTriggerEffectList(builder, triggerEffectListOffset);
@@ -48,7 +51,7 @@ public struct SkillTriggerEffect : IFlatbufferObject
     return SkillTriggerEffect.EndSkillTriggerEffect(builder);
   }
 
-  public static void StartSkillTriggerEffect(FlatBufferBuilder builder) { builder.StartObject(4); }
+  public static void StartSkillTriggerEffect(FlatBufferBuilder builder) { builder.StartObject(5); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddTriggerEffectList(FlatBufferBuilder builder, VectorOffset triggerEffectListOffset) { builder.AddOffset(1, triggerEffectListOffset.Value, 0); }
   public static VectorOffset CreateTriggerEffectListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
@@ -57,6 +60,7 @@ public struct SkillTriggerEffect : IFlatbufferObject
   public static void AddPlaySfxIdList(FlatBufferBuilder builder, VectorOffset playSfxIdListOffset) { builder.AddOffset(3, playSfxIdListOffset.Value, 0); }
   public static VectorOffset CreatePlaySfxIdListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartPlaySfxIdListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void AddTriggerEffectDelayTime(FlatBufferBuilder builder, float triggerEffectDelayTime) { builder.AddFloat(4, triggerEffectDelayTime, 0.0f); }
   public static Offset<SkillTriggerEffect> EndSkillTriggerEffect(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<SkillTriggerEffect>(o);
