@@ -8,15 +8,15 @@ namespace SLGGame
     using XLua;
 
     public partial class GUIWndHeroManualListItem : _ATALUGUIBasicGridItemWnd<GUIMonoHeroManualListItem> {
-        private static DelegateBridge _c__Hotfix0_ctor;
-        private static DelegateBridge __Hotfix0_ImageGrayItem;
-        private static DelegateBridge __Hotfix0_OnClickGo;
-        private static DelegateBridge __Hotfix0__onDiscard;
-        private static DelegateBridge __Hotfix0__onHideWnd;
-        private static DelegateBridge __Hotfix0__onReset;
-        private static DelegateBridge __Hotfix0__onShowWnd;
-        private static DelegateBridge __Hotfix0__onWndInitDone;
-        private static DelegateBridge __Hotfix0_SetData;
+        private DelegateBridge _c__Hotfix0_ctor;
+        private DelegateBridge __Hotfix0_ImageGrayItem;
+        private DelegateBridge __Hotfix0_OnClickGo;
+        private DelegateBridge __Hotfix0__onDiscard;
+        private DelegateBridge __Hotfix0__onHideWnd;
+        private DelegateBridge __Hotfix0__onReset;
+        private DelegateBridge __Hotfix0__onShowWnd;
+        private DelegateBridge __Hotfix0__onWndInitDone;
+        private DelegateBridge __Hotfix0_SetData;
         /// <summary>
         /// Each method first checks for a hotfix delegate; when one is set, it replaces the C# body
         /// entirely, so edits below the check only take effect while no hotfix is registered.

@@ -8,15 +8,15 @@ namespace SLGGame
     using XLua;
 
     public partial class GUIWndHeroSelect : SLGBasicUIWnd<GUIWndHeroSelect, GUIMonoHeroSelect> {
-        private static DelegateBridge _c__Hotfix0_ctor;
-        private static DelegateBridge __Hotfix0_BtnClosedOnClick;
-        private static DelegateBridge __Hotfix0__onDiscard;
-        private static DelegateBridge __Hotfix0__onHideWnd;
-        private static DelegateBridge __Hotfix0__onReset;
-        private static DelegateBridge __Hotfix0__onShowWnd;
-        private static DelegateBridge __Hotfix0__onWndInitDone;
-        private static DelegateBridge __Hotfix0_ShowWin;
-        private static DelegateBridge __Hotfix0_SortValueChanged;
+        private DelegateBridge _c__Hotfix0_ctor;
+        private DelegateBridge __Hotfix0_BtnClosedOnClick;
+        private DelegateBridge __Hotfix0__onDiscard;
+        private DelegateBridge __Hotfix0__onHideWnd;
+        private DelegateBridge __Hotfix0__onReset;
+        private DelegateBridge __Hotfix0__onShowWnd;
+        private DelegateBridge __Hotfix0__onWndInitDone;
+        private DelegateBridge __Hotfix0_ShowWin;
+        private DelegateBridge __Hotfix0_SortValueChanged;
         /// <summary>
         /// Opens on the addition layer with level as the default sort.
         /// </summary>

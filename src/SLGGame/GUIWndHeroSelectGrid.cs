@@ -7,22 +7,22 @@ namespace SLGGame
     using System.Collections.Generic;
 
     public partial class GUIWndHeroSelectGrid : _AALUGUIBasicGridSubWnd<GUIMonoHeroSelectItem, GUIMonoHeroSelectGrid, GUIWndHeroSelectItem> {
-        private static XLua.DelegateBridge _c__Hotfix0_ctor;
-        private static XLua.DelegateBridge __Hotfix0__createItemWnd;
-        private static XLua.DelegateBridge __Hotfix0__onDiscard;
-        private static XLua.DelegateBridge __Hotfix0__onHideWnd;
-        private static XLua.DelegateBridge __Hotfix0__onReset;
-        private static XLua.DelegateBridge __Hotfix0__onShowWnd;
-        private static XLua.DelegateBridge __Hotfix0__onWndInitDone;
-        private static XLua.DelegateBridge __Hotfix0__refreshItemwnd;
-        private static XLua.DelegateBridge __Hotfix0_ShowWin;
-        private static XLua.DelegateBridge __Hotfix0_FilterAttackTypes;
-        private static XLua.DelegateBridge __Hotfix0_GetHeroVisitRecommendVale;
-        private static XLua.DelegateBridge __Hotfix0_RefreshList;
-        private static XLua.DelegateBridge __Hotfix0_RefreshListForVisit;
-        private static XLua.DelegateBridge __Hotfix0_SortHeroList;
-        private static XLua.DelegateBridge __Hotfix0_SortHeroListAsync;
-        private static XLua.DelegateBridge __Hotfix0_SortHeroVisitList;
+        private XLua.DelegateBridge _c__Hotfix0_ctor;
+        private XLua.DelegateBridge __Hotfix0__createItemWnd;
+        private XLua.DelegateBridge __Hotfix0__onDiscard;
+        private XLua.DelegateBridge __Hotfix0__onHideWnd;
+        private XLua.DelegateBridge __Hotfix0__onReset;
+        private XLua.DelegateBridge __Hotfix0__onShowWnd;
+        private XLua.DelegateBridge __Hotfix0__onWndInitDone;
+        private XLua.DelegateBridge __Hotfix0__refreshItemwnd;
+        private XLua.DelegateBridge __Hotfix0_ShowWin;
+        private XLua.DelegateBridge __Hotfix0_FilterAttackTypes;
+        private XLua.DelegateBridge __Hotfix0_GetHeroVisitRecommendVale;
+        private XLua.DelegateBridge __Hotfix0_RefreshList;
+        private XLua.DelegateBridge __Hotfix0_RefreshListForVisit;
+        private XLua.DelegateBridge __Hotfix0_SortHeroList;
+        private XLua.DelegateBridge __Hotfix0_SortHeroListAsync;
+        private XLua.DelegateBridge __Hotfix0_SortHeroVisitList;
         /// <summary>
         /// The three lists are allocated once and reused; each refresh clears them rather than
         /// reallocating.

@@ -16,15 +16,15 @@ namespace SLGGame
 
     public partial class GUIWndGuildDailyGoalsReward : SLGBasicUIWnd<GUIWndGuildDailyGoalsReward, GUIMonoGuildDailyGoalsReward>
 	{
-	    private static DelegateBridge _c__Hotfix0_ctor;
-	    private static DelegateBridge __Hotfix0__onWndInitDone;
-	    private static DelegateBridge __Hotfix0__onShowWnd;
-	    private static DelegateBridge __Hotfix0__onHideWnd;
-	    private static DelegateBridge __Hotfix0__onReset;
-	    private static DelegateBridge __Hotfix0__onDiscard;
-	    private static DelegateBridge __Hotfix0_OnClickClose;
-	    private static DelegateBridge __Hotfix0_InitReward;
-	    private static DelegateBridge __Hotfix0_OpenWindow;
+	    private DelegateBridge _c__Hotfix0_ctor;
+	    private DelegateBridge __Hotfix0__onWndInitDone;
+	    private DelegateBridge __Hotfix0__onShowWnd;
+	    private DelegateBridge __Hotfix0__onHideWnd;
+	    private DelegateBridge __Hotfix0__onReset;
+	    private DelegateBridge __Hotfix0__onDiscard;
+	    private DelegateBridge __Hotfix0_OnClickClose;
+	    private DelegateBridge __Hotfix0_InitReward;
+	    private DelegateBridge __Hotfix0_OpenWindow;
 		public GUIWndGuildDailyGoalsReward() : base(EALUIWndLayer.ADDITION)
 		{
 			XLua.DelegateBridge a = this._c__Hotfix0_ctor;
@@ -328,18 +328,18 @@ namespace SLGGame
 
 	public partial class GUIWndGuildDonate : SLGBasicUIWnd<GUIWndGuildDonate, GUIMonoGuildDonate>
 	{
-	    private static DelegateBridge _c__Hotfix0_ctor;
-	    private static DelegateBridge __Hotfix0__onWndInitDone;
-	    private static DelegateBridge __Hotfix0__onShowWnd;
-	    private static DelegateBridge __Hotfix0__onHideWnd;
-	    private static DelegateBridge __Hotfix0__onReset;
-	    private static DelegateBridge __Hotfix0__onDiscard;
-	    private static DelegateBridge __Hotfix0_OnClickClose;
-	    private static DelegateBridge __Hotfix0_OnClickNormalDonate;
-	    private static DelegateBridge __Hotfix0_OnClickAdvancedDonate;
-	    private static DelegateBridge __Hotfix0_SetButtonState;
-	    private static DelegateBridge __Hotfix0_OnButtonState;
-	    private static DelegateBridge __Hotfix0_RefreshWnd;
+	    private DelegateBridge _c__Hotfix0_ctor;
+	    private DelegateBridge __Hotfix0__onWndInitDone;
+	    private DelegateBridge __Hotfix0__onShowWnd;
+	    private DelegateBridge __Hotfix0__onHideWnd;
+	    private DelegateBridge __Hotfix0__onReset;
+	    private DelegateBridge __Hotfix0__onDiscard;
+	    private DelegateBridge __Hotfix0_OnClickClose;
+	    private DelegateBridge __Hotfix0_OnClickNormalDonate;
+	    private DelegateBridge __Hotfix0_OnClickAdvancedDonate;
+	    private DelegateBridge __Hotfix0_SetButtonState;
+	    private DelegateBridge __Hotfix0_OnButtonState;
+	    private DelegateBridge __Hotfix0_RefreshWnd;
 		public GUIWndGuildDonate() : base(EALUIWndLayer.ADDITION)
 		{
 			XLua.DelegateBridge a = this._c__Hotfix0_ctor;
@@ -584,17 +584,17 @@ namespace SLGGame
 	using LitJson;
 	public partial class GUIWndGuildFlag : SLGBasicUIWnd<GUIWndGuildFlag, GUIMonoGuildFlag>
 	{
-	    private static DelegateBridge _c__Hotfix0_ctor;
-	    private static DelegateBridge __Hotfix0__onWndInitDone;
-	    private static DelegateBridge __Hotfix0__onShowWnd;
-	    private static DelegateBridge __Hotfix0__onHideWnd;
-	    private static DelegateBridge __Hotfix0__onReset;
-	    private static DelegateBridge __Hotfix0__onDiscard;
-	    private static DelegateBridge __Hotfix0_Init;
-	    private static DelegateBridge __Hotfix0_OnClickClose;
-	    private static DelegateBridge __Hotfix0_OnClickSure;
-	    private static DelegateBridge __Hotfix0_OnRandomClick;
-	    private static DelegateBridge __Hotfix0_OpenFlagWnd;
+	    private DelegateBridge _c__Hotfix0_ctor;
+	    private DelegateBridge __Hotfix0__onWndInitDone;
+	    private DelegateBridge __Hotfix0__onShowWnd;
+	    private DelegateBridge __Hotfix0__onHideWnd;
+	    private DelegateBridge __Hotfix0__onReset;
+	    private DelegateBridge __Hotfix0__onDiscard;
+	    private DelegateBridge __Hotfix0_Init;
+	    private DelegateBridge __Hotfix0_OnClickClose;
+	    private DelegateBridge __Hotfix0_OnClickSure;
+	    private DelegateBridge __Hotfix0_OnRandomClick;
+	    private DelegateBridge __Hotfix0_OpenFlagWnd;
 		public GUIWndGuildFlag() : base(EALUIWndLayer.ADDITION)
 		{
 			XLua.DelegateBridge a = this._c__Hotfix0_ctor;

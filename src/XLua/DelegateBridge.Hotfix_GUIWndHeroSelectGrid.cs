@@ -2,8 +2,6 @@
 // the generated ones (parameters as object, return type from the hooked method).
 using XLua;
 using GarvaFen;
-using HeroModule;
-using RefData;
 using System;
 using System.Collections.Generic;
 using SLGGame;

@@ -12,7 +12,7 @@ using LuaAPI = XLua.LuaDLL.Lua;
 
 namespace XLua
 {
-    public delegate object ObjectCast(IntPtr L, int idx, object target);
+    public delegate object ObjectCast(IntPtr L, int idx, object target = null);
     public delegate bool ObjectCheck(IntPtr L, int idx);
     public delegate void PushCSObject(IntPtr L, object obj);
     public delegate object GetCSObject(IntPtr L, int idx);
@@ -338,11 +338,25 @@ return M
             TryDelayWrapLoader(L, type);
             if (idOfType.TryGetValue(type, out id)) return id;
             is_first = true;
-            id = newTypeMeta(L, type);
+            return reflectionTypeMeta(L, type);
+        }
+
+        // the type metatable of a type without a generated wrapper: members found by reflection
+        int reflectionTypeMeta(IntPtr L, Type type)
+        {
+            int id = newTypeMeta(L, type);
             setMeta(L, "__index", reflectIndexFunction);
             setMeta(L, "__newindex", reflectNewIndexFunction);
             LuaAPI.lua_pop(L, 1);
             return id;
+        }
+
+        // what Utils.ReflectionWrap does for a wrapper that registers its type by reflection: the
+        // type metatable and the class table, each unless the type has one already
+        internal void reflectionWrap(IntPtr L, Type type)
+        {
+            if (!idOfType.ContainsKey(type)) reflectionTypeMeta(L, type);
+            if (!classRefs.ContainsKey(type)) reflectionClassTable(L, type);
         }
 
         internal int getTypeId(IntPtr L, Type type) { bool f; return getTypeId(L, type, out f); }
@@ -358,27 +372,32 @@ return M
             if (!classRefs.TryGetValue(type, out r))
             {
                 getTypeId(L, type);
-                if (!classRefs.TryGetValue(type, out r))
-                {
-                    LuaAPI.lua_newtable(L);
-                    LuaAPI.lua_pushvalue(L, -1);
-                    r = LuaAPI.luaL_ref(L);
-                    classRefs[type] = r;
-                    LuaAPI.lua_newtable(L);
-                    LuaAPI.lua_pushstring(L, "__index");
-                    PushFunction(L, staticReflectFunction(type, false));
-                    LuaAPI.lua_rawset(L, -3);
-                    LuaAPI.lua_pushstring(L, "__newindex");
-                    PushFunction(L, staticReflectFunction(type, true));
-                    LuaAPI.lua_rawset(L, -3);
-                    LuaAPI.lua_pushstring(L, "__call");
-                    PushFunction(L, constructorFunction(type));
-                    LuaAPI.lua_rawset(L, -3);
-                    LuaAPI.lua_setmetatable(L, -2);
-                    LuaAPI.lua_pop(L, 1);
-                }
+                if (!classRefs.TryGetValue(type, out r)) r = reflectionClassTable(L, type);
             }
             LuaAPI.lua_getref(L, r);
+        }
+
+        // a class table whose static members, constructor and nested types are found by reflection
+        int reflectionClassTable(IntPtr L, Type type)
+        {
+            int r;
+            LuaAPI.lua_newtable(L);
+            LuaAPI.lua_pushvalue(L, -1);
+            r = LuaAPI.luaL_ref(L);
+            classRefs[type] = r;
+            LuaAPI.lua_newtable(L);
+            LuaAPI.lua_pushstring(L, "__index");
+            PushFunction(L, staticReflectFunction(type, false));
+            LuaAPI.lua_rawset(L, -3);
+            LuaAPI.lua_pushstring(L, "__newindex");
+            PushFunction(L, staticReflectFunction(type, true));
+            LuaAPI.lua_rawset(L, -3);
+            LuaAPI.lua_pushstring(L, "__call");
+            PushFunction(L, constructorFunction(type));
+            LuaAPI.lua_rawset(L, -3);
+            LuaAPI.lua_setmetatable(L, -2);
+            LuaAPI.lua_pop(L, 1);
+            return r;
         }
 
         internal Type FindType(string name)

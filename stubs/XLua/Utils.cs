@@ -133,6 +133,13 @@ namespace XLua
         {
             ObjectTranslatorPool.Instance.Find(L).pushClassTable(L, type);
         }
+
+        // registers a type whose wrapper lists no members: its public instance and static members
+        // are found by reflection when Lua first reads them
+        public static void ReflectionWrap(IntPtr L, Type type)
+        {
+            ObjectTranslatorPool.Instance.Find(L).reflectionWrap(L, type);
+        }
     }
 
     public static unsafe class CopyByValue

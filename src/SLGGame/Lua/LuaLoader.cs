@@ -12,6 +12,7 @@ namespace SLGGame.Lua {
     public class Injection
     {
         public string name;
+        public GameObject value;
     }
     
     #endregion
@@ -112,7 +113,7 @@ namespace SLGGame.Lua {
             }
             
             
-            TextAsset luaText = luaAssetBundleObj.load<TextAsset>(subPath);
+            TextAsset luaText = luaAssetBundleObj.load(subPath) as TextAsset;
             
             if (luaText != null)
                 return luaText.bytes;

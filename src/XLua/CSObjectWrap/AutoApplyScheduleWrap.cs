@@ -1,0 +1,53 @@
+using System;
+using XLua;
+using LuaAPI = XLua.LuaDLL.Lua;
+
+namespace XLua.CSObjectWrap
+{
+    /// <summary>
+    /// Exposes AutoApplySchedule to Lua as named values plus a __CastFrom converter.
+    /// There are no instance members.
+    /// </summary>
+    public class AutoApplyScheduleWrap
+    {
+        static XLua.LuaDLL.lua_CSFunction castFromFunction;
+        public AutoApplyScheduleWrap()
+        {
+        }
+
+        public static void __Register(System.IntPtr L)
+        {
+            ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+            Utils.BeginObjectRegister(typeof(AutoApplySchedule), L, translator, 0, 0, 0, 0, -1);
+            Utils.EndObjectRegister(typeof(AutoApplySchedule), L, translator, null, null, null, null, null);
+            Utils.BeginClassRegister(typeof(AutoApplySchedule), L, null, 1, 0, 0);
+            if (castFromFunction == null)
+            {
+               castFromFunction = new XLua.LuaDLL.lua_CSFunction(__CastFrom);
+            }
+            Utils.RegisterFunc(L, -4, "__CastFrom", castFromFunction);
+            Utils.EndClassRegister(typeof(AutoApplySchedule), L, translator);
+        }
+
+        [MonoPInvokeCallback(typeof(XLua.LuaDLL.lua_CSFunction))]
+        private static int __CastFrom(System.IntPtr L)
+        {
+            ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
+            LuaTypes lua_type = LuaDLL.Lua.lua_type(L, 1);
+            if (lua_type == LuaTypes.LUA_TNUMBER)
+            {
+                translator.PushAutoApplySchedule(L, (AutoApplySchedule)LuaAPI.xlua_tointeger(L, 1));
+            }
+            else if (lua_type == LuaTypes.LUA_TSTRING)
+            {
+                return LuaAPI.luaL_error(L, "invalid string for AutoApplySchedule!");
+            }
+            else
+            {
+               return LuaAPI.luaL_error(L, "invalid lua type for AutoApplySchedule! Expect number or string, got + " + lua_type);
+            }
+
+            return 1;
+        }
+    }
+}

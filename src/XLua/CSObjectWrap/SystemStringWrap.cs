@@ -1,0 +1,17 @@
+using System;
+using XLua;
+
+namespace XLua.CSObjectWrap
+{
+    /// <summary>
+    /// Registers System.String for Lua. The wrapper lists no members of its own: Lua reaches the public
+    /// instance and static members, the constructors and the nested types by reflection.
+    /// </summary>
+    public class SystemStringWrap
+    {
+        public static void __Register(System.IntPtr L)
+        {
+            Utils.ReflectionWrap(L, typeof(System.String));
+        }
+    }
+}

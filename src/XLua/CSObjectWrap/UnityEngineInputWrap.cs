@@ -1,0 +1,17 @@
+using System;
+using XLua;
+
+namespace XLua.CSObjectWrap
+{
+    /// <summary>
+    /// Registers UnityEngine.Input for Lua. The wrapper lists no members of its own: Lua reaches the public
+    /// instance and static members, the constructors and the nested types by reflection.
+    /// </summary>
+    public class UnityEngineInputWrap
+    {
+        public static void __Register(System.IntPtr L)
+        {
+            Utils.ReflectionWrap(L, typeof(UnityEngine.Input));
+        }
+    }
+}
