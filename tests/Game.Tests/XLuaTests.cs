@@ -8,16 +8,15 @@ public class XLuaTests
 {
     static XLuaTests()
     {
-        // what the generated initializers do for this enum (their files still wait for other parts)
+        // what XLua_Gen_Initer_Register__ does for this enum (its file still waits for other parts);
+        // the enum's pusher comes from the generated ObjectTranslator_AddInitializers
         LuaEnv.AddIniter((env, translator) =>
-        {
-            translator.DelayWrapLoader(typeof(EnumBuildingType), SLGGameRefDataEnumBuildingTypeWrap.__Register);
-            translator.RegisterPushAndGetAndUpdate<EnumBuildingType>(translator.PushSLGGameRefDataEnumBuildingType, translator.Get, translator.UpdateSLGGameRefDataEnumBuildingType);
-        });
+            translator.DelayWrapLoader(typeof(EnumBuildingType), SLGGameRefDataEnumBuildingTypeWrap.__Register));
     }
 
     // Lua reads an enum of the game through its generated wrapper and calls the wrapper's
-    // __CastFrom; the values come back to C# as the enum.
+    // __CastFrom; the values come back to C# as the enum, one cached value each (the generated
+    // pusher).
     [Fact]
     public void LuaUsesGeneratedEnumWrapper()
     {
