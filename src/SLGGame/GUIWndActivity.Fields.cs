@@ -4,5 +4,7 @@ namespace SLGGame
     public partial class GUIWndActivity
     {
         private GUIWndActivityContainer _m_wGUIWndActivityContainer;
+        /// <summary> the activities listed </summary>
+        private System.Collections.Generic.List<ActivityGroup> activityList;
     }
 }

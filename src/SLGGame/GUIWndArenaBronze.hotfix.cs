@@ -10,7 +10,7 @@ namespace SLGGame
 	/// Main ranked arena screen: rank, level, medals, challenge counts, reward countdown and
 	/// ranking list. Opens the opponent choice window once the server returns an opponent list.
 	/// </summary>
-	public class GUIWndArenaBronze : SLGBasicUIWnd<GUIWndArenaBronze, GUIMonoArenaBronze>
+	public partial class GUIWndArenaBronze : SLGBasicUIWnd<GUIWndArenaBronze, GUIMonoArenaBronze>
 	{
 		[Hotfix]
 		public GUIWndArenaBronze()

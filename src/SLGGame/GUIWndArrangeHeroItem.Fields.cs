@@ -5,5 +5,8 @@ namespace SLGGame
     {
         private WCGGuiWndSprite _m_Frame;
         private WCGGuiWndSprite _m_Icon;
+        private GUIWndHeroIconItem guiWndHeroIconItem;
+        /// <summary> the hero of the slot, kept from the last filled slot </summary>
+        private TeamHeroInfo _localHeroInfo;
     }
 }

@@ -1,5 +1,4 @@
 using GarvaFen;
-using Logic;
 using SLGGame.RefData;
 using SLGGame.RefStruct;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using EntitasSpace;
 using UnityEngine.UI;
 using UnityEngine;
 using DG.Tweening;

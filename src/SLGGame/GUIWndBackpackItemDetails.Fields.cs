@@ -6,5 +6,9 @@ namespace SLGGame
     public partial class GUIWndBackpackItemDetails
     {
         private List<GUIWndAttribute> _m_lUpgradeGrowthAttributeList;
+        private GUIWndBackpackItem _m_wItemDetail;
+        private List<GUIWndAttribute> _m_lUpgradeAttributeList;
+        /// <summary> the item shown </summary>
+        private ItemInfo itemInfo;
     }
 }

@@ -4,5 +4,8 @@ namespace SLGGame
     public partial class GUIWndBackpackView
     {
         private GUIWndBackpackItemDetails _m_wItemDetails;
+        /// <summary> set when a resource bundle is used from the backpack, so the answer flies
+        /// the resources to the item's icon; the answer clears it </summary>
+        public bool isUseResBundle;
     }
 }

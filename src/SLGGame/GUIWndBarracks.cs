@@ -984,7 +984,7 @@ namespace SLGGame
                         Singleton<PlayAudioMgr>.instance.playOneShotClip(20115, null, Vector3.zero);
                     }
                 }
-                else if(model.BuildingState == ArmyBuildingState.Normal)
+                else if(model.BuildingState == ArmyBuildingState.None)
                 {
                     // The troop model is fetched again so the shown count includes the soldiers
                     // just trained.

@@ -12,5 +12,7 @@ namespace SLGGame
         private WCGGuiWndSprite _m_skillIcon2;
         private WCGGuiWndSprite _m_vipIcon;
         private WCGGuiWndSprite _m_wSpecIcon;
+        /// <summary> the text shown for what the player may not see </summary>
+        private string hideInfo;
     }
 }

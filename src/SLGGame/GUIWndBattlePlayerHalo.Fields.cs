@@ -5,8 +5,14 @@ namespace SLGGame
 
     public partial class GUIWndBattlePlayerHalo
     {
-        private WCGGuiWndSprite _m_HaloIcon;
         private List<GUIWndHaloViewItem> _m_HaloViewItemList;
+        /// <summary> how many halos the player has </summary>
+        private int _m_HaloNum;
+    }
+
+    public partial class GUIWndHaloViewItem
+    {
+        private WCGGuiWndSprite _m_HaloIcon;
         private List<GUIWndSoliderAttribute> _m_SoliderAttributeList;
     }
 }

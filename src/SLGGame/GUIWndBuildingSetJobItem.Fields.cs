@@ -7,5 +7,7 @@ namespace SLGGame
     {
         private WCGGuiWndSprite _m_wSprite;
         private List<GUIWndBuildingSetJobSubItem> _m_wSubItemList;
+        /// <summary> the place of the row </summary>
+        private int _m_vIndex;
     }
 }

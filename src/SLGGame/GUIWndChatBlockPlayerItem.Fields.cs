@@ -5,5 +5,7 @@ namespace SLGGame
     {
         private WCGGuiWndSprite _m_sIcon;
         private WCGGuiWndSprite _m_vVip;
+        /// <summary> the blocked player of the row </summary>
+        private long _m_vBlockPlayerId;
     }
 }

@@ -6,5 +6,7 @@ namespace SLGGame
     public partial class GUIWndChatContainer
     {
         private List<GUIWndChatItem> _m_lChatList;
+        /// <summary> the messages listed </summary>
+        private List<ChatInfo> _m_lChatInfoList;
     }
 }

@@ -5,5 +5,8 @@ namespace SLGGame
     {
         private GUIWndChatInfoItem _m_wLeftChatInfo;
         private GUIWndChatInfoItem _m_wRightChatInfo;
+        /// <summary> the heights of the message shown and of its translation </summary>
+        private float _m_vPreferredHeight;
+        private float _m_vTranslateHeight;
     }
 }

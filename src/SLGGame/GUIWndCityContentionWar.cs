@@ -283,7 +283,7 @@ namespace SLGGame
             {
                 // An active dreamland tab moves to the front of the tab row; an idle one moves to
                 // the back.
-                if (Singleton<WorldMapCityMgr>.instance.cityHegemonyDic[4].state != CityHegemonyState.Idle)
+                if (Singleton<WorldMapCityMgr>.instance.cityHegemonyDic[4].state != CityHegemonyState.Shield)
                 {
                     tabDream.wnd.gameObject.transform.SetAsFirstSibling();
                 }
@@ -314,7 +314,7 @@ namespace SLGGame
             RefreshTabState();
             // The dreamland area (4) is picked first unless it is idle, in which case area 1 is
             // picked.
-            var tabIdx = Singleton<WorldMapCityMgr>.instance.cityHegemonyDic[4].state == CityHegemonyState.Idle ? 1 : 4;
+            var tabIdx = Singleton<WorldMapCityMgr>.instance.cityHegemonyDic[4].state == CityHegemonyState.Shield ? 1 : 4;
 
             //刷新之后处理选中
             SetSelectTab(curSelectTab ?? _m_lTabAreaDic[tabIdx]);

@@ -5,5 +5,8 @@ namespace SLGGame
     {
         private WCGGuiWndSprite _m_ImgArmyIcon;
         private WCGGuiWndSprite _m_ImgFrame;
+        private GUIWndHeroIconItem _m_HeroIconItem;
+        /// <summary> the hero of the row </summary>
+        private int _m_HeroID;
     }
 }

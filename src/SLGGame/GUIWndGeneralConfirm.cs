@@ -120,7 +120,7 @@ namespace SLGGame
             }
         }
 
-        public void OpenShowInfoWnd(string _content, Action _callbackRight, Action _callbackLeft, bool _needClose = true)
+        public void OpenShowInfoWnd(string _content, Action _callbackRight, Action _callbackLeft = null, bool _needClose = true)
         {
             OpenShowInfoWnd(title, _content, rightTip, leftTip, _callbackRight, _callbackLeft, _needClose);
         }

@@ -10,7 +10,7 @@ namespace SLGGame
   /// Row in the list of guilds the player has applied to; offers view and withdraw buttons for one
   /// guild.
   /// </summary>
-  public class GUIWndGuildApplyedListItem : GUIWndGuildListItem
+  public partial class GUIWndGuildApplyedListItem : GUIWndGuildListItem
   {
 
     public GUIWndGuildApplyedListItem(GUIMonoGuildListItem _wnd) : base(_wnd)

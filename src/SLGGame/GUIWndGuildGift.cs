@@ -227,7 +227,7 @@ namespace SLGGame
 			{
 				for (int i = 0; i < guildGiftNormalList.Count; i++)
 				{
-					if (guildGiftNormalList[i].state == GuildGiftState.UnReceived)
+					if (guildGiftNormalList[i].state == GuildGiftState.Reach)
 					{
 						_isHas = true;
 					}
@@ -237,7 +237,7 @@ namespace SLGGame
 			{
 				for (int i = 0; i < guildGiftList.Count; i++)
 				{
-					if (guildGiftList[i].state == GuildGiftState.UnReceived)
+					if (guildGiftList[i].state == GuildGiftState.Reach)
 					{
 						_isHas = true;
 					}
@@ -247,22 +247,22 @@ namespace SLGGame
 			var _vip = Singleton<CharacterMgr>.instance.GetCurVIP();
 			if (_isHas)
 			{
-				if (wnd.togNormal.isOn && _vip.VipNormalGuildGiftOK == 1)
+				if (wnd.togNormal.isOn && _vip.VipNormalGuildGiftOK)
 				{
 					WCGGSClientListener.instance.sendMesByLog(GCWriter_010_080_GetGuildNormalGiftOneKey.make_010_080_GetGuildNormalGiftOneKey());
                 }
-				else if (wnd.togRare.isOn && _vip.VipRareGuildGiftOK == 1)
+				else if (wnd.togRare.isOn && _vip.VipRareGuildGiftOK)
 				{
 					WCGGSClientListener.instance.sendMesByLog(GCWriter_010_073_GetGuildBuyItemGiftOneKey.make_010_073_GetGuildBuyItemGiftOneKey());
 				}
 			}
 			else
 			{
-				if (wnd.togNormal.isOn && _vip.VipNormalGuildGiftOK == 1)
+				if (wnd.togNormal.isOn && _vip.VipNormalGuildGiftOK)
 				{
 					GUIWndTipMessage.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("win_guild_QuickPickUpTips1"));
 				}
-				else if (wnd.togRare.isOn && _vip.VipRareGuildGiftOK == 1)
+				else if (wnd.togRare.isOn && _vip.VipRareGuildGiftOK)
 				{
 					GUIWndTipMessage.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("win_guild_QuickPickUpTips1"));
 				}
@@ -363,8 +363,8 @@ namespace SLGGame
 			var _vip = Singleton<CharacterMgr>.instance.GetCurVIP();
 
 			ALUGUICommon.setGameObjEnable(wnd.btnOneKeyReceive, true);
-			ALUGUICommon.setGameObjEnable(wnd.goNoramlVipTips, wnd.togNormal.isOn && !(wnd.togNormal.isOn && _vip.VipNormalGuildGiftOK == 1));
-			ALUGUICommon.setGameObjEnable(wnd.goRareVipTips, wnd.togRare.isOn && !(wnd.togRare.isOn && _vip.VipRareGuildGiftOK == 1));
+			ALUGUICommon.setGameObjEnable(wnd.goNoramlVipTips, wnd.togNormal.isOn && !(wnd.togNormal.isOn && _vip.VipNormalGuildGiftOK));
+			ALUGUICommon.setGameObjEnable(wnd.goRareVipTips, wnd.togRare.isOn && !(wnd.togRare.isOn && _vip.VipRareGuildGiftOK));
 		}
 
 		void SetGuildGiftList()

@@ -7,7 +7,7 @@ namespace SLGGame
     /// Row in the invitation list, with accept and reject buttons and a live countdown until the
     /// invitation expires.
     /// </summary>
-    public class GUIWndGuildInviteListItem : GUIWndGuildListItem
+    public partial class GUIWndGuildInviteListItem : GUIWndGuildListItem
     {
         public GUIWndGuildInviteListItem(GUIMonoGuildListItem _wnd) :
             base(_wnd)

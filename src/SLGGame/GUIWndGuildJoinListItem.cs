@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Row in the join list. Which action button is shown depends on the guild's apply state.
     /// </summary>
-    public class GUIWndGuildJoinListItem : GUIWndGuildListItem
+    public partial class GUIWndGuildJoinListItem : GUIWndGuildListItem
     {
         public GUIWndGuildJoinListItem(GUIMonoGuildListItem _wnd):
             base(_wnd)

@@ -147,7 +147,7 @@ namespace SLGGame
                 var completeCount = 0;
                 foreach (var task in Singleton<GuildPubMgr>.instance.pubTaskDic.Values)
                 {
-                    if (task.taskStatus == EPubTaskStatus.Complete)
+                    if (task.taskStatus == PubTaskStatusType.Completed)
                     {
                         completeCount++;
                     }

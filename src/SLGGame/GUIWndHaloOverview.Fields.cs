@@ -8,5 +8,7 @@ namespace SLGGame
         private WCGGuiWndSprite _m_HaloIcon;
         private List<GUIWndSoliderAttribute> _m_SoliderAttributeList;
         private GUIWndTeamHaloGrid _m_TeamHaloGrid;
+        /// <summary> the halo shown, from the selection message </summary>
+        private RefData.HaloDoc _m_Halo;
     }
 }

@@ -4,5 +4,9 @@ namespace SLGGame
     public partial class GUIWndHeroIconItem
     {
         private WCGGuiWndSprite _m_wSptTeam;
+        private WCGGuiWndSprite imgHeroBg;
+        private WCGGuiWndSprite imgHeroIcon;
+        private WCGGuiWndSprite imgFrame;
+        private WCGGuiWndSprite imgBgLv;
     }
 }

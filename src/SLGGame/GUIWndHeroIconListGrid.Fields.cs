@@ -9,5 +9,7 @@ namespace SLGGame
     {
         /// <summary> the heroes shown, one a slot </summary>
         private List<HeroModule.DataHero> _m_lItemDataList;
+        /// <summary> the slots made, in the order they were filled (the tutorial clicks the first) </summary>
+        public List<GUIWndHeroIconListItem> heroList;
     }
 }

@@ -8,5 +8,13 @@ namespace SLGGame
     {
         private List<DataHero> _m_BattleHeroList;
         private List<DataHero> _m_LevelOneHeroList;
+        /// <summary> the heroes that may go into the slot, sorted; the rows show them in this order </summary>
+        private List<DataHero> sortHeroList;
+        /// <summary> all the player's heroes, filtered by the slot's attack type </summary>
+        private List<DataHero> boHeroList;
+        private int _m_TeamID;
+        private int _m_Slot;
+        private int _m_OldHeroID;
+        private int _m_RecHeroID;
     }
 }

@@ -9,5 +9,7 @@ namespace SLGGame
     {
         /// <summary> the heroes shown, one a slot </summary>
         private List<HeroModule.DataHero> _m_lItemDataList;
+        /// <summary> the rule of what may be picked and what is picked </summary>
+        private IHeroSelect heroSelect;
     }
 }

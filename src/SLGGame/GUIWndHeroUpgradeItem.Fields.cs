@@ -5,5 +5,8 @@ namespace SLGGame
     {
         private WCGGuiWndSprite _m_HeroIcon;
         private WCGGuiWndSprite _m_IconFrame;
+        /// <summary> the levels gained, played one by one, and the bar's end value </summary>
+        private int _m_AddLevel;
+        private float _m_FinallyVale;
     }
 }

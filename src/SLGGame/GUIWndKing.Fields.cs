@@ -4,5 +4,7 @@ namespace SLGGame
     public partial class GUIWndKing
     {
         private WCGGuiWndSprite _m_vIcon;
+        /// <summary> seconds left in the royal city's state, counted down each second </summary>
+        private int _m_vRemainTime;
     }
 }

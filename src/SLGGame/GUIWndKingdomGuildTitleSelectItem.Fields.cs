@@ -4,5 +4,7 @@ namespace SLGGame
     public partial class GUIWndKingdomGuildTitleSelectItem
     {
         private GUIWndSubGuildFlag _m_wFlag;
+        /// <summary> the guild of the row, which gets the title </summary>
+        private long _m_vGuildID;
     }
 }

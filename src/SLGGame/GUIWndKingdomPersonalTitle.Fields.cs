@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 // The window's own fields that its methods use (the other half of GUIWndKingdomPersonalTitle).
 namespace SLGGame
 {
@@ -5,5 +6,7 @@ namespace SLGGame
     {
         private GUIWndKingdomPersonalTitleContainer _m_wGUIWndKingdomPersonalTitleContainer;
         private WCGGuiWndSprite _m_wKing;
+        private WCGGuiWndSprite _m_wIcon;
+        private List<GUIWndAttribute> _m_wAttrList;
     }
 }

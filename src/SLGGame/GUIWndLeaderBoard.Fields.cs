@@ -9,5 +9,8 @@ namespace SLGGame
         private List<LeaderBoardPlayerInfo> _m_lPlayList;
         private GUIWndLeaderBoardGrid _m_wGUIWndLeaderBoardGrid;
         private GUIWndLeaderBoardDetail _m_wLeaderBoardDetail;
+        /// <summary> the board picked (CurToggle) and the rank the detail shows (CurRank) </summary>
+        private RankSystemType _m_vCurToggle;
+        private int _m_vCurRank;
     }
 }

@@ -8,5 +8,7 @@ namespace SLGGame
         private List<GC2GS.GC2GS_Arena1OpponestInfo> _m_lArenaList;
         private List<LeaderBoardGuildInfo> _m_lGuildList;
         private List<LeaderBoardPlayerInfo> _m_lPlayerList;
+        /// <summary> whether the rows show players or guilds </summary>
+        private LeaderBoardType _m_vGridType;
     }
 }

@@ -6,7 +6,7 @@ namespace SLGGame
     /// Member row for the guild's own member list: shows rank and contributions and hides the
     /// action buttons.
     /// </summary>
-    public class GuiWndGuildInternalMemberItem : GUIWndGuildMemberItem
+    public partial class GuiWndGuildInternalMemberItem : GUIWndGuildMemberItem
     {
         public GuiWndGuildInternalMemberItem(GUIMonoGuildMemberItem _wnd) : base(_wnd)
         {

@@ -467,7 +467,7 @@ namespace SLGGame
             }
             // A building in the Base state has no heal running, so the selection view is shown.
             // Any other state shows the progress view.
-            if (currentInfo.BuildingState == EnumBuildingState.Base)
+            if (currentInfo.BuildingState == ArmyBuildingState.None)
             {
                 this.isUpgrade = false;
                 this.InitReadyManageInfo();

@@ -1,0 +1,8 @@
+namespace SLGGame
+{
+    public partial class GUIWndArenaBronze
+    {
+        private WCGGuiWndSprite headIcon;
+        private GUIWndArenaRankGrid rankGird;
+    }
+}

@@ -1,0 +1,8 @@
+namespace SLGGame
+{
+    public partial class GUIWndAstrologyLevelMax
+    {
+        private GUIWndScienceResearchIcon iconWin;
+        private GUIWndAstrologyResearchDesc descWin;
+    }
+}

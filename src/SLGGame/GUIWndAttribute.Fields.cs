@@ -1,0 +1,7 @@
+namespace SLGGame
+{
+    public partial class GUIWndAttribute
+    {
+        private WCGGuiWndSprite imgAttr;
+    }
+}

@@ -1,0 +1,7 @@
+namespace SLGGame
+{
+    public partial class GUIWndGuildListItem
+    {
+        private GUIWndSubGuildFlag wndFlag;
+    }
+}

@@ -1,0 +1,7 @@
+namespace SLGGame
+{
+    public partial class GUIWndHeroUpgradeStarSkillInfoItem
+    {
+        private WCGGuiWndSprite _m_wIcon;
+    }
+}

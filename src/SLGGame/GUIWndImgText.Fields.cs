@@ -1,0 +1,9 @@
+namespace SLGGame
+{
+    public partial class GUIWndImgText
+    {
+        private WCGGuiWndSprite _m_wIcon;
+        /// <summary> the star count of the last star type shown </summary>
+        private sbyte starNum;
+    }
+}

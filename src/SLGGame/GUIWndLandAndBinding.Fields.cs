@@ -1,0 +1,8 @@
+namespace SLGGame
+{
+    public partial class GUIWndLandAndBinding
+    {
+        private WCGGuiWndSprite appIcon;
+        private WCGGuiWndSprite bindIcon;
+    }
+}
