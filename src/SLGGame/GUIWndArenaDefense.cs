@@ -284,7 +284,7 @@ namespace SLGGame
 
 
         /// wnd对象
-        public GUIMonoArenaDefense wnd { get { return _mono; } }
+        public GUIMonoArenaDefense wnd { get { return _m_monoWnd; } }
 
         /// 头像
         private WCGGuiWndSprite headIcon = null;

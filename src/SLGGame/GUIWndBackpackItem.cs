@@ -178,8 +178,8 @@ namespace SLGGame
             {
                 _m_wIcon.showWnd();
                 _m_wIcon.setTexture(
-                    _data.itemRef.Icon().Value.MainId,
-                    _data.itemRef.Icon().Value.SubId);
+                    _data.itemRef.Icon(0).Value.MainId,
+                    _data.itemRef.Icon(0).Value.SubId);
             }
 
             EnumItemType _type = _data.itemRef.ItemType;
@@ -282,8 +282,8 @@ namespace SLGGame
             {
                 _m_wIcon.showWnd();
                 _m_wIcon.setTexture(
-                    _data.itemRef.Icon().Value.MainId,
-                    _data.itemRef.Icon().Value.SubId);
+                    _data.itemRef.Icon(0).Value.MainId,
+                    _data.itemRef.Icon(0).Value.SubId);
             }
 
             EnumItemType _type = _data.itemRef.ItemType;
@@ -374,8 +374,8 @@ namespace SLGGame
             {
                 _m_wIcon.showWnd();
                 _m_wIcon.setTexture(
-                    _skillLevel.Icon().Value.MainId,
-                    _skillLevel.Icon().Value.SubId);
+                    _skillLevel.Icon(0).Value.MainId,
+                    _skillLevel.Icon(0).Value.SubId);
             }
 
             ALUGUICommon.setLabelTxt(wnd.name,StringUtil.StringBuild(
@@ -407,8 +407,8 @@ namespace SLGGame
             {
                 _m_wIcon.showWnd();
                 _m_wIcon.setTexture(
-                    _skillLevel.ScienceIcon().Value.MainId,
-                    _skillLevel.ScienceIcon().Value.SubId);
+                    _skillLevel.ScienceIcon(0).Value.MainId,
+                    _skillLevel.ScienceIcon(0).Value.SubId);
             }
 
             ALUGUICommon.setLabelTxt(wnd.name,
@@ -492,8 +492,8 @@ namespace SLGGame
             {
                 _m_wIcon.showWnd();
                 _m_wIcon.setTexture(
-                    _data.itemRef.Icon().Value.MainId,
-                    _data.itemRef.Icon().Value.SubId);
+                    _data.itemRef.Icon(0).Value.MainId,
+                    _data.itemRef.Icon(0).Value.SubId);
             }
 
             ALUGUICommon.setLabelTxt(wnd.number, StringUtil.UintConversionWithoutK(_data.count));

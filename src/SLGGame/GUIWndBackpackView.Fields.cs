@@ -7,5 +7,8 @@ namespace SLGGame
         /// <summary> set when a resource bundle is used from the backpack, so the answer flies
         /// the resources to the item's icon; the answer clears it </summary>
         public bool isUseResBundle;
+        private GUIWndBackpackGrid _m_wPackbackGrid;
+        /// <summary> set by OpenWnd so the next show resets the tabs and rebuilds the list </summary>
+        private bool initView;
     }
 }

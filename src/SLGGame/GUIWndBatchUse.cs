@@ -2,6 +2,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using SLGGame.RefData;
+using GarvaFen;
 
 namespace SLGGame
 {

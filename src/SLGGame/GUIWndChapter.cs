@@ -765,7 +765,7 @@ namespace SLGGame
                 // Each box takes its state from the server status list at the same position, cast
                 // straight to RewardBoxState. A chapter with no entry in levelStarStatusDic shows
                 // every box as UNACHIEVED.
-                rewardBoxList[i].state = !LevelMgr.instance.levelStarStatusDic.ContainsKey(struct1) ? RewardBoxState.UNACHIEVED : (RewardBoxState)LevelMgr.instance.levelStarStatusDic[struct1][i];
+                rewardBoxList[i].state = !LevelMgr.instance.levelStarStatusDic.ContainsKey(struct1) ? RewardBoxState.UnReach : (RewardBoxState)LevelMgr.instance.levelStarStatusDic[struct1][i];
                 wndRewardBoxList[i].SetData(rewardBoxList[i]);
             }
         }

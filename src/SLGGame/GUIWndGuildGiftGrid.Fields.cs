@@ -11,5 +11,7 @@ namespace SLGGame
     {
         /// <summary> the gifts shown, one a slot </summary>
         private List<GuildGift> _m_lGiftList;
+        /// <summary> which list the grid shows; the rows claim and remove by it </summary>
+        private GuildGiftEnum category;
     }
 }

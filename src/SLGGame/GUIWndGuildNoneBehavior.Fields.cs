@@ -7,5 +7,7 @@ namespace SLGGame
         private GUIWndSubGuildCreate subWndCreate;
         private GUIWndSubGuildApplication subWndApp;
         private GUIWndSubGuildInvitation subWndInv;
+        /// <summary> the page opened (OpenWnd); the show picks it </summary>
+        private NoneGuildTogType type;
     }
 }

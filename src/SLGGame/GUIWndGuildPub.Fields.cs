@@ -6,7 +6,7 @@ namespace SLGGame
     {
         private GUIWndGuildPubContainer wndContainer;
         /// <summary> false while a reel request is on its way </summary>
-        private bool isCanClickReel;
+        public bool isCanClickReel;
         /// <summary> the next daily reset of the tasks, by the client clock </summary>
         private DateTime resetTime;
     }

@@ -50,7 +50,7 @@ namespace SLGGame
                 return;
             }
             if (this._m_dClickItemDelegate != null) {
-                this._m_dClickItemDelegate(base.item);
+                this._m_dClickItemDelegate(this.item);
             }
         }
 
@@ -151,7 +151,7 @@ namespace SLGGame
                 this.__Hotfix0_SetData.__Gen_Delegate_Imp325(this, _item);
             }
             else if (_item != null) {
-                base.item = _item;
+                this.item = _item;
                 if (this._m_wItem != null) {
                     this._m_wItem.SetItemData(_item, true, false, true);
                     // The displayed name comes from the actor table keyed by itemRef.Id, while the

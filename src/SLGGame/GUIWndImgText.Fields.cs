@@ -1,3 +1,4 @@
+using SLGGame.RefData;
 namespace SLGGame
 {
     public partial class GUIWndImgText
@@ -5,5 +6,7 @@ namespace SLGGame
         private WCGGuiWndSprite _m_wIcon;
         /// <summary> the star count of the last star type shown </summary>
         private sbyte starNum;
+        /// <summary> the requirement shown (SetData) </summary>
+        private EnumPubTaskRequire type;
     }
 }

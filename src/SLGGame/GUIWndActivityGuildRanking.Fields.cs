@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+
+namespace SLGGame
+{
+    public partial class GUIWndActivityGuildRanking
+    {
+        /// <summary> the ranks the board lists; a rank past it shows as not on the list </summary>
+        private const int Max_RANK_NUM = 100;
+        /// <summary> the guild's rank and points (OpenWnd), and the rewards of the ranks </summary>
+        private int rank;
+        private int score;
+        private List<int> refRankRewardIdList;
+        /// <summary> the guilds of the board, in rank order </summary>
+        private List<LeaderBoardGuildInfo> rankList;
+        private List<GUIWndSubActivityLeaderBoardItem> _m_lItemWndList;
+        // the flags of the first three guilds
+        private WCGGuiWndSprite firstFlagIcon;
+        private WCGGuiWndSprite secondFlagIcon;
+        private WCGGuiWndSprite thirdFlagIcon;
+    }
+}
