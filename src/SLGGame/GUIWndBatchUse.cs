@@ -3,6 +3,7 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using SLGGame.RefData;
+using GarvaFen;
 
 namespace SLGGame
 {
