@@ -9,10 +9,10 @@ public class GroundMapObjectRefObj : GarvaFen._IALBasicRefObj {
 	public string name = null;
 	public int occupy = 0;
 	public bool isPlace = false;
-	public MapObjectElement mapObjectElement = null;
+	public MapObjectElement mapObjectElement = default;
 	public float offset_X = 0;
 	public float offset_Y = 0;
-	public MapElement mapElement = null;
+	public MapElement mapElement = default;
 	public int level = 0;
 	public int relateId = 0;
 	public GroundMapObjectRefObj():base() {

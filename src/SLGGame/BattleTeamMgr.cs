@@ -646,7 +646,7 @@ namespace SLGGame
             {
                 HaloDoc doc = HaloDocTable.HaloDocsByKey(j);
                 bool flag = false;
-                switch (doc.HaloCamp)
+                switch ((EnumActorCampType)doc.HaloCamp)
                 {
                     case EnumActorCampType.History:
                         flag = num >= doc.HaloNum;

@@ -175,7 +175,7 @@ namespace SLGGame
                 int heroID = heroListData[showIndex].getItemId();
                 Item item = ItemTable.ItemsByKey(heroID);
                 if (heroListData[showIndex].getQuanity() == 1 ||
-                    (sbyte)item.Quality < (sbyte)Quality.PURPLE) { transferReturnTransition.trigger = true; }
+                    (sbyte)item.Quality < (sbyte)EnumQuality.purple) { transferReturnTransition.trigger = true; }
                 else
                     ALMonoTaskMgr.instance.addMonoTask(
                          new ALCommonActionMonoTask(() =>
@@ -273,7 +273,7 @@ namespace SLGGame
         private void ShowHorseRaceLamp(int _heroId)
         {
             Actor actor = ActorTable.ActorsByKey(_heroId);
-            if ((sbyte)actor.HeroQuality < (sbyte)Quality.RED) { return; }
+            if ((sbyte)actor.HeroQuality < (sbyte)EnumHeroQuality.red) { return; }
             string args1 = Singleton<CharacterMgr>.instance.PlayerName;
             string args2 = TransitionUtil.GetQualityString(_heroId, SLGLanguageSqlite.instance.GetLanguage(actor.Name));
             string tips = SLGLanguageSqlite.instance.getLanguage("DrawCardSystemNotification", args1, args2);

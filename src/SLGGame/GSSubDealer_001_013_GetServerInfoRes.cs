@@ -8,7 +8,7 @@ namespace SLGGame
             // The server id is stored as a string in the login URL config.
             WCGPHPUrlForLoginConfig phpUrlForLoginConfig = WCGSingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig;
             object[] args = new object[] { _msg.getServerId() };
-            phpUrlForLoginConfig.serverId = XString.CombineString(args);
+            phpUrlForLoginConfig.serverId = StringUtil.StringBuild(args);
         }
     }
 }

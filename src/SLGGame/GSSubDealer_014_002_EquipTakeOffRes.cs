@@ -21,8 +21,8 @@ namespace SLGGame
                 // screen refresh below then sees both changes.
                 HeroModule.BizHero.GetEquipTakeOffRes
                 (
-                    heroId: _msg.getActorId(),
-                    equipId: _msg.getEquipSid()
+                    _msg.getActorId(),
+                    _msg.getEquipSid()
                 );
 
                 for (int i = 0; i < _msg.getEquipSid().Count; i++)

@@ -25,8 +25,8 @@ namespace SLGGame
             {
                 BizHero.GetEquipUpdateRes
                 (
-                    heroId: _msg.getEquip().getOwnerActorId(),
-                    equip: _msg.getEquip()
+                    _msg.getEquip().getOwnerActorId(),
+                    _msg.getEquip()
                 );
             }
             

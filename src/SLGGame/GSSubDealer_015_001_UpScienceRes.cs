@@ -26,7 +26,7 @@ namespace SLGGame
                 // science model is null-checked before use.
                 ScienceDoc sciencedoc = ScienceDocTable.ScienceDocsByKey(_msg.getId());
 
-                ScienceItemModel science = Singleton<ScienceModel>.instance.GetCurrentScienceItemModelBySciencId(refDataId: sciencedoc.ScienceId);
+                ScienceItemModel science = Singleton<ScienceModel>.instance.GetCurrentScienceItemModelBySciencId(sciencedoc.ScienceId);
                 BaseBuildingModel building = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(type: RefData.EnumBuildingType.Institute);
 
                 if (science != null )

@@ -26,7 +26,7 @@ namespace SLGGame
                 // Order matters here: the timer goes to zero and help is allowed again before the
                 // science is removed from the in-progress list.
                 science.CanAskForHelp = true;
-                science.SetUpgradeTime(iTime: 0);
+                science.SetUpgradeTime(0);
                 Singleton<ScienceModel>.instance.RemoveUpgradeInfo(science);
 
                 //__客户端更新

@@ -32,7 +32,7 @@ namespace SLGGame
                             SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.RefreshBuildingShopRedPoint();
                         }
                     }
-                    else if (_msg.getCityMapList()[index].getUnlockStage() == (int)CityMapUnlockState.LOCK)
+                    else if (_msg.getCityMapList()[index].getUnlockStage() == (int)CityMapUnlockState.Boss)
                     {
                         // For LOCK entries the map info is looked up and its cloud unlock is
                         // played; a missing map id would give null here.

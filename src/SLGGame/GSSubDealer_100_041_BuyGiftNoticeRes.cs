@@ -6,6 +6,9 @@ namespace SLGGame
 {
     public class GSSubDealer_100_041_BuyGiftNoticeRes : WCGSubDealer<GC2GS.p100_NoticeOp.GC2GS_100_041_BuyGiftNoticeRes>
     {
+        // The item id of the premium currency (crystal) a gift grants.
+        private const int CRYSTAL_ITEM_ID = 1;
+
         /// <summary>
         /// Shows the rewards of a bought gift; a null message or nonzero result code does nothing.
         /// </summary>
@@ -29,7 +32,7 @@ namespace SLGGame
                     {
                         if (goods_info.gem_count > 0)
                         {
-                            rewardsOfGift.Add(new ItemReward(ItemDoc.EnumItemId.Crystal, goods_info.gem_count));
+                            rewardsOfGift.Add(new ItemReward(CRYSTAL_ITEM_ID, goods_info.gem_count));
                         }
                     }
                     else
@@ -37,7 +40,7 @@ namespace SLGGame
                         RefData.MonthGift monthGift = MonthGiftTable.MonthGiftsByKey(_msg.getGiftId());
                         if (monthGift.DiamondNum > 0)
                         {
-                            rewardsOfGift.Add(new ItemReward(ItemDoc.EnumItemId.Crystal, monthGift.DiamondNum));
+                            rewardsOfGift.Add(new ItemReward(CRYSTAL_ITEM_ID, monthGift.DiamondNum));
                         }
                     }
                     // The reward scene is entered even when the list is empty, for example when
@@ -65,7 +68,7 @@ namespace SLGGame
                     {
                         if (goods_info.gem_count > 0)
                         {
-                            rewardsOfGift.Add(new ItemReward(ItemDoc.EnumItemId.Crystal, goods_info.gem_count));
+                            rewardsOfGift.Add(new ItemReward(CRYSTAL_ITEM_ID, goods_info.gem_count));
                         }
                         if (goods_info.reward_list != null && goods_info.reward_list.Count > 0)
                         {
@@ -81,7 +84,7 @@ namespace SLGGame
                     {
                         if (giftDoc.DiamondNum > 0)
                         {
-                            rewardsOfGift.Add(new ItemReward(ItemDoc.EnumItemId.Crystal, giftDoc.DiamondNum));
+                            rewardsOfGift.Add(new ItemReward(CRYSTAL_ITEM_ID, giftDoc.DiamondNum));
                         }
                         // Without config, table items follow the crystals; a gift of 0 diamonds
                         // and 2 items gives 2 rewards.

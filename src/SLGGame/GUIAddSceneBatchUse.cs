@@ -22,7 +22,7 @@ public class GUIAddSceneBatchUse : _ATWCGBasicAdditionUIScene<GUIAddSceneBatchUs
         enterScene();
         // The item info is captured in a delegate registered right after enterScene instead of
         // being set on the window immediately.
-        regEnterDelegate(() => GUIWndBatchUse.instance.SetItemInfo(_itemInfo));
+        regInitDelegate(() => GUIWndBatchUse.instance.SetItemInfo(_itemInfo));
     }
 }
 }

@@ -34,7 +34,7 @@ public class GUIAddSceneItemReceive : _ATWCGBasicAdditionUIScene<GUIAddSceneItem
         enterScene();
         // The item list and close callback are captured and applied to the window through the
         // enter delegate.
-        regEnterDelegate(() =>
+        regInitDelegate(() =>
         {
             GUIWndItemReceive.instance.refreshWnd(_itemList, _onCloseCallBack);
         });

@@ -66,7 +66,7 @@ namespace SLGGame
                     // this row's index.
                     GC2GS_MyWorldMarchInfo newMarchInfo = Singleton<BattleTeamMgr>.instance.GetMyMarchInfo(index).SeverMarchInfo;
                     Vector2 targetPos = new Vector2(newMarchInfo.getTargetX(), newMarchInfo.getTargetY());
-                    Singleton<WorldMapMgr>.instance.GoToCoordinate(targetPos, true, true, false, 1f);
+                    Singleton<WorldMapMgr>.instance.GoToCoordinate(targetPos, true, true, false, 1);
                     break;
                 case MarchingStatus.Marching:
                 case MarchingStatus.BackCity:
@@ -93,7 +93,7 @@ namespace SLGGame
                     // use, so a raw speed of 2000 over 30 elapsed seconds moves the point 60 units
                     // along the normalized direction toward the stage target.
                     stageStartPos = stageStartPos + curPos * passSeconds * (severMarchInfo.getStageSpeed()/1000f);
-                    Singleton<WorldMapMgr>.instance.GoToCoordinate(stageStartPos, false, true, false, 1f);
+                    Singleton<WorldMapMgr>.instance.GoToCoordinate(stageStartPos, false, true, false, 1);
                     GameObject mamcgo = MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(severMarchInfo.getUid(), severMarchInfo.getTeamId());
                     if(mamcgo!=null)
                     {
@@ -143,7 +143,7 @@ namespace SLGGame
                     break;
                 case ShortcutEntryItmeType.Team:
                     CityBuildMgr.instance.CancleBuilding(false);
-                    Singleton<WorldMapMgr>.instance.GoToCoordinate(Singleton<CharacterMgr>.instance.Pos, false, true, true, 1f);
+                    Singleton<WorldMapMgr>.instance.GoToCoordinate(Singleton<CharacterMgr>.instance.Pos, false, true, true, 1);
                     break;
                 case ShortcutEntryItmeType.Solider:
                     // Index 0 opens the normal barracks and index 1 opens the magic barracks.
@@ -184,7 +184,7 @@ namespace SLGGame
                     Vector2 targetCity = Singleton<WorldMapCityMgr>.instance.GetNearCanVisitWorldCity();
                     if (targetCity.x >= 0 || targetCity.y >= 0)
                     {
-                        Singleton<WorldMapMgr>.instance.GoToCoordinate(targetCity, true,false,true,1f);
+                        Singleton<WorldMapMgr>.instance.GoToCoordinate(targetCity, true,false,true,1);
                     }
                     else
                     {

@@ -38,7 +38,7 @@ namespace SLGGame
             // nothing moves.
             var attackType = general.HeroAttackType(index);
             var actors = RefData.ActorTable.ActorsByKey(heroID);
-            if (actors.HeroAttackType != (sbyte)attackType)
+            if ((sbyte)actors.HeroAttackType != (sbyte)attackType)
             {
                 // A slot of type 1 shows "ExchangeTips2", and any other type shows
                 // "ExchangeTips1".

@@ -691,7 +691,7 @@ private void RefreshTask(GC2GS.GC2GS_PubTask _data)
             int Count = 0;
             foreach (PubTask value in pubTaskDic.Values)
             {
-                if (value.taskStatus == PubTaskStatusType.CanAccept)
+                if (value.taskStatus == PubTaskStatusType.Undone)
                 {
                     Count++;
                 }
@@ -714,7 +714,7 @@ private void RefreshTask(GC2GS.GC2GS_PubTask _data)
             // while this object is that instance.
             foreach (PubTask value in Singleton<GuildPubMgr>.instance.pubTaskDic.Values)
             {
-                if (value.taskStatus == PubTaskStatusType.CanAccept)
+                if (value.taskStatus == PubTaskStatusType.Undone)
                 {
                     return true;
                 }
@@ -736,7 +736,7 @@ public int GetUndonePubTaskNum()
             int num = 0;
             foreach (var temp in pubTaskDic)
             {
-                if (temp.Value.taskStatus == PubTaskStatusType.CanAccept)
+                if (temp.Value.taskStatus == PubTaskStatusType.Undone)
                 {
                     num++;
                 }

@@ -538,7 +538,7 @@ namespace SLGGame {
                 _properties[SLGGame.RefData.EnumAttribute.moveSpeed] = (basicProperties[SLGGame.RefData.EnumAttribute.moveSpeed] = actor.MoveSpeed);
                 // Quality comes from the Actor row rather than the level row, stored as its enum
                 // number.
-                _properties[SLGGame.RefData.EnumAttribute.heroQuality] = (basicProperties[SLGGame.RefData.EnumAttribute.heroQuality] = ((int)(actorRefdata.HeroQuality)));
+                _properties[SLGGame.RefData.EnumAttribute.quality] = (basicProperties[SLGGame.RefData.EnumAttribute.quality] = ((int)(actorRefdata.HeroQuality)));
                 _properties[SLGGame.RefData.EnumAttribute.physDmgBounus] = (basicProperties[SLGGame.RefData.EnumAttribute.physDmgBounus] = actor.PhysDmgBounus);
                 _properties[SLGGame.RefData.EnumAttribute.physDmgReduction] = (basicProperties[SLGGame.RefData.EnumAttribute.physDmgReduction] = actor.PhysDmgReduction);
                 _properties[SLGGame.RefData.EnumAttribute.magicDmgBounus] = (basicProperties[SLGGame.RefData.EnumAttribute.magicDmgBounus] = actor.MagicDmgBounus);

@@ -283,7 +283,7 @@ namespace SLGGame
         /// </summary>
         private void SetDocInDict(RefData.SkillSummaryDoc refData)
         {
-            var passType = refData.PassiveSkillType;
+            var passType = (RefData.EnumScienceType)refData.PassiveSkillType;
             switch (passType)
             {
                 case RefData.EnumScienceType.Economics:
@@ -318,7 +318,7 @@ namespace SLGGame
                 titleItem.isTitle = true;
                 titleItem.refData = refData;
                 list.Add(titleItem);
-                dict[type] = refData.PassiveSkillType;
+                dict[type] = (RefData.EnumScienceType)refData.PassiveSkillType;
 
             }
             AttibuteItem item = new AttibuteItem();

@@ -11,6 +11,9 @@ namespace SLGGame
     [LuaCallCSharp]
     public class MobPointInfoUICache : _AALUICacheController<GUIWndMobPointInfo, GUIMonoMobPointInfo>, SLGResCacheInterface
     {
+        // The transform every pooled item is parented under.
+        private Transform _m_tParentTrans;
+
         public MobPointInfoUICache(int _minCount, int _maxCount) : base(_minCount, _maxCount)
         {
             _m_tParentTrans = PointInfoCacheMgr.instance.PrefabRootGo.transform;

@@ -26,6 +26,13 @@ namespace SLGGame
     	/// </summary>
     	public bool touchBegan = true;
 
+        // The object under the pointer this frame and last frame, the one the press began on
+        // and the one being dragged.
+        public GameObject current;
+        public GameObject last;
+        public GameObject pressed;
+        public GameObject dragged;
+
         public MouseOrTouch(EALGUIOpButtonType _type)
         {
             btnType = _type;

@@ -8,6 +8,11 @@ namespace SLGGame
     [LuaCallCSharp]
     public partial class PlayerCityPointInfoUICache : _AALUICacheController<GUIWndPlayerCityPointInfo, GUIMonoPlayerCityPointInfo>, SLGResCacheInterface
     {
+        // The transform every pooled item is parented under.
+        private Transform _m_tParentTrans;
+        // The pool root the items hang under, built on first use.
+        private GameObject _m_gRootGo;
+
         /// <summary>
         /// Reading PlayerPrefabRootGo here builds the root before any item is created, so every
         /// item gets a parent.

@@ -103,8 +103,8 @@ namespace SLGGame
                             RefData.SoliderDoc tmp_sData = (RefData.SoliderDoc)data;
                             for (int i = 0; i < tmp_sData.CureCostLength; i++)
                             {
-                                RefData.StructCostMaterialList? tmp_trCost = tmp_sData.CureCost(i);
-                                addRequireList(tmp_trCost.Value.ItemType, tmp_sData.CureCost(i).Value.ItemNum);
+                                RefData.StructRewardItemlList? tmp_trCost = tmp_sData.CureCost(i);
+                                addRequireList(tmp_trCost.Value.ItemId, tmp_sData.CureCost(i).Value.ItemNum);
                             }
                             break;
                         }
@@ -114,7 +114,7 @@ namespace SLGGame
                             RefData.ScienceDoc tmp_rfData = (RefData.ScienceDoc)data;
                             for (int i = 0; i < tmp_rfData.CostTypeLength; i++)
                             {
-                                RefData.StructBuildingUpgradeCost? tmp_sCost = tmp_rfData.CostType(i).Value;
+                                RefData.StructBuildingCost? tmp_sCost = tmp_rfData.CostType(i).Value;
                                 addRequireList(tmp_sCost.Value.CostType, tmp_rfData.CostType(i).Value.CostNum);
                             }
                             upTime -= CharacterMgr.instance.FreeTime;
@@ -126,7 +126,7 @@ namespace SLGGame
                             RefData.AstrologyDoc tmp_rfData = (RefData.AstrologyDoc)data;
                             for (int i = 0; i < tmp_rfData.CostTypeLength; i++)
                             {
-                                RefData.StructBuildingUpgradeCost? tmp_sCost = tmp_rfData.CostType(i).Value;
+                                RefData.StructBuildingCost? tmp_sCost = tmp_rfData.CostType(i).Value;
                                 addRequireList(tmp_sCost.Value.CostType, tmp_rfData.CostType(i).Value.CostNum);
                             }
                             upTime -= CharacterMgr.instance.FreeTime;
@@ -138,7 +138,7 @@ namespace SLGGame
                             RefData.ArmyApparatus tmp_rfData = (RefData.ArmyApparatus)data;
                             for (int i = 0; i < tmp_rfData.CostTypeLength; i++)
                             {
-                                RefData.StructBuildingUpgradeCost? tmp_sCost = tmp_rfData.CostType(i).Value;
+                                RefData.StructBuildingCost? tmp_sCost = tmp_rfData.CostType(i).Value;
                                 addRequireList(tmp_sCost.Value.CostType, tmp_rfData.CostType(i).Value.CostNum);
                             }
                             upTime -= CharacterMgr.instance.FreeTime;
@@ -150,7 +150,7 @@ namespace SLGGame
                             RefData.ScienceDoc tmp_rfData = (RefData.ScienceDoc)data;
                             for (int i = 0; i < tmp_rfData.CostTypeLength; i++)
                             {
-                                RefData.StructBuildingUpgradeCost? tmp_sCost = tmp_rfData.CostType(i).Value;
+                                RefData.StructBuildingCost? tmp_sCost = tmp_rfData.CostType(i).Value;
                                 addRequireList(tmp_sCost.Value.CostType, tmp_rfData.CostType(i).Value.CostNum);
                             }
                             break;

@@ -11,6 +11,9 @@ namespace SLGGame
     [LuaCallCSharp]
     public class ResourcePointInfoUICache : _AALUICacheController<GUIWndResourcePointInfo, GUIMonoResourcePointInfo>, SLGResCacheInterface
     {
+        // The transform every pooled item is parented under.
+        private Transform _m_tParentTrans;
+
         public ResourcePointInfoUICache(int _minCount, int _maxCount) : base(_minCount, _maxCount)
         {
             _m_tParentTrans = PointInfoCacheMgr.instance.PrefabRootGo.transform;

@@ -286,7 +286,7 @@ namespace SLGGame
             _scienceDescModel.SciencePlusType = RefData.SciencePlusType;
             _scienceDescModel.ScienceLv = RefData.ScienceLv;
             _scienceDescModel.ScienceLvLimt = TypeRefData.ScienceLvLimt;
-            _scienceDescModel.DescTxt = TypeRefData.ScienceIntroduce;
+            _scienceDescModel.DescTxt = TypeRefData.ScienceIntroduce.ToString();
             return _scienceDescModel;
         }
 

@@ -161,7 +161,7 @@ namespace SLGGame
             {
                 using(zstring.Block())
                 {
-                    bakStr=(DmConstant.DmColorStringGreen + SLGLanguageSqlite.instance.GetLanguage("Online") + DmConstant.DmColorEnd).Intern();
+                    bakStr=((zstring)DmConstant.DmColorStringGreen + SLGLanguageSqlite.instance.GetLanguage("Online") + DmConstant.DmColorEnd).Intern();
                 }
 
             }

@@ -252,6 +252,12 @@ namespace SLGGame
 			return langugae;
 		}
 
+		// Tables that store a name key as a number look it up by its decimal text.
+		public string GetLanguage(int _key)
+		{
+			return GetLanguage(_key.ToString());
+		}
+
 		public string getLanguage(string _langKey)
 		{
 			string str = GetLanguage(_langKey);

@@ -388,7 +388,7 @@ namespace SLGGame
 		}
 
 		public DLMapPos ToMapPos(){
-			return new DLMapPos(DLCommon.toInt(this.x),DLCommon.toInt(this.z));
+			return new DLMapPos(BattleUtils.ToInt(this.x),BattleUtils.ToInt(this.z));
 		}
 		
 		public Vector3 ToVector3(float _y = 0.0f){

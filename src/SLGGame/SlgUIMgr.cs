@@ -405,7 +405,7 @@ namespace SLGGame
         /// Pushing the window already on top only shows it again, so the stack never holds it twice
         /// in a row. NOTICE and other layers are shown without being put on the stack.
         /// </summary>
-        public void PushWindow(string _uiName, Action _delegate)
+        public void PushWindow(string _uiName, Action _delegate = null)
         {
             IUIController _ui = SlgUIType.GetWnd(_uiName);
             if (_ui == null)
@@ -519,11 +519,11 @@ namespace SLGGame
                 return;
             if (!((_ATWCGBasicGameStage) ALGameStageCore.instance.curGameStage).needCheckTutorial)
                 return;
-            if (!(ALSceneCore.instance.getCurScene((int) SLGSceneLevel.UI_SCENE) is _AWCGBasicUIScene))
+            if (!(ALSceneCore.instance.getCurScene((int) EWCGSceneType.UI_SCENE) is _AWCGBasicUIScene))
                 return;
-            if (!ALSceneCore.instance.getCurScene((int) SLGSceneLevel.UI_SCENE).isInited)
+            if (!ALSceneCore.instance.getCurScene((int) EWCGSceneType.UI_SCENE).isInited)
                 return;
-            if (!((_AWCGBasicUIScene) ALSceneCore.instance.getCurScene((int) SLGSceneLevel.UI_SCENE)).needCheckTutorial)
+            if (!((_AWCGBasicUIScene) ALSceneCore.instance.getCurScene((int) EWCGSceneType.UI_SCENE)).needCheckTutorial)
                 return;
    
             ALMonoTaskMgr.instance.addNextFrameTask(new ALCommonActionMonoTask(() =>

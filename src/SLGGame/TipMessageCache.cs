@@ -9,6 +9,9 @@ namespace SLGGame
     [LuaCallCSharp]
     public class TipMessageCache : _AALUICacheController<GUIWndTipMessageTxtInfo, GUIMonoTipMessageTxtInfo>, SLGResCacheInterface
     {
+        // The transform every pooled item is parented under.
+        private Transform _m_tParentTrans;
+
         /// <summary>
         /// The parent transform is taken only when both the window and its parentGo exist;
         /// otherwise it is left as it was.

@@ -169,13 +169,13 @@ namespace SLGGame
                     //引导--左侧主线奖励宝箱
                     bRet = Singleton<LevelMgr>.instance.IsHaveLevelStarReward(
                         ChapterDocTable.ChapterDocs(0).Id,
-                        EnumDungeonsType.ELITE,
+                        EnumDungeonsType.Elite,
                         1);
                     break;
                 case SLGTutorialConditionCommonType.DONE_CHAPTER_BOX_LAST:
                     bRet = Singleton<LevelMgr>.instance.IsHaveLevelStarReward(
                         ChapterDocTable.ChapterDocs(0).Id,
-                        EnumDungeonsType.ELITE,
+                        EnumDungeonsType.Elite,
                         3);
                     break;
                 case SLGTutorialConditionCommonType.UPGRADE_CAPITAL:
@@ -331,7 +331,7 @@ namespace SLGGame
                     // None counts as open.
                     if (WorldMapCityMgr.instance.cityHegemonyDic.ContainsKey(1))
                     {
-                        if (WorldMapCityMgr.instance.cityHegemonyDic[1].state != EnumCityHegemonyState.None)
+                        if (WorldMapCityMgr.instance.cityHegemonyDic[1].state != CityHegemonyState.Shield)
                         {
                             bRet = true;
                         }

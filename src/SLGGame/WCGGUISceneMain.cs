@@ -145,7 +145,7 @@ namespace SLGGame
                 foreach (KeyValuePair<int, BaseMapModel> city in Singleton<CityMapModel>.instance.CityMapIdDict)
                 {
                     city.Value.CheackUnlockState();
-                    if ((int)city.Value.UnLockState == (int)CityMapUnlockState.NotUnlock || (int)city.Value.UnLockState == (int)CityMapUnlockState.Fog)
+                    if ((int)city.Value.UnLockState == (int)CityMapUnlockState.None || (int)city.Value.UnLockState == (int)CityMapUnlockState.Fog)
                     {
                         unlockState++;
                     }

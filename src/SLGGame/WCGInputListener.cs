@@ -28,6 +28,9 @@ namespace SLGGame
 
         private RaycastHit lastHit;
 
+        // The object the last raycast hit; kept until another hit replaces it.
+        private GameObject hoveredObject;
+
         public MouseOrTouch currentTouch;
 
         public _AWCGInput _m_iCurrentInput;

@@ -385,12 +385,12 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// Goes through DLCommon.toInt, which may round differently from the truncation in
+        /// Goes through BattleUtils.ToInt, which may round differently from the truncation in
         /// getLegalVec.
         /// </summary>
         public DLMapPos ToMapPos()
         {
-            return new DLMapPos( DLCommon.toInt(x), DLCommon.toInt(z));
+            return new DLMapPos( SLGBattle.BattleUtils.ToInt(x), SLGBattle.BattleUtils.ToInt(z));
         }
 
         public Vector3 ToVector3(float _y = 0)

@@ -149,6 +149,17 @@ namespace SLGGame
             _initGrids();
         }
 
+        /// <summary> 05-29: the city changed state or holder: its level, holder and state with the seconds left </summary>
+        public void ChangeState(GC2GS.p005_WorldCityOp.GC2GS_005_029_CityStateNoticeRes _msg)
+        {
+            level = _msg.getCityLevel();
+            ownGuildId = _msg.getOwnGuildId();
+            guildCode = _msg.getGuildCode();
+            guildName = _msg.getGuildName();
+            state = (WorldCityState)_msg.getState();
+            _setStateRemain(_msg.getRemainSec());
+        }
+
         /// <summary> 05-40: the first guild to take it, and the wall-damage and kill ranks </summary>
         public void SetData(GC2GS.p005_WorldCityOp.GC2GS_005_040_GetCityFirstDamageRankRes _msg)
         {

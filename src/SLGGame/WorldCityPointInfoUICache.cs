@@ -10,6 +10,9 @@ namespace SLGGame
     [Hotfix]
     public class WorldCityPointInfoUICache : _AALUICacheController<GUIWndWorldCityPointInfo, GUIMonoWorldCityPointInfo>, SLGResCacheInterface
     {
+        // The transform every pooled item is parented under.
+        private Transform _m_tParentTrans;
+
         public WorldCityPointInfoUICache(int _minCount, int _maxCount) : base(_minCount, _maxCount)
         {
             // The root is read once, here. PointInfoCacheMgr's PrefabRootGo must already exist

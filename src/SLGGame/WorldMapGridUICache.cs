@@ -10,6 +10,9 @@ namespace SLGGame
     [Hotfix]
     public class WorldMapGridUICache : _AALUICacheController<GUIWndWorldMapGrid, GUIMonoWorldMapGrid>, SLGResCacheInterface
     {
+        // The transform every pooled item is parented under.
+        private Transform _m_tParentTrans;
+
         public WorldMapGridUICache(int _minCount, int _maxCount) : base(_minCount, _maxCount) {
             // The grid root is read once, here, so it must already exist when this pool is
             // constructed.

@@ -12,6 +12,8 @@ namespace SLGGame.Lua {
     public class Injection
     {
         public string name;
+        // The object the window's script sees under name.
+        public Object value;
     }
     
     #endregion
