@@ -10,7 +10,7 @@ namespace SLGGame
             // state stays unchanged.
             if (_msg.getResultCode() == 0)
             {
-                ALBasicGFX.GC_Item[] items = Singleton<ItemMgr>.instance.GetItemRewardList(_msg.getReward());
+                System.Collections.Generic.List<ItemReward> items = Singleton<ItemMgr>.instance.GetItemRewardList(_msg.getReward());
                 _ATWCGBasicAdditionUIScene<GUIAddSceneItemReceive>.instance.EnterScene(items, null);
                 // Advances to the next online reward stage locally and resets its elapsed seconds
                 // to 0, e.g. stage 2 becomes 3.

@@ -10,7 +10,7 @@ namespace SLGGame
             // state stays unchanged.
             if (_msg.getResultCode() == 0)
             {
-                ALBasicGFX.GC_Item[] items = Singleton<ItemMgr>.instance.GetItemRewardList(_msg.getReward());
+                System.Collections.Generic.List<ItemReward> items = Singleton<ItemMgr>.instance.GetItemRewardList(_msg.getReward());
                 _ATWCGBasicAdditionUIScene<GUIAddSceneItemReceive>.instance.EnterScene(items, null);
                 // Marks the claimed day locally from the reply's day index, without waiting for
                 // another login info push.

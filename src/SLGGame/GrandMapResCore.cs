@@ -27,6 +27,21 @@ namespace SLGGame
 
 
         //----------
+        /// <summary>
+        /// A holder of this map gives it up: its loaded info loses one use, and is discarded when
+        /// none is left. A map that is not loaded is left alone.
+        /// </summary>
+        public void reduceUseCount(ALBasicResIndexInfo _index)
+        {
+            if (null == _index)
+                return;
+
+            _ATALLoadedObjInfo<SOGrandMap> info;
+            if (_m_dLoadedObjInfoDic.TryGetValue(ALCommon.mergeInt(_index.mainId, _index.subId), out info))
+                info._releaseRef();
+        }
+
+        //----------
         protected override _ATALLoadedObjInfo<SOGrandMap> _createLoadedObjInfo(int _mainId, int _subId)
         {
             return new GrandMapLoadedObjInfo(_mainId, _subId);

@@ -189,7 +189,7 @@ namespace SLGGame
             if (minId == 0)
                 return false;
             if (_openUse)
-                SLGBasicUIWnd<GUIWndResBundleUse, GUIMonoResBundleUse>.instance.OpenWnd(_type);
+                SLGBasicUIWnd<GUIWndResBundleUse, GUIMonoResBundleUse>.instance.OpenWindow(_type);
             return true;
         }
 
@@ -671,6 +671,64 @@ namespace SLGGame
             if (!HeroRuneTable.ContainsKey(_runeId))
                 return false;
             return Singleton<CurrencyMgr>.instance.HeroStive >= HeroRuneTable.HeroRunesByKey(_runeId).CostGold;
+        }
+
+        #endregion
+
+        #region Quality textures
+
+        /// <summary>
+        /// The one of seven textures (white to gold) that goes with an item quality; None and
+        /// unknown qualities get the white one.
+        /// </summary>
+        private static StructGuildFlag _byQuality(EnumQuality _quality, StructGuildFlag? _white, StructGuildFlag? _green,
+            StructGuildFlag? _blue, StructGuildFlag? _purple, StructGuildFlag? _orange, StructGuildFlag? _red, StructGuildFlag? _gold)
+        {
+            switch (_quality)
+            {
+                case EnumQuality.green: return _green.Value;
+                case EnumQuality.blue: return _blue.Value;
+                case EnumQuality.purple: return _purple.Value;
+                case EnumQuality.orange: return _orange.Value;
+                case EnumQuality.red: return _red.Value;
+                case EnumQuality.gold: return _gold.Value;
+            }
+            return _white.Value;
+        }
+
+        /// <summary>The frame around an item icon.</summary>
+        public StructGuildFlag GetItemFrameTexture(EnumQuality _quality)
+        {
+            General g = GeneralTable.Instance;
+            return _byQuality(_quality, g.ItemFrameWhite, g.ItemFrameGreen, g.ItemFrameBlue, g.ItemFramePurple, g.ItemFrameOrange, g.ItemFrameRed, g.ItemFrameGold);
+        }
+
+        /// <summary>The background under an item icon.</summary>
+        public StructGuildFlag GetItemBgTexture(EnumQuality _quality)
+        {
+            General g = GeneralTable.Instance;
+            return _byQuality(_quality, g.ItemBgWhite, g.ItemBgGreen, g.ItemBgBlue, g.ItemBgPurple, g.ItemBgOrange, g.ItemBgRed, g.ItemBgGold);
+        }
+
+        /// <summary>The frame marking a shard (fragment) item.</summary>
+        public StructGuildFlag GetItemFragmentTexture(EnumQuality _quality)
+        {
+            General g = GeneralTable.Instance;
+            return _byQuality(_quality, g.ItemFragmentWhite, g.ItemFragmentGreen, g.ItemFragmentBlue, g.ItemFragmentPurple, g.ItemFragmentOrange, g.ItemFragmentRed, g.ItemFragmentGold);
+        }
+
+        /// <summary>The frame around a hero card shown as an item.</summary>
+        public StructGuildFlag GetHeroFrameTexture(EnumQuality _quality)
+        {
+            General g = GeneralTable.Instance;
+            return _byQuality(_quality, g.HeroFrameWhite, g.HeroFrameGreen, g.HeroFrameBlue, g.HeroFramePurple, g.HeroFrameOrange, g.HeroFrameRed, g.HeroFrameGold);
+        }
+
+        /// <summary>The background of a hero card shown as an item.</summary>
+        public StructGuildFlag GetCardBgTexture(EnumQuality _quality)
+        {
+            General g = GeneralTable.Instance;
+            return _byQuality(_quality, g.HeroBgWhite, g.HeroBgGreen, g.HeroBgBlue, g.HeroBgPurple, g.HeroBgOrange, g.HeroBgRed, g.HeroBgGold);
         }
 
         #endregion

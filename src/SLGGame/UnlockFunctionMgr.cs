@@ -12,6 +12,8 @@ namespace SLGGame
         private List<int> unlockDisplayList = new List<int>();
         private List<RefData.FunctionOpenDoc> checkUnlockList;
         private RectTransform unlockRect;
+        // The unlock effect on show, taken from the effect cache by InitSfxMono.
+        private WCGSfxMono unlockSfxMono;
         private List<DisplayUnlockObj> unlockList = new List<DisplayUnlockObj>();
         private int curUnlockIndex = -1;
         private List<ActivityGroup> activityList = new List<ActivityGroup>();
@@ -268,52 +270,52 @@ namespace SLGGame
             {
                 case EnumFunctionType.ActivityInfernal:
                     {
-                        activityType = (int)ActivityConst.EnumActivityType.Platform;
+                        activityType = (int)RefData.EnumActivityType.Infernal;
                     }
                     break;
                 case EnumFunctionType.ActivitySingle:
                     {
-                        activityType = (int)ActivityConst.EnumActivityType.Arena;
+                        activityType = (int)RefData.EnumActivityType.Single;
                     }
                     break;
                 case EnumFunctionType.ActivityHunt:
                     {
-                        activityType = (int)ActivityConst.EnumActivityType.SmallGan;
+                        activityType = (int)RefData.EnumActivityType.Hunt;
                     }
                     break;
                 case EnumFunctionType.ActivityResource:
                     {
-                        activityType = (int)ActivityConst.EnumActivityType.Resource;
+                        activityType = (int)RefData.EnumActivityType.Resource;
                     }
                     break;
                 case EnumFunctionType.ActivityVisit:
                     {
-                        activityType = (int)ActivityConst.EnumActivityType.Visit;
+                        activityType = (int)RefData.EnumActivityType.Visit;
                     }
                     break;
                 case EnumFunctionType.ActivityPubTask:
                     {
-                        activityType = (int)ActivityConst.EnumActivityType.PubTask;
+                        activityType = (int)RefData.EnumActivityType.PubTask;
                     }
                     break;
                 case EnumFunctionType.ActivityMerit:
                     {
-                        activityType = (int)ActivityConst.EnumActivityType.Merit;
+                        activityType = (int)RefData.EnumActivityType.Merit;
                     }
                     break;
                 case EnumFunctionType.ActivityAltar:
                     {
-                        activityType = (int)ActivityConst.EnumActivityType.Altar;
+                        activityType = (int)RefData.EnumActivityType.Altar;
                     }
                     break;
                 case EnumFunctionType.ActivityFestivalExchange:
                     {
-                        activityType = (int)ActivityConst.EnumActivityType.FestivalTask;
+                        activityType = (int)RefData.EnumActivityType.FestivalExchange;
                     }
                     break;
                 case EnumFunctionType.ActivityFestivalShop:
                     {
-                        activityType = (int)ActivityConst.EnumActivityType.FestivalExchange;
+                        activityType = (int)RefData.EnumActivityType.FestivalShop;
                     }
                     break;
             }

@@ -114,7 +114,7 @@ namespace SLGGame.Lua {
             }
             
             
-            TextAsset luaText = luaAssetBundleObj.load<TextAsset>(subPath);
+            TextAsset luaText = luaAssetBundleObj.load(subPath) as TextAsset;
             
             if (luaText != null)
                 return luaText.bytes;
