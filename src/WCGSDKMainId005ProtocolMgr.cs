@@ -34,7 +34,7 @@ public class WCGSDKMainId005ProtocolMgr : LANRARIASingleton<WCGSDKMainId005Proto
     #endregion
     #region 通知返回APP重启游戏
     public void reqReStartGame() {
-        LANRARIASingleton<WCGSDKAccessMgr>.instance.connectUnityToSDK(EWCGProtocolMainIndex.FUNCTION, EWCGFunctionProtocolInfoIndex.REQ_RE_START_GAME, new WCGSDK2GC_005_002_RetReStartGame(), null);
+        LANRARIASingleton<WCGSDKAccessMgr>.instance.connectUnityToSDK((byte)EWCGProtocolMainIndex.FUNCTION, (byte)EWCGFunctionProtocolInfoIndex.REQ_RE_START_GAME, new WCGSDK2GC_005_002_RetReStartGame(), null);
     }
 
     public void retReStartGame(bool isSuc) {
@@ -47,7 +47,7 @@ public class WCGSDKMainId005ProtocolMgr : LANRARIASingleton<WCGSDKMainId005Proto
     /// </summary>
     public void reqPermessions(string _permession, System.Action<bool> _callback) {
         int callbackId = Singleton<WCGSDKMainIdCallbackMgr>.instance.regCallback(_callback);
-        LANRARIASingleton<WCGSDKAccessMgr>.instance.connectUnityToSDK(EWCGProtocolMainIndex.FUNCTION, EWCGFunctionProtocolInfoIndex.REQ_PERMESSIONS, new WCGSDK2GC_005_003_RetPermessions(), WCGGC2SDK_005_003_ReqPermessions.makeData(_permession, callbackId));
+        LANRARIASingleton<WCGSDKAccessMgr>.instance.connectUnityToSDK((byte)EWCGProtocolMainIndex.FUNCTION, (byte)EWCGFunctionProtocolInfoIndex.REQ_PERMESSIONS, new WCGSDK2GC_005_003_RetPermessions(), WCGGC2SDK_005_003_ReqPermessions.makeData(_permession, callbackId));
     }
 
     public void retPermessions(bool _isSuc, int _callbackId) {
@@ -66,7 +66,7 @@ public class WCGSDKMainId005ProtocolMgr : LANRARIASingleton<WCGSDKMainId005Proto
         if (_eventId == -1) {
             return;
         }
-        LANRARIASingleton<WCGSDKAccessMgr>.instance.connectUnityToSDK(EWCGProtocolMainIndex.FUNCTION, EWCGFunctionProtocolInfoIndex.REQ_SHOW_MSG_CALL_BACK, new WCGSDK2GC_005_005_RetShowMsgCallBack(), WCGGC2SDK_005_005_ReqShowMsgCallBack.makeData(_eventId));
+        LANRARIASingleton<WCGSDKAccessMgr>.instance.connectUnityToSDK((byte)EWCGProtocolMainIndex.FUNCTION, (byte)EWCGFunctionProtocolInfoIndex.REQ_SHOW_MSG_CALL_BACK, new WCGSDK2GC_005_005_RetShowMsgCallBack(), WCGGC2SDK_005_005_ReqShowMsgCallBack.makeData(_eventId));
     }
 
     public void retShowMsgCallBack(bool _isSuc) {
@@ -100,7 +100,7 @@ public class WCGSDKMainId005ProtocolMgr : LANRARIASingleton<WCGSDKMainId005Proto
     /// <param name="_type"> 0:手机内部存储空间 </param>
     public void reqStorageSize(EWCGStorageSizeType _type, System.Action<bool, long> _callback) {
         _onReqStorageSize = _callback;
-        LANRARIASingleton<WCGSDKAccessMgr>.instance.connectUnityToSDK(EWCGProtocolMainIndex.FUNCTION, EWCGFunctionProtocolInfoIndex.REQ_STORAGE_SIZE, new WCGSDK2GC_005_007_RetStorageSize(), WCGGC2SDK_005_007_ReqStorageSize.makeData(_type));
+        LANRARIASingleton<WCGSDKAccessMgr>.instance.connectUnityToSDK((byte)EWCGProtocolMainIndex.FUNCTION, (byte)EWCGFunctionProtocolInfoIndex.REQ_STORAGE_SIZE, new WCGSDK2GC_005_007_RetStorageSize(), WCGGC2SDK_005_007_ReqStorageSize.makeData(_type));
     }
 
     public void retStorageSize(bool _isSuc, long _size) {

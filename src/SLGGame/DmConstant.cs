@@ -172,6 +172,9 @@ namespace SLGGame
 
         public static int CloudSfxMainId = 6000;//云特效MainId
         public static int CloudSfxSubId = 1015;//云特效SubId
+        public static float SfxPixelUnitCount = 100f;//特效像素单位（每单位像素数）
+        public static int MoveCitySfxTutorialMainId = 6000;//迁城落地特效MainId
+        public static int MoveCitySfxTutorialSubId = 1016;//迁城落地特效SubId
 
         public static int MapDangerRange = 8;//地图站点与动态buff半径
 

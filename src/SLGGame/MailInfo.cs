@@ -68,7 +68,7 @@ namespace SLGGame
         public byte[] detailsBuf;
 
         // 战报
-        public BattleReport battleReport = null;
+        public BattleReport battleReport;
         public Action<object> reqNameAction = null;
 
         //宝箱完成状态

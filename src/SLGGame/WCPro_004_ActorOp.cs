@@ -152,33 +152,33 @@ namespace SLGGame
             // appear in the window.
             if (_value > 0)
             {
-                itemInfoList.Add(RefData.EnumAttribute.Crit, _value);
+                itemInfoList.Add(RefData.EnumAttribute.critValue, _value);
             }
             _value = _itemData.PercisionValue;
             if (_value > 0)
             {
-                itemInfoList.Add(RefData.EnumAttribute.Precision, _value);
+                itemInfoList.Add(RefData.EnumAttribute.percisionValue, _value);
             }
             _value = _itemData.CritResistValue;
             if (_value > 0)
             {
-                itemInfoList.Add(RefData.EnumAttribute.CritResist, _value);
+                itemInfoList.Add(RefData.EnumAttribute.critResistValue, _value);
             }
             _value = _itemData.DodgeValue;
             if (_value > 0)
             {
-                itemInfoList.Add(RefData.EnumAttribute.Dodge, _value);
+                itemInfoList.Add(RefData.EnumAttribute.dodgeValue, _value);
             }
 
             _value = _itemData.Anger;
             if (_value > 0)
             {
-                itemInfoList.Add(RefData.EnumAttribute.Anger, _value);
+                itemInfoList.Add(RefData.EnumAttribute.anger, _value);
             }
             _value = _itemData.Troops;
             if (_value > 0)
             {
-                itemInfoList.Add(RefData.EnumAttribute.Soldier, _value);
+                itemInfoList.Add(RefData.EnumAttribute.troops, _value);
             }
 
             GUIWndRuneAttributeView.instance.OpenWnd(itemInfoList, _power);

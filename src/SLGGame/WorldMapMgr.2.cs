@@ -123,8 +123,20 @@ namespace SLGGame
             // Refresh origin and view centre both start at the player's position, so the first
             // drift test measures from there.
             lastRefreshCoordinate = lastCenterCoordinate = Singleton<CharacterMgr>.instance.Pos; //初始化展示的位置
-            myCity = GetGroundMapObjectRef((int)MapObjectElement.CoreCity, false);
+            myCity = GetGroundMapObjectRef((int)MapObjectElement.City, false);
             InitMap();
+        }
+
+        /// <summary>
+        /// Puts the world cities the map already holds back on their tiles, before the new
+        /// region data arrives.
+        /// </summary>
+        private void ShowWorldCityTest()
+        {
+            for (int i = 0; i < showWorldCityList.Count; i++)
+            {
+                SetTopObj(showWorldCityList[i]);
+            }
         }
 
         private void InitMap()

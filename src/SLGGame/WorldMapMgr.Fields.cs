@@ -23,6 +23,8 @@ namespace SLGGame
         private Dictionary<Vector2, GUIWndWorldMapGrid> worldCityGridPrefDic = new Dictionary<Vector2, GUIWndWorldMapGrid>(vector2Comparer);
         // Area border markers under DetailMapRoot, pooled and grown on demand.
         private List<GameObject> subBottom = new List<GameObject>();
+        // March paths on show, taken from MarchingPathCacheMgr.
+        private List<MarchingPathMono> marchingPathMonoList = new List<MarchingPathMono>();
         private GameObject detailMapRoot;
         private GameObject bottomSprite;
         // True until the map is first shown; a load then shows the map instead of refreshing it.

@@ -27,7 +27,7 @@ namespace SLGGame
 	    private static DelegateBridge __Hotfix0_OpenWindow;
 		public GUIWndGuildDailyGoalsReward() : base(EALUIWndLayer.ADDITION)
 		{
-			XLua.DelegateBridge a = this._c__Hotfix0_ctor;
+			XLua.DelegateBridge a = _c__Hotfix0_ctor;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -60,7 +60,7 @@ namespace SLGGame
 		/// </summary>
 		protected override void _onWndInitDone()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onWndInitDone;
+			XLua.DelegateBridge a = __Hotfix0__onWndInitDone;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -95,7 +95,7 @@ namespace SLGGame
 		}
 		protected override void _onShowWnd()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onShowWnd;
+			XLua.DelegateBridge a = __Hotfix0__onShowWnd;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -105,7 +105,7 @@ namespace SLGGame
 		}
 		protected override void _onHideWnd()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onHideWnd;
+			XLua.DelegateBridge a = __Hotfix0__onHideWnd;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -113,7 +113,7 @@ namespace SLGGame
 		}
 		protected override void _onReset()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onReset;
+			XLua.DelegateBridge a = __Hotfix0__onReset;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -141,7 +141,7 @@ namespace SLGGame
 		}
 		protected override void _onDiscard()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onDiscard;
+			XLua.DelegateBridge a = __Hotfix0__onDiscard;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -169,7 +169,7 @@ namespace SLGGame
 		}
 		private void OnClickClose(GameObject _go)
 		{
-			XLua.DelegateBridge a = this.__Hotfix0_OnClickClose;
+			XLua.DelegateBridge a = __Hotfix0_OnClickClose;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp325((object)this, (object)_go);
@@ -179,7 +179,7 @@ namespace SLGGame
 		}
         private void InitReward()
         {
-            XLua.DelegateBridge a = this.__Hotfix0_InitReward;
+            XLua.DelegateBridge a = __Hotfix0_InitReward;
             if (a != null)
             {
                 a.__Gen_Delegate_Imp6((object)this);
@@ -294,7 +294,7 @@ namespace SLGGame
         }
         public void OpenWindow(int _refID, int _index)
 		{
-			XLua.DelegateBridge a = this.__Hotfix0_OpenWindow;
+			XLua.DelegateBridge a = __Hotfix0_OpenWindow;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp528((object)this, _refID, _index);
@@ -342,7 +342,7 @@ namespace SLGGame
 	    private static DelegateBridge __Hotfix0_RefreshWnd;
 		public GUIWndGuildDonate() : base(EALUIWndLayer.ADDITION)
 		{
-			XLua.DelegateBridge a = this._c__Hotfix0_ctor;
+			XLua.DelegateBridge a = _c__Hotfix0_ctor;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -371,7 +371,7 @@ namespace SLGGame
 		}
 		protected override void _onWndInitDone()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onWndInitDone;
+			XLua.DelegateBridge a = __Hotfix0__onWndInitDone;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -383,7 +383,7 @@ namespace SLGGame
 		}
 		protected override void _onShowWnd()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onShowWnd;
+			XLua.DelegateBridge a = __Hotfix0__onShowWnd;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -402,7 +402,7 @@ namespace SLGGame
 		}
 		protected override void _onHideWnd()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onHideWnd;
+			XLua.DelegateBridge a = __Hotfix0__onHideWnd;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -415,7 +415,7 @@ namespace SLGGame
 		}
 		protected override void _onReset()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onReset;
+			XLua.DelegateBridge a = __Hotfix0__onReset;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -423,7 +423,7 @@ namespace SLGGame
 		}
 		protected override void _onDiscard()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onDiscard;
+			XLua.DelegateBridge a = __Hotfix0__onDiscard;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -431,7 +431,7 @@ namespace SLGGame
 		}
 		private void OnClickClose(GameObject _go)
 		{
-			XLua.DelegateBridge a = this.__Hotfix0_OnClickClose;
+			XLua.DelegateBridge a = __Hotfix0_OnClickClose;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp325((object)this, (object)_go);
@@ -441,7 +441,7 @@ namespace SLGGame
 		}
         private void OnClickNormalDonate(GameObject _go)
         {
-            XLua.DelegateBridge a = this.__Hotfix0_OnClickNormalDonate;
+            XLua.DelegateBridge a = __Hotfix0_OnClickNormalDonate;
             if (a != null)
             {
                 a.__Gen_Delegate_Imp325((object)this, (object)_go);
@@ -475,7 +475,7 @@ namespace SLGGame
         }
         private void OnClickAdvancedDonate(GameObject _go)
         {
-            XLua.DelegateBridge a = this.__Hotfix0_OnClickAdvancedDonate;
+            XLua.DelegateBridge a = __Hotfix0_OnClickAdvancedDonate;
             if (a != null)
             {
                 a.__Gen_Delegate_Imp325((object)this, (object)_go);
@@ -500,7 +500,7 @@ namespace SLGGame
         }
 		private void SetButtonState()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0_SetButtonState;
+			XLua.DelegateBridge a = __Hotfix0_SetButtonState;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -522,7 +522,7 @@ namespace SLGGame
 		}
 		private void OnButtonState(object _objs)
 		{
-			XLua.DelegateBridge a = this.__Hotfix0_OnButtonState;
+			XLua.DelegateBridge a = __Hotfix0_OnButtonState;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp325((object)this, (object)_objs);
@@ -539,7 +539,7 @@ namespace SLGGame
 		}
         private void RefreshWnd(object _obj)
         {
-            XLua.DelegateBridge a = this.__Hotfix0_RefreshWnd;
+            XLua.DelegateBridge a = __Hotfix0_RefreshWnd;
             if (a != null)
             {
                 a.__Gen_Delegate_Imp325((object)this, (object)_obj);
@@ -597,7 +597,7 @@ namespace SLGGame
 	    private static DelegateBridge __Hotfix0_OpenFlagWnd;
 		public GUIWndGuildFlag() : base(EALUIWndLayer.ADDITION)
 		{
-			XLua.DelegateBridge a = this._c__Hotfix0_ctor;
+			XLua.DelegateBridge a = _c__Hotfix0_ctor;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -626,7 +626,7 @@ namespace SLGGame
 		}
 		protected override void _onWndInitDone()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onWndInitDone;
+			XLua.DelegateBridge a = __Hotfix0__onWndInitDone;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -649,7 +649,7 @@ namespace SLGGame
 		}
 		protected override void _onShowWnd()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onShowWnd;
+			XLua.DelegateBridge a = __Hotfix0__onShowWnd;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -662,7 +662,7 @@ namespace SLGGame
 		}
 		protected override void _onHideWnd()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onHideWnd;
+			XLua.DelegateBridge a = __Hotfix0__onHideWnd;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -670,7 +670,7 @@ namespace SLGGame
 		}
 		protected override void _onReset()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onReset;
+			XLua.DelegateBridge a = __Hotfix0__onReset;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -683,7 +683,7 @@ namespace SLGGame
 		}
 		protected override void _onDiscard()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0__onDiscard;
+			XLua.DelegateBridge a = __Hotfix0__onDiscard;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -699,7 +699,7 @@ namespace SLGGame
 		}
 		private void Init()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0_Init;
+			XLua.DelegateBridge a = __Hotfix0_Init;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
@@ -718,7 +718,7 @@ namespace SLGGame
 		}
 		private void OnClickClose(GameObject _go)
 		{
-			XLua.DelegateBridge a = this.__Hotfix0_OnClickClose;
+			XLua.DelegateBridge a = __Hotfix0_OnClickClose;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp325((object)this, (object)_go);
@@ -728,7 +728,7 @@ namespace SLGGame
 		}
         private void OnClickSure(GameObject _go)
         {
-            XLua.DelegateBridge a = this.__Hotfix0_OnClickSure;
+            XLua.DelegateBridge a = __Hotfix0_OnClickSure;
             if (a != null)
             {
                 a.__Gen_Delegate_Imp325((object)this, (object)_go);
@@ -785,7 +785,7 @@ namespace SLGGame
         }
         private void OnRandomClick(GameObject _go)
         {
-            XLua.DelegateBridge a = this.__Hotfix0_OnRandomClick;
+            XLua.DelegateBridge a = __Hotfix0_OnRandomClick;
             if (a != null)
             {
                 a.__Gen_Delegate_Imp325((object)this, (object)_go);
@@ -800,7 +800,7 @@ namespace SLGGame
         }
 		public void OpenFlagWnd()
 		{
-			XLua.DelegateBridge a = this.__Hotfix0_OpenFlagWnd;
+			XLua.DelegateBridge a = __Hotfix0_OpenFlagWnd;
 			if (a != null)
 			{
 				a.__Gen_Delegate_Imp6((object)this);
