@@ -1,5 +1,8 @@
 public class PGUIMonoCircle : GarvaFen._AALBasicUIWndMono
 {
+    // The message shown under the waiting circle.
+    public UnityEngine.UI.Text msg;
+
 	static public string assetPath
 	{
 		// Bundle path this window is loaded from.

@@ -1,11 +1,19 @@
 using UnityEngine;
 using GarvaFen;
+using UnityEngine.UI;
 
 /// <summary>
 /// Declares no assetPath or objName, unlike WCGPGUIMonoNotice below.
 /// </summary>
 public class WCGGGUIMonoNoticeInfo : _AALBasicUIWndMono
 {
+    // A notice: title, and either its text or its picture.
+    public Text txtTitle;
+    public Text txtContent;
+    public GameObject textContentGo;
+    public GameObject imageContentGo;
+    public RawImage imageContent;
+
 
 }
 

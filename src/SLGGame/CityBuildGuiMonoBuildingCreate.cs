@@ -9,6 +9,10 @@ namespace SLGGame
     /// </summary>
     public class CityBuildGuiMonoBuildingCreate : _AALBasicUIWndMono
     {
+        // The confirm and cancel buttons of the placing menu.
+        public GameObject confirmBtn;
+        public GameObject cancleMenu;
+
         public static string objName
         {
             get

@@ -10,5 +10,8 @@ namespace SLGGame
     /// </summary>
     public class CityBuildGuiMonoBuildingShopItem : _TALUGUIMonoGridItem
     {
+        // The goods card this grid item shows.
+        public CityBuildGuiMonoBuildingShopGoods goods;
+
     }
 }

@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
+using System.Collections.Generic;
 
 namespace SLGGame
 {
@@ -9,6 +10,26 @@ namespace SLGGame
 	/// </summary>
 	public  class DMGGUIMonoBattleResult : GarvaFen._AALBasicUIWndMono
 	{
+	    // Win/lose marks, stars, reward and hero grids, and the buttons leading on from the result.
+	    public GameObject imagewin;
+	    public GameObject imagefaild;
+	    public Animator AnimatorCrown;
+	    public List<GameObject> goStartList = new List<GameObject>();
+	    public GameObject goStarIntroduce;
+	    public GameObject goScrollItem;
+	    public GameObject goLoseApproach;
+	    public GameObject battleQuitBtn;
+	    public GameObject btnDataStatistics;
+	    public GameObject btnIntroduce;
+	    public GameObject btnHero;
+	    public GameObject btnOrdnance;
+	    public GameObject btnCollege;
+	    public GameObject btnAstrology;
+	    public GameObject btnBarracks;
+	    public GameObject btnReplay;
+	    public GUIMonoLevelRewardGrid gUIMonoItemReceiveGrid;
+	    public GUIMonoHeroUpgradeGrid monoHeroUpgradeGrid;
+
 		public static string objName
 		{
 			get

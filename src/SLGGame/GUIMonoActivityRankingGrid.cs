@@ -8,6 +8,9 @@ namespace SLGGame
     /// </summary>
     public class GUIMonoActivityRankingGrid : _TALUGUIMonoGridWnd<GUIMonoActivityRankingItem>
     {
+        // Shown when the ranking is empty.
+        public GameObject goNone;
+
 
     }
 }

@@ -8,6 +8,11 @@ namespace SLGGame
     /// </summary>
     public class GUIMonoActivityResident : _AALBasicUIWndMono
     {
+        // Close and monthly-card buttons and the list of activities.
+        public GameObject btnClose;
+        public GameObject monthlyCardGo;
+        public GUIMonoActivityContainer monoActivityContainer;
+
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_ActivityResident"; } }
     }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using GarvaFen;
+using UnityEngine.UI;
 
 namespace SLGGame
 {
@@ -8,6 +9,15 @@ namespace SLGGame
     /// </summary>
     public class GUIMonoActivityShop : _AALBasicUIWndMono
     {
+        // The activity shop: background, coin icon and count, time left, tips and the goods list.
+        public GameObject btnClose;
+        public Image imgBg;
+        public Image imgCurrency;
+        public Text txtCoinNum;
+        public Text txtTime;
+        public Text txtTips;
+        public GUIMonoActivityShopContainer monoActivityShopContainer;
+
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_ActivityShop"; } }
     }

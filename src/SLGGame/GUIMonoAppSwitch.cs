@@ -8,6 +8,11 @@ namespace SLGGame
     /// </summary>
     public class GUIMonoAppSwitch : _AALBasicUIWndMono
     {
+        // Close button, the parent of the app entries and the entry template.
+        public GameObject btnClose;
+        public GameObject goParent;
+        public GUIMonoSubAppSwitch subAppSwitch;
+
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_AppSwitch"; } }
     }

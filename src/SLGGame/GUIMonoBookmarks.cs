@@ -1,5 +1,6 @@
 using UnityEngine;
 using GarvaFen;
+using UnityEngine.UI;
 
 namespace SLGGame
 {
@@ -8,6 +9,16 @@ namespace SLGGame
     /// </summary>
     public class GUIMonoBookmarks : _AALBasicUIWndMono
     {
+        // The bookmark editor: title, position, name field and the three kind toggles.
+        public GameObject btnClose;
+        public GameObject btnConfirm;
+        public Text title;
+        public Text txtPos;
+        public InputField inputField;
+        public Toggle togCommon;
+        public Toggle togFriend;
+        public Toggle togEnemy;
+
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_Bookmarks"; } }
     }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using GarvaFen;
+using UnityEngine.UI;
 
 namespace SLGGame
 {
@@ -8,6 +9,11 @@ namespace SLGGame
     /// </summary>
     public class GUIMonoSubAppSwitch : _AALBasicUIWndMono
     {
+        // One app entry: its button, icon and title.
+        public GameObject btnApp;
+        public Image imgApp;
+        public Text txtApp;
+
 
     }
 }

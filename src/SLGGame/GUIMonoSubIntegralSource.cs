@@ -1,5 +1,6 @@
 using UnityEngine;
 using GarvaFen;
+using UnityEngine.UI;
 
 namespace SLGGame
 {
@@ -8,6 +9,13 @@ namespace SLGGame
     /// </summary>
     public class GUIMonoSubIntegralSource : _AALBasicUIWndMono
     {
+        // One points source: go button, icon, name and its folding tip.
+        public GameObject btnGo;
+        public Image imgIcon;
+        public Text txtName;
+        public Text txtTips;
+        public GameObject goTips;
+
 
     }
 }

@@ -8,6 +8,10 @@ namespace SLGGame
     /// </summary>
     public class GuiMonoAppChange : _AALBasicUIWndMono
     {
+        // The current platform entry and the other one.
+        public GuiMonoSubAppPlat mainSubAppPlat;
+        public GuiMonoSubAppPlat subAppPlat;
+
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_AppChange"; } }
     }
