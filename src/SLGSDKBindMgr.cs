@@ -65,4 +65,16 @@ public class SLGSDKBindMgr : Singleton<SLGSDKBindMgr>
     {
         SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo("账号绑定功能建设中...");
     }
+
+    /// <summary>
+    /// The blank mask that blocks input while a bind with a login platform is under way: open
+    /// takes one count of the mask, close gives it back.
+    /// </summary>
+    public void openBlindBlankMask(bool _open)
+    {
+        if (_open)
+            SLGBasicUIWnd<GUIWndBlankMask, GUIMonoBlankMask>.instance.OpenWindow(false);
+        else
+            SLGBasicUIWnd<GUIWndBlankMask, GUIMonoBlankMask>.instance.CloseWindow(false);
+    }
 }

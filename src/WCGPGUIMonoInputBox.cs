@@ -1,3 +1,4 @@
+using UnityEngine.UI;
 using UnityEngine;
 using GarvaFen;
 
@@ -14,4 +15,8 @@ public class WCGPGUIMonoInputBox : _AALBasicUIWndMono
     {
         get { return "input_box"; }
     }
+    public Text txtTitle;
+    public InputField inputField;
+    public Text txtBtn;
+    public Button btnConfirm;
 }

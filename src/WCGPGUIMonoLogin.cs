@@ -1,3 +1,4 @@
+using UnityEngine.UI;
 using UnityEngine;
 using GarvaFen;
 
@@ -15,4 +16,9 @@ public class WCGPGUIMonoLogin : _AALBasicUIWndMono
 		get { return "win_login"; }
 	}
 
+	public Button enterBtn;
+	public Button registerBtn;
+	public Button backBtn;
+	public InputField userName;
+	public InputField passWord;
 }

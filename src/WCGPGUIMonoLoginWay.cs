@@ -1,3 +1,4 @@
+using UnityEngine.UI;
 using UnityEngine;
 using GarvaFen;
 
@@ -14,4 +15,7 @@ public class WCGPGUIMonoLoginWay : _AALBasicUIWndMono
     {
         get { return "win_login_way"; }
     }
+    public Button btnVisitor;
+    public Button btnMJAccount;
+    public Button btnMoreWay;
 }

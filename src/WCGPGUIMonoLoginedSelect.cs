@@ -1,3 +1,4 @@
+using UnityEngine.UI;
 using UnityEngine;
 using GarvaFen;
 
@@ -14,4 +15,8 @@ public class WCGPGUIMonoLoginedSelect : _AALBasicUIWndMono
 	{
 		get { return "win_logined_select"; }
 	}
+	public Text txtSelectAcount;
+	public Button btnSelect;
+	public Button btnLogin;
+	public Button btnOther;
 }

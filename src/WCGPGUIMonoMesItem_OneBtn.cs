@@ -1,3 +1,4 @@
+using UnityEngine.UI;
 using GarvaFen;
 
 /// <summary>
@@ -15,4 +16,7 @@ public class WCGPGUIMonoMesItem_OneBtn : _AALBasicUIWndMono
         get { return "mes_one_btn"; }
     }
 
+    public Text textLabel;
+    public Text btnTxt;
+    public Button btn;
 }

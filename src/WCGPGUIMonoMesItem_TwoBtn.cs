@@ -1,3 +1,4 @@
+using UnityEngine.UI;
 using GarvaFen;
 
 using sg = SLGGame;
@@ -14,4 +15,9 @@ public class WCGPGUIMonoMesItem_TwoBtn : _AALBasicUIWndMono
     {
         get { return "mes_two_btn"; }
     }
+    public Text textLabel;
+    public Text leftBtnTxt;
+    public Text rightBtnTxt;
+    public Button leftBtn;
+    public Button rightBtn;
 }

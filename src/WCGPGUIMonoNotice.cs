@@ -1,3 +1,4 @@
+using UnityEngine.UI;
 using UnityEngine;
 using GarvaFen;
 
@@ -22,4 +23,6 @@ public class WCGPGUIMonoNotice : _AALBasicUIWndMono
     {
         get { return "win_before_notice"; }
     }
+    public WCGGGUIMonoNoticeInfo monoNoticeInfo;
+    public Button btnClose;
 }

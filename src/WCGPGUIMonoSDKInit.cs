@@ -1,3 +1,4 @@
+using UnityEngine.UI;
 using UnityEngine;
 using GarvaFen;
 
@@ -14,4 +15,5 @@ public class WCGPGUIMonoSDKInit : _AALBasicUIWndMono
 	{
 		get { return "win_sdk_init"; }
 	}
+	public Text txtSDKInitTip;
 }

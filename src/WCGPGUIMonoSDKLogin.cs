@@ -14,4 +14,5 @@ public class WCGPGUIMonoSDKLogin : _AALBasicUIWndMono
 	{
 		get { return "win_sdk_login"; }
 	}
+	public WCGPGUIMonoSDKLoginGrid loginGrid;
 }

@@ -1,7 +1,11 @@
+using UnityEngine.UI;
 using GarvaFen;
 
 public class WCGPGUIMonoSDKLoginGridItem : _TALUGUIMonoGridItem
 {
+    public Button btnLogin;
+    public Image imgLoginIcon;
+    public Text txtName;
 }
 
 /// <summary>

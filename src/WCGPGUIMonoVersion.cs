@@ -1,3 +1,4 @@
+using UnityEngine.UI;
 // win_versioninfo
 
 using UnityEngine;
@@ -15,4 +16,8 @@ public class WCGPGUIMonoVersion : _AALBasicUIWndMono
     {
         get { return "win_versioninfo"; }
     }
+    public Text ClientVersion;
+    public Text ServerVersion;
+    public Text AssetsVersion;
+    public Button helpBtn;
 }

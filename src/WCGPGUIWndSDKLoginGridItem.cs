@@ -1,5 +1,6 @@
 using GarvaFen;
 using UnityEngine;
+using SLGGame;
 
     public partial class WCGPGUIWndSDKLoginGridItem : _ATALBasicUISubWnd<WCGPGUIMonoSDKLoginGridItem>
     {

@@ -33,6 +33,11 @@ public class WCGSDKAccessMgr : LANRARIASingleton<WCGSDKAccessMgr> {
         _callback.onFail(0, string.Empty);
     }
 
+    /// <summary> The same, for the function protocols named by their enums (main 5). </summary>
+    public void connectUnityToSDK(EWCGProtocolMainIndex _mainId, EWCGFunctionProtocolInfoIndex _subId, _IWCGSDKCallbackDealer _callback, object _obj) {
+        connectUnityToSDK((byte)_mainId, (byte)_subId, _callback, _obj);
+    }
+
     /// <summary>
     /// Receives every JSON message from the native side. The message carries errorcode, callback
     /// and data.

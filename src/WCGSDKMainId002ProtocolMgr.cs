@@ -31,7 +31,7 @@ public class WCGSDKMainId002ProtocolMgr : WCGSingleton<WCGSDKMainId002ProtocolMg
 			case EWCGAppLoginPlatformType.VK:
 				{
 					
-					VKMgr.VK_instance.Login(new WCGSDK2GC_002_002_RetLogin());
+					VKMgr.instance.Login(new WCGSDK2GC_002_002_RetLogin());
 				}
 				break;
 			case EWCGAppLoginPlatformType.FACEBOOK:
@@ -41,7 +41,7 @@ public class WCGSDKMainId002ProtocolMgr : WCGSingleton<WCGSDKMainId002ProtocolMg
 				break;
 			case EWCGAppLoginPlatformType.GOOGLE:
 				{
-					GooglePlayMgr.Instance.Login(new WCGSDK2GC_002_002_RetLogin());
+					GooglePlayMgr.instance.Login(new WCGSDK2GC_002_002_RetLogin());
 				}
 				break;
 			// WECHAT and QQ only log an error, so no login result is delivered for them.
@@ -116,13 +116,13 @@ public class WCGSDKMainId002ProtocolMgr : WCGSingleton<WCGSDKMainId002ProtocolMg
             // GOOGLE is handled before the switch because the switch has no GOOGLE case.
             if (_loginType == EWCGAppLoginPlatformType.GOOGLE)
             {
-                GooglePlayMgr.Instance.Bind(new WCGSDK2GC_002_011_RetBindGuest());
+                GooglePlayMgr.instance.Bind(new WCGSDK2GC_002_011_RetBindGuest());
             }
 			switch(_loginType)
 			{
 				case EWCGAppLoginPlatformType.VK:
 					{
-						VKMgr.VK_instance.Bind(new WCGSDK2GC_002_011_RetBindGuest());
+						VKMgr.instance.Bind(new WCGSDK2GC_002_011_RetBindGuest());
 					}
 					break;
 				case EWCGAppLoginPlatformType.FACEBOOK:
@@ -157,7 +157,7 @@ public class WCGSDKMainId002ProtocolMgr : WCGSingleton<WCGSDKMainId002ProtocolMg
             // opened but no bind is requested.
             if (_loginType == EWCGAppLoginPlatformType.GOOGLE)
             {
-                GooglePlayMgr.Instance.ThirdBind(new WCGSDK2GC_002_011_RetBindGuest());
+                GooglePlayMgr.instance.ThirdBind(new WCGSDK2GC_002_011_RetBindGuest());
             }
             if (_loginType == EWCGAppLoginPlatformType.FACEBOOK)
             {
@@ -165,7 +165,7 @@ public class WCGSDKMainId002ProtocolMgr : WCGSingleton<WCGSDKMainId002ProtocolMg
             }
             if (_loginType == EWCGAppLoginPlatformType.VK)
             {
-                VKMgr.VK_instance.ThirdBind(new WCGSDK2GC_002_011_RetBindGuest());
+                VKMgr.instance.ThirdBind(new WCGSDK2GC_002_011_RetBindGuest());
             }
 			
         }

@@ -48,7 +48,7 @@ namespace SLGGame
         /// <summary>
         /// A visible spinner window is closed first so it does not sit over the popup.
         /// </summary>
-        public void showOneBtnMes(string _mes, string _btnTxt, Action _clickDelegate)
+        public void showOneBtnMes(string _mes, string _btnTxt, Action _clickDelegate = null)
         {
             if (SLGBasicUIWnd<PGUIWndCircle, PGUIMonoCircle>.instance.isShow)
             {

@@ -415,7 +415,7 @@ namespace SLGGame
             hitMonsterIdList = new List<int>(_msg.getHitMonsterIdList());
             // Read through the singleton, which is this instance, after vipLevel was set above.
             // VipsByKey is used here even for level 0, unlike the queue lookup above.
-            freeTime = VipTable.VipsByKey(Singleton<CharacterMgr>.instance.VipLevel).VipFreeSpeedUpTime;
+            freeTime = (int)VipTable.VipsByKey(Singleton<CharacterMgr>.instance.VipLevel).VipFreeSpeedUpTime;
             perform = _msg.getFeats();
             int _hasAttackedCnt = 0;
             // TryGetValue leaves the count at 0 when the counter is absent, so the red point is
@@ -504,7 +504,7 @@ namespace SLGGame
             // counter list at login.
             holdUpgradeNum = _vipRef.VipBuildingQueueNum;
             holdScienceUpgradeNum = _vipRef.VipScienceQueueNum;
-            freeTime = _vipRef.VipFreeSpeedUpTime;
+            freeTime = (int)_vipRef.VipFreeSpeedUpTime;
             if (_level > _oldVipLevel)
             {
                 SlgMsgSend.SendMsg(SlgMsgType.UPDATE_PLAYER_VIPLEVELUP, null);

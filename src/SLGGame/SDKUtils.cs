@@ -333,7 +333,7 @@ namespace SLGGame
 
             // The MD5 digest is lower-cased before sending, so the server must compare it in
             // lower-case hex.
-            string sign = WCGSDKUtils.CryptoUtils.getMD5(str).ToLower();
+            string sign = CryptoUtils.getMD5(str).ToLower();
 
             List<IMultipartFormSection> form = new List<IMultipartFormSection>();
             try

@@ -219,7 +219,7 @@ namespace SLGGame
 		        string progress = (SingletonMonoBehaviour<BackgroundDownloadMgr>.Instance.Progress * 100).ToString("F2") + "%";
                 Debug.LogFormat("新手第一次进入主城, 记录后台下载进度 {0}", progress);
 
-		        int _playerId = Singleton<CharacterMgr>.instance.PlayerId;
+		        long _playerId = Singleton<CharacterMgr>.instance.PlayerId;
 
 		        WCGSingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(_playerId.ToString(), EWCGMivitoPHPEventIndex.BackGroundDownload_2, progress);
 		    }
