@@ -115,7 +115,7 @@ namespace SLGGame {
 
             _m_loginURL = loginPlatformInfo.loginSignUrl;
             if (_m_useIp) {
-                _m_loginURL = GarvaFen.ALSOGlobalSetting.instance.platInfo.guestLoginFallbackURL;
+                _m_loginURL = GarvaFen.ALSOGlobalSetting.Instance.platInfo.guestLoginFallbackURL;
             }
             var _loginJson = new LitJson.JsonData();
 
@@ -167,7 +167,7 @@ namespace SLGGame {
                 else {
                     if (!_m_useIp) {
                         _m_useIp = true;
-                        _m_loginURL = GarvaFen.ALSOGlobalSetting.instance.platInfo.guestLoginFallbackURL;
+                        _m_loginURL = GarvaFen.ALSOGlobalSetting.Instance.platInfo.guestLoginFallbackURL;
                         _m_retryCount = 1;
                         DoLogin();
                     }
