@@ -1,5 +1,5 @@
 // Stand-in for the game's login server (LS): accepts any account name (a password is not checked:
-// no account store), gives each name a stable uid, answers 1/1 ReqBasicInfo with RetBasicInfo and
+// no account store; an SDK login's token must be one the PHP guest sign-in gave), gives each name a stable uid, answers 1/1 ReqBasicInfo with RetBasicInfo and
 // 1/2 EnterGame with EnterGameRes pointing at the game server stand-in, with a check code that
 // the game server stand-in accepts once.
 using System;
@@ -67,6 +67,13 @@ namespace StandInServers
             // a token login (reconnect) names the account by its uid; a normal login by its name
             string user = string.IsNullOrEmpty(_c.userName) ? "guest" : _c.userName;
             long uid = long.TryParse(user, out long given) && given > 0 ? given : StandInAccounts.uidOf(user);
+            // an SDK sign-in (client type 1) names the account the PHP sign-in gave, with its token
+            if (_c.clientType == 1 && !StandInAccounts.checkCode(uid, _c.password))
+            {
+                log("refused the SDK login of account " + uid + ": not a token of the sign-in");
+                _c.answerHandshake(false, string.Empty);
+                return false;
+            }
             Session s = new Session { uid = uid, token = "token-" + uid };
             lock (_m_sessions)
                 _m_sessions[_c] = s;

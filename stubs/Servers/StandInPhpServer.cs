@@ -2,7 +2,9 @@
 // version's config txt (GET /<major>_<minor>_<revision>_<build>_android.txt, the JSON keys that
 // WCGPHPConfigMgr reads, pointing the client at the login server stand-in), and the POST
 // /Source/index/type/<n> services the start asks: 906 platform maintenance (no), 501 notice before
-// the game, 403 store goods (none), 103 game function switches (none). Anything else is 404.
+// the game, 403 store goods (none), 103 game function switches (none); and the guest sign-in
+// (POST /Login/UidRegDm: the device's UID of the form's login_data gets a stable account id and a
+// token the login server takes). Anything else is 404.
 using System;
 using System.IO;
 using System.Net;
@@ -77,13 +79,16 @@ namespace StandInServers
         private void _answer(HttpListenerContext _ctx)
         {
             string path = _ctx.Request.Url.AbsolutePath;
-            // the form is read and dropped: the answers do not depend on it
+            // only the guest sign-in reads its form; the other answers do not depend on it
+            string form;
             using (StreamReader r = new StreamReader(_ctx.Request.InputStream))
-                r.ReadToEnd();
+                form = r.ReadToEnd();
 
             string body = null;
             if (Regex.IsMatch(path, @"^/\d+_\d+_\d+_\d+_\w+\.txt$"))
                 body = configTxt();
+            else if (path == "/Login/UidRegDm")
+                body = guestSignIn(_formField(form, "login_data"));
             else
             {
                 Match m = Regex.Match(path, @"^/Source/index/type/(\d+)$");
@@ -105,6 +110,60 @@ namespace StandInServers
             _ctx.Response.ContentLength64 = bytes.Length;
             _ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
             _ctx.Response.OutputStream.Close();
+        }
+
+        /// <summary>
+        /// The guest sign-in: _loginData is the URL-escaped JSON {"UID": device id}. State 1000 with
+        /// the account id of the device, a token, and the registration info (URL-escaped JSON).
+        /// </summary>
+        public string guestSignIn(string _loginData)
+        {
+            string udid = string.Empty;
+            try
+            {
+                JsonData login = JsonMapper.ToObject(Uri.UnescapeDataString(_loginData ?? string.Empty));
+                if (login.IsObject && login.Keys.Contains("UID") && login["UID"] != null)
+                    udid = login["UID"].ToString();
+            }
+            catch (Exception)
+            {
+            }
+            JsonData res = new JsonData();
+            if (string.IsNullOrEmpty(udid))
+            {
+                res["state"] = 1001;
+                res["msg"] = "no device id";
+                return res.ToJson();
+            }
+            long id = StandInAccounts.uidOf("guest:" + udid);
+            DateTime now = DateTime.Now;
+            JsonData reg = new JsonData();
+            reg["orgfrom"] = "guest";
+            reg["udid"] = udid;
+            reg["regip"] = "127.0.0.1";
+            reg["nation"] = string.Empty;
+            reg["email"] = string.Empty;
+            reg["createdate"] = int.Parse(now.ToString("yyyyMMdd"));
+            reg["createtime"] = int.Parse(now.ToString("HHmmss"));
+            res["state"] = 1000;
+            res["msg"] = "ok";
+            res["id"] = (int)id;
+            res["token"] = StandInAccounts.issueCheckCode(id);
+            res["player_info"] = Uri.EscapeDataString(reg.ToJson());
+            Console.WriteLine("[php endpoints] guest sign-in of device " + udid + ": account " + id);
+            return res.ToJson();
+        }
+
+        /// <summary> the value of the field _name of a multipart or url-encoded form, or null </summary>
+        private static string _formField(string _form, string _name)
+        {
+            if (string.IsNullOrEmpty(_form))
+                return null;
+            Match m = Regex.Match(_form, "name=\"?" + Regex.Escape(_name) + "\"?[^\\r\\n]*\\r?\\n(?:[^\\r\\n]+\\r?\\n)*\\r?\\n(.*?)\\r?\\n--", RegexOptions.Singleline);
+            if (m.Success)
+                return m.Groups[1].Value;
+            m = Regex.Match(_form, "(?:^|&)" + Regex.Escape(_name) + "=([^&]*)");
+            return m.Success ? Uri.UnescapeDataString(m.Groups[1].Value.Replace('+', ' ')) : null;
         }
 
         /// <summary> the config of the client's version </summary>
