@@ -9,6 +9,8 @@ using GarvaFen;
 public class WCGPSOLoginCommonInfo: ScriptableObject {
 	public CYNOTOSceneIndex loginSceneIndex;
 	public WCGCameraSettingInfo cameraSettingInfo;
+	/// <summary> the sound object every button click plays, made once by the audio manager </summary>
+	public GameObject commonClickSoundPrefab;
 
 	public WCGPSOLoginCommonInfo():base() {
 	}

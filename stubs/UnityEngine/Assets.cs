@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine (UnityEngine): assets and their loading — Resources (a folder
 // Application.dataPath/Resources), AssetBundle (a folder of files), AsyncOperation, TextAsset, Texture,
 // Texture2D, Sprite, Material, Shader, Font, Mesh, AudioClip, AnimationClip. A missing asset is a blank
-// object of the asked type, never null; a TextAsset is read from disk when its file is there.
+// object of the asked type, never null; a TextAsset is read from disk when its file is there, and a
+// ScriptableObject from its ".asset" file of JSON (its class under "m_Script", then its fields).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -88,12 +89,31 @@ namespace UnityEngine
         // The asset for a file, or a blank one when there is no file.
         internal static Object Load(string file, string name, Type type)
         {
+            if (file != null && file.EndsWith(".asset", StringComparison.OrdinalIgnoreCase))
+            {
+                ScriptableObject so = ReadScriptableObject(file, type);
+                if (so != null) { so.name = Path.GetFileNameWithoutExtension(name ?? ""); return so; }
+            }
             if (type == null || type == typeof(Object)) type = file != null ? typeof(TextAsset) : typeof(GameObject);
             string shortName = Path.GetFileNameWithoutExtension(name ?? "");
             if (file != null && type.IsAssignableFrom(typeof(TextAsset))) return new TextAsset(File.ReadAllBytes(file)) { name = shortName };
             if (type == typeof(AssetBundleManifest)) { var m = new AssetBundleManifest { name = shortName }; if (file != null) m.Read(File.ReadAllText(file)); return m; }
             if (file != null && type == typeof(Texture2D)) { var t = new Texture2D(2, 2) { name = shortName }; t.LoadImage(File.ReadAllBytes(file)); return t; }
             return Blank(type, shortName);
+        }
+
+        // A settings asset (ScriptableObject) is a ".asset" file of JSON: "m_Script" names its class, the other
+        // keys are its serialized fields. Null when the class is unknown or is not the type asked for.
+        internal static ScriptableObject ReadScriptableObject(string file, Type type)
+        {
+            string json = File.ReadAllText(file);
+            string script;
+            using (var doc = System.Text.Json.JsonDocument.Parse(json))
+                script = doc.RootElement.TryGetProperty("m_Script", out var s) ? s.GetString() : null;
+            ScriptableObject so = string.IsNullOrEmpty(script) ? null : ScriptableObject.CreateInstance(script);
+            if (so == null || (type != null && !type.IsAssignableFrom(so.GetType()))) return null;
+            JsonUtility.FromJsonOverwrite(json, so);
+            return so;
         }
 
         internal static Object Blank(Type type, string name)
