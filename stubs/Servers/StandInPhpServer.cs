@@ -190,7 +190,7 @@ namespace StandInServers
             j["gameid"] = "1";
             j["carrier"] = string.Empty;
             j["channel"] = "local";
-            j["aosP"] = string.Empty;
+            j["aosP"] = "GUEST";
             j["aosZ"] = string.Empty;
             j["accS"] = false;
             j["serverId"] = "1";
