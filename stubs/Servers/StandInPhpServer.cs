@@ -4,7 +4,8 @@
 // /Source/index/type/<n> services the start asks: 906 platform maintenance (no), 501 notice before
 // the game, 403 store goods (none), 103 game function switches (none); and the guest sign-in
 // (POST /Login/UidRegDm: the device's UID of the form's login_data gets a stable account id and a
-// token the login server takes). Anything else is 404.
+// token the login server takes); the start's progress events (POST /Wguide/index, or the default
+// address itself) are taken and dropped. Anything else is 404.
 using System;
 using System.IO;
 using System.Net;
@@ -87,6 +88,8 @@ namespace StandInServers
             string body = null;
             if (Regex.IsMatch(path, @"^/\d+_\d+_\d+_\d+_\w+\.txt$"))
                 body = configTxt();
+            else if (path == "/Wguide/index" || path == "/")
+                body = "ok";
             else if (path == "/Login/UidRegDm")
                 body = guestSignIn(_formField(form, "login_data"));
             else
