@@ -12,12 +12,7 @@ namespace SLGGame.Lua {
     public class Injection
     {
         public string name;
-<<<<<<< HEAD
         public GameObject value;
-=======
-        // The object the window's script sees under name.
-        public Object value;
->>>>>>> nonwin
     }
     
     #endregion

@@ -202,11 +202,7 @@ namespace SLGGame.RefData
 		/// An absent field reads as EnumBattleReport.None. That is also the value the builder
 		/// drops as a default, since AddSbyte is given default 0.
 		/// </summary>
-<<<<<<< HEAD
 		public EnumBattleReport Type { get { int o = __p.__offset(6); return o != 0 ? (EnumBattleReport)__p.bb.GetSbyte(o + __p.bb_pos) : EnumBattleReport.None; } }
-=======
-		public EnumBattleReport Type { get { int o = __p.__offset(6); return o != 0 ? (EnumBattleReport)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumBattleReport)0; } }
->>>>>>> nonwin
 		/// <summary>
 		/// Icon is a struct stored inline in the table, so its position is o + bb_pos with no
 		/// indirection. It is null when the field is absent.
