@@ -21,5 +21,7 @@ namespace GarvaFen
         public float showAniTime;
         public string hideAniName;
         public float hideAniTime;
+        /// <summary> the scene the window belongs to, set on its prefab </summary>
+        public GUISceneType sceneType;
     }
 }
