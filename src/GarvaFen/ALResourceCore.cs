@@ -497,7 +497,7 @@ namespace GarvaFen{
         /// <param name="_assetName">配置表上资源名</param>
         /// <param name="_delegate"></param>
         /// <param name="_lateDelegate"></param>
-        public void loadAsset(string _assetPath, string _assetName, _assetDownloadedDelegate _delegate, _assetDownloadedDelegate _lateDelegate)
+        public void loadAsset(string _assetPath, string _assetName, _assetDownloadedDelegate _delegate, _assetDownloadedDelegate _lateDelegate = null)
         {
             string assetPath = _assetPath;
             // Only the SLGGameResModule subclass maps an asset name to a bundle path. Other
@@ -519,7 +519,7 @@ namespace GarvaFen{
         /// <param name="_assetPath">assetBundle文件相对路径(相对各资源版本号路径)</param>
         /// <param name="_delegate"></param>
         /// <param name="_lateDelegate"></param>
-        public void loadAssetBundle(string _assetPath, _assetDownloadedDelegate _delegate, _assetDownloadedDelegate _lateDelegate)
+        public void loadAssetBundle(string _assetPath, _assetDownloadedDelegate _delegate, _assetDownloadedDelegate _lateDelegate = null)
         {
             string path = string.Empty;
             // The resolved path is cached per requested path. A path with no extension gets

@@ -493,7 +493,7 @@ namespace SLGGame
 
         private Action mExternalABLoadedCallback;
         private ALStepCounter mLoadMainCityExternalABCounter = new ALStepCounter();
-        public void ShowMainCityExternal(Action _callback) {
+        public void ShowMainCityExternal(Action _callback = null) {
             // While background downloads are still running the callback runs at once and the
             // scenery is skipped.
             if (!BackgroundDownloadMgr.IsValid() || BackgroundDownloadMgr.Instance.Done) {

@@ -251,7 +251,7 @@ namespace SLGGame
         /// above the target are popped, and the walk stops at the target or at the first other
         /// NORMAL screen. If a NORMAL screen was closed, the new top is shown again.
         /// </summary>
-        public void PopWindow(string _uiName, Action _delegate)
+        public void PopWindow(string _uiName, Action _delegate = null)
         {
             IUIController _ui = SlgUIType.GetWnd(_uiName);
 
