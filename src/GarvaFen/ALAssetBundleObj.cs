@@ -49,6 +49,20 @@ namespace GarvaFen
         }
 
         /// <summary>
+        /// Every asset of the bundle; none once it is unloaded.
+        /// </summary>
+        public UnityEngine.Object[] loadAllObjs()
+        {
+            if (null == _m_abAssetBundle)
+            {
+                Debug.LogError("load all from unloaded asset bundle: " + _m_sAssetPath);
+                return new UnityEngine.Object[0];
+            }
+
+            return _m_abAssetBundle.LoadAllAssets();
+        }
+
+        /// <summary>
         /// Keeps the bundle loaded for the rest of the run.
         /// </summary>
         public void staticAssetBundle()
