@@ -31,7 +31,7 @@ namespace SLGGame
             this.ActorRef = _actorRef;
             bar.SetBarValueGrayscale(false);
             bar.SetBarValue(_actorRef);
-            bar.RefreshHpBarValue(_hp);
+            bar.RefreshHpBarValue(_hp, 0, 0f, 0f);
             bar.RefreshSpBarValue(_sp);
         }
 

@@ -20,7 +20,7 @@ public struct BuffIcon : IFlatbufferObject
   public BuffIcon __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public EnumBuffAdditionType BuffIconAdditionType { get { int o = __p.__offset(6); return o != 0 ? (EnumBuffAdditionType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumBuffAdditionType.SpriteID; } }
+  public EnumBuffAdditionType BuffIconAdditionType { get { int o = __p.__offset(6); return o != 0 ? (EnumBuffAdditionType)__p.bb.GetSbyte(o + __p.bb_pos) : EnumBuffAdditionType.NONE; } }
   public StructCommonResource? BuffIconIndex { get { int o = __p.__offset(8); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(o + __p.bb_pos, __p.bb) : null; } }
 
   public static void StartBuffIcon(FlatBufferBuilder builder) { builder.StartObject(3); }
