@@ -16,6 +16,8 @@ namespace SLGGame
     {
         // Camera that draws battle effects; set by the battle stage from the main camera.
         public Camera effectCamera;
+        // Plane that darkens the field while a hero's skill plays; set by the battle stage from the main camera.
+        public GameObject maskPlane;
         public BattleControllerMono()
         {
             LevelId = 2;

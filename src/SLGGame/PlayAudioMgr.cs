@@ -473,7 +473,7 @@ namespace SLGGame
             }
         }
 
-        public long playOneShotClip(int _id, Transform _parent, Vector3 _vec)
+        public long playOneShotClip(int _id, Transform _parent = null, Vector3 _vec = default(Vector3))
         {
             if (_id == 0 || !Singleton<SettingMgr>.instance.audioToggle)
                 return 0;

@@ -10,6 +10,10 @@ namespace SLGGame
     {
         // Bound on the prefab.
         public Animator animator;
+        // Shadow under the model; hidden when the unit dies.
+        public GameObject GoShadow;
+        // Renderer of the body mesh; its material is swapped for the dissolve on death.
+        public Renderer ActorMeshRenderer;
         // Renderer of the tank tread whose material scrolls with "_U_Speed"; null on other races.
         public Renderer TankTurnRound;
         public List<ShowComponent> showCompList = new List<ShowComponent>();

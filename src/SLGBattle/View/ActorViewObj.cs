@@ -31,6 +31,10 @@ namespace SLGBattle.View
 		private HitTipTask _m_HitTipTask;
 		private CheckAttrValue _m_AttributeValue;
 		private Transform _m_modleGoTr;
+		private GameObject _m_modelGo;
+		private GameObject _m_actorGo;
+		private SLGGame.WCGActorRace _mActorModel3D;
+		private SLGGame.WCGActorModel _mActorModel2D;
 		private Queue<HurtTipFont> _m_QueueHurtTip = new Queue<HurtTipFont>();
 		public ActorViewObj(Contexts _contexts)
 		{
@@ -227,7 +231,7 @@ namespace SLGBattle.View
 					
                         // The material is loaded asynchronously by the name
                         // ActorMat_{MainId}_{SubId}. _onAssetLoaded assigns a copy of it.
-                        SLGGameResModule.instance.loadAsset(_pkgUrl, _m_Actormat,_onAssetLoaded);
+                        SLGGameResModule.instance.loadAsset(_pkgUrl, _m_Actormat,_onAssetLoaded, null);
                     }
 
                     _m_DelayTask = new DelayTask(this);

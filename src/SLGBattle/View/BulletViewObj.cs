@@ -11,6 +11,7 @@ namespace SLGBattle.View
     {
         private Contexts _m_Context;
         private int _m_bulletInstanceId;
+        private WCGSfxMono _m_bulletGo;
         private Transform _m_bulletTr;
         private uint _m_CasterInstanceId;
         private Sfx _m_SfxData;
@@ -68,7 +69,7 @@ namespace SLGBattle.View
 
             //子弹发射者的缩放倍数
             float _casterScale = _casterEt != null && !_casterEt.isActorDead ? _casterEt.actorInstance.ActorLvlRef.ModelScale : 1f;
-            Vector3 _BeginPos=new Vector3(_bulletEt.bulletInstance.BeginPos.x,_bulletEt.bulletInstance.BeginPos.y,_bulletEt.bulletInstance.BeginPos.z);
+            Vector3 _BeginPos=new Vector3(_bulletEt.bulletInstance.BeginPos.x.AsFloat(),_bulletEt.bulletInstance.BeginPos.y.AsFloat(),_bulletEt.bulletInstance.BeginPos.z.AsFloat());
             _m_bulletGo.transform.position = _BeginPos;
             _m_bulletGo.transform.rotation = Quaternion.identity;
             _m_bulletGo.transform.localScale = new Vector3(_casterScale, _casterScale, _casterScale);
@@ -130,6 +131,8 @@ namespace SLGBattle.View
         /// </summary>
         class DelayTask : GarvaFen._IALBaseMonoTask
         {
+            private WCGSfxMono mono;
+
             public DelayTask(WCGSfxMono _mono)
             {
                 mono = _mono;

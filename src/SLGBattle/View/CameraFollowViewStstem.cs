@@ -49,7 +49,7 @@ namespace SLGBattle.View {
       SingletonMonoBehaviour<BattleControllerMono>.Instance.effectCamera.orthographicSize = 17;
       
       this._radialBlurEffect = Singleton<WCGGame>.instance.mainCamera.AddMissingComponent<RadialBlurEffect2>();
-      SLGGameResModule.instance.loadAsset(DmConstant.ShaderString, _shaderString, _onAssetLoaded);
+      SLGGameResModule.instance.loadAsset(DmConstant.ShaderString, _shaderString, _onAssetLoaded, null);
 
       _m_Contexts.logic.battleEntity.AddPlayerSkillStateListener(this);
       _m_Contexts.logic.battleEntity.AddEnemySkillStateListener(this);
@@ -281,7 +281,7 @@ namespace SLGBattle.View {
     void TimeSizeUpdate() {
       _m_Camer.orthographicSize = _orthographicSize;
 
-      Singleton<BattleControllerMono>.Instance.effectCamera.orthographicSize = _orthographicSize;
+      SingletonMonoBehaviour<BattleControllerMono>.Instance.effectCamera.orthographicSize = _orthographicSize;
     }
 
     public void TearDown() {
@@ -297,7 +297,7 @@ namespace SLGBattle.View {
     void EffectTimeSizeUpdate() {
       _m_Camer.orthographicSize = _effecttorthographicSize;
 
-      Singleton<BattleControllerMono>.Instance.effectCamera.orthographicSize = _effecttorthographicSize;
+      SingletonMonoBehaviour<BattleControllerMono>.Instance.effectCamera.orthographicSize = _effecttorthographicSize;
     }
 
     float _SkillStatePosZ;

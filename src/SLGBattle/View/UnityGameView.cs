@@ -18,6 +18,7 @@ namespace SLGBattle.View
         private EndSkillTask _m_EndSkillTask;
         private TimePauseTask _m_TimePauseTask;
         private SLGGame.RefData.Sfx _m_SfxData;
+        private SLGGame.WCGSfxMono _m_SfxMono;
 
         private Action _m_PlayerCallBack;
         private Queue<SkillShowInfo> _m_SkillShowInfo = new Queue<SkillShowInfo>();
@@ -1432,7 +1433,7 @@ namespace SLGBattle.View
             var _actorHP = actorViewDic[ImmunityHeroID];
             int _fontN = 0;
             _m_FontDic.TryGetValue("immune_logo", out _fontN);
-            _actorHP.AddHurtTip(EWCGSpecialHurtTipType.IMMUNITY, ((char)_fontN).ToString());
+            _actorHP.AddHurtTip(EWCGSpecialHurtTipType.IMMUNE, ((char)_fontN).ToString());
             entity.Destroy();
         }
 
@@ -1471,7 +1472,7 @@ namespace SLGBattle.View
                         break;
                     case EWCGSpecialHurtTipType.DODGE:
                         {
-                            HurtTipType = _injuredObj.actorInstance.Comp == 0 ? EWCGSpecialHurtTipType.BEMiss : EWCGSpecialHurtTipType.DODGE;
+                            HurtTipType = _injuredObj.actorInstance.Comp == 0 ? EWCGSpecialHurtTipType.BEDODGE : EWCGSpecialHurtTipType.DODGE;
                         }
                         break;
                 }
@@ -1486,7 +1487,7 @@ namespace SLGBattle.View
         {
             try
             {
-                if (HurtTipType != EWCGSpecialHurtTipType.Non)
+                if (HurtTipType != EWCGSpecialHurtTipType.None)
                 {
                     WoundView((int)DamageValue, AttackInstanceId, InjuredInstanceId, HurtTipType);
                 }

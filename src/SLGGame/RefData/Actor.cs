@@ -58,6 +58,7 @@ public struct Actor : IFlatbufferObject
   public int ActorEvaluateStrategy { get { int o = __p.__offset(56); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int ActorEvaluateInterior { get { int o = __p.__offset(58); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int ActorEvaluateCharm { get { int o = __p.__offset(60); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public float BloodPosY { get { int o = __p.__offset(62); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
   public static Offset<Actor> CreateActor(FlatBufferBuilder builder,
       int id = 0,
@@ -88,8 +89,10 @@ public struct Actor : IFlatbufferObject
       int actorEvaluateAux = 0,
       int actorEvaluateStrategy = 0,
       int actorEvaluateInterior = 0,
-      int actorEvaluateCharm = 0) {
-    builder.StartObject(29);
+      int actorEvaluateCharm = 0,
+      float bloodPosY = 0.0f) {
+    builder.StartObject(30);
+    Actor.AddBloodPosY(builder, bloodPosY);
     Actor.AddHitOffset(builder, hitOffsetOffset);
     Actor.AddBulletOffset(builder, bulletOffsetOffset);
     Actor.AddIcon(builder, iconOffset);
@@ -122,7 +125,7 @@ public struct Actor : IFlatbufferObject
     return Actor.EndActor(builder);
   }
 
-  public static void StartActor(FlatBufferBuilder builder) { builder.StartObject(29); }
+  public static void StartActor(FlatBufferBuilder builder) { builder.StartObject(30); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddIcon(FlatBufferBuilder builder, Offset<StructCommonResource> iconOffset) { builder.AddStruct(1, iconOffset.Value, 0); }
   public static void AddHeroQuality(FlatBufferBuilder builder, EnumHeroQuality heroQuality) { builder.AddSbyte(2, (sbyte)heroQuality, 0); }
@@ -154,6 +157,7 @@ public struct Actor : IFlatbufferObject
   public static void AddActorEvaluateStrategy(FlatBufferBuilder builder, int actorEvaluateStrategy) { builder.AddInt(26, actorEvaluateStrategy, 0); }
   public static void AddActorEvaluateInterior(FlatBufferBuilder builder, int actorEvaluateInterior) { builder.AddInt(27, actorEvaluateInterior, 0); }
   public static void AddActorEvaluateCharm(FlatBufferBuilder builder, int actorEvaluateCharm) { builder.AddInt(28, actorEvaluateCharm, 0); }
+  public static void AddBloodPosY(FlatBufferBuilder builder, float bloodPosY) { builder.AddFloat(29, bloodPosY, 0.0f); }
   public static Offset<Actor> EndActor(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<Actor>(o);

@@ -94,7 +94,7 @@ public struct ActorLvl : IFlatbufferObject
   public float AtkSpeed { get { int o = __p.__offset(114); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
   public int DeathSkillId { get { int o = __p.__offset(116); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public float ModelScale { get { int o = __p.__offset(118); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
-  public int SkillInfoList(int j) { int o = __p.__offset(120); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public StructSkillInfoList? SkillInfoList(int j) { int o = __p.__offset(120); return o != 0 ? (StructSkillInfoList?)(new StructSkillInfoList()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int SkillInfoListLength { get { int o = __p.__offset(120); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetSkillInfoListBytes() { return __p.__vector_as_span(120); }
@@ -312,8 +312,7 @@ public struct ActorLvl : IFlatbufferObject
   public static void AddDeathSkillId(FlatBufferBuilder builder, int deathSkillId) { builder.AddInt(56, deathSkillId, 0); }
   public static void AddModelScale(FlatBufferBuilder builder, float modelScale) { builder.AddFloat(57, modelScale, 0.0f); }
   public static void AddSkillInfoList(FlatBufferBuilder builder, VectorOffset skillInfoListOffset) { builder.AddOffset(58, skillInfoListOffset.Value, 0); }
-  public static VectorOffset CreateSkillInfoListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartSkillInfoListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void StartSkillInfoListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static void AddPolitics(FlatBufferBuilder builder, int politics) { builder.AddInt(59, politics, 0); }
   public static void AddCharm(FlatBufferBuilder builder, int charm) { builder.AddInt(60, charm, 0); }
   public static void AddGrowTroops(FlatBufferBuilder builder, int growTroops) { builder.AddInt(61, growTroops, 0); }

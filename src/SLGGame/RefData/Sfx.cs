@@ -21,7 +21,7 @@ public struct Sfx : IFlatbufferObject
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public StructCommonResource? SfxIndex { get { int o = __p.__offset(6); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(o + __p.bb_pos, __p.bb) : null; } }
   public int Duration { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int FollowActorRotate { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public bool FollowActorRotate { get { int o = __p.__offset(10); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
   public int AudioId { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int SfxDeviationY { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public EnumHeroModelType SfxType { get { int o = __p.__offset(16); return o != 0 ? (EnumHeroModelType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumHeroModelType)0; } }
@@ -32,8 +32,8 @@ public struct Sfx : IFlatbufferObject
   public int SubId { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int MaxCacheCount { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int MinCacheCount { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int BreakActorPos { get { int o = __p.__offset(32); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int PlayPos { get { int o = __p.__offset(34); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public bool BreakActorPos { get { int o = __p.__offset(32); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
+  public EnumPlayPos PlayPos { get { int o = __p.__offset(34); return o != 0 ? (EnumPlayPos)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumPlayPos)0; } }
   public EnumSfxRangePosType PlayRangePos { get { int o = __p.__offset(36); return o != 0 ? (EnumSfxRangePosType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumSfxRangePosType)0; } }
   public float BlackScreenFreezeTime { get { int o = __p.__offset(38); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
   public int BuffIcon(int j) { int o = __p.__offset(40); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
@@ -49,7 +49,7 @@ public struct Sfx : IFlatbufferObject
       int id = 0,
       Offset<StructCommonResource> sfxIndexOffset = default(Offset<StructCommonResource>),
       int duration = 0,
-      int followActorRotate = 0,
+      bool followActorRotate = false,
       int audioId = 0,
       int sfxDeviationY = 0,
       EnumHeroModelType sfxType = (EnumHeroModelType)0,
@@ -60,8 +60,8 @@ public struct Sfx : IFlatbufferObject
       int subId = 0,
       int maxCacheCount = 0,
       int minCacheCount = 0,
-      int breakActorPos = 0,
-      int playPos = 0,
+      bool breakActorPos = false,
+      EnumPlayPos playPos = (EnumPlayPos)0,
       EnumSfxRangePosType playRangePos = (EnumSfxRangePosType)0,
       float blackScreenFreezeTime = 0.0f,
       VectorOffset buffIconOffset = default(VectorOffset),
@@ -94,7 +94,7 @@ public struct Sfx : IFlatbufferObject
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddSfxIndex(FlatBufferBuilder builder, Offset<StructCommonResource> sfxIndexOffset) { builder.AddStruct(1, sfxIndexOffset.Value, 0); }
   public static void AddDuration(FlatBufferBuilder builder, int duration) { builder.AddInt(2, duration, 0); }
-  public static void AddFollowActorRotate(FlatBufferBuilder builder, int followActorRotate) { builder.AddInt(3, followActorRotate, 0); }
+  public static void AddFollowActorRotate(FlatBufferBuilder builder, bool followActorRotate) { builder.AddBool(3, followActorRotate, false); }
   public static void AddAudioId(FlatBufferBuilder builder, int audioId) { builder.AddInt(4, audioId, 0); }
   public static void AddSfxDeviationY(FlatBufferBuilder builder, int sfxDeviationY) { builder.AddInt(5, sfxDeviationY, 0); }
   public static void AddSfxType(FlatBufferBuilder builder, EnumHeroModelType sfxType) { builder.AddSbyte(6, (sbyte)sfxType, 0); }
@@ -105,8 +105,8 @@ public struct Sfx : IFlatbufferObject
   public static void AddSubId(FlatBufferBuilder builder, int subId) { builder.AddInt(11, subId, 0); }
   public static void AddMaxCacheCount(FlatBufferBuilder builder, int maxCacheCount) { builder.AddInt(12, maxCacheCount, 0); }
   public static void AddMinCacheCount(FlatBufferBuilder builder, int minCacheCount) { builder.AddInt(13, minCacheCount, 0); }
-  public static void AddBreakActorPos(FlatBufferBuilder builder, int breakActorPos) { builder.AddInt(14, breakActorPos, 0); }
-  public static void AddPlayPos(FlatBufferBuilder builder, int playPos) { builder.AddInt(15, playPos, 0); }
+  public static void AddBreakActorPos(FlatBufferBuilder builder, bool breakActorPos) { builder.AddBool(14, breakActorPos, false); }
+  public static void AddPlayPos(FlatBufferBuilder builder, EnumPlayPos playPos) { builder.AddSbyte(15, (sbyte)playPos, 0); }
   public static void AddPlayRangePos(FlatBufferBuilder builder, EnumSfxRangePosType playRangePos) { builder.AddSbyte(16, (sbyte)playRangePos, 0); }
   public static void AddBlackScreenFreezeTime(FlatBufferBuilder builder, float blackScreenFreezeTime) { builder.AddFloat(17, blackScreenFreezeTime, 0.0f); }
   public static void AddBuffIcon(FlatBufferBuilder builder, VectorOffset buffIconOffset) { builder.AddOffset(18, buffIconOffset.Value, 0); }
