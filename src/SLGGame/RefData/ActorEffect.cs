@@ -27,14 +27,14 @@ public struct ActorEffect : IFlatbufferObject
   public int RotationLength { get { int o = __p.__offset(10); return o != 0 ? __p.__vector_len(o) : 0; } }
   public StructBulletPos? Scale(int j) { int o = __p.__offset(12); return o != 0 ? (StructBulletPos?)(new StructBulletPos()).__assign(__p.__vector(o) + j * 12, __p.bb) : null; }
   public int ScaleLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
-  public int Parent(int j) { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public string Parent(int j) { int o = __p.__offset(14); return o != 0 ? __p.__string(__p.__vector(o) + j * 4) : null; }
   public int ParentLength { get { int o = __p.__offset(14); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetParentBytes() { return __p.__vector_as_span(14); }
 #else
   public ArraySegment<byte>? GetParentBytes() { return __p.__vector_as_arraysegment(14); }
 #endif
-  public int ShowInBattle(int j) { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public bool ShowInBattle(int j) { int o = __p.__offset(16); return o != 0 ? 0!=__p.bb.Get(__p.__vector(o) + j * 1) : false; }
   public int ShowInBattleLength { get { int o = __p.__offset(16); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetShowInBattleBytes() { return __p.__vector_as_span(16); }
@@ -81,11 +81,11 @@ public struct ActorEffect : IFlatbufferObject
   public static void AddScale(FlatBufferBuilder builder, VectorOffset scaleOffset) { builder.AddOffset(4, scaleOffset.Value, 0); }
   public static void StartScaleVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(12, numElems, 4); }
   public static void AddParent(FlatBufferBuilder builder, VectorOffset parentOffset) { builder.AddOffset(5, parentOffset.Value, 0); }
-  public static VectorOffset CreateParentVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+  public static VectorOffset CreateParentVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartParentVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static void AddShowInBattle(FlatBufferBuilder builder, VectorOffset showInBattleOffset) { builder.AddOffset(6, showInBattleOffset.Value, 0); }
-  public static VectorOffset CreateShowInBattleVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartShowInBattleVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static VectorOffset CreateShowInBattleVector(FlatBufferBuilder builder, bool[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)(data[i] ? 1 : 0)); return builder.EndVector(); }
+  public static void StartShowInBattleVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(1, numElems, 1); }
   public static void AddIdleOnly(FlatBufferBuilder builder, VectorOffset idleOnlyOffset) { builder.AddOffset(7, idleOnlyOffset.Value, 0); }
   public static VectorOffset CreateIdleOnlyVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartIdleOnlyVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
