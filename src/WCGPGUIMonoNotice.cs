@@ -1,11 +1,20 @@
+using UnityEngine.UI;
 using UnityEngine;
 using GarvaFen;
+using UnityEngine.UI;
 
 /// <summary>
 /// Declares no assetPath or objName, unlike WCGPGUIMonoNotice below.
 /// </summary>
 public class WCGGGUIMonoNoticeInfo : _AALBasicUIWndMono
 {
+    // A notice: title, and either its text or its picture.
+    public Text txtTitle;
+    public Text txtContent;
+    public GameObject textContentGo;
+    public GameObject imageContentGo;
+    public RawImage imageContent;
+
 
 }
 
@@ -22,4 +31,6 @@ public class WCGPGUIMonoNotice : _AALBasicUIWndMono
     {
         get { return "win_before_notice"; }
     }
+    public WCGGGUIMonoNoticeInfo monoNoticeInfo;
+    public Button btnClose;
 }
