@@ -1,7 +1,6 @@
 using GarvaFen;
 using UnityEngine;
 using UnityEngine.UI;
-using GarvaFen;
 
 namespace SLGGame
 {
