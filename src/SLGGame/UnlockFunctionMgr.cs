@@ -701,6 +701,7 @@ namespace SLGGame
         partial class DisplayUnlockObj
         {
             public EnumFunctionType type;
+            public GameObject go;
             public Vector3 from;
             public Vector3 to;
             public System.Action finishAction;

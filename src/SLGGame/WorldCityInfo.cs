@@ -149,6 +149,14 @@ namespace SLGGame
             _initGrids();
         }
 
+        /// <summary> 05-28: the wall's durability left after a hit </summary>
+        public void RefreshWallDurable(int _remainHp)
+        {
+            wallRemainDurable = Mathf.Max(0, _remainHp);
+            if (wallMaxDurable > 0)
+                rampartsDamage = Mathf.Max(0, wallMaxDurable - wallRemainDurable);
+        }
+
         /// <summary> 05-29: the city changed state or holder: its level, holder and state with the seconds left </summary>
         public void ChangeState(GC2GS.p005_WorldCityOp.GC2GS_005_029_CityStateNoticeRes _msg)
         {
