@@ -1,3 +1,4 @@
+using UnityEngine.UI;
 using UnityEngine;
 using GarvaFen;
 using UnityEngine.UI;
@@ -30,4 +31,6 @@ public class WCGPGUIMonoNotice : _AALBasicUIWndMono
     {
         get { return "win_before_notice"; }
     }
+    public WCGGGUIMonoNoticeInfo monoNoticeInfo;
+    public Button btnClose;
 }

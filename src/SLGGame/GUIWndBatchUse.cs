@@ -1,7 +1,9 @@
+using GarvaFen;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using SLGGame.RefData;
+using GarvaFen;
 
 namespace SLGGame
 {

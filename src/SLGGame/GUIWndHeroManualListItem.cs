@@ -8,15 +8,15 @@ namespace SLGGame
     using XLua;
 
     public partial class GUIWndHeroManualListItem : _ATALUGUIBasicGridItemWnd<GUIMonoHeroManualListItem> {
-        private static DelegateBridge _c__Hotfix0_ctor;
-        private static DelegateBridge __Hotfix0_ImageGrayItem;
-        private static DelegateBridge __Hotfix0_OnClickGo;
-        private static DelegateBridge __Hotfix0__onDiscard;
-        private static DelegateBridge __Hotfix0__onHideWnd;
-        private static DelegateBridge __Hotfix0__onReset;
-        private static DelegateBridge __Hotfix0__onShowWnd;
-        private static DelegateBridge __Hotfix0__onWndInitDone;
-        private static DelegateBridge __Hotfix0_SetData;
+        private DelegateBridge _c__Hotfix0_ctor;
+        private DelegateBridge __Hotfix0_ImageGrayItem;
+        private DelegateBridge __Hotfix0_OnClickGo;
+        private DelegateBridge __Hotfix0__onDiscard;
+        private DelegateBridge __Hotfix0__onHideWnd;
+        private DelegateBridge __Hotfix0__onReset;
+        private DelegateBridge __Hotfix0__onShowWnd;
+        private DelegateBridge __Hotfix0__onWndInitDone;
+        private DelegateBridge __Hotfix0_SetData;
         /// <summary>
         /// Each method first checks for a hotfix delegate; when one is set, it replaces the C# body
         /// entirely, so edits below the check only take effect while no hotfix is registered.
@@ -50,7 +50,7 @@ namespace SLGGame
                 return;
             }
             if (this._m_dClickItemDelegate != null) {
-                this._m_dClickItemDelegate(base.item);
+                this._m_dClickItemDelegate(this.item);
             }
         }
 
@@ -151,7 +151,7 @@ namespace SLGGame
                 this.__Hotfix0_SetData.__Gen_Delegate_Imp325(this, _item);
             }
             else if (_item != null) {
-                base.item = _item;
+                this.item = _item;
                 if (this._m_wItem != null) {
                     this._m_wItem.SetItemData(_item, true, false, true);
                     // The displayed name comes from the actor table keyed by itemRef.Id, while the

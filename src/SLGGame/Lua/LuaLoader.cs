@@ -12,8 +12,7 @@ namespace SLGGame.Lua {
     public class Injection
     {
         public string name;
-        // The object the window's script sees under name.
-        public Object value;
+        public GameObject value;
     }
     
     #endregion
