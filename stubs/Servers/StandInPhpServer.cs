@@ -116,7 +116,7 @@ namespace StandInServers
         }
 
         /// <summary>
-        /// The guest sign-in: _loginData is the URL-escaped JSON {"UID": device id}. State 1000 with
+        /// The guest sign-in: _loginData is the URL-escaped JSON {"UID": device id}, empty on a PC. State 1000 with
         /// the account id of the device, a token, and the registration info (URL-escaped JSON).
         /// </summary>
         public string guestSignIn(string _loginData)
@@ -131,13 +131,8 @@ namespace StandInServers
             catch (Exception)
             {
             }
+            // a PC gives no device id (the id comes from the phone's SDK bridge): it is this machine's one guest
             JsonData res = new JsonData();
-            if (string.IsNullOrEmpty(udid))
-            {
-                res["state"] = 1001;
-                res["msg"] = "no device id";
-                return res.ToJson();
-            }
             long id = StandInAccounts.uidOf("guest:" + udid);
             DateTime now = DateTime.Now;
             JsonData reg = new JsonData();
