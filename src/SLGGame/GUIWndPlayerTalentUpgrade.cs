@@ -8,7 +8,7 @@ namespace SLGGame
 	/// <summary>
 	/// 天賦節點升級.
 	/// </summary>
-	public class GUIWndPlayerTalentUpgrade : SLGBasicUIWnd<GUIWndPlayerTalentUpgrade, GUIMonoPlayerTalentUpgrade>
+	public partial class GUIWndPlayerTalentUpgrade : SLGBasicUIWnd<GUIWndPlayerTalentUpgrade, GUIMonoPlayerTalentUpgrade>
 	{
 		#region 生命周期方法
 		public GUIWndPlayerTalentUpgrade() : base( EALUIWndLayer.ADDITION ) { }

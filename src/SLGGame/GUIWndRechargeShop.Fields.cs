@@ -4,5 +4,8 @@ namespace SLGGame
     public partial class GUIWndRechargeShop
     {
         private GUIWndRechargeShopGrid _m_wGUIWndRechargeShopGrid;
+        private RefData.EnumGoodsType _m_vEnterGoodsType;
+        private RefData.EnumGoodsType _m_vCurGoodsType;
+        private int _m_vRemainTime;
     }
 }

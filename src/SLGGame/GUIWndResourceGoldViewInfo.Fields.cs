@@ -1,8 +1,25 @@
 // The window's own fields that its methods use (the other half of GUIWndResourceGoldViewInfo).
 namespace SLGGame
 {
+    using System.Collections.Generic;
+    using com.talkingdata.sdk;
+    using GC2GS;
+    using GarvaFen;
+    using spGame;
+    using spProtoPacket;
+    using SubGameAsset;
+    using UnityEngine;
+    using UnityEngine.UI;
+    using System;
+    using System.Linq;
     public partial class GUIWndResourceGoldViewInfo
     {
         private WCGGuiWndSprite _m_vGuild;
+        private List<GUIWndSubResPlayerInfo> resPlayerInfoList;
+        private int _m_vResRemain;
+        private float _m_vSpeed;
+        private int _m_vResRemainTime;
+        private Vector2 _m_vCoordinate;
+        private ResourceInfo _m_vResInfo;
     }
 }

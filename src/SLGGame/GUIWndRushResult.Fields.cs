@@ -1,10 +1,19 @@
 // The window's own fields that its methods use (the other half of GUIWndRushResult).
 namespace SLGGame
 {
+    using GC2GS;
+    using GarvaFen;
+    using UnityEngine;
+    using DG.Tweening;
     using System.Collections.Generic;
 
     public partial class GUIWndRushResult
     {
         private List<GUIWndBackpackItem> _m_lExtraItemList;
+        private bool isFinish;
+        private bool isAniEnd;
+        private List<GUIWndSubRushResult> _m_lItemList;
+        private List<GC2GS.GC2GS_ItemGroup> rewardList;
+        private List<GC2GS.GC2GS_ItemInfo> extraRewardList;
     }
 }

@@ -8,5 +8,8 @@ namespace SLGGame
     {
         /// <summary> the items shown, one a slot </summary>
         private List<ItemReward> _m_lItemDataList;
+        private List<ItemReward> selectItems;
+        private int idx;
+        private RecycleType recycleType;
     }
 }

@@ -9,7 +9,7 @@ namespace SLGGame
 	/// <summary>
     /// 商店
 	/// </summary>
-	public class GUIWndShop : SLGBasicUIWnd<GUIWndShop, GUIMonoShop>
+	public partial class GUIWndShop : SLGBasicUIWnd<GUIWndShop, GUIMonoShop>
 	{		
 		#region construction
 		public GUIWndShop():base(GarvaFen.EALUIWndLayer.NORMAL)

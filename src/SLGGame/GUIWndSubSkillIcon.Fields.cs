@@ -1,6 +1,11 @@
 // The window's own fields that its methods use (the other half of GUIWndSubSkillIcon).
 namespace SLGGame
 {
+    using University;
+    using System;
+    using GarvaFen;
+    using UnityEngine.Events;
+    using UnityEngine.EventSystems;
     using System.Collections.Generic;
     using UnityEngine;
 
@@ -8,5 +13,9 @@ namespace SLGGame
     {
         private WCGGuiWndSprite _m_vIcon;
         private List<GameObject> _m_vNoCloseList;
+        private int citySkillID;
+        private int citySkillLevel;
+        private List<GameObject> _m_vNoCloseList;
+        private ImageAction _m_vImgAction;
     }
 }

@@ -3,6 +3,10 @@ using UnityEngine;
 
 namespace SLGGame
 {
+    using GarvaFen;
+    using DG.Tweening;
+    using UnityEngine.UI;
+    using UnityEngine.EventSystems;
     public partial class GUIWndSubSkillItem
     {
         /// <summary> the skill icon; null when the view has no icon image </summary>
@@ -25,5 +29,6 @@ namespace SLGGame
         /// <summary> the passive skill last set and its slot </summary>
         public StratocracySkill stratoSkill;
         public int postionIndex;
+        public System.Action<GUIWndSubSkillItem> _m_dClickItemDelegate;
     }
 }

@@ -7,7 +7,7 @@ namespace SLGGame
     /// Grid with one item per astrology type; the item list is kept in step with the container's
     /// children.
     /// </summary>
-    public class GUIWndTeamAstrologyGrid : _ATALUGUISubWndBasicContainer
+    public partial class GUIWndTeamAstrologyGrid : _ATALUGUISubWndBasicContainer
     {
         public GUIWndTeamAstrologyGrid(GUIMonoTeamAstrologyGrid _containerMono)
             : base(_containerMono)

@@ -5,7 +5,7 @@ using UnityEngine;
 using XLua;
 namespace SLGGame {
     [Hotfix]
-	public class GUIWndVictoryInSiege : SLGBasicUIWnd<GUIWndVictoryInSiege,GUIMonoVictoryInSiege>,GarvaFen._IALCoroutineDealer {
+	public partial class GUIWndVictoryInSiege : SLGBasicUIWnd<GUIWndVictoryInSiege,GUIMonoVictoryInSiege>,GarvaFen._IALCoroutineDealer {
 		public GUIWndVictoryInSiege() : base(EALUIWndLayer.TOP) {
 		}
 

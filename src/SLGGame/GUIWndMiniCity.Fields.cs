@@ -1,0 +1,14 @@
+// The window's own fields that its methods use (the other half of GUIWndMiniCity).
+namespace SLGGame
+{
+    using GarvaFen;
+    using DMProtoCsharp.Msg;
+    using RefData;
+    using UnityEngine;
+
+    public partial class GUIWndMiniCity
+    {
+        private WorldCityInfo _m_vCityInfo;
+        private WCGGuiWndSprite _m_wIcon;
+    }
+}

@@ -1,0 +1,21 @@
+// The window's own fields that its methods use (the other half of GUIWndNoviceGuideDialogue).
+namespace SLGGame
+{
+    using System;
+    using System.Collections.Generic;
+
+    public partial class GUIWndNoviceGuideDialogue
+    {
+        private System.Action leftAction;
+        private List<GUIWndNoviceGuideDialogue.Talk> talkList;
+        private bool showOption;
+        private System.Action rightAction;
+        private GUIWndNoviceGuideDialogue.Talk currentTalk;
+        private TextAmend textAmendLeft;
+        private TextAmend textAmendRight;
+        private string textLeft;
+        private string textRight;
+        private int guideDialogueId;
+        private System.Action callback;
+    }
+}

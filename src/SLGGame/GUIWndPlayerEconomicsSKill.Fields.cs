@@ -1,0 +1,17 @@
+// The window's own fields that its methods use (the other half of GUIWndPlayerEconomicsSKill).
+namespace SLGGame
+{
+    using System.Collections.Generic;
+    using UnityEngine;
+    using UnityEngine.UI;
+    using GarvaFen;
+    using SLGGame.RefData;
+
+    public partial class GUIWndPlayerEconomicsSKill
+    {
+        private WCGGuiWndSprite icon;
+        private bool isGray;
+        private List<GUIWndLordItem> winItemList;
+        private int totalLevel;
+    }
+}

@@ -1,0 +1,12 @@
+// The window's own fields that its methods use (the other half of GUIWndSubHegemonyAreaTab).
+namespace SLGGame
+{
+    using UnityEngine;
+    using UnityEngine.UI;
+    using GarvaFen;
+
+    public partial class GUIWndSubHegemonyAreaTab
+    {
+        private System.Action<GUIWndSubHegemonyAreaTab> clickSelectDelegate;
+    }
+}

@@ -1,0 +1,13 @@
+// The window's own fields that its methods use (the other half of GUIWndSubHeroArmyTab).
+namespace SLGGame
+{
+    using UnityEngine;
+    using GarvaFen;
+    using RefData;
+
+    public partial class GUIWndSubHeroArmyTab
+    {
+        public bool isSelect;
+        private System.Action<GUIWndSubHeroArmyTab> clickSelectDelegate;
+    }
+}

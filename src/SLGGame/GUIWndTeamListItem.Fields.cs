@@ -1,0 +1,12 @@
+// The window's own fields that its methods use (the other half of GUIWndTeamListItem).
+namespace SLGGame
+{
+    using GarvaFen;
+    using UnityEngine;
+
+    public partial class GUIWndTeamListItem
+    {
+        private sbyte _m_LimitLevel;
+        private int _m_SelectTeam;
+    }
+}

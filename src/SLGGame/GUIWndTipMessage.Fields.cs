@@ -1,0 +1,13 @@
+// The window's own fields that its methods use (the other half of GUIWndTipMessage).
+namespace SLGGame
+{
+    using System;
+    using UnityEngine;
+    using GarvaFen;
+
+    public partial class GUIWndTipMessage
+    {
+        private System.Action playOverAction;
+        private int enterNum;
+    }
+}

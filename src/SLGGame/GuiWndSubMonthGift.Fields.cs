@@ -1,0 +1,12 @@
+// The window's own fields that its methods use (the other half of GuiWndSubMonthGift).
+namespace SLGGame
+{
+    using GarvaFen;
+    using ArkCrossEngine;
+    using WCGGuiWnd;
+
+    public partial class GuiWndSubMonthGift
+    {
+        private GuiWndSubRechargeGiftGrid giftGrid;
+    }
+}

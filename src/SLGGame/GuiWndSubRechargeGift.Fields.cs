@@ -1,0 +1,14 @@
+// The window's own fields that its methods use (the other half of GuiWndSubRechargeGift).
+namespace SLGGame
+{
+    using GarvaFen;
+    using GC2GS;
+    using System;
+    using System.Collections.Generic;
+    using UnityEngine;
+
+    public partial class GuiWndSubRechargeGift
+    {
+        private GuiWndSubRechargeGiftGrid giftGrid;
+    }
+}

@@ -1,0 +1,14 @@
+// The window's own fields that its methods use (the other half of GuiWndTerritoryLockChallenge).
+namespace SLGGame
+{
+    using UnityEngine;
+    using UnityEngine.SceneManagement;
+    using UnityEngine.UI;
+    using GarvaFen;
+
+    public partial class GuiWndTerritoryLockChallenge
+    {
+        private float oldCameraSize;
+        private RefData.CityMap refdata;
+    }
+}

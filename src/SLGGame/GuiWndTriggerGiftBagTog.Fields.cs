@@ -1,0 +1,15 @@
+// The window's own fields that its methods use (the other half of GuiWndTriggerGiftBagTog).
+namespace SLGGame
+{
+    using GarvaFen;
+    using FixedPointMath;
+    using SLGGame;
+    using UnityEngine.Events;
+    using UnityEngine.UI;
+
+    public partial class GuiWndTriggerGiftBagTog
+    {
+        public static System.Action<GuiWndTriggerGiftBagTog> clickSelectDelegate;
+        private int index;
+    }
+}
