@@ -61,5 +61,11 @@ namespace SLGGame
         private GameObject _m_OwlActorUI;
         private ManekiObj sfxObj;
         private ManekiObj activitySfx;
+
+        private partial class DelayTimeTask
+        {
+            private System.Action _m_CallBack;
+            private float _m_NewMailTime;
+        }
     }
 }

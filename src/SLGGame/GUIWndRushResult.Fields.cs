@@ -15,5 +15,11 @@ namespace SLGGame
         private List<GUIWndSubRushResult> _m_lItemList;
         private List<GC2GS.GC2GS_ItemGroup> rewardList;
         private List<GC2GS.GC2GS_ItemInfo> extraRewardList;
+
+        public partial class RushResultMonoTask
+        {
+            private int serial;
+            private System.Action _m_dAction;
+        }
     }
 }

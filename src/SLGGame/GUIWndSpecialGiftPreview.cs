@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GarvaFen;
+using static GarvaFen.ALUGUICommon;
 using SLGGame.RefData;
 using UnityEngine;
 

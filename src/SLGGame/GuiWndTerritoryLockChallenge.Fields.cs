@@ -10,5 +10,13 @@ namespace SLGGame
     {
         private float oldCameraSize;
         private RefData.CityMap refdata;
+
+        protected partial class CameraSizeTask
+        {
+            private float totalTime;
+            private float curSize;
+            private float distance;
+            private float processTime;
+        }
     }
 }
