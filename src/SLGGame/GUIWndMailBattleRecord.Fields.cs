@@ -2,11 +2,8 @@
 namespace SLGGame
 {
     using System;
-    using addPack;
     using GarvaFen;
     using DG.Tweening;
-    using GameResMgrDef;
-    using SLG;
     using SLGBattle;
     using SLGGame.RefData;
     using UnityEngine;
@@ -24,12 +21,6 @@ namespace SLGGame
         private WCGGuiWndSprite _m_wSpecIcon;
         private List<GUIWndSubSpiedOnItem> _m_wSpyResList;
         private MailInfo _m_vMailInfo;
-        private List<GUIWndSubSpiedOnItem> _m_wResList;
-        private List<GUIWndBackpackItem> _m_wRewardList;
-        private List<GUIWndSubSpiedOnItem> _m_wSpyResList;
-        private List<GUIWndBattleDetailPlayInfo> _m_vSpyPlayInfoList;
-        private List<GUIWndBattleDetailPlayInfo> _m_vSpyGoldMinePlayInfoList;
-        private List<GUIWndSoliderDieItem> _m_SoliderDieItemList;
         private ShareReportSourceType _m_vShareReportSourceType;
         private long _m_MailInfoID;
         private MailBattleResult _m_BattleResult;

@@ -1695,6 +1695,15 @@ namespace SLGGame
 			RefreshWorldMapMenuState(menuPos, _resType);
 			Singleton<WorldMapMgr>.instance.ChgMapMenuType(_type);
 		}
+
+		/// <summary>
+		/// The form the world-map select window calls to close the menu: the type changes, the last
+		/// menu position and no resource type are kept.
+		/// </summary>
+		public void SetWorldMapMenuType(WorldMapMenuType _type)
+		{
+			SetWorldMapMenuType(_type, menuPos);
+		}
 		
 		private void PlayClickSound()
 		{

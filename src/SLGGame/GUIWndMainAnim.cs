@@ -349,12 +349,14 @@ namespace SLGGame
 						break;
 
 					case EnumFunctionType.Dungeon:
+						{
 						var tmpBuilding = CityBuildMgr.instance.GetCityBuildingView(EnumBuildingType.Checkpoint);
 						if (null == tmpBuilding)
 						{
 							return;
 						}
 						go = tmpBuilding.Go;
+						}
 						break;
 
 					case EnumFunctionType.Hero:

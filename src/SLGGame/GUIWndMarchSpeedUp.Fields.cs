@@ -1,7 +1,6 @@
 // The window's own fields that its methods use (the other half of GUIWndMarchSpeedUp).
 namespace SLGGame
 {
-    using DMProtoCsharp.Msg;
     using GarvaFen;
     using UnityEngine;
 

@@ -2,7 +2,6 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using DMProtoCsharp.Msg;
     using RefData;
     using UnityEngine;
 

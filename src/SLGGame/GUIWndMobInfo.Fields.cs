@@ -5,8 +5,6 @@ namespace SLGGame
     using System.Collections.Generic;
     using UnityEngine;
     using GarvaFen;
-    using Client;
-    using Game;
     using SLGGame.RefData;
     using UnityEngine.UI;
     public partial class GUIWndMobInfo

@@ -12,6 +12,6 @@ namespace SLGGame
     {
         private List<HeroModule.DataHero> boherolist;
         private List<int> actorIdList;
-        private int selectActorId;
+        public int selectActorId;
     }
 }

@@ -17,5 +17,13 @@ namespace SLGGame
         private string textRight;
         private int guideDialogueId;
         private System.Action callback;
+
+        public partial class Talk
+        {
+            public GUIWndNoviceGuideDialogue.DialogueShowPosType showPosType;
+            public int cardId;
+            public string content;
+            public int audioID;
+        }
     }
 }

@@ -3,7 +3,6 @@ namespace SLGGame
 {
     using System;
     using GarvaFen;
-    using FixedPoint;
     using LitJson;
     using SLGGame.RefData;
     using UnityEngine;

@@ -5,7 +5,6 @@ namespace SLGGame
     using UnityEngine;
     using UnityEngine.UI;
     using GarvaFen;
-    using ALMessage;
     using System.Collections.Generic;
 
     public partial class GUIWndPlayerStrengthPointContainer

@@ -6,7 +6,6 @@ namespace SLGGame
     using GarvaFen;
     using System.Collections.Generic;
     using System;
-    using System.Reflection;
     using SLGGame.RefData;
     using UnityEngine.UI;
 

@@ -4,7 +4,6 @@ namespace SLGGame
     using UnityEngine;
     using GC2GS;
     using GarvaFen;
-    using spGame;
     using UnityEngine.UI;
     public partial class GUIWndRadarGridItem
     {

@@ -4,9 +4,6 @@ namespace SLGGame
     using System;
     using System.Collections.Generic;
     using GarvaFen;
-    using FixMath.NET;
-    using Google.Protobuf.Protocol;
-    using SLG.Model;
     using SLGBattle;
     using SLGGame.RefData;
     using UnityEngine;

@@ -2,7 +2,6 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using LRCommon;
     using SLGGame.RefData;
     using System;
     using UnityEngine;

@@ -2,12 +2,8 @@
 namespace SLGGame
 {
     using System.Collections.Generic;
-    using com.talkingdata.sdk;
     using GC2GS;
     using GarvaFen;
-    using spGame;
-    using spProtoPacket;
-    using SubGameAsset;
     using UnityEngine;
     using UnityEngine.UI;
     using System;

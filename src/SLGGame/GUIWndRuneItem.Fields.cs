@@ -11,6 +11,6 @@ namespace SLGGame
         private WCGGuiWndSprite _m_wIconBg;
         private bool isRuneMax;
         private RuneGroupData runeInfo;
-        private System.Action<RefData.HeroRune, int> _m_dClickItemDelegate;
+        public System.Action<RefData.HeroRune, int> _m_dClickItemDelegate;
     }
 }

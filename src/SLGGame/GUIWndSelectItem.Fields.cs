@@ -1,7 +1,6 @@
 // The window's own fields that its methods use (the other half of GUIWndSelectItem).
 namespace SLGGame
 {
-    using FastBuf;
     using static SLGGame.HeroModule;
     public partial class GUIWndSelectItem
     {

@@ -11,7 +11,7 @@ namespace SLGGame
     {
         private GUIWndShopContainer _m_wGUIWndShopContainer;
         private RefData.EnumShopType _m_vEnterType;
-        private int pageDis;
+        private float pageDis;
         private List<GUIWndMerchantmanItem> _m_wGUIWndMerchantmanItemList;
         private WCGGuiWndSprite _m_wCurrency;
         private WCGGuiWndSprite _m_wRefresh;

@@ -2,7 +2,6 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using Entitas;
     using SLGGame.RefData;
     using System;
     using UnityEngine;

@@ -2,7 +2,6 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using SLGGame.ClientData;
     using System.Collections.Generic;
 
     public partial class GUIWndSiegeEquipment

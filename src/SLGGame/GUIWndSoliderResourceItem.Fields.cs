@@ -3,7 +3,6 @@ namespace SLGGame
 {
     using System;
     using GarvaFen;
-    using ConfigUtility;
     using SLGGame.RefData;
     using SLGGame;
 

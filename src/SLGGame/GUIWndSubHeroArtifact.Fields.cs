@@ -6,7 +6,6 @@ namespace SLGGame
     using System.Collections.Generic;
     using GarvaFen;
     using SLGGame.RefData;
-    using PlayerModule.Protocol;
     using static SLGGame.HeroModule;
 
     public partial class GUIWndSubHeroArtifact

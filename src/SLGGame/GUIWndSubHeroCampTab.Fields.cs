@@ -7,6 +7,6 @@ namespace SLGGame
 
     public partial class GUIWndSubHeroCampTab
     {
-        private System.Action<GUIWndSubHeroCampTab> clickSelectDelegate;
+        public System.Action<GUIWndSubHeroCampTab> clickSelectDelegate;
     }
 }

@@ -10,7 +10,7 @@ namespace SLGGame
     {
         private GUIWndEquipInfoItem item;
         private EquipmentInfo info;
-        private System.Action<EquipmentInfo, RefData.EnumEquipSlot> _m_dClickItemDelegate;
+        public System.Action<EquipmentInfo, RefData.EnumEquipSlot> _m_dClickItemDelegate;
         private RefData.EnumEquipSlot slot;
     }
 }

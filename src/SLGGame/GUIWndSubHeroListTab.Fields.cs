@@ -10,6 +10,6 @@ namespace SLGGame
 
     public partial class GUIWndSubHeroListTab
     {
-        private System.Action<GUIWndSubHeroListTab> clickSelectDelegate;
+        public System.Action<GUIWndSubHeroListTab> clickSelectDelegate;
     }
 }

@@ -12,6 +12,5 @@ namespace SLGGame
         private WCGGuiWndSprite _m_wSptIcon;
         /// <summary> called on every tap of the item </summary>
         public System.Action _m_dClickItemDelegate;
-        private System.Action _m_dClickItemDelegate;
     }
 }

@@ -9,6 +9,6 @@ namespace SLGGame
     public partial class GUIWndSubMemberSortTab
     {
         public System.Action<GUIWndSubMemberSortTab> clickSelectDelegate;
-        private bool isUpArrow;
+        public bool isUpArrow;
     }
 }

@@ -1,7 +1,6 @@
 // The window's own fields that its methods use (the other half of GUIWndSubSkillIcon).
 namespace SLGGame
 {
-    using University;
     using System;
     using GarvaFen;
     using UnityEngine.Events;
@@ -15,7 +14,6 @@ namespace SLGGame
         private List<GameObject> _m_vNoCloseList;
         private int citySkillID;
         private int citySkillLevel;
-        private List<GameObject> _m_vNoCloseList;
         private ImageAction _m_vImgAction;
     }
 }

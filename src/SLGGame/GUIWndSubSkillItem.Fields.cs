@@ -29,6 +29,5 @@ namespace SLGGame
         /// <summary> the passive skill last set and its slot </summary>
         public StratocracySkill stratoSkill;
         public int postionIndex;
-        public System.Action<GUIWndSubSkillItem> _m_dClickItemDelegate;
     }
 }

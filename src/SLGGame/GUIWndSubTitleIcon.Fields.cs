@@ -13,6 +13,5 @@ namespace SLGGame
         private long playerSid;
         private bool isPlayer;
         private string preTip;
-        private List<GameObject> _m_vNoCloseList;
     }
 }

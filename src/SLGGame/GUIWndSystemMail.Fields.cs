@@ -18,8 +18,6 @@ namespace SLGGame
         private PlayerBaseInfo _m_vPlayerInfo;
         private bool _m_vHasTranslate;
         private string _m_vTranslateStr;
-        private List<GUIWndBackpackItem> _m_wRewardList;
-        private List<GUIWndWangchengContentionRanksItem> _m_vRankList;
         private bool needRefrsh;
     }
 }

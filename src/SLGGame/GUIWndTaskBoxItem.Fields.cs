@@ -6,6 +6,6 @@ namespace SLGGame
     public partial class GUIWndTaskBoxItem
     {
         public System.Action<GUIWndTaskBoxItem> _m_dClickItemDelegate;
-        private ActivityTaskBox box;
+        public ActivityTaskBox box;
     }
 }

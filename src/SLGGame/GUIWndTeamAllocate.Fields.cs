@@ -17,7 +17,7 @@ namespace SLGGame
         private List<GUIWndTeamAllocateItem> _m_TeamAllocateItemList;
         private List<int> _m_TeampList;
         private Dictionary<int, int> _m_BackupsCanUseArmy;
-        private int _m_AllWeight;
+        private float _m_AllWeight;
         private int _m_TeamID;
         private BattleTeamInfo _m_TeamInfo;
         private long _m_AllPower;

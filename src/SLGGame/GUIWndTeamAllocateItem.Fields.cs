@@ -7,7 +7,6 @@ namespace SLGGame
     using System;
     using UnityEngine.Events;
     using static SLGGame.HeroModule;
-    using InventoryModule;
     using GC2GS;
 
     public partial class GUIWndTeamAllocateItem
@@ -17,7 +16,7 @@ namespace SLGGame
         private int _m_Troop;
         private int _m_HeroID;
         private int selectNum;
-        private int maxNum;
+        private float maxNum;
         private RefData.Actor actorData;
         private List<int> _m_SoliderIDList;
         private GUIWndHeroIconItem gUIWndHeroIconItem;

@@ -8,5 +8,8 @@ namespace SLGGame
     {
         private sbyte _m_LimitLevel;
         private int _m_SelectTeam;
+
+        /// <summary> the item's own object, which the expedition window shows and hides per team slot </summary>
+        public GameObject go { get { return wnd.gameObject; } }
     }
 }

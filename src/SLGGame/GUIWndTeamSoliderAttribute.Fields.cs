@@ -5,7 +5,6 @@ namespace SLGGame
     using GarvaFen;
     using SLGGame;
     using SLGGame.RefData;
-    using Science.MISATRO;
     using GC2GS;
     public partial class GUIWndTeamSoliderAttribute
     {

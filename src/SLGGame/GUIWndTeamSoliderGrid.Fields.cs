@@ -3,7 +3,6 @@ namespace SLGGame
 {
     using UnityEngine;
     using GarvaFen;
-    using Science.MISATRO;
     using SLGGame;
     using SLGGame.RefData;
     using System.Collections.Generic;

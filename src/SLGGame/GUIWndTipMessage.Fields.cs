@@ -7,7 +7,7 @@ namespace SLGGame
 
     public partial class GUIWndTipMessage
     {
-        private System.Action playOverAction;
+        public System.Action playOverAction;
         private int enterNum;
     }
 }

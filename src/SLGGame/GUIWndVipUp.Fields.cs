@@ -5,7 +5,6 @@ namespace SLGGame
     using LitJson;
     using SLGGame.RefData;
     using System;
-    using System.Runtime.CompilerServices;
     using UnityEngine;
     using XLua;
 

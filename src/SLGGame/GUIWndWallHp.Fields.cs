@@ -2,10 +2,8 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using ALPool;
     using DG.Tweening;
     using SLGGame.RefData;
-    using SLGGame.com.evtafen;
     using UnityEngine;
     using UnityEngine.EventSystems;
     using UnityEngine.UI;

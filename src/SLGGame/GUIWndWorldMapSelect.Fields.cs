@@ -2,11 +2,9 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using Facebook.Unity;
     using GC2GS;
     using System;
     using System.Collections.Generic;
-    using GccSdk;
     using SLGGame.RefData;
     using UnityEngine;
     using UnityEngine.UI;
@@ -20,11 +18,11 @@ namespace SLGGame
         private int mobRecommondPower;
         private long resGuildBelongGuildID;
         private long resGuildID;
-        private int resRemain;
-        private int resSpeed;
+        private float resRemain;
+        private float resSpeed;
         private int resOwn;
         private float resRate;
-        private int resWeight;
+        private float resWeight;
         private WCGGuiWndSprite resGoldGuildIcon;
         private string resGuildFlag;
         private GroundMapObjectRef groundMapObjectdata;

@@ -12,6 +12,6 @@ namespace SLGGame
     {
         private List<PlayerHeadIconModel> infoList;
         private int selIndex;
-        private int selId;
+        public int selId;
     }
 }

@@ -2,7 +2,6 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using DM.Config;
     using SLGGame.RefData;
     using System;
     using UnityEngine;
@@ -11,8 +10,8 @@ namespace SLGGame
     {
         public System.Action<ScienceItemModel, ScienceItemModel> speedClickAction;
         public System.Action<ScienceItemModel, ScienceItemModel> freeClickAction;
-        public System.Action<ScienceItemModel, ScienceItemModel> jumpClickAction;
-        public System.Action<ScienceItemModel, ScienceItemModel> buyClickAction;
+        public System.Action<int, long> jumpClickAction;
+        public System.Action<RefData.EnumItemType, int> buyClickAction;
         private int state;
         private ScienceItemModel upgradeScienceModel;
         private ScienceItemModel scienceModel;

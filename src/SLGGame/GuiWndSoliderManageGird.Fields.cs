@@ -15,6 +15,6 @@ namespace SLGGame
         private System.Action<GuiWndSoliderManageItem, int> itemUpdateCallback;
         private List<BaseBuildingModel> infoList;
         private long skipId;
-        private System.Action<BaseBuildingModel> itemCallback;
+        public System.Action<BaseBuildingModel> itemCallback;
     }
 }

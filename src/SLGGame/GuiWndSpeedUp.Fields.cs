@@ -6,7 +6,6 @@ namespace SLGGame
     using UnityEngine;
     using UnityEngine.UI;
     using DG.Tweening;
-    using System.Xml.Serialization;
 
     public partial class GuiWndSpeedUp
     {

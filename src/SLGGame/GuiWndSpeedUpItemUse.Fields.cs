@@ -2,7 +2,6 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using GameFramework;
     using SLGGame.RefData;
     using UnityEngine;
     using UnityEngine.UI;

@@ -3,7 +3,6 @@ namespace SLGGame
 {
     using GC2GS;
     using SLGGame.RefData;
-    using OpenResource;
     using System;
     using System.Collections.Generic;
     using UnityEngine;

@@ -3,8 +3,6 @@ namespace SLGGame
 {
     using System.Collections.Generic;
     using GarvaFen;
-    using ArkCrossEngine;
-    using WCGGuiWnd;
 
     public partial class GuiWndSubMonthCard
     {

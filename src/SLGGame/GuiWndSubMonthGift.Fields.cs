@@ -2,8 +2,6 @@
 namespace SLGGame
 {
     using GarvaFen;
-    using ArkCrossEngine;
-    using WCGGuiWnd;
 
     public partial class GuiWndSubMonthGift
     {

@@ -2,7 +2,6 @@
 namespace SLGGame
 {
     using UnityEngine;
-    using UnityEngine.SceneManagement;
     using UnityEngine.UI;
     using GarvaFen;
 

@@ -9,7 +9,7 @@ namespace SLGGame
 
     public partial class GuiWndTriggerGiftBagTog
     {
-        public static System.Action<GuiWndTriggerGiftBagTog> clickSelectDelegate;
+        public System.Action<int> clickSelectDelegate;
         private int index;
     }
 }

@@ -3,9 +3,7 @@ namespace SLGGame
 {
     using System.Collections.Generic;
     using UnityEngine;
-    using GC2GS.p006_CityOp;
     using GarvaFen;
-    using GC2GS.p005_WorldCityOp;
     using XLua;
     using SLGGame.RefData;
 

@@ -3,10 +3,8 @@ namespace SLGGame
 {
     using System.Collections.Generic;
     using UnityEngine;
-    using UnityEngine.Assertions;
     using UnityEngine.UI;
     using SLGGame;
-    using SLGGame.Msg;
     using SLGGame.RefData;
     using GarvaFen;
     using GC2GS;

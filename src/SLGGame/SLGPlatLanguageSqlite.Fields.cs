@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SQLite4Unity3d;
 namespace SLGGame
 {
 	// The field half of the partial class: the working database file, its connection, the
