@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using GarvaFen;
-using static GarvaFen.ALUGUICommon;
 using UnityEngine.EventSystems;
 using DG.Tweening;
 using SLGGame.RefData;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GarvaFen;
-using static GarvaFen.ALUGUICommon;
 using SLGGame.RefData;
 using UnityEngine;
 
