@@ -19,5 +19,6 @@ namespace SLGGame
         private bool isEnoughItem;
         private bool isEnoughGold;
         private bool isCanActive;
+        private int index;
     }
 }

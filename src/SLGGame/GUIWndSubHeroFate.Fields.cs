@@ -12,5 +12,6 @@ namespace SLGGame
     {
         private RefData.FateDoc fateRef;
         private List<GUIWndBackpackItem> wndFateHeroList;
+        private HeroFateNumType type;
     }
 }

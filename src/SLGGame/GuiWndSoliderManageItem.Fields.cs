@@ -14,5 +14,6 @@ namespace SLGGame
         private WCGGuiWndSprite buildingIcon;
         private ArmyBuildingModel armyBuildingmodel;
         private System.Action<BaseBuildingModel, int> itemCallback;
+        private int index;
     }
 }

@@ -7,5 +7,6 @@ namespace SLGGame
     {
         private WCGGuiWndSprite boxIcon;
         private GUIWndHeroIconItem wndHeroIcon;
+        private int time;
     }
 }
