@@ -1,5 +1,11 @@
 namespace SLGGame
 {
+    using GarvaFen;
+    using SLGGame.RefData;
+    using System;
+    using System.Collections.Generic;
+    using UnityEngine;
+    using XLua;
     public partial class GUIWndSubIntegralSource
     {
         /// <summary> the source icon; null when the view has no icon image </summary>
