@@ -308,7 +308,7 @@ namespace SLGGame
                 SLGActorUIResCore.instance.loadObj(_heroID, _heroID, this.ActorUICallBack);
             }
 
-            ActorTable _actorDate = ActorTable.ActorsByKey(_heroID);
+            Actor _actorDate = ActorTable.ActorsByKey(_heroID);
 
             if (_m_wArmyType != null)
             {

@@ -76,7 +76,7 @@ namespace SLGGame
         /// <summary>
         /// 科技数据
         /// </summary>
-        public ScienceItemModel currentModel = null;
+        public LordItemModel currentModel = null;
 
         /// <summary>
         /// 初始化

@@ -94,7 +94,7 @@ namespace SLGGame
         /// <summary>
         /// 城堡数据
         /// </summary>
-        private RefData.Building building;
+        private BaseBuildingModel building;
         /// <summary>
         /// 界面显示之后调用
         /// </summary>

@@ -11,8 +11,8 @@ namespace SLGGame
 		GuiWndHospitalGridItem>
 	{
         List<ArmyBuildingModel.RecruitOrCureModel> infoList;
-        Dictionary<int, int> cureNumDict = new Dictionary<int, int>();
-        Dictionary<int, int> costResourceDict = new Dictionary<int, int>();
+        public Dictionary<int, int> cureNumDict = new Dictionary<int, int>();
+        public Dictionary<int, int> costResourceDict = new Dictionary<int, int>();
         public Action cureNumChangeAction;
 
         public GuiWndHospitalGrid(GuiMonoHospitalGrid _containerMono) :
