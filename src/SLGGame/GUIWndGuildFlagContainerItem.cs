@@ -1,5 +1,6 @@
 using GarvaFen;
 using System;
+using GarvaFen;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,10 +1,12 @@
 namespace SLGBattle.View
 {
+	using GarvaFen;
 	using System.Collections.Generic;
 	using UnityEngine;
 	using TrueSync;
 	using SLGGame;
 	using RefData = SLGGame.RefData;
+	using GarvaFen;
 
 	public partial class ActorViewObj : IActorStateListener, IValocityListener, IActorHpListener, GarvaFen._IALCoroutineDealer
     {
