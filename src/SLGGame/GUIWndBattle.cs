@@ -8,7 +8,7 @@ using TrueSync;
 
 namespace SLGGame
 {
-    public class GUIWndBattle : SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>
+    public partial class GUIWndBattle : SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>
     {
         #region 继承函数
         /// <summary>

@@ -15,5 +15,7 @@ namespace SLGGame
         /// <summary> the boss shown </summary>
         private SpineActorMono actorMono;
         private DateTime serverTime;
+        /// <summary> the player's progress on the level (stars, attempts) </summary>
+        private LevelProgressInfo info;
     }
 }
