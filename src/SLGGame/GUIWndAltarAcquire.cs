@@ -160,11 +160,11 @@ namespace SLGGame
             bool canSendDraw = false;
             if (drawType == EnumAltarType.Activity)
             {
-                canSendDraw = Singleton<DrawCardMgr>.instance.Send_028_015_ActivityAltarHero(drawTimes == 1 ? DrawTimesType.Once : DrawTimesType.TenTimes);
+                canSendDraw = Singleton<DrawCardMgr>.instance.Send_028_015_ActivityAltarHero(drawTimes == 1 ? DrawTimesType.Once : DrawTimesType.Ten);
             }
             else
             {
-                canSendDraw = Singleton<DrawCardMgr>.instance.Send_027_002_AltarHero(drawType, drawTimes == 1 ? DrawTimesType.Once : DrawTimesType.TenTimes);
+                canSendDraw = Singleton<DrawCardMgr>.instance.Send_027_002_AltarHero(drawType, drawTimes == 1 ? DrawTimesType.Once : DrawTimesType.Ten);
             }
             // The window closes only when the send call reports that the request went out, so a
             // refused draw keeps the result visible.

@@ -19,5 +19,7 @@ namespace SLGGame
         /// <summary> the buildings the upgrade requires, and their levels </summary>
         private List<int> buildingIdQueue;
         private List<int> buildingNeedLevelQueue;
+        /// <summary> the row the list opens on (OpenWnd) </summary>
+        private int index;
     }
 }
