@@ -9,7 +9,7 @@ namespace SLGGame
         /// <summary> how many items the last list had; the open/close animation plays when it goes to or from none </summary>
         private int lastItemCount;
         /// <summary> the length of the animation started last; 0 when none </summary>
-        private float animTime;
+        public float animTime;
         /// <summary> the tab shown last </summary>
         private ItemTogType _m_vLastTogType;
         /// <summary> the item picked, kept across refreshes </summary>

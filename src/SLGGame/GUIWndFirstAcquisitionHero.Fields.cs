@@ -10,7 +10,7 @@ namespace SLGGame
         /// <summary> the effect played behind the hero, discarded when the window hides </summary>
         private ManekiObj effectObj;
         /// <summary> the length of the show animation, in seconds </summary>
-        private float showAnimTime;
+        public float showAnimTime;
         /// <summary> seconds left before the window closes by itself </summary>
         private int stayDuration;
     }
