@@ -1,3 +1,4 @@
+using FlatBuffers;
 using System.Collections.Generic;
 
 namespace SLGGame

@@ -1,3 +1,4 @@
+using SLGGame;
 using GarvaFen;
 using UnityEngine;
 using UnityEngine.UI;
@@ -6,6 +7,7 @@ namespace SLGGame
 {
     public partial class SLGActorUIResCore : _ATALObjCore<GameObject>, SLGResCoreInterface
     {
+        private static SLGActorUIResCore _g_instance;
         /// <summary>
         /// Every construction calls AddResCore with the new core, so any extra instance built
         /// through this public constructor is also registered with the resource module.
@@ -155,6 +157,7 @@ namespace SLGGame
     }
     public partial class WCGGModelResCore : _ATALObjCore<GameObject>, SLGResCoreInterface
     {
+        private static WCGGModelResCore _g_instance;
         /// <summary>
         /// Every construction registers the new core with the resource module through AddResCore,
         /// as in SLGActorUIResCore.
@@ -272,6 +275,7 @@ namespace SLGGame
     }
     public partial class WCGGSpriteResCore : _ATALObjCore<Sprite>, SLGResCoreInterface
     {
+        private static WCGGSpriteResCore _g_instance;
         public WCGGSpriteResCore()
         {
             SLGGame.SLGGameResModule.instance.AddResCore(this);
@@ -383,6 +387,7 @@ namespace SLGGame
 }
 public partial class WCGGTextureResCore : _ATALObjCore<Texture>, SLGGame.SLGResCoreInterface
 {
+    private static WCGGTextureResCore _g_instance;
     public WCGGTextureResCore()
     {
         SLGGame.SLGGameResModule.instance.AddResCore(this);
@@ -493,6 +498,7 @@ public class WCGGTextureResObj : _ATALObjResObj<Texture>
 }
 public partial class CYNOTOSpriteResCore : _ATALObjCore<Sprite>, SLGGame.SLGResCoreInterface
 {
+    private static CYNOTOSpriteResCore _g_instance;
     public CYNOTOSpriteResCore()
     {
         SLGGame.SLGGameResModule.instance.AddResCore(this);
@@ -549,6 +555,7 @@ namespace SLGGame
     //公共数据类
     public partial class SLGGameCommonInfo : _ATALBasicSingleRefObj<SLGSOGameCommonInfo>
     {
+        private static SLGGameCommonInfo _g_instance;
         public SLGGameCommonInfo()
         {
         }

@@ -1,3 +1,4 @@
+using SQLite4Unity3d;
 using System;
 using System.Collections.Generic;
 namespace SLGGame

@@ -1,3 +1,4 @@
+using LuaAPI = XLua.LuaDLL.Lua;
 using System.Collections.Generic;
 using TrueSync;
 using SLGGame;

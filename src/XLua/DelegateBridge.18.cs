@@ -1,3 +1,4 @@
+using GarvaFen;
 using System;
 using XLua;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using GarvaFen;
 using System;
 using LuaAPI = XLua.LuaDLL.Lua;
 
