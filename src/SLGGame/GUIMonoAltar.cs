@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// Altar window, loaded as Win_Altar from ui/ui_game.
     /// </summary>
-    public class GUIMonoAltar : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoAltar : GarvaFen._AALBasicUIWndMono
     {
         public float effectTime = 7f;//预设流星雨特效存在时间（单位：s）
         /// <summary>

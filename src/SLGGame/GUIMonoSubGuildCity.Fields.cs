@@ -7,6 +7,7 @@ namespace SLGGame
 {
     public partial class GUIMonoSubGuildCity
     {
+        public GameObject goOperation;
         public GameObject btnCancelGiveUp;
         public GameObject btnGiveUp;
         public GameObject btnUpgrade;

@@ -8,6 +8,7 @@ namespace SLGGame
 {
     public partial class GUIMonoSubHeroEquipSlot
     {
+        public GameObject goItemSelect;
         public GameObject btnClick;
         public GameObject goItemExist;
         public GameObject goItemRedIcon;
