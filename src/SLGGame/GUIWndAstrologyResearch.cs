@@ -285,7 +285,7 @@ namespace SLGGame
 
 		void _onClickDetailsBtn(GameObject go)
 		{
-			SLGBasicUIWnd<GuiWndApparatusInfo, GuiMonoApparatusInfo>.instance.OpenWnd(EArmsType.EArmsType_Astrology, currentModel.RefData.Id, currentModel.RefData.SkillLv);
+			SLGBasicUIWnd<GuiWndApparatusInfo, GuiMonoApparatusInfo>.instance.OpenWnd(EArmsType.Astrology, currentModel.RefData.Id, currentModel.RefData.SkillLv);
 		}
 
 		//关闭按钮点击事件
@@ -324,7 +324,7 @@ namespace SLGGame
 		//免费按钮点击事件
 		public void _onClickFreeBtn(GameObject go)
 		{
-			WCGGSClientListener.instance.sendMesByLog(Writer_017_Astrology.make_017_002_SpeedUpAstrologySkill(currentModel.RefData.Id, (int) EnumSpeedUpType.Free, -1, 0));
+			WCGGSClientListener.instance.sendMesByLog(Writer_017_Astrology.make_017_002_SpeedUpAstrologySkill(currentModel.RefData.Id, 1, -1, 0));
 		}
 
 		//求助按钮点击事件

@@ -206,7 +206,7 @@ namespace SLGGame
                 // counting. The mask fill is divided by SkillCD, not _m_Skill2CDTime. For example,
                 // 6.6 left with SkillCD 10 gives a fill of 0.66.
                 GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtSkillCD2,Mathf.CeilToInt(leftTime));
-                wnd.imgSkill2Mask.fillAmount = leftTime / _m_PlaySkillInfo2.SkillCD;
+                wnd.imgSkill2Mask.fillAmount = leftTime / (float)_m_PlaySkillInfo2.SkillCD;
                 return false;
             }
 
@@ -239,7 +239,7 @@ namespace SLGGame
 
                 // With 7.5 left and SkillCD 10, the label shows 8 and the mask is 0.75 full.
                 GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtSkillCD1, Mathf.CeilToInt(leftTime));
-                wnd.imgSkill1Mask.fillAmount = leftTime / _m_PlaySkillInfo1.SkillCD;
+                wnd.imgSkill1Mask.fillAmount = leftTime / (float)_m_PlaySkillInfo1.SkillCD;
                 return false;
             }
 

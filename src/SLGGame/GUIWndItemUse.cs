@@ -216,7 +216,7 @@ namespace SLGGame
                 }
                 else
                 {
-                    energyOneTime = (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.EnergyRecoverInterval, GeneralTable.Instance.EnergyRecoverInterval);
+                    energyOneTime = (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.EnergyRecover, GeneralTable.Instance.EnergyRecoverInterval);
                     curValue = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Energy);
                     GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtTipName, StringUtil.StringBuild(titleName, " : ", curValue ,"/" ,totalValue));
                 }
@@ -243,7 +243,7 @@ namespace SLGGame
                 }
                 else
                 {
-                    warTokenOneTime = (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.WarTokenRecoverInterval, GeneralTable.Instance.WarTokenRecoverInterval);
+                    warTokenOneTime = (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.WarTokenRecover, GeneralTable.Instance.WarTokenRecoverInterval);
                     curValue = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.WarToken);
                     GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtTipName, StringUtil.StringBuild(titleName, " : ", curValue, "/", totalValue));
                 }
@@ -268,7 +268,7 @@ namespace SLGGame
                 }
                 else
                 {
-                    huntTokenOneTime = (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.HuntTokenRecoverInterval, GeneralTable.Instance.HuntTokenRecoverInterval);
+                    huntTokenOneTime = (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.HuntTokenRecover, GeneralTable.Instance.HuntTokenRecoverInterval);
                     curValue = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.HuntToken);
                     GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtTipName, StringUtil.StringBuild(titleName, " : ", curValue, "/", totalValue));
                 }
@@ -355,7 +355,7 @@ namespace SLGGame
                 List<ItemReward> _vItemList = new List<ItemReward>();
                 if (_m_vType == EnumItemType.MarchSpeedUp)
                 {
-                    Singleton<ItemMgr>.instance.itemList.TryGetValue(Singleton<ItemMgr>.instance.GetItemID(EnumItemType.MarchSpeedUp), out _vItem);
+                    _vItem = Singleton<ItemMgr>.instance.itemList.TryGetValue(Singleton<ItemMgr>.instance.GetItemID(EnumItemType.MarchSpeedUp), out ItemInfo _vInfo) ? new ItemReward(_vInfo.itemRef.Id) : null;
                     if (_vItem != null)
                     {
                         // When the speed-up item count has grown since the last refresh, the list
@@ -389,7 +389,7 @@ namespace SLGGame
                         if (_vRPotion.RecoverPotionType == _m_vType)
                         {
                             _vItem = null;
-                            Singleton<ItemMgr>.instance.itemList.TryGetValue(_vRPotion.Id, out _vItem);
+                            _vItem = Singleton<ItemMgr>.instance.itemList.TryGetValue(_vRPotion.Id, out ItemInfo _vInfo) ? new ItemReward(_vRPotion.Id) : null;
                             if (_vItem != null && _vItem.count > 0)
                             {
                                 _vItemList.Add(_vItem);
@@ -439,7 +439,7 @@ namespace SLGGame
                     // Time to full is the time to the next point plus one interval for each
                     // remaining point. For example, 40 seconds to the next point, a 300 second
                     // interval and 2 points left give 40 + 300 * 2 = 640 seconds.
-                    energyAllTime = energyOneTime + (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.EnergyRecoverInterval, GeneralTable.Instance.EnergyRecoverInterval) * _vCnt;
+                    energyAllTime = energyOneTime + (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.EnergyRecover, GeneralTable.Instance.EnergyRecoverInterval) * _vCnt;
                     GarvaFen.ALUGUICommon.setSliderScale(wnd.sldRemain, curValue * 1f / totalValue);
                     GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtNext, string.Format(RecoverEnergyOneKey, TimeUtil.ConvertSecondsToFormatStringHMS(energyOneTime)));
                     GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtAll, TimeUtil.ConvertSecondsToFormatStringHMS(energyAllTime));
@@ -470,7 +470,7 @@ namespace SLGGame
                 {
                     warTokenOneTime = Singleton<CurrencyMgr>.instance.GetWarTokenTime();
                     int _vCnt = Mathf.Clamp((int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.WarTokenLimit, vipData.VipWarTokenLimit) - Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.WarToken) - 1, 0, int.MaxValue);
-                    warTokenAllTime = warTokenOneTime + (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.WarTokenRecoverInterval, GeneralTable.Instance.WarTokenRecoverInterval) * _vCnt;
+                    warTokenAllTime = warTokenOneTime + (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.WarTokenRecover, GeneralTable.Instance.WarTokenRecoverInterval) * _vCnt;
                     GarvaFen.ALUGUICommon.setSliderScale(wnd.sldRemain, curValue * 1f / totalValue);
                     GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtNext, string.Format(RecoverWarTokenOneKey, TimeUtil.ConvertSecondsToFormatStringHMS(warTokenOneTime)));
                     GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtAll, TimeUtil.ConvertSecondsToFormatStringHMS(warTokenAllTime));
@@ -499,7 +499,7 @@ namespace SLGGame
                 {
                     huntTokenOneTime = Singleton<CurrencyMgr>.instance.GetHuntTokenTime();
                     int _vCnt = Mathf.Clamp((int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.HuntTokenLimit, vipData.VipHuntTokenLimit) - Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.HuntToken) - 1, 0, int.MaxValue);
-                    huntTokenAllTime = huntTokenOneTime + (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.HuntTokenRecoverInterval, GeneralTable.Instance.HuntTokenRecoverInterval) * _vCnt;
+                    huntTokenAllTime = huntTokenOneTime + (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.HuntTokenRecover, GeneralTable.Instance.HuntTokenRecoverInterval) * _vCnt;
                     GarvaFen.ALUGUICommon.setSliderScale(wnd.sldRemain, curValue * 1f / totalValue);
                     GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtNext, string.Format(RecoverHuntTokenOneKey, TimeUtil.ConvertSecondsToFormatStringHMS(huntTokenOneTime)));
                     GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtAll, TimeUtil.ConvertSecondsToFormatStringHMS(huntTokenAllTime));

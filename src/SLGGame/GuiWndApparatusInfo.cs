@@ -74,7 +74,7 @@ namespace SLGGame
                 case EArmsType.Apparatus:
                     {
                         var doc = ArmyApparatusTable.ArmyApparatussByKey(id);
-                        name = doc.Appname;
+                        name = doc.Appname.ToString();
                     }
                     break;
                 case EArmsType.Astrology:
@@ -237,7 +237,7 @@ namespace SLGGame
                     titles = new string[1];
                     // With LevelUpDes the column shows the shared effect heading; otherwise the
                     // type's introduction text becomes the heading.
-                    if (attriDoc.LevelUpDes)
+                    if (!string.IsNullOrEmpty(attriDoc.LevelUpDes))
                     {
                         titles[0] = SLGLanguageSqlite.instance.GetLanguage("CollegeTechnologyEffect");
                     }else{
@@ -302,9 +302,9 @@ namespace SLGGame
                     content=new string[1];
                     bool isValue=false;
                     var value = GetScienceValue(doc.SciencePlusType,doc.Id,out isValue);
-                    if (attriDoc.LevelUpDes)
+                    if (!string.IsNullOrEmpty(attriDoc.LevelUpDes))
                     {
-                        string str = SLGLanguageSqlite.instance.getLanguage(attriDoc.ScienceIntroduce);
+                        string str = SLGLanguageSqlite.instance.GetLanguage(attriDoc.ScienceIntroduce);
                         // The introduction is formatted with the level only when it holds a
                         // placeholder, since string.Format on text with braces but no matching
                         // argument would throw.

@@ -27,13 +27,8 @@ public struct ActivityCycleDoc : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetNameBytes() { return __p.__vector_as_arraysegment(10); }
 #endif
-  public int Icon(int j) { int o = __p.__offset(12); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public StructCommonResource? Icon(int j) { int o = __p.__offset(12); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int IconLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
-#if ENABLE_SPAN_T
-  public Span<byte> GetIconBytes() { return __p.__vector_as_span(12); }
-#else
-  public ArraySegment<byte>? GetIconBytes() { return __p.__vector_as_arraysegment(12); }
-#endif
   public EnumActivityType ActivityType { get { int o = __p.__offset(14); return o != 0 ? (EnumActivityType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumActivityType)0; } }
   public string Tips { get { int o = __p.__offset(16); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 #if ENABLE_SPAN_T
@@ -78,8 +73,7 @@ public struct ActivityCycleDoc : IFlatbufferObject
   public static void AddIsDailyActivity(FlatBufferBuilder builder, int isDailyActivity) { builder.AddInt(2, isDailyActivity, 0); }
   public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(3, nameOffset.Value, 0); }
   public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(4, iconOffset.Value, 0); }
-  public static VectorOffset CreateIconVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static void AddActivityType(FlatBufferBuilder builder, EnumActivityType activityType) { builder.AddSbyte(5, (sbyte)activityType, 0); }
   public static void AddTips(FlatBufferBuilder builder, StringOffset tipsOffset) { builder.AddOffset(6, tipsOffset.Value, 0); }
   public static void AddType(FlatBufferBuilder builder, EnumActivityType type) { builder.AddSbyte(7, (sbyte)type, 0); }

@@ -19,13 +19,8 @@ public struct AltarLibraryDoc : IFlatbufferObject
   public AltarLibraryDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int ItemList(int j) { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public StructHeroCard? ItemList(int j) { int o = __p.__offset(6); return o != 0 ? (StructHeroCard?)(new StructHeroCard()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int ItemListLength { get { int o = __p.__offset(6); return o != 0 ? __p.__vector_len(o) : 0; } }
-#if ENABLE_SPAN_T
-  public Span<byte> GetItemListBytes() { return __p.__vector_as_span(6); }
-#else
-  public ArraySegment<byte>? GetItemListBytes() { return __p.__vector_as_arraysegment(6); }
-#endif
 
   public static Offset<AltarLibraryDoc> CreateAltarLibraryDoc(FlatBufferBuilder builder,
       int id = 0,
@@ -39,8 +34,7 @@ public struct AltarLibraryDoc : IFlatbufferObject
   public static void StartAltarLibraryDoc(FlatBufferBuilder builder) { builder.StartObject(2); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddItemList(FlatBufferBuilder builder, VectorOffset itemListOffset) { builder.AddOffset(1, itemListOffset.Value, 0); }
-  public static VectorOffset CreateItemListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartItemListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void StartItemListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static Offset<AltarLibraryDoc> EndAltarLibraryDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<AltarLibraryDoc>(o);
