@@ -124,7 +124,7 @@ namespace SLGGame
         private void SetTaskDesc(Task _task)
         {
             // A null task gives empty text; the table lookup result is used without a null check.
-            var refData = _task != null ? TaskRoadToConquestDocTable.TaskRoadToConquestDocsByKey(_task.refId) : null;
+            var refData = _task != null ? TaskRoadToConquestDocTable.TaskRoadToConquestDocsByKey(_task.refId) : default;
             GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtDesc, _task != null ? SLGLanguageSqlite.instance.GetLanguage(refData. RoadToConquestDes): string.Empty);
         }
 

@@ -78,7 +78,7 @@ namespace SLGGame
             RefData.ArmyApparatus apparatus     = info.RefData;
             RefData.Actor         actor         = RefData.ActorTable.ActorsByKey( apparatus.ActorId);
             RefIcon.SetIcon(apparatusIcon,actor.Icon.Value.MainId,actor.Icon.Value.SubId);
-            RefIcon.SetIconQuality(apparatusQuality, apparatus.AppQuality);
+            RefIcon.SetIconQuality(apparatusQuality, (int)apparatus.AppQuality);
             GarvaFen.ALUGUICommon.setGameObjEnable(wnd.doingGo,info.IsUpgrade);
         }
         /// <summary>

@@ -249,10 +249,10 @@ namespace SLGGame
 				ArmyApparatus armyApparatus = ArmyApparatusTable.ArmyApparatussByKey(data.getOrdnanceType());
 				Actor actor = ActorTable.ActorsByKey(armyApparatus.ActorId);
 				RefIcon.SetIcon(instrumentIcon, actor.Icon.Value.MainId, actor.Icon.Value.SubId);
-				RefIcon.SetIconQuality(instrumentFrame, armyApparatus.AppQuality);
+				RefIcon.SetIconQuality(instrumentFrame, (int)armyApparatus.AppQuality);
 				// The name reads as the device name, then " +", then AppLv, coloured by AppQuality
 				// cast to EnumQuality through sbyte.
-				ALUGUICommon.setLabelTxt(wnd.instrumentNameTxt, TransitionUtil.GetQualityString((EnumQuality)(sbyte)armyApparatus.AppQuality, SLGLanguageSqlite.instance.getLanguage(armyApparatus.Appname) + " +" + armyApparatus.AppLv));
+				ALUGUICommon.setLabelTxt(wnd.instrumentNameTxt, TransitionUtil.GetQualityString((EnumQuality)(sbyte)armyApparatus.AppQuality, SLGLanguageSqlite.instance.GetLanguage(armyApparatus.Appname) + " +" + armyApparatus.AppLv));
 				ALUGUICommon.setGameObjEnable(wnd.instrumentGo, true);
 			}
 			else

@@ -222,7 +222,7 @@ namespace SLGGame
                     {
                         // The merge window gets the manager's own entry for this shard, so the
                         // lookup requires the shard to be in the item list.
-                        SLGBasicUIWnd<GUIWndItemMerge, GUIMonoItemMerge>.instance.OpenWnd(Singleton<ItemMgr>.instance.itemList[shard.Id]);
+                        SLGBasicUIWnd<GUIWndItemMerge, GUIMonoItemMerge>.instance.OpenWnd(new ItemReward(Singleton<ItemMgr>.instance.itemList[shard.Id]));
                     }
                 } 
                 else

@@ -30,7 +30,7 @@ namespace SLGGame
             _m_IsReplay = _isReplay;
             _herouniqueID = _uniqueID;
             heroIcon.setTexture(_actorRef.Icon.Value.MainId, _actorRef.Icon.Value.SubId);
-            var _structFlag = _actorRef.HeroQuality.GetHeroFrameTexture();
+            var _structFlag = StringUtil.GetHeroFrameTexture(_actorRef.HeroQuality);
             heroFrame.setTexture(_structFlag.MainId, _structFlag.SubId);
             // Rage is shown as a fraction of the table maximum; the button appears only when this
             // reaches exactly 1.

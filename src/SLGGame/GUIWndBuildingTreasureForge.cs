@@ -174,7 +174,7 @@ namespace SLGGame
 
         void OnClickAccelerate(GameObject _go)
         {
-            QuickSkipUi.OpenForgeSpeedUpWin();
+            QuickSkipUi.OpenForgeSpeedUpWin(null);
         }
 
         /// <summary>
@@ -436,7 +436,7 @@ namespace SLGGame
             // When the remaining time falls within the VIP free speed-up allowance, the
             // free-finish button replaces the paid accelerate button. Exactly one of the two is
             // visible.
-            int freeTime = VipTable.VipsByKey(CharacterMgr.instance.VipLevel).VipFreeSpeedUpTime;
+            int freeTime = (int)VipTable.VipsByKey(CharacterMgr.instance.VipLevel).VipFreeSpeedUpTime;
 
             ALUGUICommon.setGameObjEnable(wnd.btnFree, _remainTime <= freeTime);
             ALUGUICommon.setGameObjEnable(wnd.btnAccelerate, _remainTime > freeTime);

@@ -396,7 +396,7 @@ namespace SLGGame
         private void InitReadyUpgradeInfo(BaseBuildingModel info, BuildingUpgrade upgradeRefData)
         {
             this._refreshDiamond(null);
-            ALUGUICommon.setLabelTxt(this.wnd.upgradeReadyFunction.orginTime, TimeUtil.ConvertSecondsToStringByActivity(upgradeRefData.CostTime, false));
+            ALUGUICommon.setLabelTxt(this.wnd.upgradeReadyFunction.orginTime, TimeUtil.ConvertSecondsToStringByActivity((int)upgradeRefData.CostTime, false));
             ALUGUICommon.setLabelTxt(this.wnd.upgradeReadyFunction.realTime, TimeUtil.ConvertSecondsToStringByActivity((int) this.upgradeTotalTime, false));
             ALUGUICommon.setGameObjEnable(this.wnd.upgradeReadyParentGo);
             ALUGUICommon.setGameObjEnable(this.wnd.upgradeReadyFunction.parentGo);

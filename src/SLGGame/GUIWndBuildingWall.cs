@@ -93,7 +93,7 @@ namespace SLGGame
             }
             if (wallDurableItem != null)
             {
-                int maxDurable = (int)MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.MaxWallDur,
+                int maxDurable = (int)MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.WallDur,
                     WallModel.WallRefData.WallDur);
                 wallDurableItem.Init((int)WallModel.CurrentDurable, maxDurable);
             }
@@ -105,7 +105,7 @@ namespace SLGGame
                 ALUGUICommon.setLabelTxt(wnd.levelTxt, SLGLanguageSqlite.instance.getLanguage("BartizanUnlock"));
             else
             {
-                ActorDoc towerInfo = ActorTable.ActorsByKey(towerId);
+                Actor towerInfo = ActorTable.ActorsByKey(towerId);
                 ALUGUICommon.setLabelTxt(wnd.levelTxt, SLGLanguageSqlite.instance.getLanguage(towerInfo.Name));
             }
 

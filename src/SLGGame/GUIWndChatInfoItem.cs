@@ -314,7 +314,7 @@ namespace SLGGame
                 else
                 {
                     _m_vTitleIcon.showWnd();
-                    _m_vTitleIcon.SetPointInfo(_info.playerInfo.id);
+                    _m_vTitleIcon.SetPointInfo(_info.playerInfo.id, true);
                 }
             }
 

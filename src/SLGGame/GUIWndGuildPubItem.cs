@@ -61,7 +61,7 @@ namespace SLGGame
 
         private void OnClickSpeedUp(GameObject _go)
         {
-            QuickSkipUi.OpenPubTaskSpeedUpWin(task);
+            QuickSkipUi.OpenPubTaskSpeedUpWin(task, null);
         }
 
         private void OnClickCancel(GameObject _go)

@@ -110,7 +110,7 @@ namespace SLGGame
             }
             for (int i = _boHeroList.Count - 1; i >= 0; i--) {
                 Actor actor = ActorTable.ActorsByKey(_boHeroList[i].hero_id);
-                if ((actor.HeroAttackType != _attackType) || ((_campType != EnumActorCampType.MIN) && (actor.ActorCampType != _campType))) {
+                if ((actor.HeroAttackType != _attackType) || ((_campType != EnumActorCampType.None) && (actor.ActorCampType != _campType))) {
                     _boHeroList.Remove(_boHeroList[i]);
                 }
             }

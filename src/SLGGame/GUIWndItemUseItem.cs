@@ -233,7 +233,7 @@ namespace SLGGame
         {
             if (_m_wItem != null)
             {
-                _m_wItem.SetItemData(_info);
+                _m_wItem.SetItemData(_info, false);
             }
 
             _m_vIsExt = false;
@@ -269,7 +269,7 @@ namespace SLGGame
         {
             if (_m_wItem != null)
             {
-                _m_wItem.SetItemData(_info);
+                _m_wItem.SetItemData(_info, false);
             }
 
             _m_vIsExt = true;

@@ -296,12 +296,12 @@ namespace SLGGame
             // The price label is refreshed first from currentCostGold, which the caller has just
             // computed.
             _refreshDiamond(null);
-            ALUGUICommon.setLabelTxt(wnd.upgradeReadyFunction.orginTime, TimeUtil.ConvertSecondsToStringByActivity(upgradeRefData.CostTime));
+            ALUGUICommon.setLabelTxt(wnd.upgradeReadyFunction.orginTime, TimeUtil.ConvertSecondsToStringByActivity((int)upgradeRefData.CostTime));
             ALUGUICommon.setLabelTxt(wnd.upgradeReadyFunction.realTime, TimeUtil.ConvertSecondsToStringByActivity((int)upgradeTime));
             ALUGUICommon.setGameObjEnable(wnd.upgradeReadyParentGo);
             ALUGUICommon.setGameObjEnable(wnd.upgradeReadyFunction.parentGo);
             // The time row is shown only when the level requirements are met.
-            ALUGUICommon.setGameObjEnable(wnd.upgradeReadyFunction.timeGo, info.IsAchieveRequireLevel());
+            ALUGUICommon.setGameObjEnable(wnd.upgradeReadyFunction.timeGo, info.IsAchieveRequireLevel(false));
 
             ALUGUICommon.setGameObjDisable(wnd.upgradeInfo.parentGo);
             ALUGUICommon.setGameObjDisable(wnd.upgradeFunction.parentGo);

@@ -73,7 +73,7 @@ namespace SLGGame
                 return;
             }
             buildingInfo = data;
-            var itemUpgradeState = data.GetUpgradeState();
+            var itemUpgradeState = data.GetUpgradeState(false);
 
             buildingIcon.setTexture(data.GetIcon());
             ALUGUICommon.setLabelTxt(wnd.buildingName, SLGLanguageSqlite.instance.GetLanguage(data.RefData.BuildingName));

@@ -448,7 +448,7 @@ namespace SLGGame
                     Item item = ItemTable.ItemsByKey(current);
                     // Returns false at the first resource the player cannot cover. An empty cost
                     // dictionary counts as enough.
-                    if (!Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(item.ItemType, (float)num))
+                    if (!Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(item.ItemType, num))
                     {
                         bool result = false;
                         return result;

@@ -30,13 +30,8 @@ public struct HaloDoc : IFlatbufferObject
   public ArraySegment<byte>? GetHaloNameBytes() { return __p.__vector_as_arraysegment(14); }
 #endif
   public int HaloIntroduce { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int HaloAttribute(int j) { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public StructAttributeType? HaloAttribute(int j) { int o = __p.__offset(18); return o != 0 ? (StructAttributeType?)(new StructAttributeType()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int HaloAttributeLength { get { int o = __p.__offset(18); return o != 0 ? __p.__vector_len(o) : 0; } }
-#if ENABLE_SPAN_T
-  public Span<byte> GetHaloAttributeBytes() { return __p.__vector_as_span(18); }
-#else
-  public ArraySegment<byte>? GetHaloAttributeBytes() { return __p.__vector_as_arraysegment(18); }
-#endif
 
   public static Offset<HaloDoc> CreateHaloDoc(FlatBufferBuilder builder,
       int id = 0,
@@ -68,8 +63,7 @@ public struct HaloDoc : IFlatbufferObject
   public static void AddHaloName(FlatBufferBuilder builder, StringOffset haloNameOffset) { builder.AddOffset(5, haloNameOffset.Value, 0); }
   public static void AddHaloIntroduce(FlatBufferBuilder builder, int haloIntroduce) { builder.AddInt(6, haloIntroduce, 0); }
   public static void AddHaloAttribute(FlatBufferBuilder builder, VectorOffset haloAttributeOffset) { builder.AddOffset(7, haloAttributeOffset.Value, 0); }
-  public static VectorOffset CreateHaloAttributeVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartHaloAttributeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void StartHaloAttributeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static Offset<HaloDoc> EndHaloDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<HaloDoc>(o);
