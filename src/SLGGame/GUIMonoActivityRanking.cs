@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Activity ranking window, loaded as Win_ActivityRanking from ui/ui_game.
     /// </summary>
-    public class GUIMonoActivityRanking : _AALBasicUIWndMono
+    public partial class GUIMonoActivityRanking : _AALBasicUIWndMono
     {
         public static string assetPath { get { return "ui/ui_game"; } }
         public static string objName { get { return "Win_ActivityRanking"; } }

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// A goods item of the activity shop.
     /// </summary>
-    public class GUIMonoActivityShopItem : _AALBasicUIWndMono
+    public partial class GUIMonoActivityShopItem : _AALBasicUIWndMono
     {
 
     }
