@@ -7,7 +7,7 @@ namespace SLGGame
     /// <summary>
     /// One guild flag choice.
     /// </summary>
-    public class GUIMonoGuildFlagContainerItem : GarvaFen._AALBasicUIWndMono
+    public partial class GUIMonoGuildFlagContainerItem : GarvaFen._AALBasicUIWndMono
     {
     }
 }

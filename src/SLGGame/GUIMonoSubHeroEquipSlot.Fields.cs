@@ -11,6 +11,7 @@ namespace SLGGame
         public GameObject btnClick;
         public GameObject goItemExist;
         public GameObject goItemRedIcon;
+        public GameObject goItemSelect;
         public GUIMonoEquipInfoItem monoItem;
     }
 }
