@@ -1,4 +1,4 @@
-// The view's UI fields that its windows use (the other half of GUIMonoActivityDetail).
+// The view's UI fields that its window uses (the other half of GUIMonoActivityDetail).
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -10,25 +10,26 @@ namespace SLGGame
         public GameObject btnClose;
         public GameObject btnRank;
         public GameObject btnRule;
-        public GameObject goFirstMark;
-        public GameObject goMaxFirstStage;
-        public GameObject goMaxSecondStage;
-        public GameObject goMaxThirdStage;
-        public GameObject goNextIntegral;
-        public GameObject goSecondMark;
-        public GameObject goThirdMark;
-        public List<GUIMonoSubActivityIntegralItem> monoIntegralItemList;
-        public List<GUIMonoSubIntegralSource> monoInteralSourceList;
-        public ScrollRect scrollGo;
+        // the three integral stages: their bars, full marks, current-stage marks and point labels
         public Slider sliderFirstStage;
         public Slider sliderSecondStage;
         public Slider sliderThirdStage;
-        public Text txtActivityName;
-        public Text txtCurIntegral;
+        public GameObject goMaxFirstStage;
+        public GameObject goMaxSecondStage;
+        public GameObject goMaxThirdStage;
+        public GameObject goFirstMark;
+        public GameObject goSecondMark;
+        public GameObject goThirdMark;
         public Text txtFirstIntegralStage;
-        public Text txtNextIntegral;
-        public Text txtRemainTime;
         public Text txtSecondIntegralStage;
         public Text txtThirdIntegralStage;
+        public GameObject goNextIntegral;
+        public Text txtNextIntegral;
+        public Text txtCurIntegral;
+        public Text txtActivityName;
+        public Text txtRemainTime;
+        public ScrollRect scrollGo;
+        public List<GUIMonoSubActivityIntegralItem> monoIntegralItemList;
+        public List<GUIMonoSubIntegralSource> monoInteralSourceList;
     }
 }

@@ -1,5 +1,4 @@
-// The view's UI fields that its windows use (the other half of GUIMonoActivityGeneralCycle).
-using System.Collections.Generic;
+// The view's UI fields that its window uses (the other half of GUIMonoActivityGeneralCycle).
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,4 +1,4 @@
-// The view's UI fields that its windows use (the other half of GUIMonoActivityGuildRanking).
+// The view's UI fields that its window uses (the other half of GUIMonoActivityGuildRanking).
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -8,20 +8,21 @@ namespace SLGGame
     public partial class GUIMonoActivityGuildRanking
     {
         public GameObject btnClose;
+        public Toggle togRank;
+        public Toggle togReward;
         public GameObject goRank;
         public GameObject goReward;
         public GameObject goRewardParent;
-        public List<GuildInfo> guildInfoList;
-        public GUIMonoSubActivityLeaderBoardItem monoReward;
         public ScrollRect scrollGo;
-        public Toggle togRank;
-        public Toggle togReward;
         public Text txtRank;
         public Text txtScore;
+        public GUIMonoSubActivityLeaderBoardItem monoReward;
+        /// <summary> the first three guilds' rows </summary>
+        public List<GuildInfoRow> guildInfoList;
 
-        /// <summary>One of the top guild slots of the ranking.</summary>
+        /// <summary> one top guild's row: its flag, name and score, or the empty mark </summary>
         [System.Serializable]
-        public class GuildInfo
+        public class GuildInfoRow
         {
             public GameObject goGuild;
             public GameObject goNone;

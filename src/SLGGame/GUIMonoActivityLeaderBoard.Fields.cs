@@ -1,5 +1,4 @@
-// The view's UI fields that its windows use (the other half of GUIMonoActivityLeaderBoard).
-using System.Collections.Generic;
+// The view's UI fields that its window uses (the other half of GUIMonoActivityLeaderBoard).
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -9,7 +8,7 @@ namespace SLGGame
     {
         public GameObject btnClose;
         public GameObject goReward;
-        public GUIMonoSubActivityLeaderBoardItem monoReward;
         public ScrollRect scrollGo;
+        public GUIMonoSubActivityLeaderBoardItem monoReward;
     }
 }

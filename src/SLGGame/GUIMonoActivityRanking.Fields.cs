@@ -1,5 +1,4 @@
-// The view's UI fields that its windows use (the other half of GUIMonoActivityRanking).
-using System.Collections.Generic;
+// The view's UI fields that its window uses (the other half of GUIMonoActivityRanking).
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -8,15 +7,15 @@ namespace SLGGame
     public partial class GUIMonoActivityRanking
     {
         public GameObject btnClose;
+        public Toggle togRank;
+        public Toggle togReward;
         public GameObject goRank;
         public GameObject goReward;
         public GameObject goRewardParent;
-        public GUIMonoActivityRankingGrid monoRankingGrid;
-        public GUIMonoSubActivityLeaderBoardItem monoReward;
         public ScrollRect scrollGo;
-        public Toggle togRank;
-        public Toggle togReward;
         public Text txtRank;
         public Text txtScore;
+        public GUIMonoActivityRankingGrid monoRankingGrid;
+        public GUIMonoSubActivityLeaderBoardItem monoReward;
     }
 }

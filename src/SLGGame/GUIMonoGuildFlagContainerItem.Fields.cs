@@ -1,6 +1,4 @@
-// The view's UI fields that its windows use (the other half of GUIMonoGuildFlagContainerItem).
-using System.Collections.Generic;
-using UnityEngine;
+// The view's UI fields that its window uses (the other half of GUIMonoGuildFlagContainerItem).
 using UnityEngine.UI;
 
 namespace SLGGame
@@ -8,6 +6,7 @@ namespace SLGGame
     public partial class GUIMonoGuildFlagContainerItem
     {
         public Image imgIcon;
+        /// <summary> the flag's select toggle; the container puts all flags in one group </summary>
         public Toggle tgSelect;
     }
 }

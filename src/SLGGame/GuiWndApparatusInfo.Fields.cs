@@ -1,5 +1,6 @@
 using FlatBuffers;
 using System.Collections.Generic;
+using FlatBuffers;
 
 namespace SLGGame
 {
