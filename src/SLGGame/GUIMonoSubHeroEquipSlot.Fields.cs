@@ -12,7 +12,6 @@ namespace SLGGame
         public GameObject btnClick;
         public GameObject goItemExist;
         public GameObject goItemRedIcon;
-        public GameObject goItemSelect;
         public GUIMonoEquipInfoItem monoItem;
     }
 }
