@@ -357,7 +357,7 @@ namespace SLGGame
                             {
                                 _radialBlurEffect.enabled = false;
                                 _radialBlurEffect.blurFactor = 0;
-                                TutorialMgr.switchStage(SLGStageType.GUIDE);
+                                TutorialMgr.switchStage(SLGStageType.GUIDE, SLGUIViewType.NONE);
                             }), passTime);
                         }),
                         0.6f);

@@ -853,4 +853,11 @@ namespace UnityEngine
         public static Vector2 BeginScrollView(Vector2 scrollPosition, bool alwaysShowHorizontal, bool alwaysShowVertical, params GUILayoutOption[] options) { return scrollPosition; }
         public static void EndScrollView() { }
     }
+
+    /// <summary>Projects a material onto the scene; a plain holder of its frustum settings.</summary>
+    public sealed class Projector : Behaviour
+    {
+        public float orthographicSize { get; set; } = 2f;
+        public float aspectRatio { get; set; } = 1f;
+    }
 }
