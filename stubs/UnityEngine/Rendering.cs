@@ -427,6 +427,7 @@ namespace UnityEngine
     {
         bool m_playing;
         public AudioClip clip { get; set; }
+        public UnityEngine.Audio.AudioMixerGroup outputAudioMixerGroup { get; set; }
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }

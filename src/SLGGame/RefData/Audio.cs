@@ -21,19 +21,26 @@ public struct Audio : IFlatbufferObject
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public StructCommonResource? AudioIndex(int j) { int o = __p.__offset(6); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int AudioIndexLength { get { int o = __p.__offset(6); return o != 0 ? __p.__vector_len(o) : 0; } }
+  /// <summary>Play time in milliseconds; 0 is the clip's own length, below 0 plays on.</summary>
+  public int Duration { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public float FadeInTime { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
+  public float FadeOutTime { get { int o = __p.__offset(12); return o != 0 ? __p.bb.GetFloat(o + __p.bb_pos) : (float)0.0f; } }
 
   public static Offset<Audio> CreateAudio(FlatBufferBuilder builder,
       int id = 0,
       VectorOffset audioIndexOffset = default(VectorOffset)) {
-    builder.StartObject(2);
+    builder.StartObject(5);
     Audio.AddAudioIndex(builder, audioIndexOffset);
     Audio.AddId(builder, id);
     return Audio.EndAudio(builder);
   }
 
-  public static void StartAudio(FlatBufferBuilder builder) { builder.StartObject(2); }
+  public static void StartAudio(FlatBufferBuilder builder) { builder.StartObject(5); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddAudioIndex(FlatBufferBuilder builder, VectorOffset audioIndexOffset) { builder.AddOffset(1, audioIndexOffset.Value, 0); }
+  public static void AddDuration(FlatBufferBuilder builder, int duration) { builder.AddInt(2, duration, 0); }
+  public static void AddFadeInTime(FlatBufferBuilder builder, float fadeInTime) { builder.AddFloat(3, fadeInTime, 0.0f); }
+  public static void AddFadeOutTime(FlatBufferBuilder builder, float fadeOutTime) { builder.AddFloat(4, fadeOutTime, 0.0f); }
   public static void StartAudioIndexVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static Offset<Audio> EndAudio(FlatBufferBuilder builder) {
     int o = builder.EndObject();
