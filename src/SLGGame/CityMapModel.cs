@@ -291,9 +291,9 @@ namespace SLGGame
                     // Clears from the stored Position, so this must run before Position is moved
                     // to a new spot. The patrol grid is cleared on the outer ring as well, which
                     // is already walkable.
-                    terrainGridStates[destX, destZ] = (int)EnumBuildingType.EnumBuildingTypeNone;
+                    terrainGridStates[destX, destZ] = (int)EnumBuildingType.None;
                     terrainBuildingUids[destX, destZ] = 0;
-                    patrolTerrains[destX, destZ] = (int)EnumBuildingType.EnumBuildingTypeNone;
+                    patrolTerrains[destX, destZ] = (int)EnumBuildingType.None;
                 }
             }
         }
@@ -335,7 +335,7 @@ namespace SLGGame
                     // Any non-None value, including other building types, counts as occupied.
                     EnumBuildingType gridType = (EnumBuildingType)texture[destX, destZ];
                     switch (gridType) {
-                        case EnumBuildingType.EnumBuildingTypeNone: {
+                        case EnumBuildingType.None: {
                                 //如果格子上什么都没有
                                 break;
                             }
