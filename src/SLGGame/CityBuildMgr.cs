@@ -891,7 +891,7 @@ namespace SLGGame
         private void UpdateBuildingPos()
         {
             // Window updates are skipped while a world map menu is open.
-            if (SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.worldMapMenuType != WorldMapMenu.None)
+            if (SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.worldMapMenuType != WorldMapMenuType.None)
             {
                 return;
             }

@@ -95,7 +95,7 @@ namespace SLGGame
 			for (int i = this.boherolist.Count - 1; i >= 0; i--)
 			{
 				SLGGame.RefData.Actor actorRefdata = this.boherolist[i].ActorRefdata;
-				if (actorRefdata.HeroQuality >= 2)
+				if ((int)actorRefdata.HeroQuality >= 2)
 				{
 					list.Add(this.boherolist[i].ActorRefdata);
 				}
@@ -161,7 +161,7 @@ namespace SLGGame
 				for (int i = this.boherolist.Count - 1; i >= 0; i--)
 				{
 					SLGGame.RefData.Actor actorRefdata = this.boherolist[i].ActorRefdata;
-					if (actorRefdata.HeroQuality >= 2)
+					if ((int)actorRefdata.HeroQuality >= 2)
 					{
 						list.Add(this.boherolist[i].ActorRefdata);
 					}
@@ -198,7 +198,7 @@ namespace SLGGame
 			for (int i = _actorIdList.Count - 1; i >= 0; i--)
 			{
 				SLGGame.RefData.Actor actor = SLGGame.RefData.ActorTable.ActorsByKey(_actorIdList[i]);
-				if (actor.HeroQuality >= 2)
+				if ((int)actor.HeroQuality >= 2)
 				{
 					list.Add(actor);
 				}
@@ -266,7 +266,7 @@ namespace SLGGame
 			int num = 0;
 			for (int i = 0; i < list.Count; i++)
 			{
-				num += list[i].HeroQuality + 1;
+				num += (int)list[i].HeroQuality + 1;
 			}
 			this.wlist.Clear();
 			for (int j = 0; j < list.Count; j++)
@@ -274,7 +274,7 @@ namespace SLGGame
 				// Score is the actor's own weight plus a roll in [0, num). With num 12, a
 				// quality-4 actor scores 5..16 and a quality-2 actor 3..14, so better heroes win
 				// more often but not always.
-				int num2 = list[j].HeroQuality + 1 + this.ran.Next(0, num);
+				int num2 = (int)list[j].HeroQuality + 1 + this.ran.Next(0, num);
 				this.wlist.Add(new KeyValuePair<int, int>(j, num2));
 			}
 			// Sorts by score from highest to lowest; the first count keys are the winners.
@@ -392,7 +392,7 @@ namespace SLGGame
 			for (int j = this.boherolist.Count - 1; j >= 0; j--)
 			{
 				SLGGame.RefData.Actor actorRefdata = this.boherolist[j].ActorRefdata;
-				if (actorRefdata.HeroQuality >= 2)
+				if ((int)actorRefdata.HeroQuality >= 2)
 				{
 					list.Add(this.boherolist[j].ActorRefdata);
 				}

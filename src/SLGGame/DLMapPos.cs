@@ -39,6 +39,13 @@ namespace SLGGame
             return new Vector2(x, z);
         }
 
+        public static DLMapPos operator +(DLMapPos a, DLMapPos b) { return new DLMapPos(a.x + b.x, a.z + b.z); }
+        public static DLMapPos operator -(DLMapPos a, DLMapPos b) { return new DLMapPos(a.x - b.x, a.z - b.z); }
+        public static bool operator ==(DLMapPos a, DLMapPos b) { return a.x == b.x && a.z == b.z; }
+        public static bool operator !=(DLMapPos a, DLMapPos b) { return !(a == b); }
+        public override bool Equals(object obj) { return obj is DLMapPos p && this == p; }
+        public override int GetHashCode() { return x * 397 ^ z; }
+
         public override string ToString()
         {
             return "(" + x + "," + z + ")";

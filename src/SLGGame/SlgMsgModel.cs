@@ -348,7 +348,7 @@ namespace SLGGame
     {
         public CityBuildingState state;
         public int id;
-        public FixBuildingMsgModel(CityBuildingState _state, int _id)
+        public FixBuildingMsgModel(CityBuildingState _state, int _id = 0)
         {
             this.state = _state;
             this.id = _id;

@@ -66,6 +66,7 @@ public struct BuildingInfo : IFlatbufferObject
   public bool UpdateAble { get { int o = __p.__offset(54); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
   public bool MoveAble { get { int o = __p.__offset(56); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
   public EnumModelType ModelType { get { int o = __p.__offset(58); return o != 0 ? (EnumModelType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumModelType)0; } }
+  public int AudioId { get { int o = __p.__offset(60); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<BuildingInfo> CreateBuildingInfo(FlatBufferBuilder builder,
       int id = 0,
@@ -95,7 +96,7 @@ public struct BuildingInfo : IFlatbufferObject
       int sizeY = 0,
       bool updateAble = false,
       bool moveAble = false) {
-    builder.StartObject(28);
+    builder.StartObject(29);
     BuildingInfo.AddSizeY(builder, sizeY);
     BuildingInfo.AddSizeX(builder, sizeX);
     BuildingInfo.AddUpgradeDes(builder, upgradeDesOffset);
@@ -126,8 +127,9 @@ public struct BuildingInfo : IFlatbufferObject
     return BuildingInfo.EndBuildingInfo(builder);
   }
 
-  public static void StartBuildingInfo(FlatBufferBuilder builder) { builder.StartObject(28); }
+  public static void StartBuildingInfo(FlatBufferBuilder builder) { builder.StartObject(29); }
   public static void AddModelType(FlatBufferBuilder builder, EnumModelType modelType) { builder.AddSbyte(27, (sbyte)modelType, 0); }
+  public static void AddAudioId(FlatBufferBuilder builder, int audioId) { builder.AddInt(28, audioId, 0); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddBuildingType(FlatBufferBuilder builder, EnumBuildingType buildingType) { builder.AddSbyte(1, (sbyte)buildingType, 0); }
   public static void AddRequireValue(FlatBufferBuilder builder, VectorOffset requireValueOffset) { builder.AddOffset(2, requireValueOffset.Value, 0); }
