@@ -198,23 +198,23 @@ namespace SLGGame {
 
         public override void onClickDoneBtn(int itemId) {
             // Second argument 2 marks an item speed-up; here one item of itemId is used.
-            WCGGSClientListener.instance.sendMesByLog(SLGGame.Writer.Writer_015_Science.make_015_002_SpeedUpScience(currentInfo.RefData.Id,2,itemId,1));
+            WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_002_SpeedUpScience(currentInfo.RefData.Id,2,itemId,1));
         }
 
         public override void onClickMultipleBtn(int itemId,int num) {
             // Same item request as the single-use button, with num items.
-            WCGGSClientListener.instance.sendMesByLog(SLGGame.Writer.Writer_015_Science.make_015_002_SpeedUpScience(currentInfo.RefData.Id,2,itemId,num));
+            WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_002_SpeedUpScience(currentInfo.RefData.Id,2,itemId,num));
         }
 
         public override void onClickDiamondSpeedBtn() {
             // Second argument 1 with item id 0 and count 1 requests the premium-currency speed-up.
-            WCGGSClientListener.instance.sendMesByLog(SLGGame.Writer.Writer_015_Science.make_015_002_SpeedUpScience(currentInfo.RefData.Id,1,0,1));
+            WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_002_SpeedUpScience(currentInfo.RefData.Id,1,0,1));
         }
 
         public override void onClickFreeBtn() {
             // Same mode 1 as the premium-currency button but with item id -1 and count 0, which is
             // the free speed-up request.
-            WCGGSClientListener.instance.sendMesByLog(SLGGame.Writer.Writer_015_Science.make_015_002_SpeedUpScience(currentInfo.RefData.Id,1,-1,0));
+            WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_002_SpeedUpScience(currentInfo.RefData.Id,1,-1,0));
         }
 
         
@@ -227,7 +227,7 @@ namespace SLGGame {
         /// unchanged. data must be a BuildingSoldiers row or the cast yields null.
         /// </summary>
         public void setPartOneContentInfo(IFlatbufferObject data,UnityEngine.UI.Text contextTxt,int i,int index) {
-            var p = data as BuildingSoldiers;
+            var p = (BuildingSoldiers)data;
             if(i == 0) {
                 GarvaFen.ALUGUICommon.setLabelTxt(contextTxt,p.Capacity);
             }
@@ -249,7 +249,7 @@ namespace SLGGame {
         /// E.g. limit 1000 and ProductPram 3 shows 333.
         /// </summary>
         public void setPartOneContentInfo(IFlatbufferObject data,UnityEngine.UI.Text contextTxt,int i,int index) {
-            var p = data as BuildingSoldiers;
+            var p = (BuildingSoldiers)data;
             if(i == 0) {
                 var soldierElement = SoliderDocTable.SoliderDocsByKey(2011);
                 // A zero ProductPram would divide by zero, so the label is then left as it was.

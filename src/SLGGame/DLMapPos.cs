@@ -19,6 +19,13 @@ namespace SLGGame
             z = _z;
         }
 
+        /// <summary>The cell of a world-map coordinate (x, y), the inverse of ToVector2.</summary>
+        public DLMapPos(Vector2 _pos)
+        {
+            x = (int)_pos.x;
+            z = (int)_pos.y;
+        }
+
         public DLMapPos(DLMapPos _pos)
         {
             x = _pos.x;
