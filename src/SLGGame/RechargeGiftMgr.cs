@@ -257,7 +257,7 @@ namespace SLGGame
 
             if (SLGBasicUIWnd<GuiWndDailyCheckin, GuiMonoDailyCheckin>.instance.isShow)
             {
-                SLGBasicUIWnd<GuiWndDailyCheckin,global::GuiMonoDailyCheckin>.instance.RefreshUi();
+                SLGBasicUIWnd<GuiWndDailyCheckin,GuiMonoDailyCheckin>.instance.RefreshUi();
             }
             BaseBuildingModel buildingModel = CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.SignInReward);
             if (buildingModel != null)
@@ -283,7 +283,7 @@ namespace SLGGame
                         sevenDayRewardState[i] = 1;
                         if (SLGBasicUIWnd<GuiWndDailyCheckin, GuiMonoDailyCheckin>.instance.isShow)
                         {
-                            SLGBasicUIWnd<GuiWndDailyCheckin, global::GuiMonoDailyCheckin>.instance.RefreshUi();
+                            SLGBasicUIWnd<GuiWndDailyCheckin, GuiMonoDailyCheckin>.instance.RefreshUi();
                         }
                         return;
                     }
@@ -311,7 +311,7 @@ namespace SLGGame
 
                 if (SLGBasicUIWnd<GuiWndDailyCheckin, GuiMonoDailyCheckin>.instance.isShow)
                 {
-                    SLGBasicUIWnd<GuiWndDailyCheckin, global::GuiMonoDailyCheckin>.instance.RefreshUi();
+                    SLGBasicUIWnd<GuiWndDailyCheckin, GuiMonoDailyCheckin>.instance.RefreshUi();
                 }
                 BaseBuildingModel buildingModel = CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.SignInReward);
                 if (buildingModel != null)
@@ -374,7 +374,7 @@ namespace SLGGame
             // supply them.
             List<ItemReward> list = new List<ItemReward>();
             TriggerGiftDoc doc = TriggerGiftDocTable.TriggerGiftDocsByKey(BuyFreeGiftId);
-            global::WCGPHPGameGoodsInfoConfig phpGoodInfo = WCGSingleton<global::WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(BuyFreeGiftId);
+            WCGPHPGameGoodsInfoConfig phpGoodInfo = WCGSingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(BuyFreeGiftId);
             if (phpGoodInfo != null)
             {
                 if(phpGoodInfo.freeReward_list != null)
@@ -421,7 +421,7 @@ namespace SLGGame
         {
             List<ItemReward> list = new List<ItemReward>();
             TriggerGiftDoc doc = TriggerGiftDocTable.TriggerGiftDocsByKey(_giftId);
-            global::WCGPHPGameGoodsInfoConfig phpGoodInfo = WCGSingleton<global::WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(_giftId);
+            WCGPHPGameGoodsInfoConfig phpGoodInfo = WCGSingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(_giftId);
             if (phpGoodInfo != null)
             {
                 if (phpGoodInfo.reward_list != null)

@@ -1166,7 +1166,7 @@ namespace SLGGame
                 case EnumTaskType.HeroShopBuy:
                     //在商人处购买指定数量英雄
                     refId = task.taskRef.RequireList(0);
-                    SLGBasicUIWnd<GUIWndShop, GUIMonoShop>.instance.OpenWindow(ShopTable.ShopsByKey(refId).ShopType);
+                    SLGBasicUIWnd<GUIWndShop, GUIMonoShop>.instance.OpenWindow((EnumShopType)ShopTable.ShopsByKey(refId).ShopType);
                     break;
                 case EnumTaskType.RecruitSoldier:
                     if (Singleton<UnlockFunctionMgr>.instance.IsUnlock(EnumFunctionType.Barracks))
