@@ -137,7 +137,7 @@ namespace SLGGame
             CityBuildMgr.instance.SetAllBuildingActive(true);
             // isCity was captured in SetOtherPlayerInfo, so the player goes back to whichever view
             // they left from.
-            SLGUIViewType tmpType = isCity ? SLGUIViewType.MAINCITY : SLGUIViewType.WORLD;
+            SLGUIViewType tmpType = isCity ? SLGUIViewType.MAINCITY : SLGUIViewType.WORLDMAP;
             _ATWCGBasicUIScene<WCGGUISceneMain>.instance.enterScene(tmpType, false);
             if (tmpType == SLGUIViewType.MAINCITY)
             {
