@@ -19,6 +19,13 @@ namespace SLGGame
             z = _z;
         }
 
+        /// <summary>The cell of a world-map coordinate (x, y), the inverse of ToVector2.</summary>
+        public DLMapPos(Vector2 _pos)
+        {
+            x = (int)_pos.x;
+            z = (int)_pos.y;
+        }
+
         public DLMapPos(DLMapPos _pos)
         {
             x = _pos.x;
@@ -38,6 +45,13 @@ namespace SLGGame
         {
             return new Vector2(x, z);
         }
+
+        public static DLMapPos operator +(DLMapPos a, DLMapPos b) { return new DLMapPos(a.x + b.x, a.z + b.z); }
+        public static DLMapPos operator -(DLMapPos a, DLMapPos b) { return new DLMapPos(a.x - b.x, a.z - b.z); }
+        public static bool operator ==(DLMapPos a, DLMapPos b) { return a.x == b.x && a.z == b.z; }
+        public static bool operator !=(DLMapPos a, DLMapPos b) { return !(a == b); }
+        public override bool Equals(object obj) { return obj is DLMapPos p && this == p; }
+        public override int GetHashCode() { return x * 397 ^ z; }
 
         public override string ToString()
         {

@@ -427,6 +427,7 @@ namespace UnityEngine
     {
         bool m_playing;
         public AudioClip clip { get; set; }
+        public UnityEngine.Audio.AudioMixerGroup outputAudioMixerGroup { get; set; }
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
@@ -852,5 +853,12 @@ namespace UnityEngine
         public static Vector2 BeginScrollView(Vector2 scrollPosition, GUIStyle style, params GUILayoutOption[] options) { return scrollPosition; }
         public static Vector2 BeginScrollView(Vector2 scrollPosition, bool alwaysShowHorizontal, bool alwaysShowVertical, params GUILayoutOption[] options) { return scrollPosition; }
         public static void EndScrollView() { }
+    }
+
+    /// <summary>Projects a material onto the scene; a plain holder of its frustum settings.</summary>
+    public sealed class Projector : Behaviour
+    {
+        public float orthographicSize { get; set; } = 2f;
+        public float aspectRatio { get; set; } = 1f;
     }
 }
