@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Building function menu; objName "BuildFuncMenu" has no Win_ prefix, loaded from ui/ui_game.
     /// </summary>
-    public  class CityBuildGuiMonoBuildingFuncMenu : _AALBasicUIWndMono
+    public  partial class CityBuildGuiMonoBuildingFuncMenu : _AALBasicUIWndMono
     {
         public static string objName
         {

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// A points stage of an activity.
     /// </summary>
-    public class GUIMonoSubActivityIntegralItem : _AALBasicUIWndMono
+    public partial class GUIMonoSubActivityIntegralItem : _AALBasicUIWndMono
     {
 
     }

@@ -48,7 +48,7 @@ namespace SLGGame
         public GameObject goGuildSpeed;
         public GameObject goInfo;
         public GameObject goMob;
-        public GameObject goMobRoot;
+        public Transform goMobRoot;
         public GameObject goMove;
         public GameObject goOpenTip;
         public GameObject goPlayerCity;
@@ -111,6 +111,6 @@ namespace SLGGame
         public Text txtWorldCityName;
         public Text txtWorldCityPos;
         public GameObject visitBtn;
-        public GameObject worldMapGrid;
+        public GUIMonoWorldMapGrid worldMapGrid;
     }
 }

@@ -20,7 +20,7 @@ namespace SLGGame
         private long resGuildID;
         private float resRemain;
         private float resSpeed;
-        private int resOwn;
+        private float resOwn;
         private float resRate;
         private float resWeight;
         private WCGGuiWndSprite resGoldGuildIcon;

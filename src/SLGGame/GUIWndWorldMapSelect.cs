@@ -307,7 +307,7 @@ namespace SLGGame
             info.setPos(pos);
             info.setType(0);
 
-            SLGBasicUIWnd<GUIWndBookmarks, GUIMonoBookmarks>.instance.OpenBookmarksWnd(info);
+            SLGBasicUIWnd<GUIWndBookmarks, GUIMonoBookmarks>.instance.OpenBookmarksWnd(info, false);
         }
 
         void BtnHomeOnClick(GameObject _go)
@@ -607,7 +607,7 @@ namespace SLGGame
             List<int> itemDropNum = new List<int>();
 
             //伤害奬励
-            RewardInfo rewardInfo = RewardTable.RewardsByKey(monsterInfo.MonsterRef.RewardId);
+            var rewardInfo = RewardTable.RewardsByKey(monsterInfo.MonsterRef.RewardId);
             int firstDropNum = 0;
             //首领掉落
             if(!Singleton<CharacterMgr>.instance.HitMonsterIdList.Contains(monsterInfo.MonsterRef.Id))
@@ -1262,7 +1262,7 @@ namespace SLGGame
             if (null != resIcon)
             {
                 resIcon.showWnd();
-                ItemInfo itemInfo = ItemTable.ItemsByKey(resRef.ResouceType);
+                var itemInfo = ItemTable.ItemsByKey(resRef.ResouceType);
                 resIcon.setTexture(itemInfo.Icon(0).Value.MainId, itemInfo.Icon(0).Value.SubId);
             }
 

@@ -7,7 +7,7 @@ namespace SLGGame
     /// Blood window, loaded as lowercase "win_blood" from ui/ui_battle; the name must match
     /// exactly.
     /// </summary>
-    public  class WCGGGUIMonoBlood : GarvaFen._AALBasicUIWndMono
+    public  partial class WCGGGUIMonoBlood : GarvaFen._AALBasicUIWndMono
     {
         public static string objName
         {

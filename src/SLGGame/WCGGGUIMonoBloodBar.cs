@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// Sub-window mono for one blood bar; no prefab name.
     /// </summary>
-    public  class WCGGGUIMonoBloodBar : GarvaFen._AALBasicUIWndMono
+    public  partial class WCGGGUIMonoBloodBar : GarvaFen._AALBasicUIWndMono
     {
     }
 }

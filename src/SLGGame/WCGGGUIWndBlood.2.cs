@@ -247,7 +247,7 @@ namespace SLGGame
 			{
 				// For type NONE, tipType, disableTime and tipUICache stay unset, so the entry
 				// never serves a tip.
-				if (_monoSpecialHurtTipUI.tip_type != EWCGSpecialHurtTipType.NONE)
+				if (_monoSpecialHurtTipUI.tip_type != EWCGSpecialHurtTipType.None)
 				{
 					this.tipType = _monoSpecialHurtTipUI.tip_type;
 					this.disableTime = _monoSpecialHurtTipUI.resTipObj.disableTime;

@@ -27,10 +27,12 @@ namespace SLGGame
     public class WCGGGUIMonoBloodBarUI
     {
         public EWCGBloodBarType bar_type;
+        public WCGGGUIMonoBloodBar monoBloodBar;
     }
     [Serializable]
     public class WCGGGUIMonoSpecialHurtTipUI
     {
         public SLGBattle.EWCGSpecialHurtTipType tip_type;
+        public WCGGGUIMonoSpecialHurtTipInfo resTipObj;
     }
 }

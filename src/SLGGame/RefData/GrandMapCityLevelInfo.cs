@@ -31,6 +31,7 @@ public struct GrandMapCityLevelInfo : IFlatbufferObject
   public int FirstSeizeReward5Length { get { int o = __p.__offset(14); return o != 0 ? __p.__vector_len(o) : 0; } }
   public int Army { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int ArmyPower { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int Hp { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<GrandMapCityLevelInfo> CreateGrandMapCityLevelInfo(FlatBufferBuilder builder,
       int id = 0,

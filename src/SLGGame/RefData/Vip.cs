@@ -36,7 +36,7 @@ public struct Vip : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetVipNameBytes() { return __p.__vector_as_arraysegment(14); }
 #endif
-  public int VipPrivilegeType(int j) { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public string VipPrivilegeType(int j) { int o = __p.__offset(16); return o != 0 ? __p.__string(__p.__vector(o) + j * 4) : null; }
   public int VipPrivilegeTypeLength { get { int o = __p.__offset(16); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetVipPrivilegeTypeBytes() { return __p.__vector_as_span(16); }
@@ -58,6 +58,8 @@ public struct Vip : IFlatbufferObject
   public int VipEliteLevelTimeMax { get { int o = __p.__offset(42); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public bool VipNormalGuildGiftOK { get { int o = __p.__offset(44); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
   public bool VipRareGuildGiftOK { get { int o = __p.__offset(46); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
+  public int VipLv { get { int o = __p.__offset(48); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int VipExp { get { int o = __p.__offset(50); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<Vip> CreateVip(FlatBufferBuilder builder,
       int id = 0,
@@ -119,7 +121,7 @@ public struct Vip : IFlatbufferObject
   public static void AddVipFreeSpeedUpTime(FlatBufferBuilder builder, float vipFreeSpeedUpTime) { builder.AddFloat(4, vipFreeSpeedUpTime, 0.0f); }
   public static void AddVipName(FlatBufferBuilder builder, StringOffset vipNameOffset) { builder.AddOffset(5, vipNameOffset.Value, 0); }
   public static void AddVipPrivilegeType(FlatBufferBuilder builder, VectorOffset vipPrivilegeTypeOffset) { builder.AddOffset(6, vipPrivilegeTypeOffset.Value, 0); }
-  public static VectorOffset CreateVipPrivilegeTypeVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+  public static VectorOffset CreateVipPrivilegeTypeVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartVipPrivilegeTypeVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static void AddVipBuildingQueueNum(FlatBufferBuilder builder, int vipBuildingQueueNum) { builder.AddInt(7, vipBuildingQueueNum, 0); }
   public static void AddVipEnergyLimit(FlatBufferBuilder builder, int vipEnergyLimit) { builder.AddInt(8, vipEnergyLimit, 0); }
