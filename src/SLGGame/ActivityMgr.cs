@@ -55,7 +55,7 @@ namespace SLGGame
         /// Returns true if any unclicked activity exists in the requested category, daily or
         /// non-daily. An empty activityDic gives false.
         /// </summary>
-        public bool IsHaveNewActivity(bool _isDaily)
+        public bool IsHaveNewActivity(bool _isDaily = false)
         {
             foreach (var item in activityDic.Values)
             {

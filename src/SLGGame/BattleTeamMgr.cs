@@ -1022,7 +1022,7 @@ namespace SLGGame
         /// This may be called before the client listener exists, as during InitServerTeam; the
         /// request is then dropped but the callback is still stored.
         /// </summary>
-        public void RequestGetMyMarchList(Action _callBack)
+        public void RequestGetMyMarchList(Action _callBack = null)
         {
             this._myMarchListcallBack = _callBack;
             if (WCGGSClientListener.instance != null)

@@ -6,7 +6,7 @@ namespace SLGGame
     /// <summary>
     /// A line of the activity leaderboard.
     /// </summary>
-    public class GUIMonoSubActivityLeaderBoardItem : _AALBasicUIWndMono
+    public partial class GUIMonoSubActivityLeaderBoardItem : _AALBasicUIWndMono
     {
 
     }

@@ -1380,7 +1380,7 @@ namespace SLGGame
 					{
 						GuiWndRechargeGiftBagList.instance.showWnd();
 					}, null, true);
-				});
+				}, null);
 			}
 			else
 			{

@@ -184,7 +184,7 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.txtAttrNameTwo.gameObject, item.AttributeTypeLength > 1);
             ALUGUICommon.setGameObjEnable(wnd.txtAttrValueTwo.gameObject, item.AttributeTypeLength > 1);
 
-            ItemTable _item = ItemTable.ItemsByKey((int)EnumItemType.Gold);
+            var _item = ItemTable.ItemsByKey((int)EnumItemType.Gold);
 
             ItemInfo itemInfo = new ItemInfo();
             itemInfo.SetData(_item.Id);

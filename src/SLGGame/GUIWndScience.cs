@@ -112,7 +112,7 @@ namespace SLGGame
                 // at level 3 displays level 4.
                 levelStr = SLGLanguageSqlite.instance.getLanguage("Level", upgradeModel.RefData.ScienceLv + 1);
                 scienceName = SLGLanguageSqlite.instance.GetLanguage(upgradeModel.TypeRefData.ScienceName);
-                totalTime = MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.ScienceSpeed, upgradeModel.RefData.CostTime);
+                totalTime = MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.ResearchSpeed, upgradeModel.RefData.CostTime);
             }
 
             upgradeModel2 = ScienceModel.instance.GetUpgradeScienceItemByIndex(1);
@@ -121,7 +121,7 @@ namespace SLGGame
             {
                 levelStr2 = SLGLanguageSqlite.instance.getLanguage("Level", upgradeModel2.RefData.ScienceLv + 1);
                 scienceName2 = SLGLanguageSqlite.instance.GetLanguage(upgradeModel2.TypeRefData.ScienceName);
-                totalTime2 = MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.ScienceSpeed, upgradeModel2.RefData.CostTime);
+                totalTime2 = MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.ResearchSpeed, upgradeModel2.RefData.CostTime);
             }
 
             //初始化科技信息
@@ -276,7 +276,7 @@ namespace SLGGame
                 // speed-up and a second tap cannot ask again.
                 upgradeModel.CanAskForHelp = false;
                 ChangeBtn();
-                GuildMgr.instance.Send_GCWriter_010_038_GuildRequestHelp(upgradeModel.RefData.Id, (int)EnumGuildHelpType.ScienceUpgrade, upgradeModel.RefData.Id);
+                GuildMgr.instance.Send_GCWriter_010_038_GuildRequestHelp(upgradeModel.RefData.Id, 1, upgradeModel.RefData.Id);
             }
         }
 
@@ -295,7 +295,7 @@ namespace SLGGame
         {
             // A free finish goes through the same speed-up message as items, with -1 and 0 in
             // place of an item.
-            WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_002_SpeedUpScience(upgradeModel.RefData.Id, (int)EnumItemFunction.SpeedUp, -1, 0));
+            WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_002_SpeedUpScience(upgradeModel.RefData.Id, 1, -1, 0));
         }
 
         //第二排
@@ -318,7 +318,7 @@ namespace SLGGame
             {
                 upgradeModel2.CanAskForHelp = false;
                 ChangeBtn();
-                GuildMgr.instance.Send_GCWriter_010_038_GuildRequestHelp(upgradeModel2.RefData.Id, (int)EnumGuildHelpType.ScienceUpgrade, upgradeModel2.RefData.Id);
+                GuildMgr.instance.Send_GCWriter_010_038_GuildRequestHelp(upgradeModel2.RefData.Id, 1, upgradeModel2.RefData.Id);
             }
         }
 
@@ -333,7 +333,7 @@ namespace SLGGame
 
         private void _onClickFreeBtn2(GameObject go)
         {
-            WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_002_SpeedUpScience(upgradeModel2.RefData.Id, (int)EnumItemFunction.SpeedUp, -1, 0));
+            WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_002_SpeedUpScience(upgradeModel2.RefData.Id, 1, -1, 0));
         }
     }
 }

@@ -541,7 +541,7 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.goRetreatGarrision, false);
             // The server march info may be null for an idle team. Only the Marching, BackCity and
             // DefendCity branches check for it.
-            MarchInfo myMarchInfo = Singleton<BattleTeamMgr>.instance.GetMyMarchInfo(_m_Teaminfo.index);
+            MyWorldMarchInfo myMarchInfo = Singleton<BattleTeamMgr>.instance.GetMyMarchInfo(_m_Teaminfo.index);
             GC2GS_MyWorldMarchInfo severMarchInfo = myMarchInfo.SeverMarchInfo;
             MarchingStatus marchingStatu = _m_Teaminfo.MarchingStatu;
             Vector2 myCityCentrePos = Singleton<WorldMapMgr>.instance.GetMyCityCentrePos(true);
@@ -1211,7 +1211,7 @@ namespace SLGGame
                             }
                             else
                             {
-                                Singleton<WorldMapMgr>.instance.RequestMarchMonster(new DLMapPos(_m_WorldEndPos), selectTeam);
+                                Singleton<WorldMapMgr>.instance.RequestMarchMonster(new DLMapPos((int)_m_WorldEndPos.x, (int)_m_WorldEndPos.y), selectTeam);
 
                             }
                         }
@@ -1288,7 +1288,7 @@ namespace SLGGame
                         else if (Singleton<WorldMapResource>.instance.ResourceDic.ContainsKey(_m_WorldEndPos))
                         {
                             ResourceInfo resourceInfo = Singleton<WorldMapResource>.instance.ResourceDic[_m_WorldEndPos];
-                            Singleton<WorldMapMgr>.instance.RequestMarchCollection(new DLMapPos(_m_WorldEndPos), selectTeam, resourceInfo.ID);
+                            Singleton<WorldMapMgr>.instance.RequestMarchCollection(new DLMapPos((int)_m_WorldEndPos.x, (int)_m_WorldEndPos.y), selectTeam, resourceInfo.ID);
                         }
                         else if (Singleton<WorldMapResource>.instance.showSimulateResource() && _m_WorldEndPos == Singleton<WorldMapResource>.instance.simulateResourceVec)
                         {
@@ -1299,7 +1299,7 @@ namespace SLGGame
                             }
                             else
                             {
-                                Singleton<WorldMapMgr>.instance.RequestMarchCollection(new DLMapPos(_m_WorldEndPos), selectTeam, Singleton<WorldMapResource>.instance.simulateResource.ID);
+                                Singleton<WorldMapMgr>.instance.RequestMarchCollection(new DLMapPos((int)_m_WorldEndPos.x, (int)_m_WorldEndPos.y), selectTeam, Singleton<WorldMapResource>.instance.simulateResource.ID);
                             }
                         }
                         else

@@ -11,7 +11,7 @@ public partial class HeartBeatScale : MonoBehaviour
     /// Values are kept while inactive, but OnEnable zeroes duration. The pulse starts only when
     /// active, and restarting by name replaces a running pulse.
     /// </summary>
-    public void Trigger(float _scale, float _duration)
+    public void Trigger(float _scale = 1.3f, float _duration = 0.2f)
     {
         targetScale = _scale;
         duration = _duration;

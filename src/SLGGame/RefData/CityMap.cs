@@ -20,7 +20,7 @@ public struct CityMap : IFlatbufferObject
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int RankId { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int BossPos { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public StructBulletPos? BossPos { get { int o = __p.__offset(8); return o != 0 ? (StructBulletPos?)(new StructBulletPos()).__assign(o + __p.bb_pos, __p.bb) : null; } }
   public int CameraPos { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public StructCommonResource? Model { get { int o = __p.__offset(12); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(o + __p.bb_pos, __p.bb) : null; } }
   public int PlayerLevel { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
@@ -44,11 +44,14 @@ public struct CityMap : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetFileNameBytes() { return __p.__vector_as_arraysegment(24); }
 #endif
+  public int MonsterPower { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public string Talk { get { int o = __p.__offset(28); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+  public string Title { get { int o = __p.__offset(30); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 
   public static Offset<CityMap> CreateCityMap(FlatBufferBuilder builder,
       int id = 0,
       int rankId = 0,
-      int bossPos = 0,
+      Offset<StructBulletPos> bossPosOffset = default(Offset<StructBulletPos>),
       int cameraPos = 0,
       Offset<StructCommonResource> modelOffset = default(Offset<StructCommonResource>),
       int playerLevel = 0,
@@ -66,7 +69,7 @@ public struct CityMap : IFlatbufferObject
     CityMap.AddName(builder, nameOffset);
     CityMap.AddPlayerLevel(builder, playerLevel);
     CityMap.AddCameraPos(builder, cameraPos);
-    CityMap.AddBossPos(builder, bossPos);
+    CityMap.AddBossPos(builder, bossPosOffset);
     CityMap.AddRankId(builder, rankId);
     CityMap.AddId(builder, id);
     return CityMap.EndCityMap(builder);
@@ -75,7 +78,7 @@ public struct CityMap : IFlatbufferObject
   public static void StartCityMap(FlatBufferBuilder builder) { builder.StartObject(11); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddRankId(FlatBufferBuilder builder, int rankId) { builder.AddInt(1, rankId, 0); }
-  public static void AddBossPos(FlatBufferBuilder builder, int bossPos) { builder.AddInt(2, bossPos, 0); }
+  public static void AddBossPos(FlatBufferBuilder builder, Offset<StructBulletPos> bossPosOffset) { builder.AddStruct(2, bossPosOffset.Value, 0); }
   public static void AddCameraPos(FlatBufferBuilder builder, int cameraPos) { builder.AddInt(3, cameraPos, 0); }
   public static void AddModel(FlatBufferBuilder builder, Offset<StructCommonResource> modelOffset) { builder.AddStruct(4, modelOffset.Value, 0); }
   public static void AddPlayerLevel(FlatBufferBuilder builder, int playerLevel) { builder.AddInt(5, playerLevel, 0); }

@@ -66,6 +66,7 @@ public struct ScienceDoc : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetRequireId2Bytes() { return __p.__vector_as_arraysegment(44); }
 #endif
+  public int CostTime { get { int o = __p.__offset(46); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<ScienceDoc> CreateScienceDoc(FlatBufferBuilder builder,
       int id = 0,

@@ -29,6 +29,11 @@ public struct TriggerGiftDoc : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetNameBytes() { return __p.__vector_as_arraysegment(10); }
 #endif
+  public StructRewardItemlList? GuildReward(int j) { int o = __p.__offset(12); return o != 0 ? (StructRewardItemlList?)(new StructRewardItemlList()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int GuildRewardLength { get { int o = __p.__offset(12); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public string Des { get { int o = __p.__offset(14); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+  public StructCommonResource? Background(int j) { int o = __p.__offset(16); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int BackgroundLength { get { int o = __p.__offset(16); return o != 0 ? __p.__vector_len(o) : 0; } }
 
   public static Offset<TriggerGiftDoc> CreateTriggerGiftDoc(FlatBufferBuilder builder,
       int id = 0,
