@@ -12,5 +12,6 @@ namespace SLGGame
         public GameObject goItemExist;
         public GameObject goItemRedIcon;
         public GUIMonoEquipInfoItem monoItem;
+        public ParticleSystem monoSfx;
     }
 }

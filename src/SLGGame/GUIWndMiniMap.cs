@@ -288,7 +288,7 @@ namespace SLGGame
         void Init()
         {
             mapUIPos = wnd.miniMapImg.transform.localPosition;
-            rangeLimitVec = MiniWorldMapMgr.instance.GetFourPoint();
+            rangeLimitVec = MiniWorldMapMgr.instance.GetFourPoint().ToArray();
             int yuHuo = 0;
             // With a margin of 0, valid coordinates run from 0 to MapWidth-1 and 0 to MapHeight-1.
             Limit_X = new Vector2Int(yuHuo, DmConstant.MapWidth - 1 - yuHuo);

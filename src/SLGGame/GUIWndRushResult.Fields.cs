@@ -15,6 +15,8 @@ namespace SLGGame
         private List<GUIWndSubRushResult> _m_lItemList;
         private List<GC2GS.GC2GS_ItemGroup> rewardList;
         private List<GC2GS.GC2GS_ItemInfo> extraRewardList;
+        // Show counter of this window; bumped on each show so tasks from an earlier showing drop out.
+        private new int serialize;
 
         public partial class RushResultMonoTask
         {

@@ -759,6 +759,14 @@ namespace SLGGame
             WCGGSClientListener.instance.sendMesByLog(mes);
         }
 
+        /// <summary>Asks the server to strengthen every equip of this card at once.</summary>
+        public void Send_GCWriter_014_016_EquipOneKeyStrengthen(int _refCardId)
+        {
+            GC2GS_014_016_EquipOneKeyStrengthen mes = new GC2GS_014_016_EquipOneKeyStrengthen();
+            mes.setRefCardId(_refCardId);
+            WCGGSClientListener.instance.sendMesByLog(mes);
+        }
+
         public void Send_GCWriter_014_007_EquipAutoStrengthen(long _sid)
         {
             GC2GS_014_007_EquipAutoStrengthen mes = new GC2GS_014_007_EquipAutoStrengthen();
