@@ -212,7 +212,7 @@ namespace SLGGame
 				// Research time after passive effects, in whole seconds. refreshCost reuses this
 				// stored value, so it must be set before any currency message arrives, or the
 				// diamond price is computed from a stale or zero time.
-				this.upgradeTime = (int)MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.ScienceQueue1CostTime, this.currentModel.RefData.CostTime);
+				this.upgradeTime = (int)MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.ResearchSpeed, this.currentModel.RefData.CostTime);
 				this.currentCostGold = PriceExchangeMgr.instance.getImmediatelyCostDiamond(PriceExchangeType.SciencePriceExchange, this.currentModel.RefData, (float)this.upgradeTime, true, 1);
 				this._refreshDiamond(null);
 				// Times are shown only when the required level is met and the cap is not reached.

@@ -105,7 +105,7 @@ namespace SLGGame
 				scienceName = SLGLanguageSqlite.instance.GetLanguage(upgradeModel.TypeRefData.ScienceName);
 				// Base CostTime is scaled by the ScienceTimePercent passive effect to give the
 				// total shown for slot 0.
-				totalTime = MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.ScienceTimePercent, upgradeModel.RefData.CostTime);
+				totalTime = MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.ResearchSpeed, upgradeModel.RefData.CostTime);
 			}
 
 			upgradeModel2 = ScienceModel.instance.GetUpgradeScienceItemByIndex(1);
@@ -113,7 +113,7 @@ namespace SLGGame
 			{
 				levelStr2 = SLGLanguageSqlite.instance.getLanguage("Level",upgradeModel2.RefData.ScienceLv+1);
 				scienceName2 = SLGLanguageSqlite.instance.GetLanguage(upgradeModel2.TypeRefData.ScienceName);
-				totalTime2 = MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.ScienceTimePercent, upgradeModel2.RefData.CostTime);
+				totalTime2 = MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.ResearchSpeed, upgradeModel2.RefData.CostTime);
 			}
 
 			var collegeLevel = CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Institute).Level;

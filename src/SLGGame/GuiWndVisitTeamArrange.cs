@@ -377,7 +377,7 @@ namespace SLGGame
             boxIcon.setTexture(GuiWndVisitTeam.GetVisitBoxIcom(totalBlessingRate));
             // The reward box tier is picked from the same total, so the name, icon and reward list
             // shown always agree with the displayed rate.
-            RewardTable reward = RewardTable.RewardsByKey(worldCityInfo.refData.VisitRewards(GuiWndVisitTeam.GetVisitBoxIndex(totalBlessingRate)));
+            var reward = RewardTable.RewardsByKey(worldCityInfo.refData.VisitRewards(GuiWndVisitTeam.GetVisitBoxIndex(totalBlessingRate)));
             // Extra reward slots beyond the table's item count are hidden so no earlier box's
             // items stay visible.
             for (int i = 0; i < boxRewardItemList.Count; i++)

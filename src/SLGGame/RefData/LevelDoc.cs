@@ -59,6 +59,7 @@ public struct LevelDoc : IFlatbufferObject
   public ArraySegment<byte>? GetRewardShowBytes() { return __p.__vector_as_arraysegment(24); }
 #endif
   public int CoordinateX { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int CoordinateY { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<LevelDoc> CreateLevelDoc(FlatBufferBuilder builder,
       int id = 0,

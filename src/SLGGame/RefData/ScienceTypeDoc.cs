@@ -19,12 +19,7 @@ public struct ScienceTypeDoc : IFlatbufferObject
   public ScienceTypeDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public string LevelUpDes { get { int o = __p.__offset(6); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
-#if ENABLE_SPAN_T
-  public Span<byte> GetLevelUpDesBytes() { return __p.__vector_as_span(6); }
-#else
-  public ArraySegment<byte>? GetLevelUpDesBytes() { return __p.__vector_as_arraysegment(6); }
-#endif
+  public bool LevelUpDes { get { int o = __p.__offset(6); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
   public int ScienceLvLimt { get { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public StructCommonResource? ScienceIcon(int j) { int o = __p.__offset(10); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int ScienceIconLength { get { int o = __p.__offset(10); return o != 0 ? __p.__vector_len(o) : 0; } }
@@ -45,7 +40,7 @@ public struct ScienceTypeDoc : IFlatbufferObject
 
   public static Offset<ScienceTypeDoc> CreateScienceTypeDoc(FlatBufferBuilder builder,
       int id = 0,
-      StringOffset levelUpDesOffset = default(StringOffset),
+      bool levelUpDes = false,
       int scienceLvLimt = 0,
       VectorOffset scienceIconOffset = default(VectorOffset),
       StringOffset scienceNameOffset = default(StringOffset),
@@ -59,14 +54,14 @@ public struct ScienceTypeDoc : IFlatbufferObject
     ScienceTypeDoc.AddScienceName(builder, scienceNameOffset);
     ScienceTypeDoc.AddScienceIcon(builder, scienceIconOffset);
     ScienceTypeDoc.AddScienceLvLimt(builder, scienceLvLimt);
-    ScienceTypeDoc.AddLevelUpDes(builder, levelUpDesOffset);
+    ScienceTypeDoc.AddLevelUpDes(builder, levelUpDes);
     ScienceTypeDoc.AddId(builder, id);
     return ScienceTypeDoc.EndScienceTypeDoc(builder);
   }
 
   public static void StartScienceTypeDoc(FlatBufferBuilder builder) { builder.StartObject(8); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
-  public static void AddLevelUpDes(FlatBufferBuilder builder, StringOffset levelUpDesOffset) { builder.AddOffset(1, levelUpDesOffset.Value, 0); }
+  public static void AddLevelUpDes(FlatBufferBuilder builder, bool levelUpDes) { builder.AddBool(1, levelUpDes, false); }
   public static void AddScienceLvLimt(FlatBufferBuilder builder, int scienceLvLimt) { builder.AddInt(2, scienceLvLimt, 0); }
   public static void AddScienceIcon(FlatBufferBuilder builder, VectorOffset scienceIconOffset) { builder.AddOffset(3, scienceIconOffset.Value, 0); }
   public static void StartScienceIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
