@@ -95,7 +95,7 @@ namespace SLGGame
 					// RefreshShareInfo is not used.
 					WCGGSClientListener.instance.sendMesByLog (GCWriter_011_012_ShareWarReport.make_011_012_ShareWarReport ((int)_m_vChannel, _m_vMailID, msg));
 				} else {
-					GCWriter_018_001_ChatSend writer;
+					GC2GS.p018_ChatOp.GC2GS_018_001_ChatSend writer;
 					// Typed text goes on its own line after the shared position. Empty text adds
 					// nothing.
 					if (!string.IsNullOrEmpty (msg)) {

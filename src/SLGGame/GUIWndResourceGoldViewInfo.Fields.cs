@@ -12,9 +12,9 @@ namespace SLGGame
     {
         private WCGGuiWndSprite _m_vGuild;
         private List<GUIWndSubResPlayerInfo> resPlayerInfoList;
-        private int _m_vResRemain;
+        private float _m_vResRemain;
         private float _m_vSpeed;
-        private int _m_vResRemainTime;
+        private float _m_vResRemainTime;
         private Vector2 _m_vCoordinate;
         private ResourceInfo _m_vResInfo;
     }

@@ -164,7 +164,7 @@ namespace SLGGame
         #endregion
 
         #region 行军取消
-        public void RequestMarchCancle(int _teamID, System.Action _callBack)
+        public void RequestMarchCancle(int _teamID, System.Action _callBack = null)
         {
             // Only one cancel callback is kept at a time, so a second request before the reply
             // replaces the first callback.
