@@ -195,7 +195,7 @@ namespace SLGGame
             // unlocked plots like the shop window does, but it ignores RequireType.
             int index = 1;
 
-            if (refData.LimitShow)
+            if (refData.LimitShow != 0)
             {
                 index = 0;
                 for (int i = 0; i < refData.RequireValueLength; i++)
@@ -218,7 +218,7 @@ namespace SLGGame
         {
             // With LimitShow, the maximum is the number of listed plots. Otherwise it is 1.
             int maxCount = 1;
-            if (refData.LimitShow)
+            if (refData.LimitShow != 0)
             {
                 maxCount = refData.RequireValueLength;
             }

@@ -118,7 +118,7 @@ namespace SLGGame
             // every other reward.
             for (int i = 0;i < playerUpgradeInfo.PlayerUpgradeRewardLength;++i)
             {
-                ItemReward reward = new ItemReward(playerUpgradeInfo.PlayerUpgradeReward(i).Value.RewardItem, playerUpgradeInfo.PlayerUpgradeReward(i).Value.RewardNum);
+                ItemReward reward = new ItemReward(playerUpgradeInfo.PlayerUpgradeReward(i).Value.ItemId, playerUpgradeInfo.PlayerUpgradeReward(i).Value.ItemNum);
                 if (reward.itemType == EnumItemType.Energy)
                 {
                     energy += reward.count;

@@ -428,7 +428,7 @@ namespace SLGGame
                     // descending order.
                     switch (radarSortType)
                     {
-                        case RadarSortType.LvFirst:
+                        case RadarSortType.Native:
                             compareResult = s1.Value.MonsterRef.Level.CompareTo(s2.Value.MonsterRef.Level);
                             break;
                         default:
@@ -524,7 +524,7 @@ namespace SLGGame
                 {
                     switch (radarSortType)
                     {
-                        case RadarSortType.LvFirst:
+                        case RadarSortType.Native:
                             compareResult = s1.Value.SourceRef.Level.CompareTo(s2.Value.SourceRef.Level);
                             break;
                         default:

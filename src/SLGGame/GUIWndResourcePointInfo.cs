@@ -249,8 +249,8 @@ namespace SLGGame
                 {
                     resInfo = Singleton<WorldMapResource>.instance.ResourceDic[refreshPos];
                 }
-                GrandMapResource resRefData = resInfo != null ? resInfo.SourceRef : null;
-                bool _isSwitchFlag = resRefData != null && resRefData.Type == EnumMapObjectElement.GoldMine;
+                GrandMapResource? resRefData = resInfo != null ? resInfo.SourceRef : (GrandMapResource?)null;
+                bool _isSwitchFlag = resRefData != null && resRefData.Value.Type == EnumMapObjectElement.GoldMine;
                 if (_isSwitchFlag)
                 {
                     // On gold mines the flag follows the current collect count, overriding isShow

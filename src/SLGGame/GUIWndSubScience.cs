@@ -59,7 +59,7 @@ namespace SLGGame
             for (int i = 0; i < Singleton<ScienceModel>.instance.upgradeQueue.Count; i++)
             {
                 ScienceDoc doc = Singleton<ScienceModel>.instance.upgradeQueue[i].RefData;
-                if (doc.ScienceType == wnd.scienceType)
+                if (doc.ScienceType == (int)wnd.scienceType)
                 {
                     isUpragde = true;
                     break;
@@ -157,7 +157,7 @@ namespace SLGGame
             for (int i = 0; i < Singleton<ScienceModel>.instance.upgradeQueue.Count; i++)
             {
                 ScienceDoc doc = Singleton<ScienceModel>.instance.upgradeQueue[i].RefData;
-                if (doc.ScienceType == wnd.scienceType)
+                if (doc.ScienceType == (int)wnd.scienceType)
                 {
                     isUpragde = true;
                     break;

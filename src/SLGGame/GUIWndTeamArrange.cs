@@ -661,7 +661,7 @@ namespace SLGGame
                 }
                 else
                 {
-                    SLGBasicUIWnd<GUIWndItemUse, GUIMonoItemUse>.instance.OpenWindow(EnumItemType.MarchAcceleration, new MarchInfo(info));
+                    SLGBasicUIWnd<GUIWndItemUse, GUIMonoItemUse>.instance.OpenWindow(EnumItemType.MarchSpeedUp, new MarchInfo(info));
                 }
             }
         }

@@ -69,7 +69,7 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.originalRecoverTxt, SLGLanguageSqlite.instance.getLanguage("CountDown", (int)originalRecoverSpeed));
             ALUGUICommon.setLabelTxt(wnd.realRecoverTxt, SLGLanguageSqlite.instance.getLanguage("CountDown", (int)(currentModel.RealRecoverSpeed * 3600)));
             //最大城防值
-            maxDur = (int)MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.MaxWallDur, currentModel.WallRefData.WallDur);
+            maxDur = (int)MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.WallDur, currentModel.WallRefData.WallDur);
             ALUGUICommon.setLabelTxt(wnd.durableTxt, maxDur);
             float percent = MainCityModel.instance.GetValueByPassiveEffectType(EnumPassiveEffectType.ReWallDur, BuffValueType.Percent);
             // This turns a fraction into a rounded whole percent, so 0.126 becomes 13.

@@ -25,6 +25,8 @@ public struct GrandMapHegemonyArea : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetAreaNameBytes() { return __p.__vector_as_arraysegment(6); }
 #endif
+  public int ContainCityList(int j) { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public int ContainCityListLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
 
   public static Offset<GrandMapHegemonyArea> CreateGrandMapHegemonyArea(FlatBufferBuilder builder,
       int id = 0,
