@@ -19,7 +19,7 @@ public struct RuleDoc : IFlatbufferObject
   public RuleDoc __assign(int _i, ByteBuffer _bb) { __init(_i, _bb); return this; }
 
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int Rulekey(int j) { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public string Rulekey(int j) { int o = __p.__offset(6); return o != 0 ? __p.__string(__p.__vector(o) + j * 4) : null; }
   public int RulekeyLength { get { int o = __p.__offset(6); return o != 0 ? __p.__vector_len(o) : 0; } }
 #if ENABLE_SPAN_T
   public Span<byte> GetRulekeyBytes() { return __p.__vector_as_span(6); }
@@ -39,7 +39,7 @@ public struct RuleDoc : IFlatbufferObject
   public static void StartRuleDoc(FlatBufferBuilder builder) { builder.StartObject(2); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddRulekey(FlatBufferBuilder builder, VectorOffset rulekeyOffset) { builder.AddOffset(1, rulekeyOffset.Value, 0); }
-  public static VectorOffset CreateRulekeyVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
+  public static VectorOffset CreateRulekeyVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
   public static void StartRulekeyVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static Offset<RuleDoc> EndRuleDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
