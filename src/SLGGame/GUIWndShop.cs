@@ -665,7 +665,7 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtCurrency, Singleton<ItemMgr>.instance.GetItemCount(m_Shop.CurrencyId));
             // The merchant shop hides the currency row.
             ALUGUICommon.setGameObjEnable(wnd.goCurrency, CurShopType != SLGGame.RefData.EnumShopType.MerchantMan);
-            ALUGUICommon.setGameObjEnable(wnd.goRefresh , m_Shop.ManuallyRefreshable);
+            ALUGUICommon.setGameObjEnable(wnd.goRefresh , m_Shop.ManuallyRefreshable != 0);
             _m_vRemainTime = Singleton<ShopMgr>.instance.GetRefreshTime(CurShopType);
             ALUGUICommon.setGameObjEnable(wnd.goTime, _m_vCanAutoRefresh);
             ALUGUICommon.setLabelTxt(wnd.txtTime, TimeUtil.ConvertSecondsToFormatStringHMS(_m_vRemainTime));
