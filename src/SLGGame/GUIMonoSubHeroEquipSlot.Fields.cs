@@ -13,5 +13,6 @@ namespace SLGGame
         public GameObject goItemExist;
         public GameObject goItemRedIcon;
         public GUIMonoEquipInfoItem monoItem;
+        public ParticleSystem monoSfx;
     }
 }
