@@ -18,10 +18,14 @@ namespace SLGGame
         public GameObject goEliteChapter;
         public List<GameObject> goEliteChapterBgList;
         public GameObject goEliteChapterParent;
+        public UIWrapGrid eliteGrid;
+        public UIWrapContent eliteWrap;
         public GameObject goEliteMask;
         public GameObject goLeftRed;
         public GameObject goNormalChapter;
         public GameObject goNormalChapterParent;
+        public UIWrapGrid normalGrid;
+        public UIWrapContent normalWrap;
         public GameObject goNormalMask;
         public GameObject goRightRed;
         public GUIMonoSubChapter monoChapter;

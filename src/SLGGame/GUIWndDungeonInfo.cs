@@ -476,7 +476,7 @@ namespace SLGGame
         private void OnUpdateLevlChallengeTime(object _objs)
         {
             var result = (SlgMsgDailyRefresh)_objs;
-            if (result != null && result.type == EnumDailyRefreshType.VipLevel)
+            if (result != null && (int)result.type == (int)EnumDailyRefreshType.VipLevel)
             {
                 info = Singleton<LevelMgr>.instance.GetLevelProgress(levelRef.Id);
                 SetChallengeTimes();

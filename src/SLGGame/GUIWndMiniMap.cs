@@ -13,7 +13,7 @@ namespace SLGGame
         const float alpha_Middle = 0.5f;
         const float alpha_Low = 1f;
 
-        private Vector2 mapUIPos;
+        internal Vector2 mapUIPos;
         private Vector2[] rangeLimitVec;
         private WCGGuiWndSprite _m_wGuild;
         private WCGGuiWndSprite _m_wSkill;

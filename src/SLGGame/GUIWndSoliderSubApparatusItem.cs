@@ -90,7 +90,7 @@ namespace SLGGame
 
             // The upgrading marker follows the model each time the slot is refilled.
             wnd.doingGo.setGameObjEnable(info.IsUpgrade);
-            wnd.nameTxt.setLabelTxt(SLGLanguageSqlite.instance.getLanguage(info.RefData.Appname));
+            wnd.nameTxt.setLabelTxt(SLGLanguageSqlite.instance.GetLanguage(info.RefData.Appname));
 
             // Level 0 is shown as the locked text rather than as a level number.
             if (info.RefData.AppLv != 0)

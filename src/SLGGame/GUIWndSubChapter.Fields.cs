@@ -10,7 +10,7 @@ namespace SLGGame
     {
         private WCGGuiWndSprite _m_wIconBg;
         private List<GUIWndSubLevel> _m_lItemWndList;
-        private RefData.ChapterDoc chapterRef;
+        internal RefData.ChapterDoc chapterRef;
         private RefData.EnumDungeonsType dungeonType;
     }
 }

@@ -7,6 +7,6 @@ namespace SLGGame
 
     public partial class GUIWndSubHegemonyAreaTab
     {
-        private System.Action<GUIWndSubHegemonyAreaTab> clickSelectDelegate;
+        internal System.Action<GUIWndSubHegemonyAreaTab> clickSelectDelegate;
     }
 }

@@ -121,7 +121,7 @@ namespace SLGGame
             if (null != _m_wIconBg)
             {
                 _m_wIconBg.showWnd();
-                _m_wIconBg.setTexture(_levelRef.Icon(0).MainId, _levelRef.Icon(0).SubId);
+                _m_wIconBg.setTexture(_levelRef.Icon(0).Value.MainId, _levelRef.Icon(0).Value.SubId);
             }
             ALUGUICommon.setLabelTxt(wnd.txtOrder, StringUtil.StringBuild(_levelRef.SceneChapterId, "-",_levelRef.LevelNum));
             ALUGUICommon.setLabelTxt(wnd.txtName, SLGLanguageSqlite.instance.GetLanguage(_levelRef.Name));

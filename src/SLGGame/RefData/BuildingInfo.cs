@@ -67,6 +67,14 @@ public struct BuildingInfo : IFlatbufferObject
   public bool MoveAble { get { int o = __p.__offset(56); return o != 0 ? 0!=__p.bb.Get(o + __p.bb_pos) : (bool)false; } }
   public EnumModelType ModelType { get { int o = __p.__offset(58); return o != 0 ? (EnumModelType)__p.bb.GetSbyte(o + __p.bb_pos) : (EnumModelType)0; } }
   public int AudioId { get { int o = __p.__offset(60); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public string BuildingDes { get { int o = __p.__offset(62); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetBuildingDesBytes() { return __p.__vector_as_span(62); }
+#else
+  public ArraySegment<byte>? GetBuildingDesBytes() { return __p.__vector_as_arraysegment(62); }
+#endif
+  public string UpgradeInfoKey(int j) { int o = __p.__offset(64); return o != 0 ? __p.__string(__p.__vector(o) + j * 4) : null; }
+  public int UpgradeInfoKeyLength { get { int o = __p.__offset(64); return o != 0 ? __p.__vector_len(o) : 0; } }
 
   public static Offset<BuildingInfo> CreateBuildingInfo(FlatBufferBuilder builder,
       int id = 0,
@@ -95,8 +103,12 @@ public struct BuildingInfo : IFlatbufferObject
       int sizeX = 0,
       int sizeY = 0,
       bool updateAble = false,
-      bool moveAble = false) {
-    builder.StartObject(29);
+      bool moveAble = false,
+      StringOffset buildingDesOffset = default(StringOffset),
+      VectorOffset upgradeInfoKeyOffset = default(VectorOffset)) {
+    builder.StartObject(31);
+    BuildingInfo.AddUpgradeInfoKey(builder, upgradeInfoKeyOffset);
+    BuildingInfo.AddBuildingDes(builder, buildingDesOffset);
     BuildingInfo.AddSizeY(builder, sizeY);
     BuildingInfo.AddSizeX(builder, sizeX);
     BuildingInfo.AddUpgradeDes(builder, upgradeDesOffset);
@@ -127,9 +139,13 @@ public struct BuildingInfo : IFlatbufferObject
     return BuildingInfo.EndBuildingInfo(builder);
   }
 
-  public static void StartBuildingInfo(FlatBufferBuilder builder) { builder.StartObject(29); }
+  public static void StartBuildingInfo(FlatBufferBuilder builder) { builder.StartObject(31); }
   public static void AddModelType(FlatBufferBuilder builder, EnumModelType modelType) { builder.AddSbyte(27, (sbyte)modelType, 0); }
   public static void AddAudioId(FlatBufferBuilder builder, int audioId) { builder.AddInt(28, audioId, 0); }
+  public static void AddBuildingDes(FlatBufferBuilder builder, StringOffset buildingDesOffset) { builder.AddOffset(29, buildingDesOffset.Value, 0); }
+  public static void AddUpgradeInfoKey(FlatBufferBuilder builder, VectorOffset upgradeInfoKeyOffset) { builder.AddOffset(30, upgradeInfoKeyOffset.Value, 0); }
+  public static VectorOffset CreateUpgradeInfoKeyVector(FlatBufferBuilder builder, StringOffset[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddOffset(data[i].Value); return builder.EndVector(); }
+  public static void StartUpgradeInfoKeyVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddBuildingType(FlatBufferBuilder builder, EnumBuildingType buildingType) { builder.AddSbyte(1, (sbyte)buildingType, 0); }
   public static void AddRequireValue(FlatBufferBuilder builder, VectorOffset requireValueOffset) { builder.AddOffset(2, requireValueOffset.Value, 0); }

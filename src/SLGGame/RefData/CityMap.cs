@@ -21,7 +21,7 @@ public struct CityMap : IFlatbufferObject
   public int Id { get { int o = __p.__offset(4); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int RankId { get { int o = __p.__offset(6); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public StructBulletPos? BossPos { get { int o = __p.__offset(8); return o != 0 ? (StructBulletPos?)(new StructBulletPos()).__assign(o + __p.bb_pos, __p.bb) : null; } }
-  public int CameraPos { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public StructBulletPos? CameraPos { get { int o = __p.__offset(10); return o != 0 ? (StructBulletPos?)(new StructBulletPos()).__assign(o + __p.bb_pos, __p.bb) : null; } }
   public StructCommonResource? Model { get { int o = __p.__offset(12); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(o + __p.bb_pos, __p.bb) : null; } }
   public int PlayerLevel { get { int o = __p.__offset(14); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public string Name { get { int o = __p.__offset(16); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
@@ -37,13 +37,13 @@ public struct CityMap : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetGoBytes() { return __p.__vector_as_arraysegment(20); }
 #endif
-  public int MapTag { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public string FileName { get { int o = __p.__offset(24); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+  public string MapTag { get { int o = __p.__offset(22); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
 #if ENABLE_SPAN_T
-  public Span<byte> GetFileNameBytes() { return __p.__vector_as_span(24); }
+  public Span<byte> GetMapTagBytes() { return __p.__vector_as_span(22); }
 #else
-  public ArraySegment<byte>? GetFileNameBytes() { return __p.__vector_as_arraysegment(24); }
+  public ArraySegment<byte>? GetMapTagBytes() { return __p.__vector_as_arraysegment(22); }
 #endif
+  public StructCommonResource? FileName { get { int o = __p.__offset(24); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(o + __p.bb_pos, __p.bb) : null; } }
   public int MonsterPower { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public string Talk { get { int o = __p.__offset(28); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
   public string Title { get { int o = __p.__offset(30); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
@@ -52,23 +52,23 @@ public struct CityMap : IFlatbufferObject
       int id = 0,
       int rankId = 0,
       Offset<StructBulletPos> bossPosOffset = default(Offset<StructBulletPos>),
-      int cameraPos = 0,
+      Offset<StructBulletPos> cameraPosOffset = default(Offset<StructBulletPos>),
       Offset<StructCommonResource> modelOffset = default(Offset<StructCommonResource>),
       int playerLevel = 0,
       StringOffset nameOffset = default(StringOffset),
       int mainCtiyLevel = 0,
       StringOffset goOffset = default(StringOffset),
-      int mapTag = 0,
-      StringOffset fileNameOffset = default(StringOffset)) {
+      StringOffset mapTagOffset = default(StringOffset),
+      Offset<StructCommonResource> fileNameOffset = default(Offset<StructCommonResource>)) {
     builder.StartObject(11);
-    CityMap.AddModel(builder, modelOffset);
     CityMap.AddFileName(builder, fileNameOffset);
-    CityMap.AddMapTag(builder, mapTag);
+    CityMap.AddModel(builder, modelOffset);
+    CityMap.AddCameraPos(builder, cameraPosOffset);
+    CityMap.AddMapTag(builder, mapTagOffset);
     CityMap.AddGo(builder, goOffset);
     CityMap.AddMainCtiyLevel(builder, mainCtiyLevel);
     CityMap.AddName(builder, nameOffset);
     CityMap.AddPlayerLevel(builder, playerLevel);
-    CityMap.AddCameraPos(builder, cameraPos);
     CityMap.AddBossPos(builder, bossPosOffset);
     CityMap.AddRankId(builder, rankId);
     CityMap.AddId(builder, id);
@@ -79,14 +79,14 @@ public struct CityMap : IFlatbufferObject
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddRankId(FlatBufferBuilder builder, int rankId) { builder.AddInt(1, rankId, 0); }
   public static void AddBossPos(FlatBufferBuilder builder, Offset<StructBulletPos> bossPosOffset) { builder.AddStruct(2, bossPosOffset.Value, 0); }
-  public static void AddCameraPos(FlatBufferBuilder builder, int cameraPos) { builder.AddInt(3, cameraPos, 0); }
+  public static void AddCameraPos(FlatBufferBuilder builder, Offset<StructBulletPos> cameraPosOffset) { builder.AddStruct(3, cameraPosOffset.Value, 0); }
   public static void AddModel(FlatBufferBuilder builder, Offset<StructCommonResource> modelOffset) { builder.AddStruct(4, modelOffset.Value, 0); }
   public static void AddPlayerLevel(FlatBufferBuilder builder, int playerLevel) { builder.AddInt(5, playerLevel, 0); }
   public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(6, nameOffset.Value, 0); }
   public static void AddMainCtiyLevel(FlatBufferBuilder builder, int mainCtiyLevel) { builder.AddInt(7, mainCtiyLevel, 0); }
   public static void AddGo(FlatBufferBuilder builder, StringOffset goOffset) { builder.AddOffset(8, goOffset.Value, 0); }
-  public static void AddMapTag(FlatBufferBuilder builder, int mapTag) { builder.AddInt(9, mapTag, 0); }
-  public static void AddFileName(FlatBufferBuilder builder, StringOffset fileNameOffset) { builder.AddOffset(10, fileNameOffset.Value, 0); }
+  public static void AddMapTag(FlatBufferBuilder builder, StringOffset mapTagOffset) { builder.AddOffset(9, mapTagOffset.Value, 0); }
+  public static void AddFileName(FlatBufferBuilder builder, Offset<StructCommonResource> fileNameOffset) { builder.AddStruct(10, fileNameOffset.Value, 0); }
   public static Offset<CityMap> EndCityMap(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<CityMap>(o);

@@ -60,6 +60,9 @@ public struct GrandMapCity : IFlatbufferObject
   public int CityScienceLength { get { int o = __p.__offset(32); return o != 0 ? __p.__vector_len(o) : 0; } }
   public int VisitRewards(int j) { int o = __p.__offset(34); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
   public int VisitRewardsLength { get { int o = __p.__offset(34); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public StructCommonResource? MiniMapPrefab(int j) { int o = __p.__offset(36); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int MiniMapPrefabLength { get { int o = __p.__offset(36); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public int GuildLevelLimit { get { int o = __p.__offset(38); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<GrandMapCity> CreateGrandMapCity(FlatBufferBuilder builder,
       int id = 0,
@@ -74,8 +77,12 @@ public struct GrandMapCity : IFlatbufferObject
       int offsetY = 0,
       int defaultLevel = 0,
       VectorOffset visitAbilityOffset = default(VectorOffset),
-      VectorOffset guildGoalsRequireListOffset = default(VectorOffset)) {
-    builder.StartObject(13);
+      VectorOffset guildGoalsRequireListOffset = default(VectorOffset),
+      VectorOffset miniMapPrefabOffset = default(VectorOffset),
+      int guildLevelLimit = 0) {
+    builder.StartObject(18);
+    GrandMapCity.AddGuildLevelLimit(builder, guildLevelLimit);
+    GrandMapCity.AddMiniMapPrefab(builder, miniMapPrefabOffset);
     GrandMapCity.AddGuildGoalsRequireList(builder, guildGoalsRequireListOffset);
     GrandMapCity.AddVisitAbility(builder, visitAbilityOffset);
     GrandMapCity.AddDefaultLevel(builder, defaultLevel);
@@ -92,7 +99,7 @@ public struct GrandMapCity : IFlatbufferObject
     return GrandMapCity.EndGrandMapCity(builder);
   }
 
-  public static void StartGrandMapCity(FlatBufferBuilder builder) { builder.StartObject(13); }
+  public static void StartGrandMapCity(FlatBufferBuilder builder) { builder.StartObject(18); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(1, nameOffset.Value, 0); }
   public static void AddPosX(FlatBufferBuilder builder, float posX) { builder.AddFloat(2, posX, 0.0f); }
@@ -113,6 +120,9 @@ public struct GrandMapCity : IFlatbufferObject
   public static void AddGuildGoalsRequireList(FlatBufferBuilder builder, VectorOffset guildGoalsRequireListOffset) { builder.AddOffset(12, guildGoalsRequireListOffset.Value, 0); }
   public static VectorOffset CreateGuildGoalsRequireListVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartGuildGoalsRequireListVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void AddMiniMapPrefab(FlatBufferBuilder builder, VectorOffset miniMapPrefabOffset) { builder.AddOffset(16, miniMapPrefabOffset.Value, 0); }
+  public static void StartMiniMapPrefabVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
+  public static void AddGuildLevelLimit(FlatBufferBuilder builder, int guildLevelLimit) { builder.AddInt(17, guildLevelLimit, 0); }
   public static Offset<GrandMapCity> EndGrandMapCity(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<GrandMapCity>(o);

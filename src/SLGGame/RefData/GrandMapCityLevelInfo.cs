@@ -32,6 +32,7 @@ public struct GrandMapCityLevelInfo : IFlatbufferObject
   public int Army { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int ArmyPower { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int Hp { get { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int Exp { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<GrandMapCityLevelInfo> CreateGrandMapCityLevelInfo(FlatBufferBuilder builder,
       int id = 0,
@@ -41,8 +42,10 @@ public struct GrandMapCityLevelInfo : IFlatbufferObject
       VectorOffset firstSeizeReward4Offset = default(VectorOffset),
       VectorOffset firstSeizeReward5Offset = default(VectorOffset),
       int army = 0,
-      int armyPower = 0) {
-    builder.StartObject(8);
+      int armyPower = 0,
+      int exp = 0) {
+    builder.StartObject(10);
+    GrandMapCityLevelInfo.AddExp(builder, exp);
     GrandMapCityLevelInfo.AddArmyPower(builder, armyPower);
     GrandMapCityLevelInfo.AddArmy(builder, army);
     GrandMapCityLevelInfo.AddFirstSeizeReward5(builder, firstSeizeReward5Offset);
@@ -54,7 +57,7 @@ public struct GrandMapCityLevelInfo : IFlatbufferObject
     return GrandMapCityLevelInfo.EndGrandMapCityLevelInfo(builder);
   }
 
-  public static void StartGrandMapCityLevelInfo(FlatBufferBuilder builder) { builder.StartObject(8); }
+  public static void StartGrandMapCityLevelInfo(FlatBufferBuilder builder) { builder.StartObject(10); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddFirstSeizeReward1(FlatBufferBuilder builder, VectorOffset firstSeizeReward1Offset) { builder.AddOffset(1, firstSeizeReward1Offset.Value, 0); }
   public static void StartFirstSeizeReward1Vector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
@@ -68,6 +71,7 @@ public struct GrandMapCityLevelInfo : IFlatbufferObject
   public static void StartFirstSeizeReward5Vector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static void AddArmy(FlatBufferBuilder builder, int army) { builder.AddInt(6, army, 0); }
   public static void AddArmyPower(FlatBufferBuilder builder, int armyPower) { builder.AddInt(7, armyPower, 0); }
+  public static void AddExp(FlatBufferBuilder builder, int exp) { builder.AddInt(9, exp, 0); }
   public static Offset<GrandMapCityLevelInfo> EndGrandMapCityLevelInfo(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<GrandMapCityLevelInfo>(o);

@@ -27,19 +27,23 @@ public struct GrandMapHegemonyArea : IFlatbufferObject
 #endif
   public int ContainCityList(int j) { int o = __p.__offset(8); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
   public int ContainCityListLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public int OpeningHours { get { int o = __p.__offset(10); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<GrandMapHegemonyArea> CreateGrandMapHegemonyArea(FlatBufferBuilder builder,
       int id = 0,
-      StringOffset areaNameOffset = default(StringOffset)) {
-    builder.StartObject(2);
+      StringOffset areaNameOffset = default(StringOffset),
+      int openingHours = 0) {
+    builder.StartObject(4);
+    GrandMapHegemonyArea.AddOpeningHours(builder, openingHours);
     GrandMapHegemonyArea.AddAreaName(builder, areaNameOffset);
     GrandMapHegemonyArea.AddId(builder, id);
     return GrandMapHegemonyArea.EndGrandMapHegemonyArea(builder);
   }
 
-  public static void StartGrandMapHegemonyArea(FlatBufferBuilder builder) { builder.StartObject(2); }
+  public static void StartGrandMapHegemonyArea(FlatBufferBuilder builder) { builder.StartObject(4); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddAreaName(FlatBufferBuilder builder, StringOffset areaNameOffset) { builder.AddOffset(1, areaNameOffset.Value, 0); }
+  public static void AddOpeningHours(FlatBufferBuilder builder, int openingHours) { builder.AddInt(3, openingHours, 0); }
   public static Offset<GrandMapHegemonyArea> EndGrandMapHegemonyArea(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<GrandMapHegemonyArea>(o);

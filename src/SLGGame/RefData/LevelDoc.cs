@@ -43,13 +43,8 @@ public struct LevelDoc : IFlatbufferObject
 #endif
   public int LevelNum { get { int o = __p.__offset(16); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int WallId { get { int o = __p.__offset(18); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
-  public int Icon(int j) { int o = __p.__offset(20); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
+  public StructCommonResource? Icon(int j) { int o = __p.__offset(20); return o != 0 ? (StructCommonResource?)(new StructCommonResource()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
   public int IconLength { get { int o = __p.__offset(20); return o != 0 ? __p.__vector_len(o) : 0; } }
-#if ENABLE_SPAN_T
-  public Span<byte> GetIconBytes() { return __p.__vector_as_span(20); }
-#else
-  public ArraySegment<byte>? GetIconBytes() { return __p.__vector_as_arraysegment(20); }
-#endif
   public int TowerId { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int RewardShow(int j) { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
   public int RewardShowLength { get { int o = __p.__offset(24); return o != 0 ? __p.__vector_len(o) : 0; } }
@@ -60,6 +55,18 @@ public struct LevelDoc : IFlatbufferObject
 #endif
   public int CoordinateX { get { int o = __p.__offset(26); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int CoordinateY { get { int o = __p.__offset(28); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int Energy { get { int o = __p.__offset(30); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int RecommendedTroops { get { int o = __p.__offset(32); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public string Intro { get { int o = __p.__offset(34); return o != 0 ? __p.__string(o + __p.bb_pos) : null; } }
+#if ENABLE_SPAN_T
+  public Span<byte> GetIntroBytes() { return __p.__vector_as_span(34); }
+#else
+  public ArraySegment<byte>? GetIntroBytes() { return __p.__vector_as_arraysegment(34); }
+#endif
+  public int LevelBoss { get { int o = __p.__offset(36); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int Reward { get { int o = __p.__offset(38); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public StructCostMaterialList? FirstReward(int j) { int o = __p.__offset(40); return o != 0 ? (StructCostMaterialList?)(new StructCostMaterialList()).__assign(__p.__vector(o) + j * 8, __p.bb) : null; }
+  public int FirstRewardLength { get { int o = __p.__offset(40); return o != 0 ? __p.__vector_len(o) : 0; } }
 
   public static Offset<LevelDoc> CreateLevelDoc(FlatBufferBuilder builder,
       int id = 0,
@@ -73,8 +80,22 @@ public struct LevelDoc : IFlatbufferObject
       VectorOffset iconOffset = default(VectorOffset),
       int towerId = 0,
       VectorOffset rewardShowOffset = default(VectorOffset),
-      int coordinateX = 0) {
-    builder.StartObject(12);
+      int coordinateX = 0,
+      int coordinateY = 0,
+      int energy = 0,
+      int recommendedTroops = 0,
+      StringOffset introOffset = default(StringOffset),
+      int levelBoss = 0,
+      int reward = 0,
+      VectorOffset firstRewardOffset = default(VectorOffset)) {
+    builder.StartObject(19);
+    LevelDoc.AddFirstReward(builder, firstRewardOffset);
+    LevelDoc.AddReward(builder, reward);
+    LevelDoc.AddLevelBoss(builder, levelBoss);
+    LevelDoc.AddIntro(builder, introOffset);
+    LevelDoc.AddRecommendedTroops(builder, recommendedTroops);
+    LevelDoc.AddEnergy(builder, energy);
+    LevelDoc.AddCoordinateY(builder, coordinateY);
     LevelDoc.AddCoordinateX(builder, coordinateX);
     LevelDoc.AddRewardShow(builder, rewardShowOffset);
     LevelDoc.AddTowerId(builder, towerId);
@@ -90,7 +111,7 @@ public struct LevelDoc : IFlatbufferObject
     return LevelDoc.EndLevelDoc(builder);
   }
 
-  public static void StartLevelDoc(FlatBufferBuilder builder) { builder.StartObject(12); }
+  public static void StartLevelDoc(FlatBufferBuilder builder) { builder.StartObject(19); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddSceneChapterId(FlatBufferBuilder builder, int sceneChapterId) { builder.AddInt(1, sceneChapterId, 0); }
   public static void AddDungeonsType(FlatBufferBuilder builder, EnumDungeonsType dungeonsType) { builder.AddSbyte(2, (sbyte)dungeonsType, 0); }
@@ -104,13 +125,20 @@ public struct LevelDoc : IFlatbufferObject
   public static void AddLevelNum(FlatBufferBuilder builder, int levelNum) { builder.AddInt(6, levelNum, 0); }
   public static void AddWallId(FlatBufferBuilder builder, int wallId) { builder.AddInt(7, wallId, 0); }
   public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(8, iconOffset.Value, 0); }
-  public static VectorOffset CreateIconVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
-  public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
+  public static void StartIconVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static void AddTowerId(FlatBufferBuilder builder, int towerId) { builder.AddInt(9, towerId, 0); }
   public static void AddRewardShow(FlatBufferBuilder builder, VectorOffset rewardShowOffset) { builder.AddOffset(10, rewardShowOffset.Value, 0); }
   public static VectorOffset CreateRewardShowVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartRewardShowVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static void AddCoordinateX(FlatBufferBuilder builder, int coordinateX) { builder.AddInt(11, coordinateX, 0); }
+  public static void AddCoordinateY(FlatBufferBuilder builder, int coordinateY) { builder.AddInt(12, coordinateY, 0); }
+  public static void AddEnergy(FlatBufferBuilder builder, int energy) { builder.AddInt(13, energy, 0); }
+  public static void AddRecommendedTroops(FlatBufferBuilder builder, int recommendedTroops) { builder.AddInt(14, recommendedTroops, 0); }
+  public static void AddIntro(FlatBufferBuilder builder, StringOffset introOffset) { builder.AddOffset(15, introOffset.Value, 0); }
+  public static void AddLevelBoss(FlatBufferBuilder builder, int levelBoss) { builder.AddInt(16, levelBoss, 0); }
+  public static void AddReward(FlatBufferBuilder builder, int reward) { builder.AddInt(17, reward, 0); }
+  public static void AddFirstReward(FlatBufferBuilder builder, VectorOffset firstRewardOffset) { builder.AddOffset(18, firstRewardOffset.Value, 0); }
+  public static void StartFirstRewardVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(8, numElems, 4); }
   public static Offset<LevelDoc> EndLevelDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<LevelDoc>(o);
