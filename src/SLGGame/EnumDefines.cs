@@ -750,6 +750,7 @@ namespace SLGGame
     /// </summary>
     public enum StrengthClientType
     {
+        NONE = -1,
         Total = 0,      //总战力
         Develop,    //发展
 

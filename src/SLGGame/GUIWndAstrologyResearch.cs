@@ -195,7 +195,7 @@ namespace SLGGame
 				}
 
 				//设置花费的时间
-				upgradeTime = (int) SLGGame.Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.CostTimeReduction, currentModel.RefData.CostTime);
+				upgradeTime = (int) SLGGame.Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.AstrologySpeed, currentModel.RefData.CostTime);
 
 				//设置立即完成所需钻石
 				currentCostGold = PriceExchangeMgr.instance.getImmediatelyCostDiamond(PriceExchangeType.AstrologyPriceExchange, currentModel.RefData, upgradeTime);

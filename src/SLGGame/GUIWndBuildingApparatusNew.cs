@@ -170,10 +170,10 @@ namespace SLGGame
 
         private void RefreshApparatusInfo(ApparatusItemModel model)
         {
-            // upgradeTime is the table's CostTime after the DispatchArmyCost passive effect. The
+            // upgradeTime is the table's CostTime after the AppSpeed (apparatus research speed) passive effect. The
             // diamond price is computed from this adjusted time, not the raw one, so both must be
             // set before the Init methods and _refreshDiamond read them.
-            upgradeTime = (int) Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.DispatchArmyCost,
+            upgradeTime = (int) Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.AppSpeed,
                 model.RefData.CostTime);
             currentCostGold = PriceExchangeMgr.instance.getImmediatelyCostDiamond(PriceExchangeType.ApparatusPriceExchange, model.RefData,
                 upgradeTime);
@@ -360,7 +360,7 @@ namespace SLGGame
                 {
                     ALUGUICommon.setSliderScale(wnd.apparatusUpgradeInfo.upgradeSlider,
                         1 - currentModel.UpgradeTime / Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(
-                            EnumPassiveEffectType.DispatchArmyCost, currentModel.RefData.CostTime));
+                            EnumPassiveEffectType.AppSpeed, currentModel.RefData.CostTime));
                     ALUGUICommon.setLabelTxt(wnd.apparatusUpgradeInfo.timeTxt,
                         TimeUtil.ConvertSecondsToStringByActivity((int) model.UpgradeTime));
                 }

@@ -801,7 +801,7 @@ namespace SLGGame
                         {
 							Singleton<PlayAudioMgr>.instance.playOneShotClip(20115);
 						}
-					} else if (buildingModel.BuildingState == ArmyBuildingState.Idle) {
+					} else if (buildingModel.BuildingState == ArmyBuildingState.None) {
 						// When training ends the stored model is replaced with the building's
 						// fresh one, so the troop count shown is current.
 						currentSoliderModel = buildingModel.GetCanUseArmyModel(currentSoliderModel.refData.Id);

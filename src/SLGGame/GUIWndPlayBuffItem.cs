@@ -162,7 +162,7 @@ namespace SLGGame
 
             // Only visit-count boosts react, and only to changes of the visit counter; other
             // counters are ignored.
-            if (_m_vBuffType == (int)RefData.EnumPassiveEffectType.WorldCitySpyBuff && _intObj.value == (int)CounterTypeEnum.WorldCityVisitBuff)
+            if (_m_vBuffType == (int)RefData.EnumPassiveEffectType.VisitReachRate && _intObj.value == (int)CounterTypeEnum.WorldCityVisitBuff)
             {
                 int _refreshCount = Singleton<CharacterMgr>.instance.GetCountNum(CounterTypeEnum.WorldCityVisitBuff);
                 ALUGUICommon.setLabelTxt(wnd.txtTime, _refreshCount <= 0 ? string.Empty : SLGLanguageSqlite.instance.getLanguage("VisitBuff_time", _refreshCount));
@@ -176,7 +176,7 @@ namespace SLGGame
             // Only the add-time message for this row's own item id is handled.
             if (_m_vItemInfo != null && _id == _m_vItemInfo.itemRef.Id)
             {
-                if (_m_vBuffType == (int)RefData.EnumPassiveEffectType.WorldCitySpyBuff)
+                if (_m_vBuffType == (int)RefData.EnumPassiveEffectType.VisitReachRate)
                 {
                     int _refreshCount = Singleton<CharacterMgr>.instance.GetCountNum(CounterTypeEnum.WorldCityVisitBuff);
                     ALUGUICommon.setLabelTxt(wnd.txtTime, _refreshCount <= 0 ? string.Empty : SLGLanguageSqlite.instance.getLanguage("VisitBuff_time", _refreshCount));
@@ -308,7 +308,7 @@ namespace SLGGame
             // Reset on every refresh so that a shield blocked earlier does not stay blocked after
             // the protection ends.
             _m_vBirthProtect = false;
-            if (_m_vBuffType == (int)RefData.EnumPassiveEffectType.WorldCitySpyBuff)
+            if (_m_vBuffType == (int)RefData.EnumPassiveEffectType.VisitReachRate)
             {
                 int _refreshCount = Singleton<CharacterMgr>.instance.GetCountNum(CounterTypeEnum.WorldCityVisitBuff);
                 ALUGUICommon.setLabelTxt(wnd.txtTime, _refreshCount <= 0 ? string.Empty : SLGLanguageSqlite.instance.getLanguage("VisitBuff_time", _refreshCount));

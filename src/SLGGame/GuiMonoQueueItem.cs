@@ -99,7 +99,7 @@ namespace SLGGame
 						zstring = "InMarch";
 						// This lookup is not checked for null, unlike the other cases, so a
 						// marching id must have a matching march entry.
-						MarchInfo myMarchInfo = Singleton<BattleTeamMgr>.instance.GetMyMarchInfo((int)_id);
+						MyWorldMarchInfo myMarchInfo = Singleton<BattleTeamMgr>.instance.GetMyMarchInfo((int)_id);
 						GC2GS_MyWorldMarchInfo severMarchInfo = myMarchInfo.SeverMarchInfo;
 						zstring2 = SLGLanguageSqlite.instance.getLanguage("Reconnaissaning2", new object[]
 						{
@@ -366,7 +366,7 @@ namespace SLGGame
 				else
 				{
 					// A new MarchInfo is built from the server march data for the item-use window.
-					SLGBasicUIWnd<GUIWndItemUse, GUIMonoItemUse>.instance.OpenWindow(RefData.EnumItemType.SpeedUpMarch, new MarchInfo(severMarchInfo));
+					SLGBasicUIWnd<GUIWndItemUse, GUIMonoItemUse>.instance.OpenWindow(RefData.EnumItemType.MarchSpeedUp, new MarchInfo(severMarchInfo));
 				}
 				break;
 			}

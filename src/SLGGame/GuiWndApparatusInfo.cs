@@ -237,7 +237,7 @@ namespace SLGGame
                     titles = new string[1];
                     // With LevelUpDes the column shows the shared effect heading; otherwise the
                     // type's introduction text becomes the heading.
-                    if (!string.IsNullOrEmpty(attriDoc.LevelUpDes))
+                    if (attriDoc.LevelUpDes)
                     {
                         titles[0] = SLGLanguageSqlite.instance.GetLanguage("CollegeTechnologyEffect");
                     }else{
@@ -302,7 +302,7 @@ namespace SLGGame
                     content=new string[1];
                     bool isValue=false;
                     var value = GetScienceValue(doc.SciencePlusType,doc.Id,out isValue);
-                    if (!string.IsNullOrEmpty(attriDoc.LevelUpDes))
+                    if (attriDoc.LevelUpDes)
                     {
                         string str = SLGLanguageSqlite.instance.GetLanguage(attriDoc.ScienceIntroduce);
                         // The introduction is formatted with the level only when it holds a

@@ -158,8 +158,8 @@ namespace SLGGame
 
             for (int i = 0; i < refData.CureCostLength; i++)
             {
-                var curePercent = MainCityModel.instance.GetPassiveEffectValueFormula(RefData.EnumPassiveEffectType._PET_74_AllSoldierRecruitCost, refData.CureCost(i).Value.ItemNum);
-                var item = RefData.ItemTable.ItemsByKey(refData.CureCost(i).Value.ItemType);
+                var curePercent = MainCityModel.instance.GetPassiveEffectValueFormula(RefData.EnumPassiveEffectType.SoldierCost, refData.CureCost(i).Value.ItemNum);
+                var item = RefData.ItemTable.ItemsByKey(refData.CureCost(i).Value.ItemId);
                 var costNum = GetCostResNum(item.Id);
                 // Can go negative if reserved costs exceed holdings; integer division then gives a
                 // negative or zero count.
@@ -215,11 +215,11 @@ namespace SLGGame
             var refData = RefData.SoliderDocTable.SoliderDocsByKey(id);
             for (int i = 0; i < refData.CureCostLength; i++)
             {
-                var curePercent = MainCityModel.instance.GetPassiveEffectValueFormula(RefData.EnumPassiveEffectType._PET_74_AllSoldierRecruitCost, refData.CureCost(i).Value.ItemNum);
+                var curePercent = MainCityModel.instance.GetPassiveEffectValueFormula(RefData.EnumPassiveEffectType.SoldierCost, refData.CureCost(i).Value.ItemNum);
                 // Per-unit cost is rounded up before multiplying, e.g. 2.4 per unit for 10 units
                 // costs 30, not 24.
                 var costNum = Mathf.CeilToInt(curePercent) * num;
-                var itemId = refData.CureCost(i).Value.ItemType;
+                var itemId = refData.CureCost(i).Value.ItemId;
                 if (costResourceDict.ContainsKey(itemId))
                 {
                     costResourceDict[itemId] = costResourceDict[itemId] + costNum;

@@ -51,7 +51,7 @@ namespace SLGGame
                 return;
             }
 
-            if (!Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(RefData.EnumItemType.ITEM, RefData.GeneralTable.Instance.ScoutConsume))
+            if (!Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(RefData.EnumItemType.Gold, RefData.GeneralTable.Instance.ScoutConsume))
             {
                 SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("ScoutTemindTips5"));
                 return;
@@ -93,7 +93,7 @@ namespace SLGGame
             string extraInfo = distance > 100 ? "\n" + DmConstant.DmColorStringRed + SLGLanguageSqlite.instance.GetLanguage("InvestigationofCrimesTips2") + DmConstant.DmColorEnd : string.Empty;
             ALUGUICommon.setLabelTxt(wnd.txtTime, TimeUtil.ConvertSecondsToStringRemain(spendSec));
             ALUGUICommon.setLabelTxt(wnd.txtDes, StringUtil.StringBuild(SLGLanguageSqlite.instance.getLanguage("InvestigationofCrimesTips", resName), extraInfo));
-            ALUGUICommon.setLabelTxt(wnd.txtPrice, Singleton<ItemMgr>.instance.GetBasicNeedCount(Singleton<ItemMgr>.instance.GetItemCount((int)RefData.EnumItemType.ITEM), RefData.GeneralTable.Instance.ScoutConsume, false));
+            ALUGUICommon.setLabelTxt(wnd.txtPrice, Singleton<ItemMgr>.instance.GetBasicNeedCount(Singleton<ItemMgr>.instance.GetItemCount((int)RefData.EnumItemType.Gold), RefData.GeneralTable.Instance.ScoutConsume, false));
         }
 
         /// <summary>

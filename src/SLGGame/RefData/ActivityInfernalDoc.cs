@@ -25,6 +25,8 @@ public struct ActivityInfernalDoc : IFlatbufferObject
 #else
   public ArraySegment<byte>? GetNameBytes() { return __p.__vector_as_arraysegment(6); }
 #endif
+  public EnumSource Source(int j) { int o = __p.__offset(8); return o != 0 ? (EnumSource)__p.bb.GetSbyte(__p.__vector(o) + j * 1) : (EnumSource)0; }
+  public int SourceLength { get { int o = __p.__offset(8); return o != 0 ? __p.__vector_len(o) : 0; } }
 
   public static Offset<ActivityInfernalDoc> CreateActivityInfernalDoc(FlatBufferBuilder builder,
       int id = 0,
@@ -35,9 +37,11 @@ public struct ActivityInfernalDoc : IFlatbufferObject
     return ActivityInfernalDoc.EndActivityInfernalDoc(builder);
   }
 
-  public static void StartActivityInfernalDoc(FlatBufferBuilder builder) { builder.StartObject(2); }
+  public static void StartActivityInfernalDoc(FlatBufferBuilder builder) { builder.StartObject(3); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddName(FlatBufferBuilder builder, StringOffset nameOffset) { builder.AddOffset(1, nameOffset.Value, 0); }
+  public static void AddSource(FlatBufferBuilder builder, VectorOffset sourceOffset) { builder.AddOffset(2, sourceOffset.Value, 0); }
+  public static VectorOffset CreateSourceVector(FlatBufferBuilder builder, EnumSource[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
   public static Offset<ActivityInfernalDoc> EndActivityInfernalDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<ActivityInfernalDoc>(o);

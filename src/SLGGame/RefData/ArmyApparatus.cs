@@ -52,6 +52,7 @@ public struct ArmyApparatus : IFlatbufferObject
   public ArraySegment<byte>? GetRequireAppBytes() { return __p.__vector_as_arraysegment(40); }
 #endif
   public int ItemTable { get { int o = __p.__offset(42); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int CostTime { get { int o = __p.__offset(44); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<ArmyApparatus> CreateArmyApparatus(FlatBufferBuilder builder,
       int id = 0,
@@ -98,7 +99,7 @@ public struct ArmyApparatus : IFlatbufferObject
     return ArmyApparatus.EndArmyApparatus(builder);
   }
 
-  public static void StartArmyApparatus(FlatBufferBuilder builder) { builder.StartObject(20); }
+  public static void StartArmyApparatus(FlatBufferBuilder builder) { builder.StartObject(21); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddActorId(FlatBufferBuilder builder, int actorId) { builder.AddInt(1, actorId, 0); }
   public static void AddCostType(FlatBufferBuilder builder, VectorOffset costTypeOffset) { builder.AddOffset(2, costTypeOffset.Value, 0); }
@@ -125,6 +126,7 @@ public struct ArmyApparatus : IFlatbufferObject
   public static VectorOffset CreateRequireAppVector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartRequireAppVector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static void AddItemTable(FlatBufferBuilder builder, int itemTable) { builder.AddInt(19, itemTable, 0); }
+  public static void AddCostTime(FlatBufferBuilder builder, int costTime) { builder.AddInt(20, costTime, 0); }
   public static Offset<ArmyApparatus> EndArmyApparatus(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<ArmyApparatus>(o);

@@ -66,6 +66,7 @@ public struct AstrologyDoc : IFlatbufferObject
   public ArraySegment<byte>? GetRequireId2Bytes() { return __p.__vector_as_arraysegment(54); }
 #endif
   public int ItemTable { get { int o = __p.__offset(56); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
+  public int CostTime { get { int o = __p.__offset(58); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
 
   public static Offset<AstrologyDoc> CreateAstrologyDoc(FlatBufferBuilder builder,
       int id = 0,
@@ -126,7 +127,7 @@ public struct AstrologyDoc : IFlatbufferObject
     return AstrologyDoc.EndAstrologyDoc(builder);
   }
 
-  public static void StartAstrologyDoc(FlatBufferBuilder builder) { builder.StartObject(27); }
+  public static void StartAstrologyDoc(FlatBufferBuilder builder) { builder.StartObject(28); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddPassiveType(FlatBufferBuilder builder, int passiveType) { builder.AddInt(1, passiveType, 0); }
   public static void AddCostType(FlatBufferBuilder builder, VectorOffset costTypeOffset) { builder.AddOffset(2, costTypeOffset.Value, 0); }
@@ -163,6 +164,7 @@ public struct AstrologyDoc : IFlatbufferObject
   public static VectorOffset CreateRequireId2Vector(FlatBufferBuilder builder, int[] data) { builder.StartVector(4, data.Length, 4); for (int i = data.Length - 1; i >= 0; i--) builder.AddInt(data[i]); return builder.EndVector(); }
   public static void StartRequireId2Vector(FlatBufferBuilder builder, int numElems) { builder.StartVector(4, numElems, 4); }
   public static void AddItemTable(FlatBufferBuilder builder, int itemTable) { builder.AddInt(26, itemTable, 0); }
+  public static void AddCostTime(FlatBufferBuilder builder, int costTime) { builder.AddInt(27, costTime, 0); }
   public static Offset<AstrologyDoc> EndAstrologyDoc(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<AstrologyDoc>(o);

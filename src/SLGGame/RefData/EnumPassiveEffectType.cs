@@ -205,8 +205,9 @@ namespace SLGGame.RefData
 		LRSoldierHp = 150,//附加：31033, 高级士兵生命+{value}
 		VisitReachRate = 151,//附加：探访命中+{value}
 		/// <summary>
-		/// Highest code is 152.
+		/// Charm is 152; RadarProtection after it is the highest code.
 		/// </summary>
 		Charm = 152,//附加：魅力+{value}
+		RadarProtection = 153,//雷达保护：生效时不能使用护盾
 	}
 }

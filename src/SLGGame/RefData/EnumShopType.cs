@@ -13,5 +13,6 @@ namespace SLGGame.RefData
 		MerchantMan = 4,
 		Diamond = 5,
 		Mystery = 6,
+		PackageConsume = 7,
 	}
 }

@@ -46,6 +46,8 @@ public struct Item : IFlatbufferObject
   public int Price { get { int o = __p.__offset(22); return o != 0 ? __p.bb.GetInt(o + __p.bb_pos) : (int)0; } }
   public int ProduceIdList(int j) { int o = __p.__offset(24); return o != 0 ? __p.bb.GetInt(__p.__vector(o) + j * 4) : (int)0; }
   public int ProduceIdListLength { get { int o = __p.__offset(24); return o != 0 ? __p.__vector_len(o) : 0; } }
+  public EnumItemButton ItemButton(int j) { int o = __p.__offset(26); return o != 0 ? (EnumItemButton)__p.bb.GetSbyte(__p.__vector(o) + j * 1) : (EnumItemButton)0; }
+  public int ItemButtonLength { get { int o = __p.__offset(26); return o != 0 ? __p.__vector_len(o) : 0; } }
 
   public static Offset<Item> CreateItem(FlatBufferBuilder builder,
       int id = 0,
@@ -72,7 +74,7 @@ public struct Item : IFlatbufferObject
     return Item.EndItem(builder);
   }
 
-  public static void StartItem(FlatBufferBuilder builder) { builder.StartObject(10); }
+  public static void StartItem(FlatBufferBuilder builder) { builder.StartObject(12); }
   public static void AddId(FlatBufferBuilder builder, int id) { builder.AddInt(0, id, 0); }
   public static void AddItemType(FlatBufferBuilder builder, EnumItemType itemType) { builder.AddSbyte(1, (sbyte)itemType, 0); }
   public static void AddIcon(FlatBufferBuilder builder, VectorOffset iconOffset) { builder.AddOffset(2, iconOffset.Value, 0); }
@@ -84,6 +86,8 @@ public struct Item : IFlatbufferObject
   public static void AddItemName(FlatBufferBuilder builder, StringOffset itemNameOffset) { builder.AddOffset(7, itemNameOffset.Value, 0); }
   public static void AddFrameable(FlatBufferBuilder builder, bool frameable) { builder.AddBool(8, frameable, false); }
   public static void AddPrice(FlatBufferBuilder builder, int price) { builder.AddInt(9, price, 0); }
+  public static void AddItemButton(FlatBufferBuilder builder, VectorOffset itemButtonOffset) { builder.AddOffset(11, itemButtonOffset.Value, 0); }
+  public static VectorOffset CreateItemButtonVector(FlatBufferBuilder builder, EnumItemButton[] data) { builder.StartVector(1, data.Length, 1); for (int i = data.Length - 1; i >= 0; i--) builder.AddSbyte((sbyte)data[i]); return builder.EndVector(); }
   public static Offset<Item> EndItem(FlatBufferBuilder builder) {
     int o = builder.EndObject();
     return new Offset<Item>(o);
