@@ -17,6 +17,8 @@ namespace SLGGame
         /// <summary> the parent the altar's display hero is loaded under </summary>
         public GameObject goAvantar;
         public GameObject goBtn;
+        /// <summary> where a draw's effect plays (DrawCardFMS) </summary>
+        public GameObject goEffect;
         // a draw shows its reel cost when enough reels are held, else its diamond cost
         public GameObject goOnceDiamond;
         public GameObject goOnceReel;

@@ -25,7 +25,7 @@ namespace SLGGame
         private SpineActorMono spineMono;
         private SkeletonGraphic skeletonGraphic;
         private Material material;
-        private ManekiObj altarSfx;
+        internal ManekiObj altarSfx;
     }
 
     public partial class GUIWndActivityAltarCard

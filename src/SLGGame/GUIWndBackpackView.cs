@@ -290,7 +290,7 @@ namespace SLGGame
                 itemGridList.Clear();
                 // Hides the details panel first because the previously selected item may not be in
                 // the new list.
-                SlgMsgSend.SendMsg(SlgMsgType.UPDATE_ITEM_DETAILS, new SlgMsgItemDetails(false));
+                SlgMsgSend.SendMsg(SlgMsgType.UPDATE_ITEM_DETAILS, new SlgMsgItemDetails(false, null));
 
                 wnd.HideGameObject(wnd.itemGroup);
                 wnd.HideGameObject(wnd.equipGroup);

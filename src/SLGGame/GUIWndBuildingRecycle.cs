@@ -12,8 +12,8 @@ namespace SLGGame
     {
         private RecycleType curRecycleType = RecycleType.HeroDecomposition;//当前分解类型
 
-        private List<ItemReward> itemList = new List<ItemReward>();//装备或卡包数据
-        private List<ItemReward> selectItems = new List<ItemReward>();//选择的分解物品
+        internal List<ItemReward> itemList = new List<ItemReward>();//装备或卡包数据
+        internal List<ItemReward> selectItems = new List<ItemReward>();//选择的分解物品
 
         private RecycleHeroSelect heroSelect = new RecycleHeroSelect();//武将选择类型
 

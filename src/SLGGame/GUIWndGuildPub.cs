@@ -278,11 +278,11 @@ namespace SLGGame
             // this runs only on show.
             if (Singleton<GuildPubMgr>.instance.IsCanRefresh())
             {
-                wnd.btnRefresh.GetComponent<Image>().disgrayImage();
+                SLGGameCommonInfo.disgrayImage(wnd.btnRefresh.GetComponent<Image>());
             }
             else
             {
-                wnd.btnRefresh.GetComponent<Image>().grayImage();
+                SLGGameCommonInfo.grayImage(wnd.btnRefresh.GetComponent<Image>());
             }
         }
         

@@ -568,7 +568,7 @@ namespace SLGGame
             {
                 return false;
             }
-            if (hero.RoleType == EnumActorRole._None)
+            if (hero.RoleType == EnumHeroType.None)
             {
                 return false;
             }

@@ -135,7 +135,9 @@ namespace SLGGame
             loc += dir * pastTime * (_m_vInfo.stageSpeed / 1000f);
             
             Singleton<WorldMapMgr>.instance.GoToCoordinate(loc);
-            var marching = MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(_m_vInfo.uid);
+            // The route cache is keyed by player and team; the invader's team is read from its march.
+            var march = WorldMapResource.instance.GetMarchInfo(_m_vInfo.uid);
+            var marching = march == null ? null : MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(march.uid, march.teamId);
             // If the marching path is already cached, the ship is selected at once; otherwise
             // selection waits for the world map to finish loading.
             if (marching != null)
@@ -151,7 +153,9 @@ namespace SLGGame
 
         private void SetSelectMarchingAndStart()
         {
-            var marching = MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(_m_vInfo.uid);
+            // The route cache is keyed by player and team; the invader's team is read from its march.
+            var march = WorldMapResource.instance.GetMarchInfo(_m_vInfo.uid);
+            var marching = march == null ? null : MarchingPathCacheMgr.instance.GetDicMarchingPathGoCacheItem(march.uid, march.teamId);
             if (marching != null)
             {
                 var marchingMono = marching.GetComponent<MarchingPathMono>();

@@ -12,7 +12,7 @@ namespace SLGGame
     {
         private int slotIndex;
         private GUIWndBackpackItem item;
-        private ItemReward itemRewardData;
+        internal ItemReward itemRewardData;
 
         public Action<int, ItemReward> _m_dClickItemDelegate;
         /// <summary>

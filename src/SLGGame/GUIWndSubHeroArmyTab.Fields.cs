@@ -8,6 +8,6 @@ namespace SLGGame
     public partial class GUIWndSubHeroArmyTab
     {
         public bool isSelect;
-        private System.Action<GUIWndSubHeroArmyTab> clickSelectDelegate;
+        internal System.Action<GUIWndSubHeroArmyTab> clickSelectDelegate;
     }
 }

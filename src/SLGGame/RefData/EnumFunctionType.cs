@@ -86,5 +86,6 @@ namespace SLGGame.RefData
 		/// Highest code is 64; the sbyte backing type caps any new code at 127.
 		/// </summary>
 		RoadTodConquest = 64,//实力攀升
+		HeroList = 65,//英雄图鉴 (number guessed: no table row names it)
 	}
 }
