@@ -83,7 +83,7 @@ namespace SLGGame.RefData
 		SpecialActivity = 62,//限时活动
 		ActivityCityOccupy = 63,//据点战
 		/// <summary>
-		/// Highest code is 64; the sbyte backing type caps any new code at 127.
+		/// Highest sheet code is 64 (HeroList, 65, has no row); the sbyte backing type caps any new code at 127.
 		/// </summary>
 		RoadTodConquest = 64,//实力攀升
 		HeroList = 65,//英雄图鉴 (number guessed: no table row names it)
