@@ -9,7 +9,7 @@ namespace SLGGame
     {
         public GameObject btnClose;
         public GameObject btnSure;
-        public Toggle dropDownItem;
+        public Dropdown dropDownItem;
         public GUIMonoHeroListGrid monoHeroListGrid;
         public List<GUIMonoSubHeroListTab> monoTabHorizontalList;
     }

@@ -224,7 +224,7 @@ namespace SLGGame
             // task remains; then the goto, receive and completed buttons and the progress text are
             // all hidden.
             bool isGuiding = SLGBasicUIWnd<GUIWndNoviceGuideChapter, GUIMonoNoviceGuideChapter>.instance.isShow && (TaskNewMgr.instance.IsHaveGuideTask() == false);//新手引导中不显示跳转任务
-            ALUGUICommon.setGameObjEnable(wnd.btnGoto, _task.state == TaskStatusType.UnCompleted && !isGuiding);
+            ALUGUICommon.setGameObjEnable(wnd.btnGoto, _task.state == TaskStatusType.UnReach && !isGuiding);
             ALUGUICommon.setGameObjEnable(wnd.btnReceive, _task.state == TaskStatusType.Reach && !isGuiding);
             ALUGUICommon.setGameObjEnable(wnd.btnCompleted, _task.state == TaskStatusType.Recieved && !isGuiding);
             ALUGUICommon.setGameObjEnable(wnd.txtCompleteness, _task.state != TaskStatusType.Recieved && !isGuiding);
@@ -430,7 +430,7 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtActivity, _task.taskRef.VitalityNum);
             ALUGUICommon.setLabelTxt(wnd.txtCompleteness, StringUtil.StringBuild(_task.progress, "/", _task.finishValue));
             bool isGuiding = SLGBasicUIWnd<GUIWndNoviceGuideChapter, GUIMonoNoviceGuideChapter>.instance.isShow && (TaskNewMgr.instance.IsHaveGuideTask() == false);//新手引导中不显示跳转任务
-            ALUGUICommon.setGameObjEnable(wnd.btnGoto, _task.state == TaskStatusType.UnCompleted && !isGuiding);
+            ALUGUICommon.setGameObjEnable(wnd.btnGoto, _task.state == TaskStatusType.UnReach && !isGuiding);
             ALUGUICommon.setGameObjEnable(wnd.btnReceive, _task.state == TaskStatusType.Reach && !isGuiding);
             ALUGUICommon.setGameObjEnable(wnd.btnCompleted, _task.state == TaskStatusType.Recieved && !isGuiding);
             ALUGUICommon.setGameObjEnable(wnd.txtCompleteness, _task.state != TaskStatusType.Recieved && !isGuiding);

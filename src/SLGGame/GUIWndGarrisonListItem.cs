@@ -10,6 +10,8 @@ namespace SLGGame
 
         }
 
+        public UnityEngine.GameObject go { get { return wnd.gameObject; } }
+
         protected override void _onWndInitDone()
         {
 

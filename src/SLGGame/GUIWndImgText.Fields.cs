@@ -7,6 +7,6 @@ namespace SLGGame
         /// <summary> the star count of the last star type shown </summary>
         private sbyte starNum;
         /// <summary> the requirement shown (SetData) </summary>
-        private EnumPubTaskRequire type;
+        internal EnumPubTaskRequire type;
     }
 }

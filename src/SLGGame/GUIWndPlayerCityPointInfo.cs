@@ -262,7 +262,7 @@ namespace SLGGame
             RefreshSpiedOn(WorldMapResource.instance.UserDic.ContainsKey(playerCityPos) && WorldMapResource.instance.UserDic[playerCityPos].getBeSpied());
             if (titleIcon != null)
             {
-                titleIcon.SetPointInfo(playerSid);
+                titleIcon.SetPointInfo(playerSid, true);
             }
         }
 
@@ -294,7 +294,7 @@ namespace SLGGame
             RefreshSpiedOn(false);
             if (titleIcon != null)
             {
-                titleIcon.SetPointInfo();
+                titleIcon.SetPointInfo(true);
             }
             if(guildFlag != null)
             {
@@ -561,7 +561,7 @@ namespace SLGGame
                         isEnd = false;
                         // Unlike the fire and eye effects this one gets no parent, so its position
                         // is set on spawn and again on every later refresh.
-                        ManekiMgr.instance.PlaySfx(wnd.gameObject.transform.position, GeneralTable.Instance.PlayerCityShieldSfx.Value.MainId, GeneralTable.Instance.PlayerCityShieldSfx.Value.SubId, delegate (ManekiObj _obj)
+                        ManekiMgr.instance.PlaySfx(wnd.gameObject.transform.position, RefData.GeneralTable.Instance.PlayerCityShieldSfx.Value.MainId, RefData.GeneralTable.Instance.PlayerCityShieldSfx.Value.SubId, delegate (ManekiObj _obj)
                         {
                             sfxObj = _obj;
                             isEnd = true;

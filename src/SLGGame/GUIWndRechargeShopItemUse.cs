@@ -210,7 +210,7 @@ namespace SLGGame
 
             // _m_wItemDetail is created only when wnd.monoItem exists, but it is used here without
             // a null check.
-            _m_wItemDetail.SetItemData(_m_vGoodsInfo);
+            _m_wItemDetail.SetItemData(_m_vGoodsInfo, true);
 
             ALUGUICommon.setLabelTxt(wnd.txtDec, SLGLanguageSqlite.instance.getLanguage(_m_vGoodsInfo.itemRef.Des));
 

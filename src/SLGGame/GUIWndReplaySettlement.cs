@@ -239,7 +239,7 @@ namespace SLGGame
 				for (int k = 0; k < contexts.meta.replayData.RecordData.FinalActors.Count; k++)
 				{
 					ActorFinalInfo actorFinalInfo = contexts.meta.replayData.RecordData.FinalActors[k];
-					if (actorFinalInfo.Comp == EnumCampType.ATTACK)
+					if (actorFinalInfo.Comp == Comp.Attacker)
 					{
 						for (int l = 0; l < this._m_AttackServerData.Count; l++)
 						{

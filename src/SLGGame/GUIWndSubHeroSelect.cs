@@ -87,7 +87,7 @@ namespace SLGGame
                     if (heroSelect.PredicateHero(heroList[i])) {
                         continue;
                     }
-                    if (selectHorizontalTab.tabType == HERO_CAMP_TYPE.ALL) {
+                    if (selectHorizontalTab.tabType == RefData.EnumActorCampType.None) {
                         selectHeroList.Add(heroList[i]);
                     }
                     else {
@@ -141,8 +141,8 @@ namespace SLGGame
         /// </summary>
         public void SetData(IHeroSelect _heroSelect) {
             heroSelect = _heroSelect;
-            if(_m_lTabCampDic.ContainsKey((int)HERO_CAMP_TYPE.ALL)) {
-                SetSelectVerticalTab(_m_lTabCampDic[(int)HERO_CAMP_TYPE.ALL]);
+            if(_m_lTabCampDic.ContainsKey((int)RefData.EnumActorCampType.None)) {
+                SetSelectVerticalTab(_m_lTabCampDic[(int)RefData.EnumActorCampType.None]);
             }
         }
         public void RefreshGrid() {

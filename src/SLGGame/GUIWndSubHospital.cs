@@ -499,7 +499,7 @@ namespace SLGGame
 
 			// The Ready state shows the selection view; every other work state is treated as
 			// healing and turns on the per-second countdown through isUpgrade.
-			if (currentInfo.BuildingState == EnumBuildingWorkState.Ready)
+			if (currentInfo.BuildingState == ArmyBuildingState.None)
 			{
 				isUpgrade = false;
 				InitReadyManageInfo();

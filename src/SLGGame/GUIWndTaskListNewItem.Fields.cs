@@ -11,5 +11,8 @@ namespace SLGGame
     public partial class GUIWndTaskListNewItem
     {
         public System.Action<GUIWndTaskListNewItem> clickSelectDelegate;
+        private Task task;
+        private WCGGuiWndSprite _m_wIcon;
+        private List<GUIWndBackpackItem> rewardItemList;
     }
 }

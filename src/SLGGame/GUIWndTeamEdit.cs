@@ -915,7 +915,7 @@ namespace SLGGame
 
             if (_isOn && _m_HeroSelectGrid != null)
             {
-                _m_HeroSelectGrid.RefreshList(selcetSolt, selectTeam);
+                _m_HeroSelectGrid.RefreshList(selcetSolt, selectTeam, EnumActorCampType.None);
             }
         }
         /// <summary>

@@ -101,7 +101,7 @@ namespace SLGGame
 				wnd.aniShake.Play();
 			}
 			// Schedules PlayDone with a delay of 2, independent of how long the animations play.
-			ALMonoTaskMgr.instance.addGuiMonoTask(new ALCommonActionMonoTask(() =>
+			ALMonoTaskMgr.instance.addMonoTask(new ALCommonActionMonoTask(() =>
 			{
 				PlayDone();
 			}), 2);

@@ -95,6 +95,7 @@ namespace SLGGame
 
     public interface IUIController : GarvaFen._IALBasicUIWndInterface
     {
+        void showWnd(Action _delegate = null);
         void UIMgrShow(Action _delegate);
         void UIMgrHide(Action _delegate);
         void discard();

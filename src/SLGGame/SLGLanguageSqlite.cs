@@ -270,7 +270,7 @@ namespace SLGGame
 				return str;
 		}
 
-		public string getLanguage(string _langKey, object[] _args)
+		public string getLanguage(string _langKey, params object[] _args)
 		{
 			using (zstring.Block())
 			{
