@@ -16,6 +16,10 @@ public class SLGSOGameCommonInfo: ScriptableObject {
 	public Material skillMaterial;
 	public AnimationCurve buildingShowScale;
 	public List<string> AssetBundleWhiteList;
+	public SLGGame.WCGBuildingAreaView prefab_Go;
+	public GameObject mapSpriteGo;
+	public GameObject NewmarchingPathGo;
+	public GameObject FlyItemPrefab;
 
 	public SLGSOGameCommonInfo():base(){
 	}

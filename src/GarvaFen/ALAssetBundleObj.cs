@@ -16,6 +16,7 @@ namespace GarvaFen
         private bool _m_bIsStatic;
         // told when the bundle is unloaded, so its loader can forget it
         private Action<ALAssetBundleObj> _m_dUnloadDelegate;
+        private float _m_fLoadTime;
 
         public ALAssetBundleObj(string _assetPath, AssetBundle _assetBundle, Action<ALAssetBundleObj> _unloadDelegate)
         {
@@ -24,6 +25,16 @@ namespace GarvaFen
             _m_iRefCount = 0;
             _m_bIsStatic = false;
             _m_dUnloadDelegate = _unloadDelegate;
+            _m_fLoadTime = Time.realtimeSinceStartup;
+        }
+
+        /// <summary>
+        /// Loaded for at least _liveTime seconds, still loaded, not static and without a holder.
+        /// </summary>
+        public bool isUnheldFor(float _liveTime)
+        {
+            return _m_iRefCount <= 0 && !_m_bIsStatic && null != _m_abAssetBundle
+                && Time.realtimeSinceStartup - _m_fLoadTime >= _liveTime;
         }
 
         public string assetPath { get { return _m_sAssetPath; } }

@@ -9,6 +9,11 @@ namespace GarvaFen
     {
         private Dictionary<string, ALAssetBundleObj> _m_dLoadedAssetBundleDic = new Dictionary<string, ALAssetBundleObj>();
 
+        public ALAssetBundleResourceMgr()
+        {
+            ALAssetBundleLoadedMgr.instance._addResourceMgr(this);
+        }
+
         public ALAssetBundleObj getLoadedAssetBundle(string _assetPath)
         {
             ALAssetBundleObj assetObj;
@@ -26,6 +31,19 @@ namespace GarvaFen
             ALAssetBundleObj assetObj;
             if (_m_dLoadedAssetBundleDic.TryGetValue(_assetObj.assetPath, out assetObj) && assetObj == _assetObj)
                 _m_dLoadedAssetBundleDic.Remove(_assetObj.assetPath);
+        }
+
+        /// <summary>
+        /// Unloads the bundles nobody holds that were loaded more than _liveTime seconds ago.
+        /// </summary>
+        public void unloadUnheldAssetBundles(float _liveTime)
+        {
+            List<ALAssetBundleObj> list = new List<ALAssetBundleObj>(_m_dLoadedAssetBundleDic.Values);
+            for (int i = 0; i < list.Count; i++)
+            {
+                if (list[i].isUnheldFor(_liveTime))
+                    list[i].discard();
+            }
         }
 
         /// <summary>

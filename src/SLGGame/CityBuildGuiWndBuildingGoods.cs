@@ -171,7 +171,7 @@ namespace SLGGame
         {
             ALUGUICommon.setLabelTxt(wnd.goodName, SLGLanguageSqlite.instance.GetLanguage(_info.refData.BuildingName));
             _m_wGoodsIcon.setTexture(_info.refData.BuildingIcon(0).Value.MainId,_info.refData.BuildingIcon(0).Value.SubId);
-            ALUGUICommon.setLabelTxt(wnd.buildTime,TimeUtil.ConvertSecondsToStringByActivity(_info.refData.CostTime,false));
+            ALUGUICommon.setLabelTxt(wnd.buildTime,TimeUtil.ConvertSecondsToStringByActivity((int)_info.refData.CostTime,false));
             // Shown as bought/current limit, e.g. "2/3".
             ALUGUICommon.setLabelTxt(wnd.canBuyNum, _info.buyCount + "/" + _info.currentMaxCount);
 

@@ -194,10 +194,10 @@ namespace SLGGame
                     this.wnd.AnimatorCrown.Play("ui_shengli_huangguan", 0);
                 }
 
-                List<GC2GS_ActorExp> _actorexplist = SLGGame.Module.ConfigManager.LevelMgr.instance.GetActorExpList();
+                List<GC2GS_ActorExp> _actorexplist = SLGGame.LevelMgr.instance.GetActorExpList();
                 this._m_MonoHeroUpgradeGrid.SetItemList(_actorexplist);
 
-                List<LevelReward> _levelrewardlist = SLGGame.Module.ConfigManager.LevelMgr.instance.GetLevelCommitPrize();
+                List<LevelReward> _levelrewardlist = SLGGame.LevelMgr.instance.GetLevelCommitPrize();
                 this._m_GUIWndItemReceiveGrid.SetItemList(_levelrewardlist);
                 // The reward list stays hidden until dealCoroutine shows it after a short delay.
                 ALUGUICommon.setGameObjEnable(this.wnd.goScrollItem, false);
@@ -344,7 +344,7 @@ namespace SLGGame
             for (int i = 0; i < contexts.meta.replayData.RecordData.FinalActors.Count; ++i)
             {
                 ActorFinalInfo actorFinalInfo = contexts.meta.replayData.RecordData.FinalActors[i];
-                if (actorFinalInfo.Comp == ActorFinalInfo.Types.ActorComp.Attacker)
+                if (actorFinalInfo.Comp == SLGBattle.Comp.Attacker)
                 {
                     for (int j = 0; j < _m_AttackServerData.Count; j++)
                     {

@@ -30,7 +30,7 @@ namespace SLGGame
             CityBuildMgr.instance.AddBuildingInMap(_msg.getUid());
 
             BaseBuildingModel buildingmodel = CityBuildModel.instance.GetBuildingInfoByUId(_msg.getUid());
-            buildingmodel.ClearBaseBuildingState();
+            buildingmodel.ClearBaseBuildingState(buildingmodel.Level);
             // Keeps HoldArmsBuildingNum in step with the type list used in SetPlayerInfo.
             if (buildingmodel.RefData.BuildingType == EnumBuildingType.Barracks || buildingmodel.RefData.BuildingType == EnumBuildingType.Hospital || buildingmodel.RefData.BuildingType == EnumBuildingType.PetSchool || buildingmodel.RefData.BuildingType == EnumBuildingType.Institute || buildingmodel.RefData.BuildingType == EnumBuildingType.Ordnance || buildingmodel.RefData.BuildingType == EnumBuildingType.MagicBarracks)
             {

@@ -12,7 +12,7 @@ namespace SLGGame
     public partial class GUIWndMain
     {
         private DelayTimeTask _m_DelayTimeTask;
-        public int passTime;
+        public float passTime;
         public WorldMapMenuType worldMapMenuType;
         private int queueItemIndex;
         private GUIWndSubPushGuild wndPushGuild;

@@ -673,6 +673,37 @@ namespace SLGGame
             return Singleton<CurrencyMgr>.instance.HeroStive >= HeroRuneTable.HeroRunesByKey(_runeId).CostGold;
         }
 
+        /// <summary>
+        /// Whether a rune the hero still lacks at its next rune stage needs a material that is short
+        /// and can be got somewhere (its item lists a produce path).
+        /// </summary>
+        public bool HasGetRunePath(int _heroId)
+        {
+            HeroModule.DataHero hero = HeroModule.BizHero.GetDataHero(_heroId);
+            if (null == hero)
+                return false;
+            // the same stage key as the rune window: role type times 100 plus the next stage
+            int stageId = (sbyte)hero.RoleType * 100 + hero.RundStage + 1;
+            if (!HeroRuneStageTable.ContainsKey(stageId))
+                return false;
+            HeroRuneStage stage = HeroRuneStageTable.HeroRuneStagesByKey(stageId);
+            for (int i = 0; i < stage.RankTalListLength; i++)
+            {
+                int runeId = stage.RankTalList(i);
+                if (!HeroRuneTable.ContainsKey(runeId) || null != hero.RuneInfoList.Find(r => r.getItemId() == runeId))
+                    continue;
+                HeroRune rune = HeroRuneTable.HeroRunesByKey(runeId);
+                for (int j = 0; j < rune.CostMaterialListLength; j++)
+                {
+                    StructCostMaterialList? m = rune.CostMaterialList(j);
+                    if (m.HasValue && !IsEnough(m.Value.ItemType, m.Value.ItemNum) && ItemTable.ContainsKey(m.Value.ItemType)
+                        && ItemTable.ItemsByKey(m.Value.ItemType).ProduceIdListLength > 0)
+                        return true;
+                }
+            }
+            return false;
+        }
+
         #endregion
 
         #region Quality textures

@@ -69,7 +69,7 @@ namespace SLGGame
             SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.hideWnd();
             Singleton<BuildingBubbleMgr>.instance.HideBubble();
             Singleton<TutorialMgr>.instance.needTriggerTutorial = false;
-            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.GoToMainCity();
+            SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.GoToMainCity(true);
             SLGBasicUIWnd<GUIWndOtherCity, GUIMonoOtherCity>.instance.showWnd();
             BuildingBubbleMgr.buildingRoot.SetActive(false);
             // The walkers depend on the locked areas, so both lists are passed together once the

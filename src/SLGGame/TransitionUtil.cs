@@ -981,6 +981,27 @@ namespace SLGGame
         private static bool isLoadPause = false;
         public static System.Action loadAction = null;
 
+        // seconds an effect played by PlaySfx with an end action lasts (guessed)
+        private const float _SFX_END_TIME = 2f;
+
+        /// <summary>
+        /// Plays an effect at the screen centre in UI world space (as the cloud effect), scaled by
+        /// _scale; _action gets it once placed. With an _endAction the effect is released after
+        /// _SFX_END_TIME seconds and _endAction runs then.
+        /// </summary>
+        public static void PlaySfx(int _mainId, int _subId, float _scale, System.Action<ManekiObj> _action, System.Action _endAction = null)
+        {
+            Vector3 pos = Singleton<WCGGame>.instance.mainCamera.uiCamera.ScreenToWorldPoint(new Vector2(Screen.width / 2, Screen.height / 2));
+            pos.z = 0;
+            float endTime = null == _endAction ? 0f : _SFX_END_TIME;
+            Singleton<ManekiMgr>.instance.PlaySfxByMS(pos, _mainId, _subId, obj =>
+            {
+                obj.setScale(_scale);
+                if (null != _action)
+                    _action(obj);
+            }, EALUIWndLayer.GAME_WORLD_UI_NOOP, null, 0f, endTime, endTime, _endAction);
+        }
+
         // 聚焦到主城时的云朵特效
         public static void PlayerCloudSfx(bool _pause = false)
         {

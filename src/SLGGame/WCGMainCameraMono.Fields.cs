@@ -20,6 +20,9 @@ namespace SLGGame
         /// <summary> the darkening plane behind battle skill shows </summary>
         public GameObject maskPlane;
 
+        /// <summary> parent of the flying reward items of the activity windows </summary>
+        public GameObject flyItemRoot;
+
         /// <summary> debug switches; showDebug and printProtocol are taken from the global setting at launch </summary>
         public WCGGameSettingInfo wcgGameSetting = new WCGGameSettingInfo();
     }

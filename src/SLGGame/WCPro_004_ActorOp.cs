@@ -303,7 +303,7 @@ namespace SLGGame
 
             }
             // Runs on success and on failure, so the lock window never stays open after a reply.
-            GUIWndLockNGUI.instance.hideWnd();
+            GUIWndBlankMask.instance.CloseWindow();
         }
     }
 
@@ -330,7 +330,7 @@ namespace SLGGame
 
             }
             // Hidden on both result paths.
-            GUIWndLockNGUI.instance.hideWnd();
+            GUIWndBlankMask.instance.CloseWindow();
         }
     }
 
@@ -388,7 +388,7 @@ namespace SLGGame
             }
             // Reached on error and success, but not after the early return above, which leaves the
             // lock window shown.
-            GUIWndLockNGUI.instance.hideWnd();
+            GUIWndBlankMask.instance.CloseWindow();
         }
     }
 }

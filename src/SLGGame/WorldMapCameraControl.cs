@@ -824,9 +824,9 @@ namespace SLGGame
                 ///以接触点建平面，用于检测鼠标的射线与该平面是否有交点
                 hitPlane = new Plane(Vector3.forward, hit.point);
                 var mono = hit.transform.GetComponent<MarchingAirShipMono>();
-                // A touch that first hits a MarchingAirShipMono is recorded as CLICK_MARCHING, and
-                // any other hit as CLICK_GROUND. When nothing is hit, the previous type is kept.
-                onMapClickType = mono == null ? MapClickType.CLICK_GROUND : (onMapClickType = MapClickType.CLICK_MARCHING);
+                // A touch that first hits a MarchingAirShipMono is recorded as Marching, and
+                // any other hit as None. When nothing is hit, the previous type is kept.
+                onMapClickType = mono == null ? MapClickType.None : (onMapClickType = MapClickType.Marching);
                 if (mono != null)
                 {
                     Singleton<WorldMapMgr>.instance.SelectMarchingShowMono = mono;

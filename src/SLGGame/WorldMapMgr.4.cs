@@ -530,11 +530,11 @@ namespace SLGGame
             // only afterwards, so no input reaches a half-configured camera.
             Singleton<WCGInputListener>.instance.currentInput = null;
             Singleton<CityBuildCameraControl>.instance.Clear();
-            Singleton<WorldMapCameraControl>.instance.Init();
+            Singleton<WorldMapCameraControl>.instance.Init(3f, 10f);
             WCGCameraController.instance.setCamera(SLGGameCommonInfo.instance.obj.worldMapCameraSettingInfo);
             Singleton<WorldMapCameraControl>.instance.setCameraMapInfo(SLGGameCommonInfo.instance.obj.worldMapCameraSettingInfo.cameraFocusPosition, fourPoint);
 
-            WCGCameraController.instance.setView();
+            WCGCameraController.instance.setView(9f, 3f, 10f);
             Singleton<WCGInputListener>.instance.currentInput = new WorldMapInputListener();
             isDoneMoveCamera = isShowMoveBg = false;
             myCityPos = GetArrayToScreenCoordinates(Singleton<CharacterMgr>.instance.Pos);
@@ -612,7 +612,7 @@ namespace SLGGame
             protoReturnAction = null;
             Singleton<WCGInputListener>.instance.currentInput = null;
             Singleton<WorldMapCameraControl>.instance.Clear();
-            Singleton<CityBuildCameraControl>.instance.Init();
+            Singleton<CityBuildCameraControl>.instance.Init(6, 10);
             WCGCameraController.instance.setCamera(SLGGameCommonInfo.instance.obj.mainCameraSettingInfo);
             Singleton<CityBuildCameraControl>.instance.setCameraMapInfo(SLGGameCommonInfo.instance.obj.mainCameraSettingInfo.cameraFocusPosition);
             Singleton<WCGInputListener>.instance.currentInput = new CityBuildInputListener();

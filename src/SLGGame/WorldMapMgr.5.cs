@@ -433,7 +433,7 @@ namespace SLGGame
                     isCity = true;
                 }
             }
-            if (WorldMapCameraControl.instance.OnMapClickType == OnMapClickType.All || isCity)
+            if (WorldMapCameraControl.instance.OnMapClickType == MapClickType.None || isCity)
             {
                 if (!isCertainType && clickPos.x >= 0 && clickPos.y >= 0 && clickPos.x < DmConstant.MapWidth && clickPos.y < DmConstant.MapHeight)
                 {

@@ -351,7 +351,7 @@ namespace XLua
 			}
 		}
 
-		public void __Gen_Delegate_Imp1385(object p0, object p1, object p2, object p3)
+		public GC2GS_003_013_SpeedApparatus __Gen_Delegate_Imp1385(object p0, object p1, object p2, object p3)
 		{
 			object __gen_lock = luaEnv.luaEnvLock;
 			System.Threading.Monitor.Enter(__gen_lock);
@@ -365,9 +365,11 @@ namespace XLua
 				__gen_translator.PushAny(L, p1);
 				__gen_translator.PushAny(L, p2);
 				__gen_translator.PushAny(L, p3);
-				int __gen_ret = LuaDLL.Lua.lua_pcall(L, 4, 0, __gen_error);
+				int __gen_ret = LuaDLL.Lua.lua_pcall(L, 4, 1, __gen_error);
 				if (__gen_ret != 0) luaEnv.ThrowExceptionFromError(__gen_error - 1);
+				GC2GS_003_013_SpeedApparatus __gen_ret_val = (GC2GS_003_013_SpeedApparatus)__gen_translator.GetObject(L, __gen_error + 1, typeof(GC2GS_003_013_SpeedApparatus));
 				LuaDLL.Lua.lua_settop(L, __gen_error - 1);
+				return __gen_ret_val;
 			}
 			finally
 			{
@@ -375,7 +377,7 @@ namespace XLua
 			}
 		}
 
-		public void __Gen_Delegate_Imp1386(object p0)
+		public GC2GS_003_014_CancelUpApparatus __Gen_Delegate_Imp1386(object p0)
 		{
 			object __gen_lock = luaEnv.luaEnvLock;
 			System.Threading.Monitor.Enter(__gen_lock);
@@ -386,9 +388,11 @@ namespace XLua
 				ObjectTranslator __gen_translator = luaEnv.translator;
 				LuaDLL.Lua.lua_getref(L, luaReference);
 				__gen_translator.PushAny(L, p0);
-				int __gen_ret = LuaDLL.Lua.lua_pcall(L, 1, 0, __gen_error);
+				int __gen_ret = LuaDLL.Lua.lua_pcall(L, 1, 1, __gen_error);
 				if (__gen_ret != 0) luaEnv.ThrowExceptionFromError(__gen_error - 1);
+				GC2GS_003_014_CancelUpApparatus __gen_ret_val = (GC2GS_003_014_CancelUpApparatus)__gen_translator.GetObject(L, __gen_error + 1, typeof(GC2GS_003_014_CancelUpApparatus));
 				LuaDLL.Lua.lua_settop(L, __gen_error - 1);
+				return __gen_ret_val;
 			}
 			finally
 			{
@@ -396,7 +400,7 @@ namespace XLua
 			}
 		}
 
-		public void __Gen_Delegate_Imp1387()
+		public GC2GS_003_015_ApparatusInfos __Gen_Delegate_Imp1387()
 		{
 			object __gen_lock = luaEnv.luaEnvLock;
 			System.Threading.Monitor.Enter(__gen_lock);
@@ -406,9 +410,11 @@ namespace XLua
 				int __gen_error = LuaDLL.Lua.load_error_func(L, errorFuncRef);
 				ObjectTranslator __gen_translator = luaEnv.translator;
 				LuaDLL.Lua.lua_getref(L, luaReference);
-				int __gen_ret = LuaDLL.Lua.lua_pcall(L, 0, 0, __gen_error);
+				int __gen_ret = LuaDLL.Lua.lua_pcall(L, 0, 1, __gen_error);
 				if (__gen_ret != 0) luaEnv.ThrowExceptionFromError(__gen_error - 1);
+				GC2GS_003_015_ApparatusInfos __gen_ret_val = (GC2GS_003_015_ApparatusInfos)__gen_translator.GetObject(L, __gen_error + 1, typeof(GC2GS_003_015_ApparatusInfos));
 				LuaDLL.Lua.lua_settop(L, __gen_error - 1);
+				return __gen_ret_val;
 			}
 			finally
 			{

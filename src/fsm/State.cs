@@ -13,7 +13,7 @@ namespace fsm
     {
         public string name;
         public State parent;
-        public int stateId;
+        public long stateId;
         public List<Transition> transitionList = new List<Transition>();
         public List<State> childList = new List<State>();
 
