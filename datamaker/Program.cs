@@ -1,6 +1,8 @@
-// Makes the config-table data of the starting city with the tables' generated builder methods:
-// the castle at level 1 (BuildingInfo) and the starting VIP level (Vip), the rows the game server stand-in's
-// starting city names. Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
+// Makes config-table data with the tables' generated builder methods: the castle at level 1 (BuildingInfo)
+// and the starting VIP level (Vip), the rows the game server stand-in's starting city names; and the rows
+// the tutorial battle of two small armies reads (General, MonsterTeam, Monster, Actor, ActorLvl, SoliderDoc,
+// SkillLevel, SkillActiveEffectGroup, SkillActiveEffect, Bullet, Effect, Buff, Sfx, ArtFont,
+// GuildLanguageIndex). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
 //   dotnet run --project datamaker [-- OUTDIR]
 using System;
 using System.IO;
@@ -18,6 +20,21 @@ namespace DataMaker
             Directory.CreateDirectory(dir);
             _write(dir, "BuildingInfo.bytes", _buildingInfo());
             _write(dir, "Vip.bytes", _vip());
+            _write(dir, "General.bytes", _general());
+            _write(dir, "MonsterTeam.bytes", _monsterTeam());
+            _write(dir, "Monster.bytes", _monsterRows());
+            _write(dir, "Actor.bytes", _actorRows());
+            _write(dir, "ActorLvl.bytes", _actorLvlRows());
+            _write(dir, "SoliderDoc.bytes", _soliderDoc());
+            _write(dir, "SkillLevel.bytes", _skillLevel());
+            _write(dir, "SkillActiveEffectGroup.bytes", _skillActiveEffectGroup());
+            _write(dir, "SkillActiveEffect.bytes", _skillActiveEffect());
+            _write(dir, "Bullet.bytes", _bullet());
+            _write(dir, "Effect.bytes", _effect());
+            _write(dir, "Buff.bytes", _buff());
+            _write(dir, "Sfx.bytes", _sfxRows());
+            _write(dir, "ArtFont.bytes", _artFont());
+            _write(dir, "GuildLanguageIndex.bytes", _guildLanguageIndex());
             return 0;
         }
 
@@ -53,6 +70,261 @@ namespace DataMaker
                 vipEnergyLimit: 100);
             VectorOffset rows = Vip.CreateSortedVectorOfVip(b, new[] { vip0 });
             VipRefData.FinishVipRefDataBuffer(b, VipRefData.CreateVipRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        // ---- The battle of two small armies: the tutorial battle (GuideBattleStage) joins
+        // General.TutorialAllyTeam (team 1) against General.TutorialEnemyTeam (team 2). Each team is
+        // one archer general (monsters 101 and 201 on actors 1001 and 1002, each leading the army
+        // actor 3001). Both use the attack skill 10001: an arrow (bullet 1) whose effect 1 deals
+        // physical damage and may put the armour-break debuff (buff 1) on the target. AI 1
+        // (Refdata/AI/ai_1.txt) makes a general attack its target. Sfx 1-4 are the effects these
+        // rows name. ----
+        private const int ALLY_TEAM = 1, ENEMY_TEAM = 2;
+        private const int ALLY_MONSTER = 101, ENEMY_MONSTER = 201;
+        private const int ALLY_GENERAL = 1001, ENEMY_GENERAL = 1002, ARMY = 3001;
+        private const int ATTACK_SKILL = 10001, ARROW = 1, ARROW_EFFECT = 1, ARMOUR_BREAK = 1, AI = 1;
+        private const int SFX_SKILL_FLASH = 1, SFX_ARROW = 2, SFX_ARROW_HIT = 3, SFX_ARMOUR_BREAK = 4;
+
+        private static byte[] _general()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(4096);
+            General.StartGeneral(b);
+            General.AddTutorialAllyTeam(b, ALLY_TEAM);
+            General.AddTutorialEnemyTeam(b, ENEMY_TEAM);
+            General.AddDungeonBattleTime(b, 90);
+            General.AddHeroAngerMaxValue(b, 1000);
+            General.AddAddAngerByHPPercent(b, 10);
+            General.AddAddAngerByHPPercentValue(b, 100);
+            General.AddWoundedSoldiersPercent(b, 0.5f);
+            General.AddForceSlopeParameter(b, 1f);
+            General.AddForceDisplacementParameter(b, 0f);
+            General.AddForceIndexParameter(b, 1f);
+            General.AddAttackCorrectionParameter(b, 1500f);
+            General.AddDefenceCorrectionParameter(b, 1500f);
+            General.AddDamageCorrectionParameter(b, 1f);
+            General.AddRestraintReductionCoefficient(b, 1.2f);
+            General.AddHeroSkilllFlashSfx(b, SFX_SKILL_FLASH);
+            General.AddSkillShieldSfx(b, SFX_SKILL_FLASH);
+            General.AddPurifySfx(b, SFX_SKILL_FLASH);
+            General.AddDispelSfx(b, SFX_SKILL_FLASH);
+            Offset<General> general = General.EndGeneral(b);
+            VectorOffset rows = GeneralRefData.CreateGeneralsVector(b, new[] { general });
+            GeneralRefData.FinishGeneralRefDataBuffer(b, GeneralRefData.CreateGeneralRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        private static byte[] _monsterTeam()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            VectorOffset ally = MonsterTeam.CreateMonsterIdVector(b, new[] { ALLY_MONSTER });
+            VectorOffset enemy = MonsterTeam.CreateMonsterIdVector(b, new[] { ENEMY_MONSTER });
+            VectorOffset rows = MonsterTeam.CreateSortedVectorOfMonsterTeam(b, new[] {
+                MonsterTeam.CreateMonsterTeam(b, id: ALLY_TEAM, monsterIdOffset: ally),
+                MonsterTeam.CreateMonsterTeam(b, id: ENEMY_TEAM, monsterIdOffset: enemy) });
+            MonsterTeamRefData.FinishMonsterTeamRefDataBuffer(b, MonsterTeamRefData.CreateMonsterTeamRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        // ten soldiers of 100 hp each: 1000 hp; the enemy general is a little weaker
+        private static Offset<Monster> _monster(FlatBufferBuilder _b, int _id, int _actorId, int _troops, int _heroPhyAtk)
+        {
+            return Monster.CreateMonster(_b, id: _id, actorId: _actorId, level: 1, troops: _troops, armyActorId: ARMY,
+                moveSpeed: 1f, atkSpeed: 1f, strength: 10, intellect: 10, physique: 10,
+                heroPhyAtk: _heroPhyAtk, heroMagAtk: 50, heroPhyDef: 80, heroMagDef: 80,
+                dodgeValue: 500, critValue: 1000, percisionValue: 500, critDamagePer: 15000f,
+                soldierPhyAtk: 20, soldierPhyDef: 10, soldierMagAtk: 10, soldierMagDef: 10, soldierHp: 100);
+        }
+
+        private static byte[] _monsterRows()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(512);
+            VectorOffset rows = Monster.CreateSortedVectorOfMonster(b, new[] {
+                _monster(b, ALLY_MONSTER, ALLY_GENERAL, 10, 120),
+                _monster(b, ENEMY_MONSTER, ENEMY_GENERAL, 8, 100) });
+            MonsterRefData.FinishMonsterRefDataBuffer(b, MonsterRefData.CreateMonsterRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        private static Offset<Actor> _actor(FlatBufferBuilder _b, int _id, string _name, EnumActorType _type, int _armyNum)
+        {
+            StringOffset name = _b.CreateString(_name);
+            VectorOffset targets = Actor.CreateAttackActorTypeVector(_b, new[] { EnumActorType.HERO, EnumActorType.NORMAL });
+            Actor.StartActor(_b);
+            Actor.AddId(_b, _id);
+            Actor.AddName(_b, name);
+            Actor.AddArmyKindtype(_b, EnumArmyKindType.Archer);
+            Actor.AddActorType(_b, _type);
+            Actor.AddHeroAttackType(_b, EnumHeroAttackType.Ranged);
+            Actor.AddArmyNum(_b, _armyNum);
+            Actor.AddAttackInterval(_b, 1.5f);
+            Actor.AddBulletOffset(_b, StructBulletPos.CreateStructBulletPos(_b, 0f, 1.5f, 0.5f));
+            Actor.AddHitOffset(_b, StructBulletPos.CreateStructBulletPos(_b, 0f, 1f, 0f));
+            Actor.AddRadius(_b, 100);
+            Actor.AddModelType(_b, EnumHeroModelType.MODEL_2D);
+            Actor.AddCenterHeight(_b, 1f);
+            Actor.AddHeadHeight(_b, 2f);
+            Actor.AddAttackActorType(_b, targets);
+            return Actor.EndActor(_b);
+        }
+
+        private static byte[] _actorRows()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            VectorOffset rows = Actor.CreateSortedVectorOfActor(b, new[] {
+                _actor(b, ALLY_GENERAL, "Archer Captain", EnumActorType.HERO, 0),
+                _actor(b, ENEMY_GENERAL, "Bandit Archer", EnumActorType.HERO, 0),
+                _actor(b, ARMY, "Archers", EnumActorType.NORMAL, 10) });
+            ActorRefData.FinishActorRefDataBuffer(b, ActorRefData.CreateActorRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        private static Offset<ActorLvl> _actorLvl(FlatBufferBuilder _b, int _id)
+        {
+            VectorOffset active = ActorLvl.CreateActiveSkillIdVector(_b, new[] { 0 });
+            ActorLvl.StartActorLvl(_b);
+            ActorLvl.AddId(_b, _id);
+            ActorLvl.AddModel(_b, StructCommonResource.CreateStructCommonResource(_b, _id, 1));
+            ActorLvl.AddModelScale(_b, 10000f);
+            ActorLvl.AddActiveSkillId(_b, active);
+            ActorLvl.AddAttackSkillId(_b, ATTACK_SKILL);
+            ActorLvl.AddAiId(_b, AI);
+            ActorLvl.AddDefenceAiId(_b, AI);
+            ActorLvl.AddLevel(_b, 1);
+            ActorLvl.AddTroops(_b, 10);
+            ActorLvl.AddSoldierHp(_b, 100);
+            return ActorLvl.EndActorLvl(_b);
+        }
+
+        private static byte[] _actorLvlRows()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(512);
+            VectorOffset rows = ActorLvl.CreateSortedVectorOfActorLvl(b, new[] { _actorLvl(b, ALLY_GENERAL), _actorLvl(b, ENEMY_GENERAL) });
+            ActorLvlRefData.FinishActorLvlRefDataBuffer(b, ActorLvlRefData.CreateActorLvlRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        private static byte[] _soliderDoc()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            VectorOffset forborn = SoliderDoc.CreateForbornVector(b, new[] { EnumArmyKindType.Wing });
+            VectorOffset rows = SoliderDoc.CreateSortedVectorOfSoliderDoc(b, new[] {
+                SoliderDoc.CreateSoliderDoc(b, id: ARMY, forbornOffset: forborn, hpStar: 1, atkStar: 1, phyDefStar: 1, magDefStar: 1) });
+            SoliderDocRefData.FinishSoliderDocRefDataBuffer(b, SoliderDocRefData.CreateSoliderDocRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        // the shot takes 800 ms, the arrow leaves at 300 ms and flies 15 units a second
+        private static byte[] _skillLevel()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            StringOffset name = b.CreateString("Volley");
+            StringOffset action = b.CreateString("attack");
+            VectorOffset rows = SkillLevel.CreateSortedVectorOfSkillLevel(b, new[] {
+                SkillLevel.CreateSkillLevel(b, id: ATTACK_SKILL, nameOffset: name, level: 1, actionTime: 800f,
+                    castDistance: 600f, actionNameOffset: action) });
+            SkillLevelRefData.FinishSkillLevelRefDataBuffer(b, SkillLevelRefData.CreateSkillLevelRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        private static byte[] _skillActiveEffectGroup()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            VectorOffset rows = SkillActiveEffectGroup.CreateSortedVectorOfSkillActiveEffectGroup(b, new[] {
+                SkillActiveEffectGroup.CreateSkillActiveEffectGroup(b, id: ATTACK_SKILL, level: 1, group_id: ATTACK_SKILL,
+                    trigger_time: 300, chance: 10000) });
+            SkillActiveEffectGroupRefData.FinishSkillActiveEffectGroupRefDataBuffer(b,
+                SkillActiveEffectGroupRefData.CreateSkillActiveEffectGroupRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        // the skill's effects ride on its arrow, so its own effect list is empty
+        private static byte[] _skillActiveEffect()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            VectorOffset rows = SkillActiveEffect.CreateSortedVectorOfSkillActiveEffect(b, new[] {
+                SkillActiveEffect.CreateSkillActiveEffect(b, id: ATTACK_SKILL, bulletId: ARROW) });
+            SkillActiveEffectRefData.FinishSkillActiveEffectRefDataBuffer(b, SkillActiveEffectRefData.CreateSkillActiveEffectRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        private static byte[] _bullet()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            VectorOffset effects = Bullet.CreateActiveEffectListVector(b, new[] { ARROW_EFFECT });
+            VectorOffset sfx = Bullet.CreateSfxIdVector(b, new[] { SFX_ARROW });
+            VectorOffset rows = Bullet.CreateSortedVectorOfBullet(b, new[] {
+                Bullet.CreateBullet(b, id: ARROW, activeEffectListOffset: effects, bulletLength: 50, speed: 1500f,
+                    activeEffectDelayTime: 300f, sfxIdOffset: sfx, bulletType: EnumBulletType.LINE, hitSfxId: SFX_ARROW_HIT) });
+            BulletRefData.FinishBulletRefDataBuffer(b, BulletRefData.CreateBulletRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        // one target: 100 + the attack's physical damage; then a 30% chance of 3 s of armour break
+        private static byte[] _effect()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            StringOffset info = b.CreateString("DMG:TAR:PHYS:100:10000:0;ADD_BUF:TAR:" + ARMOUR_BREAK + ":3");
+            VectorOffset chance = Effect.CreateEffectTriggerProbabilityVector(b, new[] { 10000, 3000 });
+            VectorOffset rows = Effect.CreateSortedVectorOfEffect(b, new[] {
+                Effect.CreateEffect(b, id: ARROW_EFFECT, effectInfoListOffset: info, effectTargetCount: 1,
+                    rangePos: EnumRangePos.TAR, useDodge: true, useCrit: true, effectTriggerProbabilityOffset: chance,
+                    rangeType: (int)EnumRangeType.SINGLE) });
+            EffectRefData.FinishEffectRefDataBuffer(b, EffectRefData.CreateEffectRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        // armour break: physical damage taken is 20% less reduced
+        private static byte[] _buff()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            Buff.StartPropertyVector(b, 1);
+            StructAttributeType.CreateStructAttributeType(b, EnumAttribute.physDmgReduction, -2000f);
+            VectorOffset property = b.EndVector();
+            VectorOffset rows = Buff.CreateSortedVectorOfBuff(b, new[] {
+                Buff.CreateBuff(b, id: ARMOUR_BREAK, propertyOffset: property, buffAdditionType: EnumBuffAdditionType.DEBUFF,
+                    sfxId: SFX_ARMOUR_BREAK, groupLevel: 1, buffSuperpositionRule: EnumBuffSuperpositionRule.Refresh) });
+            BuffRefData.FinishBuffRefDataBuffer(b, BuffRefData.CreateBuffRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        private static Offset<Sfx> _sfx(FlatBufferBuilder _b, int _id, int _duration, EnumPlayPos _pos)
+        {
+            return Sfx.CreateSfx(_b, id: _id, duration: _duration, sfxType: EnumHeroModelType.MODEL_2D,
+                mainId: 50000, subId: _id, maxCacheCount: 4, minCacheCount: 1, playPos: _pos);
+        }
+
+        private static byte[] _sfxRows()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(512);
+            VectorOffset rows = Sfx.CreateSortedVectorOfSfx(b, new[] {
+                _sfx(b, SFX_SKILL_FLASH, 500, EnumPlayPos.CENTER), _sfx(b, SFX_ARROW, 0, EnumPlayPos.CENTER),
+                _sfx(b, SFX_ARROW_HIT, 300, EnumPlayPos.CENTER), _sfx(b, SFX_ARMOUR_BREAK, 3000, EnumPlayPos.HEAD) });
+            SfxRefData.FinishSfxRefDataBuffer(b, SfxRefData.CreateSfxRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        // the battle view's number fonts: sprite name -> glyph index, ids 1..n
+        private static byte[] _artFont()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            string[] names = { "miss_logo", "immune_logo" };
+            Offset<ArtFont>[] fonts = new Offset<ArtFont>[names.Length];
+            for (int i = 0; i < names.Length; i++)
+                fonts[i] = ArtFont.CreateArtFont(b, ID: i + 1, desOffset: b.CreateString(names[i]), Index: i);
+            VectorOffset rows = ArtFont.CreateSortedVectorOfArtFont(b, fonts);
+            ArtFontRefData.FinishArtFontRefDataBuffer(b, ArtFontRefData.CreateArtFontRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        // keyed by the setting's language (EWCGLanguage.en_US)
+        private static byte[] _guildLanguageIndex()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            VectorOffset rows = GuildLanguageIndex.CreateSortedVectorOfGuildLanguageIndex(b, new[] {
+                GuildLanguageIndex.CreateGuildLanguageIndex(b, id: (int)EWCGLanguage.en_US, audioFirstId: 0,
+                    guildLanguageOffset: b.CreateString("en_US")) });
+            GuildLanguageIndexRefData.FinishGuildLanguageIndexRefDataBuffer(b, GuildLanguageIndexRefData.CreateGuildLanguageIndexRefData(b, rows));
             return b.SizedByteArray();
         }
     }
