@@ -105,12 +105,13 @@ public class ManagerRuleTests
     [Fact]
     public void MailReadLowersTheUnreadCountOnce()
     {
+        MailMgr mails = Singleton<MailMgr>.instance;
+        int before = mails.unReadNum;
         var notice = new GC2GS_100_042_MailUpdateNoticeRes();
         notice.addNewMailInfos(_mail(8101));
         notice.addNewMailInfos(_mail(8102));
         _deal(notice);
-        MailMgr mails = Singleton<MailMgr>.instance;
-        Assert.Equal(2, mails.unReadNum);
+        Assert.Equal(before + 2, mails.unReadNum);
 
         for (int n = 0; n < 2; n++)
         {
@@ -120,7 +121,7 @@ public class ManagerRuleTests
         }
         Assert.True(mails.mailInfoDic[8101].isRead);
         Assert.False(mails.mailInfoDic[8102].isRead);
-        Assert.Equal(1, mails.unReadNum);
+        Assert.Equal(before + 1, mails.unReadNum);
     }
 
     private static GC2GS_PlayerSimpleInfo _player(long _uid)
