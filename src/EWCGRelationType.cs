@@ -6,6 +6,6 @@ public enum EWCGRelationType {
 	SELF,
 	ALLY,
 	ENEMY,
-	Enemy,
-	Self
+	Enemy = ENEMY,
+	Self = SELF
 }

@@ -134,7 +134,7 @@ namespace UnityEngine
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
         public static Object Load(string path, Type systemTypeInstance)
         {
-            var key = (path ?? "", systemTypeInstance);
+            var key = (Path.Combine(Root, path ?? ""), systemTypeInstance); // the root moves (Application.Root)
             if (s_cache.TryGetValue(key, out Object o) && Object.Alive(o)) return o;
             o = AssetFiles.Load(AssetFiles.Find(Root, path), path, systemTypeInstance);
             s_cache[key] = o;

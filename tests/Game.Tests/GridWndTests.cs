@@ -4,7 +4,7 @@ using GarvaFen;
 using UnityEngine;
 using Xunit;
 
-public class GridWndTests
+[Collection("UnityDataRoot")] public class GridWndTests
 {
     public class ItemMono : _TALUGUIMonoGridItem { }
     public class GridMono : _TALUGUIMonoGridWnd<ItemMono> { }

@@ -3,7 +3,7 @@ using System.IO;
 using SLGGame;
 using Xunit;
 
-public class ManagerTests
+[Collection("UnityDataRoot")] public class ManagerTests
 {
     // The message bus: a registered handler gets the message, once even if registered twice,
     // and no longer after it is unregistered.

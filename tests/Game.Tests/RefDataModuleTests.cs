@@ -4,7 +4,7 @@ using SLGGame.RefData;
 using Xunit;
 
 // Builds only while src/SLGGame/RefData/CLRefDataModule.cs is in the build (see Game.Tests.csproj).
-public class RefDataModuleTests
+[Collection("UnityDataRoot")] public class RefDataModuleTests
 {
     // A config table is loaded the way the program does it: CLRefDataModule.LoadRefData finds the
     // fb_data folder under Application.dataPath, the table's Init reads its .bytes file through

@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using GarvaFen;
+using SLGBattle;
+using SLGGame;
+using SLGGame.RefData;
+using Xunit;
+
+// Every test that moves UnityEngine.Application.Root (this one, RefDataModuleTests, ManagerTests) shares
+// this collection: the battle reads its AI file under Application.dataPath while it runs. GridWndTests
+// is in it too: the table load below ticks the frame loop, which runs the live behaviours.
+namespace Game.Tests
+{
+    [Collection("UnityDataRoot")]
+    public class BattleTests
+    {
+        private static string s_root;
+
+        // The config tables load once a process, as the program loads them: every table registers at
+        // BeforeSceneLoad, CLRefDataModule reads fb_data of the repo's UnityData on a worker thread and
+        // finishes on the mono task queue, which the frame loop empties once a frame.
+        private static readonly Lazy<bool> s_tables = new Lazy<bool>(() =>
+        {
+            string repo = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(repo, "Game.csproj")))
+                repo = Path.GetDirectoryName(repo);
+            s_root = Path.Combine(repo, "UnityData");
+            UnityEngine.Application.Root = s_root;
+            UnityEngine.EngineLoop.RunRuntimeInitializeMethods(UnityEngine.RuntimeInitializeLoadType.BeforeSceneLoad);
+            CLRefDataModule.LoadRefData();
+            CLRefDataModule.Init();
+            Stopwatch w = Stopwatch.StartNew();
+            while (!CLRefDataModule.Inited && w.ElapsedMilliseconds < 10000)
+            {
+                UnityEngine.EngineLoop.Tick();
+                ALMonoTaskMgr.instance.dealMonoTask();
+                Thread.Sleep(5);
+            }
+            return CLRefDataModule.Inited;
+        });
+
+        // The tutorial battle as GuideBattleStage starts it, on the controller object and camera the
+        // battle stage sets up (the main camera object stays inactive: its Awake would start the whole
+        // game), resolved the way a skipped battle is: no view, stepped to its end in one call (what
+        // BattleControllerMono.Update does once the battle is skipped). The repo has no UI assets, so
+        // the battle HUD and blood-bar windows never load: the two view listeners that reach them
+        // outside a try (life bars at Doing, the skill buttons) are taken off; the rest stay.
+        private static BattleRecord _tutorialBattle(Action<BattleController> _beforeRun = null)
+        {
+            Assert.True(s_tables.Value);
+            UnityEngine.Application.Root = s_root;
+            if (Singleton<WCGGame>.instance.mainCamera == null)
+            {
+                var cameraGo = new UnityEngine.GameObject("Main Camera");
+                cameraGo.SetActive(false);
+                WCGMainCameraMono main = cameraGo.AddComponent<WCGMainCameraMono>();
+                main.effectCamera = new UnityEngine.GameObject("Effect Camera").AddComponent<UnityEngine.Camera>();
+                Singleton<WCGGame>.instance.mainCamera = main;
+            }
+            BattleControllerMono mono = new UnityEngine.GameObject("Battle Controller").AddComponent<BattleControllerMono>();
+            try
+            {
+                mono.QuickRun = true;
+                mono.effectCamera = Singleton<WCGGame>.instance.mainCamera.effectCamera;
+                mono.CreateGuildBattle(GeneralTable.Instance.TutorialAllyTeam, GeneralTable.Instance.TutorialEnemyTeam);
+                BattleController battle = mono.CurrentBattle;
+                LogicEntity be = battle.Contexts.logic.battleEntity;
+                be.RemoveBattleStateListener(be.battleStateListener.value.OfType<ActorLifeBarViewSystem>().Single());
+                be.RemoveSkillReleaseSwitchListener(be.skillReleaseSwitchListener.value.OfType<SLGBattle.View.BattleReactiveUiViewSystem>().Single());
+                _beforeRun?.Invoke(battle);
+                battle.SkipBattle();
+                battle.Update(battle.IsSkip);
+                Assert.True(battle.IsOver);
+                return battle.Contexts.meta.replayData.RecordData;
+            }
+            finally
+            {
+                UnityEngine.Object.DestroyImmediate(mono.gameObject);
+            }
+        }
+
+        private static RecordHead _headWithoutDate(BattleRecord _r)
+        {
+            RecordHead h = _r.Head;
+            h.DateTime = null;
+            return h;
+        }
+
+        // Two archer generals (tables made by datamaker) fight to the end. The battle's randomness
+        // (dodge, crit, the debuff's chance) comes from the seed alone (42 for this entry), so a
+        // second run gives the same record: head, starting actors, commands and final actors.
+        [Fact]
+        public void SameSeedGivesTheSameRecord()
+        {
+            BattleRecord first = _tutorialBattle();
+            BattleRecord second = _tutorialBattle();
+
+            Assert.NotSame(first, second);
+            Assert.Equal(42, first.Head.RandomSeed);
+            Assert.Equal(2, first.FinalActors.Count);
+            Assert.All(first.FinalActors, a => Assert.True(a.ExportDamage > 0));
+            Assert.Contains(first.FinalActors, a => a.RemainingSoldier == 0);
+
+            Assert.Equal(_headWithoutDate(first), _headWithoutDate(second));
+            Assert.Equal(first.InitActors.Select(a => (a.ActorSid, a.ActorRefId, a.Comp, a.BirthPos)),
+                second.InitActors.Select(a => (a.ActorSid, a.ActorRefId, a.Comp, a.BirthPos)));
+            Assert.Equal(first.Data, second.Data);
+            Assert.Equal(first.FinalActors, second.FinalActors);
+        }
+
+        // WoundSystem's rule: a wound that takes an actor's hp to zero marks it dead; with the last
+        // defending general dead the battle is over, won by the attacker. The enemy general is wounded
+        // for its whole hp as it is created, before anyone shoots: it dies at hp 0, alone, and the
+        // record shows it killed and the ally untouched.
+        [Fact]
+        public void WoundToZeroHpKillsAndTheLastDefenderDeadEndsTheBattle()
+        {
+            var deadAtHp = new List<TrueSync.FP>();
+            BattleRecord record = _tutorialBattle(b =>
+            {
+                LogicContext logic = b.Contexts.logic;
+                logic.GetGroup(LogicMatcher.ActorDead).OnEntityAdded += (g, e, i, c) => deadAtHp.Add(e.actorHp.Hp);
+                // no attacking actor (id 0); the attacker's ref must only not be a soldier's
+                logic.GetGroup(LogicMatcher.ActorHp).OnEntityAdded += (g, e, i, c) =>
+                {
+                    if (e.actorInstance.Comp == Comp.Defender)
+                        b.Services.BattleUtils.CreateWoundComponent(logic, 0, EffectTable.EffectsByKey(1), (int)e.actorHp.Hp,
+                            0, e.actorInstance.InstanceId, e.actorInstance.ActorRef.Id, EWCGSpecialHurtTipType.None, EWCGDmgType.PHYS);
+                };
+            });
+
+            Assert.Equal(new TrueSync.FP[] { 0 }, deadAtHp);
+            Assert.True(record.Head.Victory);
+            ActorFinalInfo enemy = record.FinalActors.Single(a => a.Comp == Comp.Defender);
+            ActorFinalInfo allyFinal = record.FinalActors.Single(a => a.Comp == Comp.Attacker);
+            Assert.Equal(0, enemy.RemainingSoldier);
+            Assert.Equal(8, enemy.BekilledSoldier);      // monster 201: 8 troops
+            Assert.Equal(0, allyFinal.BearDamage);
+            Assert.Equal(10, allyFinal.RemainingSoldier); // monster 101: 10 troops
+        }
+    }
+}
