@@ -323,7 +323,10 @@ namespace DataMaker
             FlatBufferBuilder b = new FlatBufferBuilder(256);
             VectorOffset rows = GuildLanguageIndex.CreateSortedVectorOfGuildLanguageIndex(b, new[] {
                 GuildLanguageIndex.CreateGuildLanguageIndex(b, id: (int)EWCGLanguage.en_US, audioFirstId: 0,
-                    guildLanguageOffset: b.CreateString("en_US")) });
+                    guildLanguageOffset: b.CreateString("en_US")),
+                // SettingMgr's language before any is chosen (zh_CN): the battle view keys this table by it
+                GuildLanguageIndex.CreateGuildLanguageIndex(b, id: (int)EWCGLanguage.zh_CN, audioFirstId: 0,
+                    guildLanguageOffset: b.CreateString("zh_CN")) });
             GuildLanguageIndexRefData.FinishGuildLanguageIndexRefDataBuffer(b, GuildLanguageIndexRefData.CreateGuildLanguageIndexRefData(b, rows));
             return b.SizedByteArray();
         }
