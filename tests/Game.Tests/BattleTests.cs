@@ -49,7 +49,7 @@ namespace Game.Tests
         // BattleControllerMono.Update does once the battle is skipped). The repo has no UI assets, so
         // the battle HUD and blood-bar windows never load: the two view listeners that reach them
         // outside a try (life bars at Doing, the skill buttons) are taken off; the rest stay.
-        private static BattleRecord _tutorialBattle(Action<BattleController> _beforeRun = null)
+        private static BattleRecord _tutorialBattle(Action<BattleController> _beforeRun = null, Action _afterRun = null)
         {
             Assert.True(s_tables.Value);
             UnityEngine.Application.Root = s_root;
@@ -75,6 +75,7 @@ namespace Game.Tests
                 battle.SkipBattle();
                 battle.Update(battle.IsSkip);
                 Assert.True(battle.IsOver);
+                _afterRun?.Invoke();
                 return battle.Contexts.meta.replayData.RecordData;
             }
             finally
@@ -114,16 +115,20 @@ namespace Game.Tests
 
         // WoundSystem's rule: a wound that takes an actor's hp to zero marks it dead; with the last
         // defending general dead the battle is over, won by the attacker. The enemy general is wounded
-        // for its whole hp as it is created, before anyone shoots: it dies at hp 0, alone, and the
-        // record shows it killed and the ally untouched.
+        // for its whole hp as it is created, before anyone shoots: it dies at hp 0, alone, leaves the
+        // fight (ActorDeadSystem: no delayed destroy without a death skill), and the record shows it
+        // killed and the ally untouched.
         [Fact]
         public void WoundToZeroHpKillsAndTheLastDefenderDeadEndsTheBattle()
         {
             var deadAtHp = new List<TrueSync.FP>();
+            var dead = new List<LogicEntity>();
+            bool deadInFight = true;
+            LogicContext logic = null;
             BattleRecord record = _tutorialBattle(b =>
             {
-                LogicContext logic = b.Contexts.logic;
-                logic.GetGroup(LogicMatcher.ActorDead).OnEntityAdded += (g, e, i, c) => deadAtHp.Add(e.actorHp.Hp);
+                logic = b.Contexts.logic;
+                logic.GetGroup(LogicMatcher.ActorDead).OnEntityAdded += (g, e, i, c) => { deadAtHp.Add(e.actorHp.Hp); dead.Add(e); };
                 // no attacking actor (id 0); the attacker's ref must only not be a soldier's
                 logic.GetGroup(LogicMatcher.ActorHp).OnEntityAdded += (g, e, i, c) =>
                 {
@@ -131,9 +136,10 @@ namespace Game.Tests
                         b.Services.BattleUtils.CreateWoundComponent(logic, 0, EffectTable.EffectsByKey(1), (int)e.actorHp.Hp,
                             0, e.actorInstance.InstanceId, e.actorInstance.ActorRef.Id, EWCGSpecialHurtTipType.None, EWCGDmgType.PHYS);
                 };
-            });
+            }, () => deadInFight = logic.HasEntity(dead[0]));
 
             Assert.Equal(new TrueSync.FP[] { 0 }, deadAtHp);
+            Assert.False(deadInFight);
             Assert.True(record.Head.Victory);
             ActorFinalInfo enemy = record.FinalActors.Single(a => a.Comp == Comp.Defender);
             ActorFinalInfo allyFinal = record.FinalActors.Single(a => a.Comp == Comp.Attacker);
