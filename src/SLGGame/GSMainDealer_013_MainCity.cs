@@ -8,8 +8,7 @@ namespace SLGGame
     public class GSMainDealer_013_MainCity : ALBasicProtocolMainOrderDealer
     {
         /// <summary>
-        /// 13 is both the main order and the highest sub number (013). Sub order 011 has no
-        /// handler.
+        /// 13 is both the main order and the highest sub number (013).
         /// </summary>
         public GSMainDealer_013_MainCity() : base(13, 13)
         {
@@ -23,6 +22,7 @@ namespace SLGGame
             regDealer(new GSSubDealer_013_008_StrengthScoreListRes());
             regDealer(new GSSubDealer_013_009_LookOverOtherCityRes());
             regDealer(new GSSubDealer_013_010_UserProsperityRes());
+            regDealer(new GSSubDealer_013_011_UpdateAreaRes());
             regDealer(new GSSubDealer_013_012_FinishCastleFireRes());
             regDealer(new GSSubDealer_013_013_SpotInfoRes());
         }

@@ -4,7 +4,7 @@ namespace SLGGame
     {
         /// <summary>
         /// Dealer for main category 1. The second base argument is passed unchanged, and this class
-        /// registers sixteen sub dealers.
+        /// registers seventeen sub dealers.
         /// </summary>
         public WCGGSMainDealer_001_BasicOp() : base(1, 20)
         {
@@ -24,6 +24,7 @@ namespace SLGGame
             this.regDealer(new GSSubDealer_001_014_SetFirstBindSucRes());
             this.regDealer(new GSSubDealer_001_015_CounterChangeResNotice());
             this.regDealer(new GSSubDealer_001_016_ForceOfflineNoticeRes());
+            this.regDealer(new GSSubDealer_001_017_ServerStateNoticeRes());
             this.regDealer(new GSSubDealer_001_019_NoticeServerGuideRes());
             this.regDealer(new GSSubDealer_001_020_SetGoogleTokenRes());
         }
