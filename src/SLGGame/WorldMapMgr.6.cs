@@ -607,6 +607,9 @@ namespace SLGGame
         private IEnumerator LoadMainStageContent()
         {
             yield return null;
+            // the info-window pools that WorldMapMgr's clear discards, then the map itself
+            PointInfoCacheMgr.instance.Init();
+            Init(false);
         }
 
         private void NoticePlayFightSfx(object _obj)
