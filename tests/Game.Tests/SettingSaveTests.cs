@@ -2,7 +2,7 @@ using SLGGame;
 using UnityEngine;
 using Xunit;
 
-public class SettingSaveTests
+[Collection("UnityDataRoot")] public class SettingSaveTests
 {
     // A setting saved on the device comes back when the setting is made again and inited, as the
     // export screen's resource number does between runs.
