@@ -1,6 +1,7 @@
 // Makes config-table data with the tables' generated builder methods: the castle at level 1 (BuildingInfo)
-// and the starting VIP level (Vip), the rows the game server stand-in's starting city names; and the rows
-// the tutorial battle of two small armies reads (General, MonsterTeam, Monster, Actor, ActorLvl, SoliderDoc,
+// and the starting VIP level (Vip), the first area of the city map (CityMap), the star level of the hero
+// (HeroStar): the rows the game server stand-in's starting city names; and the rows the tutorial battle
+// of two small armies reads (General, MonsterTeam, Monster, Actor, ActorLvl, SoliderDoc,
 // SkillLevel, SkillActiveEffectGroup, SkillActiveEffect, Bullet, Effect, Buff, Sfx, ArtFont,
 // GuildLanguageIndex). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
 //   dotnet run --project datamaker [-- OUTDIR]
@@ -20,6 +21,8 @@ namespace DataMaker
             Directory.CreateDirectory(dir);
             _write(dir, "BuildingInfo.bytes", _buildingInfo());
             _write(dir, "Vip.bytes", _vip());
+            _write(dir, "CityMap.bytes", _cityMap());
+            _write(dir, "HeroStar.bytes", _heroStar());
             _write(dir, "General.bytes", _general());
             _write(dir, "MonsterTeam.bytes", _monsterTeam());
             _write(dir, "Monster.bytes", _monsterRows());
@@ -35,6 +38,8 @@ namespace DataMaker
             _write(dir, "Sfx.bytes", _sfxRows());
             _write(dir, "ArtFont.bytes", _artFont());
             _write(dir, "GuildLanguageIndex.bytes", _guildLanguageIndex());
+            if (_args.Length == 0)
+                Language.write("UnityData");
             return 0;
         }
 
@@ -56,6 +61,33 @@ namespace DataMaker
                 sizeY: 3);
             VectorOffset rows = BuildingInfo.CreateSortedVectorOfBuildingInfo(b, new[] { castle });
             BuildingInfoRefData.FinishBuildingInfoRefDataBuffer(b, BuildingInfoRefData.CreateBuildingInfoRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the first area of the city map, the one the starting city unlocks </summary>
+        private static byte[] _cityMap()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            Offset<CityMap> area = CityMap.CreateCityMap(b,
+                id: StandInStartingCity.CITY_AREA_ID,
+                playerLevel: 1,
+                nameOffset: b.CreateString("City"),
+                mainCtiyLevel: 1,
+                mapTagOffset: b.CreateString("city_" + StandInStartingCity.CITY_AREA_ID));
+            VectorOffset rows = CityMap.CreateSortedVectorOfCityMap(b, new[] { area });
+            CityMapRefData.FinishCityMapRefDataBuffer(b, CityMapRefData.CreateCityMapRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the star level of the starting hero (its key: the actor's quality * 1000 + the star level) </summary>
+        private static byte[] _heroStar()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            Offset<HeroStar> star = HeroStar.CreateHeroStar(b,
+                id: (int)EnumHeroQuality.None * 1000 + StandInStartingCity.HERO_STAR_LEVEL,
+                starLv: StandInStartingCity.HERO_STAR_LEVEL);
+            VectorOffset rows = HeroStar.CreateSortedVectorOfHeroStar(b, new[] { star });
+            HeroStarRefData.FinishHeroStarRefDataBuffer(b, HeroStarRefData.CreateHeroStarRefData(b, rows));
             return b.SizedByteArray();
         }
 

@@ -2,7 +2,10 @@
 // reads the settings assets, starts the server stand-ins, loads the boot scene (its objects with
 // the real classes and their serialized fields), then ticks frames until the game quits or the
 // frame count given is reached.
-//   dotnet run --project host [-- --frames N] [--root DIR] [--no-login-server]
+//   dotnet run --project host [-- --frames N] [--root DIR] [--no-login-server] [--no-tutorial]
+// --no-tutorial switches the game's tutorials off on this machine, as its debug panel does (the saved
+// switches SLGTutorialToggle and SLGTutorialBattleToggle): a new player then goes from the login to the
+// main city instead of the battle tutorial, which waits for a player's input.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -20,15 +23,23 @@ namespace Host
             int frames = 0;
             string root = null;
             bool withLoginServer = true;
+            bool noTutorial = false;
             for (int i = 0; i < _args.Length; i++)
             {
                 if (_args[i] == "--frames" && i + 1 < _args.Length) frames = int.Parse(_args[++i]);
                 else if (_args[i] == "--root" && i + 1 < _args.Length) root = _args[++i];
                 else if (_args[i] == "--no-login-server") withLoginServer = false;
+                else if (_args[i] == "--no-tutorial") noTutorial = true;
             }
             if (root != null)
                 Application.Root = root;
             Console.WriteLine("[host] data root " + Application.Root);
+            if (noTutorial)
+            {
+                SLGGame.LocalSave.SetBool("SLGTutorialToggle", false);
+                SLGGame.LocalSave.SetBool("SLGTutorialBattleToggle", false);
+                Console.WriteLine("[host] tutorials switched off");
+            }
 
             int inits = EngineLoop.RunRuntimeInitializeMethods(RuntimeInitializeLoadType.SubsystemRegistration)
                 + EngineLoop.RunRuntimeInitializeMethods(RuntimeInitializeLoadType.AfterAssembliesLoaded)

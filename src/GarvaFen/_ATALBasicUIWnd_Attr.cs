@@ -38,7 +38,52 @@ namespace GarvaFen
             {
                 go.transform.SetParent(_AALMonoMain.instance.getLayerTransform(wndLayer), false);
             }
-            return go.AddComponent<T>();
+            T view = go.AddComponent<T>();
+            _fillBlankParts(view, go.transform);
+            return view;
+        }
+
+        /// <summary>
+        /// The parts a prefab would hold: each serialized field of the view left empty gets a blank child
+        /// (an object, or one holding the component the field names; a game behaviour waits inactive),
+        /// an empty array or list.
+        /// </summary>
+        private static void _fillBlankParts(T _view, Transform _root)
+        {
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public
+                | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
+            for (System.Type t = _view.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+            {
+                foreach (System.Reflection.FieldInfo f in t.GetFields(flags))
+                {
+                    if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsNotSerialized || f.IsInitOnly || null != f.GetValue(_view))
+                        continue;
+                    System.Type ft = f.FieldType;
+                    object part = null;
+                    if (ft == typeof(GameObject) || ft == typeof(Transform) || ft == typeof(RectTransform)
+                        || (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract))
+                    {
+                        GameObject child = new GameObject(f.Name, typeof(RectTransform));
+                        child.transform.SetParent(_root, false);
+                        if (ft == typeof(GameObject))
+                            part = child;
+                        else if (ft == typeof(Transform) || ft == typeof(RectTransform))
+                            part = child.transform;
+                        else
+                        {
+                            if (typeof(MonoBehaviour).IsAssignableFrom(ft) && (null == ft.Namespace || !ft.Namespace.StartsWith("UnityEngine")))
+                                child.SetActive(false);
+                            part = child.AddComponent(ft);
+                        }
+                    }
+                    else if (ft.IsArray && ft.GetArrayRank() == 1)
+                        part = System.Array.CreateInstance(ft.GetElementType(), 0);
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
+                        part = System.Activator.CreateInstance(ft);
+                    if (null != part)
+                        f.SetValue(_view, part);
+                }
+            }
         }
     }
 }

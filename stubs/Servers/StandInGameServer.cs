@@ -21,8 +21,9 @@ namespace StandInServers
     {
         /// <summary> BuildingInfo key of the castle at level 1 </summary>
         public const int CASTLE_REF_ID = 1001;
-        /// <summary> General key of the first hero </summary>
-        public const int HERO_REF_ID = 1;
+        /// <summary> Actor key of the first hero (the archer captain of the tutorial battle's rows), at star level 1 </summary>
+        public const int HERO_REF_ID = 1001;
+        public const int HERO_STAR_LEVEL = 1;
         /// <summary> Vip key of the starting VIP level (a key of 0 is a default value the table builder leaves unwritten) </summary>
         public const int VIP_LEVEL = 1;
         public const int CITY_POS_X = 100;
@@ -165,8 +166,8 @@ namespace StandInServers
             hero.setUid(_uid * 100 + 2);
             hero.setRefId(StandInStartingCity.HERO_REF_ID);
             hero.setLevel(1);
-            hero.setGrade(1);
-            hero.setStarLevel(1);
+            hero.setGrade(0);
+            hero.setStarLevel(StandInStartingCity.HERO_STAR_LEVEL);
             res.getActorList().Add(hero);
             return res;
         }

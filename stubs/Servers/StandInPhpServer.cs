@@ -1,11 +1,13 @@
 // Stand-in for the game's PHP web endpoints (the login config service) on 127.0.0.1: the client
 // version's config txt (GET /<major>_<minor>_<revision>_<build>_android.txt, the JSON keys that
 // WCGPHPConfigMgr reads, pointing the client at the login server stand-in), and the POST
-// /Source/index/type/<n> services the start asks: 906 platform maintenance (no), 501 notice before
-// the game, 403 store goods (none), 103 game function switches (none); and the guest sign-in
+// /Source/index/type/<n> services the start asks: 906 platform maintenance (no), 501 notices before
+// the game (none), 403 store goods (none), 103 game function switches (none), 702 guest bind
+// state (bound to nothing); the version set of the
+// resources to download (GET /res/.../version.json: none); and the guest sign-in
 // (POST /Login/UidRegDm: the device's UID of the form's login_data gets a stable account id and a
 // token the login server takes); the start's progress events (POST /Wguide/index, or the default
-// address itself) are taken and dropped. Anything else is 404.
+// address itself) are taken (state 1000) and dropped. Anything else is 404.
 using System;
 using System.IO;
 using System.Net;
@@ -22,9 +24,6 @@ namespace StandInServers
         private readonly string _m_loginServerIp;
         private readonly int _m_loginServerPort;
         private HttpListener _m_listener;
-
-        /// <summary> the notice the 501 service gives </summary>
-        public string notice = "Welcome. The servers of this run are local stand-ins.";
 
         public StandInPhpServer(int _port, string _loginServerIp, int _loginServerPort)
         {
@@ -88,8 +87,10 @@ namespace StandInServers
             string body = null;
             if (Regex.IsMatch(path, @"^/\d+_\d+_\d+_\d+_\w+\.txt$"))
                 body = configTxt();
+            else if (path.StartsWith("/res/") && path.EndsWith("/version.json"))
+                body = "{\"versionNum\":0,\"versionInfoList\":[]}";
             else if (path == "/Wguide/index" || path == "/")
-                body = "ok";
+                body = "{\"state\":1000,\"msg\":\"ok\"}";
             else if (path == "/Login/UidRegDm")
                 body = guestSignIn(_formField(form, "login_data"));
             else
@@ -100,9 +101,10 @@ namespace StandInServers
                     switch (m.Groups[1].Value)
                     {
                         case "906": body = "false"; break;
-                        case "501": body = notice; break;
+                        case "501": body = "[]"; break;
                         case "403": body = "[[],{}]"; break;
                         case "103": body = "[]"; break;
+                        case "702": body = guestBindState(_formField(form, "uid")); break;
                     }
                 }
             }
@@ -149,6 +151,16 @@ namespace StandInServers
             res["token"] = StandInAccounts.issueCheckCode(id);
             res["player_info"] = Uri.EscapeDataString(reg.ToJson());
             Console.WriteLine("[php endpoints] guest sign-in of device " + udid + ": account " + id);
+            return res.ToJson();
+        }
+
+        /// <summary> 702: a guest account of this machine is bound to no platform account (status: still a guest) </summary>
+        public string guestBindState(string _uid)
+        {
+            JsonData res = new JsonData();
+            res["uid"] = int.TryParse(_uid, out int uid) ? uid : 0;
+            res["status"] = true;
+            res["binuid"] = string.Empty;
             return res.ToJson();
         }
 

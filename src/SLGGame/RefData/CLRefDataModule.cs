@@ -81,6 +81,7 @@ public class CLRefDataModule
                 if (!Directory.Exists(_m_EditorRefDataPath))
                     Debug.LogError("fb_data目录不存在!");
             }
+            _m_loaded = true;
             if (_call != null)
                 _call();
         }

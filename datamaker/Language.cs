@@ -1,0 +1,52 @@
+// The language databases the start opens (SQLite files read as TextAssets, one table a language, named as
+// the game's language setting, rows Id (the key, lower-cased) and Langugae): the platform table of the login
+// scene (wcg_plat/plat_language/plat_language.unity3d) and the game table (the asset bundle
+// wcg_game/internal/language/language.unity3d and, as the game reads it with isRefLoadAB off,
+// Data/Resources/Refdata/__LanguageExport). Only the default language, en_US, with the keys of the login
+// path's prompts; any other key shows as itself.
+using System;
+using System.IO;
+
+namespace DataMaker
+{
+    public static class Language
+    {
+        private static readonly string[,] _g_platRows =
+        {
+            { "#confirm", "Confirm" },
+            { "#sever_maintenance", "The server is under maintenance until {0}." },
+            { "#sever_maintenance_1", "The server is under maintenance." },
+            { "#promptupdateclientversiontip", "A new version is available. Update now?" },
+            { "#promptupdatecancel", "Later" },
+            { "#forcedupdateclientversiontip", "Please update to the new version to continue." },
+        };
+
+        private static readonly string[,] _g_gameRows =
+        {
+            { "#confirm", "Confirm" },
+            { "#cancel", "Cancel" },
+            { "#retry", "Retry" },
+        };
+
+        public static void write(string _unityData)
+        {
+            _db(Path.Combine(_unityData, "StreamingAssets", "wcg_plat", "plat_language", "plat_language.unity3d"), "plat_language.bytes", _g_platRows);
+            _db(Path.Combine(_unityData, "StreamingAssets", "wcg_game", "internal", "language", "language.unity3d"), "language.bytes", _g_gameRows);
+            _db(Path.Combine(_unityData, "Data", "Resources", "Refdata", "__LanguageExport"), "language.bytes", _g_gameRows);
+        }
+
+        private static void _db(string _dir, string _name, string[,] _rows)
+        {
+            Directory.CreateDirectory(_dir);
+            string file = Path.Combine(_dir, _name);
+            File.Delete(file);
+            using (SQLite.SQLiteConnection c = new SQLite.SQLiteConnection(file))
+            {
+                c.Execute("create table \"en_US\" (Id varchar primary key not null, Langugae varchar)");
+                for (int i = 0; i < _rows.GetLength(0); i++)
+                    c.Execute("insert into \"en_US\" (Id, Langugae) values (?, ?)", _rows[i, 0].ToLowerInvariant(), _rows[i, 1]);
+            }
+            Console.WriteLine(file + ": " + new FileInfo(file).Length + " bytes");
+        }
+    }
+}
