@@ -64,7 +64,7 @@ namespace DataMaker
             return b.SizedByteArray();
         }
 
-        /// <summary> the first area of the city map, the one the starting city unlocks </summary>
+        /// <summary> the first area of the city map, the one the starting city unlocks (its terrain: terrain/terrain_1) </summary>
         private static byte[] _cityMap()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
@@ -73,7 +73,8 @@ namespace DataMaker
                 playerLevel: 1,
                 nameOffset: b.CreateString("City"),
                 mainCtiyLevel: 1,
-                mapTagOffset: b.CreateString("city_" + StandInStartingCity.CITY_AREA_ID));
+                mapTagOffset: b.CreateString("city_" + StandInStartingCity.CITY_AREA_ID),
+                fileNameOffset: StructCommonResource.CreateStructCommonResource(b, 1, 1));
             VectorOffset rows = CityMap.CreateSortedVectorOfCityMap(b, new[] { area });
             CityMapRefData.FinishCityMapRefDataBuffer(b, CityMapRefData.CreateCityMapRefData(b, rows));
             return b.SizedByteArray();

@@ -39,16 +39,16 @@ namespace GarvaFen
                 go.transform.SetParent(_AALMonoMain.instance.getLayerTransform(wndLayer), false);
             }
             T view = go.AddComponent<T>();
-            _fillBlankParts(view, go.transform);
+            _fillBlankParts(view, go.transform, 3);
             return view;
         }
 
         /// <summary>
         /// The parts a prefab would hold: each serialized field of the view left empty gets a blank child
         /// (an object, or one holding the component the field names; a game behaviour waits inactive),
-        /// an empty array or list.
+        /// an empty array or list; a blank game behaviour gets its parts the same way, _depth levels down.
         /// </summary>
-        private static void _fillBlankParts(T _view, Transform _root)
+        private static void _fillBlankParts(MonoBehaviour _view, Transform _root, int _depth)
         {
             const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public
                 | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
@@ -71,9 +71,12 @@ namespace GarvaFen
                             part = child.transform;
                         else
                         {
-                            if (typeof(MonoBehaviour).IsAssignableFrom(ft) && (null == ft.Namespace || !ft.Namespace.StartsWith("UnityEngine")))
+                            bool game = typeof(MonoBehaviour).IsAssignableFrom(ft) && (null == ft.Namespace || !ft.Namespace.StartsWith("UnityEngine"));
+                            if (game)
                                 child.SetActive(false);
                             part = child.AddComponent(ft);
+                            if (game && _depth > 1)
+                                _fillBlankParts((MonoBehaviour)part, child.transform, _depth - 1);
                         }
                     }
                     else if (ft.IsArray && ft.GetArrayRank() == 1)

@@ -121,29 +121,48 @@ namespace Game.Tests
         [Fact]
         public void TheStartRunsItsBoundedFrames()
         {
+            string log = _runTheStart(60);
+            Assert.Contains("[login server] listening on 127.0.0.1:15101", log);
+            Assert.Contains("[host] stopped after 60 frames", log);
+        }
+
+        [Fact]
+        public void TheStartReachesTheMainCity()
+        {
+            string log = _runTheStart(90, "--no-tutorial");
+            Assert.Contains("LS Server Login Suc", log);
+            Assert.Contains("---GS LoginSuc", log);
+            Assert.Contains("user info sent (the starting city)", log);
+            Assert.Matches(@"\[host\] frame \d+: game stage WCGGStageMain", log);
+            Assert.EndsWith("[host] stopped after 90 frames, game stage WCGGStageMain", log.TrimEnd());
+        }
+
+        /// <summary> runs the start as the README does, for _frames frames, and gives its log </summary>
+        private static string _runTheStart(int _frames, params string[] _options)
+        {
             string repo = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(repo, "Game.csproj")))
                 repo = Path.GetDirectoryName(repo);
-            string hostDll = Path.Combine(AppContext.BaseDirectory, "host.dll");
             ProcessStartInfo psi = new ProcessStartInfo("dotnet")
             {
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
                 UseShellExecute = false,
             };
-            psi.ArgumentList.Add(hostDll);
+            psi.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "host.dll"));
             psi.ArgumentList.Add("--frames");
-            psi.ArgumentList.Add("60");
+            psi.ArgumentList.Add(_frames.ToString());
             psi.ArgumentList.Add("--root");
             psi.ArgumentList.Add(Path.Combine(repo, "UnityData"));
+            foreach (string o in _options)
+                psi.ArgumentList.Add(o);
             using Process p = Process.Start(psi);
             p.ErrorDataReceived += (s, e) => { };
             p.BeginErrorReadLine();
             string log = p.StandardOutput.ReadToEnd();
-            Assert.True(p.WaitForExit(60000));
+            Assert.True(p.WaitForExit(120000));
             Assert.Equal(0, p.ExitCode);
-            Assert.Contains("[login server] listening on 127.0.0.1:15101", log);
-            Assert.Contains("[host] stopped after 60 frames", log);
+            return log;
         }
     }
 }
