@@ -26,6 +26,8 @@ namespace DataMaker
             { "#confirm", "Confirm" },
             { "#cancel", "Cancel" },
             { "#retry", "Retry" },
+            { "#connectTheGame", "Connecting to the game" },
+            { "#createTheGame", "Entering the game" },
         };
 
         public static void write(string _unityData)

@@ -1,6 +1,6 @@
 // Makes config-table data with the tables' generated builder methods: the castle at level 1 (BuildingInfo)
 // and the starting VIP level (Vip), the first area of the city map (CityMap), the star level of the hero
-// (HeroStar): the rows the game server stand-in's starting city names; and the rows the tutorial battle
+// (HeroStar), the lord's portrait (MasterIconDoc): the rows the game server stand-in's starting city names; and the rows the tutorial battle
 // of two small armies reads (General, MonsterTeam, Monster, Actor, ActorLvl, SoliderDoc,
 // SkillLevel, SkillActiveEffectGroup, SkillActiveEffect, Bullet, Effect, Buff, Sfx, ArtFont,
 // GuildLanguageIndex). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
@@ -23,6 +23,7 @@ namespace DataMaker
             _write(dir, "Vip.bytes", _vip());
             _write(dir, "CityMap.bytes", _cityMap());
             _write(dir, "HeroStar.bytes", _heroStar());
+            _write(dir, "MasterIconDoc.bytes", _masterIconDoc());
             _write(dir, "General.bytes", _general());
             _write(dir, "MonsterTeam.bytes", _monsterTeam());
             _write(dir, "Monster.bytes", _monsterRows());
@@ -58,7 +59,11 @@ namespace DataMaker
                 buildingNameOffset: b.CreateString("Castle"),
                 maxLevel: 1,
                 sizeX: 3,
-                sizeY: 3);
+                sizeY: 3,
+                modelOffset: _castleModel(b),
+                mainBubbleOffset: _noBubble(b),
+                subBubbleOffset: _noBubble(b),
+                flyBubbleOffset: _noBubble(b));
             VectorOffset rows = BuildingInfo.CreateSortedVectorOfBuildingInfo(b, new[] { castle });
             BuildingInfoRefData.FinishBuildingInfoRefDataBuffer(b, BuildingInfoRefData.CreateBuildingInfoRefData(b, rows));
             return b.SizedByteArray();
@@ -90,6 +95,35 @@ namespace DataMaker
             VectorOffset rows = HeroStar.CreateSortedVectorOfHeroStar(b, new[] { star });
             HeroStarRefData.FinishHeroStarRefDataBuffer(b, HeroStarRefData.CreateHeroStarRefData(b, rows));
             return b.SizedByteArray();
+        }
+
+        /// <summary> the lord's portrait </summary>
+        private static byte[] _masterIconDoc()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            MasterIconDoc.StartMasterIconDoc(b);
+            MasterIconDoc.AddId(b, StandInStartingCity.ICON_ID);
+            MasterIconDoc.AddMasterIcon(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
+            Offset<MasterIconDoc> icon = MasterIconDoc.EndMasterIconDoc(b);
+            VectorOffset rows = MasterIconDoc.CreateSortedVectorOfMasterIconDoc(b, new[] { icon });
+            MasterIconDocRefData.FinishMasterIconDocRefDataBuffer(b, MasterIconDocRefData.CreateMasterIconDocRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the castle's model (the main city reads entry 0): 1/1 </summary>
+        private static VectorOffset _castleModel(FlatBufferBuilder _b)
+        {
+            BuildingInfo.StartModelVector(_b, 1);
+            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
+            return _b.EndVector();
+        }
+
+        /// <summary> a bubble list of one entry 0/0: no bubble (the main city reads entry 0 of each list) </summary>
+        private static VectorOffset _noBubble(FlatBufferBuilder _b)
+        {
+            BuildingInfo.StartMainBubbleVector(_b, 1);
+            StructCommonResource.CreateStructCommonResource(_b, 0, 0);
+            return _b.EndVector();
         }
 
         private static byte[] _vip()
@@ -141,6 +175,8 @@ namespace DataMaker
             General.AddSkillShieldSfx(b, SFX_SKILL_FLASH);
             General.AddPurifySfx(b, SFX_SKILL_FLASH);
             General.AddDispelSfx(b, SFX_SKILL_FLASH);
+            // the main city: the bubble of an idle building
+            General.AddBuildingIdleSfx(b, StructGuildFlag.CreateStructGuildFlag(b, 6000, 1));
             Offset<General> general = General.EndGeneral(b);
             VectorOffset rows = GeneralRefData.CreateGeneralsVector(b, new[] { general });
             GeneralRefData.FinishGeneralRefDataBuffer(b, GeneralRefData.CreateGeneralRefData(b, rows));

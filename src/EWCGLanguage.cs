@@ -17,5 +17,6 @@ public enum EWCGLanguage {
 	pt_PT,
 	it_IT,
 	unknown,
-	None
+	/// <summary> the server's value for no language stored: the same as NONE </summary>
+	None = NONE
 }

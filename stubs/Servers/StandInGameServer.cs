@@ -24,6 +24,8 @@ namespace StandInServers
         /// <summary> Actor key of the first hero (the archer captain of the tutorial battle's rows), at star level 1 </summary>
         public const int HERO_REF_ID = 1001;
         public const int HERO_STAR_LEVEL = 1;
+        /// <summary> MasterIconDoc key of the lord's portrait </summary>
+        public const int ICON_ID = 1;
         /// <summary> Vip key of the starting VIP level (a key of 0 is a default value the table builder leaves unwritten) </summary>
         public const int VIP_LEVEL = 1;
         public const int CITY_POS_X = 100;
@@ -134,6 +136,7 @@ namespace StandInServers
             GC2GS_001_002_GetMyUserInfoRes res = new GC2GS_001_002_GetMyUserInfoRes();
             res.setName("Lord" + _uid);
             res.setLevel(1);
+            res.setIconId(StandInStartingCity.ICON_ID);
             res.setVipLevel(StandInStartingCity.VIP_LEVEL);
             res.setPosX(StandInStartingCity.CITY_POS_X);
             res.setPosY(StandInStartingCity.CITY_POS_Y);
