@@ -1,6 +1,7 @@
 // Makes config-table data with the tables' generated builder methods: the castle at level 1 (BuildingInfo)
 // and the starting VIP level (Vip), the first area of the city map (CityMap), the star level of the hero
-// (HeroStar), the lord's portrait (MasterIconDoc): the rows the game server stand-in's starting city names; and the rows the tutorial battle
+// (HeroStar), the lord's portrait (MasterIconDoc), the world map's guide monster and resource point
+// (GrandMapMonster, GrandMapResource): the rows the game server stand-in's starting city names; and the rows the tutorial battle
 // of two small armies reads (General, MonsterTeam, Monster, Actor, ActorLvl, SoliderDoc,
 // SkillLevel, SkillActiveEffectGroup, SkillActiveEffect, Bullet, Effect, Buff, Sfx, ArtFont,
 // GuildLanguageIndex). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
@@ -24,6 +25,8 @@ namespace DataMaker
             _write(dir, "CityMap.bytes", _cityMap());
             _write(dir, "HeroStar.bytes", _heroStar());
             _write(dir, "MasterIconDoc.bytes", _masterIconDoc());
+            _write(dir, "GrandMapMonster.bytes", _grandMapMonster());
+            _write(dir, "GrandMapResource.bytes", _grandMapResource());
             _write(dir, "General.bytes", _general());
             _write(dir, "MonsterTeam.bytes", _monsterTeam());
             _write(dir, "Monster.bytes", _monsterRows());
@@ -124,6 +127,30 @@ namespace DataMaker
             BuildingInfo.StartMainBubbleVector(_b, 1);
             StructCommonResource.CreateStructCommonResource(_b, 0, 0);
             return _b.EndVector();
+        }
+
+        /// <summary> the world map's guide monster (level 1, sprite 1/1), which the config tables' init places </summary>
+        private static byte[] _grandMapMonster()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            StringOffset name = b.CreateString("#bandits");
+            GrandMapMonster.StartSpriteVector(b, 1);
+            StructCommonResource.CreateStructCommonResource(b, 1, 1);
+            VectorOffset sprite = b.EndVector();
+            Offset<GrandMapMonster> monster = GrandMapMonster.CreateGrandMapMonster(b, id: 1, level: 1, spriteOffset: sprite, nameKeyOffset: name);
+            VectorOffset rows = GrandMapMonster.CreateSortedVectorOfGrandMapMonster(b, new[] { monster });
+            GrandMapMonsterRefData.FinishGrandMapMonsterRefDataBuffer(b, GrandMapMonsterRefData.CreateGrandMapMonsterRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the world map's guide resource point, which the config tables' init places (gathered at 1 a second) </summary>
+        private static byte[] _grandMapResource()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            Offset<GrandMapResource> resource = GrandMapResource.CreateGrandMapResource(b, id: 1, speed: 1f);
+            VectorOffset rows = GrandMapResource.CreateSortedVectorOfGrandMapResource(b, new[] { resource });
+            GrandMapResourceRefData.FinishGrandMapResourceRefDataBuffer(b, GrandMapResourceRefData.CreateGrandMapResourceRefData(b, rows));
+            return b.SizedByteArray();
         }
 
         private static byte[] _vip()
