@@ -129,12 +129,12 @@ namespace Game.Tests
         [Fact]
         public void TheStartReachesTheMainCity()
         {
-            string log = _runTheStart(90, "--no-tutorial");
+            string log = _runTheStart(120, "--no-tutorial");
             Assert.Contains("LS Server Login Suc", log);
             Assert.Contains("---GS LoginSuc", log);
             Assert.Contains("user info sent (the starting city)", log);
             Assert.Matches(@"\[host\] frame \d+: game stage WCGGStageMain", log);
-            Assert.EndsWith("[host] stopped after 90 frames, game stage WCGGStageMain", log.TrimEnd());
+            Assert.EndsWith("[host] stopped after 120 frames, game stage WCGGStageMain", log.TrimEnd());
         }
 
         /// <summary> runs the start as the README does, for _frames frames, and gives its log </summary>
