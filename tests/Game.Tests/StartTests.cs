@@ -134,6 +134,8 @@ namespace Game.Tests
             Assert.Contains("---GS LoginSuc", log);
             Assert.Contains("user info sent (the starting city)", log);
             Assert.Matches(@"\[host\] frame \d+: game stage WCGGStageMain", log);
+            // the main UI scene loads the main window (a blank view: the prefabs are not shipped)
+            Assert.Contains("object: Win_Main", log);
             Assert.EndsWith("[host] stopped after 120 frames, game stage WCGGStageMain", log.TrimEnd());
         }
 
