@@ -28,7 +28,7 @@ namespace GarvaFen
         private GameObject raycasterObjCloseList;
 
         /// <summary>
-        /// A view with nothing on it, in the window's layer, for a prefab that is not there.
+        /// A view with blank parts, in the window's layer, for a prefab that is not there.
         /// </summary>
         private T _createBlankView()
         {
