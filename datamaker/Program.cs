@@ -1,6 +1,8 @@
 // Makes config-table data with the tables' generated builder methods: the castle at level 1 (BuildingInfo)
-// and the starting VIP level (Vip), the rows the game server stand-in's starting city names; and the rows
-// the tutorial battle of two small armies reads (General, MonsterTeam, Monster, Actor, ActorLvl, SoliderDoc,
+// and the starting VIP level (Vip), the first area of the city map (CityMap), the star level of the hero
+// (HeroStar), the lord's portrait (MasterIconDoc), the world map's guide monster and resource point
+// (GrandMapMonster, GrandMapResource): the rows the game server stand-in's starting city names; and the rows the tutorial battle
+// of two small armies reads (General, MonsterTeam, Monster, Actor, ActorLvl, SoliderDoc,
 // SkillLevel, SkillActiveEffectGroup, SkillActiveEffect, Bullet, Effect, Buff, Sfx, ArtFont,
 // GuildLanguageIndex). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
 //   dotnet run --project datamaker [-- OUTDIR]
@@ -20,6 +22,11 @@ namespace DataMaker
             Directory.CreateDirectory(dir);
             _write(dir, "BuildingInfo.bytes", _buildingInfo());
             _write(dir, "Vip.bytes", _vip());
+            _write(dir, "CityMap.bytes", _cityMap());
+            _write(dir, "HeroStar.bytes", _heroStar());
+            _write(dir, "MasterIconDoc.bytes", _masterIconDoc());
+            _write(dir, "GrandMapMonster.bytes", _grandMapMonster());
+            _write(dir, "GrandMapResource.bytes", _grandMapResource());
             _write(dir, "General.bytes", _general());
             _write(dir, "MonsterTeam.bytes", _monsterTeam());
             _write(dir, "Monster.bytes", _monsterRows());
@@ -35,6 +42,8 @@ namespace DataMaker
             _write(dir, "Sfx.bytes", _sfxRows());
             _write(dir, "ArtFont.bytes", _artFont());
             _write(dir, "GuildLanguageIndex.bytes", _guildLanguageIndex());
+            if (_args.Length == 0)
+                Language.write("UnityData");
             return 0;
         }
 
@@ -53,9 +62,94 @@ namespace DataMaker
                 buildingNameOffset: b.CreateString("Castle"),
                 maxLevel: 1,
                 sizeX: 3,
-                sizeY: 3);
+                sizeY: 3,
+                modelOffset: _castleModel(b),
+                mainBubbleOffset: _noBubble(b),
+                subBubbleOffset: _noBubble(b),
+                flyBubbleOffset: _noBubble(b));
             VectorOffset rows = BuildingInfo.CreateSortedVectorOfBuildingInfo(b, new[] { castle });
             BuildingInfoRefData.FinishBuildingInfoRefDataBuffer(b, BuildingInfoRefData.CreateBuildingInfoRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the first area of the city map, the one the starting city unlocks (its terrain: terrain/terrain_1) </summary>
+        private static byte[] _cityMap()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            Offset<CityMap> area = CityMap.CreateCityMap(b,
+                id: StandInStartingCity.CITY_AREA_ID,
+                playerLevel: 1,
+                nameOffset: b.CreateString("City"),
+                mainCtiyLevel: 1,
+                mapTagOffset: b.CreateString("city_" + StandInStartingCity.CITY_AREA_ID),
+                fileNameOffset: StructCommonResource.CreateStructCommonResource(b, 1, 1));
+            VectorOffset rows = CityMap.CreateSortedVectorOfCityMap(b, new[] { area });
+            CityMapRefData.FinishCityMapRefDataBuffer(b, CityMapRefData.CreateCityMapRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the star level of the starting hero (its key: the actor's quality * 1000 + the star level) </summary>
+        private static byte[] _heroStar()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            Offset<HeroStar> star = HeroStar.CreateHeroStar(b,
+                id: (int)EnumHeroQuality.None * 1000 + StandInStartingCity.HERO_STAR_LEVEL,
+                starLv: StandInStartingCity.HERO_STAR_LEVEL);
+            VectorOffset rows = HeroStar.CreateSortedVectorOfHeroStar(b, new[] { star });
+            HeroStarRefData.FinishHeroStarRefDataBuffer(b, HeroStarRefData.CreateHeroStarRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the lord's portrait </summary>
+        private static byte[] _masterIconDoc()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            MasterIconDoc.StartMasterIconDoc(b);
+            MasterIconDoc.AddId(b, StandInStartingCity.ICON_ID);
+            MasterIconDoc.AddMasterIcon(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
+            Offset<MasterIconDoc> icon = MasterIconDoc.EndMasterIconDoc(b);
+            VectorOffset rows = MasterIconDoc.CreateSortedVectorOfMasterIconDoc(b, new[] { icon });
+            MasterIconDocRefData.FinishMasterIconDocRefDataBuffer(b, MasterIconDocRefData.CreateMasterIconDocRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the castle's model (the main city reads entry 0): 1/1 </summary>
+        private static VectorOffset _castleModel(FlatBufferBuilder _b)
+        {
+            BuildingInfo.StartModelVector(_b, 1);
+            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
+            return _b.EndVector();
+        }
+
+        /// <summary> a bubble list of one entry 0/0: no bubble (the main city reads entry 0 of each list) </summary>
+        private static VectorOffset _noBubble(FlatBufferBuilder _b)
+        {
+            BuildingInfo.StartMainBubbleVector(_b, 1);
+            StructCommonResource.CreateStructCommonResource(_b, 0, 0);
+            return _b.EndVector();
+        }
+
+        /// <summary> the world map's guide monster (level 1, sprite 1/1), which the config tables' init places </summary>
+        private static byte[] _grandMapMonster()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            StringOffset name = b.CreateString("#bandits");
+            GrandMapMonster.StartSpriteVector(b, 1);
+            StructCommonResource.CreateStructCommonResource(b, 1, 1);
+            VectorOffset sprite = b.EndVector();
+            Offset<GrandMapMonster> monster = GrandMapMonster.CreateGrandMapMonster(b, id: 1, level: 1, spriteOffset: sprite, nameKeyOffset: name);
+            VectorOffset rows = GrandMapMonster.CreateSortedVectorOfGrandMapMonster(b, new[] { monster });
+            GrandMapMonsterRefData.FinishGrandMapMonsterRefDataBuffer(b, GrandMapMonsterRefData.CreateGrandMapMonsterRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the world map's guide resource point, which the config tables' init places (gathered at 1 a second) </summary>
+        private static byte[] _grandMapResource()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            Offset<GrandMapResource> resource = GrandMapResource.CreateGrandMapResource(b, id: 1, speed: 1f);
+            VectorOffset rows = GrandMapResource.CreateSortedVectorOfGrandMapResource(b, new[] { resource });
+            GrandMapResourceRefData.FinishGrandMapResourceRefDataBuffer(b, GrandMapResourceRefData.CreateGrandMapResourceRefData(b, rows));
             return b.SizedByteArray();
         }
 
@@ -108,6 +202,8 @@ namespace DataMaker
             General.AddSkillShieldSfx(b, SFX_SKILL_FLASH);
             General.AddPurifySfx(b, SFX_SKILL_FLASH);
             General.AddDispelSfx(b, SFX_SKILL_FLASH);
+            // the main city: the bubble of an idle building
+            General.AddBuildingIdleSfx(b, StructGuildFlag.CreateStructGuildFlag(b, 6000, 1));
             Offset<General> general = General.EndGeneral(b);
             VectorOffset rows = GeneralRefData.CreateGeneralsVector(b, new[] { general });
             GeneralRefData.FinishGeneralRefDataBuffer(b, GeneralRefData.CreateGeneralRefData(b, rows));
