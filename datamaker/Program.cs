@@ -2,7 +2,7 @@
 // and the starting VIP level (Vip), the rows the game server stand-in's starting city names; and the rows
 // the tutorial battle of two small armies reads (General, MonsterTeam, Monster, Actor, ActorLvl, SoliderDoc,
 // SkillLevel, SkillActiveEffectGroup, SkillActiveEffect, Bullet, Effect, Buff, Sfx, ArtFont,
-// GuildLanguageIndex). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
+// GuildLanguageIndex, GridInfo). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
 //   dotnet run --project datamaker [-- OUTDIR]
 using System;
 using System.IO;
@@ -35,6 +35,7 @@ namespace DataMaker
             _write(dir, "Sfx.bytes", _sfxRows());
             _write(dir, "ArtFont.bytes", _artFont());
             _write(dir, "GuildLanguageIndex.bytes", _guildLanguageIndex());
+            _write(dir, "GridInfo.bytes", _gridInfo());
             return 0;
         }
 
@@ -288,10 +289,20 @@ namespace DataMaker
             return b.SizedByteArray();
         }
 
+        // the effect's resource (SfxIndex, the struct the view loads it by) is written inline, in the table
         private static Offset<Sfx> _sfx(FlatBufferBuilder _b, int _id, int _duration, EnumPlayPos _pos)
         {
-            return Sfx.CreateSfx(_b, id: _id, duration: _duration, sfxType: EnumHeroModelType.MODEL_2D,
-                mainId: 50000, subId: _id, maxCacheCount: 4, minCacheCount: 1, playPos: _pos);
+            Sfx.StartSfx(_b);
+            Sfx.AddSfxIndex(_b, StructCommonResource.CreateStructCommonResource(_b, 50000, _id));
+            Sfx.AddId(_b, _id);
+            Sfx.AddDuration(_b, _duration);
+            Sfx.AddSfxType(_b, EnumHeroModelType.MODEL_2D);
+            Sfx.AddMainId(_b, 50000);
+            Sfx.AddSubId(_b, _id);
+            Sfx.AddMaxCacheCount(_b, 4);
+            Sfx.AddMinCacheCount(_b, 1);
+            Sfx.AddPlayPos(_b, _pos);
+            return Sfx.EndSfx(_b);
         }
 
         private static byte[] _sfxRows()
@@ -301,6 +312,20 @@ namespace DataMaker
                 _sfx(b, SFX_SKILL_FLASH, 500, EnumPlayPos.CENTER), _sfx(b, SFX_ARROW, 0, EnumPlayPos.CENTER),
                 _sfx(b, SFX_ARROW_HIT, 300, EnumPlayPos.CENTER), _sfx(b, SFX_ARMOUR_BREAK, 3000, EnumPlayPos.HEAD) });
             SfxRefData.FinishSfxRefDataBuffer(b, SfxRefData.CreateSfxRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        // the formation a general's soldiers are placed in when the battle has a view, keyed by the army
+        // size (ArmyNum 10): two rows of five behind the general (the defender's side mirrors it)
+        private static byte[] _gridInfo()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            SLGGame.RefData.GridInfo.StartXyInfoListVector(b, 10);
+            for (int i = 9; i >= 0; i--)
+                StructXYInfoList.CreateStructXYInfoList(b, (i % 5 - 2) * 2, -2 - i / 5 * 2);
+            VectorOffset xy = b.EndVector();
+            VectorOffset rows = SLGGame.RefData.GridInfo.CreateSortedVectorOfGridInfo(b, new[] { SLGGame.RefData.GridInfo.CreateGridInfo(b, id: 10, xyInfoListOffset: xy) });
+            GridInfoRefData.FinishGridInfoRefDataBuffer(b, GridInfoRefData.CreateGridInfoRefData(b, rows));
             return b.SizedByteArray();
         }
 

@@ -61,12 +61,21 @@ namespace Game.Tests
                 main.effectCamera = new UnityEngine.GameObject("Effect Camera").AddComponent<UnityEngine.Camera>();
                 Singleton<WCGGame>.instance.mainCamera = main;
             }
+            return _skippedBattle(mono =>
+            {
+                mono.QuickRun = true;
+                mono.CreateGuildBattle(GeneralTable.Instance.TutorialAllyTeam, GeneralTable.Instance.TutorialEnemyTeam);
+            }, _beforeRun, _afterRun);
+        }
+
+        // A battle made by _create on a fresh controller, stepped to its end as a skipped battle is; its record.
+        private static BattleRecord _skippedBattle(Action<BattleControllerMono> _create, Action<BattleController> _beforeRun, Action _afterRun)
+        {
             BattleControllerMono mono = new UnityEngine.GameObject("Battle Controller").AddComponent<BattleControllerMono>();
             try
             {
-                mono.QuickRun = true;
                 mono.effectCamera = Singleton<WCGGame>.instance.mainCamera.effectCamera;
-                mono.CreateGuildBattle(GeneralTable.Instance.TutorialAllyTeam, GeneralTable.Instance.TutorialEnemyTeam);
+                _create(mono);
                 BattleController battle = mono.CurrentBattle;
                 LogicEntity be = battle.Contexts.logic.battleEntity;
                 be.RemoveBattleStateListener(be.battleStateListener.value.OfType<ActorLifeBarViewSystem>().Single());
@@ -76,12 +85,19 @@ namespace Game.Tests
                 battle.Update(battle.IsSkip);
                 Assert.True(battle.IsOver);
                 _afterRun?.Invoke();
+                Assert.Equal(!battle.Contexts.meta.isReplay, battle.Contexts.meta.isRecorder);
                 return battle.Contexts.meta.replayData.RecordData;
             }
             finally
             {
                 UnityEngine.Object.DestroyImmediate(mono.gameObject);
             }
+        }
+
+        // each actor still in the fight: instance id -> hp
+        private static Dictionary<uint, TrueSync.FP> _actorsInFight(LogicContext _logic)
+        {
+            return _logic.GetGroup(LogicMatcher.ActorHp).GetEntities().ToDictionary(e => e.actorInstance.InstanceId, e => e.actorHp.Hp);
         }
 
         private static RecordHead _headWithoutDate(BattleRecord _r)
@@ -147,6 +163,39 @@ namespace Game.Tests
             Assert.Equal(8, enemy.BekilledSoldier);      // monster 201: 8 troops
             Assert.Equal(0, allyFinal.BearDamage);
             Assert.Equal(10, allyFinal.RemainingSoldier); // monster 101: 10 troops
+        }
+
+        // The record a battle writes is what the game's replay plays back. The tutorial battle's record,
+        // as the game server hands a battle report back (the US2FS_BattleRecord body that MailMgr.ShowBattleDetail
+        // reads), is played through BattleControllerMono.CreateBattleRecord (ReplayBattleStage's entry): the
+        // record's seed and starting actors, no recorder. The replay ends as the battle did: same winner, on the
+        // same frame, the same actors left in the fight with the same hp.
+        [Fact]
+        public void ReplayOfTheRecordEndsAsTheBattleDid()
+        {
+            LogicContext logic = null;
+            Dictionary<uint, TrueSync.FP> foughtEnd = null;
+            BattleRecord record = _tutorialBattle(b => logic = b.Contexts.logic, () => foughtEnd = _actorsInFight(logic));
+            MailMgr.instance.ShowBattleDetail(record.GetSerializableStruct().makePackage());
+            BattleRecord received = MailMgr.instance.MailBattleRecord;
+
+            Dictionary<uint, TrueSync.FP> replayEnd = null;
+            bool victory = false;
+            int frames = 0;
+            bool isReplay = false;
+            BattleRecord played = _skippedBattle(mono => mono.CreateBattleRecord(received), b => { logic = b.Contexts.logic; isReplay = b.Contexts.meta.isReplay; }, () =>
+            {
+                replayEnd = _actorsInFight(logic);
+                victory = logic.battleState.Victory;
+                frames = (int)logic.time.FrameCount;
+            });
+
+            Assert.True(isReplay);
+            Assert.Same(received, played);
+            Assert.Single(foughtEnd);                      // one general left standing
+            Assert.Equal(record.Head.Victory, victory);
+            Assert.Equal(record.Head.TotalFrameCount, frames);
+            Assert.Equal(foughtEnd, replayEnd);
         }
     }
 }
