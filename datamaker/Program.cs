@@ -296,7 +296,7 @@ namespace DataMaker
         private static byte[] _actorLvlRows()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(512);
-            VectorOffset rows = ActorLvl.CreateSortedVectorOfActorLvl(b, new[] { _actorLvl(b, ALLY_GENERAL), _actorLvl(b, ENEMY_GENERAL) });
+            VectorOffset rows = ActorLvl.CreateSortedVectorOfActorLvl(b, new[] { _actorLvl(b, ALLY_GENERAL), _actorLvl(b, ENEMY_GENERAL), _actorLvl(b, ARMY) });
             ActorLvlRefData.FinishActorLvlRefDataBuffer(b, ActorLvlRefData.CreateActorLvlRefData(b, rows));
             return b.SizedByteArray();
         }

@@ -2,7 +2,8 @@
 // Application.dataPath/Resources), AssetBundle (a folder of files), AsyncOperation, TextAsset, Texture,
 // Texture2D, Sprite, Material, Shader, Font, Mesh, AudioClip, AnimationClip. A missing asset is a blank
 // object of the asked type, never null; a TextAsset is read from disk when its file is there, and a
-// ScriptableObject from its ".asset" file of JSON (its class under "m_Script", then its fields).
+// ScriptableObject from its ".asset" file of JSON (its class under "m_Script", then its fields), a prefab
+// (GameObject) from its ".prefab" file of JSON (the classes of its components, as a scene file lists them).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -94,6 +95,8 @@ namespace UnityEngine
                 ScriptableObject so = ReadScriptableObject(file, type);
                 if (so != null) { so.name = Path.GetFileNameWithoutExtension(name ?? ""); return so; }
             }
+            if (file != null && file.EndsWith(".prefab", StringComparison.OrdinalIgnoreCase) && (type == null || type == typeof(Object) || type == typeof(GameObject)))
+                return ReadPrefab(file, Path.GetFileNameWithoutExtension(name ?? ""));
             if (type == null || type == typeof(Object)) type = file != null ? typeof(TextAsset) : typeof(GameObject);
             string shortName = Path.GetFileNameWithoutExtension(name ?? "");
             if (file != null && type.IsAssignableFrom(typeof(TextAsset))) return new TextAsset(File.ReadAllBytes(file)) { name = shortName };
@@ -114,6 +117,21 @@ namespace UnityEngine
             if (so == null || (type != null && !type.IsAssignableFrom(so.GetType()))) return null;
             JsonUtility.FromJsonOverwrite(json, so);
             return so;
+        }
+
+        // {"components": [{"type": "Namespace.Class"}, ...]}
+        internal static GameObject ReadPrefab(string file, string name)
+        {
+            GameObject go = new GameObject(name);
+            using (var doc = System.Text.Json.JsonDocument.Parse(File.ReadAllText(file)))
+                if (doc.RootElement.TryGetProperty("components", out var comps))
+                    foreach (var c in comps.EnumerateArray())
+                    {
+                        Type t = typeof(GameObject).Assembly.GetType(c.GetProperty("type").GetString());
+                        if (t != null) go.AddComponent(t);
+                    }
+            go.MarkAsAsset();
+            return go;
         }
 
         internal static Object Blank(Type type, string name)
