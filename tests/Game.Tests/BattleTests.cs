@@ -33,39 +33,48 @@ namespace Game.Tests
             UnityEngine.EngineLoop.RunRuntimeInitializeMethods(UnityEngine.RuntimeInitializeLoadType.BeforeSceneLoad);
             CLRefDataModule.LoadRefData();
             CLRefDataModule.Init();
+            // the game's bundles as the start reads them: the local version set (the battle's scene,
+            // HUD, actor models and effects are listed; missing art stays a blank placeholder)
+            bool resInited = false;
+            SLGGameResModule.instance.init(() => resInited = true, true);
             Stopwatch w = Stopwatch.StartNew();
-            while (!CLRefDataModule.Inited && w.ElapsedMilliseconds < 10000)
+            while ((!CLRefDataModule.Inited || !resInited) && w.ElapsedMilliseconds < 10000)
             {
                 UnityEngine.EngineLoop.Tick();
                 ALMonoTaskMgr.instance.dealMonoTask();
                 Thread.Sleep(5);
             }
-            return CLRefDataModule.Inited;
+            return CLRefDataModule.Inited && resInited;
         });
 
         // The tutorial battle as GuideBattleStage starts it, on the controller object and camera the
-        // battle stage sets up (the main camera object stays inactive: its Awake would start the whole
-        // game), resolved the way a skipped battle is: no view, stepped to its end in one call (what
-        // BattleControllerMono.Update does once the battle is skipped). The repo has no UI assets, so
-        // the battle HUD and blood-bar windows never load: the two view listeners that reach them
-        // outside a try (life bars at Doing, the skill buttons) are taken off; the rest stay.
+        // battle stage sets up (the main camera's behaviour stays disabled: its start would start the
+        // whole game; its object runs the coroutines), resolved the way a skipped battle is: no view,
+        // stepped to its end in one call (what BattleControllerMono.Update does once the battle is skipped).
         private static BattleRecord _tutorialBattle(Action<BattleController> _beforeRun = null, Action _afterRun = null)
+        {
+            _stage();
+            return _skippedBattle(mono =>
+            {
+                mono.QuickRun = true;
+                mono.CreateGuildBattle(GeneralTable.Instance.TutorialAllyTeam, GeneralTable.Instance.TutorialEnemyTeam);
+            }, _beforeRun, _afterRun);
+        }
+
+        // tables, bundles and the main camera (the battle's control camera) as the battle stage finds them
+        private static void _stage()
         {
             Assert.True(s_tables.Value);
             UnityEngine.Application.Root = s_root;
             if (Singleton<WCGGame>.instance.mainCamera == null)
             {
                 var cameraGo = new UnityEngine.GameObject("Main Camera");
-                cameraGo.SetActive(false);
                 WCGMainCameraMono main = cameraGo.AddComponent<WCGMainCameraMono>();
+                main.enabled = false;
                 main.effectCamera = new UnityEngine.GameObject("Effect Camera").AddComponent<UnityEngine.Camera>();
                 Singleton<WCGGame>.instance.mainCamera = main;
+                WCGCameraController.instance.setControlCamera(cameraGo.AddComponent<UnityEngine.Camera>());
             }
-            return _skippedBattle(mono =>
-            {
-                mono.QuickRun = true;
-                mono.CreateGuildBattle(GeneralTable.Instance.TutorialAllyTeam, GeneralTable.Instance.TutorialEnemyTeam);
-            }, _beforeRun, _afterRun);
         }
 
         // A battle made by _create on a fresh controller, stepped to its end as a skipped battle is; its record.
@@ -77,9 +86,7 @@ namespace Game.Tests
                 mono.effectCamera = Singleton<WCGGame>.instance.mainCamera.effectCamera;
                 _create(mono);
                 BattleController battle = mono.CurrentBattle;
-                LogicEntity be = battle.Contexts.logic.battleEntity;
-                be.RemoveBattleStateListener(be.battleStateListener.value.OfType<ActorLifeBarViewSystem>().Single());
-                be.RemoveSkillReleaseSwitchListener(be.skillReleaseSwitchListener.value.OfType<SLGBattle.View.BattleReactiveUiViewSystem>().Single());
+                _withoutBattleHud(battle);
                 _beforeRun?.Invoke(battle);
                 battle.SkipBattle();
                 battle.Update(battle.IsSkip);
@@ -87,6 +94,44 @@ namespace Game.Tests
                 _afterRun?.Invoke();
                 Assert.Equal(!battle.Contexts.meta.isReplay, battle.Contexts.meta.isRecorder);
                 return battle.Contexts.meta.replayData.RecordData;
+            }
+            finally
+            {
+                UnityEngine.Object.DestroyImmediate(mono.gameObject);
+            }
+        }
+
+        // The battle HUD and blood-bar windows load as blank views: a blank blood window has no bar
+        // templates of a bar type, a blank battle window no hero items, so the two view listeners that
+        // reach them outside a try (life bars at Doing, the skill buttons) are taken off; the rest stay.
+        private static void _withoutBattleHud(BattleController _battle)
+        {
+            LogicEntity be = _battle.Contexts.logic.battleEntity;
+            be.RemoveBattleStateListener(be.battleStateListener.value.OfType<ActorLifeBarViewSystem>().Single());
+            be.RemoveSkillReleaseSwitchListener(be.skillReleaseSwitchListener.value.OfType<SLGBattle.View.BattleReactiveUiViewSystem>().Single());
+        }
+
+        // The tutorial battle with its view, as the battle stage runs it: BattleControllerMono.Update
+        // steps it once a frame of the engine loop, after its scene, HUD and actor models load (blank
+        // placeholders); _atEnd sees it when it is over.
+        private static void _tickedTutorialBattle(Action<BattleController> _atEnd)
+        {
+            _stage();
+            BattleControllerMono mono = new UnityEngine.GameObject("Battle Controller").AddComponent<BattleControllerMono>();
+            try
+            {
+                mono.effectCamera = Singleton<WCGGame>.instance.mainCamera.effectCamera;
+                mono.QuickRun = false;
+                mono.CreateGuildBattle(GeneralTable.Instance.TutorialAllyTeam, GeneralTable.Instance.TutorialEnemyTeam);
+                BattleController battle = mono.CurrentBattle;
+                _withoutBattleHud(battle);
+                for (int frame = 0; frame < 3000 && !battle.IsOver; frame++)
+                {
+                    UnityEngine.EngineLoop.Tick();
+                    ALMonoTaskMgr.instance.dealMonoTask();
+                }
+                Assert.True(battle.IsOver);
+                _atEnd(battle);
             }
             finally
             {
@@ -127,6 +172,18 @@ namespace Game.Tests
                 second.InitActors.Select(a => (a.ActorSid, a.ActorRefId, a.Comp, a.BirthPos)));
             Assert.Equal(first.Data, second.Data);
             Assert.Equal(first.FinalActors, second.FinalActors);
+
+            // Ticked frame by frame with its view, the battle reaches its end too, and each general
+            // takes the field leading its army: the view creates the army's soldiers (actor 3001,
+            // ArmyNum 10) as actors of the battle, the general's subordinates.
+            _tickedTutorialBattle(b =>
+            {
+                LogicEntity[] generals = b.Contexts.logic.GetGroup(LogicMatcher.ActorInstance).GetEntities()
+                    .Where(e => e.actorInstance.ActorRef.ActorType == EnumActorType.HERO).ToArray();
+                Assert.Equal(2, generals.Length);
+                Assert.All(generals, g => Assert.Equal(10, g.subordinate.ArmySidList.Count(sid =>
+                    b.Contexts.logic.GetEntityWithActorInstanceInstanceId(sid)?.actorInstance.ActorRef.Id == 3001)));
+            });
         }
 
         // WoundSystem's rule: a wound that takes an actor's hp to zero marks it dead; with the last
