@@ -577,18 +577,27 @@ namespace UnityEngine
         public AndroidJavaException(string message) : base(message) { }
     }
 
-    // No Android here: calls do nothing and answer defaults.
+    // No Android here: calls do nothing; an object answer is a handle, the device's id (the SDK
+    // bridge's GetUDID, android.os.Build's SERIAL) and language (Locale's getLanguage) are this
+    // machine's, other answers are defaults.
     public class AndroidJavaObject : IDisposable
     {
         public AndroidJavaObject(string className, params object[] args) { this.className = className; }
         internal string className;
         public void Call(string methodName, params object[] args) { }
-        public T Call<T>(string methodName, params object[] args) { return default(T); }
+        public T Call<T>(string methodName, params object[] args) { return Answer<T>(methodName); }
         public void CallStatic(string methodName, params object[] args) { }
-        public T CallStatic<T>(string methodName, params object[] args) { return default(T); }
+        public T CallStatic<T>(string methodName, params object[] args) { return Answer<T>(methodName); }
         public T Get<T>(string fieldName) { return default(T); }
         public void Set<T>(string fieldName, T val) { }
-        public T GetStatic<T>(string fieldName) { return default(T); }
+        public T GetStatic<T>(string fieldName) { return Answer<T>(fieldName); }
+        static T Answer<T>(string name)
+        {
+            object v = typeof(T) == typeof(AndroidJavaObject) ? new AndroidJavaObject(name)
+                : name == "GetUDID" || name == "SERIAL" ? SystemInfo.deviceUniqueIdentifier
+                : name == "getLanguage" ? Application.systemLanguage.ToString() : null;
+            return v is T t ? t : default(T);
+        }
         public void SetStatic<T>(string fieldName, T val) { }
         public IntPtr GetRawObject() { return IntPtr.Zero; }
         public IntPtr GetRawClass() { return IntPtr.Zero; }

@@ -132,6 +132,7 @@ namespace Game.Tests
             string log = _runTheStart(120, "--no-tutorial");
             Assert.Contains("LS Server Login Suc", log);
             Assert.Contains("---GS LoginSuc", log);
+            Assert.DoesNotContain("guest sign-in of device :", log); // the device id is this machine's (it was empty: a fault)
             Assert.Contains("user info sent (the starting city)", log);
             Assert.Matches(@"\[host\] frame \d+: game stage WCGGStageMain", log);
             // the main UI scene loads the main window (a blank view: the prefabs are not shipped)
