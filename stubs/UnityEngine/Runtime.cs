@@ -579,23 +579,26 @@ namespace UnityEngine
 
     // No Android here: calls do nothing; an object answer is a handle, the device's id (the SDK
     // bridge's GetUDID, android.os.Build's SERIAL) and language (Locale's getLanguage) are this
-    // machine's, other answers are defaults.
+    // machine's, other answers are defaults; any other call on a handle fails (AndroidJavaException),
+    // so the SDK's actions (buying, permissions, binding) fail as with no Java object.
     public class AndroidJavaObject : IDisposable
     {
         public AndroidJavaObject(string className, params object[] args) { this.className = className; }
         internal string className;
-        public void Call(string methodName, params object[] args) { }
+        internal bool handle;
+        public void Call(string methodName, params object[] args) { Answer<object>(methodName); }
         public T Call<T>(string methodName, params object[] args) { return Answer<T>(methodName); }
         public void CallStatic(string methodName, params object[] args) { }
         public T CallStatic<T>(string methodName, params object[] args) { return Answer<T>(methodName); }
         public T Get<T>(string fieldName) { return default(T); }
         public void Set<T>(string fieldName, T val) { }
         public T GetStatic<T>(string fieldName) { return Answer<T>(fieldName); }
-        static T Answer<T>(string name)
+        T Answer<T>(string name)
         {
-            object v = typeof(T) == typeof(AndroidJavaObject) ? new AndroidJavaObject(name)
+            object v = typeof(T) == typeof(AndroidJavaObject) ? new AndroidJavaObject(name) { handle = true }
                 : name == "GetUDID" || name == "SERIAL" ? SystemInfo.deviceUniqueIdentifier
                 : name == "getLanguage" ? Application.systemLanguage.ToString() : null;
+            if (v == null && handle) throw new AndroidJavaException("no Java object here: " + className + "." + name);
             return v is T t ? t : default(T);
         }
         public void SetStatic<T>(string fieldName, T val) { }
