@@ -4,7 +4,7 @@
 // (GrandMapMonster, GrandMapResource): the rows the game server stand-in's starting city names; and the rows the tutorial battle
 // of two small armies reads (General, MonsterTeam, Monster, Actor, ActorLvl, SoliderDoc,
 // SkillLevel, SkillActiveEffectGroup, SkillActiveEffect, Bullet, Effect, Buff, Sfx, ArtFont,
-// GuildLanguageIndex, GridInfo). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
+// GuildLanguageIndex, GridInfo), and the tutorial's sounds (Audio). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
 //   dotnet run --project datamaker [-- OUTDIR]
 using System;
 using System.IO;
@@ -43,6 +43,7 @@ namespace DataMaker
             _write(dir, "ArtFont.bytes", _artFont());
             _write(dir, "GuildLanguageIndex.bytes", _guildLanguageIndex());
             _write(dir, "GridInfo.bytes", _gridInfo());
+            _write(dir, "Audio.bytes", _audio());
             if (_args.Length == 0)
                 Language.write("UnityData");
             return 0;
@@ -422,6 +423,23 @@ namespace DataMaker
             VectorOffset xy = b.EndVector();
             VectorOffset rows = SLGGame.RefData.GridInfo.CreateSortedVectorOfGridInfo(b, new[] { SLGGame.RefData.GridInfo.CreateGridInfo(b, id: 10, xyInfoListOffset: xy) });
             GridInfoRefData.FinishGridInfoRefDataBuffer(b, GridInfoRefData.CreateGridInfoRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        // the sounds the battle tutorial names: its background music 10003 and the battle's victory sound
+        // 20129; each one clip of the audio bundle audio/audio_1 (audio_1_<id>)
+        private static byte[] _audio()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            int[] ids = { 10003, 20129 };
+            Offset<Audio>[] rows = new Offset<Audio>[ids.Length];
+            for (int i = 0; i < ids.Length; i++)
+            {
+                Audio.StartAudioIndexVector(b, 1);
+                StructCommonResource.CreateStructCommonResource(b, 1, ids[i]);
+                rows[i] = Audio.CreateAudio(b, id: ids[i], audioIndexOffset: b.EndVector());
+            }
+            AudioRefData.FinishAudioRefDataBuffer(b, AudioRefData.CreateAudioRefData(b, Audio.CreateSortedVectorOfAudio(b, rows)));
             return b.SizedByteArray();
         }
 

@@ -140,6 +140,37 @@ namespace Game.Tests
             Assert.EndsWith("[host] stopped after 120 frames, game stage WCGGStageMain", log.TrimEnd());
         }
 
+        [Fact]
+        public void TheStartOfANewPlayerEntersTheBattleTutorial()
+        {
+            // a fresh data root: the committed data without the switches another start saved
+            string root = Path.Combine(Path.GetTempPath(), "start-tutorial-" + Guid.NewGuid().ToString("N"));
+            string repo = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(repo, "Game.csproj")))
+                repo = Path.GetDirectoryName(repo);
+            repo = Path.Combine(repo, "UnityData");
+            foreach (string dir in new[] { "Data", "StreamingAssets" })
+                foreach (string f in Directory.GetFiles(Path.Combine(repo, dir), "*", SearchOption.AllDirectories))
+                {
+                    string to = Path.Combine(root, Path.GetRelativePath(repo, f));
+                    Directory.CreateDirectory(Path.GetDirectoryName(to));
+                    File.Copy(f, to);
+                }
+            try
+            {
+                string log = _runTheStart(45, "--root", root);
+                Assert.Matches(@"\[host\] frame \d+: game stage GStageTutorial", log);
+                // its content loads (the music 10003 with it) and it asks for its first tutorial step
+                Assert.Contains("object: Win_BlankMask", log);
+                Assert.DoesNotContain("[Exception]", log);
+                Assert.EndsWith("[host] stopped after 45 frames, game stage GStageTutorial", log.TrimEnd());
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+
         /// <summary> runs the start as the README does, for _frames frames, and gives its log </summary>
         private static string _runTheStart(int _frames, params string[] _options)
         {
