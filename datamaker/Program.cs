@@ -4,7 +4,7 @@
 // (GrandMapMonster, GrandMapResource): the rows the game server stand-in's starting city names; and the rows the tutorial battle
 // of two small armies reads (General, MonsterTeam, Monster, Actor, ActorLvl, SoliderDoc,
 // SkillLevel, SkillActiveEffectGroup, SkillActiveEffect, Bullet, Effect, Buff, Sfx, ArtFont,
-// GuildLanguageIndex, GridInfo), and the tutorial's sounds (Audio). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
+// GuildLanguageIndex, GridInfo), and the battle tutorial's sounds and first step (Audio, Tutorial). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
 //   dotnet run --project datamaker [-- OUTDIR]
 using System;
 using System.IO;
@@ -44,6 +44,7 @@ namespace DataMaker
             _write(dir, "GuildLanguageIndex.bytes", _guildLanguageIndex());
             _write(dir, "GridInfo.bytes", _gridInfo());
             _write(dir, "Audio.bytes", _audio());
+            _write(dir, "Tutorial.bytes", _tutorial());
             if (_args.Length == 0)
                 Language.write("UnityData");
             return 0;
@@ -440,6 +441,18 @@ namespace DataMaker
                 rows[i] = Audio.CreateAudio(b, id: ids[i], audioIndexOffset: b.EndVector());
             }
             AudioRefData.FinishAudioRefDataBuffer(b, AudioRefData.CreateAudioRefData(b, Audio.CreateSortedVectorOfAudio(b, rows)));
+            return b.SizedByteArray();
+        }
+
+        // the battle tutorial's first step, shown on its own screen (stage, UI scene and view TUTORIAL) with no
+        // condition: its window Win_Tutorial_1 of the guide bundle ui/ui_guide
+        private static byte[] _tutorial()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            Offset<Tutorial> first = Tutorial.CreateTutorial(b, id: 1, conditionGroupObjOffset: b.CreateString(string.Empty),
+                tutorialInfoOffset: b.CreateString("ui/ui_guide.unity3d:Win_Tutorial_1"),
+                endNodeIdOffset: b.CreateString("TUTORIAL:TUTORIAL:TUTORIAL"));
+            TutorialRefData.FinishTutorialRefDataBuffer(b, TutorialRefData.CreateTutorialRefData(b, Tutorial.CreateSortedVectorOfTutorial(b, new[] { first })));
             return b.SizedByteArray();
         }
 

@@ -158,12 +158,13 @@ namespace Game.Tests
                 }
             try
             {
-                string log = _runTheStart(45, "--root", root);
+                // its content loads (the music 10003 with it, the loading screen runs out by about frame 80)
+                // and its first tutorial step is shown, which waits for the player
+                string log = _runTheStart(90, "--root", root);
                 Assert.Matches(@"\[host\] frame \d+: game stage GStageTutorial", log);
-                // its content loads (the music 10003 with it) and it asks for its first tutorial step
-                Assert.Contains("object: Win_BlankMask", log);
+                Assert.Contains("object: Win_Tutorial_1", log);
                 Assert.DoesNotContain("[Exception]", log);
-                Assert.EndsWith("[host] stopped after 45 frames, game stage GStageTutorial", log.TrimEnd());
+                Assert.EndsWith("[host] stopped after 90 frames, game stage GStageTutorial", log.TrimEnd());
             }
             finally
             {
