@@ -3,7 +3,7 @@
 // Texture2D, Sprite, Material, Shader, Font, Mesh, AudioClip, AnimationClip. A missing asset is a blank
 // object of the asked type, never null; a TextAsset is read from disk when its file is there, and a
 // ScriptableObject from its ".asset" file of JSON (its class under "m_Script", then its fields), a prefab
-// (GameObject) from its ".prefab" file of JSON (the classes of its components, as a scene file lists them).
+// (GameObject) from its ".prefab" file of JSON (the classes of its components).
 using System;
 using System.Collections.Generic;
 using System.IO;
