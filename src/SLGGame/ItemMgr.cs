@@ -682,8 +682,7 @@ namespace SLGGame
             HeroModule.DataHero hero = HeroModule.BizHero.GetDataHero(_heroId);
             if (null == hero)
                 return false;
-            // the same stage key as the rune window: role type times 100 plus the next stage
-            int stageId = (sbyte)hero.RoleType * 100 + hero.RundStage + 1;
+            int stageId = TransitionUtil.GetHeroRuneStageId(hero.RoleType, hero.RundStage + 1);
             if (!HeroRuneStageTable.ContainsKey(stageId))
                 return false;
             HeroRuneStage stage = HeroRuneStageTable.HeroRuneStagesByKey(stageId);

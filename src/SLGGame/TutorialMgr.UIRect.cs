@@ -85,14 +85,7 @@ namespace SLGGame
 		/// <summary> the area of one lock function </summary>
 		public bool getUIRectWithLockFuncType(SLGLockFuncType _lockFuncType, out Rect _rect)
 		{
-			_rect = new Rect();
-			GameObject go = _getLockFuncGo(_lockFuncType);
-			if (null == go)
-			{
-				Warning = StringUtil.StringBuild("找不到限制区域 ：", _lockFuncType.ToString());
-				return false;
-			}
-			return _getScreenRect(go.transform, out _rect);
+			return getUIRectWithLockFuncType(_lockFuncType, 0, 0, out _rect);
 		}
 
 		/// <summary>

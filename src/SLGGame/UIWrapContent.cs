@@ -168,20 +168,14 @@ namespace SLGGame
 
         int GetActiveIndex(Transform _item)
         {
-            RectTransform rect = Content;
-            if (rect == null)
-                return -1;
-            int n = 0;
-            for (int i = 0; i < rect.childCount; i++)
+            for (int n = 0; ; n++)
             {
-                Transform child = rect.GetChild(i);
-                if (!child.gameObject.activeSelf)
-                    continue;
+                Transform child = GetActiveChild(n);
+                if (child == null)
+                    return -1;
                 if (child == _item)
                     return n;
-                n++;
             }
-            return -1;
         }
     }
 }

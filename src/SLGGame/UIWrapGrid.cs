@@ -4,32 +4,17 @@ namespace SLGGame
 {
     /// <summary>
     /// Lays the active children of its transform out in one row (or column), one cell apart, from
-    /// the origin. SetDirty marks the row for a new layout, done at once so a wrap reading the
-    /// children's positions in the same frame sees the new places.
+    /// the origin. SetDirty lays the row out again at once, so a wrap reading the children's
+    /// positions in the same frame sees the new places; inactive children take no cell, so hidden
+    /// items leave no gap.
     /// </summary>
     public class UIWrapGrid : MonoBehaviour
     {
         public Vector2 cellSize = new Vector2(100f, 100f);
         public bool vertical;
 
-        private bool isDirty;
-
         public void SetDirty()
         {
-            isDirty = true;
-            Reposition();
-        }
-
-        void LateUpdate()
-        {
-            if (isDirty)
-                Reposition();
-        }
-
-        /// <summary>Inactive children take no cell, so hidden items leave no gap.</summary>
-        public void Reposition()
-        {
-            isDirty = false;
             int cell = 0;
             for (int i = 0; i < transform.childCount; i++)
             {

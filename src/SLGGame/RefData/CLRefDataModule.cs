@@ -43,6 +43,9 @@ public class CLRefDataModule
 
     public static void LoadRefData(Action _call = null)
     {
+        // Set as soon as loading starts, before _call, which may Init at once. In bundle mode the
+        // bundle arrives later, and _call marks the point where TextAssetDic is filled.
+        _m_loaded = true;
         // 直接从AB中读取
         if (ALSOGlobalSetting.Instance.isRefLoadAB)
         {
@@ -81,13 +84,9 @@ public class CLRefDataModule
                 if (!Directory.Exists(_m_EditorRefDataPath))
                     Debug.LogError("fb_data目录不存在!");
             }
-            _m_loaded = true;
             if (_call != null)
                 _call();
         }
-        // Set as soon as loading starts. In bundle mode the bundle arrives later, and _call marks
-        // the point where TextAssetDic is filled.
-        _m_loaded = true;
     }
 
     public static void Init(Action _call = null)
