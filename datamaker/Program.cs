@@ -1,32 +1,24 @@
-// Makes config-table data with the tables' generated builder methods: the castle at level 1 (BuildingInfo)
-// and the starting VIP level (Vip), the first area of the city map (CityMap), the star level of the hero
-// (HeroStar), the lord's portrait (MasterIconDoc), the world map's guide monster and resource point
-// (GrandMapMonster, GrandMapResource): the rows the game server stand-in's starting city names; and the rows the tutorial battle
-// of two small armies reads (General, MonsterTeam, Monster, Actor, ActorLvl, SoliderDoc,
-// SkillLevel, SkillActiveEffectGroup, SkillActiveEffect, Bullet, Effect, Buff, Sfx, ArtFont,
-// GuildLanguageIndex, GridInfo), and the battle tutorial's sounds and first step (Audio, Tutorial). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
+// Makes config-table data with the tables' generated builder methods. Each part of the game writes its rows in a
+// file of its own (City.cs, Army.cs, Heroes.cs, WorldMap.cs, Social.cs, Shop.cs); this file writes the start's
+// rows: the starting VIP level (Vip), the asset-to-bundle map (assetToAb), and the rows the tutorial battle of
+// two small armies reads (General, MonsterTeam, Monster, Actor, ActorLvl, SoliderDoc, SkillLevel,
+// SkillActiveEffectGroup, SkillActiveEffect, Bullet, Effect, Buff, Sfx, ArtFont, GuildLanguageIndex, GridInfo),
+// and the battle tutorial's sounds and first step (Audio, Tutorial). Every other table that CLRefDataModule
+// loads gets a generic first row (FirstRows.cs). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
 //   dotnet run --project datamaker [-- OUTDIR]
 using System;
+using System.Collections.Generic;
 using System.IO;
-using FlatBuffers;
-using SLGGame.RefData;
-using StandInServers;
 
 namespace DataMaker
 {
-    public static class Program
+    public static partial class Program
     {
         public static int Main(string[] _args)
         {
             string dir = _args.Length > 0 ? _args[0] : Path.Combine("UnityData", "Data", "Resources", "RefData", "V2", "Output", "fb_data");
             Directory.CreateDirectory(dir);
-            _write(dir, "BuildingInfo.bytes", _buildingInfo());
             _write(dir, "Vip.bytes", _vip());
-            _write(dir, "CityMap.bytes", _cityMap());
-            _write(dir, "HeroStar.bytes", _heroStar());
-            _write(dir, "MasterIconDoc.bytes", _masterIconDoc());
-            _write(dir, "GrandMapMonster.bytes", _grandMapMonster());
-            _write(dir, "GrandMapResource.bytes", _grandMapResource());
             _write(dir, "General.bytes", _general());
             _write(dir, "MonsterTeam.bytes", _monsterTeam());
             _write(dir, "Monster.bytes", _monsterRows());
@@ -45,114 +37,38 @@ namespace DataMaker
             _write(dir, "GridInfo.bytes", _gridInfo());
             _write(dir, "Audio.bytes", _audio());
             _write(dir, "Tutorial.bytes", _tutorial());
+            _write(dir, "TriggerDialogueDoc.bytes", _triggerDialogueDoc());
+            _write(dir, "OptionalTutorial.bytes", _optionalTutorial());
+            _write(dir, "assetToAb.bytes", _assetToAb());
+            // each part's rows (a table a part writes gets no generic first row)
+            _city(dir);
+            _army(dir);
+            _heroes(dir);
+            _worldMap(dir);
+            _social(dir);
+            _shop(dir);
+            _firstRows(dir);
             if (_args.Length == 0)
                 Language.write("UnityData");
             return 0;
         }
 
+        /// <summary> the table files written so far: the generic first-row step skips them </summary>
+        private static readonly HashSet<string> _g_written = new HashSet<string>();
+
         private static void _write(string _dir, string _name, byte[] _bytes)
         {
+            _g_written.Add(_name);
             File.WriteAllBytes(Path.Combine(_dir, _name), _bytes);
             Console.WriteLine(_name + ": " + _bytes.Length + " bytes");
         }
 
-        private static byte[] _buildingInfo()
+        // the Spine shader's bundle, the one the code loads it from (an asset the code names with its bundle)
+        private static byte[] _assetToAb()
         {
-            FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            Offset<BuildingInfo> castle = BuildingInfo.CreateBuildingInfo(b,
-                id: StandInStartingCity.CASTLE_REF_ID,
-                buildingType: EnumBuildingType.Castle,
-                buildingNameOffset: b.CreateString("Castle"),
-                maxLevel: 1,
-                sizeX: 3,
-                sizeY: 3,
-                modelOffset: _castleModel(b),
-                mainBubbleOffset: _noBubble(b),
-                subBubbleOffset: _noBubble(b),
-                flyBubbleOffset: _noBubble(b));
-            VectorOffset rows = BuildingInfo.CreateSortedVectorOfBuildingInfo(b, new[] { castle });
-            BuildingInfoRefData.FinishBuildingInfoRefDataBuffer(b, BuildingInfoRefData.CreateBuildingInfoRefData(b, rows));
-            return b.SizedByteArray();
-        }
-
-        /// <summary> the first area of the city map, the one the starting city unlocks (its terrain: terrain/terrain_1) </summary>
-        private static byte[] _cityMap()
-        {
-            FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            Offset<CityMap> area = CityMap.CreateCityMap(b,
-                id: StandInStartingCity.CITY_AREA_ID,
-                playerLevel: 1,
-                nameOffset: b.CreateString("City"),
-                mainCtiyLevel: 1,
-                mapTagOffset: b.CreateString("city_" + StandInStartingCity.CITY_AREA_ID),
-                fileNameOffset: StructCommonResource.CreateStructCommonResource(b, 1, 1));
-            VectorOffset rows = CityMap.CreateSortedVectorOfCityMap(b, new[] { area });
-            CityMapRefData.FinishCityMapRefDataBuffer(b, CityMapRefData.CreateCityMapRefData(b, rows));
-            return b.SizedByteArray();
-        }
-
-        /// <summary> the star level of the starting hero (its key: the actor's quality * 1000 + the star level) </summary>
-        private static byte[] _heroStar()
-        {
-            FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            Offset<HeroStar> star = HeroStar.CreateHeroStar(b,
-                id: (int)EnumHeroQuality.None * 1000 + StandInStartingCity.HERO_STAR_LEVEL,
-                starLv: StandInStartingCity.HERO_STAR_LEVEL);
-            VectorOffset rows = HeroStar.CreateSortedVectorOfHeroStar(b, new[] { star });
-            HeroStarRefData.FinishHeroStarRefDataBuffer(b, HeroStarRefData.CreateHeroStarRefData(b, rows));
-            return b.SizedByteArray();
-        }
-
-        /// <summary> the lord's portrait </summary>
-        private static byte[] _masterIconDoc()
-        {
-            FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            MasterIconDoc.StartMasterIconDoc(b);
-            MasterIconDoc.AddId(b, StandInStartingCity.ICON_ID);
-            MasterIconDoc.AddMasterIcon(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
-            Offset<MasterIconDoc> icon = MasterIconDoc.EndMasterIconDoc(b);
-            VectorOffset rows = MasterIconDoc.CreateSortedVectorOfMasterIconDoc(b, new[] { icon });
-            MasterIconDocRefData.FinishMasterIconDocRefDataBuffer(b, MasterIconDocRefData.CreateMasterIconDocRefData(b, rows));
-            return b.SizedByteArray();
-        }
-
-        /// <summary> the castle's model (the main city reads entry 0): 1/1 </summary>
-        private static VectorOffset _castleModel(FlatBufferBuilder _b)
-        {
-            BuildingInfo.StartModelVector(_b, 1);
-            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
-            return _b.EndVector();
-        }
-
-        /// <summary> a bubble list of one entry 0/0: no bubble (the main city reads entry 0 of each list) </summary>
-        private static VectorOffset _noBubble(FlatBufferBuilder _b)
-        {
-            BuildingInfo.StartMainBubbleVector(_b, 1);
-            StructCommonResource.CreateStructCommonResource(_b, 0, 0);
-            return _b.EndVector();
-        }
-
-        /// <summary> the world map's guide monster (level 1, sprite 1/1), which the config tables' init places </summary>
-        private static byte[] _grandMapMonster()
-        {
-            FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            StringOffset name = b.CreateString("#bandits");
-            GrandMapMonster.StartSpriteVector(b, 1);
-            StructCommonResource.CreateStructCommonResource(b, 1, 1);
-            VectorOffset sprite = b.EndVector();
-            Offset<GrandMapMonster> monster = GrandMapMonster.CreateGrandMapMonster(b, id: 1, level: 1, spriteOffset: sprite, nameKeyOffset: name);
-            VectorOffset rows = GrandMapMonster.CreateSortedVectorOfGrandMapMonster(b, new[] { monster });
-            GrandMapMonsterRefData.FinishGrandMapMonsterRefDataBuffer(b, GrandMapMonsterRefData.CreateGrandMapMonsterRefData(b, rows));
-            return b.SizedByteArray();
-        }
-
-        /// <summary> the world map's guide resource point, which the config tables' init places (gathered at 1 a second) </summary>
-        private static byte[] _grandMapResource()
-        {
-            FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            Offset<GrandMapResource> resource = GrandMapResource.CreateGrandMapResource(b, id: 1, speed: 1f);
-            VectorOffset rows = GrandMapResource.CreateSortedVectorOfGrandMapResource(b, new[] { resource });
-            GrandMapResourceRefData.FinishGrandMapResourceRefDataBuffer(b, GrandMapResourceRefData.CreateGrandMapResourceRefData(b, rows));
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            Offset<assetToAb> shader = assetToAb.CreateassetToAb(b, b.CreateString("Spine-SkeletonGraphic"), b.CreateString(SLGGame.DmConstant.ShaderString));
+            assetToAbRefData.FinishassetToAbRefDataBuffer(b, assetToAbRefData.CreateassetToAbRefData(b, assetToAbRefData.CreateAssetToAbsVector(b, new[] { shader })));
             return b.SizedByteArray();
         }
 
@@ -453,6 +369,29 @@ namespace DataMaker
                 tutorialInfoOffset: b.CreateString("ui/ui_guide.unity3d:Win_Tutorial_1"),
                 endNodeIdOffset: b.CreateString("TUTORIAL:TUTORIAL:TUTORIAL"));
             TutorialRefData.FinishTutorialRefDataBuffer(b, TutorialRefData.CreateTutorialRefData(b, Tutorial.CreateSortedVectorOfTutorial(b, new[] { first })));
+            return b.SizedByteArray();
+        }
+
+        // a dialogue and an optional tutorial fire once their condition holds (an empty or unread condition always
+        // holds): these first rows wait for a level-99 lord, so neither breaks into the start
+        private const string LORD_LEVEL_99 = "PLAYER_LEVEL:99:99";
+
+        private static byte[] _triggerDialogueDoc()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            Offset<TriggerDialogueDoc> first = TriggerDialogueDoc.CreateTriggerDialogueDoc(b, id: 1, conditionGroupObjOffset: b.CreateString(LORD_LEVEL_99), talkId: 1);
+            TriggerDialogueDocRefData.FinishTriggerDialogueDocRefDataBuffer(b, TriggerDialogueDocRefData.CreateTriggerDialogueDocRefData(b,
+                TriggerDialogueDoc.CreateSortedVectorOfTriggerDialogueDoc(b, new[] { first })));
+            return b.SizedByteArray();
+        }
+
+        private static byte[] _optionalTutorial()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            Offset<OptionalTutorial> first = OptionalTutorial.CreateOptionalTutorial(b, id: 1, conditionGroupObjOffset: b.CreateString(LORD_LEVEL_99),
+                pathOffset: b.CreateString("ui/ui_guide.unity3d:Win_Tutorial_1"), triggerNodeOffset: b.CreateString("TUTORIAL:TUTORIAL:TUTORIAL"));
+            OptionalTutorialRefData.FinishOptionalTutorialRefDataBuffer(b, OptionalTutorialRefData.CreateOptionalTutorialRefData(b,
+                OptionalTutorial.CreateSortedVectorOfOptionalTutorial(b, new[] { first })));
             return b.SizedByteArray();
         }
 

@@ -134,6 +134,7 @@ namespace Game.Tests
             Assert.Contains("---GS LoginSuc", log);
             Assert.DoesNotContain("guest sign-in of device :", log); // the device id is this machine's (it was empty: a fault)
             Assert.Contains("user info sent (the starting city)", log);
+            Assert.DoesNotContain("数据文件", log); // every table that CLRefDataModule loads ships (datamaker)
             Assert.Matches(@"\[host\] frame \d+: game stage WCGGStageMain", log);
             // the main UI scene loads the main window (a blank view: the prefabs are not shipped)
             Assert.Contains("object: Win_Main", log);
