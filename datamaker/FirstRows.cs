@@ -1,7 +1,7 @@
 // The generic first row: every table that CLRefDataModule loads (each IRefData with its dataFile) and that no
 // writer above made gets a file of one row, built by reflection over the table's generated builder methods
 // (Start<Row>, Add<Field>, End<Row>, CreateSortedVectorOf<Row>, Create/Finish<Row>RefData). Row 0 is the
-// fallback of every table's FakeData. The row: its key (the first field) 1, each string a plain text
+// fallback of every table's FakeData. The row: its key (the Id field, else the first) 1, each string a plain text
 // ("<Row> <Field>"), each struct and struct list (icons, models, sprites: read with .Value) one entry of 1s;
 // other values left at their defaults.
 using System;
@@ -48,11 +48,13 @@ namespace DataMaker
                     values[i] = b.EndVector();
                 }
             }
+            // the key: the Id field, else the first field
+            MethodInfo key = adds.FirstOrDefault(m => m.Name.Equals("AddId", StringComparison.OrdinalIgnoreCase)) ?? adds[0];
             row.GetMethod("Start" + row.Name, STATIC).Invoke(null, new object[] { b });
             for (int i = 0; i < adds.Length; i++)
             {
                 Type type = adds[i].GetParameters()[1].ParameterType;
-                if (i == 0 && type == typeof(int))
+                if (adds[i] == key && type == typeof(int))
                     values[i] = 1;
                 else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Offset<>))
                     values[i] = _struct(b, type.GetGenericArguments()[0]);
