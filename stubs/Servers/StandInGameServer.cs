@@ -1,14 +1,19 @@
 // Stand-in for the game's game server (GS, the gate the login server points at): accepts a login
-// whose check code the login server stand-in issued, pushes 1/1 RetBasicInfo, and answers the
-// requests of the start: 1/21 AccountInfo, 1/11 GetGuideInfo, 1/5 GetServerTime (the heartbeat),
-// 13/2 PassiveEffectInfos, 1/2 GetMyUserInfo (a small starting city) and 5/1 LoadWorldCity
-// (an empty map around the city). Other requests get no answer (logged).
+// whose check code the login server stand-in issued, pushes 1/1 RetBasicInfo and the parts'
+// post-login pushes, and answers every request: with the answer a part file registered, else with
+// its reply message (the class of the request's name + "Res", any case), built from the request's
+// same-named values with result 0. It keeps one account per uid (StandInAccount). The core is here
+// (handshake, dispatch, generic reply, account, 1/5 GetServerTime and 1/2 GetMyUserInfo); each part
+// adds its answers in StandInGameServer.<Part>.cs.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using ALBasicProtocolPack;
 using GC2GS;
 using GC2GS.p001_BasicOp;
-using GC2GS.p005_WorldCityOp;
-using GC2GS.p013_MainCityOp;
 using WCGGS2GC.p001_BasicOp;
 
 namespace StandInServers
@@ -35,12 +40,132 @@ namespace StandInServers
         public const int CITY_AREA_UNLOCKED = 2;
     }
 
-    public sealed class StandInGameServer : StandInTcpServer
+    /// <summary>
+    /// The one account the game server stand-in keeps for a uid: what the 1/2 answer and the pushes
+    /// after the login read, and what the parts' answers change. A part adds its own lists in a
+    /// partial of this class in its file, and fills them in its _startPart method.
+    /// </summary>
+    public sealed partial class StandInAccount
     {
-        private readonly Dictionary<StandInConnection, long> _m_uids = new Dictionary<StandInConnection, long>();
+        public readonly long uid;
+        public string name;
+        public int level = 1;
+        public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000;
+        public int energy = 100;
+        public readonly List<GC2GS_CityMapInfo> cityAreas = new List<GC2GS_CityMapInfo>();
+        public readonly List<GC2GS_BldgInfo> buildings = new List<GC2GS_BldgInfo>();
+        public readonly List<GC2GS_ActorInfo> heroes = new List<GC2GS_ActorInfo>();
+        private long _m_lastUid;
+
+        public StandInAccount(long _uid)
+        {
+            uid = _uid;
+            name = "Lord" + _uid;
+            GC2GS_CityMapInfo area = new GC2GS_CityMapInfo();
+            area.setId(StandInStartingCity.CITY_AREA_ID);
+            area.setUnlockStage(StandInStartingCity.CITY_AREA_UNLOCKED);
+            cityAreas.Add(area);
+
+            GC2GS_BldgInfo castle = new GC2GS_BldgInfo();
+            castle.setId(newUid());
+            castle.setBldgItemId(StandInStartingCity.CASTLE_REF_ID);
+            castle.setLevel(1);
+            castle.setAreaId(StandInStartingCity.CITY_AREA_ID);
+            castle.setFeatureData(new byte[0]);
+            buildings.Add(castle);
+
+            GC2GS_ActorInfo hero = new GC2GS_ActorInfo();
+            hero.setUid(newUid());
+            hero.setRefId(StandInStartingCity.HERO_REF_ID);
+            hero.setLevel(1);
+            hero.setGrade(0);
+            hero.setStarLevel(StandInStartingCity.HERO_STAR_LEVEL);
+            heroes.Add(hero);
+
+            _startBuildings();
+            _startArmy();
+            _startHeroes();
+            _startWorldMap();
+            _startSocial();
+            _startShop();
+        }
+
+        /// <summary> a new uid for an object of this account (building, hero, item, mail, march...) </summary>
+        public long newUid()
+        {
+            return uid * 1000 + ++_m_lastUid;
+        }
+
+        partial void _startBuildings();
+        partial void _startArmy();
+        partial void _startHeroes();
+        partial void _startWorldMap();
+        partial void _startSocial();
+        partial void _startShop();
+    }
+
+    /// <summary> a part's answer to a request, given the account of the connection's uid </summary>
+    public delegate void StandInAnswer(StandInConnection _c, StandInRequest _req, StandInAccount _account);
+
+    public sealed partial class StandInGameServer : StandInTcpServer
+    {
+        /// <summary> the short time of every timed action (building, training, a march...), in ms </summary>
+        public const int TIMED_ACTION_MS = 300;
+
+        private readonly Dictionary<StandInConnection, StandInAccount> _m_connAccounts = new Dictionary<StandInConnection, StandInAccount>();
+        private readonly Dictionary<long, StandInAccount> _m_accounts = new Dictionary<long, StandInAccount>();
+        private readonly Dictionary<int, StandInAnswer> _m_answers = new Dictionary<int, StandInAnswer>();
+        private readonly List<Action<StandInConnection, StandInAccount>> _m_loginPushes = new List<Action<StandInConnection, StandInAccount>>();
 
         public StandInGameServer(int _port) : base("game server", _port)
         {
+            answer(1, 5, (c, req, account) => c.send(_serverTime()));
+            answer(1, 2, (c, req, account) =>
+            {
+                c.send(_userInfo(account));
+                log("uid " + account.uid + ": user info sent (the starting city)");
+            });
+            _registerBuildings();
+            _registerArmy();
+            _registerHeroes();
+            _registerWorldMap();
+            _registerSocial();
+            _registerShop();
+        }
+
+        partial void _registerBuildings();
+        partial void _registerArmy();
+        partial void _registerHeroes();
+        partial void _registerWorldMap();
+        partial void _registerSocial();
+        partial void _registerShop();
+
+        /// <summary> a part's own answer to the request _main/_sub (in place of the generic reply) </summary>
+        private void answer(int _main, int _sub, StandInAnswer _answer)
+        {
+            _m_answers[_main << 8 | _sub] = _answer;
+        }
+
+        /// <summary> a push sent after each login, after 1/1 RetBasicInfo </summary>
+        private void afterLogin(Action<StandInConnection, StandInAccount> _push)
+        {
+            _m_loginPushes.Add(_push);
+        }
+
+        /// <summary> runs _act after _ms ms, on its own (a timed action's end: change the account, push) </summary>
+        private void later(int _ms, Action _act)
+        {
+            Task.Delay(_ms).ContinueWith(t =>
+            {
+                try { _act(); }
+                catch (Exception e) { log("timed push failed: " + e.Message); }
+            });
+        }
+
+        /// <summary> sends _mes to _c after _ms ms (the end push of a timed action) </summary>
+        private void pushLater(StandInConnection _c, int _ms, _IALProtocolStructure _mes)
+        {
+            later(_ms, () => _c.send(_mes));
         }
 
         protected override bool onHandshake(StandInConnection _c)
@@ -52,8 +177,13 @@ namespace StandInServers
                 _c.answerHandshake(false, string.Empty);
                 return false;
             }
-            lock (_m_uids)
-                _m_uids[_c] = uid;
+            StandInAccount account;
+            lock (_m_accounts)
+            {
+                if (!_m_accounts.TryGetValue(uid, out account))
+                    _m_accounts[uid] = account = new StandInAccount(uid);
+                _m_connAccounts[_c] = account;
+            }
             _c.answerHandshake(true, string.Empty);
             log("uid " + uid + " logged in");
 
@@ -62,58 +192,109 @@ namespace StandInServers
             info.setVersion("1.0.0");
             info.setTimezone(0);
             _c.send(info);
+            foreach (Action<StandInConnection, StandInAccount> push in _m_loginPushes)
+                push(_c, account);
             return true;
         }
 
         protected override void onRequest(StandInConnection _c, StandInRequest _req)
         {
-            long uid;
-            lock (_m_uids)
-                uid = _m_uids[_c];
-            if (_req.@is(1, 21))
+            StandInAccount account;
+            lock (_m_accounts)
+                account = _m_connAccounts[_c];
+            if (_m_answers.TryGetValue(_req.mainOrder << 8 | _req.subOrder, out StandInAnswer own))
             {
-                _req.read<GC2GS_001_021_AccountInfo>();
-                GC2GS_001_021_AccountInfoRes res = new GC2GS_001_021_AccountInfoRes();
-                res.setResultCode(0);
-                _c.send(res);
+                own(_c, _req, account);
+                return;
             }
-            else if (_req.@is(1, 11))
-            {
-                _req.read<GC2GS_001_011_GetGuideInfo>();
-                GC2GS_001_011_GetGuideInfoRes res = new GC2GS_001_011_GetGuideInfoRes();
-                res.setInfo(string.Empty);
-                _c.send(res);
-            }
-            else if (_req.@is(1, 5))
-            {
-                _req.read<GC2GS_001_005_GetServerTime>();
-                _c.send(_serverTime());
-            }
-            else if (_req.@is(13, 2))
-            {
-                _req.read<GC2GS_013_002_PassiveEffectInfos>();
-                GC2GS_013_002_PassiveEffectInfosRes res = new GC2GS_013_002_PassiveEffectInfosRes();
-                res.setResultCode(0);
-                _c.send(res);
-            }
-            else if (_req.@is(1, 2))
-            {
-                _req.read<GC2GS_001_002_GetMyUserInfo>();
-                _c.send(_userInfo(uid));
-                log("uid " + uid + ": user info sent (the starting city)");
-            }
-            else if (_req.@is(5, 1))
-            {
-                _req.read<GC2GS_005_001_LoadWorldCity>();
-                GC2GS_005_001_LoadWorldCityRes res = new GC2GS_005_001_LoadWorldCityRes();
-                res.setMonsterRemainSec(0);
-                _c.send(res);
-            }
+            _IALProtocolStructure res = replyTo(_req);
+            if (res == null)
+                log("no reply class for " + _req);
             else
             {
-                log("no answer to " + _req);
+                _c.send(res);
+                log("reply to " + _req + ": " + res.GetType().Name);
             }
         }
+
+        // ---- the generic reply ----
+
+        /// <summary> (main << 8 | sub) → (request class, reply class or null), of the game assembly's GC2GS messages </summary>
+        private static Dictionary<int, Type[]> _g_messages;
+
+        private static Dictionary<int, Type[]> _messages()
+        {
+            lock (typeof(StandInGameServer))
+            {
+                if (_g_messages != null)
+                    return _g_messages;
+                Regex numbered = new Regex(@"^GC2GS_\d{3}_\d{3}_");
+                Dictionary<int, List<Type>> byOrder = new Dictionary<int, List<Type>>();
+                foreach (Type t in typeof(GC2GS_001_002_GetMyUserInfo).Assembly.GetTypes())
+                {
+                    if (!t.IsClass || t.IsAbstract || !numbered.IsMatch(t.Name) || !typeof(_IALProtocolStructure).IsAssignableFrom(t) || t.GetConstructor(Type.EmptyTypes) == null)
+                        continue;
+                    _IALProtocolStructure m = (_IALProtocolStructure)Activator.CreateInstance(t);
+                    int key = m.getMainOrder() << 8 | m.getSubOrder();
+                    if (!byOrder.TryGetValue(key, out List<Type> list))
+                        byOrder[key] = list = new List<Type>();
+                    list.Add(t);
+                }
+                _g_messages = new Dictionary<int, Type[]>();
+                foreach (KeyValuePair<int, List<Type>> kv in byOrder)
+                    foreach (Type req in kv.Value)
+                    {
+                        Type res = kv.Value.Find(t => string.Equals(t.Name, req.Name + "Res", StringComparison.OrdinalIgnoreCase));
+                        if (!_g_messages.ContainsKey(kv.Key) || res != null && _g_messages[kv.Key][1] == null)
+                            _g_messages[kv.Key] = new[] { req, res };
+                    }
+                return _g_messages;
+            }
+        }
+
+        /// <summary>
+        /// The request's reply message: its same-named values copied (getX → setX where the types
+        /// match; lists added to), result 0 (resultCode/result; a bool result true), strings, bytes
+        /// and sub-messages left empty rather than null. Null when the request has no reply class.
+        /// </summary>
+        public static _IALProtocolStructure replyTo(StandInRequest _req)
+        {
+            if (!_messages().TryGetValue(_req.mainOrder << 8 | _req.subOrder, out Type[] types) || types[1] == null)
+                return null;
+            object req = _req.read(types[0]);
+            _IALProtocolStructure res = (_IALProtocolStructure)Activator.CreateInstance(types[1]);
+            foreach (MethodInfo get in types[0].GetMethods(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!get.Name.StartsWith("get") || get.GetParameters().Length != 0 || get.Name == "getMainOrder" || get.Name == "getSubOrder")
+                    continue;
+                string field = get.Name.Substring(3);
+                MethodInfo set = types[1].GetMethod("set" + field, new[] { get.ReturnType });
+                MethodInfo resGet = types[1].GetMethod("get" + field, Type.EmptyTypes);
+                if (set != null)
+                    set.Invoke(res, new[] { get.Invoke(req, null) });
+                else if (resGet != null && resGet.ReturnType == get.ReturnType && typeof(IList).IsAssignableFrom(get.ReturnType))
+                    foreach (object o in (IList)get.Invoke(req, null))
+                        ((IList)resGet.Invoke(res, null)).Add(o);
+            }
+            types[1].GetMethod("setResultCode", new[] { typeof(int) })?.Invoke(res, new object[] { 0 });
+            types[1].GetMethod("setResult", new[] { typeof(int) })?.Invoke(res, new object[] { 0 });
+            types[1].GetMethod("setResult", new[] { typeof(bool) })?.Invoke(res, new object[] { true });
+            foreach (MethodInfo get in types[1].GetMethods(BindingFlags.Public | BindingFlags.Instance))
+            {
+                MethodInfo set = get.Name.StartsWith("get") && get.GetParameters().Length == 0 ? types[1].GetMethod("set" + get.Name.Substring(3), new[] { get.ReturnType }) : null;
+                if (set == null || get.Invoke(res, null) != null)
+                    continue;
+                if (get.ReturnType == typeof(string))
+                    set.Invoke(res, new object[] { string.Empty });
+                else if (get.ReturnType.IsArray)
+                    set.Invoke(res, new object[] { Array.CreateInstance(get.ReturnType.GetElementType(), 0) });
+                else if (get.ReturnType.GetConstructor(Type.EmptyTypes) != null)
+                    set.Invoke(res, new[] { Activator.CreateInstance(get.ReturnType) });
+            }
+            return res;
+        }
+
+        // ---- the core answers ----
 
         private static GC2GS_001_005_GetServerTimeRes _serverTime()
         {
@@ -131,47 +312,29 @@ namespace StandInServers
             return res;
         }
 
-        private static GC2GS_001_002_GetMyUserInfoRes _userInfo(long _uid)
+        private static GC2GS_001_002_GetMyUserInfoRes _userInfo(StandInAccount _account)
         {
             GC2GS_001_002_GetMyUserInfoRes res = new GC2GS_001_002_GetMyUserInfoRes();
-            res.setName("Lord" + _uid);
-            res.setLevel(1);
+            res.setName(_account.name);
+            res.setLevel(_account.level);
             res.setIconId(StandInStartingCity.ICON_ID);
             res.setVipLevel(StandInStartingCity.VIP_LEVEL);
             res.setPosX(StandInStartingCity.CITY_POS_X);
             res.setPosY(StandInStartingCity.CITY_POS_Y);
-            res.setGold(1000);
-            res.setWood(1000);
-            res.setStone(1000);
-            res.setIron(1000);
-            res.setGrain(1000);
-            res.setEnergy(100);
+            res.setGold(_account.gold);
+            res.setWood(_account.wood);
+            res.setStone(_account.stone);
+            res.setIron(_account.iron);
+            res.setGrain(_account.grain);
+            res.setEnergy(_account.energy);
             res.setServerId(1);
             res.setLastOnlineLv(1);
             res.setLanguageType(0);
             res.setLatestLogoutTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
             res.setGuideInfo(string.Empty);
-
-            GC2GS_CityMapInfo area = new GC2GS_CityMapInfo();
-            area.setId(StandInStartingCity.CITY_AREA_ID);
-            area.setUnlockStage(StandInStartingCity.CITY_AREA_UNLOCKED);
-            res.getCityMapList().Add(area);
-
-            GC2GS_BldgInfo castle = new GC2GS_BldgInfo();
-            castle.setId(_uid * 100 + 1);
-            castle.setBldgItemId(StandInStartingCity.CASTLE_REF_ID);
-            castle.setLevel(1);
-            castle.setAreaId(StandInStartingCity.CITY_AREA_ID);
-            castle.setFeatureData(new byte[0]);
-            res.getBldgList().Add(castle);
-
-            GC2GS_ActorInfo hero = new GC2GS_ActorInfo();
-            hero.setUid(_uid * 100 + 2);
-            hero.setRefId(StandInStartingCity.HERO_REF_ID);
-            hero.setLevel(1);
-            hero.setGrade(0);
-            hero.setStarLevel(StandInStartingCity.HERO_STAR_LEVEL);
-            res.getActorList().Add(hero);
+            res.getCityMapList().AddRange(_account.cityAreas);
+            res.getBldgList().AddRange(_account.buildings);
+            res.getActorList().AddRange(_account.heroes);
             return res;
         }
     }

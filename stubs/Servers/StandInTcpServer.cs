@@ -133,7 +133,13 @@ namespace StandInServers
 
         public T read<T>() where T : _IALProtocolStructure, new()
         {
-            T mes = new T();
+            return (T)read(typeof(T));
+        }
+
+        /// <summary> the body read as a message of _type </summary>
+        public _IALProtocolStructure read(Type _type)
+        {
+            _IALProtocolStructure mes = (_IALProtocolStructure)Activator.CreateInstance(_type);
             ALProtocolBuf buf = new ALProtocolBuf(_m_pack);
             buf.get();
             buf.get();

@@ -19,10 +19,15 @@ public class ManagerRuleTests
 {
     private static void _deal(_IALProtocolStructure _msg)
     {
+        _deal(_msg.makeFullPackage());
+    }
+
+    private static void _deal(byte[] _package)
+    {
         // the sub-dealers read the protocol-print flag from the boot scene's main mono
         if (Singleton<WCGGame>.instance.mainCamera == null)
             Singleton<WCGGame>.instance.mainCamera = new UnityEngine.GameObject("mainCamera").AddComponent<WCGMainCameraMono>();
-        Assert.True(Singleton<WCGGSProtocolDispather>.instance.DealProtocol(null, _msg.makeFullPackage()));
+        Assert.True(Singleton<WCGGSProtocolDispather>.instance.DealProtocol(null, _package));
     }
 
     /// <summary> Writes the config tables the dealt messages read (Item rows, the General row) and loads them as the program does. </summary>
@@ -202,5 +207,32 @@ public class ManagerRuleTests
         leave.setUid(uid);
         _deal(leave);
         Assert.False(guild.memberList.ContainsKey(uid));
+    }
+
+    // A request that no part of the game server stand-in answers (24/1 TaskList, made by the game's
+    // writer) gets its reply built from it, and the game's dealer hands it to the task manager,
+    // which takes the (empty) list in place of the one it held.
+    [Fact]
+    public void UnansweredRequestGetsItsReplyAndItsDealerRuns()
+    {
+        StandInServers.StandInServerSet servers = StandInServers.StandInServerSet.start(Game.Tests.StartTests.setting(25301));
+        try
+        {
+            Game.Tests.StartTests.enterGame(25301, out long uid, out Game.Tests.StartTests.Client gs);
+            TaskNewMgr tasks = Singleton<TaskNewMgr>.instance;
+            tasks.activity = 7;
+            tasks.mainLineTaskDic[1] = null;
+            int n = gs.received.Count;
+            gs.sendMes(GCWriter_024_001_TaskList.make_024_001_TaskList());
+            gs.pumpUntil(() => gs.received.Count > n);
+            _deal(gs.received[n]);
+            Assert.Equal(0, tasks.activity);
+            Assert.Empty(tasks.mainLineTaskDic);
+            gs.logout();
+        }
+        finally
+        {
+            servers.stop();
+        }
     }
 }

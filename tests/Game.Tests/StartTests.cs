@@ -16,7 +16,7 @@ namespace Game.Tests
 {
     public class StartTests
     {
-        private sealed class Client : _AALBasicClient
+        internal sealed class Client : _AALBasicClient
         {
             public readonly List<byte[]> received = new List<byte[]>();
             public string loginRet;
@@ -58,7 +58,7 @@ namespace Game.Tests
             }
         }
 
-        private static ALSOGlobalSetting _setting(int _lsPort)
+        internal static ALSOGlobalSetting setting(int _lsPort)
         {
             ALSOGlobalSetting s = UnityEngine.ScriptableObject.CreateInstance<ALSOGlobalSetting>();
             s.platInfo.port = _lsPort;
@@ -69,22 +69,10 @@ namespace Game.Tests
         [Fact]
         public void LoginLegOfTheStartReachesTheStartingCity()
         {
-            StandInServerSet servers = StandInServerSet.start(_setting(25101));
+            StandInServerSet servers = StandInServerSet.start(setting(25101));
             try
             {
-                Client ls = new Client(25101, "player1", string.Empty);
-                ls.login(1 << 20);
-                ls.pumpUntil(() => ls.loginRet != null);
-                ls.sendMes(new WCGGC2LS_001_001_ReqBasicInfo());
-                long uid = ls.next<WCGLS2GC_001_001_RetBasicInfo>().getUid();
-                ls.sendMes(new WCGGC2LS_001_002_EnterGame());
-                WCGLS2GC_001_002_EnterGameRes enter = ls.next<WCGLS2GC_001_002_EnterGameRes>();
-                Assert.True(enter.getRes());
-                ls.logout();
-
-                Client gs = new Client(enter.getGateServerPort(), uid.ToString(), enter.getCheckCode());
-                gs.login(1 << 20);
-                gs.next<WCGGS2GC_001_001_RetBasicInfo>();
+                WCGLS2GC_001_002_EnterGameRes enter = enterGame(25101, out long uid, out Client gs);
                 gs.sendMes(new GC2GS_001_002_GetMyUserInfo());
                 GC2GS_001_002_GetMyUserInfoRes city = gs.next<GC2GS_001_002_GetMyUserInfoRes>();
                 Assert.Equal(StandInStartingCity.CASTLE_REF_ID, city.getBldgList()[0].getBldgItemId());
@@ -101,10 +89,29 @@ namespace Game.Tests
             }
         }
 
+        /// <summary> logs in at the login server stand-in on _lsPort, then at the game server it points at, as the start does </summary>
+        internal static WCGLS2GC_001_002_EnterGameRes enterGame(int _lsPort, out long _uid, out Client _gs)
+        {
+            Client ls = new Client(_lsPort, "player1", string.Empty);
+            ls.login(1 << 20);
+            ls.pumpUntil(() => ls.loginRet != null);
+            ls.sendMes(new WCGGC2LS_001_001_ReqBasicInfo());
+            _uid = ls.next<WCGLS2GC_001_001_RetBasicInfo>().getUid();
+            ls.sendMes(new WCGGC2LS_001_002_EnterGame());
+            WCGLS2GC_001_002_EnterGameRes enter = ls.next<WCGLS2GC_001_002_EnterGameRes>();
+            Assert.True(enter.getRes());
+            ls.logout();
+
+            _gs = new Client(enter.getGateServerPort(), _uid.ToString(), enter.getCheckCode());
+            _gs.login(1 << 20);
+            _gs.next<WCGGS2GC_001_001_RetBasicInfo>();
+            return enter;
+        }
+
         [Fact]
         public void LoginServerDownRunsTheConnectFailPath()
         {
-            StandInServerSet servers = StandInServerSet.start(_setting(25201), false);
+            StandInServerSet servers = StandInServerSet.start(setting(25201), false);
             try
             {
                 Client ls = new Client(25201, "player1", string.Empty);

@@ -1,0 +1,23 @@
+// Stand-in for the game server's answers of the WorldMap part (the world map, marches).
+// In _registerWorldMap: its own answers (answer(main, sub, (c, req, account) => ...)), its pushes after
+// the login (afterLogin((c, account) => ...)) and its timed pushes (pushLater / later). In
+// StandInAccount._startWorldMap: its account data. Requests no part answers get the generic reply.
+using System;
+using System.Collections.Generic;
+
+namespace StandInServers
+{
+    public sealed partial class StandInAccount
+    {
+        partial void _startWorldMap()
+        {
+        }
+    }
+
+    public sealed partial class StandInGameServer
+    {
+        partial void _registerWorldMap()
+        {
+        }
+    }
+}
