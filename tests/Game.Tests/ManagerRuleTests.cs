@@ -8,6 +8,8 @@ using GC2GS.p018_ChatOp;
 using GC2GS.p100_NoticeOp;
 using SLGGame;
 using SLGGame.RefData;
+using StandInServers;
+using Game.Tests;
 using GuildMgr = SLG.Guild.GuildMgr;
 using Xunit;
 
@@ -215,10 +217,10 @@ public class ManagerRuleTests
     [Fact]
     public void UnansweredRequestGetsItsReplyAndItsDealerRuns()
     {
-        StandInServers.StandInServerSet servers = StandInServers.StandInServerSet.start(Game.Tests.StartTests.setting(25301));
+        StandInServerSet servers = StandInServerSet.start(StartTests.setting(25301));
         try
         {
-            Game.Tests.StartTests.enterGame(25301, out long uid, out Game.Tests.StartTests.Client gs);
+            StartTests.enterGame(25301, out _, out StartTests.Client gs);
             TaskNewMgr tasks = Singleton<TaskNewMgr>.instance;
             tasks.activity = 7;
             tasks.mainLineTaskDic[1] = null;
