@@ -46,20 +46,25 @@ namespace GarvaFen
         /// <summary>
         /// The parts a prefab would hold: each serialized field of the view left empty gets a blank child
         /// (an object, or one holding the component the field names; a game behaviour waits inactive),
-        /// an empty array or list; a blank game behaviour gets its parts the same way, _depth levels down.
+        /// an empty array or list, or a new [Serializable] game class; a blank game behaviour or class gets
+        /// its parts the same way, _depth levels down. An engine control gets the rects and graphics it holds
+        /// (an InputField's text).
         /// </summary>
-        private static void _fillBlankParts(MonoBehaviour _view, Transform _root, int _depth)
+        private static void _fillBlankParts(object _view, Transform _root, int _depth, bool _engine = false)
         {
             const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public
                 | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
-            for (System.Type t = _view.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+            for (System.Type t = _view.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
             {
                 foreach (System.Reflection.FieldInfo f in t.GetFields(flags))
                 {
                     if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsNotSerialized || f.IsInitOnly || null != f.GetValue(_view))
                         continue;
                     System.Type ft = f.FieldType;
+                    bool game = null == ft.Namespace || !ft.Namespace.StartsWith("UnityEngine");
                     object part = null;
+                    if (_engine && !(typeof(Transform).IsAssignableFrom(ft) || typeof(UnityEngine.UI.Graphic).IsAssignableFrom(ft)))
+                        continue;
                     if (ft == typeof(GameObject) || ft == typeof(Transform) || ft == typeof(RectTransform)
                         || (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract))
                     {
@@ -71,18 +76,24 @@ namespace GarvaFen
                             part = child.transform;
                         else
                         {
-                            bool game = typeof(MonoBehaviour).IsAssignableFrom(ft) && (null == ft.Namespace || !ft.Namespace.StartsWith("UnityEngine"));
-                            if (game)
+                            bool behaviour = game && typeof(MonoBehaviour).IsAssignableFrom(ft);
+                            if (behaviour)
                                 child.SetActive(false);
                             part = child.AddComponent(ft);
-                            if (game && _depth > 1)
-                                _fillBlankParts((MonoBehaviour)part, child.transform, _depth - 1);
+                            if (!_engine && (!behaviour || _depth > 1))
+                                _fillBlankParts(part, child.transform, _depth - 1, !behaviour);
                         }
                     }
                     else if (ft.IsArray && ft.GetArrayRank() == 1)
                         part = System.Array.CreateInstance(ft.GetElementType(), 0);
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>))
                         part = System.Activator.CreateInstance(ft);
+                    else if (game && _depth > 1 && ft.IsClass && ft.IsDefined(typeof(System.SerializableAttribute), false)
+                        && !typeof(Object).IsAssignableFrom(ft) && null != ft.GetConstructor(System.Type.EmptyTypes))
+                    {
+                        part = System.Activator.CreateInstance(ft);
+                        _fillBlankParts(part, _root, _depth - 1);
+                    }
                     if (null != part)
                         f.SetValue(_view, part);
                 }

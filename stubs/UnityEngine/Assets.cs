@@ -3,7 +3,7 @@
 // Texture2D, Sprite, Material, Shader, Font, Mesh, AudioClip, AnimationClip. A missing asset is a blank
 // object of the asked type, never null; a TextAsset is read from disk when its file is there, and a
 // ScriptableObject from its ".asset" file of JSON (its class under "m_Script", then its fields), a prefab
-// (GameObject) from its ".prefab" file of JSON (the classes of its components).
+// (GameObject) from its ".prefab" file of JSON (the classes of its components, its children).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -97,6 +97,7 @@ namespace UnityEngine
             }
             if (file != null && file.EndsWith(".prefab", StringComparison.OrdinalIgnoreCase) && (type == null || type == typeof(Object) || type == typeof(GameObject)))
                 return ReadPrefab(file, Path.GetFileNameWithoutExtension(name ?? ""));
+            if ((type == null || type == typeof(Object)) && file != null && file.EndsWith(".sprite", StringComparison.OrdinalIgnoreCase)) type = typeof(Sprite);
             if (type == null || type == typeof(Object)) type = file != null ? typeof(TextAsset) : typeof(GameObject);
             string shortName = Path.GetFileNameWithoutExtension(name ?? "");
             if (file != null && type.IsAssignableFrom(typeof(TextAsset))) return new TextAsset(File.ReadAllBytes(file)) { name = shortName };
@@ -119,18 +120,38 @@ namespace UnityEngine
             return so;
         }
 
-        // {"components": [{"type": "Namespace.Class"}, ...]}
+        // {"components": [{"type": "Namespace.Class"}, ...], "children": [{"name": "Child", "components": [...]}]}.
+        // A component's serialized field of a component type the object holds refers to it, as the editor sets it.
         internal static GameObject ReadPrefab(string file, string name)
         {
-            GameObject go = new GameObject(name);
+            GameObject go;
             using (var doc = System.Text.Json.JsonDocument.Parse(File.ReadAllText(file)))
-                if (doc.RootElement.TryGetProperty("components", out var comps))
-                    foreach (var c in comps.EnumerateArray())
-                    {
-                        Type t = typeof(GameObject).Assembly.GetType(c.GetProperty("type").GetString());
-                        if (t != null) go.AddComponent(t);
-                    }
+                go = ReadPrefabObject(doc.RootElement, name);
             go.MarkAsAsset();
+            return go;
+        }
+
+        static GameObject ReadPrefabObject(System.Text.Json.JsonElement e, string name)
+        {
+            GameObject go = new GameObject(name);
+            if (e.TryGetProperty("children", out var children))
+                foreach (var c in children.EnumerateArray())
+                {
+                    GameObject child = ReadPrefabObject(c, c.GetProperty("name").GetString());
+                    child.MarkAsAsset();
+                    child.transform.SetParent(go.transform, false);
+                }
+            if (e.TryGetProperty("components", out var comps))
+                foreach (var c in comps.EnumerateArray())
+                {
+                    Type t = typeof(GameObject).Assembly.GetType(c.GetProperty("type").GetString());
+                    if (t != null) go.AddComponent(t);
+                }
+            foreach (Component comp in go.m_components)
+                for (Type t = comp.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+                    foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly))
+                        if (typeof(Component).IsAssignableFrom(f.FieldType) && !typeof(Transform).IsAssignableFrom(f.FieldType) && f.GetValue(comp) == null)
+                            f.SetValue(comp, go.GetComponent(f.FieldType));
             return go;
         }
 
@@ -176,7 +197,8 @@ namespace UnityEngine
         public static void UnloadAsset(Object assetToUnload) { }
     }
 
-    // An asset bundle is a folder of files (or nothing at all: then every asset in it is blank).
+    // An asset bundle is a folder of files (or nothing at all: then every asset in it is blank). A placeholder
+// file "<name>.sprite" is a blank sprite, so that LoadAllAssets lists the sprites asked for by name.
     public class AssetBundle : Object
     {
         static readonly List<AssetBundle> s_loaded = new List<AssetBundle>();
@@ -210,7 +232,11 @@ namespace UnityEngine
         {
             var key = (name ?? "", type);
             if (m_cache.TryGetValue(key, out Object o) && Alive(o)) return o;
-            o = AssetFiles.Load(AssetFiles.Find(m_folder, name), name, type);
+            string file = AssetFiles.Find(m_folder, name);
+            // a sprite bundle's (sprite_, atlas_, map_) asset with no file is a blank sprite, asked untyped as well
+            if (file == null && (type == null || type == typeof(Object)) && (base.name.StartsWith("sprite_") || base.name.StartsWith("atlas_") || base.name.StartsWith("map_")))
+                type = typeof(Sprite);
+            o = AssetFiles.Load(file, name, type);
             m_cache[key] = o;
             return o;
         }

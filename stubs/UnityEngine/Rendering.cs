@@ -384,6 +384,8 @@ namespace UnityEngine
             {
                 AnimationState s = m_states.Find(x => x.name == name);
                 if (s == null && clip != null && clip.name == name) { s = new AnimationState(clip, name); m_states.Add(s); }
+                // without art (no clip of its own) every clip asked for by name is a blank one
+                if (s == null && clip == null) { s = new AnimationState(new AnimationClip { name = name }, name); m_states.Add(s); }
                 return s;
             }
         }
