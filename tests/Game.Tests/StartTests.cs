@@ -129,7 +129,7 @@ namespace Game.Tests
         [Fact]
         public void TheStartReachesTheMainCity()
         {
-            string log = _runTheStart(120, "--no-tutorial");
+            string log = _runTheStart(120, out string errors, "--no-tutorial");
             Assert.Contains("LS Server Login Suc", log);
             Assert.Contains("---GS LoginSuc", log);
             Assert.DoesNotContain("guest sign-in of device :", log); // the device id is this machine's (it was empty: a fault)
@@ -137,6 +137,8 @@ namespace Game.Tests
             Assert.Matches(@"\[host\] frame \d+: game stage WCGGStageMain", log);
             // the main UI scene loads the main window (a blank view: the prefabs are not shipped)
             Assert.Contains("object: Win_Main", log);
+            // no exception (the building root's absent scene object, MainCityRoot, is caught and logged as an error)
+            Assert.DoesNotContain("Exception", errors);
             Assert.EndsWith("[host] stopped after 120 frames, game stage WCGGStageMain", log.TrimEnd());
         }
 
@@ -175,6 +177,12 @@ namespace Game.Tests
         /// <summary> runs the start as the README does, for _frames frames, and gives its log </summary>
         private static string _runTheStart(int _frames, params string[] _options)
         {
+            return _runTheStart(_frames, out _, _options);
+        }
+
+        // the start's standard output; its errors (standard error) in _errors
+        private static string _runTheStart(int _frames, out string _errors, params string[] _options)
+        {
             string repo = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(repo, "Game.csproj")))
                 repo = Path.GetDirectoryName(repo);
@@ -192,10 +200,13 @@ namespace Game.Tests
             foreach (string o in _options)
                 psi.ArgumentList.Add(o);
             using Process p = Process.Start(psi);
-            p.ErrorDataReceived += (s, e) => { };
+            var errors = new System.Text.StringBuilder();
+            p.ErrorDataReceived += (s, e) => { lock (errors) errors.AppendLine(e.Data); };
             p.BeginErrorReadLine();
             string log = p.StandardOutput.ReadToEnd();
             Assert.True(p.WaitForExit(120000));
+            p.WaitForExit();
+            _errors = errors.ToString();
             Assert.Equal(0, p.ExitCode);
             return log;
         }
