@@ -7,15 +7,14 @@ namespace DataMaker
     {
         private static void _city(string _dir)
         {
-            _write(_dir, "BuildingInfo.bytes", _buildingInfo());
+            _buildingInfo();
             _write(_dir, "CityMap.bytes", _cityMap());
-            _write(_dir, "PlayerExp.bytes", _playerExp());
+            _playerExp();
         }
 
-        private static byte[] _buildingInfo()
+        private static void _buildingInfo()
         {
-            FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            Offset<BuildingInfo> castle = BuildingInfo.CreateBuildingInfo(b,
+            _addRows(b => new[] { BuildingInfo.CreateBuildingInfo(b,
                 id: StandInStartingCity.CASTLE_REF_ID,
                 buildingType: EnumBuildingType.Castle,
                 buildingNameOffset: b.CreateString("Castle"),
@@ -25,10 +24,7 @@ namespace DataMaker
                 modelOffset: _castleModel(b),
                 mainBubbleOffset: _noBubble(b),
                 subBubbleOffset: _noBubble(b),
-                flyBubbleOffset: _noBubble(b));
-            VectorOffset rows = BuildingInfo.CreateSortedVectorOfBuildingInfo(b, new[] { castle });
-            BuildingInfoRefData.FinishBuildingInfoRefDataBuffer(b, BuildingInfoRefData.CreateBuildingInfoRefData(b, rows));
-            return b.SizedByteArray();
+                flyBubbleOffset: _noBubble(b)) });
         }
 
         /// <summary> the first area of the city map, the one the starting city unlocks (its terrain: terrain/terrain_1) </summary>
@@ -64,12 +60,9 @@ namespace DataMaker
         }
 
         /// <summary> the exp that finishes level 1, the starting account's level (it starts at 0 exp) </summary>
-        private static byte[] _playerExp()
+        private static void _playerExp()
         {
-            FlatBufferBuilder b = new FlatBufferBuilder(256);
-            VectorOffset rows = PlayerExp.CreateSortedVectorOfPlayerExp(b, new[] { PlayerExp.CreatePlayerExp(b, id: 1, exp: 100) });
-            PlayerExpRefData.FinishPlayerExpRefDataBuffer(b, PlayerExpRefData.CreatePlayerExpRefData(b, rows));
-            return b.SizedByteArray();
+            _addRows(b => new[] { PlayerExp.CreatePlayerExp(b, id: 1, exp: 100) });
         }
     }
 }

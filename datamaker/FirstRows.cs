@@ -64,12 +64,7 @@ namespace DataMaker
             object first = row.GetMethod("End" + row.Name, STATIC).Invoke(null, new object[] { b });
             Array offsets = Array.CreateInstance(first.GetType(), 1);
             offsets.SetValue(first, 0);
-            MethodInfo sorted = row.GetMethod("CreateSortedVectorOf" + row.Name, STATIC)
-                ?? _refData.GetMethod("Create" + rowsGetter.Name + "Vector", new[] { typeof(FlatBufferBuilder), offsets.GetType() });
-            object rows = sorted.Invoke(null, new object[] { b, offsets });
-            object refData = _refData.GetMethod("Create" + _refData.Name, STATIC).Invoke(null, new[] { b, rows });
-            _refData.GetMethod("Finish" + _refData.Name + "Buffer", STATIC).Invoke(null, new[] { b, refData });
-            return b.SizedByteArray();
+            return _finish(b, row, _refData, offsets);
         }
 
         /// <summary> a flatbuffers struct: written inline by its Create method, it has no Start method of its own </summary>

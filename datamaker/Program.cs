@@ -19,24 +19,23 @@ namespace DataMaker
             string dir = _args.Length > 0 ? _args[0] : Path.Combine("UnityData", "Data", "Resources", "RefData", "V2", "Output", "fb_data");
             Directory.CreateDirectory(dir);
             _write(dir, "Vip.bytes", _vip());
-            _write(dir, "General.bytes", _general());
-            _write(dir, "MonsterTeam.bytes", _monsterTeam());
-            _write(dir, "Monster.bytes", _monsterRows());
-            _write(dir, "Actor.bytes", _actorRows());
-            _write(dir, "ActorLvl.bytes", _actorLvlRows());
-            _write(dir, "SoliderDoc.bytes", _soliderDoc());
-            _write(dir, "SkillLevel.bytes", _skillLevel());
+            _monsterTeam();
+            _monsterRows();
+            _actorRows();
+            _actorLvlRows();
+            _soliderDoc();
+            _skillLevel();
             _write(dir, "SkillActiveEffectGroup.bytes", _skillActiveEffectGroup());
             _write(dir, "SkillActiveEffect.bytes", _skillActiveEffect());
             _write(dir, "Bullet.bytes", _bullet());
             _write(dir, "Effect.bytes", _effect());
             _write(dir, "Buff.bytes", _buff());
-            _write(dir, "Sfx.bytes", _sfxRows());
+            _sfxRows();
             _write(dir, "ArtFont.bytes", _artFont());
             _write(dir, "GuildLanguageIndex.bytes", _guildLanguageIndex());
             _write(dir, "GridInfo.bytes", _gridInfo());
-            _write(dir, "Audio.bytes", _audio());
-            _write(dir, "Tutorial.bytes", _tutorial());
+            _audio();
+            _tutorial();
             _write(dir, "TriggerDialogueDoc.bytes", _triggerDialogueDoc());
             _write(dir, "OptionalTutorial.bytes", _optionalTutorial());
             _write(dir, "assetToAb.bytes", _assetToAb());
@@ -47,6 +46,8 @@ namespace DataMaker
             _worldMap(dir);
             _social(dir);
             _shop(dir);
+            _write(dir, "General.bytes", _general());
+            _writeRows(dir);
             _firstRows(dir);
             if (_args.Length == 0)
                 Language.write("UnityData");
@@ -102,6 +103,7 @@ namespace DataMaker
         private static byte[] _general()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(4096);
+            List<Action<FlatBufferBuilder>> adds = _g_generalFields.ConvertAll(f => f(b));
             General.StartGeneral(b);
             General.AddTutorialAllyTeam(b, ALLY_TEAM);
             General.AddTutorialEnemyTeam(b, ENEMY_TEAM);
@@ -123,22 +125,19 @@ namespace DataMaker
             General.AddDispelSfx(b, SFX_SKILL_FLASH);
             // the main city: the bubble of an idle building
             General.AddBuildingIdleSfx(b, StructGuildFlag.CreateStructGuildFlag(b, 6000, 1));
+            foreach (Action<FlatBufferBuilder> add in adds)
+                add(b);
             Offset<General> general = General.EndGeneral(b);
             VectorOffset rows = GeneralRefData.CreateGeneralsVector(b, new[] { general });
             GeneralRefData.FinishGeneralRefDataBuffer(b, GeneralRefData.CreateGeneralRefData(b, rows));
             return b.SizedByteArray();
         }
 
-        private static byte[] _monsterTeam()
+        private static void _monsterTeam()
         {
-            FlatBufferBuilder b = new FlatBufferBuilder(256);
-            VectorOffset ally = MonsterTeam.CreateMonsterIdVector(b, new[] { ALLY_MONSTER });
-            VectorOffset enemy = MonsterTeam.CreateMonsterIdVector(b, new[] { ENEMY_MONSTER });
-            VectorOffset rows = MonsterTeam.CreateSortedVectorOfMonsterTeam(b, new[] {
-                MonsterTeam.CreateMonsterTeam(b, id: ALLY_TEAM, monsterIdOffset: ally),
-                MonsterTeam.CreateMonsterTeam(b, id: ENEMY_TEAM, monsterIdOffset: enemy) });
-            MonsterTeamRefData.FinishMonsterTeamRefDataBuffer(b, MonsterTeamRefData.CreateMonsterTeamRefData(b, rows));
-            return b.SizedByteArray();
+            _addRows(b => new[] {
+                MonsterTeam.CreateMonsterTeam(b, id: ALLY_TEAM, monsterIdOffset: MonsterTeam.CreateMonsterIdVector(b, new[] { ALLY_MONSTER })),
+                MonsterTeam.CreateMonsterTeam(b, id: ENEMY_TEAM, monsterIdOffset: MonsterTeam.CreateMonsterIdVector(b, new[] { ENEMY_MONSTER })) });
         }
 
         // ten soldiers of 100 hp each: 1000 hp; the enemy general is a little weaker
@@ -151,14 +150,9 @@ namespace DataMaker
                 soldierPhyAtk: 20, soldierPhyDef: 10, soldierMagAtk: 10, soldierMagDef: 10, soldierHp: 100);
         }
 
-        private static byte[] _monsterRows()
+        private static void _monsterRows()
         {
-            FlatBufferBuilder b = new FlatBufferBuilder(512);
-            VectorOffset rows = Monster.CreateSortedVectorOfMonster(b, new[] {
-                _monster(b, ALLY_MONSTER, ALLY_GENERAL, 10, 120),
-                _monster(b, ENEMY_MONSTER, ENEMY_GENERAL, 8, 100) });
-            MonsterRefData.FinishMonsterRefDataBuffer(b, MonsterRefData.CreateMonsterRefData(b, rows));
-            return b.SizedByteArray();
+            _addRows(b => new[] { _monster(b, ALLY_MONSTER, ALLY_GENERAL, 10, 120), _monster(b, ENEMY_MONSTER, ENEMY_GENERAL, 8, 100) });
         }
 
         private static Offset<Actor> _actor(FlatBufferBuilder _b, int _id, string _name, EnumActorType _type, int _armyNum)
@@ -183,15 +177,12 @@ namespace DataMaker
             return Actor.EndActor(_b);
         }
 
-        private static byte[] _actorRows()
+        private static void _actorRows()
         {
-            FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            VectorOffset rows = Actor.CreateSortedVectorOfActor(b, new[] {
+            _addRows(b => new[] {
                 _actor(b, ALLY_GENERAL, "Archer Captain", EnumActorType.HERO, 0),
                 _actor(b, ENEMY_GENERAL, "Bandit Archer", EnumActorType.HERO, 0),
                 _actor(b, ARMY, "Archers", EnumActorType.NORMAL, 10) });
-            ActorRefData.FinishActorRefDataBuffer(b, ActorRefData.CreateActorRefData(b, rows));
-            return b.SizedByteArray();
         }
 
         private static Offset<ActorLvl> _actorLvl(FlatBufferBuilder _b, int _id)
@@ -211,35 +202,22 @@ namespace DataMaker
             return ActorLvl.EndActorLvl(_b);
         }
 
-        private static byte[] _actorLvlRows()
+        private static void _actorLvlRows()
         {
-            FlatBufferBuilder b = new FlatBufferBuilder(512);
-            VectorOffset rows = ActorLvl.CreateSortedVectorOfActorLvl(b, new[] { _actorLvl(b, ALLY_GENERAL), _actorLvl(b, ENEMY_GENERAL), _actorLvl(b, ARMY) });
-            ActorLvlRefData.FinishActorLvlRefDataBuffer(b, ActorLvlRefData.CreateActorLvlRefData(b, rows));
-            return b.SizedByteArray();
+            _addRows(b => new[] { _actorLvl(b, ALLY_GENERAL), _actorLvl(b, ENEMY_GENERAL), _actorLvl(b, ARMY) });
         }
 
-        private static byte[] _soliderDoc()
+        private static void _soliderDoc()
         {
-            FlatBufferBuilder b = new FlatBufferBuilder(256);
-            VectorOffset forborn = SoliderDoc.CreateForbornVector(b, new[] { EnumArmyKindType.Wing });
-            VectorOffset rows = SoliderDoc.CreateSortedVectorOfSoliderDoc(b, new[] {
-                SoliderDoc.CreateSoliderDoc(b, id: ARMY, forbornOffset: forborn, hpStar: 1, atkStar: 1, phyDefStar: 1, magDefStar: 1) });
-            SoliderDocRefData.FinishSoliderDocRefDataBuffer(b, SoliderDocRefData.CreateSoliderDocRefData(b, rows));
-            return b.SizedByteArray();
+            _addRows(b => new[] { SoliderDoc.CreateSoliderDoc(b, id: ARMY, forbornOffset: SoliderDoc.CreateForbornVector(b, new[] { EnumArmyKindType.Wing }),
+                hpStar: 1, atkStar: 1, phyDefStar: 1, magDefStar: 1) });
         }
 
         // the shot takes 800 ms, the arrow leaves at 300 ms and flies 15 units a second
-        private static byte[] _skillLevel()
+        private static void _skillLevel()
         {
-            FlatBufferBuilder b = new FlatBufferBuilder(256);
-            StringOffset name = b.CreateString("Volley");
-            StringOffset action = b.CreateString("attack");
-            VectorOffset rows = SkillLevel.CreateSortedVectorOfSkillLevel(b, new[] {
-                SkillLevel.CreateSkillLevel(b, id: ATTACK_SKILL, nameOffset: name, level: 1, actionTime: 800f,
-                    castDistance: 600f, actionNameOffset: action) });
-            SkillLevelRefData.FinishSkillLevelRefDataBuffer(b, SkillLevelRefData.CreateSkillLevelRefData(b, rows));
-            return b.SizedByteArray();
+            _addRows(b => new[] { SkillLevel.CreateSkillLevel(b, id: ATTACK_SKILL, nameOffset: b.CreateString("Volley"), level: 1, actionTime: 800f,
+                castDistance: 600f, actionNameOffset: b.CreateString("attack")) });
         }
 
         private static byte[] _skillActiveEffectGroup()
@@ -319,14 +297,11 @@ namespace DataMaker
             return Sfx.EndSfx(_b);
         }
 
-        private static byte[] _sfxRows()
+        private static void _sfxRows()
         {
-            FlatBufferBuilder b = new FlatBufferBuilder(512);
-            VectorOffset rows = Sfx.CreateSortedVectorOfSfx(b, new[] {
+            _addRows(b => new[] {
                 _sfx(b, SFX_SKILL_FLASH, 500, EnumPlayPos.CENTER), _sfx(b, SFX_ARROW, 0, EnumPlayPos.CENTER),
                 _sfx(b, SFX_ARROW_HIT, 300, EnumPlayPos.CENTER), _sfx(b, SFX_ARMOUR_BREAK, 3000, EnumPlayPos.HEAD) });
-            SfxRefData.FinishSfxRefDataBuffer(b, SfxRefData.CreateSfxRefData(b, rows));
-            return b.SizedByteArray();
         }
 
         // the formation a general's soldiers are placed in when the battle has a view, keyed by the army
@@ -345,31 +320,29 @@ namespace DataMaker
 
         // the sounds the battle tutorial names: its background music 10003 and the battle's victory sound
         // 20129; each one clip of the audio bundle audio/audio_1 (audio_1_<id>)
-        private static byte[] _audio()
+        private static void _audio()
         {
-            FlatBufferBuilder b = new FlatBufferBuilder(256);
-            int[] ids = { 10003, 20129 };
-            Offset<Audio>[] rows = new Offset<Audio>[ids.Length];
-            for (int i = 0; i < ids.Length; i++)
+            _addRows(b =>
             {
-                Audio.StartAudioIndexVector(b, 1);
-                StructCommonResource.CreateStructCommonResource(b, 1, ids[i]);
-                rows[i] = Audio.CreateAudio(b, id: ids[i], audioIndexOffset: b.EndVector());
-            }
-            AudioRefData.FinishAudioRefDataBuffer(b, AudioRefData.CreateAudioRefData(b, Audio.CreateSortedVectorOfAudio(b, rows)));
-            return b.SizedByteArray();
+                int[] ids = { 10003, 20129 };
+                Offset<Audio>[] rows = new Offset<Audio>[ids.Length];
+                for (int i = 0; i < ids.Length; i++)
+                {
+                    Audio.StartAudioIndexVector(b, 1);
+                    StructCommonResource.CreateStructCommonResource(b, 1, ids[i]);
+                    rows[i] = Audio.CreateAudio(b, id: ids[i], audioIndexOffset: b.EndVector());
+                }
+                return rows;
+            });
         }
 
         // the battle tutorial's first step, shown on its own screen (stage, UI scene and view TUTORIAL) with no
         // condition: its window Win_Tutorial_1 of the guide bundle ui/ui_guide
-        private static byte[] _tutorial()
+        private static void _tutorial()
         {
-            FlatBufferBuilder b = new FlatBufferBuilder(256);
-            Offset<Tutorial> first = Tutorial.CreateTutorial(b, id: 1, conditionGroupObjOffset: b.CreateString(string.Empty),
+            _addRows(b => new[] { Tutorial.CreateTutorial(b, id: 1, conditionGroupObjOffset: b.CreateString(string.Empty),
                 tutorialInfoOffset: b.CreateString("ui/ui_guide.unity3d:Win_Tutorial_1"),
-                endNodeIdOffset: b.CreateString("TUTORIAL:TUTORIAL:TUTORIAL"));
-            TutorialRefData.FinishTutorialRefDataBuffer(b, TutorialRefData.CreateTutorialRefData(b, Tutorial.CreateSortedVectorOfTutorial(b, new[] { first })));
-            return b.SizedByteArray();
+                endNodeIdOffset: b.CreateString("TUTORIAL:TUTORIAL:TUTORIAL")) });
         }
 
         // a dialogue and an optional tutorial fire once their condition holds (an empty or unread condition always
