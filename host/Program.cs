@@ -35,26 +35,8 @@ namespace Host
                 Application.Root = root;
             Console.WriteLine("[host] data root " + Application.Root);
             if (noTutorial)
-            {
-                SLGGame.LocalSave.SetBool("SLGTutorialToggle", false);
-                SLGGame.LocalSave.SetBool("SLGTutorialBattleToggle", false);
-                Console.WriteLine("[host] tutorials switched off");
-            }
-
-            int inits = EngineLoop.RunRuntimeInitializeMethods(RuntimeInitializeLoadType.SubsystemRegistration)
-                + EngineLoop.RunRuntimeInitializeMethods(RuntimeInitializeLoadType.AfterAssembliesLoaded)
-                + EngineLoop.RunRuntimeInitializeMethods(RuntimeInitializeLoadType.BeforeSplashScreen);
-            Assets.loadSettings();
-            inits += EngineLoop.RunRuntimeInitializeMethods(RuntimeInitializeLoadType.BeforeSceneLoad);
-
-            StandInServerSet servers = StandInServerSet.start(ALSOGlobalSetting.Instance, withLoginServer);
-
-            string scene = Path.Combine(Application.dataPath, "Scenes", "Boot.json");
-            SceneLoader.Report report = SceneLoader.load(scene);
-            inits += EngineLoop.RunRuntimeInitializeMethods(RuntimeInitializeLoadType.AfterSceneLoad);
-            Console.WriteLine("[host] " + inits + " [RuntimeInitializeOnLoadMethod] methods run");
-            foreach (string missing in report.missingTypes)
-                Console.WriteLine("[host] boot scene: class " + missing + " is not in the build");
+                switchTutorialsOff();
+            StandInServerSet servers = boot(withLoginServer);
 
             // frames at 30 a second of real time, so the servers' answers arrive within the frames they would
             string stage = null;
@@ -64,7 +46,7 @@ namespace Host
             {
                 EngineLoop.Tick();
                 frame++;
-                string now = _stageName();
+                string now = stageName();
                 if (now != stage)
                 {
                     stage = now;
@@ -81,7 +63,39 @@ namespace Host
             return 0;
         }
 
-        private static string _stageName()
+        /// <summary> switches the game's tutorials off on this machine and saves it, as its debug panel does </summary>
+        public static void switchTutorialsOff()
+        {
+            SLGGame.LocalSave.SetBool("SLGTutorialToggle", false);
+            SLGGame.LocalSave.SetBool("SLGTutorialBattleToggle", false);
+            Console.WriteLine("[host] tutorials switched off");
+        }
+
+        /// <summary>
+        /// the engine's part up to the first frame: the [RuntimeInitializeOnLoadMethod] methods, the settings
+        /// assets, the server stand-ins (given back to be stopped) and the boot scene
+        /// </summary>
+        public static StandInServerSet boot(bool _withLoginServer)
+        {
+            int inits = EngineLoop.RunRuntimeInitializeMethods(RuntimeInitializeLoadType.SubsystemRegistration)
+                + EngineLoop.RunRuntimeInitializeMethods(RuntimeInitializeLoadType.AfterAssembliesLoaded)
+                + EngineLoop.RunRuntimeInitializeMethods(RuntimeInitializeLoadType.BeforeSplashScreen);
+            Assets.loadSettings();
+            inits += EngineLoop.RunRuntimeInitializeMethods(RuntimeInitializeLoadType.BeforeSceneLoad);
+
+            StandInServerSet servers = StandInServerSet.start(ALSOGlobalSetting.Instance, _withLoginServer);
+
+            string scene = Path.Combine(Application.dataPath, "Scenes", "Boot.json");
+            SceneLoader.Report report = SceneLoader.load(scene);
+            inits += EngineLoop.RunRuntimeInitializeMethods(RuntimeInitializeLoadType.AfterSceneLoad);
+            Console.WriteLine("[host] " + inits + " [RuntimeInitializeOnLoadMethod] methods run");
+            foreach (string missing in report.missingTypes)
+                Console.WriteLine("[host] boot scene: class " + missing + " is not in the build");
+            return servers;
+        }
+
+        /// <summary> the class name of the current game stage, null before the first </summary>
+        public static string stageName()
         {
             _AALBasicGameStage s = ALGameStageCore.instance.curGameStage;
             return s == null ? null : s.GetType().Name;

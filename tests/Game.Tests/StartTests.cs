@@ -145,17 +145,7 @@ namespace Game.Tests
         {
             // a fresh data root: the committed data without the switches another start saved
             string root = Path.Combine(Path.GetTempPath(), "start-tutorial-" + Guid.NewGuid().ToString("N"));
-            string repo = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(repo, "Game.csproj")))
-                repo = Path.GetDirectoryName(repo);
-            repo = Path.Combine(repo, "UnityData");
-            foreach (string dir in new[] { "Data", "StreamingAssets" })
-                foreach (string f in Directory.GetFiles(Path.Combine(repo, dir), "*", SearchOption.AllDirectories))
-                {
-                    string to = Path.Combine(root, Path.GetRelativePath(repo, f));
-                    Directory.CreateDirectory(Path.GetDirectoryName(to));
-                    File.Copy(f, to);
-                }
+            GameStart.copyDataRoot(root);
             try
             {
                 // its content loads (the music 10003 with it, the loading screen runs out by about frame 80)

@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using GarvaFen;
+using SLGGame.RefData;
+using StandInServers;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The one start the job tests share: the program booted in this process as the host boots it
+    /// (Host.Program.boot), tutorials off, on a temporary copy of the data root, ticked to the main city.
+    /// Its settings give the server stand-ins other ports than the host's (StartTests runs hosts
+    /// beside it) and print the protocol, so the game logs each request it sends with its values.
+    /// </summary>
+    public sealed class GameStart : IDisposable
+    {
+        private readonly string _m_root = Path.Combine(Path.GetTempPath(), "game-start-" + Guid.NewGuid().ToString("N"));
+        /// <summary> the game's log since the start </summary>
+        public readonly List<string> log = new List<string>();
+        private readonly StandInServerSet _m_servers;
+
+        public GameStart()
+        {
+            copyDataRoot(_m_root);
+            string setting = Path.Combine(_m_root, "Data", "Resources", "ALSOGlobalSetting.json");
+            File.WriteAllText(setting, File.ReadAllText(setting).Replace("15101", "35101").Replace("18080", "38080")
+                .Replace("\"printProtocol\": false", "\"printProtocol\": true"));
+            Application.logMessageReceivedThreaded += (_m, _s, _t) => { lock (log) log.Add(_m); };
+
+            Application.Root = _m_root;
+            // what earlier tests of this process left: the settings read from another root, the tables inited
+            ALSOGlobalSetting.Instance = null;
+            foreach (string flag in new[] { "_m_loaded", "_m_inited" })
+                typeof(CLRefDataModule).GetField(flag, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
+            Host.Program.switchTutorialsOff();
+            _m_servers = Host.Program.boot(true);
+            tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
+            ticks(30);
+        }
+
+        /// <summary> a fresh data root at _root: the repo's UnityData Data and StreamingAssets, without what a start saved </summary>
+        public static void copyDataRoot(string _root)
+        {
+            string repo = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(repo, "Game.csproj")))
+                repo = Path.GetDirectoryName(repo);
+            repo = Path.Combine(repo, "UnityData");
+            foreach (string dir in new[] { "Data", "StreamingAssets" })
+                foreach (string f in Directory.GetFiles(Path.Combine(repo, dir), "*", SearchOption.AllDirectories))
+                {
+                    string to = Path.Combine(_root, Path.GetRelativePath(repo, f));
+                    Directory.CreateDirectory(Path.GetDirectoryName(to));
+                    File.Copy(f, to);
+                }
+        }
+
+        /// <summary> ticks frames at 30 a second of real time until _done holds; fails after _seconds </summary>
+        public void tickUntil(Func<bool> _done, double _seconds = 10)
+        {
+            Stopwatch w = Stopwatch.StartNew();
+            while (!_done() && w.Elapsed.TotalSeconds < _seconds)
+                ticks(1);
+            Assert.True(_done(), "not reached within " + _seconds + " s");
+        }
+
+        /// <summary> _frames frames at 30 a second of real time, so the servers' answers arrive as they would </summary>
+        public void ticks(int _frames)
+        {
+            for (int i = 0; i < _frames; i++)
+            {
+                EngineLoop.Tick();
+                Thread.Sleep(33);
+            }
+        }
+
+        /// <summary> a tap on a part: the listeners the window's code put on its Button (ALUGUICommon.combineBtnClick) </summary>
+        public static void press(GameObject _part)
+        {
+            _part.GetComponent<Button>().onClick.Invoke();
+        }
+
+        /// <summary> the game's protocol log lines of the requests it sent of class _mes </summary>
+        public List<string> sent(string _mes)
+        {
+            lock (log)
+                return log.FindAll(l => l.Contains("C -> S: " + _mes + " "));
+        }
+
+        public void Dispose()
+        {
+            _m_servers.stop();
+            Directory.Delete(_m_root, true);
+        }
+    }
+
+    /// <summary> the job tests: one start, run after the other tests (which move the data root or tick the engine) </summary>
+    [CollectionDefinition("GameStart", DisableParallelization = true)]
+    public class GameStartCollection : ICollectionFixture<GameStart> { }
+}
