@@ -1,4 +1,4 @@
-// Guild, mail, chat, the lord, items: the lord's portrait (MasterIconDoc).
+// Guild, mail, chat, the lord, items: the lord's portrait (MasterIconDoc), the length of the lord's name (General).
 
 namespace DataMaker
 {
@@ -7,6 +7,8 @@ namespace DataMaker
         private static void _social(string _dir)
         {
             _write(_dir, "MasterIconDoc.bytes", _masterIconDoc());
+            // the lord's name: 2 to 16 characters
+            _addGeneral(b => g => { General.AddMasterNameMin(g, 2); General.AddMasterNameMax(g, 16); });
         }
 
         /// <summary> the lord's portrait </summary>
