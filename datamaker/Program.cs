@@ -46,6 +46,8 @@ namespace DataMaker
             _worldMap(dir);
             _social(dir);
             _shop(dir);
+            _mail(dir);
+            _tutorialSteps(dir);
             _write(dir, "General.bytes", _general());
             _writeRows(dir);
             _firstRows(dir);

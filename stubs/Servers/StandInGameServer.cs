@@ -88,6 +88,8 @@ namespace StandInServers
             _startWorldMap();
             _startSocial();
             _startShop();
+            _startMail();
+            _startTutorial();
         }
 
         /// <summary> a new uid for an object of this account (building, hero, item, mail, march...) </summary>
@@ -102,6 +104,8 @@ namespace StandInServers
         partial void _startWorldMap();
         partial void _startSocial();
         partial void _startShop();
+        partial void _startMail();
+        partial void _startTutorial();
     }
 
     /// <summary> a part's answer to a request, given the account of the connection's uid </summary>
@@ -131,6 +135,8 @@ namespace StandInServers
             _registerWorldMap();
             _registerSocial();
             _registerShop();
+            _registerMail();
+            _registerTutorial();
         }
 
         partial void _registerBuildings();
@@ -139,6 +145,8 @@ namespace StandInServers
         partial void _registerWorldMap();
         partial void _registerSocial();
         partial void _registerShop();
+        partial void _registerMail();
+        partial void _registerTutorial();
 
         /// <summary> a part's own answer to the request _main/_sub (in place of the generic reply) </summary>
         private void answer(int _main, int _sub, StandInAnswer _answer)
