@@ -38,6 +38,10 @@ namespace StandInServers
         /// <summary> the first area of the city map, unlocked (unlock stage 2) </summary>
         public const int CITY_AREA_ID = 1;
         public const int CITY_AREA_UNLOCKED = 2;
+        /// <summary> the first team (TeamType 0): the hero leading soldiers of the army actor 3001 (SoliderDoc) </summary>
+        public const int TEAM_TYPE = 0;
+        public const int SOLDIER_ID = 3001;
+        public const int TEAM_SOLDIERS = 10;
     }
 
     /// <summary>
@@ -55,6 +59,9 @@ namespace StandInServers
         public readonly List<GC2GS_CityMapInfo> cityAreas = new List<GC2GS_CityMapInfo>();
         public readonly List<GC2GS_BldgInfo> buildings = new List<GC2GS_BldgInfo>();
         public readonly List<GC2GS_ActorInfo> heroes = new List<GC2GS_ActorInfo>();
+        public readonly List<GC2GS_TeamDetailedInfo> teams = new List<GC2GS_TeamDetailedInfo>();
+        /// <summary> the lord has named himself once (at 0 the main window asks for a name first) </summary>
+        public int renameTimes = 1;
         private long _m_lastUid;
 
         public StandInAccount(long _uid)
@@ -81,6 +88,16 @@ namespace StandInServers
             hero.setGrade(0);
             hero.setStarLevel(StandInStartingCity.HERO_STAR_LEVEL);
             heroes.Add(hero);
+
+            GC2GS_TeamActorInfo leader = new GC2GS_TeamActorInfo();
+            leader.setActorId(StandInStartingCity.HERO_REF_ID);
+            leader.setIndex(0);
+            leader.setType(StandInStartingCity.SOLDIER_ID);
+            leader.setQuanity(StandInStartingCity.TEAM_SOLDIERS);
+            GC2GS_TeamDetailedInfo team = new GC2GS_TeamDetailedInfo();
+            team.setType(StandInStartingCity.TEAM_TYPE);
+            team.getActorList().Add(leader);
+            teams.Add(team);
 
             _startBuildings();
             _startArmy();
@@ -343,6 +360,8 @@ namespace StandInServers
             res.getCityMapList().AddRange(_account.cityAreas);
             res.getBldgList().AddRange(_account.buildings);
             res.getActorList().AddRange(_account.heroes);
+            res.getTeamList().AddRange(_account.teams);
+            res.setRenameTimes(_account.renameTimes);
             return res;
         }
     }
