@@ -1,4 +1,6 @@
-// Mail, the lord and items: no rows yet.
+// Mail, the lord and items: the items of the account's bag and mails (Item; the speed-up's SpeedUp row, the bundle's
+// ResBundle row), the war report of a won fight with a monster (BattleReport, the kind the report mail names), the
+// lord's second portrait (MasterIconDoc) and the diamonds a rename costs once the first is used (General.RePlayerName).
 
 namespace DataMaker
 {
@@ -6,6 +8,56 @@ namespace DataMaker
     {
         private static void _mail(string _dir)
         {
+            _addRows(b => new[] {
+                _item(b, StandInMail.SPEED_UP_ITEM_ID, EnumItemType.SpeedUp, "SpeedUp"),
+                _item(b, StandInMail.BAG_ITEM_ID, EnumItemType.GiftBundle, "Gift"),
+                _item(b, StandInMail.MAIL_ITEM_ID, EnumItemType.GiftBundle, "MailGift"),
+                _item(b, StandInMail.BUNDLE_ITEM_ID, EnumItemType.ResBundle, "WoodBundle") });
+            _addRows(b => new[] { SpeedUp.CreateSpeedUp(b, id: StandInMail.SPEED_UP_ITEM_ID, speedUpType: EnumSpeedUpType.General, time: 60) });
+            _addRows(b => new[] { ResBundle.CreateResBundle(b, id: StandInMail.BUNDLE_ITEM_ID, itemType: EnumItemType.Wood, quantity: 100,
+                resIconOffset: _icons(b, ResBundle.StartResIconVector)) });
+            _addRows(b =>
+            {
+                StringOffset title = b.CreateString("MobBattleWinTitle"), content = b.CreateString("MobBattleWinContent");
+                VectorOffset bg = _icons(b, BattleReport.StartBgImageVector);
+                BattleReport.StartBattleReport(b);
+                BattleReport.AddId(b, (int)EnumBattleReport.MobBattle_Win);
+                BattleReport.AddType(b, EnumBattleReport.MobBattle_Win);
+                BattleReport.AddIcon(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
+                BattleReport.AddBgImage(b, bg);
+                BattleReport.AddMainTitle(b, title);
+                BattleReport.AddMailContent(b, content);
+                return new[] { BattleReport.EndBattleReport(b) };
+            });
+            _addRows(b =>
+            {
+                MasterIconDoc.StartMasterIconDoc(b);
+                MasterIconDoc.AddId(b, StandInMail.SECOND_ICON_ID);
+                MasterIconDoc.AddMasterIcon(b, StructCommonResource.CreateStructCommonResource(b, 1, 2));
+                return new[] { MasterIconDoc.EndMasterIconDoc(b) };
+            });
+            _addGeneral(b => g =>
+            {
+                General.AddRePlayerName(g, StandInMail.RENAME_DIAMONDS);
+                // the frame and background of a green item's icon (the items above, the portraits' items)
+                General.AddItemFrameGreen(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                General.AddItemBgGreen(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+            });
+        }
+
+        /// <summary> an item of the bag, with its icon 1/1 </summary>
+        private static Offset<Item> _item(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name)
+        {
+            return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: _icons(_b, Item.StartIconVector), quality: EnumQuality.green,
+                nameKeyOffset: _b.CreateString(_name), diamondPrice: 10, desOffset: _b.CreateString(_name), itemNameOffset: _b.CreateString(_name), price: 10);
+        }
+
+        /// <summary> a list of one icon 1/1, started by _start </summary>
+        private static VectorOffset _icons(FlatBufferBuilder _b, System.Action<FlatBufferBuilder, int> _start)
+        {
+            _start(_b, 1);
+            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
+            return _b.EndVector();
         }
     }
 }

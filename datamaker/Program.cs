@@ -81,6 +81,7 @@ namespace DataMaker
             Offset<Vip> vip0 = Vip.CreateVip(b,
                 id: StandInStartingCity.VIP_LEVEL,
                 vipNameOffset: b.CreateString("VIP " + StandInStartingCity.VIP_LEVEL),
+                iconOffset: _icons(b, Vip.StartIconVector),
                 vipBuildingQueueNum: 1,
                 vipScienceQueueNum: 1,
                 vipEnergyLimit: 100);

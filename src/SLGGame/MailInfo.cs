@@ -135,6 +135,9 @@ namespace SLGGame
 
             mailMultiType = GetMultiType(mailSpecType);
             title = GetString(_mail.getTitle());
+            // a war report's title, text and icons are its kind's BattleReport row
+            if (mailMainType == MailMainType.WarReport)
+                LoadBattleReport((EnumBattleReport)mailInfoType);
             subTitle = string.Empty;
             reqNameAction = null;
             // (-1,-1) means that no letter coordinate has been parsed yet, which GetCoordinate

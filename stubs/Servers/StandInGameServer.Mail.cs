@@ -1,16 +1,121 @@
 // Stand-in for the game server's answers of the Mail part (mail, the lord and items).
-// In _registerMail: its own answers (answer(main, sub, (c, req, account) => ...)), its pushes after
-// the login (afterLogin((c, account) => ...)) and its timed pushes (pushLater / later). In
-// StandInAccount._startMail: its account data. Requests no part answers get the generic reply.
+// The account's mails (a system mail with an item attached, two plain ones, the report of a won fight with a
+// monster) are pushed (100/17) when the client, in the game, asks for the list (11/6); its bag goes out in 1/2 (the core). Mails are read (11/3),
+// their items taken (11/1, the items pushed as gained 100/2), kept (11/5) and deleted (11/4); a report's
+// content (11/8) and its battle (2/3) are the account's; a shared report is the account's mail (11/13).
+// A new name (1/12) is kept; a used item (6/1) leaves the bag (100/6).
 using System;
 using System.Collections.Generic;
+using System.Text;
+using GC2GS;
+using GC2GS.p001_BasicOp;
+using GC2GS.p002_FightOp;
+using GC2GS.p006_ItemOp;
+using GC2GS.p011_InteractionOp;
+using GC2GS.p011_MailOp;
+using GC2GS.p100_NoticeOp;
+using SLGBattle;
+using SLGGame.RefData;
 
 namespace StandInServers
 {
+    /// <summary> the ids the stand-in's account and the config rows of mail, the lord and items share </summary>
+    public static class StandInMail
+    {
+        /// <summary> Item keys: a speed-up (SpeedUp row, general), a gift in the bag, the gift a mail brings, a wood bundle (ResBundle row) </summary>
+        public const int SPEED_UP_ITEM_ID = 16001;
+        public const int BAG_ITEM_ID = 16002;
+        public const int MAIL_ITEM_ID = 16003;
+        public const int BUNDLE_ITEM_ID = 16004;
+        public const int SPEED_UP_ITEMS = 5, BAG_ITEMS = 1, MAIL_ITEMS = 2;
+        /// <summary> MasterIconDoc key of the second portrait </summary>
+        public const int SECOND_ICON_ID = 2;
+        /// <summary> diamonds a rename costs after the first (General.RePlayerName), and the account's diamonds </summary>
+        public const int RENAME_DIAMONDS = 100;
+        public const int DIAMONDS = 1000;
+        /// <summary> titles of the system mails: with an item, to keep, to delete </summary>
+        public const string GIFT_MAIL = "Gift", KEEP_MAIL = "Keep", OLD_MAIL = "Old";
+        public const long BATTLE_SEED = 42;
+    }
+
     public sealed partial class StandInAccount
     {
+        public readonly List<GC2GS_MailInfo> mails = new List<GC2GS_MailInfo>();
+        /// <summary> the report mail's content (11/8) and its battle's id and record (2/3) </summary>
+        public byte[] reportContent;
+        public long battleId;
+
         partial void _startMail()
         {
+            diamonds = StandInMail.DIAMONDS;
+            items.Add(_item(StandInMail.SPEED_UP_ITEM_ID, StandInMail.SPEED_UP_ITEMS));
+            items.Add(_item(StandInMail.BAG_ITEM_ID, StandInMail.BAG_ITEMS));
+            GC2GS_MailInfo gift = _mail(MailMainTypeSystem, StandInMail.GIFT_MAIL);
+            gift.getInfos().Add(_item(StandInMail.MAIL_ITEM_ID, StandInMail.MAIL_ITEMS));
+            mails.Add(gift);
+            mails.Add(_mail(MailMainTypeSystem, StandInMail.KEEP_MAIL));
+            mails.Add(_mail(MailMainTypeSystem, StandInMail.OLD_MAIL));
+            mails.Add(_mail(MailMainTypeWarReport, string.Empty));
+            mails[3].setSubType((int)EnumBattleReport.MobBattle_Win);
+            battleId = newUid();
+            GC2GS_MobBattle_Win_Content report = new GC2GS_MobBattle_Win_Content();
+            report.setTargetX(StandInStartingCity.CITY_POS_X + 1);
+            report.setTargetY(StandInStartingCity.CITY_POS_Y);
+            report.setAtkIcon(StandInStartingCity.ICON_ID);
+            report.setAtkName(name);
+            report.setAtkLvl(level);
+            report.setAtkGuildCode(string.Empty);
+            report.setAtkGuildName(string.Empty);
+            // the outline of the two teams, as the report reads it: compressed json of a MailDataRecord
+            MailDataRecord outline = new MailDataRecord { MyTeamData = new TeamServerData(), EnemyTeamData = new TeamServerData() };
+            report.setBattleOutline(Services.ZipService.CompressString(UnityEngine.JsonUtility.ToJson(outline)));
+            report.setBattleDetailsId(battleId);
+            reportContent = report.makePackage();
+        }
+
+        private const int MailMainTypeSystem = 1, MailMainTypeWarReport = 2;
+
+        private static GC2GS_ItemInfo _item(int _id, int _count)
+        {
+            GC2GS_ItemInfo item = new GC2GS_ItemInfo();
+            item.setItemId(_id);
+            item.setQuanity(_count);
+            return item;
+        }
+
+        private GC2GS_MailInfo _mail(int _mainType, string _title)
+        {
+            GC2GS_MailInfo mail = new GC2GS_MailInfo();
+            mail.setId(newUid());
+            mail.setMainType(_mainType);
+            mail.setReceiverId(uid);
+            mail.setTitle(Encoding.UTF8.GetBytes(_title));
+            mail.setContent(Encoding.UTF8.GetBytes(_title));
+            long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            mail.setSTime(now - mails.Count);
+            mail.setETime(now + 86400 * 30);
+            return mail;
+        }
+
+        /// <summary> adds _count of item _id to the bag (a negative count takes them out) </summary>
+        public void addItem(int _id, int _count)
+        {
+            lock (items)
+            {
+                GC2GS_ItemInfo held = items.Find(i => i.getItemId() == _id);
+                if (held == null)
+                    items.Add(held = _item(_id, 0));
+                held.setQuanity(held.getQuanity() + _count);
+                if (held.getQuanity() <= 0)
+                    items.Remove(held);
+            }
+        }
+
+        /// <summary> the account's mail of id _id (null when it is gone) </summary>
+        public GC2GS_MailInfo mail(long _id)
+        {
+            lock (mails)
+                return mails.Find(m => m.getId() == _id);
         }
     }
 
@@ -18,6 +123,90 @@ namespace StandInServers
     {
         partial void _registerMail()
         {
+            // the list the client asks for once in the game (11/6, whose reply it only checks) comes as the mail push
+            answer(11, 6, (c, req, account) =>
+            {
+                GC2GS_100_017_MailNoticeRes push = new GC2GS_100_017_MailNoticeRes();
+                lock (account.mails)
+                    push.getMailList().AddRange(account.mails);
+                c.send(replyTo(req));
+                c.send(push);
+            });
+            answer(11, 3, (c, req, account) =>
+            {
+                GC2GS_011_003_ReadMailRes r = (GC2GS_011_003_ReadMailRes)replyTo(req);
+                foreach (long id in r.getIds())
+                    account.mail(id)?.setReadState(1);
+                c.send(r);
+            });
+            answer(11, 5, (c, req, account) =>
+            {
+                GC2GS_011_005_CollectMailRes r = (GC2GS_011_005_CollectMailRes)replyTo(req);
+                account.mail(r.getId()).setCollectState(1);
+                c.send(r);
+            });
+            answer(11, 4, (c, req, account) =>
+            {
+                GC2GS_011_004_DelMailRes r = (GC2GS_011_004_DelMailRes)replyTo(req);
+                lock (account.mails)
+                    account.mails.RemoveAll(m => r.getIds().Contains(m.getId()));
+                c.send(r);
+            });
+            // the mail's items go to the bag: the reply names them, the gain push adds them
+            answer(11, 1, (c, req, account) =>
+            {
+                GC2GS_011_001_GainMailItemRes r = (GC2GS_011_001_GainMailItemRes)replyTo(req);
+                GC2GS_MailInfo mail = account.mail(req.read<GC2GS_011_001_GainMailItem>().getId());
+                mail.setGainState(1);
+                r.getItemInfos().AddRange(mail.getInfos());
+                GC2GS_100_002_GainNewItemNotice gain = new GC2GS_100_002_GainNewItemNotice();
+                foreach (GC2GS_ItemInfo item in mail.getInfos())
+                {
+                    account.addItem(item.getItemId(), item.getQuanity());
+                    gain.getItemList().Add(item);
+                }
+                c.send(r);
+                c.send(gain);
+            });
+            answer(11, 8, (c, req, account) =>
+            {
+                GC2GS_011_008_MailContentRes r = (GC2GS_011_008_MailContentRes)replyTo(req);
+                r.setContent(account.reportContent);
+                c.send(r);
+            });
+            answer(11, 13, (c, req, account) =>
+            {
+                GC2GS_011_013_GetShareWarReportRes r = (GC2GS_011_013_GetShareWarReportRes)replyTo(req);
+                r.setInfo(account.mail(req.read<GC2GS_011_013_GetShareWarReport>().getId2()));
+                c.send(r);
+            });
+            answer(2, 3, (c, req, account) =>
+            {
+                GC2GS_002_003_GetBattleDetailRes r = (GC2GS_002_003_GetBattleDetailRes)replyTo(req);
+                BattleRecord record = new BattleRecord();
+                record.Head.RandomSeed = StandInMail.BATTLE_SEED;
+                record.Head.Victory = true;
+                record.Head.DateTime = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
+                r.setBattleDetails(record.GetSerializableStruct().makePackage());
+                c.send(r);
+            });
+            answer(1, 12, (c, req, account) =>
+            {
+                GC2GS_001_012_UserNameRes r = (GC2GS_001_012_UserNameRes)replyTo(req);
+                account.name = r.getNewName();
+                r.setRenameTimes(++account.renameTimes);
+                c.send(r);
+            });
+            // the used items leave the bag
+            answer(6, 1, (c, req, account) =>
+            {
+                GC2GS_ItemInfo used = req.read<GC2GS_006_001_ItemUse>().getItem();
+                account.addItem(used.getItemId(), -used.getQuanity());
+                GC2GS_100_006_DeleteItemNotice del = new GC2GS_100_006_DeleteItemNotice();
+                del.getItemList().Add(used);
+                c.send(replyTo(req));
+                c.send(del);
+            });
         }
     }
 }

@@ -56,6 +56,9 @@ namespace StandInServers
         public int level = 1;
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000;
         public int energy = 100;
+        public int diamonds;
+        /// <summary> the bag (1/2's other items) </summary>
+        public readonly List<GC2GS_ItemInfo> items = new List<GC2GS_ItemInfo>();
         public readonly List<GC2GS_CityMapInfo> cityAreas = new List<GC2GS_CityMapInfo>();
         public readonly List<GC2GS_BldgInfo> buildings = new List<GC2GS_BldgInfo>();
         public readonly List<GC2GS_ActorInfo> heroes = new List<GC2GS_ActorInfo>();
@@ -352,6 +355,7 @@ namespace StandInServers
             res.setIron(_account.iron);
             res.setGrain(_account.grain);
             res.setEnergy(_account.energy);
+            res.setDiamondBuy(_account.diamonds);
             res.setServerId(1);
             res.setLastOnlineLv(1);
             res.setLanguageType(0);
@@ -362,6 +366,8 @@ namespace StandInServers
             res.getActorList().AddRange(_account.heroes);
             res.getTeamList().AddRange(_account.teams);
             res.setRenameTimes(_account.renameTimes);
+            lock (_account.items)
+                res.getOtherItemList().AddRange(_account.items);
             return res;
         }
     }
