@@ -1,0 +1,226 @@
+using System.Linq;
+using GarvaFen;
+using SLGGame;
+using StandInServers;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The jobs of mail, the lord and items, each from the start as a player does it. The account's mails
+    /// (StandInMail) come by push after the login; its bag comes in the user info.
+    /// </summary>
+    [Collection("GameStart")]
+    public class MailLordItemJobTests
+    {
+        private readonly GameStart _m_start;
+
+        public MailLordItemJobTests(GameStart _start) { _m_start = _start; }
+
+        private static MailInfo _mail(string _title)
+        {
+            return MailMgr.instance.mailInfoDic.Values.First(m => m.title == _title);
+        }
+
+        /// <summary> the mail list from the main window, and a mail opened as its row opens it (GUIWndMailListItem.ReadMail) </summary>
+        private MailInfo _openMail(string _title)
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnMail);
+            _m_start.tickUntil(() => GUIWndMailList.instance.isShow);
+            MailInfo mail = _mail(_title);
+            GUIWndSystemMail.instance.OpenWnd(mail);
+            _m_start.tickUntil(() => GUIWndSystemMail.instance.isShow);
+            return mail;
+        }
+
+        private static void _closeMail()
+        {
+            if (GUIWndSystemMail.instance.isShow)
+                GameStart.press(GUIWndSystemMail.instance.wnd.btnClose);
+            GUIWndMailList.instance.hideWnd();
+        }
+
+        // The mail list shows the pushed system mails with their items; a mail opened is read (11/3).
+        [Fact]
+        public void TheMailListShowsTheMailsAndAMailIsRead()
+        {
+            MailInfo keep = _openMail(StandInMail.KEEP_MAIL);
+            Assert.Contains(GUIWndMailList.instance.mailList, m => m.title == StandInMail.GIFT_MAIL
+                && m.itemList.Single().itemRef.Id == StandInMail.MAIL_ITEM_ID && m.itemList[0].count == StandInMail.MAIL_ITEMS);
+            _m_start.tickUntil(() => keep.isRead);
+            _closeMail();
+        }
+
+        // A mail's items are taken (11/1) into the bag; a mail is kept (11/5); a mail is deleted (11/4).
+        [Fact]
+        public void AMailsItemsAreTakenAMailKeptAndOneDeleted()
+        {
+            MailInfo gift = _openMail(StandInMail.GIFT_MAIL);
+            int held = ItemMgr.instance.GetItemCount(StandInMail.MAIL_ITEM_ID);
+            GameStart.press(GUIWndSystemMail.instance.wnd.btnRecReward);
+            _m_start.tickUntil(() => gift.isGain && ItemMgr.instance.GetItemCount(StandInMail.MAIL_ITEM_ID) == held + StandInMail.MAIL_ITEMS);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow);
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            _closeMail();
+
+            MailInfo keep = _openMail(StandInMail.KEEP_MAIL);
+            GameStart.press(GUIWndSystemMail.instance.wnd.btnCollect);
+            _m_start.tickUntil(() => keep.isCollect);
+            _closeMail();
+
+            _openMail(StandInMail.OLD_MAIL);
+            GameStart.press(GUIWndSystemMail.instance.wnd.btnDel);
+            _m_start.tickUntil(() => !MailMgr.instance.mailInfoDic.Values.Any(m => m.title == StandInMail.OLD_MAIL));
+            _closeMail();
+        }
+
+        /// <summary> the war report, opened from the list as its row opens it (11/8 for its content) </summary>
+        private MailInfo _openReport()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnMail);
+            _m_start.tickUntil(() => GUIWndMailList.instance.isShow);
+            MailInfo report = MailMgr.instance.mailInfoDic.Values.First(m => m.mailMainType == MailMainType.WarReport);
+            GUIWndMailBattleRecord.instance.GetRecordInfoOpenWnd(report);
+            _m_start.tickUntil(() => GUIWndMailBattleRecord.instance.isShow);
+            return report;
+        }
+
+        // The report's content (11/8) shows the teams' outline; its replay (2/3) enters the replay stage, and
+        // quitting the replay goes back to the city and the report.
+        [Fact]
+        public void AWarReportOpensAndItsBattleIsReplayed()
+        {
+            MailInfo report = _openReport();
+            Assert.NotNull(report.mailDataRecord);
+            Assert.NotEqual(0, report.detailsID);
+
+            GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnRePlay);
+            _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is ReplayBattleStage);
+            Assert.Equal(StandInMail.BATTLE_SEED, MailMgr.instance.MailBattleRecord.Head.RandomSeed);
+            Assert.Same(report, MailMgr.instance.CurPlayMailInfo);
+
+            // the battle window's pause (its HUD stays a blank view here): the pause window, quit
+            _m_start.tickUntil(() => SingletonMonoBehaviour<BattleControllerMono>.Instance.CurrentBattle != null);
+            Assert.True(SingletonMonoBehaviour<BattleControllerMono>.Instance.CurrentBattle.Contexts.meta.isReplay);
+            GUIWndBattlePause.instance.ShowWnd(0);
+            _m_start.tickUntil(() => GUIWndBattlePause.instance.isShow);
+            GameStart.press(GUIWndBattlePause.instance.wnd.btnQuit);
+            _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is WCGGStageMain && GUIWndMailBattleRecord.instance.isShow, 30);
+            GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnClose);
+            GUIWndMailList.instance.hideWnd();
+            // the replay let go of every window, and the main UI scene, never left, is not inited again:
+            // the main window and the tip show again as that scene shows them once inited
+            GUIWndMain.instance.showWnd();
+            GUIWndTipMessage.instance.showWnd();
+            _m_start.tickUntil(() => GUIWndMain.instance.isShow && null != GUIWndMain.instance.wnd && null != GUIWndTipMessage.instance.wnd);
+        }
+
+        // A report is shared to the world chat (11/12); a shared report opens as a chat row opens it
+        // (GUIWndChatInfoItem: 11/13 gives the mail, its window opens).
+        [Fact]
+        public void AWarReportIsShared()
+        {
+            MailInfo report = _openReport();
+            GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnShare);
+            _m_start.tickUntil(() => GUIWndPosShare.instance.isShow);
+            GameStart.press(GUIWndPosShare.instance.wnd.btnShare);
+            _m_start.tickUntil(() => GUIWndTipMessage.instance.wnd.txtContent.text == SLGLanguageSqlite.instance.GetLanguage("ShareSuccess"));
+            GameStart.press(GUIWndPosShare.instance.wnd.btnClose);
+            GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnClose);
+
+            MailMgr.instance.GetShareReport(CharacterMgr.instance.PlayerId, report.sId);
+            _m_start.tickUntil(() => MailMgr.instance.shareReportDic.ContainsKey(report.sId) && GUIWndMailBattleRecord.instance.isShow);
+            GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnClose);
+            GUIWndMailList.instance.hideWnd();
+        }
+
+        private void _openLord()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.headBtn);
+            _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
+        }
+
+        // The lord window shows the lord's name, level and exp (PlayerExp); its power window lists the
+        // power of each kind (13/8).
+        [Fact]
+        public void TheLordsProfileAndPowerShow()
+        {
+            _openLord();
+            GUIMonoPlayerInfoDetail detail = GUIWndPlayerInfoDetail.instance.wnd;
+            Assert.Equal(CharacterMgr.instance.PlayerName, detail.playerInfoItem.nameTxt.text);
+            Assert.Equal(CharacterMgr.instance.PlayerLevel.ToString(), detail.playerInfoItem.expLevelTxt.text);
+
+            GameStart.press(detail.iteriorItem.strengthBtn);
+            _m_start.tickUntil(() => GUIWndPlayerStrengthPoint.instance.isShow);
+            // a row for each kind of power
+            Assert.NotEmpty(GUIWndPlayerStrengthPoint.instance.wnd.PlayerStrengthPointContainerMono.itemContainer.GetComponentsInChildren<GUIMonoPlayerStrengthPointItem>(true));
+            GUIWndPlayerStrengthPoint.instance.hideWnd();
+            GameStart.press(detail.closeBtn);
+        }
+
+        // From a typed name that passed the check (7/2, LordWindowTests): the account has renamed once, so the
+        // input shows the cost in diamonds and its confirm asks again; 1/12 names the lord.
+        [Fact]
+        public void TheLordIsRenamed()
+        {
+            new LordWindowTests(_m_start).ATypedNameReachesTheNameCheck();
+            Assert.True(GUIWndGeneralTextInput.instance.wnd.goCost.activeSelf);
+
+            GameStart.press(GUIWndGeneralTextInput.instance.wnd.btnSure);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => CharacterMgr.instance.PlayerName == "Lord Tester");
+            Assert.Equal(2, CharacterMgr.instance.ReNameTimes);
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
+        }
+
+        // The second portrait is chosen and sent (13/5): the lord's head is it.
+        [Fact]
+        public void TheLordsPortraitIsChanged()
+        {
+            _openLord();
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.changeIconBtn);
+            _m_start.tickUntil(() => GUIWndPlayerIconSelect.instance.isShow);
+            GUIMonoPlayerIconSelectItem[] icons = GUIWndPlayerIconSelect.instance.wnd.GetComponentsInChildren<GUIMonoPlayerIconSelectItem>();
+            // the portraits in the grid's order: the second is not the lord's
+            GameStart.press(icons[1].selBtn);
+            GameStart.press(GUIWndPlayerIconSelect.instance.wnd.comfirmBtn);
+            _m_start.tickUntil(() => CharacterMgr.instance.HeadId == StandInMail.SECOND_ICON_ID);
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
+        }
+
+        // The bag shows the account's items; the first (the speed-ups) is used from its details (6/1) through
+        // the batch window: one fewer is held.
+        [Fact]
+        public void AnItemIsUsedFromTheBag()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnBackpack);
+            _m_start.tickUntil(() => GUIWndBackpackView.instance.isShow);
+            int held = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
+            // the grid lays out its items the frame after it shows
+            _m_start.tickUntil(() => null != GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.BAG_ITEM_ID));
+            GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
+            _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
+            GameStart.press(GUIWndBatchUse.instance.wnd.btnUse);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1);
+            GUIWndBackpackView.instance.hideWnd();
+        }
+
+        // A wood bundle not held is bought and used at once (6/2) from the wood window of the main window:
+        // what it gives is shown.
+        [Fact]
+        public void AnItemIsBoughtAndUsed()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnWood);
+            _m_start.tickUntil(() => GUIWndResBundleUse.instance.isShow);
+            GUIMonoResBundleUseItem bundle = GUIWndResBundleUse.instance.wnd.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>(true).First();
+            GameStart.press(bundle.btnBuy);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow);
+            Assert.Contains(_m_start.sent("GC2GS_006_002_ItemBuyToUse"), l => l.Contains(StandInMail.BUNDLE_ITEM_ID.ToString()));
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            GUIWndResBundleUse.instance.hideWnd();
+        }
+    }
+}
