@@ -3,7 +3,6 @@ using GarvaFen;
 using SLGGame;
 using StandInServers;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
