@@ -62,6 +62,10 @@ namespace GarvaFen
                         continue;
                     System.Type ft = f.FieldType;
                     bool game = null == ft.Namespace || !ft.Namespace.StartsWith("UnityEngine");
+                    // an abstract engine part (a container's LayoutGroup) is the first kind of it the engine has
+                    System.Type kind = ft;
+                    if (!game && ft.IsAbstract && typeof(Component).IsAssignableFrom(ft))
+                        ft = System.Array.Find(kind.Assembly.GetTypes(), k => kind.IsAssignableFrom(k) && !k.IsAbstract) ?? kind;
                     object part = null;
                     if (_engine && !(typeof(Transform).IsAssignableFrom(ft) || typeof(UnityEngine.UI.Graphic).IsAssignableFrom(ft)))
                         continue;
