@@ -1,4 +1,11 @@
-// Shop, gifts, tasks, titles, arena, activities: no rows yet.
+// Shop, gifts, tasks, titles, arena, activities: the market and the arena (BuildingInfo), the rows of the game server stand-in's account (StandInShop):
+// the gold currency and the reward item (Item), the shops (Shop: each type the code names, paid in gold) and the hero
+// shop's goods (Goods), the sale gift (GiftDoc), the trigger gift (TriggerGiftDoc), the two month cards (MonthGift),
+// the seven-day sign-in (SevendaySign, its days' rewards in NormalReward), the main-line tasks (TaskListDoc,
+// TaskBaseDoc, TaskRecommendDoc), the king's and a minister's titles (GrandMapTitle) and the running activity
+// (ActivityTypeDoc).
+
+using System.Linq;
 
 namespace DataMaker
 {
@@ -6,6 +13,115 @@ namespace DataMaker
     {
         private static void _shop(string _dir)
         {
+            _addRows(b => new[] {
+                _building(b, StandInShop.MARKET_REF_ID, EnumBuildingType.Market, "Market"),
+                _building(b, StandInShop.ARENA_REF_ID, EnumBuildingType.Arena, "Arena") });
+            _addRows(b => new[] {
+                Item.CreateItem(b, id: StandInShop.GOLD_ITEM, itemType: EnumItemType.Gold, iconOffset: _icon(b), nameKeyOffset: b.CreateString("Gold"),
+                    desOffset: b.CreateString("Gold"), itemNameOffset: b.CreateString("Gold")),
+                Item.CreateItem(b, id: StandInShop.REWARD_ITEM, itemType: EnumItemType.Token, iconOffset: _icon(b), nameKeyOffset: b.CreateString("Token"),
+                    desOffset: b.CreateString("Token"), itemNameOffset: b.CreateString("Token"), diamondPrice: 1) });
+            _addRows(b => System.Array.ConvertAll((EnumShopType[])System.Enum.GetValues(typeof(EnumShopType)), t => Shop.CreateShop(b,
+                id: (int)t, refreshPriceOffset: Shop.CreateRefreshPriceVector(b, new[] { 10, 20 }), currencyId: StandInShop.GOLD_ITEM,
+                nameOffset: b.CreateString("Shop " + t), shopType: (int)t, refreshTimeOffset: Shop.CreateRefreshTimeVector(b, new[] { 8 }), manuallyRefreshable: 1)));
+            _addRows(b => new[] { Goods.CreateGoods(b, id: StandInShop.GOODS_ID, item: StandInShop.REWARD_ITEM, itemCost: 1, currency: StandInShop.GOLD_ITEM,
+                currencyCostOffset: Goods.CreateCurrencyCostVector(b, new[] { StandInShop.GOODS_PRICE }), limitTimes: 5, goodsType: EnumGoodsType.Other) });
+            // the frame and background of an item icon, by quality (a reward's item window shows them)
+            _addGeneral(b => g =>
+            {
+                foreach (System.Action<FlatBufferBuilder, Offset<StructGuildFlag>> add in new System.Action<FlatBufferBuilder, Offset<StructGuildFlag>>[] {
+                    General.AddItemFrameWhite, General.AddItemFrameGreen, General.AddItemFrameBlue, General.AddItemFramePurple, General.AddItemFrameOrange,
+                    General.AddItemFrameRed, General.AddItemFrameGold, General.AddItemBgWhite, General.AddItemBgGreen, General.AddItemBgBlue,
+                    General.AddItemBgPurple, General.AddItemBgOrange, General.AddItemBgRed, General.AddItemBgGold })
+                    add(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+            });
+            _gifts();
+            _signIn();
+            _tasks();
+            _addRows(b => new[] {
+                GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE, type: EnumGrandMapTitleType.Personal, iconOffset: _icon(b),
+                    nameKeyOffset: b.CreateString("King"), titleBuffIdListOffset: _titleBuff(b)),
+                GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE + 1, type: EnumGrandMapTitleType.Personal, iconOffset: _icon(b),
+                    nameKeyOffset: b.CreateString("Minister"), titleBuffIdListOffset: _titleBuff(b)) });
+            _addRows(b => new[] { ActivityTypeDoc.CreateActivityTypeDoc(b, id: StandInShop.ACTIVITY_ID, activityType: EnumActivityType.Resource,
+                nameOffset: b.CreateString("Gathering"), iconOffset: _icon(b), tipsOffset: b.CreateString("Gathering"), activityTime: 7, sortWeight: 1,
+                MailRewardTitleOffset: b.CreateString("Gathering"), activitySfxOffset: _icon(b)) });
+        }
+
+        private static void _gifts()
+        {
+            _addRows(b => new[] { GiftDoc.CreateGiftDoc(b, id: StandInShop.SALE_GIFT_ID, type: EnumGiftType.Activity, nameOffset: b.CreateString("Sale"),
+                desOffset: b.CreateString("Sale"), limit: 1, diamondNum: 100, itemOffset: _rewards(b, 5), guildRewardOffset: _rewards(b, 1),
+                backgroundOffset: _icon(b), dynamicOffset: _icon(b), promotionLabelOffset: _icon(b), labelTipsOffset: b.CreateString("Sale"),
+                DiscountLabelOffset: _icon(b)) });
+            _addRows(b => new[] {
+                MonthGift.CreateMonthGift(b, id: StandInShop.HERO_MONTH_CARD, diamondNum: 300, dailyRewardOffset: _rewards(b, 1)),
+                MonthGift.CreateMonthGift(b, id: StandInShop.KING_MONTH_CARD, diamondNum: 300, dailyRewardOffset: _rewards(b, 2)) });
+            // the generated builder stops before GuildReward (field 4) and Background (field 6), which the gift window reads
+            _addRows(b =>
+            {
+                StringOffset name = b.CreateString("Trigger");
+                VectorOffset free = _rewards(b, 1), cost = _rewards(b, 10), guild = _rewards(b, 1), background = _icon(b);
+                b.StartObject(7);
+                b.AddOffset(6, background.Value, 0);
+                b.AddOffset(4, guild.Value, 0);
+                b.AddOffset(3, name.Value, 0);
+                b.AddOffset(2, cost.Value, 0);
+                b.AddOffset(1, free.Value, 0);
+                b.AddInt(0, StandInShop.TRIGGER_GIFT_ID, 0);
+                return new[] { new Offset<TriggerGiftDoc>(b.EndObject()) };
+            });
+        }
+
+        /// <summary> the seven-day sign-in: the first cycle (1) and the next ones (2), day n giving n reward items </summary>
+        private static void _signIn()
+        {
+            int[] days = System.Linq.Enumerable.Range(StandInShop.SIGN_IN_REWARD, 7).ToArray();
+            _addRows(b => new[] {
+                SevendaySign.CreateSevendaySign(b, id: 1, type: EnumSignType.Unique, rewardIdOffset: SevendaySign.CreateRewardIdVector(b, days)),
+                SevendaySign.CreateSevendaySign(b, id: 2, type: EnumSignType.Loop, rewardIdOffset: SevendaySign.CreateRewardIdVector(b, days)) });
+            _addRows(b => System.Array.ConvertAll(days, d => NormalReward.CreateNormalReward(b, id: d, rewardOffset: _rewards(b, d - StandInShop.SIGN_IN_REWARD + 1))));
+        }
+
+        /// <summary> two main-line tasks of one step (a buy in the hero shop), the second recommended </summary>
+        private static void _tasks()
+        {
+            _addRows(b => new[] { StandInShop.TASK_DONE, StandInShop.TASK_NEXT }.Select(id => TaskListDoc.CreateTaskListDoc(b, id: id,
+                taskMainType: EnumTagType.MainLine, taskType: EnumTaskType.HeroShopBuy, requireListOffset: TaskListDoc.CreateRequireListVector(b, new[] { (int)EnumShopType.HeroShop, 1 }),
+                mainTaskType: EnumMainTaskType.GrowUp, rewardItemOffset: _rewards(b, 2))).ToArray());
+            _addRows(b => new[] { TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.HeroShopBuy, taskType: EnumTaskType.HeroShopBuy,
+                taskNameOffset: b.CreateString("Buy"), taskDesOffset: b.CreateString("Buy"), taskIconOffset: _icon(b)) });
+            _addRows(b => new[] { TaskRecommendDoc.CreateTaskRecommendDoc(b, id: 1, taskId: StandInShop.TASK_NEXT, taskMainType: EnumTagType.MainLine) });
+        }
+
+        /// <summary> a building of level 1 with the castle's model and no bubbles </summary>
+        private static Offset<BuildingInfo> _building(FlatBufferBuilder _b, int _id, EnumBuildingType _type, string _name)
+        {
+            return BuildingInfo.CreateBuildingInfo(_b, id: _id, buildingType: _type, buildingNameOffset: _b.CreateString(_name), maxLevel: 1,
+                sizeX: 2, sizeY: 2, modelOffset: _castleModel(_b), mainBubbleOffset: _noBubble(_b), subBubbleOffset: _noBubble(_b), flyBubbleOffset: _noBubble(_b));
+        }
+
+        /// <summary> a list of one icon (a struct list of 8 bytes) 1/1 </summary>
+        private static VectorOffset _icon(FlatBufferBuilder _b)
+        {
+            _b.StartVector(8, 1, 4);
+            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
+            return _b.EndVector();
+        }
+
+        /// <summary> a reward list of _count reward items </summary>
+        private static VectorOffset _rewards(FlatBufferBuilder _b, int _count)
+        {
+            _b.StartVector(8, 1, 4);
+            StructRewardItemlList.CreateStructRewardItemlList(_b, StandInShop.REWARD_ITEM, _count);
+            return _b.EndVector();
+        }
+
+        private static VectorOffset _titleBuff(FlatBufferBuilder _b)
+        {
+            _b.StartVector(8, 1, 4);
+            StructTitleBuffIdList.CreateStructTitleBuffIdList(_b, (EnumSciencePlusType)1, 1);
+            return _b.EndVector();
         }
     }
 }

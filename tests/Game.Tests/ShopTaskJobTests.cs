@@ -1,0 +1,188 @@
+using System.Linq;
+using SLGGame;
+using SLGGame.RefData;
+using StandInServers;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("GameStart")]
+    public class ShopTaskJobTests
+    {
+        private readonly GameStart _m_start;
+
+        public ShopTaskJobTests(GameStart _start) { _m_start = _start; }
+
+        // The market's menu opens the hero shop, which loads its goods (21/1); a refresh (21/2) uses
+        // one free refresh, and buying the goods (21/3) through the buy window counts the purchase.
+        [Fact]
+        public void TheHeroShopSellsItsGoods()
+        {
+            CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Market), null);
+            GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.marketBtn);
+            _m_start.tickUntil(() => GUIWndShop.instance.isShow && ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop).Count == 1);
+
+            int refreshes = ShopMgr.instance.GetRefreshTimes(EnumShopType.HeroShop);
+            GameStart.press(GUIWndShop.instance.wnd.btnRefresh);
+            _m_start.tickUntil(() => ShopMgr.instance.GetRefreshTimes(EnumShopType.HeroShop) == refreshes + 1);
+
+            GoodsInfo goods = ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop)[0];
+            int bought = goods.purchaseTimes;
+            GameStart.press(GUIWndShop.instance.ShopContainer.ItemList[0].wnd.btnBuy);
+            _m_start.tickUntil(() => GUIWndRechargeShopItemUse.instance.isShow);
+            GameStart.press(GUIWndRechargeShopItemUse.instance.wnd.btnBuy);
+            _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop)[0].purchaseTimes == bought + 1);
+            Assert.Equal(StandInShop.GOODS_ID, goods.goodsId);
+
+            GameStart.press(GUIWndShop.instance.wnd.btnClose);
+            CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
+        }
+
+        // The trigger gift pushed after the login (100/54) gives its free part (30/2); the gift list
+        // (30/1) opens on the limited-time sale, where the sale gift is.
+        [Fact]
+        public void AGiftsFreePartIsTaken()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.triggerGiftBtn);
+            _m_start.tickUntil(() => GuiWndTriggerGiftBag.instance.isShow);
+            GameStart.press(GuiWndTriggerGiftBag.instance.wnd.oneRewardBuyBtn);
+            _m_start.tickUntil(() => RechargeGiftMgr.instance.TriggerGiftList[0].getFreeItemsStage() == 2);
+            GameStart.press(GuiWndTriggerGiftBag.instance.wnd.closeBtn);
+
+            GameStart.press(GUIWndMain.instance.wnd.RechargeGiftBagBtn);
+            _m_start.tickUntil(() => GuiWndRechargeGiftBagList.instance.isShow && GuiWndRechargeGiftBagList.instance.wnd.limitTimeSaleTog.isOn);
+            GameStart.press(GuiWndRechargeGiftBagList.instance.wnd.closeBtn);
+        }
+
+        // The month cards pushed after the login (100/56) show as not bought. Their buy button has
+        // no goods of the store to sell (403 answers none), and the pay manager, with no pay
+        // platform, returns at once: the card stays unbought.
+        [Fact]
+        public void ARechargeStaysUnpaid()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnActivity);
+            _m_start.tickUntil(() => GUIWndActivity.instance.isShow);
+            GameStart.press(GUIWndActivity.instance.wnd.monthlyCardGo);
+            _m_start.tickUntil(() => GuiWndMonthlyCard.instance.isShow);
+            Assert.True(GuiWndMonthlyCard.instance.wnd.heroMonthlyCardBuyBtn.activeSelf);
+            Assert.Equal(2, RechargeGiftMgr.instance.MonthlyCardInfos.Count);
+
+            GameStart.press(GuiWndMonthlyCard.instance.wnd.heroMonthlyCardBuyBtn);
+            bool? paid = null;
+            WCGSDKAPIPayMgr.instance.buy("0.99", "100", StandInShop.HERO_MONTH_CARD.ToString(), "card", "card", string.Empty, (_ok, _id) => paid = _ok);
+            _m_start.ticks(10);
+            Assert.Null(paid);
+            lock (_m_start.log)
+                Assert.Contains(_m_start.log, l => l.Contains("后台没有配置充值平台类型"));
+            Assert.Equal(0, RechargeGiftMgr.instance.GetMonthlyCardStage(StandInShop.HERO_MONTH_CARD));
+            GameStart.press(GuiWndMonthlyCard.instance.wnd.closeBtn);
+            GameStart.press(GUIWndActivity.instance.wnd.btnClose);
+        }
+
+        // The seven-day sign-in (28/11 after the login) gives the first day's reward (28/13), and the
+        // day is taken.
+        [Fact]
+        public void TheSignInsFirstDayIsTaken()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.sevenDayRewardBtn);
+            _m_start.tickUntil(() => GuiWndDailyCheckin.instance.isShow);
+            // a blank grid lays out no day (its template has no size): day 1's button sends this
+            RechargeGiftMgr.instance.SendGetSevenDayReward(1);
+            _m_start.tickUntil(() => RechargeGiftMgr.instance.SevenDayRewardState[0] == 2);
+            GameStart.press(GuiWndDailyCheckin.instance.wnd.closeBtn);
+        }
+
+        // The task list (24/1 at the login) has a reached task; the main window's receive button
+        // takes its reward (24/2), and the task leaves the list (100/30): the next one is recommended.
+        [Fact]
+        public void AReachedTasksRewardIsTaken()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnTask);
+            _m_start.tickUntil(() => GUIWndTaskListNew.instance.isShow);
+            GameStart.press(GUIWndTaskListNew.instance.wnd.btnClose);
+            Assert.Equal(StandInShop.TASK_DONE, TaskNewMgr.instance.recommendTask.refId);
+
+            GameStart.press(GUIWndMain.instance.wnd.btnTaskReceive);
+            _m_start.tickUntil(() => !TaskNewMgr.instance.mainLineTaskDic.ContainsKey(StandInShop.TASK_DONE));
+            Assert.Equal(StandInShop.TASK_NEXT, TaskNewMgr.instance.recommendTask.refId);
+        }
+
+        // The titles (25/1 at the login): the lord holds the king's title, which the personal
+        // titles window shows.
+        [Fact]
+        public void TheKingsTitleIsShown()
+        {
+            GUIWndKing.instance.showWnd();
+            _m_start.tickUntil(() => GUIWndKing.instance.isShow);
+            GameStart.press(GUIWndKing.instance.wnd.btnPersonalTitle);
+            _m_start.tickUntil(() => GUIWndKingdomPersonalTitle.instance.isShow && PlayerTitleMgr.instance.IsPlayerKing());
+            Assert.Equal(CharacterMgr.instance.PlayerName, PlayerTitleMgr.instance.PlayerKing.name);
+            GameStart.press(GUIWndKingdomPersonalTitle.instance.wnd.btnClose);
+            GameStart.press(GUIWndKing.instance.wnd.btnClose);
+        }
+
+        // On a resume the main window asks for the activities (28/1); the activity window lists them.
+        [Fact]
+        public void TheRunningActivityIsListed()
+        {
+            EngineLoop.SendApplicationPause(true);
+            EngineLoop.SendApplicationPause(false);
+            _m_start.tickUntil(() => ActivityMgr.instance.activityDic.Count == 1);
+            GameStart.press(GUIWndMain.instance.wnd.btnActivity);
+            _m_start.tickUntil(() => GUIWndActivity.instance.isShow);
+            Assert.Equal(StandInShop.ACTIVITY_ID, ActivityMgr.instance.activityDic.Values.Single().refActivityId);
+            GameStart.press(GUIWndActivity.instance.wnd.btnClose);
+        }
+
+        // The spy lists (31/1 at the login): no spy out and none on the lord.
+        [Fact]
+        public void TheSpyListsAreLoaded()
+        {
+            _m_start.tickUntil(() => { lock (_m_start.log) return _m_start.log.Any(l => l.Contains("S -> C: GC2GS_031_001_SpyInfoRes ")); });
+            Assert.Empty(InsightEyeMgr.instance.SpyInfoList);
+            Assert.Empty(InsightEyeMgr.instance.SpiedInfoList);
+        }
+    
+        // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit,
+        // where the hero joins team 4 (8/3, 8/9); back in the bronze arena (26/8) a fight lists the
+        // opponents (26/1), and with the battle skipped (26/3) the fight (26/4) is won and uses the
+        // one challenge: the next fight is refused (Arena1NoChallenges), no list asked.
+        [Fact]
+        public void AnArenaFightUsesTheLastChallenge()
+        {
+            CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Arena), null);
+            GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.arenaBtn);
+            _m_start.tickUntil(() => GUIWndArena.instance.isShow);
+            CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
+            GameStart.press(GUIWndArena.instance.wnd.bronzeArenaBtn);
+            _m_start.tickUntil(() => GUIWndArenaTeamEdit.instance.isShow);
+            // the edit's slots and hero list are blank lists: the hero item's button sends this
+            BattleTeamMgr.instance.RequestTeamIntoBattle(StandInShop.ARENA_TEAM, 0, StandInStartingCity.HERO_REF_ID, null);
+            _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == 1);
+            GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnBack);
+            _m_start.tickUntil(() => GUIWndArenaBronze.instance.isShow);
+            Assert.Equal(StandInShop.ARENA_RANK, ArenaMgr.instance.Rank);
+
+            GameStart.press(GUIWndArenaBronze.instance.wnd.fightBtn);
+            _m_start.tickUntil(() => GUIWndArenaChoice.instance.isShow);
+            GUIWndArenaChoice.instance.wnd.jumpTog.isOn = true;
+            _m_start.tickUntil(() => ArenaMgr.instance.SkipBattle);
+            // the choice's opponents are a blank array: the opponent's battle button opens this
+            GC2GS.GC2GS_Arena1OpponestInfo opponent = ArenaMgr.instance.OpponestList.Single();
+            GUIWndArenaTeamEdit.instance.ShowToFightWnd(opponent.getRank(), opponent.getUid());
+            GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnFight);
+            _m_start.tickUntil(() => GUIWndArenaSettlement.instance.isShow);
+            Assert.True(ArenaMgr.instance.IsWin);
+            Assert.Equal(0, ArenaMgr.instance.RemainChallenge);
+
+            int asked = _m_start.sent("GC2GS_026_001_GetOpponentList").Count;
+            GameStart.press(GUIWndArenaBronze.instance.wnd.fightBtn);
+            _m_start.ticks(10);
+            Assert.Equal(asked, _m_start.sent("GC2GS_026_001_GetOpponentList").Count);
+            Assert.False(GUIWndArenaChoice.instance.isShow);
+            GUIWndArenaSettlement.instance.hideWnd();
+            GameStart.press(GUIWndArenaBronze.instance.wnd.closeBtn);
+        }
+    }
+}
