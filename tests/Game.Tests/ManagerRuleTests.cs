@@ -211,9 +211,9 @@ public class ManagerRuleTests
         Assert.False(guild.memberList.ContainsKey(uid));
     }
 
-    // A request that no part of the game server stand-in answers (24/1 TaskList, made by the game's
-    // writer) gets its reply built from it, and the game's dealer hands it to the task manager,
-    // which takes the (empty) list in place of the one it held.
+    // A request that no part of the game server stand-in answers (31/1 SpyInfo, made by the game's
+    // writer) gets its reply built from it, and the game's dealer hands it to the spy manager,
+    // which takes the (empty) lists in place of the ones it held.
     [Fact]
     public void UnansweredRequestGetsItsReplyAndItsDealerRuns()
     {
@@ -221,15 +221,13 @@ public class ManagerRuleTests
         try
         {
             StartTests.enterGame(25301, out _, out StartTests.Client gs);
-            TaskNewMgr tasks = Singleton<TaskNewMgr>.instance;
-            tasks.activity = 7;
-            tasks.mainLineTaskDic[1] = null;
+            InsightEyeMgr spies = Singleton<InsightEyeMgr>.instance;
+            spies.SpyInfoList[1] = new SpyOnInfo();
             int n = gs.received.Count;
-            gs.sendMes(GCWriter_024_001_TaskList.make_024_001_TaskList());
+            gs.sendMes(GCWriter_031_001_SpyInfo.make_031_001_SpyInfo());
             gs.pumpUntil(() => gs.received.Count > n);
             _deal(gs.received[n]);
-            Assert.Equal(0, tasks.activity);
-            Assert.Empty(tasks.mainLineTaskDic);
+            Assert.Empty(spies.SpyInfoList);
             gs.logout();
         }
         finally
