@@ -84,7 +84,8 @@ namespace DataMaker
                 iconOffset: _icons(b, Vip.StartIconVector),
                 vipBuildingQueueNum: 1,
                 vipScienceQueueNum: 1,
-                vipEnergyLimit: 100);
+                vipEnergyLimit: 100,
+                vipMarketRefreshTimes: 3);
             VectorOffset rows = Vip.CreateSortedVectorOfVip(b, new[] { vip0 });
             VipRefData.FinishVipRefDataBuffer(b, VipRefData.CreateVipRefData(b, rows));
             return b.SizedByteArray();
