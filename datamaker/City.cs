@@ -1,5 +1,8 @@
-// Main city rows (buildings, the city map, the player's level): the castle at level 1 (BuildingInfo), the first
-// area of the city map (CityMap), the exp of level 1 (PlayerExp, read each time the main window shows).
+// Main city rows (buildings, the city map, the player's level): the starting city's buildings (BuildingInfo: the
+// castle, a sawmill, a gold mine, the warehouse, a tree, and the farm the shop builds), their upgrades
+// (BuildingUpgrade: key 10000 + ref id * 100 + level), what the resource buildings hold (BuildingResource) and
+// store (BuildingWarehouse), the resources' items (Item), the first area of the city map (CityMap), the exp of
+// level 1 (PlayerExp, read each time the main window shows).
 
 namespace DataMaker
 {
@@ -8,23 +11,109 @@ namespace DataMaker
         private static void _city(string _dir)
         {
             _buildingInfo();
+            _buildingUpgrade();
+            _resourceItems();
             _write(_dir, "CityMap.bytes", _cityMap());
+            _write(_dir, "BuildingResource.bytes", _buildingResource());
+            _write(_dir, "BuildingWarehouse.bytes", _buildingWarehouse());
             _playerExp();
         }
 
+        /// <summary> the starting city's buildings, at most level 2 (upgradable), and the farm the shop builds </summary>
         private static void _buildingInfo()
         {
-            _addRows(b => new[] { BuildingInfo.CreateBuildingInfo(b,
-                id: StandInStartingCity.CASTLE_REF_ID,
-                buildingType: EnumBuildingType.Castle,
-                buildingNameOffset: b.CreateString("Castle"),
-                maxLevel: 1,
-                sizeX: 3,
-                sizeY: 3,
-                modelOffset: _castleModel(b),
-                mainBubbleOffset: _noBubble(b),
-                subBubbleOffset: _noBubble(b),
-                flyBubbleOffset: _noBubble(b)) });
+            _addRows(b => new[] {
+                _building(b, StandInStartingCity.CASTLE_REF_ID, EnumBuildingType.Castle, EnumBuildAttributeType.None, "Castle", 3, false),
+                _building(b, StandInCity.WAREHOUSE_REF_ID, EnumBuildingType.Warehouse, EnumBuildAttributeType.Economy, "Warehouse", 2, false),
+                _building(b, StandInCity.SAWMILL_REF_ID, EnumBuildingType.Sawmill, EnumBuildAttributeType.Economy, "Sawmill", 2, false),
+                _building(b, StandInCity.GOLD_MINE_REF_ID, EnumBuildingType.GoldMine, EnumBuildAttributeType.Economy, "Gold mine", 2, false),
+                _building(b, StandInCity.TREE_REF_ID, EnumBuildingType.Tree, EnumBuildAttributeType.Decorate, "Tree", 1, false),
+                _building(b, StandInCity.FARM_REF_ID, EnumBuildingType.Farm, EnumBuildAttributeType.Economy, "Farm", 2, true) });
+        }
+
+        private static Offset<BuildingInfo> _building(FlatBufferBuilder _b, int _id, EnumBuildingType _type, EnumBuildAttributeType _attribute,
+            string _name, int _size, bool _buildAble)
+        {
+            StringOffset name = _b.CreateString(_name);
+            StringOffset des = _b.CreateString(_name + " (description)");
+            bool tree = _type == EnumBuildingType.Tree;
+            return BuildingInfo.CreateBuildingInfo(_b,
+                id: _id,
+                buildingType: _type,
+                buildAttributeType: _attribute,
+                buildingNameOffset: name,
+                buildingIconOffset: _resource(_b),
+                buildAble: _buildAble,
+                modelOffset: _resource(_b),
+                mainBubbleOffset: _noBubble(_b),
+                subBubbleOffset: _noBubble(_b),
+                flyBubbleOffset: _noBubble(_b),
+                maxLevel: tree ? 1 : 2,
+                sizeX: _size,
+                sizeY: _size,
+                updateAble: !tree,
+                moveAble: true,
+                buildingDesOffset: des);
+        }
+
+        /// <summary> each building's upgrades from level 0 (a build) and 1, and its last level's row (read at the top level):
+        /// the time of StandInCity.UPGRADE_SECONDS; the warehouse's costs more stone than the account holds </summary>
+        private static void _buildingUpgrade()
+        {
+            _addRows(b =>
+            {
+                var rows = new System.Collections.Generic.List<Offset<BuildingUpgrade>>();
+                foreach (int id in new[] { StandInStartingCity.CASTLE_REF_ID, StandInCity.WAREHOUSE_REF_ID, StandInCity.SAWMILL_REF_ID,
+                    StandInCity.GOLD_MINE_REF_ID, StandInCity.TREE_REF_ID, StandInCity.FARM_REF_ID })
+                    for (int level = 0; level <= 2; level++)
+                    {
+                        bool warehouse = id == StandInCity.WAREHOUSE_REF_ID;
+                        BuildingUpgrade.StartBuildingUpgradeCostVector(b, 1);
+                        StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, warehouse ? StandInCity.STONE_ITEM : StandInCity.WOOD_ITEM, warehouse ? 1000000 : 100);
+                        VectorOffset cost = b.EndVector();
+                        rows.Add(BuildingUpgrade.CreateBuildingUpgrade(b, id: 10000 + id * 100 + level,
+                            costTime: StandInCity.UPGRADE_SECONDS, buildingUpgradeCostOffset: cost));
+                    }
+                return rows.ToArray();
+            });
+        }
+
+        /// <summary> the resources as items (100/5 and the upgrade costs name them) </summary>
+        private static void _resourceItems()
+        {
+            _addRows(b => new[] {
+                Item.CreateItem(b, id: StandInCity.GOLD_ITEM, itemType: EnumItemType.Gold, nameKeyOffset: b.CreateString("Gold")),
+                Item.CreateItem(b, id: StandInCity.WOOD_ITEM, itemType: EnumItemType.Wood, nameKeyOffset: b.CreateString("Wood")),
+                Item.CreateItem(b, id: StandInCity.STONE_ITEM, itemType: EnumItemType.Stone, nameKeyOffset: b.CreateString("Stone")),
+                Item.CreateItem(b, id: StandInCity.IRON_ITEM, itemType: EnumItemType.Iron, nameKeyOffset: b.CreateString("Iron")),
+                Item.CreateItem(b, id: StandInCity.GRAIN_ITEM, itemType: EnumItemType.Grain, nameKeyOffset: b.CreateString("Grain")) });
+        }
+
+        /// <summary> what a resource building holds at levels 1 and 2 (twice what the account's buildings start with) </summary>
+        private static byte[] _buildingResource()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            var rows = new System.Collections.Generic.List<Offset<BuildingResource>>();
+            foreach (int id in new[] { StandInCity.SAWMILL_REF_ID, StandInCity.GOLD_MINE_REF_ID, StandInCity.FARM_REF_ID })
+                for (int level = 0; level <= 2; level++)
+                    rows.Add(BuildingResource.CreateBuildingResource(b, id: 10000 + id * 100 + level, capacity: 2 * StandInCity.RESERVES, productionSpeed: 1f));
+            VectorOffset all = BuildingResource.CreateSortedVectorOfBuildingResource(b, rows.ToArray());
+            BuildingResourceRefData.FinishBuildingResourceRefDataBuffer(b, BuildingResourceRefData.CreateBuildingResourceRefData(b, all));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the warehouse's storage limit by level: below the account's 1000 of each resource at level 1, so
+        /// only gold (no limit) is collected, and above it at level 2 </summary>
+        private static byte[] _buildingWarehouse()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            var rows = new System.Collections.Generic.List<Offset<BuildingWarehouse>>();
+            for (int level = 1; level <= 2; level++)
+                rows.Add(BuildingWarehouse.CreateBuildingWarehouse(b, id: 10000 + StandInCity.WAREHOUSE_REF_ID * 100 + level,
+                    markOffset: b.CreateString("Level " + level), warehouseProtected: 100 * level, capacity: level == 1 ? 500 : 5000, crystalProtected: 10 * level));
+            VectorOffset all = BuildingWarehouse.CreateSortedVectorOfBuildingWarehouse(b, rows.ToArray());
+            BuildingWarehouseRefData.FinishBuildingWarehouseRefDataBuffer(b, BuildingWarehouseRefData.CreateBuildingWarehouseRefData(b, all));
+            return b.SizedByteArray();
         }
 
         /// <summary> the first area of the city map, the one the starting city unlocks (its terrain: terrain/terrain_1) </summary>
@@ -43,8 +132,8 @@ namespace DataMaker
             return b.SizedByteArray();
         }
 
-        /// <summary> the castle's model (the main city reads entry 0): 1/1 </summary>
-        private static VectorOffset _castleModel(FlatBufferBuilder _b)
+        /// <summary> a model or icon list of one entry 1/1 (the main city reads entry 0) </summary>
+        private static VectorOffset _resource(FlatBufferBuilder _b)
         {
             BuildingInfo.StartModelVector(_b, 1);
             StructCommonResource.CreateStructCommonResource(_b, 1, 1);

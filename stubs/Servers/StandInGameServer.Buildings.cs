@@ -4,13 +4,75 @@
 // StandInAccount._startBuildings: its account data. Requests no part answers get the generic reply.
 using System;
 using System.Collections.Generic;
+using GC2GS;
+using GC2GS.p003_BldgOp;
+using GC2GS.p003_BldgOp.Extra;
+using GC2GS.p100_NoticeOp;
 
 namespace StandInServers
 {
+    /// <summary>
+    /// The main city's buildings beside the castle (BuildingInfo keys, their places in the first area)
+    /// and the items the stand-in counts resources in (Item keys), shared with datamaker.
+    /// </summary>
+    public static class StandInCity
+    {
+        /// <summary> the warehouse: the resource buildings read the storage limit of BuildingInfo 3 (BuildingWarehouse) </summary>
+        public const int WAREHOUSE_REF_ID = 3;
+        public const int SAWMILL_REF_ID = 2001;
+        public const int GOLD_MINE_REF_ID = 2002;
+        public const int TREE_REF_ID = 2003;
+        /// <summary> the building the shop builds (a farm) </summary>
+        public const int FARM_REF_ID = 2004;
+        /// <summary> what a resource building holds at the login (its feature's preRs) </summary>
+        public const int RESERVES = 100;
+        /// <summary> Item keys of the resources (100/5 counts them) </summary>
+        public const int GOLD_ITEM = 11001, WOOD_ITEM = 11002, STONE_ITEM = 11003, IRON_ITEM = 11004, GRAIN_ITEM = 11005;
+        /// <summary> the time of a building's upgrade (BuildingUpgrade CostTime, the 100/28 timer), in s </summary>
+        public const int UPGRADE_SECONDS = 3;
+    }
+
     public sealed partial class StandInAccount
     {
+        /// <summary> uid of a building → the end of its running upgrade or build, called off by a cancel or a speed-up </summary>
+        public readonly Dictionary<long, Action> buildingTimers = new Dictionary<long, Action>();
+
         partial void _startBuildings()
         {
+            _addBuilding(StandInCity.SAWMILL_REF_ID, 4, 0, _reserves());
+            _addBuilding(StandInCity.GOLD_MINE_REF_ID, 6, 0, _reserves());
+            _addBuilding(StandInCity.WAREHOUSE_REF_ID, 4, 3, new byte[0]);
+            _addBuilding(StandInCity.TREE_REF_ID, 7, 7, new byte[0]);
+        }
+
+        /// <summary> a building of _refId at level 1 in the first area at (_x, _y) </summary>
+        public GC2GS_BldgInfo _addBuilding(int _refId, int _x, int _y, byte[] _feature)
+        {
+            GC2GS_BldgInfo b = new GC2GS_BldgInfo();
+            b.setId(newUid());
+            b.setBldgItemId(_refId);
+            b.setLevel(1);
+            b.setAreaId(StandInStartingCity.CITY_AREA_ID);
+            b.setPosX(_x);
+            b.setPosY(_y);
+            b.setFeatureData(_feature);
+            lock (buildings)
+                buildings.Add(b);
+            return b;
+        }
+
+        /// <summary> a resource building's feature data: what it holds </summary>
+        private static byte[] _reserves()
+        {
+            GC2GS_RsBldg_Feature f = new GC2GS_RsBldg_Feature();
+            f.setPreRs(StandInCity.RESERVES);
+            return f.makePackage();
+        }
+
+        public GC2GS_BldgInfo building(long _uid)
+        {
+            lock (buildings)
+                return buildings.Find(b => b.getId() == _uid);
         }
     }
 
@@ -18,6 +80,136 @@ namespace StandInServers
     {
         partial void _registerBuildings()
         {
+            answer(3, 1, (c, req, account) =>
+            {
+                GC2GS_003_001_AddNewBldg r = req.read<GC2GS_003_001_AddNewBldg>();
+                GC2GS_BldgInfo b = account._addBuilding(r.getBldgItemId(), r.getPosX(), r.getPoxY(), new byte[0]);
+                b.setAreaId(r.getAreaId());
+                GC2GS_003_001_AddNewBldgRes res = (GC2GS_003_001_AddNewBldgRes)replyTo(req);
+                res.setUid(b.getId());
+                c.send(res);
+            });
+            answer(3, 2, (c, req, account) =>
+            {
+                GC2GS_003_002_UpgradeBldg r = req.read<GC2GS_003_002_UpgradeBldg>();
+                GC2GS_BldgInfo b = account.building(r.getId());
+                GC2GS_003_002_UpgradeBldgRes res = (GC2GS_003_002_UpgradeBldgRes)replyTo(req);
+                if (r.getType() != 2)
+                    b.setLevel(b.getLevel() + 1);
+                res.setLevel(b.getLevel());
+                c.send(res);
+                if (r.getType() == 2)
+                    _startUpgrade(c, account, b);
+            });
+            answer(3, 3, (c, req, account) =>
+            {
+                GC2GS_003_003_MoveBldg r = req.read<GC2GS_003_003_MoveBldg>();
+                GC2GS_BldgInfo b = account.building(r.getId());
+                b.setPosX(r.getPosX());
+                b.setPosY(r.getPosY());
+                b.setAreaId(r.getAreaId());
+                c.send(replyTo(req));
+            });
+            answer(3, 4, (c, req, account) =>
+            {
+                GC2GS_003_004_SpeedUpBldgRes res = (GC2GS_003_004_SpeedUpBldgRes)replyTo(req);
+                res.setRemainTm(0);
+                c.send(res);
+                _endUpgradeNow(account, res.getId());
+            });
+            answer(3, 5, (c, req, account) =>
+            {
+                GC2GS_003_005_CancelBldgUpRes res = (GC2GS_003_005_CancelBldgUpRes)replyTo(req);
+                lock (account.buildingTimers)
+                    account.buildingTimers.Remove(res.getId());
+                res.setLevel(account.building(res.getId()).getLevel());
+                c.send(res);
+                c.send(_resources(account));
+            });
+            answer(3, 11, (c, req, account) =>
+            {
+                GC2GS_003_011_GainRs r = req.read<GC2GS_003_011_GainRs>();
+                GC2GS_003_011_GainRsRes res = (GC2GS_003_011_GainRsRes)replyTo(req);
+                GC2GS_BldgInfo b = account.building(r.getId());
+                GC2GS_GainRsInfo gain = new GC2GS_GainRsInfo();
+                gain.setBldgId(b.getId());
+                gain.setQuanity(StandInCity.RESERVES);
+                res.getGainRsInfo().Add(gain);
+                if (b.getBldgItemId() == StandInCity.GOLD_MINE_REF_ID)
+                    account.gold += StandInCity.RESERVES;
+                else
+                    account.wood += StandInCity.RESERVES;
+                b.setFeatureData(new byte[0]);
+                c.send(res);
+                c.send(_resources(account));
+            });
+            answer(3, 19, (c, req, account) =>
+            {
+                GC2GS_003_019_RemoveBldgRes res = (GC2GS_003_019_RemoveBldgRes)replyTo(req);
+                GC2GS_BldgInfo b = account.building(res.getBldgUid());
+                // the server removes a tree only
+                if (b.getBldgItemId() == StandInCity.TREE_REF_ID)
+                    lock (account.buildings)
+                        account.buildings.Remove(b);
+                else
+                    res.setResultCode(1);
+                c.send(res);
+            });
+        }
+
+        /// <summary> a timed upgrade: the 100/28 timer now, 100/1 (level + 1) when it runs out </summary>
+        private void _startUpgrade(StandInConnection _c, StandInAccount _account, GC2GS_BldgInfo _b)
+        {
+            GC2GS_TimerInfo timer = new GC2GS_TimerInfo();
+            timer.setTimerType((int)SLGGame.TimerTypeEnum.BLDG_UPGRADE);
+            timer.setObjectId(_b.getId());
+            timer.setRemainSec(StandInCity.UPGRADE_SECONDS);
+            timer.setTotalTm(StandInCity.UPGRADE_SECONDS);
+            GC2GS_100_028_TimerInfoNoticeRes push = new GC2GS_100_028_TimerInfoNoticeRes();
+            push.setTimerInfo(timer);
+            _c.send(push);
+            Action end = () =>
+            {
+                _b.setLevel(_b.getLevel() + 1);
+                GC2GS_100_001_BldgUpSucNotice done = new GC2GS_100_001_BldgUpSucNotice();
+                done.setId(_b.getId());
+                done.setLevel(_b.getLevel());
+                _c.send(done);
+            };
+            lock (_account.buildingTimers)
+                _account.buildingTimers[_b.getId()] = end;
+            later(StandInCity.UPGRADE_SECONDS * 1000, () => _endUpgradeNow(_account, _b.getId()));
+        }
+
+        /// <summary> ends the building's running upgrade, if it still runs </summary>
+        private static void _endUpgradeNow(StandInAccount _account, long _uid)
+        {
+            Action end;
+            lock (_account.buildingTimers)
+            {
+                if (!_account.buildingTimers.TryGetValue(_uid, out end))
+                    return;
+                _account.buildingTimers.Remove(_uid);
+            }
+            end();
+        }
+
+        /// <summary> 100/5: the account's resource totals </summary>
+        private static GC2GS_100_005_UserResNotice _resources(StandInAccount _account)
+        {
+            GC2GS_100_005_UserResNotice push = new GC2GS_100_005_UserResNotice();
+            int[][] totals = {
+                new[] { StandInCity.GOLD_ITEM, _account.gold }, new[] { StandInCity.WOOD_ITEM, _account.wood },
+                new[] { StandInCity.STONE_ITEM, _account.stone }, new[] { StandInCity.IRON_ITEM, _account.iron },
+                new[] { StandInCity.GRAIN_ITEM, _account.grain } };
+            foreach (int[] t in totals)
+            {
+                GC2GS_ItemInfo item = new GC2GS_ItemInfo();
+                item.setItemId(t[0]);
+                item.setQuanity(t[1]);
+                push.getItemList().Add(item);
+            }
+            return push;
         }
     }
 }
