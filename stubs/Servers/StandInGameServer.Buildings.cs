@@ -28,6 +28,8 @@ namespace StandInServers
         public const int RESERVES = 100;
         /// <summary> Item keys of the resources (100/5 counts them) </summary>
         public const int GOLD_ITEM = 11001, WOOD_ITEM = 11002, STONE_ITEM = 11003, IRON_ITEM = 11004, GRAIN_ITEM = 11005;
+        /// <summary> the account's build queues (1/2 counter BldgQueue) </summary>
+        public const int BUILD_QUEUES = 3;
         /// <summary> the time of a building's upgrade (BuildingUpgrade CostTime, the 100/28 timer), in s </summary>
         public const int UPGRADE_SECONDS = 3;
     }
@@ -43,6 +45,10 @@ namespace StandInServers
             _addBuilding(StandInCity.GOLD_MINE_REF_ID, 6, 0, _reserves());
             _addBuilding(StandInCity.WAREHOUSE_REF_ID, 4, 3, new byte[0]);
             _addBuilding(StandInCity.TREE_REF_ID, 7, 7, new byte[0]);
+            GC2GS_CounterInfo queues = new GC2GS_CounterInfo();
+            queues.setCounterType((int)SLGGame.CounterTypeEnum.BldgQueue);
+            queues.setCount(StandInCity.BUILD_QUEUES);
+            counters.Add(queues);
         }
 
         /// <summary> a building of _refId at level 1 in the first area at (_x, _y) </summary>

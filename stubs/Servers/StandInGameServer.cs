@@ -60,6 +60,8 @@ namespace StandInServers
         public readonly List<GC2GS_BldgInfo> buildings = new List<GC2GS_BldgInfo>();
         public readonly List<GC2GS_ActorInfo> heroes = new List<GC2GS_ActorInfo>();
         public readonly List<GC2GS_TeamDetailedInfo> teams = new List<GC2GS_TeamDetailedInfo>();
+        /// <summary> the account's counters (build queues...) </summary>
+        public readonly List<GC2GS_CounterInfo> counters = new List<GC2GS_CounterInfo>();
         /// <summary> the lord has named himself once (at 0 the main window asks for a name first) </summary>
         public int renameTimes = 1;
         private long _m_lastUid;
@@ -361,6 +363,7 @@ namespace StandInServers
             res.getBldgList().AddRange(_account.buildings);
             res.getActorList().AddRange(_account.heroes);
             res.getTeamList().AddRange(_account.teams);
+            res.getCounterList().AddRange(_account.counters);
             res.setRenameTimes(_account.renameTimes);
             return res;
         }

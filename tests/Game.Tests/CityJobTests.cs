@@ -67,6 +67,24 @@ namespace Game.Tests
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", castle.BuildingUid));
         }
 
+        // Speed-up of a running upgrade from the menu's speed button: the gold speed-up costs nothing for so short a
+        // time, its answer (3/4, no time left) closes the window, and the end (100/1) follows.
+        [Fact]
+        public void SpeedUpEndsTheUpgrade()
+        {
+            BaseBuildingModel sawmill = _building(StandInCity.SAWMILL_REF_ID);
+            _pressUpgrade(sawmill);
+            _m_start.tickUntil(() => sawmill.IsUpgrade);
+            GameStart.press(_menu(sawmill).speedBtn.gameObject);
+            GuiMonoSpeedUpItem gold = null;
+            _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow && (gold = System.Array.Find(
+                GuiWndSpeedUp.instance.wnd.listGird.GetComponentsInChildren<GuiMonoSpeedUpItem>(true), i => i.diamondSpeedBtn.activeSelf && !i.freeBtn.activeSelf)) != null);
+            GameStart.press(gold.diamondSpeedBtn);
+            _m_start.tickUntil(() => !GuiWndSpeedUp.instance.isShow);
+            Assert.Contains(_m_start.sent("GC2GS_003_004_SpeedUpBldg"), l => l.Contains(sawmill.BuildingUid.ToString()));
+            _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", sawmill.BuildingUid));
+        }
+
         [Fact]
         public void AnUpgradeShortOfResourcesIsRefused()
         {
@@ -75,6 +93,7 @@ namespace Game.Tests
             _m_start.ticks(10);
             Assert.DoesNotContain(_m_start.sent("GC2GS_003_002_UpgradeBldg"), l => l.Contains(warehouse.BuildingUid.ToString()));
             Assert.False(warehouse.IsUpgrade);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ConditionLack"), GUIWndTipMessage.instance.wnd.txtContent.text);
             GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
         }
 
@@ -96,6 +115,7 @@ namespace Game.Tests
             GameStart.press(_menu(sawmill).resourceCollectBtn.gameObject);
             _m_start.ticks(10);
             Assert.Equal(sent, _m_start.sent("GC2GS_003_011_GainRs").Count);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ResourceFull"), GUIWndTipMessage.instance.wnd.txtContent.text);
         }
 
         [Fact]
