@@ -115,6 +115,12 @@ namespace StandInServers
                 b.setPosY(r.getPosY());
                 b.setAreaId(r.getAreaId());
                 c.send(replyTo(req));
+                GC2GS_100_033_BldgPositionNoticeRes moved = new GC2GS_100_033_BldgPositionNoticeRes();
+                moved.setBldgId(b.getId());
+                moved.setAreanId(b.getAreaId());
+                moved.setPosX(b.getPosX());
+                moved.setPosY(b.getPosY());
+                c.send(moved);
             });
             answer(3, 4, (c, req, account) =>
             {

@@ -29,19 +29,26 @@ namespace Game.Tests
             return CityBuildGuiWndBuildingFuncMenu.instance.wnd;
         }
 
-        /// <summary> the upgrade window opened from the building's menu, and its upgrade button pressed </summary>
+        /// <summary> the upgrade window opened from the building's menu, its upgrade button pressed, the window closed </summary>
         private void _pressUpgrade(BaseBuildingModel _b)
         {
             GameStart.press(_menu(_b).updateBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingUpLevel.instance.isShow);
             GameStart.press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
+            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
+        }
+
+        /// <summary> the messages _mes from the server that the game logged </summary>
+        private System.Collections.Generic.List<string> _received(string _mes)
+        {
+            lock (_m_start.log)
+                return _m_start.log.FindAll(l => l.Contains("S -> C: " + _mes + " "));
         }
 
         /// <summary> the game logged a message _mes from the server about _uid </summary>
         private bool _received(string _mes, long _uid)
         {
-            lock (_m_start.log)
-                return _m_start.log.Exists(l => l.Contains("S -> C: " + _mes + " ") && l.Contains(_uid.ToString()));
+            return _received(_mes).Exists(l => l.Contains(_uid.ToString()));
         }
 
         [Fact]
@@ -85,6 +92,27 @@ namespace Game.Tests
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", sawmill.BuildingUid));
         }
 
+        // Cancel of a running upgrade in the building list (the main window's building button), its confirm, 3/5.
+        [Fact]
+        public void CancelStopsTheUpgrade()
+        {
+            BaseBuildingModel mine = _building(StandInCity.GOLD_MINE_REF_ID);
+            _pressUpgrade(mine);
+            _m_start.tickUntil(() => mine.IsUpgrade);
+            GameStart.press(GUIWndMain.instance.wnd.btnBuidling);
+            string name = SLGLanguageSqlite.instance.GetLanguage(mine.RefData.BuildingName);
+            GuiMonoBuildingListItem item = null;
+            _m_start.tickUntil(() => GuiWndBuildingList.instance.isShow && (item = System.Array.Find(
+                GuiWndBuildingList.instance.wnd.GetComponentsInChildren<GuiMonoBuildingListItem>(true), i => i.buildingName.text == name)) != null);
+            GameStart.press(item.itemBtn);
+            GameStart.press(GuiWndBuildingList.instance.wnd.upgradeFunction.cancleBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => !CityBuildModel.instance.upgradeQueue.Contains(mine));
+            Assert.Equal(1, mine.Level);
+            GameStart.press(GuiWndBuildingList.instance.wnd.closeBtn);
+        }
+
         [Fact]
         public void AnUpgradeShortOfResourcesIsRefused()
         {
@@ -94,7 +122,6 @@ namespace Game.Tests
             Assert.DoesNotContain(_m_start.sent("GC2GS_003_002_UpgradeBldg"), l => l.Contains(warehouse.BuildingUid.ToString()));
             Assert.False(warehouse.IsUpgrade);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ConditionLack"), GUIWndTipMessage.instance.wnd.txtContent.text);
-            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
         }
 
         [Fact]
@@ -124,6 +151,25 @@ namespace Game.Tests
             BaseBuildingModel tree = _building(StandInCity.TREE_REF_ID);
             GameStart.press(_menu(tree).removeBtn);
             _m_start.tickUntil(() => CityBuildModel.instance.GetBuildingInfoByUId(tree.BuildingUid) == null);
+        }
+
+        // Move and build need the city's ground and the building's model (scene): they run from the request that
+        // CityBuildMgr.ConfirmBuilding sends.
+        [Fact]
+        public void MovePlacesTheBuilding()
+        {
+            BaseBuildingModel warehouse = _building(StandInCity.WAREHOUSE_REF_ID);
+            DLMapPos to = new DLMapPos(0, 5);
+            WCGGSClientListener.instance.sendMesByLog(Writer_003_CityBuild.make_003_MoveBuilding(warehouse.BuildingUid, to, warehouse.MapId));
+            _m_start.tickUntil(() => warehouse.Position.Equals(to));
+        }
+
+        [Fact]
+        public void BuildGetsANewBuilding()
+        {
+            int answers = _received("GC2GS_003_001_AddNewBldgRes").Count;
+            WCGGSClientListener.instance.sendMesByLog(Writer_003_CityBuild.make_001_CreateBuilding(StandInCity.FARM_REF_ID, new DLMapPos(0, 3), StandInStartingCity.CITY_AREA_ID));
+            _m_start.tickUntil(() => _received("GC2GS_003_001_AddNewBldgRes").Count > answers);
         }
 
         [Fact]
