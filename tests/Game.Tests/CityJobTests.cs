@@ -165,7 +165,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void BuildGetsANewBuilding()
+        public void BuildIsAnsweredWithANewBuilding()
         {
             int answers = _received("GC2GS_003_001_AddNewBldgRes").Count;
             WCGGSClientListener.instance.sendMesByLog(Writer_003_CityBuild.make_001_CreateBuilding(StandInCity.FARM_REF_ID, new DLMapPos(0, 3), StandInStartingCity.CITY_AREA_ID));
