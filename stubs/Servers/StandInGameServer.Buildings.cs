@@ -31,7 +31,7 @@ namespace StandInServers
         /// <summary> the account's build queues (1/2 counter BldgQueue) </summary>
         public const int BUILD_QUEUES = 3;
         /// <summary> the time of a building's upgrade (BuildingUpgrade CostTime, the 100/28 timer), in s </summary>
-        public const int UPGRADE_SECONDS = 3;
+        public const int UPGRADE_SECONDS = 5;
     }
 
     public sealed partial class StandInAccount
@@ -149,6 +149,8 @@ namespace StandInServers
                 res.getGainRsInfo().Add(gain);
                 if (b.getBldgItemId() == StandInCity.GOLD_MINE_REF_ID)
                     account.gold += StandInCity.RESERVES;
+                else if (b.getBldgItemId() == StandInCity.FARM_REF_ID)
+                    account.grain += StandInCity.RESERVES;
                 else
                     account.wood += StandInCity.RESERVES;
                 b.setFeatureData(new byte[0]);
