@@ -41,10 +41,10 @@ namespace StandInServers
 
         partial void _startBuildings()
         {
-            _addBuilding(StandInCity.SAWMILL_REF_ID, 4, 0, _reserves());
-            _addBuilding(StandInCity.GOLD_MINE_REF_ID, 6, 0, _reserves());
-            _addBuilding(StandInCity.WAREHOUSE_REF_ID, 4, 3, new byte[0]);
-            _addBuilding(StandInCity.TREE_REF_ID, 7, 7, new byte[0]);
+            addBuilding(StandInCity.SAWMILL_REF_ID, 4, 0, _reserves());
+            addBuilding(StandInCity.GOLD_MINE_REF_ID, 6, 0, _reserves());
+            addBuilding(StandInCity.WAREHOUSE_REF_ID, 4, 3, new byte[0]);
+            addBuilding(StandInCity.TREE_REF_ID, 7, 7, new byte[0]);
             GC2GS_CounterInfo queues = new GC2GS_CounterInfo();
             queues.setCounterType((int)SLGGame.CounterTypeEnum.BldgQueue);
             queues.setCount(StandInCity.BUILD_QUEUES);
@@ -52,7 +52,7 @@ namespace StandInServers
         }
 
         /// <summary> a building of _refId at level 1 in the first area at (_x, _y) </summary>
-        public GC2GS_BldgInfo _addBuilding(int _refId, int _x, int _y, byte[] _feature)
+        public GC2GS_BldgInfo addBuilding(int _refId, int _x, int _y, byte[] _feature)
         {
             GC2GS_BldgInfo b = new GC2GS_BldgInfo();
             b.setId(newUid());
@@ -89,7 +89,7 @@ namespace StandInServers
             answer(3, 1, (c, req, account) =>
             {
                 GC2GS_003_001_AddNewBldg r = req.read<GC2GS_003_001_AddNewBldg>();
-                GC2GS_BldgInfo b = account._addBuilding(r.getBldgItemId(), r.getPosX(), r.getPoxY(), new byte[0]);
+                GC2GS_BldgInfo b = account.addBuilding(r.getBldgItemId(), r.getPosX(), r.getPoxY(), new byte[0]);
                 b.setAreaId(r.getAreaId());
                 GC2GS_003_001_AddNewBldgRes res = (GC2GS_003_001_AddNewBldgRes)replyTo(req);
                 res.setUid(b.getId());
