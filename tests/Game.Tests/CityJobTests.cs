@@ -1,0 +1,186 @@
+using SLGGame;
+using SLGGame.RefData;
+using StandInServers;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The main city's building jobs on the shared start. The buildings' models do not stand (MainCityRoot is a
+    /// scene object), so each job begins at the building's menu, opened for the building as
+    /// CityBuildMgr.OnClickBuilding opens it (ShowBuildingGui: openWnd with the building's model and its view, none here).
+    /// </summary>
+    [Collection("GameStart")]
+    public class CityJobTests
+    {
+        private readonly GameStart _m_start;
+
+        public CityJobTests(GameStart _start) { _m_start = _start; }
+
+        private static BaseBuildingModel _building(int _refId)
+        {
+            return CityBuildModel.instance.GetSameTypeBuilding(_refId)[0];
+        }
+
+        /// <summary> the building's menu, as a tap on its model opens it </summary>
+        private static CityBuildGuiMonoBuildingFuncMenu _menu(BaseBuildingModel _b)
+        {
+            CityBuildGuiWndBuildingFuncMenu.instance.openWnd(_b, null);
+            return CityBuildGuiWndBuildingFuncMenu.instance.wnd;
+        }
+
+        /// <summary> the upgrade window opened from the building's menu, its upgrade button pressed, the window closed </summary>
+        private void _pressUpgrade(BaseBuildingModel _b)
+        {
+            GameStart.press(_menu(_b).updateBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingUpLevel.instance.isShow);
+            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
+            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
+        }
+
+        /// <summary> the messages _mes from the server that the game logged </summary>
+        private System.Collections.Generic.List<string> _received(string _mes)
+        {
+            lock (_m_start.log)
+                return _m_start.log.FindAll(l => l.Contains("S -> C: " + _mes + " "));
+        }
+
+        /// <summary> the game logged a message _mes from the server about _uid </summary>
+        private bool _received(string _mes, long _uid)
+        {
+            return _received(_mes).Exists(l => l.Contains(_uid.ToString()));
+        }
+
+        [Fact]
+        public void InfoShowsTheBuildingsLevel()
+        {
+            BaseBuildingModel castle = _building(StandInStartingCity.CASTLE_REF_ID);
+            GameStart.press(_menu(castle).infoBtn.gameObject);
+            _m_start.tickUntil(() => GuiWndBuildingInfo.instance.isShow);
+            Assert.Equal(castle.Level + "/2", GuiWndBuildingInfo.instance.wnd.levelProgress.text);
+            GameStart.press(GuiWndBuildingInfo.instance.wnd.closeBtn);
+        }
+
+        // The upgrade starts (3/2 type 2, its timer 100/28); its end (100/1) is dealt up to the level-up's effect,
+        // which needs the building's view (README).
+        [Fact]
+        public void UpgradeStartsItsTimer()
+        {
+            BaseBuildingModel castle = _building(StandInStartingCity.CASTLE_REF_ID);
+            _pressUpgrade(castle);
+            _m_start.tickUntil(() => castle.IsUpgrade);
+            Assert.Contains(castle, CityBuildModel.instance.upgradeQueue);
+            Assert.Equal(StandInCity.UPGRADE_SECONDS, castle.UpgradeTotalTime);
+            _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", castle.BuildingUid));
+        }
+
+        // Speed-up of a running upgrade from the menu's speed button: the gold speed-up costs nothing for so short a
+        // time, its answer (3/4, no time left) closes the window, and the end (100/1) follows.
+        [Fact]
+        public void SpeedUpEndsTheUpgrade()
+        {
+            BaseBuildingModel sawmill = _building(StandInCity.SAWMILL_REF_ID);
+            _pressUpgrade(sawmill);
+            _m_start.tickUntil(() => sawmill.IsUpgrade);
+            GameStart.press(_menu(sawmill).speedBtn.gameObject);
+            GuiMonoSpeedUpItem gold = null;
+            _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow && (gold = System.Array.Find(
+                GuiWndSpeedUp.instance.wnd.listGird.GetComponentsInChildren<GuiMonoSpeedUpItem>(true), i => i.diamondSpeedBtn.activeSelf && !i.freeBtn.activeSelf)) != null);
+            GameStart.press(gold.diamondSpeedBtn);
+            _m_start.tickUntil(() => !GuiWndSpeedUp.instance.isShow);
+            Assert.Contains(_m_start.sent("GC2GS_003_004_SpeedUpBldg"), l => l.Contains(sawmill.BuildingUid.ToString()));
+            _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", sawmill.BuildingUid));
+        }
+
+        // Cancel of a running upgrade in the building list (the main window's building button), its confirm, 3/5.
+        [Fact]
+        public void CancelStopsTheUpgrade()
+        {
+            BaseBuildingModel mine = _building(StandInCity.GOLD_MINE_REF_ID);
+            _pressUpgrade(mine);
+            _m_start.tickUntil(() => mine.IsUpgrade);
+            GameStart.press(GUIWndMain.instance.wnd.btnBuidling);
+            string name = SLGLanguageSqlite.instance.GetLanguage(mine.RefData.BuildingName);
+            GuiMonoBuildingListItem item = null;
+            _m_start.tickUntil(() => GuiWndBuildingList.instance.isShow && (item = System.Array.Find(
+                GuiWndBuildingList.instance.wnd.GetComponentsInChildren<GuiMonoBuildingListItem>(true), i => i.buildingName.text == name)) != null);
+            GameStart.press(item.itemBtn);
+            GameStart.press(GuiWndBuildingList.instance.wnd.upgradeFunction.cancleBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => !CityBuildModel.instance.upgradeQueue.Contains(mine));
+            Assert.Equal(1, mine.Level);
+            GameStart.press(GuiWndBuildingList.instance.wnd.closeBtn);
+        }
+
+        [Fact]
+        public void AnUpgradeShortOfResourcesIsRefused()
+        {
+            BaseBuildingModel warehouse = _building(StandInCity.WAREHOUSE_REF_ID);
+            _pressUpgrade(warehouse);
+            _m_start.ticks(10);
+            Assert.DoesNotContain(_m_start.sent("GC2GS_003_002_UpgradeBldg"), l => l.Contains(warehouse.BuildingUid.ToString()));
+            Assert.False(warehouse.IsUpgrade);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ConditionLack"), GUIWndTipMessage.instance.wnd.txtContent.text);
+        }
+
+        [Fact]
+        public void CollectTakesTheMinesGold()
+        {
+            ResourcesBuildingModel mine = (ResourcesBuildingModel)_building(StandInCity.GOLD_MINE_REF_ID);
+            int gold = CurrencyMgr.instance.GetItemValue(EnumItemType.Gold);
+            GameStart.press(_menu(mine).resourceCollectBtn.gameObject);
+            _m_start.tickUntil(() => CurrencyMgr.instance.GetItemValue(EnumItemType.Gold) == gold + StandInCity.RESERVES);
+            Assert.Equal(StandInCity.RESERVES, mine.chargeNum);
+        }
+
+        [Fact]
+        public void CollectIntoAFullStorageIsRefused()
+        {
+            BaseBuildingModel sawmill = _building(StandInCity.SAWMILL_REF_ID);
+            int sent = _m_start.sent("GC2GS_003_011_GainRs").Count;
+            GameStart.press(_menu(sawmill).resourceCollectBtn.gameObject);
+            _m_start.ticks(10);
+            Assert.Equal(sent, _m_start.sent("GC2GS_003_011_GainRs").Count);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ResourceFull"), GUIWndTipMessage.instance.wnd.txtContent.text);
+        }
+
+        [Fact]
+        public void RemoveTakesTheTreeAway()
+        {
+            BaseBuildingModel tree = _building(StandInCity.TREE_REF_ID);
+            GameStart.press(_menu(tree).removeBtn);
+            _m_start.tickUntil(() => CityBuildModel.instance.GetBuildingInfoByUId(tree.BuildingUid) == null);
+        }
+
+        // Move and build need the city's ground and the building's model (scene): they run from the request that
+        // CityBuildMgr.ConfirmBuilding sends.
+        [Fact]
+        public void MovePlacesTheBuilding()
+        {
+            BaseBuildingModel warehouse = _building(StandInCity.WAREHOUSE_REF_ID);
+            DLMapPos to = new DLMapPos(0, 5);
+            WCGGSClientListener.instance.sendMesByLog(Writer_003_CityBuild.make_003_MoveBuilding(warehouse.BuildingUid, to, warehouse.MapId));
+            _m_start.tickUntil(() => warehouse.Position.Equals(to));
+        }
+
+        [Fact]
+        public void BuildIsAnsweredWithANewBuilding()
+        {
+            int answers = _received("GC2GS_003_001_AddNewBldgRes").Count;
+            WCGGSClientListener.instance.sendMesByLog(Writer_003_CityBuild.make_001_CreateBuilding(StandInCity.FARM_REF_ID, new DLMapPos(0, 3), StandInStartingCity.CITY_AREA_ID));
+            _m_start.tickUntil(() => _received("GC2GS_003_001_AddNewBldgRes").Count > answers);
+        }
+
+        [Fact]
+        public void WarehouseShowsWhatIsUnprotected()
+        {
+            BaseBuildingModel warehouse = _building(StandInCity.WAREHOUSE_REF_ID);
+            GameStart.press(_menu(warehouse).storgeBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingWarehouse.instance.isShow);
+            // level 1 protects 100 of each resource
+            Assert.Equal((CurrencyMgr.instance.GetItemValue(EnumItemType.Wood) - 100).ToString(), GUIWndBuildingWarehouse.instance.wnd.wood.unprotectednessResTxt.text);
+            GameStart.press(GUIWndBuildingWarehouse.instance.wnd.closeBtn);
+        }
+    }
+}
