@@ -98,7 +98,7 @@ namespace DataMaker
         private static Offset<BuildingInfo> _building(FlatBufferBuilder _b, int _id, EnumBuildingType _type, string _name)
         {
             return BuildingInfo.CreateBuildingInfo(_b, id: _id, buildingType: _type, buildingNameOffset: _b.CreateString(_name), maxLevel: 1,
-                sizeX: 2, sizeY: 2, modelOffset: _castleModel(_b), mainBubbleOffset: _noBubble(_b), subBubbleOffset: _noBubble(_b), flyBubbleOffset: _noBubble(_b));
+                sizeX: 2, sizeY: 2, modelOffset: _resource(_b), mainBubbleOffset: _noBubble(_b), subBubbleOffset: _noBubble(_b), flyBubbleOffset: _noBubble(_b));
         }
 
         /// <summary> a list of one icon (a struct list of 8 bytes) 1/1 </summary>
