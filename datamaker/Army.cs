@@ -1,4 +1,6 @@
-// Army and research rows: none yet (the tutorial battle's rows are the start's, in Program.cs).
+// Army and research rows: the barracks, hospital, ordnance, institute, pet school and city wall at level 1
+// (BuildingInfo, BuildingSoldiers), the grain that training and healing cost (Item), the archers of army 3001 in
+// the barracks' rank list and their icons (General; their SoliderDoc row is the start's, in Program.cs).
 
 namespace DataMaker
 {
@@ -6,6 +8,64 @@ namespace DataMaker
     {
         private static void _army(string _dir)
         {
+            _armyBuildings();
+            _addRows(b =>
+            {
+                Item.StartIconVector(b, 1);
+                StructCommonResource.CreateStructCommonResource(b, 1, 1);
+                VectorOffset icon = b.EndVector();
+                return new[] { Item.CreateItem(b, id: StandInArmy.GRAIN_ITEM_ID, itemType: EnumItemType.Grain, nameKeyOffset: b.CreateString("Grain"), iconOffset: icon) };
+            });
+            _addGeneral(b =>
+            {
+                VectorOffset archers = General.CreateArcherRankVector(b, new[] { StandInStartingCity.SOLDIER_ID });
+                return g =>
+                {
+                    General.AddArcherRank(g, archers);
+                    General.AddWoundedSoldiersPercent(g, 0.5f);
+                    General.AddArcher(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                    General.AddSoldierHPIcon(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                    General.AddSoldierPhyAtkIcon(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                    General.AddSoldierMagAtkIcon(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                    General.AddSoldierPhyDefIcon(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                    General.AddSoldierMagDefIcon(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                };
+            });
+        }
+
+        /// <summary> the army part's buildings at level 1, and the barracks' and hospital's soldier limits (BuildingSoldiers, keyed by the building's upgrade id) </summary>
+        private static void _armyBuildings()
+        {
+            _addRows(b => new[] {
+                _armyBuilding(b, StandInArmy.BARRACKS_REF_ID, EnumBuildingType.Barracks, "Barracks"),
+                _armyBuilding(b, StandInArmy.HOSPITAL_REF_ID, EnumBuildingType.Hospital, "Hospital"),
+                _armyBuilding(b, StandInArmy.ORDNANCE_REF_ID, EnumBuildingType.Ordnance, "Ordnance"),
+                _armyBuilding(b, StandInArmy.INSTITUTE_REF_ID, EnumBuildingType.Institute, "Institute"),
+                _armyBuilding(b, StandInArmy.PET_SCHOOL_REF_ID, EnumBuildingType.PetSchool, "Pet School"),
+                _armyBuilding(b, StandInArmy.WALL_REF_ID, EnumBuildingType.CityWall, "City Wall") });
+            _addRows(b => new[] {
+                BuildingSoldiers.CreateBuildingSoldiers(b, id: _upgradeId(StandInArmy.BARRACKS_REF_ID), productionMaxLimit: 1000),
+                BuildingSoldiers.CreateBuildingSoldiers(b, id: _upgradeId(StandInArmy.HOSPITAL_REF_ID), capacity: 1000) });
+        }
+
+        /// <summary> a soldier's cost of training or healing: grain (SoliderDoc's CruitCost, CureCost) </summary>
+        private static VectorOffset _grainCost(FlatBufferBuilder _b)
+        {
+            SoliderDoc.StartCruitCostVector(_b, 1);
+            StructCostMaterialList.CreateStructCostMaterialList(_b, StandInArmy.GRAIN_ITEM_ID, StandInArmy.SOLDIER_GRAIN);
+            return _b.EndVector();
+        }
+
+        /// <summary> CityBuildModel.GetBuildingUpgradeId of a building at level 1 </summary>
+        private static int _upgradeId(int _refId)
+        {
+            return 10000 + _refId * 100 + 1;
+        }
+
+        private static Offset<BuildingInfo> _armyBuilding(FlatBufferBuilder _b, int _id, EnumBuildingType _type, string _name)
+        {
+            return BuildingInfo.CreateBuildingInfo(_b, id: _id, buildingType: _type, buildingNameOffset: _b.CreateString(_name), maxLevel: 1,
+                sizeX: 2, sizeY: 2, modelOffset: _castleModel(_b), mainBubbleOffset: _noBubble(_b), subBubbleOffset: _noBubble(_b), flyBubbleOffset: _noBubble(_b));
         }
     }
 }

@@ -212,7 +212,9 @@ namespace DataMaker
         private static void _soliderDoc()
         {
             _addRows(b => new[] { SoliderDoc.CreateSoliderDoc(b, id: ARMY, forbornOffset: SoliderDoc.CreateForbornVector(b, new[] { EnumArmyKindType.Wing }),
-                hpStar: 1, atkStar: 1, phyDefStar: 1, magDefStar: 1) });
+                hpStar: 1, atkStar: 1, phyDefStar: 1, magDefStar: 1,
+                // trained in the barracks and healed in the hospital (the army part's rows), each soldier for grain
+                barracksType: EnumBarracksType.Barracks, cruitCostOffset: _grainCost(b), cureCostOffset: _grainCost(b), productPram: 1, recruitSpeed: 1f, cureSpeed: 1f, score: 10) });
         }
 
         // the shot takes 800 ms, the arrow leaves at 300 ms and flies 15 units a second

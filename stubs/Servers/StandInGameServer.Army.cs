@@ -1,16 +1,82 @@
-// Stand-in for the game server's answers of the Army part (soldiers, training, healing, teams).
-// In _registerArmy: its own answers (answer(main, sub, (c, req, account) => ...)), its pushes after
-// the login (afterLogin((c, account) => ...)) and its timed pushes (pushLater / later). In
-// StandInAccount._startArmy: its account data. Requests no part answers get the generic reply.
+// Stand-in for the game server's answers of the Army part (soldiers, training, healing, siege
+// equipment, science, astrology, the city wall and its garrison). The account gets the barracks,
+// hospital, ordnance, institute, pet school and city wall with their feature data, the soldiers of
+// army 3001 and some of them wounded (pushed by 100/27 after the 1/2 answer, once the client has the
+// barracks and hospital to keep them). Training, healing and
+// research get their timer push 100/28, then their end push when the short time runs out, unless
+// a cancel or a speed-up came first.
 using System;
 using System.Collections.Generic;
+using ALBasicProtocolPack;
+using GC2GS;
+using GC2GS.p003_BldgOp;
+using GC2GS.p003_BldgOp.Extra;
+using GC2GS.p100_NoticeOp;
 
 namespace StandInServers
 {
+    /// <summary> the ref ids of the army part's buildings and rows, shared by the stand-in and datamaker </summary>
+    public static class StandInArmy
+    {
+        /// <summary> BuildingInfo keys (level 1) of the barracks, hospital, ordnance, institute, pet school and city wall </summary>
+        public const int BARRACKS_REF_ID = 2101, HOSPITAL_REF_ID = 2102, ORDNANCE_REF_ID = 2103;
+        public const int INSTITUTE_REF_ID = 2104, PET_SCHOOL_REF_ID = 2105, WALL_REF_ID = 2106;
+        /// <summary> the soldiers of army 3001 in the city (the team's 10 among them), and the wounded ones </summary>
+        public const int SOLDIERS = 30, WOUNDED = 10;
+        /// <summary> Item key of the grain that training and healing cost (a soldier: 10 grain) </summary>
+        public const int GRAIN_ITEM_ID = 12001;
+        public const int SOLDIER_GRAIN = 10;
+        /// <summary> ArmyApparatus, ScienceDoc and AstrologyDoc keys the account holds (level 0, its level 1 the next key) </summary>
+        public const int APPARATUS_ID = 12101, SCIENCE_ID = 12201, ASTROLOGY_ID = 12301;
+        /// <summary> the city wall's tower and its durability </summary>
+        public const int WALL_TOWER_ID = 1, WALL_BLOOD = 1000;
+        /// <summary> TimerTypeEnum: BARRACKS_RECRUIT, HOSPITAL_CURE, Ordnance_ApparatusUp, Institute_Study, PetSchool_AstologyUp </summary>
+        public const int TIMER_RECRUIT = 2, TIMER_CURE = 3, TIMER_APPARATUS = 17, TIMER_SCIENCE = 19, TIMER_ASTROLOGY = 20;
+        /// <summary> the time of a training, a healing or a research: short, yet long enough for a cancel or speed-up to reach it </summary>
+        public const int ACTION_MS = 2000;
+    }
+
     public sealed partial class StandInAccount
     {
+        /// <summary> soldiers (army id → count) in the city, and the wounded ones </summary>
+        public readonly Dictionary<int, int> soldiers = new Dictionary<int, int>();
+        public readonly Dictionary<int, int> wounded = new Dictionary<int, int>();
+        public long barracksUid, hospitalUid, wallUid;
+        /// <summary> the running timed actions of the army part (timer type, object id) → what ends them </summary>
+        public readonly Dictionary<(int, long), Action> armyActions = new Dictionary<(int, long), Action>();
+
         partial void _startArmy()
         {
+            soldiers[StandInStartingCity.SOLDIER_ID] = StandInArmy.SOLDIERS;
+            wounded[StandInStartingCity.SOLDIER_ID] = StandInArmy.WOUNDED;
+            barracksUid = _addArmyBuilding(StandInArmy.BARRACKS_REF_ID, new GC2GS_Barracks_Feature().makePackage());
+            hospitalUid = _addArmyBuilding(StandInArmy.HOSPITAL_REF_ID, new GC2GS_Hospital_Feature().makePackage());
+            GC2GS_Ordnance_Feature ordnance = new GC2GS_Ordnance_Feature();
+            ordnance.getApparatuses().Add(StandInArmy.APPARATUS_ID);
+            _addArmyBuilding(StandInArmy.ORDNANCE_REF_ID, ordnance.makePackage());
+            GC2GS_Institute_Feature institute = new GC2GS_Institute_Feature();
+            institute.getSciences().Add(StandInArmy.SCIENCE_ID);
+            _addArmyBuilding(StandInArmy.INSTITUTE_REF_ID, institute.makePackage());
+            GC2GS_Astrology_Feature astrology = new GC2GS_Astrology_Feature();
+            astrology.getSkill().Add(StandInArmy.ASTROLOGY_ID);
+            _addArmyBuilding(StandInArmy.PET_SCHOOL_REF_ID, astrology.makePackage());
+            GC2GS_CityWall_Feature wall = new GC2GS_CityWall_Feature();
+            wall.setWallBlood(StandInArmy.WALL_BLOOD);
+            wall.setMaxWallBlood(StandInArmy.WALL_BLOOD);
+            wall.setTowerId(StandInArmy.WALL_TOWER_ID);
+            wallUid = _addArmyBuilding(StandInArmy.WALL_REF_ID, wall.makePackage());
+        }
+
+        private long _addArmyBuilding(int _refId, byte[] _feature)
+        {
+            GC2GS_BldgInfo building = new GC2GS_BldgInfo();
+            building.setId(newUid());
+            building.setBldgItemId(_refId);
+            building.setLevel(1);
+            building.setAreaId(StandInStartingCity.CITY_AREA_ID);
+            building.setFeatureData(_feature);
+            buildings.Add(building);
+            return building.getId();
         }
     }
 
@@ -18,6 +84,129 @@ namespace StandInServers
     {
         partial void _registerArmy()
         {
+            afterUserInfo((c, account) => c.send(_soldierNotice(account)));
+            answer(3, 6, (c, req, account) =>
+            {
+                GC2GS_003_006_Recruit recruit = req.read<GC2GS_003_006_Recruit>();
+                GC2GS_SoldierInfo trained = recruit.getSoliderInfo();
+                c.send(replyTo(req));
+                GC2GS_100_003_RecruitSucNotice done = new GC2GS_100_003_RecruitSucNotice();
+                done.setId(recruit.getBldgUid());
+                _armyAction(c, account, recruit.getType() == 1, StandInArmy.TIMER_RECRUIT, recruit.getBldgUid(),
+                    () => _addSoldiers(account, account.soldiers, trained.getType(), trained.getQuanity()), done);
+            });
+            answer(3, 7, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_RECRUIT, account.barracksUid, false));
+            answer(3, 8, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_RECRUIT, account.barracksUid, true));
+            answer(3, 16, (c, req, account) =>
+            {
+                GC2GS_003_016_Cure cure = req.read<GC2GS_003_016_Cure>();
+                c.send(replyTo(req));
+                GC2GS_100_004_CureSucNotice done = new GC2GS_100_004_CureSucNotice();
+                done.setId(account.hospitalUid);
+                _armyAction(c, account, cure.getType() == 1, StandInArmy.TIMER_CURE, account.hospitalUid, () =>
+                {
+                    foreach (GC2GS_SoldierInfo healed in cure.getSoliderInfo())
+                    {
+                        _addSoldiers(account, account.wounded, healed.getType(), -healed.getQuanity());
+                        _addSoldiers(account, account.soldiers, healed.getType(), healed.getQuanity());
+                    }
+                }, done);
+            });
+            answer(3, 17, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, false));
+            answer(3, 18, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, true));
+        }
+
+        /// <summary> the soldiers, the ones free of a team (all here) and the wounded, as the client keeps them </summary>
+        private static GC2GS_100_027_SoldierNoticeRes _soldierNotice(StandInAccount _account)
+        {
+            GC2GS_100_027_SoldierNoticeRes notice = new GC2GS_100_027_SoldierNoticeRes();
+            lock (_account.soldiers)
+            {
+                foreach (KeyValuePair<int, int> s in _account.soldiers)
+                {
+                    notice.getSoldiers().Add(_soldierInfo(s.Key, s.Value));
+                    notice.getEnableSoldiers().Add(_soldierInfo(s.Key, s.Value));
+                }
+                foreach (KeyValuePair<int, int> s in _account.wounded)
+                    notice.getWoundeds().Add(_soldierInfo(s.Key, s.Value));
+            }
+            return notice;
+        }
+
+        private static GC2GS_SoldierInfo _soldierInfo(int _type, int _count)
+        {
+            GC2GS_SoldierInfo info = new GC2GS_SoldierInfo();
+            info.setType(_type);
+            info.setQuanity(_count);
+            return info;
+        }
+
+        private static void _addSoldiers(StandInAccount _account, Dictionary<int, int> _list, int _type, int _count)
+        {
+            lock (_account.soldiers)
+            {
+                _list.TryGetValue(_type, out int had);
+                _list[_type] = had + _count;
+            }
+        }
+
+        /// <summary> the timer push of a running action (_remainSec 0: ended) </summary>
+        private static GC2GS_100_028_TimerInfoNoticeRes _timer(int _timerType, long _objectId, int _remainSec)
+        {
+            GC2GS_TimerInfo timer = new GC2GS_TimerInfo();
+            timer.setTimerType(_timerType);
+            timer.setObjectId(_objectId);
+            timer.setRemainSec(_remainSec);
+            timer.setTotalTm(StandInArmy.ACTION_MS / 1000);
+            GC2GS_100_028_TimerInfoNoticeRes notice = new GC2GS_100_028_TimerInfoNoticeRes();
+            notice.setTimerInfo(timer);
+            return notice;
+        }
+
+        /// <summary>
+        /// A training, healing or research: done at once (_instant: the account changed, the soldiers
+        /// pushed), else its timer pushed and, when the time runs out, its end (_change, the timer at 0, _endPush, the soldiers).
+        /// </summary>
+        private void _armyAction(StandInConnection _c, StandInAccount _account, bool _instant, int _timerType, long _objectId, Action _change, _IALProtocolStructure _endPush)
+        {
+            Action end = () =>
+            {
+                _change();
+                _c.send(_timer(_timerType, _objectId, 0));
+                if (_endPush != null)
+                    _c.send(_endPush);
+                _c.send(_soldierNotice(_account));
+            };
+            if (_instant)
+            {
+                _change();
+                _c.send(_soldierNotice(_account));
+                return;
+            }
+            lock (_account.armyActions)
+                _account.armyActions[(_timerType, _objectId)] = end;
+            _c.send(_timer(_timerType, _objectId, StandInArmy.ACTION_MS / 1000));
+            later(StandInArmy.ACTION_MS, () => _takeArmyAction(_account, _timerType, _objectId)?.Invoke());
+        }
+
+        /// <summary> the running action, taken off the account (null when it ended already) </summary>
+        private static Action _takeArmyAction(StandInAccount _account, int _timerType, long _objectId)
+        {
+            lock (_account.armyActions)
+            {
+                _account.armyActions.TryGetValue((_timerType, _objectId), out Action end);
+                _account.armyActions.Remove((_timerType, _objectId));
+                return end;
+            }
+        }
+
+        /// <summary> a cancel (the action dropped) or a speed-up (the action ended now: remaining time 0) of a running action </summary>
+        private void _endArmyAction(StandInConnection _c, StandInRequest _req, StandInAccount _account, int _timerType, long _objectId, bool _speedUp)
+        {
+            Action end = _takeArmyAction(_account, _timerType, _objectId);
+            _c.send(replyTo(_req));
+            if (_speedUp)
+                end?.Invoke();
         }
     }
 }

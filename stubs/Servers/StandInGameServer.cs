@@ -137,6 +137,7 @@ namespace StandInServers
         private readonly Dictionary<long, StandInAccount> _m_accounts = new Dictionary<long, StandInAccount>();
         private readonly Dictionary<int, StandInAnswer> _m_answers = new Dictionary<int, StandInAnswer>();
         private readonly List<Action<StandInConnection, StandInAccount>> _m_loginPushes = new List<Action<StandInConnection, StandInAccount>>();
+        private readonly List<Action<StandInConnection, StandInAccount>> _m_userInfoPushes = new List<Action<StandInConnection, StandInAccount>>();
 
         public StandInGameServer(int _port) : base("game server", _port)
         {
@@ -144,6 +145,8 @@ namespace StandInServers
             answer(1, 2, (c, req, account) =>
             {
                 c.send(_userInfo(account));
+                foreach (Action<StandInConnection, StandInAccount> push in _m_userInfoPushes)
+                    push(c, account);
                 log("uid " + account.uid + ": user info sent (the starting city)");
             });
             _registerBuildings();
@@ -175,6 +178,12 @@ namespace StandInServers
         private void afterLogin(Action<StandInConnection, StandInAccount> _push)
         {
             _m_loginPushes.Add(_push);
+        }
+
+        /// <summary> a push sent after each 1/2 answer: what the client keeps on the buildings that 1/2 gives it </summary>
+        private void afterUserInfo(Action<StandInConnection, StandInAccount> _push)
+        {
+            _m_userInfoPushes.Add(_push);
         }
 
         /// <summary> runs _act after _ms ms, on its own (a timed action's end: change the account, push) </summary>

@@ -1,0 +1,107 @@
+using System.Reflection;
+using SLGGame;
+using SLGGame.RefData;
+using StandInServers;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The army and research jobs: each window opened from its building's menu (opened for the building as a tap
+    /// on its model opens it; the models don't stand), its parts pressed, the stand-in's answers and pushes dealt.
+    /// </summary>
+    [Collection("GameStart")]
+    public class ArmyJobTests
+    {
+        private readonly GameStart _m_start;
+
+        public ArmyJobTests(GameStart _start) { _m_start = _start; }
+
+        /// <summary> the menu of the building of _type, as CityBuildMgr opens it for a tapped building </summary>
+        private static CityBuildGuiMonoBuildingFuncMenu _menu(EnumBuildingType _type)
+        {
+            CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(_type), null);
+            return CityBuildGuiWndBuildingFuncMenu.instance.wnd;
+        }
+
+        private static ArmyBuildingModel _building(EnumBuildingType _type)
+        {
+            return (ArmyBuildingModel)CityBuildModel.instance.GetBuildingInfoByBuildingType(_type);
+        }
+
+        private static void _type(InputField _input, int _count)
+        {
+            _input.text = _count.ToString();
+            _input.onEndEdit.Invoke(_input.text);
+        }
+
+        private static string _tip()
+        {
+            return GUIWndTipMessage.instance.wnd.txtContent.text;
+        }
+
+        private GUIMonoBarracks _barracks()
+        {
+            GameStart.press(_menu(EnumBuildingType.Barracks).recruitBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBarracks.instance.isShow);
+            return GUIWndBarracks.instance.wnd;
+        }
+
+        // 5 archers trained in the barracks (3/6 type 2): the timer 100/28, then the end 100/3 and the soldiers 100/27
+        [Fact]
+        public void TrainSoldiers()
+        {
+            ArmyBuildingModel barracks = _building(EnumBuildingType.Barracks);
+            int had = barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum;
+            GUIMonoBarracks wnd = _barracks();
+            _type(wnd.readyManageInfo.inputField, 5);
+            GameStart.press(wnd.readyManageInfo.doneBtn);
+            _m_start.tickUntil(() => barracks.recruiting != null && barracks.ManageTime > 0);
+            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 5);
+            Assert.Equal(ArmyBuildingState.None, barracks.BuildingState);
+            GameStart.press(wnd.closeBtn);
+        }
+
+        // a training cancelled from the barracks (confirm → 3/7), and one sped up free of cost from the speed-up window (3/8 → 100/3)
+        [Fact]
+        public void CancelAndSpeedUpTraining()
+        {
+            ArmyBuildingModel barracks = _building(EnumBuildingType.Barracks);
+            GUIMonoBarracks wnd = _barracks();
+            _type(wnd.readyManageInfo.inputField, 1);
+            GameStart.press(wnd.readyManageInfo.doneBtn);
+            _m_start.tickUntil(() => barracks.ManageTime > 0);
+            GameStart.press(wnd.managingInfo.cancelBtn);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => barracks.recruiting == null && barracks.ManageTime == 0);
+            Assert.Single(_m_start.sent("GC2GS_003_007_CancelRecruit"));
+
+            int had = barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum;
+            _type(wnd.readyManageInfo.inputField, 1);
+            GameStart.press(wnd.readyManageInfo.doneBtn);
+            _m_start.tickUntil(() => barracks.ManageTime > 0);
+            GameStart.press(wnd.managingInfo.speedBtn);
+            _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
+            GuiWndSpeedUpGird grid = (GuiWndSpeedUpGird)typeof(GuiWndSpeedUp).GetField("buildGird", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GuiWndSpeedUp.instance);
+            grid._onClickFreeBtn(0); // the free item's button's action (the blank grid makes no items: its template has no size)
+            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1);
+            GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
+            GameStart.press(wnd.closeBtn);
+        }
+
+        // more archers than the grain pays for: refused by the window's check, nothing sent
+        [Fact]
+        public void TrainingMoreThanTheGrainPaysForIsRefused()
+        {
+            int sent = _m_start.sent("GC2GS_003_006_Recruit").Count;
+            GUIMonoBarracks wnd = _barracks();
+            _type(wnd.readyManageInfo.inputField, 900);
+            GameStart.press(wnd.readyManageInfo.doneBtn);
+            _m_start.ticks(5);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ResourceNotEnough"), _tip());
+            Assert.Equal(sent, _m_start.sent("GC2GS_003_006_Recruit").Count);
+            GameStart.press(wnd.closeBtn);
+        }
+    }
+}
