@@ -164,6 +164,7 @@ namespace DataMaker
             Actor.StartActor(_b);
             Actor.AddId(_b, _id);
             Actor.AddName(_b, name);
+            Actor.AddIcon(_b, StructCommonResource.CreateStructCommonResource(_b, _id, 1));
             Actor.AddArmyKindtype(_b, EnumArmyKindType.Archer);
             Actor.AddActorType(_b, _type);
             Actor.AddHeroAttackType(_b, EnumHeroAttackType.Ranged);
@@ -176,6 +177,8 @@ namespace DataMaker
             Actor.AddCenterHeight(_b, 1f);
             Actor.AddHeadHeight(_b, 2f);
             Actor.AddAttackActorType(_b, targets);
+            // shown in windows (the barracks' soldier) as a UI model: the exhibition's parent is the window's part
+            Actor.AddNewModel(_b, 1);
             return Actor.EndActor(_b);
         }
 

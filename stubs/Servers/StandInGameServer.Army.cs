@@ -165,17 +165,17 @@ namespace StandInServers
 
         /// <summary>
         /// A training, healing or research: done at once (_instant: the account changed, the soldiers
-        /// pushed), else its timer pushed and, when the time runs out, its end (_change, the timer at 0, _endPush, the soldiers).
+        /// pushed), else its timer pushed and, when the time runs out, its end (_change, the soldiers, the timer at 0, _endPush).
         /// </summary>
         private void _armyAction(StandInConnection _c, StandInAccount _account, bool _instant, int _timerType, long _objectId, Action _change, _IALProtocolStructure _endPush)
         {
             Action end = () =>
             {
                 _change();
+                _c.send(_soldierNotice(_account));
                 _c.send(_timer(_timerType, _objectId, 0));
                 if (_endPush != null)
                     _c.send(_endPush);
-                _c.send(_soldierNotice(_account));
             };
             if (_instant)
             {

@@ -90,6 +90,30 @@ namespace Game.Tests
             GameStart.press(wnd.closeBtn);
         }
 
+        // the wounded healed in the hospital (3/16 type 2: the timer 100/28, then 100/4 and 100/27 with them among the soldiers);
+        // then, with none wounded, a heal is refused by the window's check ("HospitalSoldierLack")
+        [Fact]
+        public void HealTheWounded()
+        {
+            ArmyBuildingModel hospital = _building(EnumBuildingType.Hospital);
+            ArmyBuildingModel barracks = _building(EnumBuildingType.Barracks);
+            int wounded = hospital.GetWoundedAllNum(), had = barracks.GetArmyAllNum();
+            Assert.True(wounded > 0);
+            GameStart.press(_menu(EnumBuildingType.Hospital).cureBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndHospital.instance.isShow);
+            GUIMonoHospital wnd = GUIWndHospital.instance.wnd;
+            GameStart.press(wnd.readyManageFunction.doneBtn);
+            _m_start.tickUntil(() => hospital.ManageTime > 0 && hospital.BuildingState == ArmyBuildingState.Cure);
+            _m_start.tickUntil(() => hospital.GetWoundedAllNum() == 0 && barracks.GetArmyAllNum() == had + wounded);
+            Assert.Equal(ArmyBuildingState.None, hospital.BuildingState);
+
+            int sent = _m_start.sent("GC2GS_003_016_Cure").Count;
+            GameStart.press(wnd.readyManageFunction.doneBtn);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("HospitalSoldierLack"), _tip());
+            Assert.Equal(sent, _m_start.sent("GC2GS_003_016_Cure").Count);
+            GameStart.press(wnd.closeBtn);
+        }
+
         // more archers than the grain pays for: refused by the window's check, nothing sent
         [Fact]
         public void TrainingMoreThanTheGrainPaysForIsRefused()
