@@ -9,6 +9,7 @@ namespace DataMaker
         private static void _army(string _dir)
         {
             _armyBuildings();
+            _research();
             _addRows(b =>
             {
                 Item.StartIconVector(b, 1);
@@ -46,6 +47,56 @@ namespace DataMaker
             _addRows(b => new[] {
                 BuildingSoldiers.CreateBuildingSoldiers(b, id: _upgradeId(StandInArmy.BARRACKS_REF_ID), productionMaxLimit: 1000),
                 BuildingSoldiers.CreateBuildingSoldiers(b, id: _upgradeId(StandInArmy.HOSPITAL_REF_ID), capacity: 1000) });
+        }
+
+        /// <summary>
+        /// The siege engine (ArmyApparatus), the science (ScienceTypeDoc, ScienceDoc) and the astrology skill (AstrologyTypeDoc,
+        /// AstrologyDoc) the account holds at level 0, each with its level 1 at the next key (the client's "Id + 1").
+        /// </summary>
+        private static void _research()
+        {
+            _addRows(b => new[] {
+                ArmyApparatus.CreateArmyApparatus(b, id: StandInArmy.APPARATUS_ID, actorId: StandInStartingCity.SOLDIER_ID, appLv: 0, appType: EnumAppType.MagicGun),
+                ArmyApparatus.CreateArmyApparatus(b, id: StandInArmy.APPARATUS_ID + 1, actorId: StandInStartingCity.SOLDIER_ID, appLv: 1, appType: EnumAppType.MagicGun, score: 10) });
+            _addRows(b =>
+            {
+                StringOffset name = b.CreateString("Archery");
+                ScienceTypeDoc.StartScienceIconVector(b, 1);
+                StructCommonResource.CreateStructCommonResource(b, 1, 1);
+                VectorOffset icon = b.EndVector();
+                return new[] { ScienceTypeDoc.CreateScienceTypeDoc(b, id: StandInArmy.SCIENCE_TYPE_ID, scienceLvLimt: 10, scienceIconOffset: icon, scienceNameOffset: name) };
+            });
+            _addRows(b => new[] { _science(b, StandInArmy.SCIENCE_ID, 0), _science(b, StandInArmy.SCIENCE_ID + 1, 1) });
+            _addRows(b =>
+            {
+                StringOffset name = b.CreateString("Stargazing");
+                AstrologyTypeDoc.StartAstrologyIconVector(b, 1);
+                StructCommonResource.CreateStructCommonResource(b, 1, 1);
+                VectorOffset icon = b.EndVector();
+                return new[] { AstrologyTypeDoc.CreateAstrologyTypeDoc(b, id: StandInArmy.ASTROLOGY_TYPE_ID, astrologyIconOffset: icon, astrologyNameOffset: name,
+                    skillLvMax: 10, scienceLvLimt: 10) };
+            });
+            _addRows(b => new[] { _astrology(b, StandInArmy.ASTROLOGY_ID, 0), _astrology(b, StandInArmy.ASTROLOGY_ID + 1, 1) });
+        }
+
+        private static Offset<ScienceDoc> _science(FlatBufferBuilder _b, int _id, int _level)
+        {
+            ScienceDoc.StartScienceDoc(_b);
+            ScienceDoc.AddId(_b, _id);
+            ScienceDoc.AddScienceId(_b, StandInArmy.SCIENCE_TYPE_ID);
+            ScienceDoc.AddScienceLv(_b, _level);
+            ScienceDoc.AddScienceType(_b, (int)EnumScienceType.Soldier);
+            return ScienceDoc.EndScienceDoc(_b);
+        }
+
+        private static Offset<AstrologyDoc> _astrology(FlatBufferBuilder _b, int _id, int _level)
+        {
+            AstrologyDoc.StartAstrologyDoc(_b);
+            AstrologyDoc.AddId(_b, _id);
+            AstrologyDoc.AddPassiveType(_b, StandInArmy.ASTROLOGY_TYPE_ID);
+            AstrologyDoc.AddSkillLv(_b, _level);
+            AstrologyDoc.AddCostTime(_b, StandInArmy.ACTION_MS / 1000);
+            return AstrologyDoc.EndAstrologyDoc(_b);
         }
 
         /// <summary> a soldier's cost of training or healing: grain (SoliderDoc's CruitCost, CureCost) </summary>

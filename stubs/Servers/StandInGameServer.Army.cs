@@ -28,10 +28,12 @@ namespace StandInServers
         public const int SOLDIER_GRAIN = 10;
         /// <summary> ArmyApparatus, ScienceDoc and AstrologyDoc keys the account holds (level 0, its level 1 the next key) </summary>
         public const int APPARATUS_ID = 12101, SCIENCE_ID = 12201, ASTROLOGY_ID = 12301;
+        /// <summary> ScienceTypeDoc key of the science, AstrologyTypeDoc key (AstrologyDoc.PassiveType) of the astrology skill </summary>
+        public const int SCIENCE_TYPE_ID = 12200, ASTROLOGY_TYPE_ID = 12300;
         /// <summary> the city wall's tower and its durability </summary>
         public const int WALL_TOWER_ID = 1, WALL_BLOOD = 1000;
         /// <summary> TimerTypeEnum: BARRACKS_RECRUIT, HOSPITAL_CURE, Ordnance_ApparatusUp, Institute_Study, PetSchool_AstologyUp </summary>
-        public const int TIMER_RECRUIT = 2, TIMER_CURE = 3, TIMER_APPARATUS = 17, TIMER_SCIENCE = 19, TIMER_ASTROLOGY = 20;
+        public const int TIMER_RECRUIT = 2, TIMER_CURE = 3, TIMER_APPARATUS = 15, TIMER_SCIENCE = 17, TIMER_ASTROLOGY = 18;
         /// <summary> the time of a training, a healing or a research: short, yet long enough for a cancel or speed-up to reach it </summary>
         public const int ACTION_MS = 2000;
     }
@@ -42,6 +44,8 @@ namespace StandInServers
         public readonly Dictionary<int, int> soldiers = new Dictionary<int, int>();
         public readonly Dictionary<int, int> wounded = new Dictionary<int, int>();
         public long barracksUid, hospitalUid, wallUid;
+        /// <summary> the ref ids (their level's keys) of the siege engines, sciences and astrology skills </summary>
+        public readonly List<int> apparatuses = new List<int>(), sciences = new List<int>(), astrologySkills = new List<int>();
         /// <summary> the running timed actions of the army part (timer type, object id) → what ends them </summary>
         public readonly Dictionary<(int, long), Action> armyActions = new Dictionary<(int, long), Action>();
 
@@ -51,20 +55,36 @@ namespace StandInServers
             wounded[StandInStartingCity.SOLDIER_ID] = StandInArmy.WOUNDED;
             barracksUid = _addArmyBuilding(StandInArmy.BARRACKS_REF_ID, new GC2GS_Barracks_Feature().makePackage());
             hospitalUid = _addArmyBuilding(StandInArmy.HOSPITAL_REF_ID, new GC2GS_Hospital_Feature().makePackage());
-            GC2GS_Ordnance_Feature ordnance = new GC2GS_Ordnance_Feature();
-            ordnance.getApparatuses().Add(StandInArmy.APPARATUS_ID);
-            _addArmyBuilding(StandInArmy.ORDNANCE_REF_ID, ordnance.makePackage());
-            GC2GS_Institute_Feature institute = new GC2GS_Institute_Feature();
-            institute.getSciences().Add(StandInArmy.SCIENCE_ID);
-            _addArmyBuilding(StandInArmy.INSTITUTE_REF_ID, institute.makePackage());
-            GC2GS_Astrology_Feature astrology = new GC2GS_Astrology_Feature();
-            astrology.getSkill().Add(StandInArmy.ASTROLOGY_ID);
-            _addArmyBuilding(StandInArmy.PET_SCHOOL_REF_ID, astrology.makePackage());
+            apparatuses.Add(StandInArmy.APPARATUS_ID);
+            sciences.Add(StandInArmy.SCIENCE_ID);
+            astrologySkills.Add(StandInArmy.ASTROLOGY_ID);
+            _addArmyBuilding(StandInArmy.ORDNANCE_REF_ID, null);
+            _addArmyBuilding(StandInArmy.INSTITUTE_REF_ID, null);
+            _addArmyBuilding(StandInArmy.PET_SCHOOL_REF_ID, null);
+            researchFeatures();
             GC2GS_CityWall_Feature wall = new GC2GS_CityWall_Feature();
             wall.setWallBlood(StandInArmy.WALL_BLOOD);
             wall.setMaxWallBlood(StandInArmy.WALL_BLOOD);
             wall.setTowerId(StandInArmy.WALL_TOWER_ID);
             wallUid = _addArmyBuilding(StandInArmy.WALL_REF_ID, wall.makePackage());
+        }
+
+        /// <summary> the ordnance's, institute's and pet school's feature data: the siege engines, sciences and astrology skills they hold </summary>
+        public void researchFeatures()
+        {
+            GC2GS_Ordnance_Feature ordnance = new GC2GS_Ordnance_Feature();
+            ordnance.getApparatuses().AddRange(apparatuses);
+            GC2GS_Institute_Feature institute = new GC2GS_Institute_Feature();
+            institute.getSciences().AddRange(sciences);
+            GC2GS_Astrology_Feature astrology = new GC2GS_Astrology_Feature();
+            astrology.getSkill().AddRange(astrologySkills);
+            foreach (GC2GS_BldgInfo building in buildings)
+                if (building.getBldgItemId() == StandInArmy.ORDNANCE_REF_ID)
+                    building.setFeatureData(ordnance.makePackage());
+                else if (building.getBldgItemId() == StandInArmy.INSTITUTE_REF_ID)
+                    building.setFeatureData(institute.makePackage());
+                else if (building.getBldgItemId() == StandInArmy.PET_SCHOOL_REF_ID)
+                    building.setFeatureData(astrology.makePackage());
         }
 
         private long _addArmyBuilding(int _refId, byte[] _feature)
@@ -114,6 +134,47 @@ namespace StandInServers
             });
             answer(3, 17, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, false));
             answer(3, 18, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, true));
+            answer(3, 15, (c, req, account) =>
+            {
+                GC2GS_003_015_ApparatusInfosRes infos = (GC2GS_003_015_ApparatusInfosRes)replyTo(req);
+                lock (account.soldiers)
+                    infos.getInfos().getApparatuses().AddRange(account.apparatuses);
+                c.send(infos);
+            });
+            _research(3, 12, 13, 14, StandInArmy.TIMER_APPARATUS, a => a.apparatuses, id => { GC2GS_100_018_ApparatusUpSucNoticeRes n = new GC2GS_100_018_ApparatusUpSucNoticeRes(); n.setId(id); return n; });
+            _research(15, 1, 2, 3, StandInArmy.TIMER_SCIENCE, a => a.sciences, id => { GC2GS_100_021_ScienceUpSucNoticeRes n = new GC2GS_100_021_ScienceUpSucNoticeRes(); n.setId(id); return n; });
+            _research(17, 1, 2, 3, StandInArmy.TIMER_ASTROLOGY, a => a.astrologySkills, id => { GC2GS_100_023_AstrologyUpSucNoticeRes n = new GC2GS_100_023_AstrologyUpSucNoticeRes(); n.setId(id); return n; });
+        }
+
+        /// <summary>
+        /// A research (a siege engine's, a science's, an astrology skill's level: _main/_up, its id and type in the request),
+        /// its speed-up (_main/_speed) and cancel (_main/_cancel): at its end the account holds the next level (the next key).
+        /// </summary>
+        private void _research(int _main, int _up, int _speed, int _cancel, int _timerType, Func<StandInAccount, List<int>> _list, Func<int, _IALProtocolStructure> _endPush)
+        {
+            answer(_main, _up, (c, req, account) =>
+            {
+                dynamic reply = replyTo(req);
+                int id = reply.getId(), type = reply.getType();
+                c.send(reply);
+                _armyAction(c, account, type != 2, _timerType, id, () =>
+                {
+                    lock (account.soldiers)
+                    {
+                        List<int> list = _list(account);
+                        list[list.IndexOf(id)] = id + 1;
+                        account.researchFeatures();
+                    }
+                }, _endPush(id));
+            });
+            answer(_main, _speed, (c, req, account) => _endArmyAction(c, req, account, _timerType, _requestId(req), true));
+            answer(_main, _cancel, (c, req, account) => _endArmyAction(c, req, account, _timerType, _requestId(req), false));
+        }
+
+        /// <summary> the id a research's request names (copied to its reply) </summary>
+        private static int _requestId(StandInRequest _req)
+        {
+            return ((dynamic)replyTo(_req)).getId();
         }
 
         /// <summary> the soldiers, the ones free of a team (all here) and the wounded, as the client keeps them </summary>

@@ -114,6 +114,59 @@ namespace Game.Tests
             GameStart.press(wnd.closeBtn);
         }
 
+        // the siege engine's level raised: the ordnance's window, the engine's window as its item opens it (the blank view has no
+        // items), its upgrade (3/12 type 2: the timer 100/28, then 100/18)
+        [Fact]
+        public void UpgradeTheSiegeEngine()
+        {
+            GameStart.press(_menu(EnumBuildingType.Ordnance).ordnanceBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
+            ApparatusItemModel engine = ApparatusModel.instance.GetApparatusById(StandInArmy.APPARATUS_ID);
+            int level = engine.RefData.AppLv;
+            GUIWndBuildingApparatusNew.instance.OpenWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance), engine);
+            _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
+            GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.apparatusReadyUpgradeInfo.upgradeBtn);
+            _m_start.tickUntil(() => engine.IsUpgrade && engine.UpgradeTime > 0);
+            _m_start.tickUntil(() => engine.RefData.AppLv == level + 1 && !engine.IsUpgrade);
+            GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
+        }
+
+        // a science researched: the institute's window, the science's window as its tree item opens it, its research
+        // (15/1 type 2: the timer 100/28, then 100/21)
+        [Fact]
+        public void ResearchAScience()
+        {
+            GameStart.press(_menu(EnumBuildingType.Institute).scienceBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndScience.instance.isShow);
+            ScienceItemModel science = ScienceModel.instance.GetScienceItemModelBySciencId(StandInArmy.SCIENCE_TYPE_ID);
+            int level = science.RefData.ScienceLv;
+            GUIWndScienceResearch.instance.OpenWnd(StandInArmy.SCIENCE_TYPE_ID);
+            _m_start.tickUntil(() => GUIWndScienceResearch.instance.isShow);
+            GameStart.press(GUIWndScienceResearch.instance.wnd.readyUpgradeInfo.upgradeBtn);
+            _m_start.tickUntil(() => science.IsUpgrade && science.UpgradeTime > 0);
+            _m_start.tickUntil(() => science.RefData.ScienceLv == level + 1 && !science.IsUpgrade);
+            GameStart.press(GUIWndScienceResearch.instance.wnd.closeBtn);
+            GameStart.press(GUIWndScience.instance.wnd.closeBtn);
+        }
+
+        // an astrology skill learnt: the pet school's window, the skill's window as its tree item opens it, its research
+        // (17/1 type 2: the timer 100/28, then 100/23)
+        [Fact]
+        public void LearnAnAstrologySkill()
+        {
+            GameStart.press(_menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
+            AstrologyItemModel skill = AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID);
+            int level = skill.RefData.SkillLv;
+            GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
+            _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
+            GameStart.press(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn);
+            _m_start.tickUntil(() => skill.IsUpgrade && skill.UpgradeTime > 0);
+            _m_start.tickUntil(() => skill.RefData.SkillLv == level + 1 && !skill.IsUpgrade);
+            GameStart.press(GUIWndAstrologyResearch.instance.wnd.closeBtn);
+            GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
+        }
+
         // more archers than the grain pays for: refused by the window's check, nothing sent
         [Fact]
         public void TrainingMoreThanTheGrainPaysForIsRefused()
