@@ -10,6 +10,8 @@ namespace DataMaker
         {
             _armyBuildings();
             _research();
+            // the wall at level 1: its durability, repaired 1 a second; one team of the lord's and one ally's may garrison it
+            _write(_dir, "WallDoc.bytes", _wallDoc());
             _addRows(b =>
             {
                 Item.StartIconVector(b, 1);
@@ -97,6 +99,15 @@ namespace DataMaker
             AstrologyDoc.AddSkillLv(_b, _level);
             AstrologyDoc.AddCostTime(_b, StandInArmy.ACTION_MS / 1000);
             return AstrologyDoc.EndAstrologyDoc(_b);
+        }
+
+        private static byte[] _wallDoc()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(256);
+            Offset<WallDoc> wall = WallDoc.CreateWallDoc(b, id: _upgradeId(StandInArmy.WALL_REF_ID), wallDur: StandInArmy.WALL_MAX_BLOOD, crystalMax: 100, reWallDur: 1,
+                coopNum: 1, garNum: 1, recrystal: 1);
+            WallDocRefData.FinishWallDocRefDataBuffer(b, WallDocRefData.CreateWallDocRefData(b, WallDoc.CreateSortedVectorOfWallDoc(b, new[] { wall })));
+            return b.SizedByteArray();
         }
 
         /// <summary> a soldier's cost of training or healing: grain (SoliderDoc's CruitCost, CureCost) </summary>

@@ -138,7 +138,7 @@ namespace SLGGame
                     {
                         // The repair is only requested here. The displayed values change when the
                         // speed callback triggers a refresh.
-                        WCGGSClientListener.instance.sendMesByLog(Writer_019_CityWall.make_019_002_SpeedRestoreWall(currentModel.RefData.Id, 1, -1, 0));
+                        WCGGSClientListener.instance.sendMesByLog(Writer_019_CityWall.make_019_002_SpeedRestoreWall(currentModel.BuildingUid, 1, -1, 0));
                     }, null, true);
                 }
                 else

@@ -31,10 +31,10 @@ namespace SLGGame
 		/// <summary>
 		/// Same layout as the crystal request, plus the wall id, which is set before the type.
 		/// </summary>
-		public static GC2GS.p019_CityDefence.GC2GS_019_002_SpeedRestoreWall make_019_002_SpeedRestoreWall(int refDataId, int type, int itemId = -1, int num = 0)
+		public static GC2GS.p019_CityDefence.GC2GS_019_002_SpeedRestoreWall make_019_002_SpeedRestoreWall(long _bldgUid, int type, int itemId = -1, int num = 0)
 		{
 			GC2GS.p019_CityDefence.GC2GS_019_002_SpeedRestoreWall cmd = new GC2GS.p019_CityDefence.GC2GS_019_002_SpeedRestoreWall();
-			cmd.setId(refDataId);
+			cmd.setId(_bldgUid);
 			cmd.setType(type);
 			GC2GS.GC2GS_ItemInfo items = new GC2GS.GC2GS_ItemInfo();
 			items.setItemId(itemId);

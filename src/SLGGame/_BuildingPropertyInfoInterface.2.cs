@@ -286,27 +286,27 @@ namespace SLGGame
         {
             // Mode 2 spends one of the chosen item.
             WCGGSClientListener.instance.sendMesByLog(
-                Writer_019_CityWall.make_019_002_SpeedRestoreWall(currentInfo.RefData.Id, 2, itemId, 1));
+                Writer_019_CityWall.make_019_002_SpeedRestoreWall(currentInfo.BuildingUid, 2, itemId, 1));
         }
 
         public override void onClickMultipleBtn(int itemId, int num)
         {
             // Mode 2 spends num of the chosen item in one request.
-            WCGGSClientListener.instance.sendMesByLog(Writer_019_CityWall.make_019_002_SpeedRestoreWall(currentInfo.RefData.Id, 2, itemId, num));
+            WCGGSClientListener.instance.sendMesByLog(Writer_019_CityWall.make_019_002_SpeedRestoreWall(currentInfo.BuildingUid, 2, itemId, num));
         }
 
         public override void onClickDiamondSpeedBtn()
         {
             // Mode 1 with item 0 and count 1 is the gem speed-up request.
             WCGGSClientListener.instance.sendMesByLog(
-                Writer_019_CityWall.make_019_002_SpeedRestoreWall(currentInfo.RefData.Id, 1, 0, 1));
+                Writer_019_CityWall.make_019_002_SpeedRestoreWall(currentInfo.BuildingUid, 1, 0, 1));
         }
 
         public override void onClickFreeBtn()
         {
             // Mode 1 with item -1 and count 0 is the free speed-up request.
             WCGGSClientListener.instance.sendMesByLog(
-                Writer_019_CityWall.make_019_002_SpeedRestoreWall(currentInfo.RefData.Id, 1, -1, 0));
+                Writer_019_CityWall.make_019_002_SpeedRestoreWall(currentInfo.BuildingUid, 1, -1, 0));
         }
     }
 }

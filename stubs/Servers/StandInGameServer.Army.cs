@@ -30,10 +30,10 @@ namespace StandInServers
         public const int APPARATUS_ID = 12101, SCIENCE_ID = 12201, ASTROLOGY_ID = 12301;
         /// <summary> ScienceTypeDoc key of the science, AstrologyTypeDoc key (AstrologyDoc.PassiveType) of the astrology skill </summary>
         public const int SCIENCE_TYPE_ID = 12200, ASTROLOGY_TYPE_ID = 12300;
-        /// <summary> the city wall's tower and its durability </summary>
-        public const int WALL_TOWER_ID = 1, WALL_BLOOD = 1000;
-        /// <summary> TimerTypeEnum: BARRACKS_RECRUIT, HOSPITAL_CURE, Ordnance_ApparatusUp, Institute_Study, PetSchool_AstologyUp </summary>
-        public const int TIMER_RECRUIT = 2, TIMER_CURE = 3, TIMER_APPARATUS = 15, TIMER_SCIENCE = 17, TIMER_ASTROLOGY = 18;
+        /// <summary> the city wall's tower, its full durability and the durability it starts with (under repair: its timer pushed after 1/2) </summary>
+        public const int WALL_TOWER_ID = 1, WALL_MAX_BLOOD = 1000, WALL_BLOOD = 500, WALL_REPAIR_SEC = 3600;
+        /// <summary> TimerTypeEnum: BARRACKS_RECRUIT, HOSPITAL_CURE, Ordnance_ApparatusUp, Institute_Study, PetSchool_AstologyUp, CityWall_WallMHPStore </summary>
+        public const int TIMER_RECRUIT = 2, TIMER_CURE = 3, TIMER_APPARATUS = 15, TIMER_SCIENCE = 17, TIMER_ASTROLOGY = 18, TIMER_WALL = 20;
         /// <summary> the time of a training, a healing or a research: short, yet long enough for a cancel or speed-up to reach it </summary>
         public const int ACTION_MS = 2000;
     }
@@ -44,6 +44,8 @@ namespace StandInServers
         public readonly Dictionary<int, int> soldiers = new Dictionary<int, int>();
         public readonly Dictionary<int, int> wounded = new Dictionary<int, int>();
         public long barracksUid, hospitalUid, wallUid;
+        /// <summary> the city wall's repair was sped up to its end </summary>
+        public bool wallRepaired;
         /// <summary> the ref ids (their level's keys) of the siege engines, sciences and astrology skills </summary>
         public readonly List<int> apparatuses = new List<int>(), sciences = new List<int>(), astrologySkills = new List<int>();
         /// <summary> the running timed actions of the army part (timer type, object id) → what ends them </summary>
@@ -62,11 +64,8 @@ namespace StandInServers
             _addArmyBuilding(StandInArmy.INSTITUTE_REF_ID, null);
             _addArmyBuilding(StandInArmy.PET_SCHOOL_REF_ID, null);
             researchFeatures();
-            GC2GS_CityWall_Feature wall = new GC2GS_CityWall_Feature();
-            wall.setWallBlood(StandInArmy.WALL_BLOOD);
-            wall.setMaxWallBlood(StandInArmy.WALL_BLOOD);
-            wall.setTowerId(StandInArmy.WALL_TOWER_ID);
-            wallUid = _addArmyBuilding(StandInArmy.WALL_REF_ID, wall.makePackage());
+            wallUid = _addArmyBuilding(StandInArmy.WALL_REF_ID, null);
+            wallFeature();
         }
 
         /// <summary> the ordnance's, institute's and pet school's feature data: the siege engines, sciences and astrology skills they hold </summary>
@@ -87,6 +86,16 @@ namespace StandInServers
                     building.setFeatureData(astrology.makePackage());
         }
 
+        /// <summary> the city wall's feature data: its durability (repaired: full) and tower </summary>
+        public void wallFeature()
+        {
+            GC2GS_CityWall_Feature wall = new GC2GS_CityWall_Feature();
+            wall.setWallBlood(wallRepaired ? StandInArmy.WALL_MAX_BLOOD : StandInArmy.WALL_BLOOD);
+            wall.setMaxWallBlood(StandInArmy.WALL_MAX_BLOOD);
+            wall.setTowerId(StandInArmy.WALL_TOWER_ID);
+            buildings.Find(b => b.getId() == wallUid).setFeatureData(wall.makePackage());
+        }
+
         private long _addArmyBuilding(int _refId, byte[] _feature)
         {
             GC2GS_BldgInfo building = new GC2GS_BldgInfo();
@@ -105,6 +114,18 @@ namespace StandInServers
         partial void _registerArmy()
         {
             afterUserInfo((c, account) => c.send(_soldierNotice(account)));
+            afterUserInfo((c, account) => c.send(_timer(StandInArmy.TIMER_WALL, account.wallUid, account.wallRepaired ? 0 : StandInArmy.WALL_REPAIR_SEC)));
+            // the wall's repair sped up to its end (19/2 names the wall by its uid): full durability
+            answer(19, 2, (c, req, account) =>
+            {
+                c.send(replyTo(req));
+                account.wallRepaired = true;
+                account.wallFeature();
+                GC2GS_100_026_CityWallRestoreNoticeRes restored = new GC2GS_100_026_CityWallRestoreNoticeRes();
+                restored.setWallMHP(StandInArmy.WALL_MAX_BLOOD);
+                restored.setMaxWallMHP(StandInArmy.WALL_MAX_BLOOD);
+                c.send(restored);
+            });
             answer(3, 6, (c, req, account) =>
             {
                 GC2GS_003_006_Recruit recruit = req.read<GC2GS_003_006_Recruit>();

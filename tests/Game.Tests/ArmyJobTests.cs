@@ -167,6 +167,26 @@ namespace Game.Tests
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
         }
 
+        // the wall's repair sped up free of cost: the wall's window, its durability window as its item opens it, its speed-up
+        // window's free item (19/2 with the wall's uid: the repair's time 0, then 100/26 the durability full)
+        [Fact]
+        public void SpeedUpTheWallsRepair()
+        {
+            WallBuidlingModel wall = (WallBuidlingModel)CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.CityWall);
+            Assert.True(wall.IsRecover);
+            GameStart.press(_menu(EnumBuildingType.CityWall).guardBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
+            GUIWndWallHp.instance.showWnd();
+            _m_start.tickUntil(() => GUIWndWallHp.instance.isShow);
+            GameStart.press(GUIWndWallHp.instance.wnd.speedBtn);
+            _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
+            GuiWndSpeedUpGird grid = (GuiWndSpeedUpGird)typeof(GuiWndSpeedUp).GetField("buildGird", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GuiWndSpeedUp.instance);
+            grid._onClickFreeBtn(0); // the free item's button's action (the blank grid makes no items)
+            _m_start.tickUntil(() => !wall.IsRecover && wall.CurrentDurable == StandInArmy.WALL_MAX_BLOOD);
+            GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
+            GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
+        }
+
         // more archers than the grain pays for: refused by the window's check, nothing sent
         [Fact]
         public void TrainingMoreThanTheGrainPaysForIsRefused()
