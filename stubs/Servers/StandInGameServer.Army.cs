@@ -11,6 +11,7 @@ using ALBasicProtocolPack;
 using GC2GS;
 using GC2GS.p003_BldgOp;
 using GC2GS.p003_BldgOp.Extra;
+using GC2GS.p013_MainCityOp;
 using GC2GS.p100_NoticeOp;
 
 namespace StandInServers
@@ -46,6 +47,8 @@ namespace StandInServers
         public long barracksUid, hospitalUid, wallUid;
         /// <summary> the city wall's repair was sped up to its end </summary>
         public bool wallRepaired;
+        /// <summary> the team (its index) garrisoning the city wall, -1: none </summary>
+        public int garrisonTeam = -1;
         /// <summary> the ref ids (their level's keys) of the siege engines, sciences and astrology skills </summary>
         public readonly List<int> apparatuses = new List<int>(), sciences = new List<int>(), astrologySkills = new List<int>();
         /// <summary> the running timed actions of the army part (timer type, object id) → what ends them </summary>
@@ -155,6 +158,9 @@ namespace StandInServers
             });
             answer(3, 17, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, false));
             answer(3, 18, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, true));
+            // a team garrisons the wall (13/6), or leaves it (13/7): the reply, then the team on the wall (100/37, -1: none)
+            answer(13, 6, (c, req, account) => _garrison(c, req, account, req.read<GC2GS_013_006_GarrisonWall>().getTeamId()));
+            answer(13, 7, (c, req, account) => _garrison(c, req, account, -1));
             answer(3, 15, (c, req, account) =>
             {
                 GC2GS_003_015_ApparatusInfosRes infos = (GC2GS_003_015_ApparatusInfosRes)replyTo(req);
@@ -190,6 +196,15 @@ namespace StandInServers
             });
             answer(_main, _speed, (c, req, account) => _endArmyAction(c, req, account, _timerType, _requestId(req), true));
             answer(_main, _cancel, (c, req, account) => _endArmyAction(c, req, account, _timerType, _requestId(req), false));
+        }
+
+        private static void _garrison(StandInConnection _c, StandInRequest _req, StandInAccount _account, int _team)
+        {
+            _account.garrisonTeam = _team;
+            _c.send(replyTo(_req));
+            GC2GS_100_037_GarrisonInfoNoticeRes garrison = new GC2GS_100_037_GarrisonInfoNoticeRes();
+            garrison.setTeamId(_team);
+            _c.send(garrison);
         }
 
         /// <summary> the id a research's request names (copied to its reply) </summary>

@@ -187,6 +187,40 @@ namespace Game.Tests
             GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
         }
 
+        // the hero's team garrisons the wall, then leaves it: the team's window as the wall's own-defence item opens it, its
+        // garrison button (13/6, then 100/37 the team on the wall), its retreat button (13/7, then 100/37 none)
+        [Fact]
+        public void GarrisonTheWall()
+        {
+            GameStart.press(_menu(EnumBuildingType.CityWall).guardBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
+            GUIWndTeamExpedition.instance.showWnd();
+            GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallGarrision);
+            _m_start.tickUntil(() => BattleTeamMgr.instance.GetGarrisonIndex() == StandInStartingCity.TEAM_TYPE && !GUIWndTeamExpedition.instance.isShow);
+            Assert.Equal(MarchingStatus.Garrison, BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).MarchingStatu);
+
+            GUIWndTeamExpedition.instance.showWnd();
+            GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallRetreat);
+            _m_start.tickUntil(() => BattleTeamMgr.instance.GetGarrisonIndex() == -1 && !GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
+        }
+
+        // a team with no hero is refused the wall by the garrison's check ("TeamNoHero"), nothing sent
+        [Fact]
+        public void AnEmptyTeamIsRefusedTheWall()
+        {
+            GUIWndTeamExpedition.instance.showWnd();
+            GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE + 1);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallGarrision);
+            Assert.Equal(SLGLanguageSqlite.instance.getLanguage("TeamNoHero"), _tip());
+            Assert.Empty(_m_start.sent("GC2GS_013_006_GarrisonWall").FindAll(l => l.Contains("TeamId: " + (StandInStartingCity.TEAM_TYPE + 1))));
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnClosed);
+        }
+
         // more archers than the grain pays for: refused by the window's check, nothing sent
         [Fact]
         public void TrainingMoreThanTheGrainPaysForIsRefused()
