@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using SLGGame;
 using SLGGame.RefData;
@@ -41,6 +42,23 @@ namespace Game.Tests
             return GUIWndTipMessage.instance.wnd.txtContent.text;
         }
 
+        /// <summary> the speed-up window's free item: the action its button is given (the blank grid makes no items: its template has no size) </summary>
+        private void _freeSpeedUp()
+        {
+            _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
+            GuiWndSpeedUpGird grid = (GuiWndSpeedUpGird)typeof(GuiWndSpeedUp).GetField("buildGird", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GuiWndSpeedUp.instance);
+            grid._onClickFreeBtn(0);
+        }
+
+        /// <summary> a research window's upgrade button: the research runs (its timer 100/28), then ends a level up </summary>
+        private void _upgrade(UnityEngine.GameObject _upgradeBtn, Func<float> _time, Func<int> _level)
+        {
+            int level = _level();
+            GameStart.press(_upgradeBtn);
+            _m_start.tickUntil(() => _time() > 0);
+            _m_start.tickUntil(() => _level() == level + 1 && _time() == 0);
+        }
+
         private GUIMonoBarracks _barracks()
         {
             GameStart.press(_menu(EnumBuildingType.Barracks).recruitBtn.gameObject);
@@ -82,9 +100,7 @@ namespace Game.Tests
             GameStart.press(wnd.readyManageInfo.doneBtn);
             _m_start.tickUntil(() => barracks.ManageTime > 0);
             GameStart.press(wnd.managingInfo.speedBtn);
-            _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
-            GuiWndSpeedUpGird grid = (GuiWndSpeedUpGird)typeof(GuiWndSpeedUp).GetField("buildGird", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GuiWndSpeedUp.instance);
-            grid._onClickFreeBtn(0); // the free item's button's action (the blank grid makes no items: its template has no size)
+            _freeSpeedUp();
             _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1);
             GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
             GameStart.press(wnd.closeBtn);
@@ -122,12 +138,9 @@ namespace Game.Tests
             GameStart.press(_menu(EnumBuildingType.Ordnance).ordnanceBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
             ApparatusItemModel engine = ApparatusModel.instance.GetApparatusById(StandInArmy.APPARATUS_ID);
-            int level = engine.RefData.AppLv;
             GUIWndBuildingApparatusNew.instance.OpenWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance), engine);
             _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
-            GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.apparatusReadyUpgradeInfo.upgradeBtn);
-            _m_start.tickUntil(() => engine.IsUpgrade && engine.UpgradeTime > 0);
-            _m_start.tickUntil(() => engine.RefData.AppLv == level + 1 && !engine.IsUpgrade);
+            _upgrade(GUIWndBuildingApparatusNew.instance.wnd.apparatusReadyUpgradeInfo.upgradeBtn, () => engine.UpgradeTime, () => engine.RefData.AppLv);
             GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
         }
 
@@ -139,12 +152,9 @@ namespace Game.Tests
             GameStart.press(_menu(EnumBuildingType.Institute).scienceBtn.gameObject);
             _m_start.tickUntil(() => GUIWndScience.instance.isShow);
             ScienceItemModel science = ScienceModel.instance.GetScienceItemModelBySciencId(StandInArmy.SCIENCE_TYPE_ID);
-            int level = science.RefData.ScienceLv;
             GUIWndScienceResearch.instance.OpenWnd(StandInArmy.SCIENCE_TYPE_ID);
             _m_start.tickUntil(() => GUIWndScienceResearch.instance.isShow);
-            GameStart.press(GUIWndScienceResearch.instance.wnd.readyUpgradeInfo.upgradeBtn);
-            _m_start.tickUntil(() => science.IsUpgrade && science.UpgradeTime > 0);
-            _m_start.tickUntil(() => science.RefData.ScienceLv == level + 1 && !science.IsUpgrade);
+            _upgrade(GUIWndScienceResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => science.UpgradeTime, () => science.RefData.ScienceLv);
             GameStart.press(GUIWndScienceResearch.instance.wnd.closeBtn);
             GameStart.press(GUIWndScience.instance.wnd.closeBtn);
         }
@@ -157,12 +167,9 @@ namespace Game.Tests
             GameStart.press(_menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
             _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
             AstrologyItemModel skill = AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID);
-            int level = skill.RefData.SkillLv;
             GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
             _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
-            GameStart.press(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn);
-            _m_start.tickUntil(() => skill.IsUpgrade && skill.UpgradeTime > 0);
-            _m_start.tickUntil(() => skill.RefData.SkillLv == level + 1 && !skill.IsUpgrade);
+            _upgrade(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => skill.UpgradeTime, () => skill.RefData.SkillLv);
             GameStart.press(GUIWndAstrologyResearch.instance.wnd.closeBtn);
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
         }
@@ -179,9 +186,7 @@ namespace Game.Tests
             GUIWndWallHp.instance.showWnd();
             _m_start.tickUntil(() => GUIWndWallHp.instance.isShow);
             GameStart.press(GUIWndWallHp.instance.wnd.speedBtn);
-            _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
-            GuiWndSpeedUpGird grid = (GuiWndSpeedUpGird)typeof(GuiWndSpeedUp).GetField("buildGird", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GuiWndSpeedUp.instance);
-            grid._onClickFreeBtn(0); // the free item's button's action (the blank grid makes no items)
+            _freeSpeedUp();
             _m_start.tickUntil(() => !wall.IsRecover && wall.CurrentDurable == StandInArmy.WALL_MAX_BLOOD);
             GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
             GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
