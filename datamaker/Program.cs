@@ -166,6 +166,7 @@ namespace DataMaker
             Actor.StartActor(_b);
             Actor.AddId(_b, _id);
             Actor.AddName(_b, name);
+            Actor.AddIcon(_b, StructCommonResource.CreateStructCommonResource(_b, _id, 1));
             Actor.AddArmyKindtype(_b, EnumArmyKindType.Archer);
             Actor.AddActorType(_b, _type);
             Actor.AddHeroAttackType(_b, EnumHeroAttackType.Ranged);
@@ -178,6 +179,8 @@ namespace DataMaker
             Actor.AddCenterHeight(_b, 1f);
             Actor.AddHeadHeight(_b, 2f);
             Actor.AddAttackActorType(_b, targets);
+            // shown in windows (the barracks' soldier) as a UI model: the exhibition's parent is the window's part
+            Actor.AddNewModel(_b, 1);
             return Actor.EndActor(_b);
         }
 
@@ -214,7 +217,9 @@ namespace DataMaker
         private static void _soliderDoc()
         {
             _addRows(b => new[] { SoliderDoc.CreateSoliderDoc(b, id: ARMY, forbornOffset: SoliderDoc.CreateForbornVector(b, new[] { EnumArmyKindType.Wing }),
-                hpStar: 1, atkStar: 1, phyDefStar: 1, magDefStar: 1) });
+                hpStar: 1, atkStar: 1, phyDefStar: 1, magDefStar: 1,
+                // trained in the barracks and healed in the hospital (the army part's rows), each soldier for grain
+                barracksType: EnumBarracksType.Barracks, cruitCostOffset: _grainCost(b), cureCostOffset: _grainCost(b), productPram: 1, recruitSpeed: 1f, cureSpeed: 1f, score: 10) });
         }
 
         // the shot takes 800 ms, the arrow leaves at 300 ms and flies 15 units a second

@@ -1,0 +1,243 @@
+using System;
+using System.Reflection;
+using SLGGame;
+using SLGGame.RefData;
+using StandInServers;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The army and research jobs: each window opened from its building's menu (opened for the building as a tap
+    /// on its model opens it; the models don't stand), its parts pressed, the stand-in's answers and pushes dealt.
+    /// </summary>
+    [Collection("GameStart")]
+    public class ArmyJobTests
+    {
+        private readonly GameStart _m_start;
+
+        public ArmyJobTests(GameStart _start) { _m_start = _start; }
+
+        /// <summary> the menu of the building of _type, as CityBuildMgr opens it for a tapped building </summary>
+        private static CityBuildGuiMonoBuildingFuncMenu _menu(EnumBuildingType _type)
+        {
+            CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(_type), null);
+            return CityBuildGuiWndBuildingFuncMenu.instance.wnd;
+        }
+
+        private static ArmyBuildingModel _building(EnumBuildingType _type)
+        {
+            return (ArmyBuildingModel)CityBuildModel.instance.GetBuildingInfoByBuildingType(_type);
+        }
+
+        private static void _type(InputField _input, int _count)
+        {
+            _input.text = _count.ToString();
+            _input.onEndEdit.Invoke(_input.text);
+        }
+
+        private static string _tip()
+        {
+            return GUIWndTipMessage.instance.wnd.txtContent.text;
+        }
+
+        /// <summary> the speed-up window's free item: the action its button is given (the blank grid makes no items: its template has no size) </summary>
+        private void _freeSpeedUp()
+        {
+            _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
+            GuiWndSpeedUpGird grid = (GuiWndSpeedUpGird)typeof(GuiWndSpeedUp).GetField("buildGird", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GuiWndSpeedUp.instance);
+            grid._onClickFreeBtn(0);
+        }
+
+        /// <summary> a research window's upgrade button: the research runs (its timer 100/28), then ends a level up </summary>
+        private void _upgrade(UnityEngine.GameObject _upgradeBtn, Func<float> _time, Func<int> _level)
+        {
+            int level = _level();
+            GameStart.press(_upgradeBtn);
+            _m_start.tickUntil(() => _time() > 0);
+            _m_start.tickUntil(() => _level() == level + 1 && _time() == 0);
+        }
+
+        private GUIMonoBarracks _barracks()
+        {
+            GameStart.press(_menu(EnumBuildingType.Barracks).recruitBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBarracks.instance.isShow);
+            return GUIWndBarracks.instance.wnd;
+        }
+
+        // 5 archers trained in the barracks (3/6 type 2): the timer 100/28, then the end 100/3 and the soldiers 100/27
+        [Fact]
+        public void TrainSoldiers()
+        {
+            ArmyBuildingModel barracks = _building(EnumBuildingType.Barracks);
+            int had = barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum;
+            GUIMonoBarracks wnd = _barracks();
+            _type(wnd.readyManageInfo.inputField, 5);
+            GameStart.press(wnd.readyManageInfo.doneBtn);
+            _m_start.tickUntil(() => barracks.recruiting != null && barracks.ManageTime > 0);
+            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 5);
+            Assert.Equal(ArmyBuildingState.None, barracks.BuildingState);
+            GameStart.press(wnd.closeBtn);
+        }
+
+        // a training cancelled from the barracks (confirm → 3/7), and one sped up free of cost from the speed-up window (3/8 → 100/3)
+        [Fact]
+        public void CancelAndSpeedUpTraining()
+        {
+            ArmyBuildingModel barracks = _building(EnumBuildingType.Barracks);
+            GUIMonoBarracks wnd = _barracks();
+            _type(wnd.readyManageInfo.inputField, 1);
+            GameStart.press(wnd.readyManageInfo.doneBtn);
+            _m_start.tickUntil(() => barracks.ManageTime > 0);
+            GameStart.press(wnd.managingInfo.cancelBtn);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => barracks.recruiting == null && barracks.ManageTime == 0);
+            Assert.Single(_m_start.sent("GC2GS_003_007_CancelRecruit"));
+
+            int had = barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum;
+            _type(wnd.readyManageInfo.inputField, 1);
+            GameStart.press(wnd.readyManageInfo.doneBtn);
+            _m_start.tickUntil(() => barracks.ManageTime > 0);
+            GameStart.press(wnd.managingInfo.speedBtn);
+            _freeSpeedUp();
+            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1);
+            GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
+            GameStart.press(wnd.closeBtn);
+        }
+
+        // the wounded healed in the hospital (3/16 type 2: the timer 100/28, then 100/4 and 100/27 with them among the soldiers);
+        // then, with none wounded, a heal is refused by the window's check ("HospitalSoldierLack")
+        [Fact]
+        public void HealTheWounded()
+        {
+            ArmyBuildingModel hospital = _building(EnumBuildingType.Hospital);
+            ArmyBuildingModel barracks = _building(EnumBuildingType.Barracks);
+            int wounded = hospital.GetWoundedAllNum(), had = barracks.GetArmyAllNum();
+            Assert.True(wounded > 0);
+            GameStart.press(_menu(EnumBuildingType.Hospital).cureBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndHospital.instance.isShow);
+            GUIMonoHospital wnd = GUIWndHospital.instance.wnd;
+            GameStart.press(wnd.readyManageFunction.doneBtn);
+            _m_start.tickUntil(() => hospital.ManageTime > 0 && hospital.BuildingState == ArmyBuildingState.Cure);
+            _m_start.tickUntil(() => hospital.GetWoundedAllNum() == 0 && barracks.GetArmyAllNum() == had + wounded);
+            Assert.Equal(ArmyBuildingState.None, hospital.BuildingState);
+
+            int sent = _m_start.sent("GC2GS_003_016_Cure").Count;
+            GameStart.press(wnd.readyManageFunction.doneBtn);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("HospitalSoldierLack"), _tip());
+            Assert.Equal(sent, _m_start.sent("GC2GS_003_016_Cure").Count);
+            GameStart.press(wnd.closeBtn);
+        }
+
+        // the siege engine's level raised: the ordnance's window, the engine's window as its item opens it (the blank view has no
+        // items), its upgrade (3/12 type 2: the timer 100/28, then 100/18)
+        [Fact]
+        public void UpgradeTheSiegeEngine()
+        {
+            GameStart.press(_menu(EnumBuildingType.Ordnance).ordnanceBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
+            ApparatusItemModel engine = ApparatusModel.instance.GetApparatusById(StandInArmy.APPARATUS_ID);
+            GUIWndBuildingApparatusNew.instance.OpenWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance), engine);
+            _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
+            _upgrade(GUIWndBuildingApparatusNew.instance.wnd.apparatusReadyUpgradeInfo.upgradeBtn, () => engine.UpgradeTime, () => engine.RefData.AppLv);
+            GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
+        }
+
+        // a science researched: the institute's window, the science's window as its tree item opens it, its research
+        // (15/1 type 2: the timer 100/28, then 100/21)
+        [Fact]
+        public void ResearchAScience()
+        {
+            GameStart.press(_menu(EnumBuildingType.Institute).scienceBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndScience.instance.isShow);
+            ScienceItemModel science = ScienceModel.instance.GetScienceItemModelBySciencId(StandInArmy.SCIENCE_TYPE_ID);
+            GUIWndScienceResearch.instance.OpenWnd(StandInArmy.SCIENCE_TYPE_ID);
+            _m_start.tickUntil(() => GUIWndScienceResearch.instance.isShow);
+            _upgrade(GUIWndScienceResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => science.UpgradeTime, () => science.RefData.ScienceLv);
+            GameStart.press(GUIWndScienceResearch.instance.wnd.closeBtn);
+            GameStart.press(GUIWndScience.instance.wnd.closeBtn);
+        }
+
+        // an astrology skill learnt: the pet school's window, the skill's window as its tree item opens it, its research
+        // (17/1 type 2: the timer 100/28, then 100/23)
+        [Fact]
+        public void LearnAnAstrologySkill()
+        {
+            GameStart.press(_menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
+            AstrologyItemModel skill = AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID);
+            GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
+            _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
+            _upgrade(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => skill.UpgradeTime, () => skill.RefData.SkillLv);
+            GameStart.press(GUIWndAstrologyResearch.instance.wnd.closeBtn);
+            GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
+        }
+
+        // the wall's repair sped up free of cost: the wall's window, its durability window as its item opens it, its speed-up
+        // window's free item (19/2 with the wall's uid: the repair's time 0, then 100/26 the durability full)
+        [Fact]
+        public void SpeedUpTheWallsRepair()
+        {
+            WallBuidlingModel wall = (WallBuidlingModel)CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.CityWall);
+            Assert.True(wall.IsRecover);
+            GameStart.press(_menu(EnumBuildingType.CityWall).guardBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
+            GUIWndWallHp.instance.showWnd();
+            _m_start.tickUntil(() => GUIWndWallHp.instance.isShow);
+            GameStart.press(GUIWndWallHp.instance.wnd.speedBtn);
+            _freeSpeedUp();
+            _m_start.tickUntil(() => !wall.IsRecover && wall.CurrentDurable == StandInArmy.WALL_MAX_BLOOD);
+            GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
+            GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
+        }
+
+        // the hero's team garrisons the wall, then leaves it: the team's window as the wall's own-defence item opens it, its
+        // garrison button (13/6, then 100/37 the team on the wall), its retreat button (13/7, then 100/37 none)
+        [Fact]
+        public void GarrisonTheWall()
+        {
+            GameStart.press(_menu(EnumBuildingType.CityWall).guardBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
+            GUIWndTeamExpedition.instance.showWnd();
+            GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallGarrision);
+            _m_start.tickUntil(() => BattleTeamMgr.instance.GetGarrisonIndex() == StandInStartingCity.TEAM_TYPE && !GUIWndTeamExpedition.instance.isShow);
+            Assert.Equal(MarchingStatus.Garrison, BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).MarchingStatu);
+
+            GUIWndTeamExpedition.instance.showWnd();
+            GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallRetreat);
+            _m_start.tickUntil(() => BattleTeamMgr.instance.GetGarrisonIndex() == -1 && !GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
+        }
+
+        // a team with no hero is refused the wall by the garrison's check ("TeamNoHero"), nothing sent
+        [Fact]
+        public void AnEmptyTeamIsRefusedTheWall()
+        {
+            GUIWndTeamExpedition.instance.showWnd();
+            GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE + 1);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallGarrision);
+            Assert.Equal(SLGLanguageSqlite.instance.getLanguage("TeamNoHero"), _tip());
+            Assert.Empty(_m_start.sent("GC2GS_013_006_GarrisonWall").FindAll(l => l.Contains("TeamId: " + (StandInStartingCity.TEAM_TYPE + 1))));
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnClosed);
+        }
+
+        // more archers than the grain pays for: refused by the window's check, nothing sent
+        [Fact]
+        public void TrainingMoreThanTheGrainPaysForIsRefused()
+        {
+            int sent = _m_start.sent("GC2GS_003_006_Recruit").Count;
+            GUIMonoBarracks wnd = _barracks();
+            _type(wnd.readyManageInfo.inputField, 900);
+            GameStart.press(wnd.readyManageInfo.doneBtn);
+            _m_start.ticks(5);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ResourceNotEnough"), _tip());
+            Assert.Equal(sent, _m_start.sent("GC2GS_003_006_Recruit").Count);
+            GameStart.press(wnd.closeBtn);
+        }
+    }
+}
