@@ -4,11 +4,44 @@
 // StandInAccount._startWorldMap: its account data. Requests no part answers get the generic reply.
 using System;
 using System.Collections.Generic;
+using GC2GS;
+using GC2GS.p005_WorldCityOp;
+using GC2GS.p009_BookmarkOp;
+using GC2GS.p012_GarrisonTeamOp;
+using GC2GS.p031_SpyOp;
 
 namespace StandInServers
 {
+    /// <summary>
+    /// The map around the starting city that the stand-in's 5/1 answers show: the keys of the
+    /// shipped GrandMapMonster and GrandMapResource rows, the tiles they stand on, another player's city.
+    /// </summary>
+    public static class StandInWorldMap
+    {
+        public const int MONSTER_REF_ID = 1;
+        public const int MONSTER_X = 100, MONSTER_Y = 104;
+        public const int RESOURCE_REF_ID = 1;
+        public const int RESOURCE_X = 104, RESOURCE_Y = 100;
+        public const int RESOURCE_VALUE = 5000;
+        public const long OTHER_UID = 999;
+        public const int OTHER_X = 96, OTHER_Y = 100;
+        /// <summary> the seconds until the map's monsters refresh (at 0 the client reloads the map) </summary>
+        public const int MONSTER_REMAIN_SEC = 600;
+        /// <summary> each stage of a march (going out, staying, coming home) lasts this long, in ms </summary>
+        public const int MARCH_STAGE_MS = 1500;
+        /// <summary> a march's speed, server units </summary>
+        public const int MARCH_SPEED = 1000;
+        /// <summary> InsightEye building (BuildingInfo ref id, level 1) that lets the lord scout </summary>
+        public const int INSIGHT_EYE_REF_ID = 2301;
+    }
+
     public sealed partial class StandInAccount
     {
+        public int cityX = StandInStartingCity.CITY_POS_X, cityY = StandInStartingCity.CITY_POS_Y;
+        /// <summary> the account's marches on the map (locked when touched from a timed push) </summary>
+        public readonly List<GC2GS_WorldCityMarchInfo> marches = new List<GC2GS_WorldCityMarchInfo>();
+        public readonly List<GC2GS_BookmarkInfo> bookmarks = new List<GC2GS_BookmarkInfo>();
+
         partial void _startWorldMap()
         {
         }
@@ -18,6 +51,256 @@ namespace StandInServers
     {
         partial void _registerWorldMap()
         {
+            answer(5, 1, (c, req, account) => c.send(_worldMap(account)));
+            answer(5, 30, (c, req, account) =>
+            {
+                GC2GS_005_030_GetMyMarchListRes r = (GC2GS_005_030_GetMyMarchListRes)replyTo(req);
+                lock (account.marches)
+                    foreach (GC2GS_WorldCityMarchInfo m in account.marches)
+                        r.getMarchList().Add(_myMarch(account, m));
+                c.send(r);
+            });
+            answer(5, 3, (c, req, account) =>
+            {
+                GC2GS_005_003_MarchCollection q = req.read<GC2GS_005_003_MarchCollection>();
+                c.send(replyTo(req));
+                _march(c, account, q.getTeamId(), q.getResourceX(), q.getResourceY(), 1, 2);
+            });
+            answer(5, 11, (c, req, account) =>
+            {
+                GC2GS_005_011_MarchMonster q = req.read<GC2GS_005_011_MarchMonster>();
+                c.send(replyTo(req));
+                _march(c, account, q.getTeamId(), q.getPosX(), q.getPosY(), 3, 9);
+            });
+            answer(5, 17, (c, req, account) =>
+            {
+                GC2GS_005_017_MarchHitCastle q = req.read<GC2GS_005_017_MarchHitCastle>();
+                c.send(replyTo(req));
+                _march(c, account, q.getTeamId(), q.getPosX(), q.getPosY(), 4, 9);
+            });
+            answer(5, 8, (c, req, account) =>
+            {
+                GC2GS_005_008_MarchCancle q = req.read<GC2GS_005_008_MarchCancle>();
+                c.send(replyTo(req));
+                GC2GS_WorldCityMarchInfo m = _marchOf(account, q.getTeamId());
+                if (m != null)
+                    _stage(c, account, m, m.getStageType(), 4, 0);
+            });
+            answer(5, 9, (c, req, account) =>
+            {
+                GC2GS_005_009_MarchAccelerate q = req.read<GC2GS_005_009_MarchAccelerate>();
+                c.send(replyTo(req));
+                GC2GS_WorldCityMarchInfo m = _marchOf(account, q.getTeamId());
+                if (m == null)
+                    return;
+                m.setStageSpeed(m.getStageSpeed() * 2);
+                m.setAcceleCount(m.getAcceleCount() + 1);
+                GC2GS_005_013_NoticeMarchAccelerate n = new GC2GS_005_013_NoticeMarchAccelerate();
+                n.setUid(account.uid);
+                n.setTeamId(m.getTeamId());
+                n.setSpeed(m.getStageSpeed());
+                n.setStageTime(m.getStageStartTm());
+                n.setRemainSec(StandInWorldMap.MARCH_STAGE_MS / 2000);
+                n.setStagePosX(m.getStageStartX());
+                n.setStagePosY(m.getStageStartY());
+                c.send(n);
+            });
+            answer(5, 2, (c, req, account) =>
+            {
+                GC2GS_005_002_MoveMyCity q = req.read<GC2GS_005_002_MoveMyCity>();
+                account.cityX = q.getPosX();
+                account.cityY = q.getPosY();
+                c.send(replyTo(req));
+                GC2GS_005_014_NoticeCityMove n = new GC2GS_005_014_NoticeCityMove();
+                n.setUid(account.uid);
+                n.setPosX(account.cityX);
+                n.setPosY(account.cityY);
+                c.send(n);
+            });
+            answer(9, 1, (c, req, account) =>
+            {
+                GC2GS_009_001_BookmarkListRes r = (GC2GS_009_001_BookmarkListRes)replyTo(req);
+                r.getBookmarkList().AddRange(account.bookmarks);
+                c.send(r);
+            });
+            answer(9, 2, (c, req, account) =>
+            {
+                GC2GS_009_002_BookmarkAddRes r = (GC2GS_009_002_BookmarkAddRes)replyTo(req);
+                r.getBookmark().setBId(account.newUid());
+                account.bookmarks.Add(r.getBookmark());
+                c.send(r);
+            });
+            answer(9, 3, (c, req, account) =>
+            {
+                GC2GS_009_003_BookmarkUpdateRes r = (GC2GS_009_003_BookmarkUpdateRes)replyTo(req);
+                account.bookmarks.RemoveAll(b => b.getBId() == r.getBookmark().getBId());
+                account.bookmarks.Add(r.getBookmark());
+                c.send(r);
+            });
+            answer(9, 4, (c, req, account) =>
+            {
+                account.bookmarks.RemoveAll(b => b.getBId() == req.read<GC2GS_009_004_BookmarkDelete>().getBId());
+                c.send(replyTo(req));
+            });
+            answer(31, 5, (c, req, account) =>
+            {
+                GC2GS_031_005_SelectSpyTargetRes r = (GC2GS_031_005_SelectSpyTargetRes)replyTo(req);
+                r.setCode(1);
+                r.setInsightEyeLvl(1);
+                r.setIsShieldOpen(false);
+                r.setSpySpendTimeSec(StandInWorldMap.MARCH_STAGE_MS / 1000);
+                c.send(r);
+            });
+        }
+
+        /// <summary> the map around the request's point: this city, another lord's city, a monster, a resource point, the marches out </summary>
+        private static GC2GS_005_001_LoadWorldCityRes _worldMap(StandInAccount _account)
+        {
+            GC2GS_005_001_LoadWorldCityRes r = new GC2GS_005_001_LoadWorldCityRes();
+            r.getUserList().Add(_city(_account.uid, _account.name, _account.cityX, _account.cityY));
+            r.getUserList().Add(_city(StandInWorldMap.OTHER_UID, "Lord" + StandInWorldMap.OTHER_UID, StandInWorldMap.OTHER_X, StandInWorldMap.OTHER_Y));
+            GC2GS_WorldCityMonsterInfo monster = new GC2GS_WorldCityMonsterInfo();
+            monster.setMid(StandInWorldMap.MONSTER_X * 1000 + StandInWorldMap.MONSTER_Y);
+            monster.setMItemId(StandInWorldMap.MONSTER_REF_ID);
+            monster.setPosX(StandInWorldMap.MONSTER_X);
+            monster.setPosY(StandInWorldMap.MONSTER_Y);
+            monster.setRemainNum(1);
+            r.getMonsterList().Add(monster);
+            GC2GS_WorldCityResourceInfo resource = new GC2GS_WorldCityResourceInfo();
+            resource.setRid(StandInWorldMap.RESOURCE_X * 1000 + StandInWorldMap.RESOURCE_Y);
+            resource.setRItemId(StandInWorldMap.RESOURCE_REF_ID);
+            resource.setPosX(StandInWorldMap.RESOURCE_X);
+            resource.setPosY(StandInWorldMap.RESOURCE_Y);
+            resource.setRemainValue(StandInWorldMap.RESOURCE_VALUE);
+            r.getResourceList().Add(resource);
+            lock (_account.marches)
+                r.getMarchList().AddRange(_account.marches);
+            r.setMonsterRemainSec(StandInWorldMap.MONSTER_REMAIN_SEC);
+            return r;
+        }
+
+        private static GC2GS_WorldCityUserInfo _city(long _uid, string _name, int _x, int _y)
+        {
+            GC2GS_WorldCityUserInfo u = new GC2GS_WorldCityUserInfo();
+            u.setUid(_uid);
+            u.setName(_name);
+            u.setLevel(1);
+            u.setPosX(_x);
+            u.setPosY(_y);
+            u.setCastleLevel(1);
+            u.setIcon(StandInStartingCity.ICON_ID);
+            u.setGuildCode(string.Empty);
+            u.setGuildName(string.Empty);
+            u.setGuildFlag(string.Empty);
+            return u;
+        }
+
+        private static GC2GS_WorldCityMarchInfo _marchOf(StandInAccount _account, int _teamId)
+        {
+            lock (_account.marches)
+                return _account.marches.Find(m => m.getTeamId() == _teamId);
+        }
+
+        private static int _now()
+        {
+            return (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        }
+
+        /// <summary>
+        /// A team marches from the city to (_x, _y): 5/15 at once, then on arrival 5/12 _arrived
+        /// (Collection 2, Fighting 9: with 5/16, a won fight), then 5/12 BackCity 4 and ArrivedHome 8,
+        /// each after a stage's time unless the march has changed stage in between (a recall).
+        /// </summary>
+        private void _march(StandInConnection _c, StandInAccount _account, int _teamId, int _x, int _y, int _marchType, int _arrived)
+        {
+            GC2GS_WorldCityMarchInfo m = new GC2GS_WorldCityMarchInfo();
+            m.setMarchType(_marchType);
+            m.setUid(_account.uid);
+            m.setTeamId(_teamId);
+            m.setCityX(_account.cityX);
+            m.setCityY(_account.cityY);
+            m.setTargetX(_x);
+            m.setTargetY(_y);
+            m.setStageType(1);
+            m.setStageSpeed(StandInWorldMap.MARCH_SPEED);
+            m.setStageStartTm(_now());
+            m.setStageStartX(_account.cityX);
+            m.setStageStartY(_account.cityY);
+            lock (_account.marches)
+                _account.marches.Add(m);
+            GC2GS_005_015_NoticeNewMarch n = new GC2GS_005_015_NoticeNewMarch();
+            n.setMarchInfo(m);
+            _c.send(n);
+            later(StandInWorldMap.MARCH_STAGE_MS, () =>
+            {
+                if (!_stage(_c, _account, m, 1, _arrived, 0) || _arrived != 9)
+                    return;
+                GC2GS_005_016_NoticeMarchFightResult f = new GC2GS_005_016_NoticeMarchFightResult();
+                f.setUid(_account.uid);
+                f.setTeamId(_teamId);
+                f.setWin(true);
+                _c.send(f);
+                _stage(_c, _account, m, 9, 4, 1);
+            });
+            later(StandInWorldMap.MARCH_STAGE_MS * 2, () => _stage(_c, _account, m, 2, 4, 0));
+        }
+
+        /// <summary>
+        /// The march _m goes from stage _from to _to (5/12); BackCity 4 is followed by ArrivedHome 8
+        /// after a stage's time, which ends the march. False when the march is no longer at _from.
+        /// </summary>
+        private bool _stage(StandInConnection _c, StandInAccount _account, GC2GS_WorldCityMarchInfo _m, int _from, int _to, int _fightResult)
+        {
+            lock (_account.marches)
+            {
+                if (!_account.marches.Contains(_m) || _m.getStageType() != _from)
+                    return false;
+                _m.setStageType(_to);
+                _m.setStageStartTm(_now());
+                _m.setFightResult(_fightResult);
+                if (_to == 4)
+                {
+                    _m.setStageStartX(_m.getTargetX());
+                    _m.setStageStartY(_m.getTargetY());
+                }
+                if (_to == 8)
+                    _account.marches.Remove(_m);
+            }
+            GC2GS_005_012_NoticeMarchStageChange n = new GC2GS_005_012_NoticeMarchStageChange();
+            n.setUid(_account.uid);
+            n.setTeamId(_m.getTeamId());
+            n.setStageType(_to);
+            n.setStageStartTm(_m.getStageStartTm());
+            n.setSpeed(_m.getStageSpeed());
+            n.setStagePosX(_m.getStageStartX());
+            n.setStagePosY(_m.getStageStartY());
+            n.setFightResult(_fightResult);
+            _c.send(n);
+            if (_to == 4)
+                later(StandInWorldMap.MARCH_STAGE_MS, () => _stage(_c, _account, _m, 4, 8, _fightResult));
+            return true;
+        }
+
+        private static GC2GS_MyWorldMarchInfo _myMarch(StandInAccount _account, GC2GS_WorldCityMarchInfo _m)
+        {
+            GC2GS_MyWorldMarchInfo i = new GC2GS_MyWorldMarchInfo();
+            i.setMarchType(_m.getMarchType());
+            i.setUid(_m.getUid());
+            i.setTeamId(_m.getTeamId());
+            i.setCityX(_m.getCityX());
+            i.setCityY(_m.getCityY());
+            i.setTargetX(_m.getTargetX());
+            i.setTargetY(_m.getTargetY());
+            i.setStageType(_m.getStageType());
+            i.setStageSpeed(_m.getStageSpeed());
+            i.setStageStartTm(_m.getStageStartTm());
+            i.setStageStartX(_m.getStageStartX());
+            i.setStageStartY(_m.getStageStartY());
+            i.setAcceleCount(_m.getAcceleCount());
+            i.setName(_account.name);
+            i.setGuildName(string.Empty);
+            i.setGuildCode(string.Empty);
+            return i;
         }
     }
 }
