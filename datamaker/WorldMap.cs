@@ -1,5 +1,7 @@
 // World map rows: the guide monster and resource point that the config tables' init places
-// (GrandMapMonster, GrandMapResource).
+// (GrandMapMonster, GrandMapResource: a farmland giving grain), the map objects a lord's city and that
+// farmland stand for (GrandMapObject), the bookmarks' limit (General) and the items: the city-move
+// scroll, the farmland's grain (Item).
 
 namespace DataMaker
 {
@@ -9,6 +11,58 @@ namespace DataMaker
         {
             _write(_dir, "GrandMapMonster.bytes", _grandMapMonster());
             _write(_dir, "GrandMapResource.bytes", _grandMapResource());
+            _write(_dir, "GrandMapObject.bytes", _grandMapObject());
+            _addGeneral(b => g => General.AddBookMarksLimit(g, BOOKMARKS_LIMIT));
+            _addRows(b =>
+            {
+                StringOffset name = b.CreateString("#MoveCityScroll");
+                Item.StartIconVector(b, 1);
+                StructCommonResource.CreateStructCommonResource(b, 1, 1);
+                VectorOffset icon = b.EndVector();
+                StringOffset grainName = b.CreateString("#Grain");
+                Item.StartIconVector(b, 1);
+                StructCommonResource.CreateStructCommonResource(b, 1, 1);
+                VectorOffset grainIcon = b.EndVector();
+                return new[]
+                {
+                    Item.CreateItem(b, id: MOVE_SCROLL_ITEM_ID, itemType: EnumItemType.SeniorMoveRoll, iconOffset: icon, nameKeyOffset: name, diamondPrice: 100),
+                    Item.CreateItem(b, id: GRAIN_ITEM_ID, itemType: EnumItemType.Grain, iconOffset: grainIcon, nameKeyOffset: grainName),
+                };
+            });
+        }
+
+        /// <summary> the bookmarks a lord may keep </summary>
+        private const int BOOKMARKS_LIMIT = 50;
+        /// <summary> the scroll that moves the city (its diamond price is asked when the lord has none) </summary>
+        private const int MOVE_SCROLL_ITEM_ID = 14001;
+        /// <summary> the grain a farmland gives </summary>
+        private const int GRAIN_ITEM_ID = 14002;
+        /// <summary> GrandMapObject keys: a lord's city is the key of its element (City), the farmland the next </summary>
+        private const int CITY_OBJECT_ID = (int)EnumMapObjectElement.City;
+        private const int FARMLAND_OBJECT_ID = 2;
+
+        /// <summary> the map objects: a lord's city (2 by 2 tiles) and the farmland of GrandMapResource 1 </summary>
+        private static byte[] _grandMapObject()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            Offset<GrandMapObject> city = _mapObject(b, CITY_OBJECT_ID, "#LordCity", 2, EnumMapObjectElement.City, 0);
+            Offset<GrandMapObject> farmland = _mapObject(b, FARMLAND_OBJECT_ID, "#Farmland", 1, EnumMapObjectElement.Farmland, 1);
+            VectorOffset rows = GrandMapObject.CreateSortedVectorOfGrandMapObject(b, new[] { city, farmland });
+            GrandMapObjectRefData.FinishGrandMapObjectRefDataBuffer(b, GrandMapObjectRefData.CreateGrandMapObjectRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        private static Offset<GrandMapObject> _mapObject(FlatBufferBuilder _b, int _id, string _name, int _occupy, EnumMapObjectElement _element, int _relateId)
+        {
+            StringOffset name = _b.CreateString(_name);
+            GrandMapObject.StartSpriteNameVector(_b, 1);
+            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
+            VectorOffset spriteName = _b.EndVector();
+            GrandMapObject.StartSpriteVector(_b, 1);
+            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
+            VectorOffset sprite = _b.EndVector();
+            return GrandMapObject.CreateGrandMapObject(_b, id: _id, spriteNameOffset: spriteName, spriteOffset: sprite, nameOffset: name,
+                occupy: _occupy, mapObjectElement: _element, level: 1, relateId: _relateId);
         }
 
         /// <summary> the world map's guide monster (level 1, sprite 1/1), which the config tables' init places </summary>
@@ -25,11 +79,11 @@ namespace DataMaker
             return b.SizedByteArray();
         }
 
-        /// <summary> the world map's guide resource point, which the config tables' init places (gathered at 1 a second) </summary>
+        /// <summary> the world map's guide resource point, which the config tables' init places: a farmland giving grain at 1 a second </summary>
         private static byte[] _grandMapResource()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            Offset<GrandMapResource> resource = GrandMapResource.CreateGrandMapResource(b, id: 1, speed: 1f);
+            Offset<GrandMapResource> resource = GrandMapResource.CreateGrandMapResource(b, id: 1, type: EnumMapObjectElement.Farmland, resouceType: GRAIN_ITEM_ID, speed: 1f, level: 1);
             VectorOffset rows = GrandMapResource.CreateSortedVectorOfGrandMapResource(b, new[] { resource });
             GrandMapResourceRefData.FinishGrandMapResourceRefDataBuffer(b, GrandMapResourceRefData.CreateGrandMapResourceRefData(b, rows));
             return b.SizedByteArray();

@@ -23,6 +23,8 @@ namespace StandInServers
         public const int RESOURCE_REF_ID = 1;
         public const int RESOURCE_X = 104, RESOURCE_Y = 100;
         public const int RESOURCE_VALUE = 5000;
+        /// <summary> a team gathers this much a second </summary>
+        public const int GATHER_SPEED = 1;
         public const long OTHER_UID = 999;
         public const int OTHER_X = 96, OTHER_Y = 100;
         /// <summary> the seconds until the map's monsters refresh (at 0 the client reloads the map) </summary>
@@ -41,9 +43,27 @@ namespace StandInServers
         /// <summary> the account's marches on the map (locked when touched from a timed push) </summary>
         public readonly List<GC2GS_WorldCityMarchInfo> marches = new List<GC2GS_WorldCityMarchInfo>();
         public readonly List<GC2GS_BookmarkInfo> bookmarks = new List<GC2GS_BookmarkInfo>();
+        /// <summary> the other lords' teams garrisoned in this city </summary>
+        public readonly List<GC2GS_GarrisonUserInfo> garrisons = new List<GC2GS_GarrisonUserInfo>();
 
         partial void _startWorldMap()
         {
+            GC2GS_PositionInfo pos = new GC2GS_PositionInfo();
+            pos.setServerId(1);
+            pos.setX(StandInWorldMap.OTHER_X);
+            pos.setY(StandInWorldMap.OTHER_Y);
+            GC2GS_BookmarkInfo bookmark = new GC2GS_BookmarkInfo();
+            bookmark.setBId(newUid());
+            bookmark.setName("Lord" + StandInWorldMap.OTHER_UID);
+            bookmark.setPos(pos);
+            bookmarks.Add(bookmark);
+
+            GC2GS_GarrisonUserInfo garrison = new GC2GS_GarrisonUserInfo();
+            garrison.setUid(StandInWorldMap.OTHER_UID);
+            garrison.setName("Lord" + StandInWorldMap.OTHER_UID);
+            garrison.setPower(100);
+            garrison.setTeamId(0);
+            garrisons.Add(garrison);
         }
     }
 
@@ -139,7 +159,22 @@ namespace StandInServers
             });
             answer(9, 4, (c, req, account) =>
             {
-                account.bookmarks.RemoveAll(b => b.getBId() == req.read<GC2GS_009_004_BookmarkDelete>().getBId());
+                GC2GS_009_004_BookmarkDeleteRes r = (GC2GS_009_004_BookmarkDeleteRes)replyTo(req);
+                GC2GS_BookmarkInfo gone = account.bookmarks.Find(b => b.getBId() == req.read<GC2GS_009_004_BookmarkDelete>().getBId());
+                account.bookmarks.Remove(gone);
+                r.setPos(gone.getPos());
+                c.send(r);
+            });
+            answer(12, 1, (c, req, account) =>
+            {
+                GC2GS_012_001_GetGarrisonListRes r = (GC2GS_012_001_GetGarrisonListRes)replyTo(req);
+                r.getGarrisonList().AddRange(account.garrisons);
+                c.send(r);
+            });
+            answer(12, 3, (c, req, account) =>
+            {
+                GC2GS_012_003_TeamRepatriated q = req.read<GC2GS_012_003_TeamRepatriated>();
+                account.garrisons.RemoveAll(g => g.getUid() == q.getUid() && g.getTeamId() == q.getTeamIndex());
                 c.send(replyTo(req));
             });
             answer(31, 5, (c, req, account) =>
@@ -207,9 +242,10 @@ namespace StandInServers
         }
 
         /// <summary>
-        /// A team marches from the city to (_x, _y): 5/15 at once, then on arrival 5/12 _arrived
-        /// (Collection 2, Fighting 9: with 5/16, a won fight), then 5/12 BackCity 4 and ArrivedHome 8,
-        /// each after a stage's time unless the march has changed stage in between (a recall).
+        /// A team marches from the city to (_x, _y): 5/15 at once, then on arrival (a stage's time)
+        /// 5/12 _arrived (Collection 2, for three stages' time; Fighting 9: with 5/16, a won fight),
+        /// then 5/12 BackCity 4 and, a stage later, ArrivedHome 8; a step is skipped when the march has
+        /// changed stage in between (a recall).
         /// </summary>
         private void _march(StandInConnection _c, StandInAccount _account, int _teamId, int _x, int _y, int _marchType, int _arrived)
         {
@@ -242,7 +278,7 @@ namespace StandInServers
                 _c.send(f);
                 _stage(_c, _account, m, 9, 4, 1);
             });
-            later(StandInWorldMap.MARCH_STAGE_MS * 2, () => _stage(_c, _account, m, 2, 4, 0));
+            later(StandInWorldMap.MARCH_STAGE_MS * 4, () => _stage(_c, _account, m, 2, 4, 0));
         }
 
         /// <summary>
@@ -297,6 +333,8 @@ namespace StandInServers
             i.setStageStartX(_m.getStageStartX());
             i.setStageStartY(_m.getStageStartY());
             i.setAcceleCount(_m.getAcceleCount());
+            i.setTargetTypeId(_m.getMarchType() == 1 ? StandInWorldMap.RESOURCE_REF_ID : _m.getMarchType() == 3 ? StandInWorldMap.MONSTER_REF_ID : 0);
+            i.setExtraData2(StandInWorldMap.GATHER_SPEED + ";" + StandInWorldMap.RESOURCE_VALUE);
             i.setName(_account.name);
             i.setGuildName(string.Empty);
             i.setGuildCode(string.Empty);

@@ -1,6 +1,5 @@
 using System;
-using System.IO;
-using GarvaFen;
+using System.Linq;
 using SLGGame;
 using StandInServers;
 using UnityEngine;
@@ -8,63 +7,165 @@ using Xunit;
 
 namespace Game.Tests
 {
+    /// <summary>
+    /// The world map's jobs. The map's ground (MapRoot, DetailMapRoot, bottomSprite) and the city's
+    /// root are scene objects that are not shipped, so the view change stops on them once the map's
+    /// data is asked, and a tile's menu is opened as WorldMapMgr.OnClick opens it for a tap on the
+    /// ground (GUIWndMain.SetWorldMapMenuType with the tile's type), which stops on the ground's
+    /// highlight (WorldMapMgr.GridCanPlace) once the menu is shown.
+    /// </summary>
     [Collection("GameStart")]
-    public class WorldMapJobTests
+    public class WorldMapJobTests : IDisposable
     {
+        private static readonly Vector2 _g_resource = new Vector2(StandInWorldMap.RESOURCE_X, StandInWorldMap.RESOURCE_Y);
+        private static readonly Vector2 _g_monster = new Vector2(StandInWorldMap.MONSTER_X, StandInWorldMap.MONSTER_Y);
+        private static readonly Vector2 _g_otherCity = new Vector2(StandInWorldMap.OTHER_X, StandInWorldMap.OTHER_Y);
         private readonly GameStart _m_start;
 
-        public WorldMapJobTests(GameStart _start) { _m_start = _start; }
+        public WorldMapJobTests(GameStart _start) { _m_start = _start; lock (_start.log) _m_from = _start.log.Count; }
+        private readonly int _m_from;
+        public void Dispose() { lock (_m_start.log) System.IO.File.AppendAllLines("/tmp/wm_log.txt", new[] { "=====" }.Concat(_m_start.log.Skip(_m_from).Select(l => l.Split('\n')[0]))); }
 
-        private void step(string _name, Action _a)
+        // main btnMap: the view changes to the world map (stopping on the scene's absent roots,
+        // WCGGUISceneMain.cs:173) and the map around the city comes in 5/1; the own city's btnHome goes back.
+        [Fact]
+        public void EnterTheMapAndGoBack()
         {
-            int from;
-            lock (_m_start.log) from = _m_start.log.Count;
-            Exception e = null;
-            try { _a(); _m_start.ticks(20); } catch (Exception x) { e = x; }
-            string s = "=== " + _name + ": " + (e == null ? "ok" : e.GetType().Name + " " + e.Message + "\n" + e.StackTrace) + "\n";
-            lock (_m_start.log)
-                for (int i = from; i < _m_start.log.Count; i++)
-                    s += "  | " + _m_start.log[i].Split('\n')[0] + "\n";
-            File.AppendAllText("/tmp/wm_probe.txt", s);
+            _enterMap();
+            Assert.Equal(SLGUIViewType.WORLDMAP, WCGGUISceneMain.instance.viewType);
+            Assert.True(WorldMapResource.instance.UserDic.ContainsKey(_g_otherCity));
+            Assert.True(WorldMapResource.instance.UserDic.ContainsKey(CharacterMgr.instance.Pos));
+            Assert.True(WorldMapResource.instance.ResourceDic.ContainsKey(_g_resource));
+            Assert.True(WorldMapResource.instance.MonsterDic.ContainsKey(_g_monster));
+            _backToCity();
+            Assert.Equal(SLGUIViewType.MAINCITY, WCGGUISceneMain.instance.viewType);
         }
 
-        private static void say(string _s) { File.AppendAllText("/tmp/wm_probe.txt", _s + "\n"); }
-
+        // tile menu btnGather → expedition btnBattle: 5/3, the team marches (5/15) and gathers (5/12
+        // stage 2); the tile menu's btnCallBack → expedition btnRetreat → confirm: 5/8, the team
+        // comes home (5/12 stages 4 and 8).
         [Fact]
-        public void Probe()
+        public void GatherThenRecall()
         {
-            step("btnMap", () => GameStart.press(GUIWndMain.instance.wnd.btnMap));
-            step("ticks", () => _m_start.ticks(30));
-            say("view " + WCGGUISceneMain.instance.viewType + " show " + WorldMapResource.instance.curShowDic.Count);
-            Vector2 res = new Vector2(StandInWorldMap.RESOURCE_X, StandInWorldMap.RESOURCE_Y);
-            step("menu res", () => GUIWndMain.instance.SetWorldMapMenuType(WorldMapMenuType.Menu, res, WorldMapMenuResType.Resource));
-            say("select " + GUIWndWorldMapSelect.instance.isShow);
-            step("gather", () => GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGather));
-            say("exped " + GUIWndTeamExpedition.instance.isShow);
-            step("battle", () => GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle));
-            for (int i = 0; i < 8; i++)
-                step("t" + i + " status " + BattleTeamMgr.instance.GetBattleTeamInfo(0).MarchingStatu, () => _m_start.ticks(15));
-            Vector2 mob = new Vector2(StandInWorldMap.MONSTER_X, StandInWorldMap.MONSTER_Y);
-            step("menu mob", () => GUIWndWorldMapSelect.instance.OpenWindow(true, mob, WorldMapMenuResType.Monster));
-            step("attackmob", () => GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnAttackMob));
-            step("battle", () => GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle));
-            Vector2 other = new Vector2(StandInWorldMap.OTHER_X, StandInWorldMap.OTHER_Y);
-            step("menu other", () => GUIWndWorldMapSelect.instance.OpenWindow(true, other, WorldMapMenuResType.PlayerCity));
-            step("investigate", () => GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnInvestigation));
-            step("menu other", () => GUIWndWorldMapSelect.instance.OpenWindow(true, other, WorldMapMenuResType.PlayerCity));
-            step("enemyattack", () => GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnEnemyAttack));
-            step("battle", () => GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle));
-            Vector2 mine = CharacterMgr.instance.Pos;
-            step("menu mine", () => GUIWndWorldMapSelect.instance.OpenWindow(true, mine, WorldMapMenuResType.PlayerCity));
-            step("garrisoninfo", () => GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGarrisionInfo));
-            step("menu space", () => GUIWndWorldMapSelect.instance.OpenWindow(true, new Vector2(110, 110), WorldMapMenuResType.Space));
-            step("bookmark", () => GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnBookmark));
-            step("menu space", () => GUIWndWorldMapSelect.instance.OpenWindow(true, new Vector2(110, 110), WorldMapMenuResType.Space));
-            step("move", () => GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnMove));
-            step("collection", () => GameStart.press(GUIWndMain.instance.wnd.btnCollection));
-            step("minimap", () => GameStart.press(GUIWndMain.instance.wnd.btnMiniMap));
-            step("btnCity", () => GameStart.press(GUIWndMain.instance.wnd.btnCity));
-            say("view " + WCGGUISceneMain.instance.viewType);
+            _enterMap();
+            _openTile(_g_resource);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGather);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
+            _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
+            Assert.Single(_m_start.sent("GC2GS_005_003_MarchCollection"));
+            _m_start.tickUntil(() => _team() == MarchingStatus.Collection);
+
+            _openTile(_g_resource);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnCallBack);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnRetreat);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => _team() == MarchingStatus.BackCity);
+            Assert.Single(_m_start.sent("GC2GS_005_008_MarchCancle"));
+            _m_start.tickUntil(() => _team() == MarchingStatus.None);
+            GUIWndTeamExpedition.instance.hideWnd();
+            _backToCity();
+        }
+
+        // main btnCollection: the bookmarks 9/1 listed; edit → 9/3 renames one; delete → 9/4.
+        [Fact]
+        public void Bookmarks()
+        {
+            _enterMap();
+            GameStart.press(GUIWndMain.instance.wnd.btnCollection);
+            _m_start.tickUntil(() => GUIWndBookmarksView.instance.isShow);
+            Assert.Single(_bookmarks());
+            GameStart.press(_bookmarkItem().btnEdit);
+            _m_start.tickUntil(() => GUIWndBookmarks.instance.isShow);
+            GUIWndBookmarks.instance.wnd.inputField.text = "Rival";
+            GameStart.press(GUIWndBookmarks.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => _bookmarks()[0].getName() == "Rival");
+
+            GameStart.press(_bookmarkItem().btnDel);
+            _m_start.tickUntil(() => _bookmarks().Count == 0);
+            GUIWndBookmarksView.instance.hideWnd();
+            _backToCity();
+        }
+
+        // the own city's tile menu btnGarrisionInfo: 12/1 lists the teams garrisoned there, and the
+        // garrison window's btnSendBack sends one home (12/3); with none left, the menu says so.
+        [Fact]
+        public void GarrisonListAndRepatriate()
+        {
+            _enterMap();
+            _openTile(CharacterMgr.instance.Pos);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGarrisionInfo);
+            _m_start.tickUntil(() => GUIWndTeamGarrisonManage.instance.isShow);
+            Assert.Single(WorldMapMgr.instance.MyGarrisonList);
+            GameStart.press(GUIWndTeamGarrisonManage.instance.wnd.btnSendBack);
+            _m_start.tickUntil(() => !GUIWndTeamGarrisonManage.instance.isShow);
+            Assert.Contains("Uid: " + StandInWorldMap.OTHER_UID, _m_start.sent("GC2GS_012_003_TeamRepatriated").Single());
+
+            _openTile(CharacterMgr.instance.Pos);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGarrisionInfo);
+            _m_start.tickUntil(() => WorldMapMgr.instance.MyGarrisonList.Count == 0);
+            _m_start.ticks(5);
+            Assert.False(GUIWndTeamGarrisonManage.instance.isShow);
+            _backToCity();
+        }
+
+        // another lord's tile menu btnInvestigation without an insight eye: refused (ScoutTemindTips1), no 31/5.
+        [Fact]
+        public void ScoutingWithoutAnInsightEyeIsRefused()
+        {
+            _enterMap();
+            _openTile(_g_otherCity);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnInvestigation);
+            _m_start.ticks(5);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ScoutTemindTips1"), GUIWndTipMessage.instance.wnd.txtContent.text);
+            Assert.Empty(_m_start.sent("GC2GS_031_005_SelectSpyTarget"));
+            _backToCity();
+        }
+
+        private static MarchingStatus _team()
+        {
+            return BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).MarchingStatu;
+        }
+
+        private static System.Collections.Generic.List<GC2GS.GC2GS_BookmarkInfo> _bookmarks()
+        {
+            return BookmarksMgr.instance.GetBookmarksTypeList(BookmarksType.All);
+        }
+
+        private static GUIMonoBookmarksViewObj _bookmarkItem()
+        {
+            return GUIWndBookmarksView.instance.wnd.itemGrid.itemContainer.GetComponentsInChildren<GUIMonoBookmarksViewObj>().First();
+        }
+
+        /// <summary> main btnMap, unless the map is shown; the first change of view stops on the scene's absent roots </summary>
+        private void _enterMap()
+        {
+            if (WCGGUISceneMain.instance.viewType != SLGUIViewType.WORLDMAP)
+                Record.Exception(() => GameStart.press(GUIWndMain.instance.wnd.btnMap));
+            _m_start.tickUntil(() => WorldMapResource.instance.MonsterDic.ContainsKey(_g_monster));
+        }
+
+        /// <summary>
+        /// the own city's tile menu btnHome: main btnCity is refused while the blank mask of the
+        /// entering clouds shows (OnEnterEx, which plays them out, stops on the ground); the view
+        /// change stops on the scene's absent roots
+        /// </summary>
+        private void _backToCity()
+        {
+            _openTile(CharacterMgr.instance.Pos);
+            Record.Exception(() => GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnHome));
+            GUIWndMain.instance.SetWorldMapMenuType(WorldMapMenuType.None);
+        }
+
+        /// <summary> the tile's menu as OnClick opens it, with the type GetMenuType finds in the map's data </summary>
+        private void _openTile(Vector2 _tile)
+        {
+            WorldMapResource.instance.curShowDic.TryGetValue(_tile, out WorldMapMenuResType type);
+            Exception e = Record.Exception(() => GUIWndMain.instance.SetWorldMapMenuType(WorldMapMenuType.Menu, _tile, type == WorldMapMenuResType.None ? WorldMapMenuResType.Space : type));
+            Assert.Contains("GridCanPlace", e.StackTrace);
+            Assert.True(GUIWndWorldMapSelect.instance.isShow);
         }
     }
 }
