@@ -1,6 +1,6 @@
 // World map rows: the guide monster and resource point that the config tables' init places
 // (GrandMapMonster, GrandMapResource: a farmland giving grain), the map objects a lord's city and that
-// farmland stand for (GrandMapObject), the bookmarks' limit (General) and the items: the city-move
+// farmland stand for (GrandMapObject), the bookmarks' limit and icons (General) and the items: the city-move
 // scroll, the farmland's grain (Item).
 
 namespace DataMaker
@@ -12,7 +12,13 @@ namespace DataMaker
             _write(_dir, "GrandMapMonster.bytes", _grandMapMonster());
             _write(_dir, "GrandMapResource.bytes", _grandMapResource());
             _write(_dir, "GrandMapObject.bytes", _grandMapObject());
-            _addGeneral(b => g => General.AddBookMarksLimit(g, BOOKMARKS_LIMIT));
+            _addGeneral(b => g =>
+            {
+                General.AddBookMarksLimit(g, BOOKMARKS_LIMIT);
+                General.AddBookMarksIconCommon(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                General.AddBookMarksIconFriend(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                General.AddBookMarksIconEnemy(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+            });
             _addRows(b =>
             {
                 StringOffset name = b.CreateString("#MoveCityScroll");

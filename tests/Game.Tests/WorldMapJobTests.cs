@@ -15,16 +15,14 @@ namespace Game.Tests
     /// highlight (WorldMapMgr.GridCanPlace) once the menu is shown.
     /// </summary>
     [Collection("GameStart")]
-    public class WorldMapJobTests : IDisposable
+    public class WorldMapJobTests
     {
         private static readonly Vector2 _g_resource = new Vector2(StandInWorldMap.RESOURCE_X, StandInWorldMap.RESOURCE_Y);
         private static readonly Vector2 _g_monster = new Vector2(StandInWorldMap.MONSTER_X, StandInWorldMap.MONSTER_Y);
         private static readonly Vector2 _g_otherCity = new Vector2(StandInWorldMap.OTHER_X, StandInWorldMap.OTHER_Y);
         private readonly GameStart _m_start;
 
-        public WorldMapJobTests(GameStart _start) { _m_start = _start; lock (_start.log) _m_from = _start.log.Count; }
-        private readonly int _m_from;
-        public void Dispose() { lock (_m_start.log) System.IO.File.AppendAllLines("/tmp/wm_log.txt", new[] { "=====" }.Concat(_m_start.log.Skip(_m_from).Select(l => l.Split('\n')[0]))); }
+        public WorldMapJobTests(GameStart _start) { _m_start = _start; }
 
         // main btnMap: the view changes to the world map (stopping on the scene's absent roots,
         // WCGGUISceneMain.cs:173) and the map around the city comes in 5/1; the own city's btnHome goes back.
@@ -136,7 +134,7 @@ namespace Game.Tests
 
         private static GUIMonoBookmarksViewObj _bookmarkItem()
         {
-            return GUIWndBookmarksView.instance.wnd.itemGrid.itemContainer.GetComponentsInChildren<GUIMonoBookmarksViewObj>().First();
+            return GUIWndBookmarksView.instance.wnd.itemGrid.itemContainer.GetComponentsInChildren<GUIMonoBookmarksViewObj>(true).First();
         }
 
         /// <summary> main btnMap, unless the map is shown; the first change of view stops on the scene's absent roots </summary>
