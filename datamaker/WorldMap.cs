@@ -1,7 +1,7 @@
 // World map rows: the guide monster and resource point that the config tables' init places
 // (GrandMapMonster, GrandMapResource: a farmland giving grain), the map objects a lord's city and that
 // farmland stand for (GrandMapObject), the bookmarks' limit and icons (General) and the items: the city-move
-// scroll, the farmland's grain (Item).
+// scroll, the farmland's grain (Item); the insight eye that scouts (BuildingInfo, BuildingScout).
 
 namespace DataMaker
 {
@@ -12,6 +12,19 @@ namespace DataMaker
             _write(_dir, "GrandMapMonster.bytes", _grandMapMonster());
             _write(_dir, "GrandMapResource.bytes", _grandMapResource());
             _write(_dir, "GrandMapObject.bytes", _grandMapObject());
+            _addRows(b => new[] { BuildingInfo.CreateBuildingInfo(b,
+                id: StandInWorldMap.INSIGHT_EYE_REF_ID,
+                buildingType: EnumBuildingType.InsightEye,
+                buildingNameOffset: b.CreateString("InsightEye"),
+                maxLevel: 1,
+                sizeX: 2,
+                sizeY: 2,
+                modelOffset: _insightEyeModel(b),
+                mainBubbleOffset: _noBubble(b),
+                subBubbleOffset: _noBubble(b),
+                flyBubbleOffset: _noBubble(b)) });
+            // its level 1 (CityBuildModel.GetBuildingUpgradeId: 10000 + id * 100 + level) watches one scouting at a time
+            _addRows(b => new[] { BuildingScout.CreateBuildingScout(b, id: 10000 + StandInWorldMap.INSIGHT_EYE_REF_ID * 100 + 1, capacity: 1) });
             _addGeneral(b => g =>
             {
                 General.AddBookMarksLimit(g, BOOKMARKS_LIMIT);
@@ -35,6 +48,14 @@ namespace DataMaker
                     Item.CreateItem(b, id: GRAIN_ITEM_ID, itemType: EnumItemType.Grain, iconOffset: grainIcon, nameKeyOffset: grainName),
                 };
             });
+        }
+
+        /// <summary> the insight eye's model: 1/1 </summary>
+        private static VectorOffset _insightEyeModel(FlatBufferBuilder _b)
+        {
+            BuildingInfo.StartModelVector(_b, 1);
+            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
+            return _b.EndVector();
         }
 
         /// <summary> the bookmarks a lord may keep </summary>

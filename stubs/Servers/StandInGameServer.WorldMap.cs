@@ -33,7 +33,7 @@ namespace StandInServers
         public const int MARCH_STAGE_MS = 1500;
         /// <summary> a march's speed, server units </summary>
         public const int MARCH_SPEED = 1000;
-        /// <summary> InsightEye building (BuildingInfo ref id, level 1) that lets the lord scout </summary>
+        /// <summary> the account's InsightEye building (BuildingInfo ref id, at level 1), with which the lord scouts </summary>
         public const int INSIGHT_EYE_REF_ID = 2301;
     }
 
@@ -48,6 +48,14 @@ namespace StandInServers
 
         partial void _startWorldMap()
         {
+            GC2GS_BldgInfo insightEye = new GC2GS_BldgInfo();
+            insightEye.setId(newUid());
+            insightEye.setBldgItemId(StandInWorldMap.INSIGHT_EYE_REF_ID);
+            insightEye.setLevel(1);
+            insightEye.setAreaId(StandInStartingCity.CITY_AREA_ID);
+            insightEye.setFeatureData(new byte[0]);
+            buildings.Add(insightEye);
+
             GC2GS_PositionInfo pos = new GC2GS_PositionInfo();
             pos.setServerId(1);
             pos.setX(StandInWorldMap.OTHER_X);
@@ -176,6 +184,12 @@ namespace StandInServers
                 GC2GS_012_003_TeamRepatriated q = req.read<GC2GS_012_003_TeamRepatriated>();
                 account.garrisons.RemoveAll(g => g.getUid() == q.getUid() && g.getTeamId() == q.getTeamIndex());
                 c.send(replyTo(req));
+            });
+            answer(31, 2, (c, req, account) =>
+            {
+                GC2GS_031_002_DoSpyRes r = (GC2GS_031_002_DoSpyRes)replyTo(req);
+                r.setCode(1);
+                c.send(r);
             });
             answer(31, 5, (c, req, account) =>
             {

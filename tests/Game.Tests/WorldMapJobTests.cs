@@ -109,16 +109,18 @@ namespace Game.Tests
             _backToCity();
         }
 
-        // another lord's tile menu btnInvestigation without an insight eye: refused (ScoutTemindTips1), no 31/5.
+        // another lord's tile menu btnInvestigation: 31/5 (the target can be scouted) → GUIWndMagicInfo
+        // btnSure → 31/2, whose answer says the scouts are out.
         [Fact]
-        public void ScoutingWithoutAnInsightEyeIsRefused()
+        public void ScoutAnotherLordsCity()
         {
             _enterMap();
             _openTile(_g_otherCity);
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnInvestigation);
-            _m_start.ticks(5);
-            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ScoutTemindTips1"), GUIWndTipMessage.instance.wnd.txtContent.text);
-            Assert.Empty(_m_start.sent("GC2GS_031_005_SelectSpyTarget"));
+            _m_start.tickUntil(() => GUIWndMagicInfo.instance.isShow);
+            GameStart.press(GUIWndMagicInfo.instance.wnd.btnSure);
+            _m_start.tickUntil(() => GUIWndTipMessage.instance.wnd.txtContent.text == SLGLanguageSqlite.instance.getLanguage("Scout_Success_SubTitle"));
+            Assert.Contains("X: " + StandInWorldMap.OTHER_X, _m_start.sent("GC2GS_031_002_DoSpy").Single());
             _backToCity();
         }
 
