@@ -39,7 +39,6 @@ namespace StandInServers
 
     public sealed partial class StandInAccount
     {
-        public int cityX = StandInStartingCity.CITY_POS_X, cityY = StandInStartingCity.CITY_POS_Y;
         /// <summary> the account's marches on the map (locked when touched from a timed push) </summary>
         public readonly List<GC2GS_WorldCityMarchInfo> marches = new List<GC2GS_WorldCityMarchInfo>();
         public readonly List<GC2GS_BookmarkInfo> bookmarks = new List<GC2GS_BookmarkInfo>();

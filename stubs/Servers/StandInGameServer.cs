@@ -60,6 +60,8 @@ namespace StandInServers
         public readonly List<GC2GS_BldgInfo> buildings = new List<GC2GS_BldgInfo>();
         public readonly List<GC2GS_ActorInfo> heroes = new List<GC2GS_ActorInfo>();
         public readonly List<GC2GS_TeamDetailedInfo> teams = new List<GC2GS_TeamDetailedInfo>();
+        /// <summary> the city's point on the world map (a move of the city changes it) </summary>
+        public int cityX = StandInStartingCity.CITY_POS_X, cityY = StandInStartingCity.CITY_POS_Y;
         /// <summary> the lord has named himself once (at 0 the main window asks for a name first) </summary>
         public int renameTimes = 1;
         private long _m_lastUid;
@@ -344,8 +346,8 @@ namespace StandInServers
             res.setLevel(_account.level);
             res.setIconId(StandInStartingCity.ICON_ID);
             res.setVipLevel(StandInStartingCity.VIP_LEVEL);
-            res.setPosX(StandInStartingCity.CITY_POS_X);
-            res.setPosY(StandInStartingCity.CITY_POS_Y);
+            res.setPosX(_account.cityX);
+            res.setPosY(_account.cityY);
             res.setGold(_account.gold);
             res.setWood(_account.wood);
             res.setStone(_account.stone);

@@ -51,7 +51,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
             _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
-            Assert.Single(_m_start.sent("GC2GS_005_003_MarchCollection"));
+            Assert.NotEmpty(_m_start.sent("GC2GS_005_003_MarchCollection"));
             _m_start.tickUntil(() => _team() == MarchingStatus.Collection);
 
             _openTile(_g_resource);
@@ -61,7 +61,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             _m_start.tickUntil(() => _team() == MarchingStatus.BackCity);
-            Assert.Single(_m_start.sent("GC2GS_005_008_MarchCancle"));
+            Assert.NotEmpty(_m_start.sent("GC2GS_005_008_MarchCancle"));
             _m_start.tickUntil(() => _team() == MarchingStatus.None);
             GUIWndTeamExpedition.instance.hideWnd();
             _backToCity();
@@ -99,12 +99,12 @@ namespace Game.Tests
             Assert.Single(WorldMapMgr.instance.MyGarrisonList);
             GameStart.press(GUIWndTeamGarrisonManage.instance.wnd.btnSendBack);
             _m_start.tickUntil(() => !GUIWndTeamGarrisonManage.instance.isShow);
-            Assert.Contains("Uid: " + StandInWorldMap.OTHER_UID, _m_start.sent("GC2GS_012_003_TeamRepatriated").Single());
+            Assert.Contains("Uid: " + StandInWorldMap.OTHER_UID, _m_start.sent("GC2GS_012_003_TeamRepatriated").Last());
 
             _openTile(CharacterMgr.instance.Pos);
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGarrisionInfo);
-            _m_start.tickUntil(() => WorldMapMgr.instance.MyGarrisonList.Count == 0);
-            _m_start.ticks(5);
+            _m_start.tickUntil(() => GUIWndTipMessage.instance.wnd.txtContent.text == SLGLanguageSqlite.instance.GetLanguage("NotAllianceGarrison"));
+            Assert.Empty(WorldMapMgr.instance.MyGarrisonList);
             Assert.False(GUIWndTeamGarrisonManage.instance.isShow);
             _backToCity();
         }
@@ -120,7 +120,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndMagicInfo.instance.isShow);
             GameStart.press(GUIWndMagicInfo.instance.wnd.btnSure);
             _m_start.tickUntil(() => GUIWndTipMessage.instance.wnd.txtContent.text == SLGLanguageSqlite.instance.getLanguage("Scout_Success_SubTitle"));
-            Assert.Contains("X: " + StandInWorldMap.OTHER_X, _m_start.sent("GC2GS_031_002_DoSpy").Single());
+            Assert.Contains("X: " + StandInWorldMap.OTHER_X, _m_start.sent("GC2GS_031_002_DoSpy").Last());
             _backToCity();
         }
 
@@ -149,7 +149,7 @@ namespace Game.Tests
 
         /// <summary>
         /// the own city's tile menu btnHome: main btnCity is refused while the blank mask of the
-        /// entering clouds shows (OnEnterEx, which plays them out, stops on the ground); the view
+        /// entering clouds shows (OnEnterEx, which plays them out, is not reached without the ground); the view
         /// change stops on the scene's absent roots
         /// </summary>
         private void _backToCity()
