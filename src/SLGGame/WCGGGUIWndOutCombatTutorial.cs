@@ -21,11 +21,14 @@ namespace SLGGame {
             if (_m_oCurStepObj != null) {
                 _ExitCurStep();
                 // After the final step the window is discarded, the scene is quit, the blank mask
-                // is closed, and no new step is entered.
+                // is closed, and no new step is entered; the game leaves the tutorial state its show
+                // entered and asks for the next tutorial, as the end of a dialogue does.
                 if (_checkEndofTutorial()) {
                     discard();
                     _ATWCGBasicAdditionUIScene<WCGGGUIAddSceneOutCombatTutorial>.instance.quitScene();
                     SLGBasicUIWnd<GUIWndBlankMask, GUIMonoBlankMask>.instance.CloseWindow(false);
+                    Singleton<WCGGame>.instance.closeIsInTutorial();
+                    Singleton<TutorialMgr>.instance.ReqTriggerTutorial();
                     return;
                 }
             }

@@ -9,8 +9,10 @@ namespace SLGGame
     /// Base of the tutorial windows (WCGGGUIWndTutorial in battle, WCGGGUIWndOutCombatTutorial
     /// outside it). The window's prefab (_assetPath/_assetName in the guide bundle) holds the steps
     /// of one tutorial as the children of its root, in order; one step is shown at a time.
+    /// A step is entered when its conditions hold (SLGTutorialStepConditionDealMgr), and its effects
+    /// run once it is shown (WCGTutorialEffectDealMgr): both are named by the step object (_stepInfo).
     /// A step ends when the player clicks the UI object named by the detail path (its own click
-    /// still runs first) or when a CONTROL_TUROTIAL_SETP message arrives; then _stepCrossFade
+    /// still runs first) or when a CONTROL_TUROTIAL_SETP message arrives (an effect sends it); then _stepCrossFade
     /// leaves it and enters the next one, and after the last step the tutorial is over.
     /// While a step is shown the movement mask keeps drags and clicks off the map.
     /// </summary>
@@ -134,6 +136,8 @@ namespace SLGGame
                 return;
             if (_m_iCurStepIdx + 1 >= _m_lStepObjList.Count && _m_lStepObjList.Count > 0)
                 return;
+            if (!SLGTutorialStepConditionDealMgr.instance.dealTutorialEffect(SLGTutorialStepConditionSerializeInfo.readEffectList(_stepInfo(_m_iCurStepIdx + 1, 0))))
+                return;
             _m_iCurStepIdx++;
             // A prefab without step children is one step: the window itself.
             _m_oCurStepObj = _m_lStepObjList.Count > 0 ? _m_lStepObjList[_m_iCurStepIdx] : getGameObj();
@@ -145,6 +149,19 @@ namespace SLGGame
             if (_waitClick)
                 _addTutorialTrigger();
             afterEnterNewStep();
+            WCGTutorialEffectDealMgr.instance.dealTutorialEffect(WCGTutorialEffectSerializeInfo.readEffectList(_stepInfo(_m_iCurStepIdx, 1)), 0);
+        }
+
+        /// <summary>
+        /// Part _part of step _stepIdx's name "conditions|effects" (0 the conditions it needs to be entered, 1 the
+        /// effects run once it is shown, each as SLGTutorialStepConditionSerializeInfo and
+        /// WCGTutorialEffectSerializeInfo read them); a step named otherwise, or the window standing as its one
+        /// step, has none.
+        /// </summary>
+        private string _stepInfo(int _stepIdx, int _part)
+        {
+            string[] parts = _m_lStepObjList.Count > 0 ? _m_lStepObjList[_stepIdx].name.Split('|') : new string[0];
+            return parts.Length == 2 ? parts[_part] : null;
         }
 
         protected void _ExitCurStep()

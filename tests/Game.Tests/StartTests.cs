@@ -159,10 +159,10 @@ namespace Game.Tests
             try
             {
                 // its content loads (the music 10003 with it, the loading screen runs out by about frame 80)
-                // and its first tutorial step is shown, which waits for the player
+                // and its first tutorial step is shown, with the movement mask of its step (the steps: TutorialSettingsJobTests)
                 string log = _runTheStart(90, "--root", root);
                 Assert.Matches(@"\[host\] frame \d+: game stage GStageTutorial", log);
-                Assert.Contains("object: Win_Tutorial_1", log);
+                Assert.Contains("object: tutorial_movementmask", log);
                 Assert.DoesNotContain("[Exception]", log);
                 Assert.EndsWith("[host] stopped after 90 frames, game stage GStageTutorial", log.TrimEnd());
             }
@@ -173,7 +173,7 @@ namespace Game.Tests
         }
 
         /// <summary> runs the start as the README does, for _frames frames, and gives its log </summary>
-        private static string _runTheStart(int _frames, params string[] _options)
+        internal static string _runTheStart(int _frames, params string[] _options)
         {
             return _runTheStart(_frames, out _, _options);
         }
