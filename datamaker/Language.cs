@@ -2,8 +2,8 @@
 // the game's language setting, rows Id (the key, lower-cased) and Langugae): the platform table of the login
 // scene (wcg_plat/plat_language/plat_language.unity3d) and the game table (the asset bundle
 // wcg_game/internal/language/language.unity3d and, as the game reads it with isRefLoadAB off,
-// Data/Resources/Refdata/__LanguageExport). Only the default language, en_US, with the keys of the login
-// path's prompts; any other key shows as itself.
+// Data/Resources/Refdata/__LanguageExport). The default language, en_US, with the keys of the login
+// path's prompts, and the other languages the settings window offers without rows; any other key shows as itself.
 using System;
 using System.IO;
 
@@ -47,6 +47,9 @@ namespace DataMaker
                 c.Execute("create table \"en_US\" (Id varchar primary key not null, Langugae varchar)");
                 for (int i = 0; i < _rows.GetLength(0); i++)
                     c.Execute("insert into \"en_US\" (Id, Langugae) values (?, ?)", _rows[i, 0].ToLowerInvariant(), _rows[i, 1]);
+                // the other languages the settings window offers (GUIWndSetUp): tables without rows, their keys show as themselves
+                foreach (string language in new[] { "zh_CN", "ru_RU", "tr_TR" })
+                    c.Execute("create table \"" + language + "\" (Id varchar primary key not null, Langugae varchar)");
             }
             Console.WriteLine(file + ": " + new FileInfo(file).Length + " bytes");
         }

@@ -2,15 +2,24 @@
 // In _registerTutorial: its own answers (answer(main, sub, (c, req, account) => ...)), its pushes after
 // the login (afterLogin((c, account) => ...)) and its timed pushes (pushLater / later). In
 // StandInAccount._startTutorial: its account data. Requests no part answers get the generic reply.
+// The settings' push switches: 29/1 gives the account's switches (one byte a push type, indexed by the type:
+// 1 on), 29/2 sets the one it names. 32/1 (a setting such as the music), 7/1 (a cheat command, whose reply
+// returns it) and 1/10 (the language) take the generic reply.
 using System;
 using System.Collections.Generic;
+using GC2GS.p029_JPushOp;
 
 namespace StandInServers
 {
     public sealed partial class StandInAccount
     {
+        /// <summary> the push switches, one byte a push type (EnumPushType, its value the index): 1 on, 0 off </summary>
+        public readonly List<byte> pushSwitches = new List<byte>();
+
         partial void _startTutorial()
         {
+            foreach (SLGGame.RefData.EnumPushType t in Enum.GetValues(typeof(SLGGame.RefData.EnumPushType)))
+                pushSwitches.Add(1);
         }
     }
 
@@ -18,6 +27,21 @@ namespace StandInServers
     {
         partial void _registerTutorial()
         {
+            answer(29, 1, (c, req, account) =>
+            {
+                var r = (GC2GS_029_001_JPushSwitchLoadRes)replyTo(req);
+                lock (account)
+                    foreach (byte b in account.pushSwitches)
+                        r.addSwitchOpen(b);
+                c.send(r);
+            });
+            answer(29, 2, (c, req, account) =>
+            {
+                var set = req.read<GC2GS_029_002_JPushSwitchSetting>();
+                lock (account)
+                    account.pushSwitches[set.getPushType()] = (byte)(set.getOpen() ? 1 : 0);
+                c.send(replyTo(req));
+            });
         }
     }
 }

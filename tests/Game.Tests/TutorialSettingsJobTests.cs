@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using SLGGame;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("GameStart")]
+    public class TutorialSettingsJobTests
+    {
+        private readonly GameStart _m_start;
+
+        public TutorialSettingsJobTests(GameStart _start) { _m_start = _start; }
+
+        // A new player (tutorials on: the host on a fresh data root) sees the battle tutorial's first step
+        // (Tutorial 1, Win_Tutorial_1): its step's condition holds (the tutorial screen), its effects mark it
+        // done (saved with 1/9) and end it a second later, and the next tutorial asked for is the second step
+        // (Tutorial 2, Win_Tutorial_2).
+        [Fact]
+        public void ANewPlayerGoesFromTheFirstTutorialStepToTheSecond()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "start-steps-" + Guid.NewGuid().ToString("N"));
+            GameStart.copyDataRoot(root);
+            try
+            {
+                string log = StartTests._runTheStart(200, "--root", root);
+                int done = log.IndexOf("reply to 1/9: GC2GS_001_009_SetGuideInfoRes");
+                Assert.True(done > 0);
+                Assert.True(log.IndexOf("object: Win_Tutorial_2") > done);
+                Assert.DoesNotContain("[Exception]", log);
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+
+        // The lord window's setting button opens the settings: the music switched off is saved (32/1); a push
+        // switch (loaded at the login with 29/1, one byte each) switched off is sent (29/2).
+        [Fact]
+        public void SettingsSaveTheMusicAndAPushSwitch()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.headBtn);
+            _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.settingBtn);
+            _m_start.tickUntil(() => GUIWndSetUp.instance.isShow);
+            GUIMonoSetUp wnd = GUIWndSetUp.instance.wnd;
+
+            wnd.tgMusicOff.isOn = true;
+            Assert.False(SettingMgr.instance.musicToggle);
+            _m_start.tickUntil(() => _m_start.sent("GC2GS_032_001_ChangeSetting").Count > 0);
+            wnd.tgMusicOn.isOn = true;
+
+            GameStart.press(wnd.btnPush);
+            // the item of the table's first switch
+            GUIMonoSetUpPushItem item = wnd.goDevelop.GetComponentInChildren<GUIMonoSetUpPushItem>(true);
+            item.tgOff.isOn = true;
+            _m_start.tickUntil(() => _m_start.sent("GC2GS_029_002_JPushSwitchSetting").Exists(l => l.Contains("Open: False")));
+            _m_start.ticks(10);
+
+            // left open: closing it shows the lord window again, whose VIP icon needs the Vip row's icon (the lord's part)
+        }
+
+        // The settings' language (Chinese, then English again as the start had it): the choice is applied by its
+        // button, sent (1/10), and the game logs in again, reading that language's table.
+        [Fact]
+        public void ChangingTheLanguageLogsInAgain()
+        {
+            foreach (EWCGLanguage language in new[] { EWCGLanguage.zh_CN, EWCGLanguage.en_US })
+            {
+                GameStart.press(GUIWndMain.instance.wnd.headBtn);
+                _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
+                GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.settingBtn);
+                _m_start.tickUntil(() => GUIWndSetUp.instance.isShow);
+                GUIMonoSetUp wnd = GUIWndSetUp.instance.wnd;
+                GameStart.press(wnd.btnLanguage);
+                (language == EWCGLanguage.zh_CN ? wnd.tgChinese : wnd.tgEnglish).isOn = true;
+                int sent = _m_start.sent("GC2GS_001_010_SetLanguageType").Count;
+                GameStart.press(wnd.btnUpgradeInstantly);
+
+                Assert.Equal(language, SettingMgr.instance.Language);
+                _m_start.tickUntil(() => _m_start.sent("GC2GS_001_010_SetLanguageType").Count > sent);
+                _m_start.tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
+                _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
+                _m_start.ticks(30);
+            }
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log, l => l.Contains("no such table"));
+        }
+    }
+}
