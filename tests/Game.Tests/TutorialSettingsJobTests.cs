@@ -36,7 +36,7 @@ namespace Game.Tests
         }
 
         // The lord window's setting button opens the settings: the music switched off is saved (32/1); a push
-        // switch (loaded at the login with 29/1, one byte each) switched off is sent (29/2).
+        // switch loaded at the login (29/1, one byte each) is switched off and on again (29/2).
         [Fact]
         public void SettingsSaveTheMusicAndAPushSwitch()
         {
@@ -52,11 +52,14 @@ namespace Game.Tests
             wnd.tgMusicOn.isOn = true;
 
             GameStart.press(wnd.btnPush);
-            // the item of the table's first switch
+            // the item of the table's first switch; its off toggle tapped, then its on toggle (its listener: the
+            // blank view's toggles are in no group, so the on toggle is still on)
+            int type = (int)SLGGame.RefData.PushMessageSwitchTable.PushMessageSwitchs(0).Type;
             GUIMonoSetUpPushItem item = wnd.goDevelop.GetComponentInChildren<GUIMonoSetUpPushItem>(true);
             item.tgOff.isOn = true;
-            _m_start.tickUntil(() => _m_start.sent("GC2GS_029_002_JPushSwitchSetting").Exists(l => l.Contains("Open: False")));
-            _m_start.ticks(10);
+            _m_start.tickUntil(() => !SettingMgr.instance.GetPushToggle(type));
+            item.tgOn.onValueChanged.Invoke(true);
+            _m_start.tickUntil(() => SettingMgr.instance.GetPushToggle(type));
 
             // left open: closing it shows the lord window again, whose VIP icon needs the Vip row's icon (the lord's part)
         }
