@@ -11,6 +11,18 @@ using GC2GS.p029_JPushOp;
 
 namespace StandInServers
 {
+    /// <summary>
+    /// The one notice the PHP stand-in answers for 501 (the notices before the game, LANRARIAGameBeforeNoticeMgr):
+    /// its time is over (the login stage shows a notice only within its time, and the start would wait for the player
+    /// to close it), one page of text.
+    /// </summary>
+    public static class StandInNotice
+    {
+        public const string TITLE = "Notice", SUBJECT = "Welcome", TEXT = "The servers were updated.";
+        public const string JSON = "[{\"beginTime\":\"2020-01-01 00:00:00\",\"endTime\":\"2020-01-02 00:00:00\",\"title\":\"" + TITLE
+            + "\",\"noticeList\":[{\"subject\":\"" + SUBJECT + "\",\"content\":[{\"type\":\"TEXT\",\"content\":\"" + TEXT + "\"}]}]}]";
+    }
+
     public sealed partial class StandInAccount
     {
         /// <summary> the push switches, one byte a push type (EnumPushType, its value the index): 1 on, 0 off </summary>

@@ -2,7 +2,7 @@
 // version's config txt (GET /<major>_<minor>_<revision>_<build>_android.txt, the JSON keys that
 // WCGPHPConfigMgr reads, pointing the client at the login server stand-in), and the POST
 // /Source/index/type/<n> services the start asks: 906 platform maintenance (no), 501 notices before
-// the game (none), 403 store goods (none), 103 game function switches (none), 702 guest bind
+// the game (one, whose time is over: StandInNotice), 403 store goods (none), 103 game function switches (none), 702 guest bind
 // state (bound to nothing); the version set of the
 // resources to download (GET /res/.../version.json: none); and the guest sign-in
 // (POST /Login/UidRegDm: the device's UID of the form's login_data gets a stable account id and a
@@ -101,7 +101,7 @@ namespace StandInServers
                     switch (m.Groups[1].Value)
                     {
                         case "906": body = "false"; break;
-                        case "501": body = "[]"; break;
+                        case "501": body = StandInNotice.JSON; break;
                         case "403": body = "[[],{}]"; break;
                         case "103": body = "[]"; break;
                         case "702": body = guestBindState(_formField(form, "uid")); break;

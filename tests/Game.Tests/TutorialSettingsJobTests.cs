@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using SLGGame;
+using StandInServers;
 using Xunit;
 
 namespace Game.Tests
@@ -89,6 +90,24 @@ namespace Game.Tests
             }
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log, l => l.Contains("no such table"));
+        }
+
+        // The notice before the game (PHP 501, read at the login): its time is over, so the login stage went on without
+        // it; the notice window shows it as the login stage opens it for a notice within its time, and its close
+        // button quits it.
+        [Fact]
+        public void TheNoticeBeforeTheGameShowsInTheNoticeWindow()
+        {
+            NoticeInfo notice = LANRARIASingleton<NoticeMgr>.instance.beforeNotice;
+            Assert.Equal(StandInNotice.TITLE, notice.title);
+            Assert.False(LANRARIASingleton<NoticeMgr>.instance.hasBeforeNotice);
+
+            _ATWCGBasicAdditionUIScene<WCGGGUIAddSceneBefroeNotice>.instance.EnterScene(notice);
+            _m_start.tickUntil(() => WCGPGUIWndNotice.instance.isShow);
+            Assert.Equal(StandInNotice.SUBJECT, WCGPGUIWndNotice.instance.wnd.monoNoticeInfo.txtTitle.text);
+            Assert.Equal(StandInNotice.TEXT, WCGPGUIWndNotice.instance.wnd.monoNoticeInfo.txtContent.text);
+            WCGPGUIWndNotice.instance.wnd.btnClose.onClick.Invoke();
+            _m_start.tickUntil(() => !_ATWCGBasicAdditionUIScene<WCGGGUIAddSceneBefroeNotice>.instance.isEntered);
         }
     }
 }
