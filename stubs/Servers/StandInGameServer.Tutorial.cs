@@ -3,10 +3,11 @@
 // the login (afterLogin((c, account) => ...)) and its timed pushes (pushLater / later). In
 // StandInAccount._startTutorial: its account data. Requests no part answers get the generic reply.
 // The settings' push switches: 29/1 gives the account's switches (one byte a push type, indexed by the type:
-// 1 on), 29/2 sets the one it names. 32/1 (a setting such as the music), 7/1 (a cheat command, whose reply
-// returns it) and 1/10 (the language) take the generic reply.
+// 1 on), 29/2 sets the one it names; 7/1 (the debug panel's cheat command) is answered with the command it
+// got as its result. 32/1 (a setting such as the music) and 1/10 (the language) take the generic reply.
 using System;
 using System.Collections.Generic;
+using GC2GS.p007_OtherOp;
 using GC2GS.p029_JPushOp;
 
 namespace StandInServers
@@ -45,6 +46,12 @@ namespace StandInServers
                 lock (account)
                     foreach (byte b in account.pushSwitches)
                         r.addSwitchOpen(b);
+                c.send(r);
+            });
+            answer(7, 1, (c, req, account) =>
+            {
+                var r = (GC2GS_007_001_cmdRes)replyTo(req);
+                r.setResult(req.read<GC2GS_007_001_Cmd>().getCmd());
                 c.send(r);
             });
             answer(29, 2, (c, req, account) =>

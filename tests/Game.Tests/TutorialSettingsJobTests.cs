@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using SLGGame;
 using StandInServers;
 using Xunit;
@@ -108,6 +109,23 @@ namespace Game.Tests
             Assert.Equal(StandInNotice.TEXT, WCGPGUIWndNotice.instance.wnd.monoNoticeInfo.txtContent.text);
             WCGPGUIWndNotice.instance.wnd.btnClose.onClick.Invoke();
             _m_start.tickUntil(() => !_ATWCGBasicAdditionUIScene<WCGGGUIAddSceneBefroeNotice>.instance.isEntered);
+        }
+
+        // The debug panel: the start creates it (the boot scene's camera: its debug prefab, DebugPanel) when the settings
+        // asset's isShowDebug is on; the shared start has it off, so the test creates it as the camera does. Its cheat
+        // button opens the cheat console, whose Send button (an OnGUI button: the engine stand-in draws none) sends
+        // the command typed (7/1); the reply's result comes back into the console's record.
+        [Fact]
+        public void ACheatCommandComesBackInTheCheatConsole()
+        {
+            UnityEngine.Object.Instantiate(Singleton<WCGGame>.instance.mainCamera.wcgGameSetting.debug);
+            DebugCheat.isOpen = true;
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            typeof(DebugCheat).GetField("cheatString", flags).SetValue(DebugCheat.instance, "addgold 100");
+            typeof(DebugCheat).GetMethod("SendCheatMessage", flags).Invoke(DebugCheat.instance, new object[] { "addgold 100" });
+            _m_start.tickUntil(() => ((string)typeof(DebugCheat).GetField("recordString", flags).GetValue(DebugCheat.instance))
+                .Contains("from server:\naddgold 100"));
+            DebugCheat.isOpen = false;
         }
     }
 }
