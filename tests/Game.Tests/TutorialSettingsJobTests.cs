@@ -1,0 +1,131 @@
+using System;
+using System.IO;
+using System.Reflection;
+using SLGGame;
+using StandInServers;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("GameStart")]
+    public class TutorialSettingsJobTests
+    {
+        private readonly GameStart _m_start;
+
+        public TutorialSettingsJobTests(GameStart _start) { _m_start = _start; }
+
+        // A new player (tutorials on: the host on a fresh data root) sees the battle tutorial's first step
+        // (Tutorial 1, Win_Tutorial_1): its step's condition holds (the tutorial screen), its effects mark it
+        // done (saved with 1/9) and end it a second later, and the next tutorial asked for is the second step
+        // (Tutorial 2, Win_Tutorial_2).
+        [Fact]
+        public void ANewPlayerGoesFromTheFirstTutorialStepToTheSecond()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "start-steps-" + Guid.NewGuid().ToString("N"));
+            GameStart.copyDataRoot(root);
+            try
+            {
+                string log = StartTests._runTheStart(200, "--root", root);
+                int done = log.IndexOf("reply to 1/9: GC2GS_001_009_SetGuideInfoRes");
+                Assert.True(done > 0);
+                Assert.True(log.IndexOf("object: Win_Tutorial_2") > done);
+                Assert.DoesNotContain("[Exception]", log);
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+
+        // The lord window's setting button opens the settings: the music switched off is saved (32/1); a push
+        // switch loaded at the login (29/1, one byte each) is switched off and on again (29/2).
+        [Fact]
+        public void SettingsSaveTheMusicAndAPushSwitch()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.headBtn);
+            _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.settingBtn);
+            _m_start.tickUntil(() => GUIWndSetUp.instance.isShow);
+            GUIMonoSetUp wnd = GUIWndSetUp.instance.wnd;
+
+            wnd.tgMusicOff.isOn = true;
+            Assert.False(SettingMgr.instance.musicToggle);
+            _m_start.tickUntil(() => _m_start.sent("GC2GS_032_001_ChangeSetting").Count > 0);
+            wnd.tgMusicOn.isOn = true;
+
+            GameStart.press(wnd.btnPush);
+            // the item of the table's first switch; its off toggle tapped, then its on toggle (its listener: the
+            // blank view's toggles are in no group, so the on toggle is still on)
+            int type = (int)SLGGame.RefData.PushMessageSwitchTable.PushMessageSwitchs(0).Type;
+            GUIMonoSetUpPushItem item = wnd.goDevelop.GetComponentInChildren<GUIMonoSetUpPushItem>(true);
+            item.tgOff.isOn = true;
+            _m_start.tickUntil(() => !SettingMgr.instance.GetPushToggle(type));
+            item.tgOn.onValueChanged.Invoke(true);
+            _m_start.tickUntil(() => SettingMgr.instance.GetPushToggle(type));
+
+            // left open: closing it shows the lord window again, whose VIP icon needs the Vip row's icon (the lord's part)
+        }
+
+        // The settings' language (Chinese, then English again as the start had it): the choice is applied by its
+        // button, sent (1/10), and the game logs in again, reading that language's table.
+        [Fact]
+        public void ChangingTheLanguageLogsInAgain()
+        {
+            foreach (EWCGLanguage language in new[] { EWCGLanguage.zh_CN, EWCGLanguage.en_US })
+            {
+                GameStart.press(GUIWndMain.instance.wnd.headBtn);
+                _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
+                GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.settingBtn);
+                _m_start.tickUntil(() => GUIWndSetUp.instance.isShow);
+                GUIMonoSetUp wnd = GUIWndSetUp.instance.wnd;
+                GameStart.press(wnd.btnLanguage);
+                (language == EWCGLanguage.zh_CN ? wnd.tgChinese : wnd.tgEnglish).isOn = true;
+                int sent = _m_start.sent("GC2GS_001_010_SetLanguageType").Count;
+                GameStart.press(wnd.btnUpgradeInstantly);
+
+                Assert.Equal(language, SettingMgr.instance.Language);
+                _m_start.tickUntil(() => _m_start.sent("GC2GS_001_010_SetLanguageType").Count > sent);
+                _m_start.tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
+                _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
+                _m_start.ticks(30);
+            }
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log, l => l.Contains("no such table"));
+        }
+
+        // The notice before the game (PHP 501, read at the login): its time is over, so the login stage went on without
+        // it; the notice window shows it as the login stage opens it for a notice within its time, and its close
+        // button quits it.
+        [Fact]
+        public void TheNoticeBeforeTheGameShowsInTheNoticeWindow()
+        {
+            NoticeInfo notice = LANRARIASingleton<NoticeMgr>.instance.beforeNotice;
+            Assert.Equal(StandInNotice.TITLE, notice.title);
+            Assert.False(LANRARIASingleton<NoticeMgr>.instance.hasBeforeNotice);
+
+            _ATWCGBasicAdditionUIScene<WCGGGUIAddSceneBefroeNotice>.instance.EnterScene(notice);
+            _m_start.tickUntil(() => WCGPGUIWndNotice.instance.isShow);
+            Assert.Equal(StandInNotice.SUBJECT, WCGPGUIWndNotice.instance.wnd.monoNoticeInfo.txtTitle.text);
+            Assert.Equal(StandInNotice.TEXT, WCGPGUIWndNotice.instance.wnd.monoNoticeInfo.txtContent.text);
+            WCGPGUIWndNotice.instance.wnd.btnClose.onClick.Invoke();
+            _m_start.tickUntil(() => !_ATWCGBasicAdditionUIScene<WCGGGUIAddSceneBefroeNotice>.instance.isEntered);
+        }
+
+        // The debug panel: the start creates it (the boot scene's camera: its debug prefab, DebugPanel) when the settings
+        // asset's isShowDebug is on; the shared start has it off, so the test creates it as the camera does. Its cheat
+        // button opens the cheat console, whose Send button (an OnGUI button: the engine stand-in draws none) sends
+        // the command typed (7/1); the reply's result comes back into the console's record.
+        [Fact]
+        public void ACheatCommandComesBackInTheCheatConsole()
+        {
+            UnityEngine.Object.Instantiate(Singleton<WCGGame>.instance.mainCamera.wcgGameSetting.debug);
+            DebugCheat.isOpen = true;
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            typeof(DebugCheat).GetField("cheatString", flags).SetValue(DebugCheat.instance, "addgold 100");
+            typeof(DebugCheat).GetMethod("SendCheatMessage", flags).Invoke(DebugCheat.instance, new object[] { "addgold 100" });
+            _m_start.tickUntil(() => ((string)typeof(DebugCheat).GetField("recordString", flags).GetValue(DebugCheat.instance))
+                .Contains("from server:\naddgold 100"));
+            DebugCheat.isOpen = false;
+        }
+    }
+}
