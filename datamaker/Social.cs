@@ -1,4 +1,6 @@
-// Guild, mail, chat, the lord, items: the lord's portrait (MasterIconDoc), the length of the lord's name (General).
+// Guild, mail, chat, the lord, items: the lord's portrait (MasterIconDoc), the length of the lord's name (General);
+// the guild's name and code lengths and flag parts, the chat's emoji and world-chat limits (General), the colours
+// of a cost that is met or not (WordColorDoc 20, 28).
 
 namespace DataMaker
 {
@@ -9,6 +11,41 @@ namespace DataMaker
             _write(_dir, "MasterIconDoc.bytes", _masterIconDoc());
             // the lord's name: 2 to 16 characters
             _addGeneral(b => g => { General.AddMasterNameMin(g, 2); General.AddMasterNameMax(g, 16); });
+            // a guild's name 3 to 16 characters, its code 3 to 4; one frame, colour and emblem of its flag; one emoji;
+            // the world chat open from level 1, a message every 5 s
+            _addGeneral(b =>
+            {
+                VectorOffset frame = _guildFlags(b, General.StartGuildFlagFrameVector);
+                VectorOffset color = _guildFlags(b, General.StartGuildFlagColorVector);
+                VectorOffset icon = _guildFlags(b, General.StartGuildFlagIconVector);
+                VectorOffset emoji = _guildFlags(b, General.StartEmojiIconVector);
+                return g =>
+                {
+                    General.AddGuildNameMin(g, 3);
+                    General.AddGuildNameMax(g, 16);
+                    General.AddGuildCodeMin(g, 3);
+                    General.AddGuildCodeMax(g, 4);
+                    General.AddGuildFlagFrame(g, frame);
+                    General.AddGuildFlagColor(g, color);
+                    General.AddGuildFlagIcon(g, icon);
+                    General.AddEmojiIcon(g, emoji);
+                    General.AddWorldChatLevel(g, 1);
+                    General.AddWorldChatTime(g, 5);
+                    // the frame of a chat sender's portrait (MasterIconDoc's item, of the first quality)
+                    General.AddItemFrameWhite(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                };
+            });
+            // a cost met (20) and not met (28)
+            _addRows(b => new[] { WordColorDoc.CreateWordColorDoc(b, 20, b.CreateString("<color=#ffffff>")),
+                WordColorDoc.CreateWordColorDoc(b, 28, b.CreateString("<color=#ff0000>")) });
+        }
+
+        /// <summary> a list of one sprite (main id 1, sub id 1), started by _start </summary>
+        private static VectorOffset _guildFlags(FlatBufferBuilder _b, System.Action<FlatBufferBuilder, int> _start)
+        {
+            _start(_b, 1);
+            StructGuildFlag.CreateStructGuildFlag(_b, 1, 1);
+            return _b.EndVector();
         }
 
         /// <summary> the lord's portrait </summary>

@@ -1,16 +1,103 @@
-// Stand-in for the game server's answers of the Social part (mail, chat, guild, friends).
-// In _registerSocial: its own answers (answer(main, sub, (c, req, account) => ...)), its pushes after
-// the login (afterLogin((c, account) => ...)) and its timed pushes (pushLater / later). In
-// StandInAccount._startSocial: its account data. Requests no part answers get the generic reply.
+// Stand-in for the game server's answers of the Social part (guild and chat; mail, the lord and items are in
+// StandInGameServer.Mail.cs). The account keeps the lord's guild (null outside one) and post, the guilds listed
+// to find and join (another player's two guilds: one free to enter, one taking applications), the help requests
+// of that player, the chat lines (pushed as the chat cache after the 1/2 answer, one line of that player's at
+// the start) and the players blocked (pushed as the blacklist after the login).
+// Guild: 10/1 makes the guild of the request with the lord as its president, 10/8 joins a listed guild as a
+// member, 10/14 leaves (the reply names the lord); each is followed by the push 100/16 of the lord's guild id.
+// 10/15 and 10/10 answer the guild and its members, 10/2 the listed guilds (free: join; else apply, or applied
+// once 10/3 asked), 10/19 keeps the flag, 10/33 lists the guild's help requests, 10/35 helps them all.
+// Chat: 18/1 is kept and pushed back as 18/2 from the lord; 18/4 and 18/5 block and unblock a player.
 using System;
 using System.Collections.Generic;
+using GC2GS;
+using GC2GS.p010_GuildOp;
+using GC2GS.p018_ChatOp;
+using GC2GS.p100_NoticeOp;
 
 namespace StandInServers
 {
+    /// <summary> the other player whose guilds the lord finds and whose chat line he reads </summary>
+    public static class StandInSocial
+    {
+        public const long OTHER_PLAYER_UID = 900001;
+        public const string OTHER_PLAYER_NAME = "Lord900001";
+        public const string FREE_GUILD_NAME = "Free Riders";
+        public const string APPLY_GUILD_NAME = "Iron Gate";
+        public const string CHAT_LINE = "Well met, neighbour";
+        /// <summary> GuildJob of a president and of a member; GuildApplyMode free; GuildApplyState apply, applied, join </summary>
+        public const int PRESIDENT = 0, MEMBER = 4, FREE = 0, APPLY = 1, APPLIED = 1, JOIN = 2;
+    }
+
     public sealed partial class StandInAccount
     {
+        /// <summary> the lord's guild (null outside one) and his post in it (GuildJob) </summary>
+        public GC2GS_GuildBase guild;
+        public int guildJob;
+        public int guildHelpTimes;
+        public readonly List<GC2GS_GuildBase> listedGuilds = new List<GC2GS_GuildBase>();
+        public readonly HashSet<long> appliedGuilds = new HashSet<long>();
+        public readonly List<GC2GS_GuildHelp> guildHelps = new List<GC2GS_GuildHelp>();
+        public readonly List<GC2GS_ChatInfo> chats = new List<GC2GS_ChatInfo>();
+        public readonly List<GC2GS_PlayerSimpleInfo> blacklist = new List<GC2GS_PlayerSimpleInfo>();
+
         partial void _startSocial()
         {
+            listedGuilds.Add(_otherGuild(StandInSocial.FREE_GUILD_NAME, "FRR", StandInSocial.FREE));
+            listedGuilds.Add(_otherGuild(StandInSocial.APPLY_GUILD_NAME, "IRG", StandInSocial.APPLY));
+            GC2GS_GuildHelp help = new GC2GS_GuildHelp();
+            help.setUid(StandInSocial.OTHER_PLAYER_UID);
+            help.setIcon(StandInStartingCity.ICON_ID);
+            help.setPlayerName(StandInSocial.OTHER_PLAYER_NAME);
+            help.setType(1);
+            help.setRefId(StandInStartingCity.CASTLE_REF_ID);
+            help.setSid(newUid());
+            help.setMaxHelpTimes(5);
+            guildHelps.Add(help);
+            GC2GS_ChatInfo chat = new GC2GS_ChatInfo();
+            chat.setUserInfo(simpleInfo(StandInSocial.OTHER_PLAYER_UID, StandInSocial.OTHER_PLAYER_NAME));
+            chat.setContent(StandInSocial.CHAT_LINE);
+            chat.setExpressionId(-1);
+            chats.Add(chat);
+        }
+
+        private GC2GS_GuildBase _otherGuild(string _name, string _code, int _applyMode)
+        {
+            GC2GS_GuildBase g = new GC2GS_GuildBase();
+            g.setGuildId(newUid());
+            g.setServerId(1);
+            g.setGuildName(_name);
+            g.setGuildCode(_code);
+            g.setFlagInfo("1:1;1:1;1:1");
+            g.setGuildLang("GuildLanguage_0");
+            g.setApplyMode(_applyMode);
+            g.setGuildLevel(1);
+            g.setGuildMember(1);
+            g.setPresidentUid(StandInSocial.OTHER_PLAYER_UID);
+            g.setPresidentName(StandInSocial.OTHER_PLAYER_NAME);
+            return g;
+        }
+
+        /// <summary> a player as chat and the blacklist show him (the lord, from his account) </summary>
+        public GC2GS_PlayerSimpleInfo simpleInfo(long _uid, string _name)
+        {
+            GC2GS_PlayerSimpleInfo p = new GC2GS_PlayerSimpleInfo();
+            p.setPlayerUid(_uid);
+            p.setPlayerName(_name);
+            p.setIcon(StandInStartingCity.ICON_ID);
+            p.setServer(1);
+            p.setLevel(level);
+            p.setVipLevel(StandInStartingCity.VIP_LEVEL);
+            p.setPosX(StandInStartingCity.CITY_POS_X);
+            p.setPosY(StandInStartingCity.CITY_POS_Y);
+            p.setTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            if (_uid == uid && guild != null)
+            {
+                p.setGuildId(guild.getGuildId());
+                p.setGuildCode(guild.getGuildCode());
+                p.setGuildName(guild.getGuildName());
+            }
+            return p;
         }
     }
 
@@ -18,6 +105,178 @@ namespace StandInServers
     {
         partial void _registerSocial()
         {
+            afterLogin((c, account) =>
+            {
+                GC2GS_018_003_BlacklistRes black = new GC2GS_018_003_BlacklistRes();
+                lock (account)
+                    black.getBlacklist().AddRange(account.blacklist);
+                c.send(black);
+            });
+            // the chat cache follows the 1/2 answer (the lord entering the game): each line reads the config
+            // tables (ChatMgr._addChat), which the client loads after the login
+            StandInAnswer userInfo = _m_answers[1 << 8 | 2];
+            answer(1, 2, (c, req, account) =>
+            {
+                userInfo(c, req, account);
+                GC2GS_018_006_ChatCacheRes cache = new GC2GS_018_006_ChatCacheRes();
+                lock (account)
+                    cache.getChat().AddRange(account.chats);
+                c.send(cache);
+            });
+
+            // ---- guild ----
+            answer(10, 1, (c, req, account) =>
+            {
+                GC2GS_010_001_GuildCreate create = req.read<GC2GS_010_001_GuildCreate>();
+                GC2GS_GuildBase g = new GC2GS_GuildBase();
+                g.setGuildId(account.newUid());
+                g.setServerId(1);
+                g.setGuildName(create.getGuildName());
+                g.setGuildCode(create.getGuildCode());
+                g.setFlagInfo(create.getFlagInfo());
+                g.setGuildLang(create.getGuildLang());
+                g.setGuildExternalAnnouce(create.getGuildExternalAnnouce());
+                g.setApplyMode(create.getApplyMode());
+                g.setGuildLevel(1);
+                g.setGuildMember(1);
+                g.setPresidentUid(account.uid);
+                g.setPresidentName(account.name);
+                account.guild = g;
+                account.guildJob = StandInSocial.PRESIDENT;
+                c.send(replyTo(req));
+                c.send(_guildIdChange(account));
+            });
+            answer(10, 8, (c, req, account) =>
+            {
+                long id = req.read<GC2GS_010_008_GuildMemberJoin>().getGuildId();
+                account.guild = account.listedGuilds.Find(g => g.getGuildId() == id);
+                account.guildJob = StandInSocial.MEMBER;
+                c.send(replyTo(req));
+                c.send(_guildIdChange(account));
+            });
+            answer(10, 14, (c, req, account) =>
+            {
+                account.guild = null;
+                GC2GS_010_014_GuildMemberLeaveRes res = (GC2GS_010_014_GuildMemberLeaveRes)replyTo(req);
+                res.setUid(account.uid);
+                c.send(res);
+                c.send(_guildIdChange(account));
+            });
+            answer(10, 15, (c, req, account) =>
+            {
+                GC2GS_010_015_GuildInfoRes res = (GC2GS_010_015_GuildInfoRes)replyTo(req);
+                res.getGuildinfo().setGuildBase(account.guild);
+                c.send(res);
+            });
+            answer(10, 10, (c, req, account) =>
+            {
+                GC2GS_010_010_GuildMemberInfoListRes res = (GC2GS_010_010_GuildMemberInfoListRes)replyTo(req);
+                res.getMemberList().Add(_member(account.uid, account.name, account.guildJob));
+                if (account.guild.getPresidentUid() != account.uid)
+                    res.getMemberList().Add(_member(account.guild.getPresidentUid(), account.guild.getPresidentName(), StandInSocial.PRESIDENT));
+                c.send(res);
+            });
+            answer(10, 2, (c, req, account) =>
+            {
+                GC2GS_010_002_GuildListRes res = (GC2GS_010_002_GuildListRes)replyTo(req);
+                foreach (GC2GS_GuildBase g in account.listedGuilds)
+                {
+                    GC2GS_GuildApplyStateList item = new GC2GS_GuildApplyStateList();
+                    item.setGuildBase(g);
+                    item.setSortId(res.getGuildList().Count);
+                    item.setState(g.getApplyMode() == StandInSocial.FREE ? StandInSocial.JOIN
+                        : account.appliedGuilds.Contains(g.getGuildId()) ? StandInSocial.APPLIED : StandInSocial.APPLY);
+                    res.getGuildList().Add(item);
+                }
+                c.send(res);
+            });
+            answer(10, 3, (c, req, account) =>
+            {
+                account.appliedGuilds.Add(req.read<GC2GS_010_003_GuildMemberApply>().getGuildId());
+                c.send(replyTo(req));
+            });
+            answer(10, 19, (c, req, account) =>
+            {
+                account.guild.setFlagInfo(req.read<GC2GS_010_019_GuildFlagInfoUpdate>().getFlagInfo());
+                c.send(replyTo(req));
+            });
+            answer(10, 33, (c, req, account) =>
+            {
+                GC2GS_010_033_GuildHelpListRes res = (GC2GS_010_033_GuildHelpListRes)replyTo(req);
+                res.setHelpTimes(account.guildHelpTimes);
+                if (account.guild != null && account.guild.getPresidentUid() == StandInSocial.OTHER_PLAYER_UID)
+                    res.getHelpList().AddRange(account.guildHelps);
+                c.send(res);
+            });
+            answer(10, 35, (c, req, account) =>
+            {
+                account.guildHelpTimes += account.guildHelps.Count;
+                account.guildHelps.Clear();
+                GC2GS_010_035_GuildOneKeyHelpRes res = (GC2GS_010_035_GuildOneKeyHelpRes)replyTo(req);
+                res.setHelpTimes(account.guildHelpTimes);
+                c.send(res);
+            });
+
+            // ---- chat ----
+            answer(18, 1, (c, req, account) =>
+            {
+                GC2GS_018_001_ChatSend send = req.read<GC2GS_018_001_ChatSend>();
+                GC2GS_ChatInfo chat = new GC2GS_ChatInfo();
+                chat.setUserInfo(account.simpleInfo(account.uid, account.name));
+                chat.setChatType(send.getChatType());
+                chat.setContent(send.getContent());
+                chat.setExpressionId(send.getExpressionId());
+                lock (account)
+                    account.chats.Add(chat);
+                c.send(replyTo(req));
+                GC2GS_018_002_ChatReceiveRes receive = new GC2GS_018_002_ChatReceiveRes();
+                receive.setChat(chat);
+                c.send(receive);
+            });
+            answer(18, 4, (c, req, account) =>
+            {
+                long uid = req.read<GC2GS_018_004_BlacklistAdd>().getUid();
+                GC2GS_018_004_BlacklistAddRes res = (GC2GS_018_004_BlacklistAddRes)replyTo(req);
+                res.setBlacklist(account.simpleInfo(uid, uid == StandInSocial.OTHER_PLAYER_UID ? StandInSocial.OTHER_PLAYER_NAME : "Lord" + uid));
+                lock (account)
+                    account.blacklist.Add(res.getBlacklist());
+                c.send(res);
+            });
+            answer(18, 5, (c, req, account) =>
+            {
+                long uid = req.read<GC2GS_018_005_BlacklistDel>().getUid();
+                lock (account)
+                    account.blacklist.RemoveAll(p => p.getPlayerUid() == uid);
+                c.send(replyTo(req));
+            });
+        }
+
+        /// <summary> the push of the lord's guild id (0 outside a guild), code, name and flag </summary>
+        private static GC2GS_100_016_PlayerGuildIdChangeRes _guildIdChange(StandInAccount _account)
+        {
+            GC2GS_100_016_PlayerGuildIdChangeRes push = new GC2GS_100_016_PlayerGuildIdChangeRes();
+            GC2GS_GuildBase g = _account.guild ?? new GC2GS_GuildBase();
+            push.setGuildId(g.getGuildId());
+            push.setGuildCode(g.getGuildCode());
+            push.setGuildName(g.getGuildName());
+            push.setGuildFlag(g.getFlagInfo());
+            push.setNextGuildJoinTime(0);
+            return push;
+        }
+
+        private static GC2GS_GuildMemberInfo _member(long _uid, string _name, int _job)
+        {
+            GC2GS_MemberBasicInfo basic = new GC2GS_MemberBasicInfo();
+            basic.setUid(_uid);
+            basic.setName(_name);
+            basic.setLevel(1);
+            basic.setServerId(1);
+            basic.setIcon(StandInStartingCity.ICON_ID);
+            basic.setMainCityLevel(1);
+            GC2GS_GuildMemberInfo member = new GC2GS_GuildMemberInfo();
+            member.setGuildJob(_job);
+            member.setMember(basic);
+            return member;
         }
     }
 }

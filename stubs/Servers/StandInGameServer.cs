@@ -362,6 +362,12 @@ namespace StandInServers
             res.getActorList().AddRange(_account.heroes);
             res.getTeamList().AddRange(_account.teams);
             res.setRenameTimes(_account.renameTimes);
+            if (_account.guild != null)
+            {
+                res.setGuildId(_account.guild.getGuildId());
+                res.setGuildName(_account.guild.getGuildName());
+                res.setGuildCode(_account.guild.getGuildCode());
+            }
             return res;
         }
     }

@@ -1,0 +1,251 @@
+using System.Linq;
+using System.Reflection;
+using SLG.Guild;
+using SLGGame;
+using StandInServers;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The guild and chat jobs: create a guild, find and join one, its members, help and flag, leaving it; chat
+    /// received and sent, a player blocked, a line translated. The account is shared: each test first brings the
+    /// lord in or out of a guild through the game's own windows.
+    /// </summary>
+    [Collection("GameStart")]
+    public class GuildChatJobTests
+    {
+        private readonly GameStart _m_start;
+
+        public GuildChatJobTests(GameStart _start) { _m_start = _start; }
+
+        private static GuildMgr _guilds { get { return Singleton<GuildMgr>.instance; } }
+
+        // The main window's guild button opens the guild-less window; its create tab refuses a guild with no
+        // name, then takes a typed name and code (each checked by 7/2) and sends 10/1: the lord enters his
+        // new guild (100/16, 10/15, 10/10) as its president.
+        [Fact]
+        public void CreateAGuild()
+        {
+            _leaveGuild();
+            GUIMonoSubGuildCreate create = _openGuildless(true).subMonoCreate;
+            _type(create.btnGuildName, "");
+            int asked = _m_start.sent("GC2GS_010_001_GuildCreate").Count;
+            GameStart.press(create.btnCreate);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("GuildNameIsNull"), GUIWndTipMessage.instance.wnd.txtContent.text);
+            _m_start.ticks(10);
+            Assert.Equal(asked, _m_start.sent("GC2GS_010_001_GuildCreate").Count);
+
+            _type(create.btnGuildName, "Tester Guild");
+            _type(create.btnGuildCode, "TST");
+            GameStart.press(create.btnCreate);
+            _m_start.tickUntil(() => _guilds.guildInfo.guildName == "Tester Guild" && _guilds.memberList.Count == 1);
+            Assert.True(_guilds.IsPresident());
+            Assert.Equal("TST", Singleton<CharacterMgr>.instance.GuildCode);
+            Assert.False(GUIWndGuildNoneBehavior.instance.isShow);
+        }
+
+        // In his guild the lord sees its members (10/10: himself, the president), changes its flag from the
+        // manage window (10/19, confirmed as president) and leaves it (10/14 names him; 100/16 clears the id).
+        [Fact]
+        public void GuildMembersFlagAndLeave()
+        {
+            _ownGuild();
+            GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+            _m_start.tickUntil(() => GUIWndGuild.instance.isShow);
+            int asked = _m_start.sent("GC2GS_010_010_GuildMemberInfoList").Count;
+            GUIWndGuild.instance.wnd.togMember.isOn = true;
+            _m_start.tickUntil(() => _m_start.sent("GC2GS_010_010_GuildMemberInfoList").Count > asked);
+            _m_start.ticks(10);
+            Assert.Equal(GuildJob.President, _guilds.GetMerberInfo(Singleton<CharacterMgr>.instance.PlayerId).guildJob);
+
+            GUIWndGuild.instance.wnd.togInfo.isOn = true;
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
+            _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
+            GameStart.press(GUIWndGuildManage.instance.wnd.btnChangeFlag);
+            _m_start.tickUntil(() => GUIWndGuildFlag.instance.isShow);
+            GameStart.press(GUIWndGuildFlag.instance.wnd.btnSure);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => _guilds.guildInfo.flagInfo == "0:0;0:0;1:1");
+            GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+
+            _leaveGuild();
+            Assert.Equal(0, Singleton<CharacterMgr>.instance.GuildId);
+            Assert.Empty(_guilds.memberList);
+        }
+
+        // The join tab lists the other player's guilds (10/2): one takes applications (10/3 marks it applied),
+        // the other is free to enter (10/8: the lord is its member).
+        [Fact]
+        public void FindAndJoinAGuild()
+        {
+            _leaveGuild();
+            _joinGuild();
+            Assert.Equal(StandInSocial.FREE_GUILD_NAME, _guilds.guildInfo.guildName);
+            Assert.Equal(GuildJob.Member, _guilds.memberInfo.guildJob);
+            Assert.Equal(2, _guilds.memberList.Count);
+            _leaveGuild();
+        }
+
+        // In the other player's guild, the guild window's help button lists his request (10/33); helping all
+        // (10/35) clears it and counts the help given.
+        [Fact]
+        public void GuildHelp()
+        {
+            if (_guilds.guildInfo.guildName != StandInSocial.FREE_GUILD_NAME)
+            {
+                _leaveGuild();
+                _joinGuild();
+            }
+            GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+            _m_start.tickUntil(() => GUIWndGuild.instance.isShow && _guilds.guildHelpOtherAcce.Count == 1);
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnAccelerateCoo);
+            _m_start.tickUntil(() => GUIWndGuildHelp.instance.isShow);
+            GameStart.press(GUIWndGuildHelp.instance.wnd.btnAllAccelerated);
+            _m_start.tickUntil(() => _guilds.guildHelpOtherAcce.Count == 0);
+            Assert.Equal(1, _guilds.guildHelpTimes);
+            Assert.True(GUIWndGuildHelp.instance.wnd.goNoHelpTips.activeSelf);
+            GameStart.press(GUIWndGuildHelp.instance.wnd.btnClose);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            _leaveGuild();
+        }
+
+        // Chat: the other player's line came with the chat cache (18/6); the guild's recruit message, sent from the
+        // manage window (18/1), comes back as a line of the lord (18/2).
+        [Fact]
+        public void ChatReceiveAndSend()
+        {
+            Assert.Contains(_chats(), c => c.content == StandInSocial.CHAT_LINE && c.senderId == StandInSocial.OTHER_PLAYER_UID);
+            _ownGuild();
+            GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+            _m_start.tickUntil(() => GUIWndGuild.instance.isShow);
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
+            _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
+            GameStart.press(GUIWndGuildManage.instance.wnd.btnRecruit);
+            _m_start.tickUntil(() => GUIWndGuildRecruit.instance.isShow);
+            GameStart.press(GUIWndGuildRecruit.instance.wnd.btnSure);
+            _m_start.tickUntil(() => _chats().Exists(c => c.isSelf() && c.clickType == ChatClickType.GuildRecruit));
+            Assert.Equal(ChatChannel.World, _chats().Find(c => c.isSelf()).chatChannel);
+            GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+        }
+
+        // A chat line's sender opens in the player view (as the line's icon opens it); its block button blocks him
+        // (18/4), pressed again it unblocks him (18/5).
+        [Fact]
+        public void ChatBlacklist()
+        {
+            ChatInfo line = _chats().Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID);
+            foreach (bool blocked in new[] { true, false })
+            {
+                GUIWndPlayerInfoView.instance.showWnd(null);
+                GUIWndPlayerInfoView.instance.InitInfo(line.playerInfo);
+                GameStart.press(GUIWndPlayerInfoView.instance.wnd.btnBlock);
+                _m_start.tickUntil(() => Singleton<ChatMgr>.instance.IsBlockPlayer(line.senderId) == blocked);
+                Assert.False(GUIWndPlayerInfoView.instance.isShow);
+            }
+        }
+
+        // The other player's line in a chat bubble (a cell of the chat list, which is the prefab's: a blank cell
+        // here, with the blank parts a window's view gets): its translate button calls the outside translation
+        // service, which is not reached from here; the bubble keeps the line's text.
+        [Fact]
+        public void ChatTranslate()
+        {
+            ChatInfo line = _chats().Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID);
+            GUIMonoChatInfoItem cell = new UnityEngine.GameObject("Cell 0", typeof(UnityEngine.RectTransform)).AddComponent<GUIMonoChatInfoItem>();
+            typeof(GarvaFen._ATALBasicUIWnd<GUIMonoChatInfoItem>).GetMethod("_fillBlankParts", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { cell, cell.transform, 3, false });
+            GUIWndChatInfoItem bubble = new GUIWndChatInfoItem(cell);
+            bubble.showWnd();
+            bubble.RefreshInfo(line, true);
+            GameStart.press(cell.btnTranslate);
+            _m_start.tickUntil(() => line.hasTranslated || _m_start.log.Exists(l => l.StartsWith("Init  for: https://translation.") && l.EndsWith("Fail!")), 30);
+            Assert.Contains(StandInSocial.CHAT_LINE, cell.txtContent.text);
+            bubble.discard();
+        }
+
+        private static System.Collections.Generic.List<ChatInfo> _chats()
+        {
+            return Singleton<ChatMgr>.instance.GetRecentChatInfoList();
+        }
+
+        /// <summary> the guild-less window's create (or join) tab, opened from the main window </summary>
+        private GUIMonoGuildNoneBehavior _openGuildless(bool _create)
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+            _m_start.tickUntil(() => GUIWndGuildNone.instance.isShow);
+            GameStart.press(_create ? GUIWndGuildNone.instance.wnd.btnCreateGuild : GUIWndGuildNone.instance.wnd.btnJoinGuild);
+            _m_start.tickUntil(() => GUIWndGuildNoneBehavior.instance.isShow);
+            return GUIWndGuildNoneBehavior.instance.wnd;
+        }
+
+        /// <summary> a guild of the lord's own, made as CreateAGuild makes it, if he is in none </summary>
+        private void _ownGuild()
+        {
+            if (_guilds.IsPresident())
+                return;
+            _leaveGuild();
+            GUIMonoSubGuildCreate create = _openGuildless(true).subMonoCreate;
+            _type(create.btnGuildName, "Tester Guild");
+            _type(create.btnGuildCode, "TST");
+            GameStart.press(create.btnCreate);
+            _m_start.tickUntil(() => _guilds.IsPresident() && _guilds.memberList.Count == 1);
+        }
+
+        /// <summary>
+        /// The join tab's list (10/2); a row's look button opens the guild's info (GUIWndGuildJoinGrid.OnClick, run
+        /// here: the rows are too deep in the blank view to have parts): apply to the guild that takes
+        /// applications (10/3), join the free one (10/8).
+        /// </summary>
+        private void _joinGuild()
+        {
+            _openGuildless(false);
+            _m_start.tickUntil(() => _guilds.guildJoinList.Count == 2);
+            GUIWndGuildBaseInfo info = GUIWndGuildBaseInfo.instance;
+            GuildApplyInfo apply = _guilds.guildJoinList.Find(g => g.appState != GuildApplyState.Join);
+            info.OpenNoGuildMemberWnd(apply, NoneGuildTogType.JoinGuild);
+            _m_start.tickUntil(() => info.isShow);
+            GameStart.press(info.wnd.btnApply);
+            _m_start.tickUntil(() => apply.appState == GuildApplyState.Applyed);
+            GameStart.press(info.wnd.btnClose);
+            info.OpenNoGuildMemberWnd(_guilds.guildJoinList.Find(g => g.appState == GuildApplyState.Join), NoneGuildTogType.JoinGuild);
+            _m_start.tickUntil(() => info.isShow);
+            GameStart.press(info.wnd.btnJoin);
+            _m_start.tickUntil(() => _guilds.IsGuildMember() && _guilds.memberList.Count == 2);
+        }
+
+        /// <summary> a name typed in the text input that _button opens (its first letter typed first: "" is erased), checked and confirmed </summary>
+        private void _type(UnityEngine.GameObject _button, string _text)
+        {
+            GameStart.press(_button);
+            _m_start.tickUntil(() => GUIWndGeneralTextInput.instance.isShow);
+            GUIMonoGeneralTextInput wnd = GUIWndGeneralTextInput.instance.wnd;
+            wnd.inputName.text = "T";
+            wnd.inputName.text = _text;
+            wnd.inputName.onEndEdit.Invoke(_text);
+            _m_start.tickUntil(() => _text == "" ? wnd.goIllegal.activeSelf : wnd.goLegal.activeSelf);
+            GameStart.press(wnd.btnSure);
+            _m_start.tickUntil(() => !GUIWndGeneralTextInput.instance.isShow);
+        }
+
+        /// <summary> out of the lord's guild, if he is in one: the guild window's manage window, leave, confirm </summary>
+        private void _leaveGuild()
+        {
+            if (!_guilds.IsGuildMember())
+                return;
+            GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+            _m_start.tickUntil(() => GUIWndGuild.instance.isShow);
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
+            _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
+            GameStart.press(GUIWndGuildManage.instance.wnd.btnGuildExit);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => !_guilds.IsGuildMember() && !GUIWndGuild.instance.isShow);
+            GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
+        }
+    }
+}
