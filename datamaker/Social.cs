@@ -33,6 +33,8 @@ namespace DataMaker
                     General.AddWorldChatTime(g, 5);
                     // the frame of a chat sender's portrait (MasterIconDoc's item, of the first quality)
                     General.AddItemFrameWhite(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                    // the icon of a building's help request in the guild help list
+                    General.AddQueueListIconBuild(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
                 };
             });
             // a cost met (20) and not met (28)

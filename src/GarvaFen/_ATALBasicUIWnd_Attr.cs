@@ -83,7 +83,10 @@ namespace GarvaFen
                             if (behaviour)
                                 child.SetActive(false);
                             part = child.AddComponent(ft);
-                            if (!_engine && (!behaviour || _depth > 1))
+                            // a list's item template (copied for each item) gets the parts of a view
+                            if (!_engine && behaviour && f.Name == "itemTemplate")
+                                _fillBlankParts(part, child.transform, 3);
+                            else if (!_engine && (!behaviour || _depth > 1))
                                 _fillBlankParts(part, child.transform, _depth - 1, !behaviour);
                         }
                     }

@@ -25,8 +25,14 @@ namespace StandInServers
         public const string FREE_GUILD_NAME = "Free Riders";
         public const string APPLY_GUILD_NAME = "Iron Gate";
         public const string CHAT_LINE = "Well met, neighbour";
-        /// <summary> GuildJob of a president and of a member; GuildApplyMode free; GuildApplyState apply, applied, join </summary>
-        public const int PRESIDENT = 0, MEMBER = 4, FREE = 0, APPLY = 1, APPLIED = 1, JOIN = 2;
+        /// <summary> GuildJob of a president and of a member </summary>
+        public const int PRESIDENT = 0, MEMBER = 4;
+        /// <summary> GuildApplyMode: free to enter, by application </summary>
+        public const int MODE_FREE = 0, MODE_APPLY = 1;
+        /// <summary> GuildApplyState of a listed guild: to apply to, applied to, to join </summary>
+        public const int STATE_APPLY = 0, STATE_APPLIED = 1, STATE_JOIN = 2;
+        /// <summary> AcceleratedConstruction of a building's help request </summary>
+        public const int HELP_BUILDING = 0;
     }
 
     public sealed partial class StandInAccount
@@ -43,13 +49,13 @@ namespace StandInServers
 
         partial void _startSocial()
         {
-            listedGuilds.Add(_otherGuild(StandInSocial.FREE_GUILD_NAME, "FRR", StandInSocial.FREE));
-            listedGuilds.Add(_otherGuild(StandInSocial.APPLY_GUILD_NAME, "IRG", StandInSocial.APPLY));
+            listedGuilds.Add(_otherGuild(StandInSocial.FREE_GUILD_NAME, "FRR", StandInSocial.MODE_FREE));
+            listedGuilds.Add(_otherGuild(StandInSocial.APPLY_GUILD_NAME, "IRG", StandInSocial.MODE_APPLY));
             GC2GS_GuildHelp help = new GC2GS_GuildHelp();
             help.setUid(StandInSocial.OTHER_PLAYER_UID);
             help.setIcon(StandInStartingCity.ICON_ID);
             help.setPlayerName(StandInSocial.OTHER_PLAYER_NAME);
-            help.setType(1);
+            help.setType(StandInSocial.HELP_BUILDING);
             help.setRefId(StandInStartingCity.CASTLE_REF_ID);
             help.setSid(newUid());
             help.setMaxHelpTimes(5);
@@ -184,8 +190,8 @@ namespace StandInServers
                     GC2GS_GuildApplyStateList item = new GC2GS_GuildApplyStateList();
                     item.setGuildBase(g);
                     item.setSortId(res.getGuildList().Count);
-                    item.setState(g.getApplyMode() == StandInSocial.FREE ? StandInSocial.JOIN
-                        : account.appliedGuilds.Contains(g.getGuildId()) ? StandInSocial.APPLIED : StandInSocial.APPLY);
+                    item.setState(g.getApplyMode() == StandInSocial.MODE_FREE ? StandInSocial.STATE_JOIN
+                        : account.appliedGuilds.Contains(g.getGuildId()) ? StandInSocial.STATE_APPLIED : StandInSocial.STATE_APPLY);
                     res.getGuildList().Add(item);
                 }
                 c.send(res);

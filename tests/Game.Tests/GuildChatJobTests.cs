@@ -196,25 +196,18 @@ namespace Game.Tests
             _m_start.tickUntil(() => _guilds.IsPresident() && _guilds.memberList.Count == 1);
         }
 
-        /// <summary>
-        /// The join tab's list (10/2); a row's look button opens the guild's info (GUIWndGuildJoinGrid.OnClick, run
-        /// here: the rows are too deep in the blank view to have parts): apply to the guild that takes
-        /// applications (10/3), join the free one (10/8).
-        /// </summary>
+        /// <summary> the join tab's list (10/2): apply to the guild that takes applications (10/3), join the free one (10/8) </summary>
         private void _joinGuild()
         {
-            _openGuildless(false);
+            GUIMonoGuildNoneBehavior none = _openGuildless(false);
             _m_start.tickUntil(() => _guilds.guildJoinList.Count == 2);
-            GUIWndGuildBaseInfo info = GUIWndGuildBaseInfo.instance;
-            GuildApplyInfo apply = _guilds.guildJoinList.Find(g => g.appState != GuildApplyState.Join);
-            info.OpenNoGuildMemberWnd(apply, NoneGuildTogType.JoinGuild);
-            _m_start.tickUntil(() => info.isShow);
-            GameStart.press(info.wnd.btnApply);
-            _m_start.tickUntil(() => apply.appState == GuildApplyState.Applyed);
-            GameStart.press(info.wnd.btnClose);
-            info.OpenNoGuildMemberWnd(_guilds.guildJoinList.Find(g => g.appState == GuildApplyState.Join), NoneGuildTogType.JoinGuild);
-            _m_start.tickUntil(() => info.isShow);
-            GameStart.press(info.wnd.btnJoin);
+            _m_start.ticks(5);
+            GUIMonoGuildListItem[] rows = none.subMonoJoin.monoJoinGrid.GetComponentsInChildren<GUIMonoGuildListItem>();
+            GUIMonoGuildListItem apply = rows.First(r => r.txtGuildName.text.Contains(StandInSocial.APPLY_GUILD_NAME));
+            if (apply.btnApply.activeSelf)
+                GameStart.press(apply.btnApply);
+            _m_start.tickUntil(() => apply.btnApplyed.activeSelf);
+            GameStart.press(rows.First(r => r.txtGuildName.text.Contains(StandInSocial.FREE_GUILD_NAME)).btnJoin);
             _m_start.tickUntil(() => _guilds.IsGuildMember() && _guilds.memberList.Count == 2);
         }
 
