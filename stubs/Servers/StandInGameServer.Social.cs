@@ -171,14 +171,15 @@ namespace StandInServers
             answer(10, 15, (c, req, account) =>
             {
                 GC2GS_010_015_GuildInfoRes res = (GC2GS_010_015_GuildInfoRes)replyTo(req);
-                res.getGuildinfo().setGuildBase(account.guild);
+                res.getGuildinfo().setGuildBase(account.guild ?? new GC2GS_GuildBase());
                 c.send(res);
             });
             answer(10, 10, (c, req, account) =>
             {
                 GC2GS_010_010_GuildMemberInfoListRes res = (GC2GS_010_010_GuildMemberInfoListRes)replyTo(req);
-                res.getMemberList().Add(_member(account.uid, account.name, account.guildJob));
-                if (account.guild.getPresidentUid() != account.uid)
+                if (account.guild != null)
+                    res.getMemberList().Add(_member(account.uid, account.name, account.guildJob));
+                if (account.guild != null && account.guild.getPresidentUid() != account.uid)
                     res.getMemberList().Add(_member(account.guild.getPresidentUid(), account.guild.getPresidentName(), StandInSocial.PRESIDENT));
                 c.send(res);
             });
@@ -203,7 +204,7 @@ namespace StandInServers
             });
             answer(10, 19, (c, req, account) =>
             {
-                account.guild.setFlagInfo(req.read<GC2GS_010_019_GuildFlagInfoUpdate>().getFlagInfo());
+                account.guild?.setFlagInfo(req.read<GC2GS_010_019_GuildFlagInfoUpdate>().getFlagInfo());
                 c.send(replyTo(req));
             });
             answer(10, 33, (c, req, account) =>

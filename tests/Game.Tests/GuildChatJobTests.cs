@@ -24,7 +24,7 @@ namespace Game.Tests
 
         // The main window's guild button opens the guild-less window; its create tab refuses a guild with no
         // name, then takes a typed name and code (each checked by 7/2) and sends 10/1: the lord enters his
-        // new guild (100/16, 10/15, 10/10) as its president.
+        // new guild (100/16, 10/15, 10/10) as its president; he leaves it again.
         [Fact]
         public void CreateAGuild()
         {
@@ -37,13 +37,11 @@ namespace Game.Tests
             _m_start.ticks(10);
             Assert.Equal(asked, _m_start.sent("GC2GS_010_001_GuildCreate").Count);
 
-            _type(create.btnGuildName, "Tester Guild");
-            _type(create.btnGuildCode, "TST");
-            GameStart.press(create.btnCreate);
-            _m_start.tickUntil(() => _guilds.guildInfo.guildName == "Tester Guild" && _guilds.memberList.Count == 1);
-            Assert.True(_guilds.IsPresident());
+            _create(create);
+            Assert.Equal("Tester Guild", _guilds.guildInfo.guildName);
             Assert.Equal("TST", Singleton<CharacterMgr>.instance.GuildCode);
             Assert.False(GUIWndGuildNoneBehavior.instance.isShow);
+            _leaveGuild();
         }
 
         // In his guild the lord sees its members (10/10: himself, the president), changes its flag from the
@@ -131,6 +129,7 @@ namespace Game.Tests
             Assert.Equal(ChatChannel.World, _chats().Find(c => c.isSelf()).chatChannel);
             GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            _leaveGuild();
         }
 
         // A chat line's sender opens in the player view (as the line's icon opens it); its block button blocks him
@@ -189,10 +188,15 @@ namespace Game.Tests
             if (_guilds.IsPresident())
                 return;
             _leaveGuild();
-            GUIMonoSubGuildCreate create = _openGuildless(true).subMonoCreate;
-            _type(create.btnGuildName, "Tester Guild");
-            _type(create.btnGuildCode, "TST");
-            GameStart.press(create.btnCreate);
+            _create(_openGuildless(true).subMonoCreate);
+        }
+
+        /// <summary> the create tab's name and code typed (7/2 each), create pressed (10/1): the lord presides his guild </summary>
+        private void _create(GUIMonoSubGuildCreate _create)
+        {
+            _type(_create.btnGuildName, "Tester Guild");
+            _type(_create.btnGuildCode, "TST");
+            GameStart.press(_create.btnCreate);
             _m_start.tickUntil(() => _guilds.IsPresident() && _guilds.memberList.Count == 1);
         }
 
