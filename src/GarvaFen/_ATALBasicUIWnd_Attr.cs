@@ -75,6 +75,9 @@ namespace GarvaFen
                     object part = null;
                     if (_engine && !(typeof(Transform).IsAssignableFrom(ft) || typeof(UnityEngine.UI.Graphic).IsAssignableFrom(ft)))
                         continue;
+                    // an abstract engine component (a LayoutGroup) is blank as the first kind of it the engine has
+                    if (!game && ft.IsAbstract && typeof(Component).IsAssignableFrom(ft))
+                        ft = System.Array.Find(ft.Assembly.GetTypes(), t => ft.IsAssignableFrom(t) && !t.IsAbstract) ?? ft;
                     if (ft == typeof(GameObject) || ft == typeof(Transform) || ft == typeof(RectTransform)
                         || (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract))
                     {
@@ -90,7 +93,10 @@ namespace GarvaFen
                             if (behaviour)
                                 child.SetActive(false);
                             part = child.AddComponent(ft);
-                            if (!_engine && (!behaviour || _depth > 1))
+                            // a list's item template (copied for each item) gets the parts of a view
+                            if (!_engine && behaviour && f.Name == "itemTemplate")
+                                _fillBlankParts(part, child.transform, 3);
+                            else if (!_engine && (!behaviour || _depth > 1))
                                 _fillBlankParts(part, child.transform, _depth - 1, !behaviour);
                         }
                     }

@@ -383,8 +383,17 @@ namespace StandInServers
             res.getTeamList().AddRange(_account.teams);
             res.getCounterList().AddRange(_account.counters);
             res.setRenameTimes(_account.renameTimes);
+<<<<<<< HEAD
             lock (_account.items)
                 res.getOtherItemList().AddRange(_account.items);
+=======
+            if (_account.guild != null)
+            {
+                res.setGuildId(_account.guild.getGuildId());
+                res.setGuildName(_account.guild.getGuildName());
+                res.setGuildCode(_account.guild.getGuildCode());
+            }
+>>>>>>> p-guild
             return res;
         }
     }
