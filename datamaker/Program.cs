@@ -78,18 +78,10 @@ namespace DataMaker
         private static byte[] _vip()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            // its badge, which a player's view shows (GUIWndPlayerInfoView)
-            Vip.StartIconVector(b, 1);
-            StructCommonResource.CreateStructCommonResource(b, 1, 1);
-            VectorOffset icon = b.EndVector();
             Offset<Vip> vip0 = Vip.CreateVip(b,
                 id: StandInStartingCity.VIP_LEVEL,
                 vipNameOffset: b.CreateString("VIP " + StandInStartingCity.VIP_LEVEL),
-<<<<<<< HEAD
                 iconOffset: _icons(b, Vip.StartIconVector),
-=======
-                iconOffset: icon,
->>>>>>> p-guild
                 vipBuildingQueueNum: 1,
                 vipScienceQueueNum: 1,
                 vipEnergyLimit: 100,

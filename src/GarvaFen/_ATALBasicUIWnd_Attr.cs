@@ -62,16 +62,9 @@ namespace GarvaFen
                         continue;
                     System.Type ft = f.FieldType;
                     bool game = null == ft.Namespace || !ft.Namespace.StartsWith("UnityEngine");
-<<<<<<< HEAD
-                    // an abstract engine part (a container's LayoutGroup) is the first kind of it the engine has
-                    System.Type kind = ft;
-                    if (!game && ft.IsAbstract && typeof(Component).IsAssignableFrom(ft))
-                        ft = System.Array.Find(kind.Assembly.GetTypes(), k => kind.IsAssignableFrom(k) && !k.IsAbstract) ?? kind;
-=======
                     // an engine component of an abstract kind (a LayoutGroup) is blank as its first concrete kind
                     if (!game && ft.IsAbstract && typeof(Component).IsAssignableFrom(ft))
                         ft = System.Array.Find(ft.Assembly.GetTypes(), c => ft.IsAssignableFrom(c) && !c.IsAbstract) ?? ft;
->>>>>>> p-worldmap
                     object part = null;
                     if (_engine && !(typeof(Transform).IsAssignableFrom(ft) || typeof(UnityEngine.UI.Graphic).IsAssignableFrom(ft)))
                         continue;

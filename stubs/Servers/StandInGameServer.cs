@@ -63,13 +63,10 @@ namespace StandInServers
         public readonly List<GC2GS_BldgInfo> buildings = new List<GC2GS_BldgInfo>();
         public readonly List<GC2GS_ActorInfo> heroes = new List<GC2GS_ActorInfo>();
         public readonly List<GC2GS_TeamDetailedInfo> teams = new List<GC2GS_TeamDetailedInfo>();
-<<<<<<< HEAD
         /// <summary> the account's counters (build queues...) </summary>
         public readonly List<GC2GS_CounterInfo> counters = new List<GC2GS_CounterInfo>();
-=======
         /// <summary> the city's point on the world map (a move of the city changes it) </summary>
         public int cityX = StandInStartingCity.CITY_POS_X, cityY = StandInStartingCity.CITY_POS_Y;
->>>>>>> p-worldmap
         /// <summary> the lord has named himself once (at 0 the main window asks for a name first) </summary>
         public int renameTimes = 1;
         private long _m_lastUid;
@@ -383,17 +380,14 @@ namespace StandInServers
             res.getTeamList().AddRange(_account.teams);
             res.getCounterList().AddRange(_account.counters);
             res.setRenameTimes(_account.renameTimes);
-<<<<<<< HEAD
             lock (_account.items)
                 res.getOtherItemList().AddRange(_account.items);
-=======
             if (_account.guild != null)
             {
                 res.setGuildId(_account.guild.getGuildId());
                 res.setGuildName(_account.guild.getGuildName());
                 res.setGuildCode(_account.guild.getGuildCode());
             }
->>>>>>> p-guild
             return res;
         }
     }
