@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using GarvaFen;
@@ -10,6 +11,9 @@ using StandInServers;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using Xunit.Abstractions;
+
+[assembly: TestCollectionOrderer("Game.Tests.CollectionsByName", "Game.Tests")]
 
 namespace Game.Tests
 {
@@ -21,13 +25,23 @@ namespace Game.Tests
     /// </summary>
     public sealed class GameStart : IDisposable
     {
+        /// <summary> the start, shared by the collections of job tests; stopped when the test process ends </summary>
+        private static GameStart _g_start;
         private readonly string _m_root = Path.Combine(Path.GetTempPath(), "game-start-" + Guid.NewGuid().ToString("N"));
         /// <summary> the game's log since the start </summary>
-        public readonly List<string> log = new List<string>();
+        public readonly List<string> log;
         private readonly StandInServerSet _m_servers;
 
         public GameStart()
         {
+            if (null != _g_start)
+            {
+                log = _g_start.log;
+                return;
+            }
+            _g_start = this;
+            log = new List<string>();
+            AppDomain.CurrentDomain.ProcessExit += (_s, _e) => _stop();
             copyDataRoot(_m_root);
             string setting = Path.Combine(_m_root, "Data", "Resources", "ALSOGlobalSetting.json");
             File.WriteAllText(setting, File.ReadAllText(setting).Replace("15101", "35101").Replace("18080", "38080")
@@ -95,6 +109,10 @@ namespace Game.Tests
 
         public void Dispose()
         {
+        }
+
+        private void _stop()
+        {
             _m_servers.stop();
             Directory.Delete(_m_root, true);
         }
@@ -103,4 +121,21 @@ namespace Game.Tests
     /// <summary> the job tests: one start, run after the other tests (which move the data root or tick the engine) </summary>
     [CollectionDefinition("GameStart", DisableParallelization = true)]
     public class GameStartCollection : ICollectionFixture<GameStart> { }
+
+    /// <summary> the job that logs in again (a language change), on the same start before the others (CollectionsByName) </summary>
+    [CollectionDefinition("First: GameStart, a new login", DisableParallelization = true)]
+    public class GameStartLoginCollection : ICollectionFixture<GameStart> { }
+
+    /// <summary> the world map's jobs leave the main UI scene in the map's view (its scene roots absent): after the others </summary>
+    [CollectionDefinition("Last: GameStart, the world map", DisableParallelization = true)]
+    public class GameStartWorldMapCollection : ICollectionFixture<GameStart> { }
+
+    /// <summary> collections run in the order of their names </summary>
+    public sealed class CollectionsByName : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> _collections)
+        {
+            return _collections.OrderBy(c => c.DisplayName, StringComparer.Ordinal);
+        }
+    }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.IO;
 using ALBasicProtocolPack;
 using FlatBuffers;
@@ -225,8 +226,9 @@ public class ManagerRuleTests
             spies.SpyInfoList[1] = new SpyOnInfo();
             int n = gs.received.Count;
             gs.sendMes(GCWriter_031_001_SpyInfo.make_031_001_SpyInfo());
-            gs.pumpUntil(() => gs.received.Count > n);
-            _deal(gs.received[n]);
+            // the pushes after the login may come first: the reply is the message of order 31/1
+            gs.pumpUntil(() => gs.received.Skip(n).Any(m => m[0] == 31 && m[1] == 1));
+            _deal(gs.received.Skip(n).First(m => m[0] == 31 && m[1] == 1));
             Assert.Empty(spies.SpyInfoList);
             gs.logout();
         }

@@ -158,13 +158,13 @@ namespace Game.Tests
             GameStart.copyDataRoot(root);
             try
             {
-                // its content loads (the music 10003 with it, the loading screen runs out by about frame 80)
+                // its content loads (the music 10003 with it; the stage is entered by about frame 95)
                 // and its first tutorial step is shown, with the movement mask of its step (the steps: TutorialSettingsJobTests)
-                string log = _runTheStart(90, "--root", root);
+                string log = _runTheStart(150, "--root", root);
                 Assert.Matches(@"\[host\] frame \d+: game stage GStageTutorial", log);
                 Assert.Contains("object: tutorial_movementmask", log);
                 Assert.DoesNotContain("[Exception]", log);
-                Assert.EndsWith("[host] stopped after 90 frames, game stage GStageTutorial", log.TrimEnd());
+                Assert.EndsWith("[host] stopped after 150 frames, game stage GStageTutorial", log.TrimEnd());
             }
             finally
             {

@@ -63,34 +63,10 @@ namespace Game.Tests
             item.tgOn.onValueChanged.Invoke(true);
             _m_start.tickUntil(() => SettingMgr.instance.GetPushToggle(type));
 
-            // left open: closing it shows the lord window again, whose VIP icon needs the Vip row's icon (the lord's part)
-        }
-
-        // The settings' language (Chinese, then English again as the start had it): the choice is applied by its
-        // button, sent (1/10), and the game logs in again, reading that language's table.
-        [Fact]
-        public void ChangingTheLanguageLogsInAgain()
-        {
-            foreach (EWCGLanguage language in new[] { EWCGLanguage.zh_CN, EWCGLanguage.en_US })
-            {
-                GameStart.press(GUIWndMain.instance.wnd.headBtn);
-                _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
-                GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.settingBtn);
-                _m_start.tickUntil(() => GUIWndSetUp.instance.isShow);
-                GUIMonoSetUp wnd = GUIWndSetUp.instance.wnd;
-                GameStart.press(wnd.btnLanguage);
-                (language == EWCGLanguage.zh_CN ? wnd.tgChinese : wnd.tgEnglish).isOn = true;
-                int sent = _m_start.sent("GC2GS_001_010_SetLanguageType").Count;
-                GameStart.press(wnd.btnUpgradeInstantly);
-
-                Assert.Equal(language, SettingMgr.instance.Language);
-                _m_start.tickUntil(() => _m_start.sent("GC2GS_001_010_SetLanguageType").Count > sent);
-                _m_start.tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
-                _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
-                _m_start.ticks(30);
-            }
-            lock (_m_start.log)
-                Assert.DoesNotContain(_m_start.log, l => l.Contains("no such table"));
+            GameStart.press(wnd.btnClose);
+            _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
+            _m_start.tickUntil(() => GUIWndMain.instance.isShow);
         }
 
         // The notice before the game (PHP 501, read at the login): its time is over, so the login stage went on without
@@ -126,6 +102,46 @@ namespace Game.Tests
             _m_start.tickUntil(() => ((string)typeof(DebugCheat).GetField("recordString", flags).GetValue(DebugCheat.instance))
                 .Contains("from server:\naddgold 100"));
             DebugCheat.isOpen = false;
+        }
+    }
+
+    /// <summary> the language change logs in again: on the shared start before the other job tests </summary>
+    [Collection("First: GameStart, a new login")]
+    public class LanguageJobTests
+    {
+        private readonly GameStart _m_start;
+
+        public LanguageJobTests(GameStart _start) { _m_start = _start; }
+
+        // The settings' language (Chinese, then English again as the start had it): the choice is applied by its
+        // button, sent (1/10), and the game logs in again, reading that language's table.
+        [Fact]
+        public void ChangingTheLanguageLogsInAgain()
+        {
+            foreach (EWCGLanguage language in new[] { EWCGLanguage.zh_CN, EWCGLanguage.en_US })
+            {
+                GameStart.press(GUIWndMain.instance.wnd.headBtn);
+                _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
+                GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.settingBtn);
+                _m_start.tickUntil(() => GUIWndSetUp.instance.isShow);
+                GUIMonoSetUp wnd = GUIWndSetUp.instance.wnd;
+                GameStart.press(wnd.btnLanguage);
+                (language == EWCGLanguage.zh_CN ? wnd.tgChinese : wnd.tgEnglish).isOn = true;
+                int sent = _m_start.sent("GC2GS_001_010_SetLanguageType").Count;
+                GameStart.press(wnd.btnUpgradeInstantly);
+
+                Assert.Equal(language, SettingMgr.instance.Language);
+                _m_start.tickUntil(() => _m_start.sent("GC2GS_001_010_SetLanguageType").Count > sent);
+                _m_start.tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
+                _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
+                _m_start.ticks(30);
+            }
+            // the last login's language report (1/10) may bring one more login: the shared start goes on in the main city after it
+            _m_start.ticks(90);
+            _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
+            _m_start.ticks(30);
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log, l => l.Contains("no such table"));
         }
     }
 }

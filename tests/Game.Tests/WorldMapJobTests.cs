@@ -14,7 +14,7 @@ namespace Game.Tests
     /// ground (GUIWndMain.SetWorldMapMenuType with the tile's type), which stops on the ground's
     /// highlight (WorldMapMgr.GridCanPlace) once the menu is shown.
     /// </summary>
-    [Collection("GameStart")]
+    [Collection("Last: GameStart, the world map")]
     public class WorldMapJobTests
     {
         private static readonly Vector2 _g_resource = new Vector2(StandInWorldMap.RESOURCE_X, StandInWorldMap.RESOURCE_Y);
