@@ -58,16 +58,16 @@ namespace StandInServers
         {
             soldiers[StandInStartingCity.SOLDIER_ID] = StandInArmy.SOLDIERS;
             wounded[StandInStartingCity.SOLDIER_ID] = StandInArmy.WOUNDED;
-            barracksUid = _addArmyBuilding(StandInArmy.BARRACKS_REF_ID, new GC2GS_Barracks_Feature().makePackage());
-            hospitalUid = _addArmyBuilding(StandInArmy.HOSPITAL_REF_ID, new GC2GS_Hospital_Feature().makePackage());
+            barracksUid = addBuilding(StandInArmy.BARRACKS_REF_ID, 0, 0, new GC2GS_Barracks_Feature().makePackage()).getId();
+            hospitalUid = addBuilding(StandInArmy.HOSPITAL_REF_ID, 0, 0, new GC2GS_Hospital_Feature().makePackage()).getId();
             apparatuses.Add(StandInArmy.APPARATUS_ID);
             sciences.Add(StandInArmy.SCIENCE_ID);
             astrologySkills.Add(StandInArmy.ASTROLOGY_ID);
-            _addArmyBuilding(StandInArmy.ORDNANCE_REF_ID, null);
-            _addArmyBuilding(StandInArmy.INSTITUTE_REF_ID, null);
-            _addArmyBuilding(StandInArmy.PET_SCHOOL_REF_ID, null);
+            addBuilding(StandInArmy.ORDNANCE_REF_ID, 0, 0, null);
+            addBuilding(StandInArmy.INSTITUTE_REF_ID, 0, 0, null);
+            addBuilding(StandInArmy.PET_SCHOOL_REF_ID, 0, 0, null);
             researchFeatures();
-            wallUid = _addArmyBuilding(StandInArmy.WALL_REF_ID, null);
+            wallUid = addBuilding(StandInArmy.WALL_REF_ID, 0, 0, null).getId();
             wallFeature();
         }
 
@@ -99,17 +99,6 @@ namespace StandInServers
             buildings.Find(b => b.getId() == wallUid).setFeatureData(wall.makePackage());
         }
 
-        private long _addArmyBuilding(int _refId, byte[] _feature)
-        {
-            GC2GS_BldgInfo building = new GC2GS_BldgInfo();
-            building.setId(newUid());
-            building.setBldgItemId(_refId);
-            building.setLevel(1);
-            building.setAreaId(StandInStartingCity.CITY_AREA_ID);
-            building.setFeatureData(_feature);
-            buildings.Add(building);
-            return building.getId();
-        }
     }
 
     public sealed partial class StandInGameServer

@@ -51,22 +51,6 @@ namespace StandInServers
             counters.Add(queues);
         }
 
-        /// <summary> a building of _refId at level 1 in the first area at (_x, _y) </summary>
-        public GC2GS_BldgInfo addBuilding(int _refId, int _x, int _y, byte[] _feature)
-        {
-            GC2GS_BldgInfo b = new GC2GS_BldgInfo();
-            b.setId(newUid());
-            b.setBldgItemId(_refId);
-            b.setLevel(1);
-            b.setAreaId(StandInStartingCity.CITY_AREA_ID);
-            b.setPosX(_x);
-            b.setPosY(_y);
-            b.setFeatureData(_feature);
-            lock (buildings)
-                buildings.Add(b);
-            return b;
-        }
-
         /// <summary> a resource building's feature data: what it holds </summary>
         private static byte[] _reserves()
         {

@@ -47,13 +47,7 @@ namespace StandInServers
 
         partial void _startWorldMap()
         {
-            GC2GS_BldgInfo insightEye = new GC2GS_BldgInfo();
-            insightEye.setId(newUid());
-            insightEye.setBldgItemId(StandInWorldMap.INSIGHT_EYE_REF_ID);
-            insightEye.setLevel(1);
-            insightEye.setAreaId(StandInStartingCity.CITY_AREA_ID);
-            insightEye.setFeatureData(new byte[0]);
-            buildings.Add(insightEye);
+            addBuilding(StandInWorldMap.INSIGHT_EYE_REF_ID, 0, 0, new byte[0]);
 
             GC2GS_PositionInfo pos = new GC2GS_PositionInfo();
             pos.setServerId(1);

@@ -80,13 +80,7 @@ namespace StandInServers
             area.setUnlockStage(StandInStartingCity.CITY_AREA_UNLOCKED);
             cityAreas.Add(area);
 
-            GC2GS_BldgInfo castle = new GC2GS_BldgInfo();
-            castle.setId(newUid());
-            castle.setBldgItemId(StandInStartingCity.CASTLE_REF_ID);
-            castle.setLevel(1);
-            castle.setAreaId(StandInStartingCity.CITY_AREA_ID);
-            castle.setFeatureData(new byte[0]);
-            buildings.Add(castle);
+            addBuilding(StandInStartingCity.CASTLE_REF_ID, 0, 0, new byte[0]);
 
             GC2GS_ActorInfo hero = new GC2GS_ActorInfo();
             hero.setUid(newUid());
@@ -120,6 +114,22 @@ namespace StandInServers
         public long newUid()
         {
             return uid * 1000 + ++_m_lastUid;
+        }
+
+        /// <summary> a building of _refId at level 1 in the first area at (_x, _y) </summary>
+        public GC2GS_BldgInfo addBuilding(int _refId, int _x, int _y, byte[] _feature)
+        {
+            GC2GS_BldgInfo b = new GC2GS_BldgInfo();
+            b.setId(newUid());
+            b.setBldgItemId(_refId);
+            b.setLevel(1);
+            b.setAreaId(StandInStartingCity.CITY_AREA_ID);
+            b.setPosX(_x);
+            b.setPosY(_y);
+            b.setFeatureData(_feature);
+            lock (buildings)
+                buildings.Add(b);
+            return b;
         }
 
         partial void _startBuildings();
