@@ -1,23 +1,121 @@
-// Heroes, equipment, teams and the campaign: the star level of the starting hero (HeroStar).
+// Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, the lord's
+// level 2 in PlayerExp) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item).
 
 namespace DataMaker
 {
     public static partial class Program
     {
+        /// <summary> the heroes' highest level and star </summary>
+        private const int MAX_HERO_LEVEL = 60, MAX_HERO_STAR = 5;
+
         private static void _heroes(string _dir)
         {
             _write(_dir, "HeroStar.bytes", _heroStar());
+            _write(_dir, "HeroExp.bytes", _heroExp());
+            _addRows(b => new[] { PlayerExp.CreatePlayerExp(b, id: StandInHeroes.LORD_LEVEL, exp: 200, heroLv: StandInHeroes.LORD_LEVEL) });
+            _addRows(b => new[] { _item(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"),
+                _item(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone") });
+            _addGeneral(b => g =>
+            {
+                General.AddCurrentMaxHeroLevel(g, MAX_HERO_LEVEL);
+                General.AddCurrentMaxHeroStar(g, MAX_HERO_STAR);
+                // the art of a hero's or an item's quality, army kind and camp: blank textures
+                foreach (string art in QUALITY_ART)
+                    foreach (string quality in new[] { "White", "Green", "Blue", "Purple", "Orange", "Red", "Gold" })
+                        _generalArt(g, art.Replace("*", quality));
+                foreach (string art in new[] { "Dwarf", "Raider", "Wing", "Archer", "Witch", "ActorCampTypeIconMyth", "ActorCampTypeIconFantasy",
+                    "ActorCampTypeIconHistory", "ActorCampTypeIconChaos", "TeamIcon" })
+                    _generalArt(g, art);
+            });
+            _write(_dir, "HeroRuneStage.bytes", _heroRuneStage());
+            _write(_dir, "HeroRune.bytes", _heroRune());
         }
 
-        /// <summary> the star level of the starting hero (its key: the actor's quality * 1000 + the star level) </summary>
+        /// <summary> an item of this part: its name and one icon </summary>
+        private static Offset<Item> _item(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name)
+        {
+            Item.StartIconVector(_b, 1);
+            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
+            VectorOffset icon = _b.EndVector();
+            return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: icon, quality: EnumQuality.white,
+                nameKeyOffset: _b.CreateString(_name), itemNameOffset: _b.CreateString(_name));
+        }
+
+        /// <summary> General's art fields by quality (* the quality) </summary>
+        private static readonly string[] QUALITY_ART = { "*", "*LvBg", "HeroBg*", "HeroFrame*", "HeroLvBg*", "ItemFrame*", "ItemBg*", "ItemFragment*" };
+
+        private static void _generalArt(FlatBufferBuilder _g, string _field)
+        {
+            typeof(General).GetMethod("Add" + _field).Invoke(null, new object[] { _g, StructGuildFlag.CreateStructGuildFlag(_g, 1, 1) });
+        }
+
+        /// <summary> the first rune stage of a hero (key: the hero's role type * 100 + the stage): five runes to activate </summary>
+        private static byte[] _heroRuneStage()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            HeroRuneStage.StartAttributeTypeVector(b, 1);
+            StructAttributeType.CreateStructAttributeType(b, EnumAttribute.heroPhyAtk, 10f);
+            VectorOffset attr = b.EndVector();
+            VectorOffset runes = HeroRuneStage.CreateRankTalListVector(b, StandInHeroes.RUNES);
+            HeroRuneStage.StartIconVector(b, 1);
+            StructCommonResource.CreateStructCommonResource(b, 1, 1);
+            VectorOffset icon = b.EndVector();
+            Offset<HeroRuneStage> stage = HeroRuneStage.CreateHeroRuneStage(b, id: (int)EnumHeroType.None * 100 + 1, attributeTypeOffset: attr,
+                rankTalListOffset: runes, iconOffset: icon, costGold: 10);
+            HeroRuneStageRefData.FinishHeroRuneStageRefDataBuffer(b, HeroRuneStageRefData.CreateHeroRuneStageRefData(b,
+                HeroRuneStage.CreateSortedVectorOfHeroRuneStage(b, new[] { stage })));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the runes of the first stage: each costs one rune stone and a little exp </summary>
+        private static byte[] _heroRune()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            Offset<HeroRune>[] runes = new Offset<HeroRune>[StandInHeroes.RUNES.Length];
+            for (int i = 0; i < runes.Length; i++)
+            {
+                HeroRune.StartAttributeTypeVector(b, 1);
+                StructAttributeType.CreateStructAttributeType(b, EnumAttribute.heroPhyAtk, 5f);
+                VectorOffset attr = b.EndVector();
+                HeroRune.StartCostMaterialListVector(b, 1);
+                StructCostMaterialList.CreateStructCostMaterialList(b, StandInHeroes.RUNE_MATERIAL, 1);
+                VectorOffset cost = b.EndVector();
+                HeroRune.StartIconVector(b, 1);
+                StructCommonResource.CreateStructCommonResource(b, 1, 1);
+                VectorOffset icon = b.EndVector();
+                runes[i] = HeroRune.CreateHeroRune(b, id: StandInHeroes.RUNES[i], attributeTypeOffset: attr, costMaterialListOffset: cost,
+                    costGold: 10, iconOffset: icon);
+            }
+            HeroRuneRefData.FinishHeroRuneRefDataBuffer(b, HeroRuneRefData.CreateHeroRuneRefData(b, HeroRune.CreateSortedVectorOfHeroRune(b, runes)));
+            return b.SizedByteArray();
+        }
+
+        /// <summary>
+        /// the star levels of the starting heroes (key: the actor's quality * 1000 + the star level): the second
+        /// costs the cards the account holds, the third more gold than it holds
+        /// </summary>
         private static byte[] _heroStar()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            Offset<HeroStar> star = HeroStar.CreateHeroStar(b,
-                id: (int)EnumHeroQuality.None * 1000 + StandInStartingCity.HERO_STAR_LEVEL,
-                starLv: StandInStartingCity.HERO_STAR_LEVEL);
-            VectorOffset rows = HeroStar.CreateSortedVectorOfHeroStar(b, new[] { star });
+            int quality = (int)EnumHeroQuality.None * 1000;
+            Offset<HeroStar>[] stars = {
+                HeroStar.CreateHeroStar(b, id: quality + 1, starLv: 1, skillLv: 1),
+                HeroStar.CreateHeroStar(b, id: quality + 2, starLv: 2, skillLv: 1, costCard: StandInHeroes.HERO_STAR_CARDS, costGold: 100),
+                HeroStar.CreateHeroStar(b, id: quality + 3, starLv: 3, skillLv: 1, costCard: StandInHeroes.HERO_STAR_CARDS, costGold: StandInHeroes.THIRD_STAR_GOLD) };
+            VectorOffset rows = HeroStar.CreateSortedVectorOfHeroStar(b, stars);
             HeroStarRefData.FinishHeroStarRefDataBuffer(b, HeroStarRefData.CreateHeroStarRefData(b, rows));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the exp each hero level needs (key: the level) </summary>
+        private static byte[] _heroExp()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            Offset<HeroExp>[] levels = new Offset<HeroExp>[MAX_HERO_LEVEL];
+            for (int i = 0; i < levels.Length; i++)
+                levels[i] = HeroExp.CreateHeroExp(b, id: i + 1, level: i + 1, exp: 100 * (i + 1));
+            VectorOffset rows = HeroExp.CreateSortedVectorOfHeroExp(b, levels);
+            HeroExpRefData.FinishHeroExpRefDataBuffer(b, HeroExpRefData.CreateHeroExpRefData(b, rows));
             return b.SizedByteArray();
         }
     }

@@ -164,6 +164,7 @@ namespace DataMaker
             Actor.StartActor(_b);
             Actor.AddId(_b, _id);
             Actor.AddName(_b, name);
+            Actor.AddIcon(_b, StructCommonResource.CreateStructCommonResource(_b, _id, 1));
             Actor.AddArmyKindtype(_b, EnumArmyKindType.Archer);
             Actor.AddActorType(_b, _type);
             Actor.AddHeroAttackType(_b, EnumHeroAttackType.Ranged);
@@ -187,9 +188,13 @@ namespace DataMaker
                 _actor(b, ARMY, "Archers", EnumActorType.NORMAL, 10) });
         }
 
-        private static Offset<ActorLvl> _actorLvl(FlatBufferBuilder _b, int _id)
+        // a hero's active skill by star level (index 0 the monster's, none; a hero's stars 1 to 5 the attack skill)
+        private static Offset<ActorLvl> _actorLvl(FlatBufferBuilder _b, int _id, int _stars = 0)
         {
-            VectorOffset active = ActorLvl.CreateActiveSkillIdVector(_b, new[] { 0 });
+            int[] skills = new int[_stars + 1];
+            for (int i = 1; i <= _stars; i++)
+                skills[i] = ATTACK_SKILL;
+            VectorOffset active = ActorLvl.CreateActiveSkillIdVector(_b, skills);
             ActorLvl.StartActorLvl(_b);
             ActorLvl.AddId(_b, _id);
             ActorLvl.AddModel(_b, StructCommonResource.CreateStructCommonResource(_b, _id, 1));
@@ -206,7 +211,7 @@ namespace DataMaker
 
         private static void _actorLvlRows()
         {
-            _addRows(b => new[] { _actorLvl(b, ALLY_GENERAL), _actorLvl(b, ENEMY_GENERAL), _actorLvl(b, ARMY) });
+            _addRows(b => new[] { _actorLvl(b, ALLY_GENERAL, 5), _actorLvl(b, ENEMY_GENERAL, 5), _actorLvl(b, ARMY) });
         }
 
         private static void _soliderDoc()
@@ -215,10 +220,19 @@ namespace DataMaker
                 hpStar: 1, atkStar: 1, phyDefStar: 1, magDefStar: 1) });
         }
 
+        // one icon (the skill views show it)
+        private static VectorOffset _icon(FlatBufferBuilder _b)
+        {
+            SkillLevel.StartIconVector(_b, 1);
+            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
+            return _b.EndVector();
+        }
+
         // the shot takes 800 ms, the arrow leaves at 300 ms and flies 15 units a second
         private static void _skillLevel()
         {
             _addRows(b => new[] { SkillLevel.CreateSkillLevel(b, id: ATTACK_SKILL, nameOffset: b.CreateString("Volley"), level: 1, actionTime: 800f,
+                iconOffset: _icon(b),
                 castDistance: 600f, actionNameOffset: b.CreateString("attack")) });
         }
 

@@ -143,6 +143,10 @@ namespace GarvaFen
             {
                 _m_monoWnd = _createBlankView();
             }
+            else
+            {
+                _fillPlaceholderView();
+            }
 
             // The cast with "as" gives null when the loaded object's component is not a T, so a
             // wrong asset type is reported here rather than failing later.

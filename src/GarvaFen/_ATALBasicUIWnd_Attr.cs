@@ -44,6 +44,18 @@ namespace GarvaFen
         }
 
         /// <summary>
+        /// A placeholder prefab's view (a prefab naming the view and the parts the code tells apart, as a
+        /// window's tabs): the parts it leaves empty, its own and its behaviours', are blank parts.
+        /// </summary>
+        private void _fillPlaceholderView()
+        {
+            foreach (MonoBehaviour part in _m_monoWnd.GetComponentsInChildren<MonoBehaviour>(true))
+            {
+                _fillBlankParts(part, part.transform, part == _m_monoWnd ? 5 : 4);
+            }
+        }
+
+        /// <summary>
         /// The parts a prefab would hold: each serialized field of the view left empty gets a blank child
         /// (an object, or one holding the component the field names; a game behaviour waits inactive),
         /// an empty array or list, or a new [Serializable] game class; a blank game behaviour or class gets

@@ -60,6 +60,10 @@ namespace StandInServers
         public readonly List<GC2GS_BldgInfo> buildings = new List<GC2GS_BldgInfo>();
         public readonly List<GC2GS_ActorInfo> heroes = new List<GC2GS_ActorInfo>();
         public readonly List<GC2GS_TeamDetailedInfo> teams = new List<GC2GS_TeamDetailedInfo>();
+        /// <summary> the bag: item ref id and count (1/2 OtherItemList) </summary>
+        public readonly List<GC2GS_ItemInfo> items = new List<GC2GS_ItemInfo>();
+        /// <summary> the heroes' exp to spend (a hero's level up) </summary>
+        public int expStive;
         /// <summary> the lord has named himself once (at 0 the main window asks for a name first) </summary>
         public int renameTimes = 1;
         private long _m_lastUid;
@@ -361,6 +365,8 @@ namespace StandInServers
             res.getBldgList().AddRange(_account.buildings);
             res.getActorList().AddRange(_account.heroes);
             res.getTeamList().AddRange(_account.teams);
+            res.getOtherItemList().AddRange(_account.items);
+            res.setExpStive(_account.expStive);
             res.setRenameTimes(_account.renameTimes);
             return res;
         }

@@ -120,8 +120,9 @@ namespace UnityEngine
             return so;
         }
 
-        // {"components": [{"type": "Namespace.Class"}, ...], "children": [{"name": "Child", "components": [...]}]}.
-        // A component's serialized field of a component type the object holds refers to it, as the editor sets it.
+        // {"components": [{"type": "Namespace.Class", "fields": {"field": value}}, ...], "children": [{"name": "Child", "components": [...]}]}.
+        // A component's serialized field of a component type the object (or else a child of it) holds refers to it, as
+        // the editor sets it; a list of a component type holds the children's components of that type, in order.
         internal static GameObject ReadPrefab(string file, string name)
         {
             GameObject go;
@@ -145,14 +146,39 @@ namespace UnityEngine
                 foreach (var c in comps.EnumerateArray())
                 {
                     Type t = typeof(GameObject).Assembly.GetType(c.GetProperty("type").GetString());
-                    if (t != null) go.AddComponent(t);
+                    Component added = t != null ? go.AddComponent(t) : null;
+                    if (added != null && c.TryGetProperty("fields", out var values))
+                        foreach (var v in values.EnumerateObject())
+                        {
+                            System.Reflection.FieldInfo f = t.GetField(v.Name);
+                            f.SetValue(added, System.Text.Json.JsonSerializer.Deserialize(v.Value.GetRawText(), f.FieldType));
+                        }
                 }
             foreach (Component comp in go.m_components)
                 for (Type t = comp.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
                     foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly))
                         if (typeof(Component).IsAssignableFrom(f.FieldType) && !typeof(Transform).IsAssignableFrom(f.FieldType) && f.GetValue(comp) == null)
-                            f.SetValue(comp, go.GetComponent(f.FieldType));
+                            f.SetValue(comp, go.GetComponent(f.FieldType) ?? _childPart(go, f.FieldType));
+                        else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) && f.GetValue(comp) == null
+                            && typeof(Component).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]))
+                        {
+                            // a list of parts: those of the children, in order
+                            System.Collections.IList parts = (System.Collections.IList)Activator.CreateInstance(f.FieldType);
+                            foreach (Transform child in go.transform)
+                                if (child.GetComponent(f.FieldType.GetGenericArguments()[0]) is Component part)
+                                    parts.Add(part);
+                            f.SetValue(comp, parts);
+                        }
             return go;
+        }
+
+        // a part the object holds on a child of its own (a window's sub-view), null when none does
+        static Component _childPart(GameObject go, Type type)
+        {
+            foreach (Transform child in go.transform)
+                if (child.GetComponent(type) is Component part)
+                    return part;
+            return null;
         }
 
         internal static Object Blank(Type type, string name)

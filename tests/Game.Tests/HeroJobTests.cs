@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+using System.Reflection;
+using SLGGame;
+using StandInServers;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary> the jobs of heroes, equipment, teams and the campaign, from the main city </summary>
+    [Collection("GameStart")]
+    public class HeroJobTests
+    {
+        private const int HERO = StandInStartingCity.HERO_REF_ID;
+        private readonly GameStart _m_start;
+
+        public HeroJobTests(GameStart _start) { _m_start = _start; }
+
+        private static T _part<T>(object _wnd, string _name)
+        {
+            return (T)_wnd.GetType().GetField(_name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_wnd);
+        }
+
+        private bool _tipShown(string _key, int _from)
+        {
+            lock (_m_start.log)
+                return _m_start.log.FindIndex(_from, l => l.Contains("KEY: " + _key.ToLowerInvariant())) >= 0;
+        }
+
+        // the hero list from the main window's hero button, the first hero's icon tapped: its details
+        private GUIWndHeroInfoNEW _openHero()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnHeroInfo);
+            _m_start.tickUntil(() => GUIWndHeroListNew.instance.isShow);
+            _m_start.ticks(3);
+            GUIWndHeroIconListGrid grid = _part<GUIWndHeroIconListGrid>(GUIWndHeroListNew.instance, "wndHeroGrid");
+            int index = _part<List<HeroModule.DataHero>>(grid, "_m_lItemDataList").FindIndex(h => h.hero_id == HERO);
+            GameStart.press(grid.getIndexItem(index).wnd.btnSelect);
+            GUIWndHeroInfoNEW info = SLGBasicUIWnd<GUIWndHeroInfoNEW, GUIMonoHeroInfoNEW>.instance;
+            _m_start.tickUntil(() => info.isShow);
+            _m_start.ticks(3);
+            return info;
+        }
+
+        private void _closeHero(GUIWndHeroInfoNEW _info)
+        {
+            GameStart.press(_info.wnd.btnClose);
+            GameStart.press(GUIWndHeroListNew.instance.wnd.btnClose);
+            _m_start.ticks(3);
+        }
+
+        // The hero list lists the account's two heroes; an icon opens its hero's details on the rune and
+        // level tab, and the skill tab shows the skill of the hero's star.
+        [Fact]
+        public void HeroListDetailsAndSkills()
+        {
+            GUIWndHeroInfoNEW info = _openHero();
+            Assert.Equal(HERO, info.CurHeroData.hero_id);
+            Assert.Equal(new[] { HERO, StandInHeroes.SECOND_HERO_ID }, info.HeroList.ConvertAll(h => h.hero_id).ToArray());
+            Assert.Equal(HeroInfoTogType.Rune, info.togType);
+            Assert.True(info.wnd.monoHeroRune.gameObject.activeSelf);
+
+            info.wnd.togList[(int)HeroInfoTogType.Skill].togType.isOn = true;
+            _m_start.ticks(3);
+            Assert.Equal(HeroInfoTogType.Skill, info.togType);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Volley"), info.wnd.monoHeroSkillInfo.monoActiveSkill.txtSkillName.text);
+            _closeHero(info);
+        }
+
+        // Level up (4/2): the hero goes up one level; at the lord's level the next is refused (HeroLevelUpTips2).
+        [Fact]
+        public void LevelUpThenRefusedAtTheLordsLevel()
+        {
+            GUIWndHeroInfoNEW info = _openHero();
+            Assert.Equal(1, info.CurHeroData.Level);
+            GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).Level == StandInHeroes.LORD_LEVEL);
+
+            int from = _m_start.log.Count;
+            GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
+            _m_start.ticks(10);
+            Assert.True(_tipShown("HeroLevelUpTips2", from));
+            Assert.Single(_m_start.sent("GC2GS_004_002_ActorLvlUp"));
+            Assert.Equal(StandInHeroes.LORD_LEVEL, HeroModule.BizHero.GetDataHero(HERO).Level);
+            _closeHero(info);
+        }
+
+        // Star up (4/8) with the hero's cards: star 2; the third star costs more gold than the lord has: refused.
+        [Fact]
+        public void StarUpThenRefusedForGold()
+        {
+            GUIWndHeroInfoNEW info = _openHero();
+            info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
+            _m_start.ticks(3);
+            GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).StarLevel == 2);
+
+            int from = _m_start.log.Count;
+            GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
+            _m_start.ticks(10);
+            Assert.True(_tipShown("InsufficientCondition", from));
+            Assert.Single(_m_start.sent("GC2GS_004_008_ActorStar"));
+            _closeHero(info);
+        }
+    }
+}
