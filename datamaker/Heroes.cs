@@ -27,8 +27,50 @@ namespace DataMaker
                     "ActorCampTypeIconHistory", "ActorCampTypeIconChaos", "TeamIcon" })
                     _generalArt(g, art);
             });
+            _write(_dir, "ChapterDoc.bytes", _chapterDoc());
+            _write(_dir, "LevelDoc.bytes", _levelDoc());
+            _addGeneral(b => g => General.AddBGMPvE(g, 10003));
             _write(_dir, "HeroRuneStage.bytes", _heroRuneStage());
             _write(_dir, "HeroRune.bytes", _heroRune());
+        }
+
+        /// <summary> the first chapter of the campaign: its one level, normal and elite, fought on the field scene 4/2 </summary>
+        private static byte[] _chapterDoc()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            VectorOffset normal = ChapterDoc.CreateNormalStagesVector(b, new[] { StandInHeroes.LEVEL_ID });
+            VectorOffset elite = ChapterDoc.CreateHeroStagesVector(b, new[] { StandInHeroes.LEVEL_ID });
+            ChapterDoc.StartSceneFightVector(b, 1);
+            StructCommonResource.CreateStructCommonResource(b, 4, 2);
+            VectorOffset scene = b.EndVector();
+            StringOffset name = b.CreateString("Chapter 1");
+            ChapterDoc.StartChapterDoc(b);
+            ChapterDoc.AddId(b, StandInHeroes.CHAPTER_ID);
+            ChapterDoc.AddNormalStages(b, normal);
+            ChapterDoc.AddHeroStages(b, elite);
+            ChapterDoc.AddSceneFight(b, scene);
+            ChapterDoc.AddSceneChapter(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
+            ChapterDoc.AddName(b, name);
+            ChapterDoc.AddUnlockLevel(b, 1);
+            Offset<ChapterDoc> chapter = ChapterDoc.EndChapterDoc(b);
+            ChapterDocRefData.FinishChapterDocRefDataBuffer(b, ChapterDocRefData.CreateChapterDocRefData(b, ChapterDoc.CreateSortedVectorOfChapterDoc(b, new[] { chapter })));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the campaign's first level: the tutorial's enemy team, for a little energy </summary>
+        private static byte[] _levelDoc()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            VectorOffset monsters = LevelDoc.CreateMonsterIdsListVector(b, new[] { ENEMY_TEAM });
+            LevelDoc.StartIconVector(b, 1);
+            StructCommonResource.CreateStructCommonResource(b, 1, 1);
+            VectorOffset icon = b.EndVector();
+            Offset<LevelDoc> level = LevelDoc.CreateLevelDoc(b, id: StandInHeroes.LEVEL_ID, sceneChapterId: StandInHeroes.CHAPTER_ID,
+                dungeonsType: EnumDungeonsType.Normal, monsterIdsListOffset: monsters, nameOffset: b.CreateString("Level 1"), levelNum: 1,
+                iconOffset: icon, rewardShowOffset: LevelDoc.CreateRewardShowVector(b, new int[0]), energy: StandInHeroes.LEVEL_ENERGY,
+                recommendedTroops: 10, introOffset: b.CreateString("Level 1"));
+            LevelDocRefData.FinishLevelDocRefDataBuffer(b, LevelDocRefData.CreateLevelDocRefData(b, LevelDoc.CreateSortedVectorOfLevelDoc(b, new[] { level })));
+            return b.SizedByteArray();
         }
 
         /// <summary> an item of this part: its name and one icon </summary>

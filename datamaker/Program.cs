@@ -83,7 +83,10 @@ namespace DataMaker
                 vipNameOffset: b.CreateString("VIP " + StandInStartingCity.VIP_LEVEL),
                 vipBuildingQueueNum: 1,
                 vipScienceQueueNum: 1,
-                vipEnergyLimit: 100);
+                vipEnergyLimit: 100,
+                // a campaign level's daily attempts
+                vipLevelTimeMax: 5,
+                vipEliteLevelTimeMax: 3);
             VectorOffset rows = Vip.CreateSortedVectorOfVip(b, new[] { vip0 });
             VipRefData.FinishVipRefDataBuffer(b, VipRefData.CreateVipRefData(b, rows));
             return b.SizedByteArray();

@@ -7,6 +7,8 @@ using System.Collections.Generic;
 using GC2GS;
 using GC2GS.p004_ActorOp;
 using GC2GS.p008_TeamOp;
+using GC2GS.p016_LevelOp;
+using US2FS;
 
 namespace StandInServers
 {
@@ -27,10 +29,15 @@ namespace StandInServers
         /// <summary> the runes of the first rune stage (HeroRune keys) and the stone each costs (Item) </summary>
         public static readonly int[] RUNES = { 13001, 13002, 13003, 13004, 13005 };
         public const int RUNE_MATERIAL = 13101;
+        /// <summary> the campaign's first chapter (ChapterDoc) and its level (LevelDoc), for a little energy </summary>
+        public const int CHAPTER_ID = 1, LEVEL_ID = 101, LEVEL_ENERGY = 5;
     }
 
     public sealed partial class StandInAccount
     {
+        /// <summary> the campaign levels won, with their stars and attempts (16/1) </summary>
+        public readonly List<GC2GS_LevelInfo> levels = new List<GC2GS_LevelInfo>();
+
         partial void _startHeroes()
         {
             level = StandInHeroes.LORD_LEVEL;
@@ -61,6 +68,41 @@ namespace StandInServers
 
     public sealed partial class StandInGameServer
     {
+        /// <summary> a hero of a team as the battle takes it (8/13): the hero's level and star, its soldiers, plain stats </summary>
+        private static US2FS_FightingHero _fightingHero(GC2GS_ActorInfo _hero, GC2GS_TeamActorInfo _inTeam)
+        {
+            US2FS_HeroPropertyInfo p = new US2FS_HeroPropertyInfo();
+            p.setId(_hero.getRefId());
+            p.setLvl(_hero.getLevel());
+            p.setStarLvl(_hero.getStarLevel());
+            p.setTroops(_inTeam.getQuanity());
+            p.setMaxTroops(_inTeam.getQuanity());
+            p.setStrength(10);
+            p.setIntellect(10);
+            p.setPhysique(10);
+            p.setHeroPhyAtk(120);
+            p.setHeroMagAtk(50);
+            p.setHeroPhyDef(80);
+            p.setHeroMagDef(80);
+            p.setDodgeValue(0.05f);
+            p.setCritValue(0.1f);
+            p.setPercisionValue(0.05f);
+            p.setCritDamagePer(1.5f);
+            p.setAtkSpeed(1f);
+            p.setMoveSpeed(1f);
+            p.setSoldierId(_inTeam.getType());
+            p.setSoldierLvl(1);
+            p.setSoldierHp(100);
+            p.setSoldierPhyAtk(20);
+            p.setSoldierMagAtk(10);
+            p.setSoldierPhyDef(10);
+            p.setSoldierMagDef(10);
+            US2FS_FightingHero fighting = new US2FS_FightingHero();
+            fighting.setProperty(p);
+            fighting.setPosIdx(_inTeam.getIndex());
+            return fighting;
+        }
+
         partial void _registerHeroes()
         {
             answer(4, 2, (c, req, account) =>
@@ -82,6 +124,58 @@ namespace StandInServers
                 r.setPreStarLevel(hero.getStarLevel());
                 hero.setStarLevel(hero.getStarLevel() + 1);
                 r.setNowStarLevel(hero.getStarLevel());
+                c.send(r);
+            });
+            answer(16, 1, (c, req, account) =>
+            {
+                GC2GS_016_001_LevelListRes r = (GC2GS_016_001_LevelListRes)replyTo(req);
+                lock (account.levels)
+                    r.getLevelInfos().AddRange(account.levels);
+                c.send(r);
+            });
+            // a level won: its progress (16/5), then the commit's answer with the team's heroes as they stand
+            answer(16, 6, (c, req, account) =>
+            {
+                GC2GS_016_006_LevelCommit commit = req.read<GC2GS_016_006_LevelCommit>();
+                GC2GS_LevelInfo level;
+                lock (account.levels)
+                {
+                    level = account.levels.Find(l => l.getRefId() == commit.getRefId());
+                    if (level == null)
+                    {
+                        level = new GC2GS_LevelInfo();
+                        level.setRefId(commit.getRefId());
+                        account.levels.Add(level);
+                    }
+                }
+                level.setStar(Math.Max(level.getStar(), commit.getStar()));
+                level.setAttempts(level.getAttempts() + 1);
+                GC2GS_016_005_LevelInfoUpdateRes update = new GC2GS_016_005_LevelInfoUpdateRes();
+                update.setLevel(level);
+                c.send(update);
+                GC2GS_016_006_LevelCommitRes r = (GC2GS_016_006_LevelCommitRes)replyTo(req);
+                foreach (GC2GS_TeamActorInfo a in account.teams.Find(t => t.getType() == commit.getTeamId()).getActorList())
+                {
+                    GC2GS_ActorExp exp = new GC2GS_ActorExp();
+                    exp.setActorItemId(a.getActorId());
+                    exp.setPreLevel(account.hero(a.getActorId()).getLevel());
+                    exp.setNowLevel(account.hero(a.getActorId()).getLevel());
+                    r.getInfoList().Add(exp);
+                }
+                c.send(r);
+            });
+            answer(8, 13, (c, req, account) =>
+            {
+                int teamId = req.read<GC2GS_008_013_TeamProperty>().getTeamId();
+                GC2GS_008_013_TeamPropertyRes r = new GC2GS_008_013_TeamPropertyRes();
+                US2FS_FightingHeroTeam team = new US2FS_FightingHeroTeam();
+                team.setUid(account.uid);
+                team.setPname(account.name);
+                team.setGuildName(string.Empty);
+                team.setTeamId(teamId);
+                foreach (GC2GS_TeamActorInfo a in account.teams.Find(t => t.getType() == teamId).getActorList())
+                    team.getHero().Add(_fightingHero(account.hero(a.getActorId()), a));
+                r.setMyHeros(team);
                 c.send(r);
             });
         }

@@ -13,7 +13,8 @@ namespace Game.Tests
         private const int HERO = StandInStartingCity.HERO_REF_ID;
         private readonly GameStart _m_start;
 
-        public HeroJobTests(GameStart _start) { _m_start = _start; }
+        private readonly Xunit.Abstractions.ITestOutputHelper _m_out;
+        public HeroJobTests(GameStart _start, Xunit.Abstractions.ITestOutputHelper _out) { _m_start = _start; _m_out = _out; }
 
         private static T _part<T>(object _wnd, string _name)
         {
@@ -100,6 +101,42 @@ namespace Game.Tests
             Assert.True(_tipShown("InsufficientCondition", from));
             Assert.Single(_m_start.sent("GC2GS_004_008_ActorStar"));
             _closeHero(info);
+        }
+
+        // A campaign level: the chapter window from the main window's level button, the level's go, the fight
+        // (energy and attempts pass) and the team's battle button: 8/13, the level's battle stage
+        // (NewBattleStage, BattleControllerMono.CreateLevelBattle) with its view, skipped to its end: won, 16/6
+        // commits it and the level's progress arrives; the result window's quit goes back to the city.
+        [Fact]
+        public void CampaignLevelAndItsBattle()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnLevel);
+            _m_start.tickUntil(() => GUIWndChapter.instance.isShow);
+            _m_start.ticks(3);
+            GameStart.press(_part<List<GUIWndSubLevel>>(GUIWndChapter.instance, "_m_lItemWndList")[0].wnd.btnGo);
+            _m_start.tickUntil(() => GUIWndDungeonInfo.instance.isShow);
+            GameStart.press(GUIWndDungeonInfo.instance.wnd.btnFight);
+            var team = SLGBasicUIWnd<GUIWndTeamExpedition, GUIMonoTeamExpedition>.instance;
+            _m_start.tickUntil(() => team.isShow);
+            _m_start.ticks(3);
+            GameStart.press(team.wnd.btnBattleLevel);
+            var battle = SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance;
+            _m_start.tickUntil(() => battle.isShow);
+            Assert.Equal("NewBattleStage", Host.Program.stageName());
+            Assert.Equal(StandInHeroes.LEVEL_ID, BattleControllerMono.Instance.LevelId);
+
+            GameStart.press(battle.wnd.btnSkip);
+            _m_start.tickUntil(() => LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID) != null);
+            Assert.True(BattleControllerMono.Instance.CurrentBattle.IsOver);
+            Assert.Contains("Star: 3", Assert.Single(_m_start.sent("GC2GS_016_006_LevelCommit")));
+            Assert.Equal(3, LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID).evaluate);
+
+            var result = SLGBasicUIWnd<DMGGUIWndBattleResult, DMGGUIMonoBattleResult>.instance;
+            _m_start.tickUntil(() => result.isShow);
+            GameStart.press(result.wnd.battleQuitBtn);
+            _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain" && GUIWndChapter.instance.isShow, 20);
+            GameStart.press(GUIWndChapter.instance.wnd.btnClose);
+            _m_start.ticks(3);
         }
     }
 }
