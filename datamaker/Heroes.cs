@@ -15,8 +15,13 @@ namespace DataMaker
             _addRows(b => new[] { PlayerExp.CreatePlayerExp(b, id: StandInHeroes.LORD_LEVEL, exp: 200, heroLv: StandInHeroes.LORD_LEVEL) });
             _addRows(b => new[] { _item(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"),
                 _item(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone") });
-            _addGeneral(b => g =>
+            _addGeneral(b =>
             {
+                // the attack type each slot of a team takes: the starting heroes are archers
+                VectorOffset slots = General.CreateHeroAttackTypeVector(b, new[] { (int)EnumHeroAttackType.Ranged, (int)EnumHeroAttackType.Ranged, (int)EnumHeroAttackType.Ranged, (int)EnumHeroAttackType.Ranged, (int)EnumHeroAttackType.Ranged });
+                return g =>
+            {
+                General.AddHeroAttackType(g, slots);
                 General.AddCurrentMaxHeroLevel(g, MAX_HERO_LEVEL);
                 General.AddCurrentMaxHeroStar(g, MAX_HERO_STAR);
                 // the art of a hero's or an item's quality, army kind and camp: blank textures
@@ -26,6 +31,7 @@ namespace DataMaker
                 foreach (string art in new[] { "Dwarf", "Raider", "Wing", "Archer", "Witch", "ActorCampTypeIconMyth", "ActorCampTypeIconFantasy",
                     "ActorCampTypeIconHistory", "ActorCampTypeIconChaos", "TeamIcon" })
                     _generalArt(g, art);
+            };
             });
             _write(_dir, "ChapterDoc.bytes", _chapterDoc());
             _write(_dir, "LevelDoc.bytes", _levelDoc());

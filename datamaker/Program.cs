@@ -78,7 +78,12 @@ namespace DataMaker
         private static byte[] _vip()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            // its icon (the lord window shows it)
+            Vip.StartIconVector(b, 1);
+            StructCommonResource.CreateStructCommonResource(b, 1, 1);
+            VectorOffset icon = b.EndVector();
             Offset<Vip> vip0 = Vip.CreateVip(b,
+                iconOffset: icon,
                 id: StandInStartingCity.VIP_LEVEL,
                 vipNameOffset: b.CreateString("VIP " + StandInStartingCity.VIP_LEVEL),
                 vipBuildingQueueNum: 1,

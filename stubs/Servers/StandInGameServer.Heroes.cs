@@ -164,6 +164,37 @@ namespace StandInServers
                 }
                 c.send(r);
             });
+            // a hero into a team's slot (leaving the team it was in), then the team's 8/9 with its actorList
+            answer(8, 3, (c, req, account) =>
+            {
+                GC2GS_008_003_TeamIntoBattle into = req.read<GC2GS_008_003_TeamIntoBattle>();
+                GC2GS_008_009_TeamInfoUpdateRes update = new GC2GS_008_009_TeamInfoUpdateRes();
+                lock (account.teams)
+                {
+                    foreach (GC2GS_TeamDetailedInfo t in account.teams)
+                        if (t.getActorList().RemoveAll(a => a.getActorId() == into.getRefId() && (t.getType() != into.getTeamId() || a.getIndex() != into.getIndexId())) > 0)
+                            update.getTeamList().Add(t);
+                    GC2GS_TeamDetailedInfo team = account.teams.Find(t => t.getType() == into.getTeamId());
+                    if (team == null)
+                    {
+                        team = new GC2GS_TeamDetailedInfo();
+                        team.setType(into.getTeamId());
+                        account.teams.Add(team);
+                    }
+                    GC2GS_TeamActorInfo slot = team.getActorList().Find(a => a.getIndex() == into.getIndexId());
+                    if (slot == null)
+                    {
+                        slot = new GC2GS_TeamActorInfo();
+                        slot.setIndex(into.getIndexId());
+                        team.getActorList().Add(slot);
+                    }
+                    slot.setActorId(into.getRefId());
+                    if (!update.getTeamList().Contains(team))
+                        update.getTeamList().Add(team);
+                }
+                c.send(replyTo(req));
+                c.send(update);
+            });
             answer(8, 13, (c, req, account) =>
             {
                 int teamId = req.read<GC2GS_008_013_TeamProperty>().getTeamId();

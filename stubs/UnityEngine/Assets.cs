@@ -122,7 +122,8 @@ namespace UnityEngine
 
         // {"components": [{"type": "Namespace.Class", "fields": {"field": value}}, ...], "children": [{"name": "Child", "components": [...]}]}.
         // A component's serialized field of a component type the object (or else a child of it) holds refers to it, as
-        // the editor sets it; a list of a component type holds the children's components of that type, in order.
+        // the editor sets it; a list of a component type holds the children's components of that type, in order; an
+        // object field, the child of its name.
         internal static GameObject ReadPrefab(string file, string name)
         {
             GameObject go;
@@ -159,6 +160,8 @@ namespace UnityEngine
                     foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly))
                         if (typeof(Component).IsAssignableFrom(f.FieldType) && !typeof(Transform).IsAssignableFrom(f.FieldType) && f.GetValue(comp) == null)
                             f.SetValue(comp, go.GetComponent(f.FieldType) ?? _childPart(go, f.FieldType));
+                        else if (f.FieldType == typeof(GameObject) && f.GetValue(comp) == null && go.transform.Find(f.Name) is Transform named)
+                            f.SetValue(comp, named.gameObject);
                         else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) && f.GetValue(comp) == null
                             && typeof(Component).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]))
                         {

@@ -138,5 +138,37 @@ namespace Game.Tests
             GameStart.press(GUIWndChapter.instance.wnd.btnClose);
             _m_start.ticks(3);
         }
+
+        // the team window's first slot tapped, _hero chosen in the hero list it opens: 8/3, then the team's 8/9
+        private void _putInTheFirstSlot(GUIWndTeamEdit _edit, int _hero)
+        {
+            GameStart.press(_edit.wnd.teamDetailItemList[0].goHeroInfo);
+            _m_start.ticks(3);
+            GUIWndHeroSelectGrid grid = _part<GUIWndHeroSelectGrid>(_edit, "_m_HeroSelectGrid");
+            int index = _part<List<HeroModule.DataHero>>(grid, "sortHeroList").FindIndex(h => h.hero_id == _hero);
+            GameStart.press(grid.getIndexItem(index).wnd.btnSelect);
+            _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).HeroList[0].HeroID == _hero);
+        }
+
+        // Arranging a team from the main window's team button: the second hero takes the first hero's slot in
+        // the first team, leading its soldiers, then the first hero takes it back.
+        [Fact]
+        public void ArrangeATeam()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnBattleTeam);
+            GUIWndTeamEdit edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
+            _m_start.tickUntil(() => edit.isShow);
+            _m_start.ticks(3);
+            _putInTheFirstSlot(edit, StandInHeroes.SECOND_HERO_ID);
+            BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
+            Assert.Equal(StandInStartingCity.TEAM_SOLDIERS, team.HeroList[0].ArmyQuanity);
+            Assert.Equal(-1, BattleTeamMgr.instance.IsHeroInBattleTeam(HERO));
+            Assert.Contains("RefId: " + StandInHeroes.SECOND_HERO_ID, Assert.Single(_m_start.sent("GC2GS_008_003_TeamIntoBattle")));
+
+            _putInTheFirstSlot(edit, HERO);
+            Assert.Equal(StandInStartingCity.TEAM_TYPE, BattleTeamMgr.instance.IsHeroInBattleTeam(HERO));
+            GameStart.press(edit.wnd.btnClosed);
+            _m_start.ticks(3);
+        }
     }
 }
