@@ -126,6 +126,21 @@ namespace StandInServers
                 r.setNowStarLevel(hero.getStarLevel());
                 c.send(r);
             });
+            // a rune of the hero's next stage activated (its index in the stage: StandInHeroes.RUNES)
+            answer(4, 5, (c, req, account) =>
+            {
+                GC2GS_004_005_ActorRune active = req.read<GC2GS_004_005_ActorRune>();
+                GC2GS_ActorInfo hero = account.hero(active.getActorItemId());
+                GC2GS_RuneInfo rune = new GC2GS_RuneInfo();
+                rune.setIndex(active.getIndex());
+                rune.setItemId(StandInHeroes.RUNES[active.getIndex()]);
+                hero.getRuneList().Add(rune);
+                GC2GS_004_005_ActorRuneRes r = (GC2GS_004_005_ActorRuneRes)replyTo(req);
+                r.setGrade(hero.getGrade());
+                r.getRuneInfoList().AddRange(hero.getRuneList());
+                r.setRankTalId(rune.getItemId());
+                c.send(r);
+            });
             answer(16, 1, (c, req, account) =>
             {
                 GC2GS_016_001_LevelListRes r = (GC2GS_016_001_LevelListRes)replyTo(req);

@@ -170,5 +170,20 @@ namespace Game.Tests
             GameStart.press(edit.wnd.btnClosed);
             _m_start.ticks(3);
         }
+
+        // Runes: on the rune tab, the stage's first rune tapped opens its activation; activated with a rune stone
+        // (4/5), the hero holds the rune.
+        [Fact]
+        public void ActivateARune()
+        {
+            GUIWndHeroInfoNEW info = _openHero();
+            GameStart.press(info.wnd.monoHeroRune.monoRuneView.runeItems[0].goSelect);
+            GUIWndRuneActive active = SLGBasicUIWnd<GUIWndRuneActive, GUIMonoRuneActive>.instance;
+            _m_start.tickUntil(() => active.isShow);
+            GameStart.press(active.wnd.btnActive);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).RuneInfoList.Exists(r => r.getItemId() == StandInHeroes.RUNES[0]));
+            Assert.Contains("Index: 0", Assert.Single(_m_start.sent("GC2GS_004_005_ActorRune")));
+            _closeHero(info);
+        }
     }
 }
