@@ -14,7 +14,8 @@ namespace DataMaker
             _write(_dir, "HeroExp.bytes", _heroExp());
             _addRows(b => new[] { PlayerExp.CreatePlayerExp(b, id: StandInHeroes.LORD_LEVEL, exp: 200, heroLv: StandInHeroes.LORD_LEVEL) });
             _addRows(b => new[] { _item(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"),
-                _item(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone") });
+                _item(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _item(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap") });
+            _write(_dir, "EquipInfo.bytes", _equipInfo());
             _addGeneral(b =>
             {
                 // the attack type each slot of a team takes: the starting heroes are archers
@@ -76,6 +77,22 @@ namespace DataMaker
                 iconOffset: icon, rewardShowOffset: LevelDoc.CreateRewardShowVector(b, new int[0]), energy: StandInHeroes.LEVEL_ENERGY,
                 recommendedTroops: 10, introOffset: b.CreateString("Level 1"));
             LevelDocRefData.FinishLevelDocRefDataBuffer(b, LevelDocRefData.CreateLevelDocRefData(b, LevelDoc.CreateSortedVectorOfLevelDoc(b, new[] { level })));
+            return b.SizedByteArray();
+        }
+
+        /// <summary> the account's piece of equipment: a head piece of a little defence </summary>
+        private static byte[] _equipInfo()
+        {
+            FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            EquipInfo.StartBaseValueVector(b, 1);
+            StructAttributeType.CreateStructAttributeType(b, EnumAttribute.heroPhyDef, 10f);
+            VectorOffset baseValue = b.EndVector();
+            EquipInfo.StartUpValueVector(b, 1);
+            StructAttributeType.CreateStructAttributeType(b, EnumAttribute.heroPhyDef, 1f);
+            VectorOffset upValue = b.EndVector();
+            Offset<EquipInfo> equip = EquipInfo.CreateEquipInfo(b, id: StandInHeroes.EQUIP_ID, baseValueOffset: baseValue, upValueOffset: upValue,
+                EquipType: EnumItemType.Equip, Slot: EnumEquipSlot.Head, skillIDOffset: EquipInfo.CreateSkillIDVector(b, new int[0]));
+            EquipInfoRefData.FinishEquipInfoRefDataBuffer(b, EquipInfoRefData.CreateEquipInfoRefData(b, EquipInfo.CreateSortedVectorOfEquipInfo(b, new[] { equip })));
             return b.SizedByteArray();
         }
 

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using GC2GS;
 using GC2GS.p004_ActorOp;
 using GC2GS.p008_TeamOp;
+using GC2GS.p014_EquipOp;
 using GC2GS.p016_LevelOp;
 using US2FS;
 
@@ -29,6 +30,8 @@ namespace StandInServers
         /// <summary> the runes of the first rune stage (HeroRune keys) and the stone each costs (Item) </summary>
         public static readonly int[] RUNES = { 13001, 13002, 13003, 13004, 13005 };
         public const int RUNE_MATERIAL = 13101;
+        /// <summary> a piece of equipment for the head slot (Item and EquipInfo key), in the account, worn by nobody </summary>
+        public const int EQUIP_ID = 13201;
         /// <summary> the campaign's first chapter (ChapterDoc) and its level (LevelDoc), for a little energy </summary>
         public const int CHAPTER_ID = 1, LEVEL_ID = 101, LEVEL_ENERGY = 5;
     }
@@ -37,6 +40,8 @@ namespace StandInServers
     {
         /// <summary> the campaign levels won, with their stars and attempts (16/1) </summary>
         public readonly List<GC2GS_LevelInfo> levels = new List<GC2GS_LevelInfo>();
+        /// <summary> the equipment (14/15 after the login) </summary>
+        public readonly List<GC2GS_EquipInfo> equips = new List<GC2GS_EquipInfo>();
 
         partial void _startHeroes()
         {
@@ -57,6 +62,11 @@ namespace StandInServers
             stones.setQuanity(StandInHeroes.RUNES.Length);
             items.Add(stones);
             expStive = StandInHeroes.EXP_STIVE;
+            GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
+            equip.setUid(uid);
+            equip.setRefId(StandInHeroes.EQUIP_ID);
+            equip.setEquipSid(newUid());
+            equips.Add(equip);
         }
 
         /// <summary> the hero of ref id _refId </summary>
@@ -140,6 +150,21 @@ namespace StandInServers
                 r.getRuneInfoList().AddRange(hero.getRuneList());
                 r.setRankTalId(rune.getItemId());
                 c.send(r);
+            });
+            afterUserInfo((c, account) =>
+            {
+                GC2GS_014_015_EquipListRes list = new GC2GS_014_015_EquipListRes();
+                list.getEquipList().AddRange(account.equips);
+                c.send(list);
+            });
+            // equipment put on a hero
+            answer(14, 1, (c, req, account) =>
+            {
+                GC2GS_014_001_EquipPutOn on = req.read<GC2GS_014_001_EquipPutOn>();
+                foreach (GC2GS_EquipInfo e in account.equips)
+                    if (on.getEquipSid().Contains(e.getEquipSid()))
+                        e.setOwnerActorId(on.getActorId());
+                c.send(replyTo(req));
             });
             answer(16, 1, (c, req, account) =>
             {

@@ -141,6 +141,7 @@ namespace StandInServers
         private readonly Dictionary<long, StandInAccount> _m_accounts = new Dictionary<long, StandInAccount>();
         private readonly Dictionary<int, StandInAnswer> _m_answers = new Dictionary<int, StandInAnswer>();
         private readonly List<Action<StandInConnection, StandInAccount>> _m_loginPushes = new List<Action<StandInConnection, StandInAccount>>();
+        private readonly List<Action<StandInConnection, StandInAccount>> _m_userInfoPushes = new List<Action<StandInConnection, StandInAccount>>();
 
         public StandInGameServer(int _port) : base("game server", _port)
         {
@@ -149,6 +150,8 @@ namespace StandInServers
             {
                 c.send(_userInfo(account));
                 log("uid " + account.uid + ": user info sent (the starting city)");
+                foreach (Action<StandInConnection, StandInAccount> push in _m_userInfoPushes)
+                    push(c, account);
             });
             _registerBuildings();
             _registerArmy();
@@ -179,6 +182,12 @@ namespace StandInServers
         private void afterLogin(Action<StandInConnection, StandInAccount> _push)
         {
             _m_loginPushes.Add(_push);
+        }
+
+        /// <summary> a push sent after the 1/2 answer (the client reads it with the config tables loaded) </summary>
+        private void afterUserInfo(Action<StandInConnection, StandInAccount> _push)
+        {
+            _m_userInfoPushes.Add(_push);
         }
 
         /// <summary> runs _act after _ms ms, on its own (a timed action's end: change the account, push) </summary>

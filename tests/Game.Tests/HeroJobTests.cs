@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Reflection;
 using SLGGame;
+using SLGGame.RefData;
 using StandInServers;
 using Xunit;
 
@@ -183,6 +184,25 @@ namespace Game.Tests
             GameStart.press(active.wnd.btnActive);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).RuneInfoList.Exists(r => r.getItemId() == StandInHeroes.RUNES[0]));
             Assert.Contains("Index: 0", Assert.Single(_m_start.sent("GC2GS_004_005_ActorRune")));
+            _closeHero(info);
+        }
+
+        // Wearing equipment: the equipment tab's auto-wear puts the account's head piece on the hero (14/1); with
+        // nothing better left, the next press is refused ("EquipNoReplace").
+        [Fact]
+        public void WearEquipmentThenNoneToReplace()
+        {
+            GUIWndHeroInfoNEW info = _openHero();
+            info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
+            _m_start.ticks(3);
+            GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head)?.refID == StandInHeroes.EQUIP_ID);
+
+            int from = _m_start.log.Count;
+            GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
+            _m_start.ticks(10);
+            Assert.True(_tipShown("EquipNoReplace", from));
+            Assert.Single(_m_start.sent("GC2GS_014_001_EquipPutOn"));
             _closeHero(info);
         }
     }
