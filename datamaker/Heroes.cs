@@ -90,8 +90,12 @@ namespace DataMaker
             EquipInfo.StartUpValueVector(b, 1);
             StructAttributeType.CreateStructAttributeType(b, EnumAttribute.heroPhyDef, 1f);
             VectorOffset upValue = b.EndVector();
+            // resolved, it gives two rune stones back
+            EquipInfo.StartDecompositionVector(b, 1);
+            StructCostMaterialList.CreateStructCostMaterialList(b, StandInHeroes.RUNE_MATERIAL, 2);
+            VectorOffset decomposition = b.EndVector();
             Offset<EquipInfo> equip = EquipInfo.CreateEquipInfo(b, id: StandInHeroes.EQUIP_ID, baseValueOffset: baseValue, upValueOffset: upValue,
-                EquipType: EnumItemType.Equip, Slot: EnumEquipSlot.Head, skillIDOffset: EquipInfo.CreateSkillIDVector(b, new int[0]));
+                EquipType: EnumItemType.Equip, Slot: EnumEquipSlot.Head, skillIDOffset: EquipInfo.CreateSkillIDVector(b, new int[0]), decompositionOffset: decomposition);
             EquipInfoRefData.FinishEquipInfoRefDataBuffer(b, EquipInfoRefData.CreateEquipInfoRefData(b, EquipInfo.CreateSortedVectorOfEquipInfo(b, new[] { equip })));
             return b.SizedByteArray();
         }

@@ -205,5 +205,23 @@ namespace Game.Tests
             Assert.Single(_m_start.sent("GC2GS_014_001_EquipPutOn"));
             _closeHero(info);
         }
+
+        // Resolving equipment: the recycle building's window (opened as the building's menu opens it), on its
+        // equipment tab, refuses to resolve with nothing chosen ("EquipAddTips").
+        [Fact]
+        public void ResolveRefusedWithNothingChosen()
+        {
+            GUIWndBuildingRecycle.instance.OpenWnd(RecycleType.HeroDecomposition);
+            _m_start.tickUntil(() => GUIWndBuildingRecycle.instance.isShow);
+            GUIWndBuildingRecycle.instance.wnd.togEqiupDec.isOn = true;
+            _m_start.ticks(3);
+            int from = _m_start.log.Count;
+            GameStart.press(GUIWndBuildingRecycle.instance.wnd.btnDecompose);
+            _m_start.ticks(5);
+            Assert.True(_tipShown("EquipAddTips", from));
+            Assert.Empty(_m_start.sent("GC2GS_014_008_EquipResolve"));
+            GameStart.press(GUIWndBuildingRecycle.instance.wnd.btnClose);
+            _m_start.ticks(3);
+        }
     }
 }
