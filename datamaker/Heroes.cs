@@ -92,7 +92,7 @@ namespace DataMaker
             VectorOffset upValue = b.EndVector();
             // resolved, it gives two rune stones back
             EquipInfo.StartDecompositionVector(b, 1);
-            StructCostMaterialList.CreateStructCostMaterialList(b, StandInHeroes.RUNE_MATERIAL, 2);
+            StructCostMaterialList.CreateStructCostMaterialList(b, StandInHeroes.RUNE_MATERIAL, StandInHeroes.EQUIP_STONES);
             VectorOffset decomposition = b.EndVector();
             Offset<EquipInfo> equip = EquipInfo.CreateEquipInfo(b, id: StandInHeroes.EQUIP_ID, baseValueOffset: baseValue, upValueOffset: upValue,
                 EquipType: EnumItemType.Equip, Slot: EnumEquipSlot.Head, skillIDOffset: EquipInfo.CreateSkillIDVector(b, new int[0]), decompositionOffset: decomposition);

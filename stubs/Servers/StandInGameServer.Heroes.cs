@@ -9,6 +9,7 @@ using GC2GS.p004_ActorOp;
 using GC2GS.p008_TeamOp;
 using GC2GS.p014_EquipOp;
 using GC2GS.p016_LevelOp;
+using GC2GS.p100_NoticeOp;
 using US2FS;
 
 namespace StandInServers
@@ -30,8 +31,10 @@ namespace StandInServers
         /// <summary> the runes of the first rune stage (HeroRune keys) and the stone each costs (Item) </summary>
         public static readonly int[] RUNES = { 13001, 13002, 13003, 13004, 13005 };
         public const int RUNE_MATERIAL = 13101;
-        /// <summary> a piece of equipment for the head slot (Item and EquipInfo key), in the account, worn by nobody </summary>
+        /// <summary> a piece of equipment for the head slot (Item and EquipInfo key): two in the account, worn by nobody </summary>
         public const int EQUIP_ID = 13201;
+        /// <summary> the rune stones a resolved piece gives back (its EquipInfo.Decomposition) </summary>
+        public const int EQUIP_STONES = 2;
         /// <summary> the campaign's first chapter (ChapterDoc) and its level (LevelDoc), for a little energy </summary>
         public const int CHAPTER_ID = 1, LEVEL_ID = 101, LEVEL_ENERGY = 5;
     }
@@ -62,11 +65,14 @@ namespace StandInServers
             stones.setQuanity(StandInHeroes.RUNES.Length);
             items.Add(stones);
             expStive = StandInHeroes.EXP_STIVE;
-            GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
-            equip.setUid(uid);
-            equip.setRefId(StandInHeroes.EQUIP_ID);
-            equip.setEquipSid(newUid());
-            equips.Add(equip);
+            for (int i = 0; i < 2; i++)
+            {
+                GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
+                equip.setUid(uid);
+                equip.setRefId(StandInHeroes.EQUIP_ID);
+                equip.setEquipSid(newUid());
+                equips.Add(equip);
+            }
         }
 
         /// <summary> the hero of ref id _refId </summary>
@@ -165,6 +171,26 @@ namespace StandInServers
                     if (on.getEquipSid().Contains(e.getEquipSid()))
                         e.setOwnerActorId(on.getActorId());
                 c.send(replyTo(req));
+            });
+            // equipment resolved into its stones: the answer, the stones into the bag (100/2) and the list left (14/15)
+            answer(14, 8, (c, req, account) =>
+            {
+                List<long> sids = req.read<GC2GS_014_008_EquipResolve>().getEquipSid();
+                int resolved = account.equips.RemoveAll(e => sids.Contains(e.getEquipSid()));
+                GC2GS_ItemInfo stones = new GC2GS_ItemInfo();
+                stones.setItemId(StandInHeroes.RUNE_MATERIAL);
+                stones.setQuanity(resolved * StandInHeroes.EQUIP_STONES);
+                account.items.Find(i => i.getItemId() == StandInHeroes.RUNE_MATERIAL).setQuanity(
+                    account.items.Find(i => i.getItemId() == StandInHeroes.RUNE_MATERIAL).getQuanity() + stones.getQuanity());
+                GC2GS_014_008_EquipResolveRes r = (GC2GS_014_008_EquipResolveRes)replyTo(req);
+                r.getItems().Add(stones);
+                c.send(r);
+                GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
+                gained.getItemList().Add(stones);
+                c.send(gained);
+                GC2GS_014_015_EquipListRes list = new GC2GS_014_015_EquipListRes();
+                list.getEquipList().AddRange(account.equips);
+                c.send(list);
             });
             answer(16, 1, (c, req, account) =>
             {

@@ -207,20 +207,33 @@ namespace Game.Tests
         }
 
         // Resolving equipment: the recycle building's window (opened as the building's menu opens it), on its
-        // equipment tab, refuses to resolve with nothing chosen ("EquipAddTips").
+        // equipment tab, refuses to resolve with nothing chosen ("EquipAddTips"); a head piece chosen in its
+        // picker resolves (14/8): it leaves the equipment list (14/15) and its rune stones come into the bag.
         [Fact]
-        public void ResolveRefusedWithNothingChosen()
+        public void ResolveEquipment()
         {
-            GUIWndBuildingRecycle.instance.OpenWnd(RecycleType.HeroDecomposition);
-            _m_start.tickUntil(() => GUIWndBuildingRecycle.instance.isShow);
-            GUIWndBuildingRecycle.instance.wnd.togEqiupDec.isOn = true;
+            GUIWndBuildingRecycle recycle = GUIWndBuildingRecycle.instance;
+            recycle.OpenWnd(RecycleType.HeroDecomposition);
+            _m_start.tickUntil(() => recycle.isShow);
+            recycle.wnd.togEqiupDec.isOn = true;
             _m_start.ticks(3);
             int from = _m_start.log.Count;
-            GameStart.press(GUIWndBuildingRecycle.instance.wnd.btnDecompose);
+            GameStart.press(recycle.wnd.btnDecompose);
             _m_start.ticks(5);
             Assert.True(_tipShown("EquipAddTips", from));
             Assert.Empty(_m_start.sent("GC2GS_014_008_EquipResolve"));
-            GameStart.press(GUIWndBuildingRecycle.instance.wnd.btnClose);
+
+            GameStart.press(recycle.wnd.monoItemList[0].btnClick);
+            _m_start.tickUntil(() => GUIWndSelect.instance.isShow);
+            _m_start.ticks(3);
+            GameStart.press(_part<GUIWndSelectGrid>(GUIWndSelect.instance, "_m_wGUIWndSelectGrid").getIndexItem(0).wnd.btnSelect);
+            GameStart.press(GUIWndSelect.instance.wnd.btnSureSelect);
+            _m_start.tickUntil(() => recycle.isShow);
+            int pieces = ItemMgr.instance.equipList.Count, stones = ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL);
+            GameStart.press(recycle.wnd.btnDecompose);
+            _m_start.tickUntil(() => ItemMgr.instance.equipList.Count == pieces - 1);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) == stones + StandInHeroes.EQUIP_STONES);
+            GameStart.press(recycle.wnd.btnClose);
             _m_start.ticks(3);
         }
     }
