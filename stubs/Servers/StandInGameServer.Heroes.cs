@@ -9,6 +9,7 @@ using GC2GS.p004_ActorOp;
 using GC2GS.p008_TeamOp;
 using GC2GS.p014_EquipOp;
 using GC2GS.p016_LevelOp;
+using GC2GS.p027_AltarOp;
 using GC2GS.p100_NoticeOp;
 using US2FS;
 
@@ -191,6 +192,20 @@ namespace StandInServers
                 GC2GS_014_015_EquipListRes list = new GC2GS_014_015_EquipListRes();
                 list.getEquipList().AddRange(account.equips);
                 c.send(list);
+            });
+            // an altar draw: the first hero's card, into the bag (100/2)
+            answer(27, 2, (c, req, account) =>
+            {
+                GC2GS_027_002_AltarHeroRes r = (GC2GS_027_002_AltarHeroRes)replyTo(req);
+                GC2GS_ItemInfo card = new GC2GS_ItemInfo();
+                card.setItemId(StandInStartingCity.HERO_REF_ID);
+                card.setQuanity(1);
+                r.getCard().Add(card);
+                r.setAltarType(req.read<GC2GS_027_002_AltarHero>().getAltarType());
+                c.send(r);
+                GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
+                gained.getItemList().Add(card);
+                c.send(gained);
             });
             answer(16, 1, (c, req, account) =>
             {

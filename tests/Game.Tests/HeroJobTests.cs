@@ -236,5 +236,27 @@ namespace Game.Tests
             GameStart.press(recycle.wnd.btnClose);
             _m_start.ticks(3);
         }
+
+        // The altar draw: the altar window opened as the altar building's menu opens it; its window has no draw
+        // button, so the first draw is the call the tree makes (DrawCardMgr.Send_027_002_AltarHero): 27/2 answers
+        // the first hero's card, the altar's effect plays and the result window shows it, the card in the bag
+        // (100/2); the result window's again button draws once more.
+        [Fact]
+        public void AltarDraw()
+        {
+            GUIWndAltar.instance.OpenWnd();
+            _m_start.tickUntil(() => GUIWndAltar.instance.isShow);
+            int cards = ItemMgr.instance.GetItemCount(HERO);
+            Assert.True(DrawCardMgr.instance.Send_027_002_AltarHero(EnumAltarType.Normal, DrawTimesType.Once));
+            _m_start.tickUntil(() => GUIWndAltarAcquire.instance.isShow);
+            Assert.Equal(cards + 1, ItemMgr.instance.GetItemCount(HERO));
+
+            GameStart.press(GUIWndAltarAcquire.instance.wnd.btnAgain);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 2 && GUIWndAltarAcquire.instance.isShow);
+            Assert.Equal(2, _m_start.sent("GC2GS_027_002_AltarHero").Count);
+            GameStart.press(GUIWndAltarAcquire.instance.wnd.btnClose);
+            GUIWndAltar.instance.hideWnd();
+            _m_start.ticks(3);
+        }
     }
 }
