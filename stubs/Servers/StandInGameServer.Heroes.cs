@@ -1,7 +1,10 @@
 // Stand-in for the game server's answers of the Heroes part (heroes, equipment, teams and the campaign):
-// a hero's level (4/2) and star (4/8) one step up, a hero put in a team (8/3, then the team's 8/9 push).
-// Its account data: the lord at level 2 (a hero levels up to the lord's level), a second hero (1002, in no
-// team) and the first hero's cards in the bag.
+// a hero's level (4/2) and star (4/8) one step up, a rune activated (4/5), an altar draw (27/2: a hero card),
+// equipment worn (14/1) and resolved (14/8, then the stones by 100/2 and the list by 14/15), a hero put in a
+// team (8/3, then the team's 8/9), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level
+// won (16/6, with its progress 16/5). Its account data: the lord at level 2 (a hero levels up to the lord's
+// level), a second hero (1002, in no team), the first hero's cards, rune stones, hero exp and two head pieces
+// (the equipment list 14/15, sent after the 1/2 answer).
 using System;
 using System.Collections.Generic;
 using GC2GS;
