@@ -78,14 +78,25 @@ namespace DataMaker
         private static byte[] _vip()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
+            // its icon (the lord window shows it)
+            Vip.StartIconVector(b, 1);
+            StructCommonResource.CreateStructCommonResource(b, 1, 1);
+            VectorOffset icon = b.EndVector();
             Offset<Vip> vip0 = Vip.CreateVip(b,
+                iconOffset: icon,
                 id: StandInStartingCity.VIP_LEVEL,
                 vipNameOffset: b.CreateString("VIP " + StandInStartingCity.VIP_LEVEL),
                 iconOffset: _icons(b, Vip.StartIconVector),
                 vipBuildingQueueNum: 1,
                 vipScienceQueueNum: 1,
                 vipEnergyLimit: 100,
+<<<<<<< HEAD
                 vipMarketRefreshTimes: 3);
+=======
+                // a campaign level's daily attempts
+                vipLevelTimeMax: 5,
+                vipEliteLevelTimeMax: 3);
+>>>>>>> p-heroes
             VectorOffset rows = Vip.CreateSortedVectorOfVip(b, new[] { vip0 });
             VipRefData.FinishVipRefDataBuffer(b, VipRefData.CreateVipRefData(b, rows));
             return b.SizedByteArray();
@@ -192,9 +203,13 @@ namespace DataMaker
                 _actor(b, ARMY, "Archers", EnumActorType.NORMAL, 10) });
         }
 
-        private static Offset<ActorLvl> _actorLvl(FlatBufferBuilder _b, int _id)
+        // a hero's active skill by star level (index 0 the monster's, none; a hero's stars 1 to 5 the attack skill)
+        private static Offset<ActorLvl> _actorLvl(FlatBufferBuilder _b, int _id, int _stars = 0)
         {
-            VectorOffset active = ActorLvl.CreateActiveSkillIdVector(_b, new[] { 0 });
+            int[] skills = new int[_stars + 1];
+            for (int i = 1; i <= _stars; i++)
+                skills[i] = ATTACK_SKILL;
+            VectorOffset active = ActorLvl.CreateActiveSkillIdVector(_b, skills);
             ActorLvl.StartActorLvl(_b);
             ActorLvl.AddId(_b, _id);
             ActorLvl.AddModel(_b, StructCommonResource.CreateStructCommonResource(_b, _id, 1));
@@ -211,7 +226,7 @@ namespace DataMaker
 
         private static void _actorLvlRows()
         {
-            _addRows(b => new[] { _actorLvl(b, ALLY_GENERAL), _actorLvl(b, ENEMY_GENERAL), _actorLvl(b, ARMY) });
+            _addRows(b => new[] { _actorLvl(b, ALLY_GENERAL, 5), _actorLvl(b, ENEMY_GENERAL, 5), _actorLvl(b, ARMY) });
         }
 
         private static void _soliderDoc()
@@ -222,10 +237,19 @@ namespace DataMaker
                 barracksType: EnumBarracksType.Barracks, cruitCostOffset: _grainCost(b), cureCostOffset: _grainCost(b), productPram: 1, recruitSpeed: 1f, cureSpeed: 1f, score: 10) });
         }
 
+        // one icon (the skill views show it)
+        private static VectorOffset _icon(FlatBufferBuilder _b)
+        {
+            SkillLevel.StartIconVector(_b, 1);
+            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
+            return _b.EndVector();
+        }
+
         // the shot takes 800 ms, the arrow leaves at 300 ms and flies 15 units a second
         private static void _skillLevel()
         {
             _addRows(b => new[] { SkillLevel.CreateSkillLevel(b, id: ATTACK_SKILL, nameOffset: b.CreateString("Volley"), level: 1, actionTime: 800f,
+                iconOffset: _icon(b),
                 castDistance: 600f, actionNameOffset: b.CreateString("attack")) });
         }
 

@@ -1,23 +1,298 @@
-// Stand-in for the game server's answers of the Heroes part (heroes, equipment, items).
-// In _registerHeroes: its own answers (answer(main, sub, (c, req, account) => ...)), its pushes after
-// the login (afterLogin((c, account) => ...)) and its timed pushes (pushLater / later). In
-// StandInAccount._startHeroes: its account data. Requests no part answers get the generic reply.
+// Stand-in for the game server's answers of the Heroes part (heroes, equipment, teams and the campaign):
+// a hero's level (4/2) and star (4/8) one step up, a rune activated (4/5), an altar draw (27/2: a hero card),
+// equipment worn (14/1) and resolved (14/8, then the stones by 100/2 and the list by 14/15), a hero put in a
+// team (8/3, then the team's 8/9), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level
+// won (16/6, with its progress 16/5). Its account data: the lord at level 2 (a hero levels up to the lord's
+// level), a second hero (1002, in no team), the first hero's cards, rune stones, hero exp and two head pieces
+// (the equipment list 14/15, sent after the 1/2 answer).
 using System;
 using System.Collections.Generic;
+using GC2GS;
+using GC2GS.p004_ActorOp;
+using GC2GS.p008_TeamOp;
+using GC2GS.p014_EquipOp;
+using GC2GS.p016_LevelOp;
+using GC2GS.p027_AltarOp;
+using GC2GS.p100_NoticeOp;
+using US2FS;
 
 namespace StandInServers
 {
+    /// <summary> the heroes part's account: keys of its config rows (datamaker Heroes.cs) </summary>
+    public static class StandInHeroes
+    {
+        /// <summary> the lord's level: the first hero (level 1) may level up once </summary>
+        public const int LORD_LEVEL = 2;
+        /// <summary> the second hero (the Actor row of the tutorial's enemy archer), in no team </summary>
+        public const int SECOND_HERO_ID = 1002;
+        /// <summary> the first hero's cards (Item key = the hero's id): a star up costs HERO_STAR_CARDS </summary>
+        public const int HERO_CARDS = 10;
+        public const int HERO_STAR_CARDS = 10;
+        /// <summary> the gold of the third star, more than the account holds </summary>
+        public const int THIRD_STAR_GOLD = 1000000;
+        /// <summary> the heroes' exp to spend </summary>
+        public const int EXP_STIVE = 10000;
+        /// <summary> the runes of the first rune stage (HeroRune keys) and the stone each costs (Item) </summary>
+        public static readonly int[] RUNES = { 13001, 13002, 13003, 13004, 13005 };
+        public const int RUNE_MATERIAL = 13101;
+        /// <summary> a piece of equipment for the head slot (Item and EquipInfo key): two in the account, worn by nobody </summary>
+        public const int EQUIP_ID = 13201;
+        /// <summary> the rune stones a resolved piece gives back (its EquipInfo.Decomposition) </summary>
+        public const int EQUIP_STONES = 2;
+        /// <summary> the campaign's first chapter (ChapterDoc) and its level (LevelDoc), for a little energy </summary>
+        public const int CHAPTER_ID = 1, LEVEL_ID = 101, LEVEL_ENERGY = 5;
+    }
+
     public sealed partial class StandInAccount
     {
+        /// <summary> the campaign levels won, with their stars and attempts (16/1) </summary>
+        public readonly List<GC2GS_LevelInfo> levels = new List<GC2GS_LevelInfo>();
+        /// <summary> the equipment (14/15 after the login) </summary>
+        public readonly List<GC2GS_EquipInfo> equips = new List<GC2GS_EquipInfo>();
+
         partial void _startHeroes()
         {
+            level = StandInHeroes.LORD_LEVEL;
+            GC2GS_ActorInfo second = new GC2GS_ActorInfo();
+            second.setUid(newUid());
+            second.setRefId(StandInHeroes.SECOND_HERO_ID);
+            second.setLevel(1);
+            second.setGrade(0);
+            second.setStarLevel(StandInStartingCity.HERO_STAR_LEVEL);
+            heroes.Add(second);
+            GC2GS_ItemInfo cards = new GC2GS_ItemInfo();
+            cards.setItemId(StandInStartingCity.HERO_REF_ID);
+            cards.setQuanity(StandInHeroes.HERO_CARDS);
+            items.Add(cards);
+            GC2GS_ItemInfo stones = new GC2GS_ItemInfo();
+            stones.setItemId(StandInHeroes.RUNE_MATERIAL);
+            stones.setQuanity(StandInHeroes.RUNES.Length);
+            items.Add(stones);
+            expStive = StandInHeroes.EXP_STIVE;
+            for (int i = 0; i < 2; i++)
+            {
+                GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
+                equip.setUid(uid);
+                equip.setRefId(StandInHeroes.EQUIP_ID);
+                equip.setEquipSid(newUid());
+                equips.Add(equip);
+            }
+        }
+
+        /// <summary> the hero of ref id _refId </summary>
+        public GC2GS_ActorInfo hero(int _refId)
+        {
+            return heroes.Find(h => h.getRefId() == _refId);
         }
     }
 
     public sealed partial class StandInGameServer
     {
+        /// <summary> a hero of a team as the battle takes it (8/13): the hero's level and star, its soldiers, plain stats </summary>
+        private static US2FS_FightingHero _fightingHero(GC2GS_ActorInfo _hero, GC2GS_TeamActorInfo _inTeam)
+        {
+            US2FS_HeroPropertyInfo p = new US2FS_HeroPropertyInfo();
+            p.setId(_hero.getRefId());
+            p.setLvl(_hero.getLevel());
+            p.setStarLvl(_hero.getStarLevel());
+            p.setTroops(_inTeam.getQuanity());
+            p.setMaxTroops(_inTeam.getQuanity());
+            p.setStrength(10);
+            p.setIntellect(10);
+            p.setPhysique(10);
+            p.setHeroPhyAtk(120);
+            p.setHeroMagAtk(50);
+            p.setHeroPhyDef(80);
+            p.setHeroMagDef(80);
+            p.setDodgeValue(0.05f);
+            p.setCritValue(0.1f);
+            p.setPercisionValue(0.05f);
+            p.setCritDamagePer(1.5f);
+            p.setAtkSpeed(1f);
+            p.setMoveSpeed(1f);
+            p.setSoldierId(_inTeam.getType());
+            p.setSoldierLvl(1);
+            p.setSoldierHp(100);
+            p.setSoldierPhyAtk(20);
+            p.setSoldierMagAtk(10);
+            p.setSoldierPhyDef(10);
+            p.setSoldierMagDef(10);
+            US2FS_FightingHero fighting = new US2FS_FightingHero();
+            fighting.setProperty(p);
+            fighting.setPosIdx(_inTeam.getIndex());
+            return fighting;
+        }
+
         partial void _registerHeroes()
         {
+            answer(4, 2, (c, req, account) =>
+            {
+                GC2GS_ActorInfo hero = account.hero(req.read<GC2GS_004_002_ActorLvlUp>().getActorItemId());
+                GC2GS_ActorExp exp = new GC2GS_ActorExp();
+                exp.setActorItemId(hero.getRefId());
+                exp.setPreLevel(hero.getLevel());
+                hero.setLevel(hero.getLevel() + 1);
+                exp.setNowLevel(hero.getLevel());
+                GC2GS_004_002_ActorLvlUpRes r = (GC2GS_004_002_ActorLvlUpRes)replyTo(req);
+                r.getInfoList().Add(exp);
+                c.send(r);
+            });
+            answer(4, 8, (c, req, account) =>
+            {
+                GC2GS_ActorInfo hero = account.hero(req.read<GC2GS_004_008_ActorStar>().getActorItemId());
+                GC2GS_004_008_ActorStarRes r = (GC2GS_004_008_ActorStarRes)replyTo(req);
+                r.setPreStarLevel(hero.getStarLevel());
+                hero.setStarLevel(hero.getStarLevel() + 1);
+                r.setNowStarLevel(hero.getStarLevel());
+                c.send(r);
+            });
+            // a rune of the hero's next stage activated (its index in the stage: StandInHeroes.RUNES)
+            answer(4, 5, (c, req, account) =>
+            {
+                GC2GS_004_005_ActorRune active = req.read<GC2GS_004_005_ActorRune>();
+                GC2GS_ActorInfo hero = account.hero(active.getActorItemId());
+                GC2GS_RuneInfo rune = new GC2GS_RuneInfo();
+                rune.setIndex(active.getIndex());
+                rune.setItemId(StandInHeroes.RUNES[active.getIndex()]);
+                hero.getRuneList().Add(rune);
+                GC2GS_004_005_ActorRuneRes r = (GC2GS_004_005_ActorRuneRes)replyTo(req);
+                r.setGrade(hero.getGrade());
+                r.getRuneInfoList().AddRange(hero.getRuneList());
+                r.setRankTalId(rune.getItemId());
+                c.send(r);
+            });
+            afterUserInfo((c, account) =>
+            {
+                GC2GS_014_015_EquipListRes list = new GC2GS_014_015_EquipListRes();
+                list.getEquipList().AddRange(account.equips);
+                c.send(list);
+            });
+            // equipment put on a hero
+            answer(14, 1, (c, req, account) =>
+            {
+                GC2GS_014_001_EquipPutOn on = req.read<GC2GS_014_001_EquipPutOn>();
+                foreach (GC2GS_EquipInfo e in account.equips)
+                    if (on.getEquipSid().Contains(e.getEquipSid()))
+                        e.setOwnerActorId(on.getActorId());
+                c.send(replyTo(req));
+            });
+            // equipment resolved into its stones: the answer, the stones into the bag (100/2) and the list left (14/15)
+            answer(14, 8, (c, req, account) =>
+            {
+                List<long> sids = req.read<GC2GS_014_008_EquipResolve>().getEquipSid();
+                int resolved = account.equips.RemoveAll(e => sids.Contains(e.getEquipSid()));
+                GC2GS_ItemInfo stones = new GC2GS_ItemInfo();
+                stones.setItemId(StandInHeroes.RUNE_MATERIAL);
+                stones.setQuanity(resolved * StandInHeroes.EQUIP_STONES);
+                account.items.Find(i => i.getItemId() == StandInHeroes.RUNE_MATERIAL).setQuanity(
+                    account.items.Find(i => i.getItemId() == StandInHeroes.RUNE_MATERIAL).getQuanity() + stones.getQuanity());
+                GC2GS_014_008_EquipResolveRes r = (GC2GS_014_008_EquipResolveRes)replyTo(req);
+                r.getItems().Add(stones);
+                c.send(r);
+                GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
+                gained.getItemList().Add(stones);
+                c.send(gained);
+                GC2GS_014_015_EquipListRes list = new GC2GS_014_015_EquipListRes();
+                list.getEquipList().AddRange(account.equips);
+                c.send(list);
+            });
+            // an altar draw: the first hero's card, into the bag (100/2)
+            answer(27, 2, (c, req, account) =>
+            {
+                GC2GS_027_002_AltarHeroRes r = (GC2GS_027_002_AltarHeroRes)replyTo(req);
+                GC2GS_ItemInfo card = new GC2GS_ItemInfo();
+                card.setItemId(StandInStartingCity.HERO_REF_ID);
+                card.setQuanity(1);
+                r.getCard().Add(card);
+                r.setAltarType(req.read<GC2GS_027_002_AltarHero>().getAltarType());
+                c.send(r);
+                GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
+                gained.getItemList().Add(card);
+                c.send(gained);
+            });
+            answer(16, 1, (c, req, account) =>
+            {
+                GC2GS_016_001_LevelListRes r = (GC2GS_016_001_LevelListRes)replyTo(req);
+                lock (account.levels)
+                    r.getLevelInfos().AddRange(account.levels);
+                c.send(r);
+            });
+            // a level won: its progress (16/5), then the commit's answer with the team's heroes as they stand
+            answer(16, 6, (c, req, account) =>
+            {
+                GC2GS_016_006_LevelCommit commit = req.read<GC2GS_016_006_LevelCommit>();
+                GC2GS_LevelInfo level;
+                lock (account.levels)
+                {
+                    level = account.levels.Find(l => l.getRefId() == commit.getRefId());
+                    if (level == null)
+                    {
+                        level = new GC2GS_LevelInfo();
+                        level.setRefId(commit.getRefId());
+                        account.levels.Add(level);
+                    }
+                }
+                level.setStar(Math.Max(level.getStar(), commit.getStar()));
+                level.setAttempts(level.getAttempts() + 1);
+                GC2GS_016_005_LevelInfoUpdateRes update = new GC2GS_016_005_LevelInfoUpdateRes();
+                update.setLevel(level);
+                c.send(update);
+                GC2GS_016_006_LevelCommitRes r = (GC2GS_016_006_LevelCommitRes)replyTo(req);
+                foreach (GC2GS_TeamActorInfo a in account.teams.Find(t => t.getType() == commit.getTeamId()).getActorList())
+                {
+                    GC2GS_ActorExp exp = new GC2GS_ActorExp();
+                    exp.setActorItemId(a.getActorId());
+                    exp.setPreLevel(account.hero(a.getActorId()).getLevel());
+                    exp.setNowLevel(account.hero(a.getActorId()).getLevel());
+                    r.getInfoList().Add(exp);
+                }
+                c.send(r);
+            });
+            // a hero into a team's slot (leaving the team it was in), then the team's 8/9 with its actorList
+            answer(8, 3, (c, req, account) =>
+            {
+                GC2GS_008_003_TeamIntoBattle into = req.read<GC2GS_008_003_TeamIntoBattle>();
+                GC2GS_008_009_TeamInfoUpdateRes update = new GC2GS_008_009_TeamInfoUpdateRes();
+                lock (account.teams)
+                {
+                    foreach (GC2GS_TeamDetailedInfo t in account.teams)
+                        if (t.getActorList().RemoveAll(a => a.getActorId() == into.getRefId() && (t.getType() != into.getTeamId() || a.getIndex() != into.getIndexId())) > 0)
+                            update.getTeamList().Add(t);
+                    GC2GS_TeamDetailedInfo team = account.teams.Find(t => t.getType() == into.getTeamId());
+                    if (team == null)
+                    {
+                        team = new GC2GS_TeamDetailedInfo();
+                        team.setType(into.getTeamId());
+                        account.teams.Add(team);
+                    }
+                    GC2GS_TeamActorInfo slot = team.getActorList().Find(a => a.getIndex() == into.getIndexId());
+                    if (slot == null)
+                    {
+                        slot = new GC2GS_TeamActorInfo();
+                        slot.setIndex(into.getIndexId());
+                        team.getActorList().Add(slot);
+                    }
+                    slot.setActorId(into.getRefId());
+                    if (!update.getTeamList().Contains(team))
+                        update.getTeamList().Add(team);
+                }
+                c.send(replyTo(req));
+                c.send(update);
+            });
+            answer(8, 13, (c, req, account) =>
+            {
+                int teamId = req.read<GC2GS_008_013_TeamProperty>().getTeamId();
+                GC2GS_008_013_TeamPropertyRes r = new GC2GS_008_013_TeamPropertyRes();
+                US2FS_FightingHeroTeam team = new US2FS_FightingHeroTeam();
+                team.setUid(account.uid);
+                team.setPname(account.name);
+                team.setGuildName(string.Empty);
+                team.setTeamId(teamId);
+                foreach (GC2GS_TeamActorInfo a in account.teams.Find(t => t.getType() == teamId).getActorList())
+                    team.getHero().Add(_fightingHero(account.hero(a.getActorId()), a));
+                r.setMyHeros(team);
+                c.send(r);
+            });
         }
     }
 }

@@ -1,0 +1,262 @@
+using System.Collections.Generic;
+using System.Reflection;
+using SLGGame;
+using SLGGame.RefData;
+using StandInServers;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary> the jobs of heroes, equipment, teams and the campaign, from the main city </summary>
+    [Collection("GameStart")]
+    public class HeroJobTests
+    {
+        private const int HERO = StandInStartingCity.HERO_REF_ID;
+        private readonly GameStart _m_start;
+
+        private readonly Xunit.Abstractions.ITestOutputHelper _m_out;
+        public HeroJobTests(GameStart _start, Xunit.Abstractions.ITestOutputHelper _out) { _m_start = _start; _m_out = _out; }
+
+        private static T _part<T>(object _wnd, string _name)
+        {
+            return (T)_wnd.GetType().GetField(_name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_wnd);
+        }
+
+        private bool _tipShown(string _key, int _from)
+        {
+            lock (_m_start.log)
+                return _m_start.log.FindIndex(_from, l => l.Contains("KEY: " + _key.ToLowerInvariant())) >= 0;
+        }
+
+        // the hero list from the main window's hero button, the first hero's icon tapped: its details
+        private GUIWndHeroInfoNEW _openHero()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnHeroInfo);
+            _m_start.tickUntil(() => GUIWndHeroListNew.instance.isShow);
+            _m_start.ticks(3);
+            GUIWndHeroIconListGrid grid = _part<GUIWndHeroIconListGrid>(GUIWndHeroListNew.instance, "wndHeroGrid");
+            int index = _part<List<HeroModule.DataHero>>(grid, "_m_lItemDataList").FindIndex(h => h.hero_id == HERO);
+            GameStart.press(grid.getIndexItem(index).wnd.btnSelect);
+            GUIWndHeroInfoNEW info = SLGBasicUIWnd<GUIWndHeroInfoNEW, GUIMonoHeroInfoNEW>.instance;
+            _m_start.tickUntil(() => info.isShow);
+            _m_start.ticks(3);
+            return info;
+        }
+
+        private void _closeHero(GUIWndHeroInfoNEW _info)
+        {
+            GameStart.press(_info.wnd.btnClose);
+            GameStart.press(GUIWndHeroListNew.instance.wnd.btnClose);
+            _m_start.ticks(3);
+        }
+
+        // The hero list lists the account's two heroes; an icon opens its hero's details on the rune and
+        // level tab, and the skill tab shows the skill of the hero's star.
+        [Fact]
+        public void HeroListDetailsAndSkills()
+        {
+            GUIWndHeroInfoNEW info = _openHero();
+            Assert.Equal(HERO, info.CurHeroData.hero_id);
+            Assert.Equal(new[] { HERO, StandInHeroes.SECOND_HERO_ID }, info.HeroList.ConvertAll(h => h.hero_id).ToArray());
+            Assert.Equal(HeroInfoTogType.Rune, info.togType);
+            Assert.True(info.wnd.monoHeroRune.gameObject.activeSelf);
+
+            info.wnd.togList[(int)HeroInfoTogType.Skill].togType.isOn = true;
+            _m_start.ticks(3);
+            Assert.Equal(HeroInfoTogType.Skill, info.togType);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Volley"), info.wnd.monoHeroSkillInfo.monoActiveSkill.txtSkillName.text);
+            _closeHero(info);
+        }
+
+        // Level up (4/2): the hero goes up one level; at the lord's level the next is refused (HeroLevelUpTips2).
+        [Fact]
+        public void LevelUpThenRefusedAtTheLordsLevel()
+        {
+            GUIWndHeroInfoNEW info = _openHero();
+            Assert.Equal(1, info.CurHeroData.Level);
+            GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).Level == StandInHeroes.LORD_LEVEL);
+
+            int from = _m_start.log.Count;
+            GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
+            _m_start.ticks(10);
+            Assert.True(_tipShown("HeroLevelUpTips2", from));
+            Assert.Single(_m_start.sent("GC2GS_004_002_ActorLvlUp"));
+            Assert.Equal(StandInHeroes.LORD_LEVEL, HeroModule.BizHero.GetDataHero(HERO).Level);
+            _closeHero(info);
+        }
+
+        // Star up (4/8) with the hero's cards: star 2; the third star costs more gold than the lord has: refused.
+        [Fact]
+        public void StarUpThenRefusedForGold()
+        {
+            GUIWndHeroInfoNEW info = _openHero();
+            info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
+            _m_start.ticks(3);
+            GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).StarLevel == 2);
+
+            int from = _m_start.log.Count;
+            GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
+            _m_start.ticks(10);
+            Assert.True(_tipShown("InsufficientCondition", from));
+            Assert.Single(_m_start.sent("GC2GS_004_008_ActorStar"));
+            _closeHero(info);
+        }
+
+        // A campaign level: the chapter window from the main window's level button, the level's go, the fight
+        // (energy and attempts pass) and the team's battle button: 8/13, the level's battle stage
+        // (NewBattleStage, BattleControllerMono.CreateLevelBattle) with its view, skipped to its end: won, 16/6
+        // commits it and the level's progress arrives; the result window's quit goes back to the city.
+        [Fact]
+        public void CampaignLevelAndItsBattle()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnLevel);
+            _m_start.tickUntil(() => GUIWndChapter.instance.isShow);
+            _m_start.ticks(3);
+            GameStart.press(_part<List<GUIWndSubLevel>>(GUIWndChapter.instance, "_m_lItemWndList")[0].wnd.btnGo);
+            _m_start.tickUntil(() => GUIWndDungeonInfo.instance.isShow);
+            GameStart.press(GUIWndDungeonInfo.instance.wnd.btnFight);
+            var team = SLGBasicUIWnd<GUIWndTeamExpedition, GUIMonoTeamExpedition>.instance;
+            _m_start.tickUntil(() => team.isShow);
+            _m_start.ticks(3);
+            GameStart.press(team.wnd.btnBattleLevel);
+            var battle = SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance;
+            _m_start.tickUntil(() => battle.isShow);
+            Assert.Equal("NewBattleStage", Host.Program.stageName());
+            Assert.Equal(StandInHeroes.LEVEL_ID, BattleControllerMono.Instance.LevelId);
+
+            GameStart.press(battle.wnd.btnSkip);
+            _m_start.tickUntil(() => LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID) != null);
+            Assert.True(BattleControllerMono.Instance.CurrentBattle.IsOver);
+            Assert.Contains("Star: 3", Assert.Single(_m_start.sent("GC2GS_016_006_LevelCommit")));
+            Assert.Equal(3, LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID).evaluate);
+
+            var result = SLGBasicUIWnd<DMGGUIWndBattleResult, DMGGUIMonoBattleResult>.instance;
+            _m_start.tickUntil(() => result.isShow);
+            GameStart.press(result.wnd.battleQuitBtn);
+            _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain" && GUIWndChapter.instance.isShow, 20);
+            GameStart.press(GUIWndChapter.instance.wnd.btnClose);
+            _m_start.ticks(3);
+        }
+
+        // the team window's first slot tapped, _hero chosen in the hero list it opens: 8/3, then the team's 8/9
+        private void _putInTheFirstSlot(GUIWndTeamEdit _edit, int _hero)
+        {
+            GameStart.press(_edit.wnd.teamDetailItemList[0].goHeroInfo);
+            _m_start.ticks(3);
+            GUIWndHeroSelectGrid grid = _part<GUIWndHeroSelectGrid>(_edit, "_m_HeroSelectGrid");
+            int index = _part<List<HeroModule.DataHero>>(grid, "sortHeroList").FindIndex(h => h.hero_id == _hero);
+            GameStart.press(grid.getIndexItem(index).wnd.btnSelect);
+            _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).HeroList[0].HeroID == _hero);
+        }
+
+        // Arranging a team from the main window's team button: the second hero takes the first hero's slot in
+        // the first team, leading its soldiers, then the first hero takes it back.
+        [Fact]
+        public void ArrangeATeam()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnBattleTeam);
+            GUIWndTeamEdit edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
+            _m_start.tickUntil(() => edit.isShow);
+            _m_start.ticks(3);
+            _putInTheFirstSlot(edit, StandInHeroes.SECOND_HERO_ID);
+            BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
+            Assert.Equal(StandInStartingCity.TEAM_SOLDIERS, team.HeroList[0].ArmyQuanity);
+            Assert.Equal(-1, BattleTeamMgr.instance.IsHeroInBattleTeam(HERO));
+            Assert.Contains("RefId: " + StandInHeroes.SECOND_HERO_ID, Assert.Single(_m_start.sent("GC2GS_008_003_TeamIntoBattle")));
+
+            _putInTheFirstSlot(edit, HERO);
+            Assert.Equal(StandInStartingCity.TEAM_TYPE, BattleTeamMgr.instance.IsHeroInBattleTeam(HERO));
+            GameStart.press(edit.wnd.btnClosed);
+            _m_start.ticks(3);
+        }
+
+        // Runes: on the rune tab, the stage's first rune tapped opens its activation; activated with a rune stone
+        // (4/5), the hero holds the rune.
+        [Fact]
+        public void ActivateARune()
+        {
+            GUIWndHeroInfoNEW info = _openHero();
+            GameStart.press(info.wnd.monoHeroRune.monoRuneView.runeItems[0].goSelect);
+            GUIWndRuneActive active = SLGBasicUIWnd<GUIWndRuneActive, GUIMonoRuneActive>.instance;
+            _m_start.tickUntil(() => active.isShow);
+            GameStart.press(active.wnd.btnActive);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).RuneInfoList.Exists(r => r.getItemId() == StandInHeroes.RUNES[0]));
+            Assert.Contains("Index: 0", Assert.Single(_m_start.sent("GC2GS_004_005_ActorRune")));
+            _closeHero(info);
+        }
+
+        // Wearing equipment: the equipment tab's auto-wear puts the account's head piece on the hero (14/1); with
+        // nothing better left, the next press is refused ("EquipNoReplace").
+        [Fact]
+        public void WearEquipmentThenNoneToReplace()
+        {
+            GUIWndHeroInfoNEW info = _openHero();
+            info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
+            _m_start.ticks(3);
+            GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head)?.refID == StandInHeroes.EQUIP_ID);
+
+            int from = _m_start.log.Count;
+            GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
+            _m_start.ticks(10);
+            Assert.True(_tipShown("EquipNoReplace", from));
+            Assert.Single(_m_start.sent("GC2GS_014_001_EquipPutOn"));
+            _closeHero(info);
+        }
+
+        // Resolving equipment: the recycle building's window (opened as the building's menu opens it), on its
+        // equipment tab, refuses to resolve with nothing chosen ("EquipAddTips"); a head piece chosen in its
+        // picker resolves (14/8): it leaves the equipment list (14/15) and its rune stones come into the bag.
+        [Fact]
+        public void ResolveEquipment()
+        {
+            GUIWndBuildingRecycle recycle = GUIWndBuildingRecycle.instance;
+            recycle.OpenWnd(RecycleType.HeroDecomposition);
+            _m_start.tickUntil(() => recycle.isShow);
+            recycle.wnd.togEqiupDec.isOn = true;
+            _m_start.ticks(3);
+            int from = _m_start.log.Count;
+            GameStart.press(recycle.wnd.btnDecompose);
+            _m_start.ticks(5);
+            Assert.True(_tipShown("EquipAddTips", from));
+            Assert.Empty(_m_start.sent("GC2GS_014_008_EquipResolve"));
+
+            GameStart.press(recycle.wnd.monoItemList[0].btnClick);
+            _m_start.tickUntil(() => GUIWndSelect.instance.isShow);
+            _m_start.ticks(3);
+            GameStart.press(_part<GUIWndSelectGrid>(GUIWndSelect.instance, "_m_wGUIWndSelectGrid").getIndexItem(0).wnd.btnSelect);
+            GameStart.press(GUIWndSelect.instance.wnd.btnSureSelect);
+            _m_start.tickUntil(() => recycle.isShow);
+            int pieces = ItemMgr.instance.equipList.Count, stones = ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL);
+            GameStart.press(recycle.wnd.btnDecompose);
+            _m_start.tickUntil(() => ItemMgr.instance.equipList.Count == pieces - 1);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) == stones + StandInHeroes.EQUIP_STONES);
+            GameStart.press(recycle.wnd.btnClose);
+            _m_start.ticks(3);
+        }
+
+        // The altar draw: the altar window opened as the altar building's menu opens it; its window has no draw
+        // button, so the first draw is the call the tree makes (DrawCardMgr.Send_027_002_AltarHero): 27/2 answers
+        // the first hero's card, the altar's effect plays and the result window shows it, the card in the bag
+        // (100/2); the result window's again button draws once more.
+        [Fact]
+        public void AltarDraw()
+        {
+            GUIWndAltar.instance.OpenWnd();
+            _m_start.tickUntil(() => GUIWndAltar.instance.isShow);
+            int cards = ItemMgr.instance.GetItemCount(HERO);
+            Assert.True(DrawCardMgr.instance.Send_027_002_AltarHero(EnumAltarType.Normal, DrawTimesType.Once));
+            _m_start.tickUntil(() => GUIWndAltarAcquire.instance.isShow);
+            Assert.Equal(cards + 1, ItemMgr.instance.GetItemCount(HERO));
+
+            GameStart.press(GUIWndAltarAcquire.instance.wnd.btnAgain);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 2 && GUIWndAltarAcquire.instance.isShow);
+            Assert.Equal(2, _m_start.sent("GC2GS_027_002_AltarHero").Count);
+            GameStart.press(GUIWndAltarAcquire.instance.wnd.btnClose);
+            GUIWndAltar.instance.hideWnd();
+            _m_start.ticks(3);
+        }
+    }
+}
