@@ -13,8 +13,8 @@ namespace DataMaker
             _write(_dir, "HeroStar.bytes", _heroStar());
             _write(_dir, "HeroExp.bytes", _heroExp());
             _addRows(b => new[] { PlayerExp.CreatePlayerExp(b, id: StandInHeroes.LORD_LEVEL, exp: 200, heroLv: StandInHeroes.LORD_LEVEL) });
-            _addRows(b => new[] { _item(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"),
-                _item(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _item(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap") });
+            _addRows(b => new[] { _heroItem(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"),
+                _heroItem(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _heroItem(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap") });
             _write(_dir, "EquipInfo.bytes", _equipInfo());
             _addGeneral(b =>
             {
@@ -101,7 +101,7 @@ namespace DataMaker
         }
 
         /// <summary> an item of this part: its name and one icon </summary>
-        private static Offset<Item> _item(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name)
+        private static Offset<Item> _heroItem(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name)
         {
             Item.StartIconVector(_b, 1);
             StructCommonResource.CreateStructCommonResource(_b, 1, 1);

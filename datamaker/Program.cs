@@ -78,25 +78,17 @@ namespace DataMaker
         private static byte[] _vip()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            // its icon (the lord window shows it)
-            Vip.StartIconVector(b, 1);
-            StructCommonResource.CreateStructCommonResource(b, 1, 1);
-            VectorOffset icon = b.EndVector();
             Offset<Vip> vip0 = Vip.CreateVip(b,
-                iconOffset: icon,
                 id: StandInStartingCity.VIP_LEVEL,
                 vipNameOffset: b.CreateString("VIP " + StandInStartingCity.VIP_LEVEL),
                 iconOffset: _icons(b, Vip.StartIconVector),
                 vipBuildingQueueNum: 1,
                 vipScienceQueueNum: 1,
                 vipEnergyLimit: 100,
-<<<<<<< HEAD
-                vipMarketRefreshTimes: 3);
-=======
+                vipMarketRefreshTimes: 3,
                 // a campaign level's daily attempts
                 vipLevelTimeMax: 5,
                 vipEliteLevelTimeMax: 3);
->>>>>>> p-heroes
             VectorOffset rows = Vip.CreateSortedVectorOfVip(b, new[] { vip0 });
             VipRefData.FinishVipRefDataBuffer(b, VipRefData.CreateVipRefData(b, rows));
             return b.SizedByteArray();
@@ -235,14 +227,6 @@ namespace DataMaker
                 hpStar: 1, atkStar: 1, phyDefStar: 1, magDefStar: 1,
                 // trained in the barracks and healed in the hospital (the army part's rows), each soldier for grain
                 barracksType: EnumBarracksType.Barracks, cruitCostOffset: _grainCost(b), cureCostOffset: _grainCost(b), productPram: 1, recruitSpeed: 1f, cureSpeed: 1f, score: 10) });
-        }
-
-        // one icon (the skill views show it)
-        private static VectorOffset _icon(FlatBufferBuilder _b)
-        {
-            SkillLevel.StartIconVector(_b, 1);
-            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
-            return _b.EndVector();
         }
 
         // the shot takes 800 ms, the arrow leaves at 300 ms and flies 15 units a second

@@ -63,17 +63,12 @@ namespace StandInServers
         public readonly List<GC2GS_BldgInfo> buildings = new List<GC2GS_BldgInfo>();
         public readonly List<GC2GS_ActorInfo> heroes = new List<GC2GS_ActorInfo>();
         public readonly List<GC2GS_TeamDetailedInfo> teams = new List<GC2GS_TeamDetailedInfo>();
-<<<<<<< HEAD
         /// <summary> the account's counters (build queues...) </summary>
         public readonly List<GC2GS_CounterInfo> counters = new List<GC2GS_CounterInfo>();
         /// <summary> the city's point on the world map (a move of the city changes it) </summary>
         public int cityX = StandInStartingCity.CITY_POS_X, cityY = StandInStartingCity.CITY_POS_Y;
-=======
-        /// <summary> the bag: item ref id and count (1/2 OtherItemList) </summary>
-        public readonly List<GC2GS_ItemInfo> items = new List<GC2GS_ItemInfo>();
         /// <summary> the heroes' exp to spend (a hero's level up) </summary>
         public int expStive;
->>>>>>> p-heroes
         /// <summary> the lord has named himself once (at 0 the main window asks for a name first) </summary>
         public int renameTimes = 1;
         private long _m_lastUid;
@@ -172,8 +167,6 @@ namespace StandInServers
                 foreach (Action<StandInConnection, StandInAccount> push in _m_userInfoPushes)
                     push(c, account);
                 log("uid " + account.uid + ": user info sent (the starting city)");
-                foreach (Action<StandInConnection, StandInAccount> push in _m_userInfoPushes)
-                    push(c, account);
             });
             _registerBuildings();
             _registerArmy();
@@ -206,11 +199,7 @@ namespace StandInServers
             _m_loginPushes.Add(_push);
         }
 
-<<<<<<< HEAD
         /// <summary> a push sent after each 1/2 answer: what the client keeps on the buildings that 1/2 gives it </summary>
-=======
-        /// <summary> a push sent after the 1/2 answer (the client reads it with the config tables loaded) </summary>
->>>>>>> p-heroes
         private void afterUserInfo(Action<StandInConnection, StandInAccount> _push)
         {
             _m_userInfoPushes.Add(_push);
@@ -401,12 +390,8 @@ namespace StandInServers
             res.getBldgList().AddRange(_account.buildings);
             res.getActorList().AddRange(_account.heroes);
             res.getTeamList().AddRange(_account.teams);
-<<<<<<< HEAD
             res.getCounterList().AddRange(_account.counters);
-=======
-            res.getOtherItemList().AddRange(_account.items);
             res.setExpStive(_account.expStive);
->>>>>>> p-heroes
             res.setRenameTimes(_account.renameTimes);
             lock (_account.items)
                 res.getOtherItemList().AddRange(_account.items);
