@@ -12,13 +12,6 @@ namespace DataMaker
             _research();
             // the wall at level 1: its durability, repaired 1 a second; one team of the lord's and one ally's may garrison it
             _write(_dir, "WallDoc.bytes", _wallDoc());
-            _addRows(b =>
-            {
-                Item.StartIconVector(b, 1);
-                StructCommonResource.CreateStructCommonResource(b, 1, 1);
-                VectorOffset icon = b.EndVector();
-                return new[] { Item.CreateItem(b, id: StandInArmy.GRAIN_ITEM_ID, itemType: EnumItemType.Grain, nameKeyOffset: b.CreateString("Grain"), iconOffset: icon) };
-            });
             _addGeneral(b =>
             {
                 VectorOffset archers = General.CreateArcherRankVector(b, new[] { StandInStartingCity.SOLDIER_ID });

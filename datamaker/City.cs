@@ -82,11 +82,18 @@ namespace DataMaker
         private static void _resourceItems()
         {
             _addRows(b => new[] {
-                Item.CreateItem(b, id: StandInCity.GOLD_ITEM, itemType: EnumItemType.Gold, nameKeyOffset: b.CreateString("Gold")),
-                Item.CreateItem(b, id: StandInCity.WOOD_ITEM, itemType: EnumItemType.Wood, nameKeyOffset: b.CreateString("Wood")),
-                Item.CreateItem(b, id: StandInCity.STONE_ITEM, itemType: EnumItemType.Stone, nameKeyOffset: b.CreateString("Stone")),
-                Item.CreateItem(b, id: StandInCity.IRON_ITEM, itemType: EnumItemType.Iron, nameKeyOffset: b.CreateString("Iron")),
-                Item.CreateItem(b, id: StandInCity.GRAIN_ITEM, itemType: EnumItemType.Grain, nameKeyOffset: b.CreateString("Grain")) });
+                _resourceItem(b, StandInCity.GOLD_ITEM, EnumItemType.Gold, "Gold"),
+                _resourceItem(b, StandInCity.WOOD_ITEM, EnumItemType.Wood, "Wood"),
+                _resourceItem(b, StandInCity.STONE_ITEM, EnumItemType.Stone, "Stone"),
+                _resourceItem(b, StandInCity.IRON_ITEM, EnumItemType.Iron, "Iron"),
+                _resourceItem(b, StandInCity.GRAIN_ITEM, EnumItemType.Grain, "Grain") });
+        }
+
+        /// <summary> a resource as an item, with its icon and names (the shops' and the costs' windows show them) </summary>
+        private static Offset<Item> _resourceItem(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name)
+        {
+            return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: _icons(_b, Item.StartIconVector), nameKeyOffset: _b.CreateString(_name),
+                desOffset: _b.CreateString(_name), itemNameOffset: _b.CreateString(_name));
         }
 
         /// <summary> what a resource building holds at levels 1 and 2 (twice what the account's buildings start with) </summary>

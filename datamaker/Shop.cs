@@ -17,8 +17,6 @@ namespace DataMaker
                 _building(b, StandInShop.MARKET_REF_ID, EnumBuildingType.Market, "Market"),
                 _building(b, StandInShop.ARENA_REF_ID, EnumBuildingType.Arena, "Arena") });
             _addRows(b => new[] {
-                Item.CreateItem(b, id: StandInShop.GOLD_ITEM, itemType: EnumItemType.Gold, iconOffset: _icon(b), nameKeyOffset: b.CreateString("Gold"),
-                    desOffset: b.CreateString("Gold"), itemNameOffset: b.CreateString("Gold")),
                 Item.CreateItem(b, id: StandInShop.REWARD_ITEM, itemType: EnumItemType.Token, iconOffset: _icon(b), nameKeyOffset: b.CreateString("Token"),
                     desOffset: b.CreateString("Token"), itemNameOffset: b.CreateString("Token"), diamondPrice: 1) });
             _addRows(b => System.Array.ConvertAll((EnumShopType[])System.Enum.GetValues(typeof(EnumShopType)), t => Shop.CreateShop(b,

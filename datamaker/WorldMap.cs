@@ -38,14 +38,9 @@ namespace DataMaker
                 Item.StartIconVector(b, 1);
                 StructCommonResource.CreateStructCommonResource(b, 1, 1);
                 VectorOffset icon = b.EndVector();
-                StringOffset grainName = b.CreateString("#Grain");
-                Item.StartIconVector(b, 1);
-                StructCommonResource.CreateStructCommonResource(b, 1, 1);
-                VectorOffset grainIcon = b.EndVector();
                 return new[]
                 {
                     Item.CreateItem(b, id: MOVE_SCROLL_ITEM_ID, itemType: EnumItemType.SeniorMoveRoll, iconOffset: icon, nameKeyOffset: name, diamondPrice: 100),
-                    Item.CreateItem(b, id: GRAIN_ITEM_ID, itemType: EnumItemType.Grain, iconOffset: grainIcon, nameKeyOffset: grainName),
                 };
             });
         }
@@ -63,7 +58,7 @@ namespace DataMaker
         /// <summary> the scroll that moves the city (its diamond price is asked when the lord has none) </summary>
         private const int MOVE_SCROLL_ITEM_ID = 14001;
         /// <summary> the grain a farmland gives </summary>
-        private const int GRAIN_ITEM_ID = 14002;
+        private const int GRAIN_ITEM_ID = StandInCity.GRAIN_ITEM;
         /// <summary> GrandMapObject keys: a lord's city is the key of its element (City), the farmland the next </summary>
         private const int CITY_OBJECT_ID = (int)EnumMapObjectElement.City;
         private const int FARMLAND_OBJECT_ID = 2;

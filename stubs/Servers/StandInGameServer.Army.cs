@@ -25,7 +25,7 @@ namespace StandInServers
         /// <summary> the soldiers of army 3001 in the city (the team's 10 among them), and the wounded ones </summary>
         public const int SOLDIERS = 30, WOUNDED = 10;
         /// <summary> Item key of the grain that training and healing cost (a soldier: 10 grain) </summary>
-        public const int GRAIN_ITEM_ID = 12001;
+        public const int GRAIN_ITEM_ID = StandInCity.GRAIN_ITEM;
         public const int SOLDIER_GRAIN = 10;
         /// <summary> ArmyApparatus, ScienceDoc and AstrologyDoc keys the account holds (level 0, its level 1 the next key) </summary>
         public const int APPARATUS_ID = 12101, SCIENCE_ID = 12201, ASTROLOGY_ID = 12301;

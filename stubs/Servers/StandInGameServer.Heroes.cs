@@ -248,16 +248,14 @@ namespace StandInServers
                 }
                 c.send(r);
             });
-            // a hero into a team's slot (leaving the team it was in), then the team's 8/9 with its actorList
+            // a hero into a team's slot (the slot keeps its soldiers; the arena's team 4 is set so too), then the
+            // team's 8/9 with its actorList
             answer(8, 3, (c, req, account) =>
             {
                 GC2GS_008_003_TeamIntoBattle into = req.read<GC2GS_008_003_TeamIntoBattle>();
                 GC2GS_008_009_TeamInfoUpdateRes update = new GC2GS_008_009_TeamInfoUpdateRes();
                 lock (account.teams)
                 {
-                    foreach (GC2GS_TeamDetailedInfo t in account.teams)
-                        if (t.getActorList().RemoveAll(a => a.getActorId() == into.getRefId() && (t.getType() != into.getTeamId() || a.getIndex() != into.getIndexId())) > 0)
-                            update.getTeamList().Add(t);
                     GC2GS_TeamDetailedInfo team = account.teams.Find(t => t.getType() == into.getTeamId());
                     if (team == null)
                     {
@@ -273,8 +271,7 @@ namespace StandInServers
                         team.getActorList().Add(slot);
                     }
                     slot.setActorId(into.getRefId());
-                    if (!update.getTeamList().Contains(team))
-                        update.getTeamList().Add(team);
+                    update.getTeamList().Add(team);
                 }
                 c.send(replyTo(req));
                 c.send(update);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System.Reflection;
 using SLGGame;
@@ -164,7 +165,7 @@ namespace Game.Tests
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
             Assert.Equal(StandInStartingCity.TEAM_SOLDIERS, team.HeroList[0].ArmyQuanity);
             Assert.Equal(-1, BattleTeamMgr.instance.IsHeroInBattleTeam(HERO));
-            Assert.Contains("RefId: " + StandInHeroes.SECOND_HERO_ID, Assert.Single(_m_start.sent("GC2GS_008_003_TeamIntoBattle")));
+            Assert.Contains("RefId: " + StandInHeroes.SECOND_HERO_ID, _m_start.sent("GC2GS_008_003_TeamIntoBattle").Last());
 
             _putInTheFirstSlot(edit, HERO);
             Assert.Equal(StandInStartingCity.TEAM_TYPE, BattleTeamMgr.instance.IsHeroInBattleTeam(HERO));
