@@ -54,6 +54,9 @@ namespace Game.Tests
             foreach (string flag in new[] { "_m_loaded", "_m_inited" })
                 typeof(CLRefDataModule).GetField(flag, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
             Host.Program.switchTutorialsOff();
+            // a tutorial manager that an earlier test made read the switches before: off, as the debug panel sets them
+            SLGGame.TutorialMgr.instance.tutorialToggle = false;
+            SLGGame.TutorialMgr.instance.tutorialBattleToggle = false;
             _m_servers = Host.Program.boot(true);
             tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
             ticks(30);
