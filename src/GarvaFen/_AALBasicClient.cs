@@ -108,9 +108,10 @@ namespace GarvaFen
             t.Start();
         }
 
-        /// <summary> closes the connection; this client gives no callback afterwards </summary>
+        /// <summary> closes the connection and releases the subclass's hooks (Dispose); this client gives no callback afterwards </summary>
         public void logout()
         {
+            Dispose();
             _close();
         }
 

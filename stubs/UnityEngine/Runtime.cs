@@ -227,13 +227,16 @@ namespace UnityEngine
     public static class PlayerPrefs
     {
         static Dictionary<string, string> s_values;
+        /// <summary> the file s_values were read from: another data root has values of its own </summary>
+        static string s_file;
         static string FilePath { get { return Path.Combine(Application.persistentDataPath, "PlayerPrefs.json"); } }
         static Dictionary<string, string> Values
         {
             get
             {
-                if (s_values == null)
+                if (s_values == null || s_file != FilePath)
                 {
+                    s_file = FilePath;
                     s_values = new Dictionary<string, string>();
                     if (File.Exists(FilePath))
                     {

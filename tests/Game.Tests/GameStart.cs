@@ -54,9 +54,11 @@ namespace Game.Tests
             foreach (string flag in new[] { "_m_loaded", "_m_inited" })
                 typeof(CLRefDataModule).GetField(flag, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
             Host.Program.switchTutorialsOff();
-            // a tutorial manager that an earlier test made read the switches before: off, as the debug panel sets them
+            // a tutorial manager that an earlier test made read the switches before: off, as the debug panel sets them, and
+            // the main UI it hid for them shown (as its Init sets it with the switches off)
             SLGGame.TutorialMgr.instance.tutorialToggle = false;
             SLGGame.TutorialMgr.instance.tutorialBattleToggle = false;
+            SLGGame.TutorialMgr.instance.hideMainUI = false;
             _m_servers = Host.Program.boot(true);
             tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
             ticks(30);
