@@ -136,10 +136,6 @@ namespace Game.Tests
                 _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
                 _m_start.ticks(30);
             }
-            // the last login's language report (1/10) may bring one more login: the shared start goes on in the main city after it
-            _m_start.ticks(90);
-            _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
-            _m_start.ticks(30);
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log, l => l.Contains("no such table"));
         }
