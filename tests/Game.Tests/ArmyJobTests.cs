@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using SLGGame;
 using SLGGame.RefData;
@@ -102,6 +103,30 @@ namespace Game.Tests
             GameStart.press(wnd.managingInfo.speedBtn);
             _freeSpeedUp();
             _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1);
+            GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
+            GameStart.press(wnd.closeBtn);
+        }
+
+        // the speed-up window's item: its use window (as a listed item's use button opens it) sends 3/8 with the
+        // speed-up item for the training, which ends at once
+        [Fact]
+        public void SpeedUpTrainingWithAnItem()
+        {
+            ArmyBuildingModel barracks = _building(EnumBuildingType.Barracks);
+            GUIMonoBarracks wnd = _barracks();
+            int had = barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum;
+            _type(wnd.readyManageInfo.inputField, 1);
+            GameStart.press(wnd.readyManageInfo.doneBtn);
+            _m_start.tickUntil(() => barracks.ManageTime > 0);
+            GameStart.press(wnd.managingInfo.speedBtn);
+            _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
+            GuiWndSpeedUpGird grid = (GuiWndSpeedUpGird)typeof(GuiWndSpeedUp).GetField("buildGird", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GuiWndSpeedUp.instance);
+            List<ItemInfo> items = (List<ItemInfo>)typeof(GuiWndSpeedUpGird).GetField("infoList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+            grid._onClickContinuityBtn(items.FindIndex(i => i.itemRef.Id == StandInMail.SPEED_UP_ITEM_ID));
+            _m_start.tickUntil(() => GuiWndSpeedUpItemUse.instance.isShow);
+            GameStart.press(GuiWndSpeedUpItemUse.instance.wnd.speedBtn);
+            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1);
+            Assert.Contains(_m_start.sent("GC2GS_003_008_SpeedRecruit"), l => l.Contains(StandInMail.SPEED_UP_ITEM_ID.ToString()));
             GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
             GameStart.press(wnd.closeBtn);
         }
