@@ -56,18 +56,14 @@ namespace DataMaker
             _addRows(b =>
             {
                 StringOffset name = b.CreateString("Archery");
-                ScienceTypeDoc.StartScienceIconVector(b, 1);
-                StructCommonResource.CreateStructCommonResource(b, 1, 1);
-                VectorOffset icon = b.EndVector();
+                VectorOffset icon = _resource(b);
                 return new[] { ScienceTypeDoc.CreateScienceTypeDoc(b, id: StandInArmy.SCIENCE_TYPE_ID, scienceLvLimt: 10, scienceIconOffset: icon, scienceNameOffset: name) };
             });
             _addRows(b => new[] { _science(b, StandInArmy.SCIENCE_ID, 0), _science(b, StandInArmy.SCIENCE_ID + 1, 1) });
             _addRows(b =>
             {
                 StringOffset name = b.CreateString("Stargazing");
-                AstrologyTypeDoc.StartAstrologyIconVector(b, 1);
-                StructCommonResource.CreateStructCommonResource(b, 1, 1);
-                VectorOffset icon = b.EndVector();
+                VectorOffset icon = _resource(b);
                 return new[] { AstrologyTypeDoc.CreateAstrologyTypeDoc(b, id: StandInArmy.ASTROLOGY_TYPE_ID, astrologyIconOffset: icon, astrologyNameOffset: name,
                     skillLvMax: 10, scienceLvLimt: 10) };
             });

@@ -92,7 +92,7 @@ namespace DataMaker
         /// <summary> a resource as an item, with its icon and names (the shops' and the costs' windows show them) </summary>
         private static Offset<Item> _resourceItem(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name)
         {
-            return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: _icons(_b, Item.StartIconVector), nameKeyOffset: _b.CreateString(_name),
+            return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: _resource(_b), nameKeyOffset: _b.CreateString(_name),
                 desOffset: _b.CreateString(_name), itemNameOffset: _b.CreateString(_name));
         }
 
@@ -139,7 +139,7 @@ namespace DataMaker
             return b.SizedByteArray();
         }
 
-        /// <summary> a model or icon list of one entry 1/1 (the main city reads entry 0) </summary>
+        /// <summary> a model, icon or sprite list of one resource 1/1 (the readers take entry 0); every part's rows use it </summary>
         private static VectorOffset _resource(FlatBufferBuilder _b)
         {
             BuildingInfo.StartModelVector(_b, 1);

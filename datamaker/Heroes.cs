@@ -69,9 +69,7 @@ namespace DataMaker
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
             VectorOffset monsters = LevelDoc.CreateMonsterIdsListVector(b, new[] { ENEMY_TEAM });
-            LevelDoc.StartIconVector(b, 1);
-            StructCommonResource.CreateStructCommonResource(b, 1, 1);
-            VectorOffset icon = b.EndVector();
+            VectorOffset icon = _resource(b);
             Offset<LevelDoc> level = LevelDoc.CreateLevelDoc(b, id: StandInHeroes.LEVEL_ID, sceneChapterId: StandInHeroes.CHAPTER_ID,
                 dungeonsType: EnumDungeonsType.Normal, monsterIdsListOffset: monsters, nameOffset: b.CreateString("Level 1"), levelNum: 1,
                 iconOffset: icon, rewardShowOffset: LevelDoc.CreateRewardShowVector(b, new int[0]), energy: StandInHeroes.LEVEL_ENERGY,
@@ -103,9 +101,7 @@ namespace DataMaker
         /// <summary> an item of this part: its name and one icon </summary>
         private static Offset<Item> _heroItem(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name)
         {
-            Item.StartIconVector(_b, 1);
-            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
-            VectorOffset icon = _b.EndVector();
+            VectorOffset icon = _resource(_b);
             return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: icon, quality: EnumQuality.white,
                 nameKeyOffset: _b.CreateString(_name), itemNameOffset: _b.CreateString(_name));
         }
@@ -126,9 +122,7 @@ namespace DataMaker
             StructAttributeType.CreateStructAttributeType(b, EnumAttribute.heroPhyAtk, 10f);
             VectorOffset attr = b.EndVector();
             VectorOffset runes = HeroRuneStage.CreateRankTalListVector(b, StandInHeroes.RUNES);
-            HeroRuneStage.StartIconVector(b, 1);
-            StructCommonResource.CreateStructCommonResource(b, 1, 1);
-            VectorOffset icon = b.EndVector();
+            VectorOffset icon = _resource(b);
             Offset<HeroRuneStage> stage = HeroRuneStage.CreateHeroRuneStage(b, id: (int)EnumHeroType.None * 100 + 1, attributeTypeOffset: attr,
                 rankTalListOffset: runes, iconOffset: icon, costGold: 10);
             HeroRuneStageRefData.FinishHeroRuneStageRefDataBuffer(b, HeroRuneStageRefData.CreateHeroRuneStageRefData(b,
@@ -149,9 +143,7 @@ namespace DataMaker
                 HeroRune.StartCostMaterialListVector(b, 1);
                 StructCostMaterialList.CreateStructCostMaterialList(b, StandInHeroes.RUNE_MATERIAL, 1);
                 VectorOffset cost = b.EndVector();
-                HeroRune.StartIconVector(b, 1);
-                StructCommonResource.CreateStructCommonResource(b, 1, 1);
-                VectorOffset icon = b.EndVector();
+                VectorOffset icon = _resource(b);
                 runes[i] = HeroRune.CreateHeroRune(b, id: StandInHeroes.RUNES[i], attributeTypeOffset: attr, costMaterialListOffset: cost,
                     costGold: 10, iconOffset: icon);
             }

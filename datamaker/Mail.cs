@@ -15,11 +15,11 @@ namespace DataMaker
                 _item(b, StandInMail.BUNDLE_ITEM_ID, EnumItemType.ResBundle, "WoodBundle") });
             _addRows(b => new[] { SpeedUp.CreateSpeedUp(b, id: StandInMail.SPEED_UP_ITEM_ID, speedUpType: EnumSpeedUpType.General, time: 60) });
             _addRows(b => new[] { ResBundle.CreateResBundle(b, id: StandInMail.BUNDLE_ITEM_ID, itemType: EnumItemType.Wood, quantity: 100,
-                resIconOffset: _icons(b, ResBundle.StartResIconVector)) });
+                resIconOffset: _resource(b)) });
             _addRows(b =>
             {
                 StringOffset title = b.CreateString("MobBattleWinTitle"), content = b.CreateString("MobBattleWinContent");
-                VectorOffset bg = _icons(b, BattleReport.StartBgImageVector);
+                VectorOffset bg = _resource(b);
                 BattleReport.StartBattleReport(b);
                 BattleReport.AddId(b, (int)EnumBattleReport.MobBattle_Win);
                 BattleReport.AddType(b, EnumBattleReport.MobBattle_Win);
@@ -48,16 +48,8 @@ namespace DataMaker
         /// <summary> an item of the bag, with its icon 1/1 </summary>
         private static Offset<Item> _item(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name)
         {
-            return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: _icons(_b, Item.StartIconVector), quality: EnumQuality.green,
+            return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: _resource(_b), quality: EnumQuality.green,
                 nameKeyOffset: _b.CreateString(_name), diamondPrice: 10, desOffset: _b.CreateString(_name), itemNameOffset: _b.CreateString(_name), price: 10);
-        }
-
-        /// <summary> a list of one icon 1/1, started by _start </summary>
-        private static VectorOffset _icons(FlatBufferBuilder _b, System.Action<FlatBufferBuilder, int> _start)
-        {
-            _start(_b, 1);
-            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
-            return _b.EndVector();
         }
     }
 }

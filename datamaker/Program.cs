@@ -81,7 +81,7 @@ namespace DataMaker
             Offset<Vip> vip0 = Vip.CreateVip(b,
                 id: StandInStartingCity.VIP_LEVEL,
                 vipNameOffset: b.CreateString("VIP " + StandInStartingCity.VIP_LEVEL),
-                iconOffset: _icons(b, Vip.StartIconVector),
+                iconOffset: _resource(b),
                 vipBuildingQueueNum: 1,
                 vipScienceQueueNum: 1,
                 vipEnergyLimit: 100,
@@ -233,7 +233,7 @@ namespace DataMaker
         private static void _skillLevel()
         {
             _addRows(b => new[] { SkillLevel.CreateSkillLevel(b, id: ATTACK_SKILL, nameOffset: b.CreateString("Volley"), level: 1, actionTime: 800f,
-                iconOffset: _icon(b),
+                iconOffset: _resource(b),
                 castDistance: 600f, actionNameOffset: b.CreateString("attack")) });
         }
 

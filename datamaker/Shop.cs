@@ -17,7 +17,7 @@ namespace DataMaker
                 _building(b, StandInShop.MARKET_REF_ID, EnumBuildingType.Market, "Market"),
                 _building(b, StandInShop.ARENA_REF_ID, EnumBuildingType.Arena, "Arena") });
             _addRows(b => new[] {
-                Item.CreateItem(b, id: StandInShop.REWARD_ITEM, itemType: EnumItemType.Token, iconOffset: _icon(b), nameKeyOffset: b.CreateString("Token"),
+                Item.CreateItem(b, id: StandInShop.REWARD_ITEM, itemType: EnumItemType.Token, iconOffset: _resource(b), nameKeyOffset: b.CreateString("Token"),
                     desOffset: b.CreateString("Token"), itemNameOffset: b.CreateString("Token"), diamondPrice: 1) });
             _addRows(b => System.Array.ConvertAll((EnumShopType[])System.Enum.GetValues(typeof(EnumShopType)), t => Shop.CreateShop(b,
                 id: (int)t, refreshPriceOffset: Shop.CreateRefreshPriceVector(b, new[] { 10, 20 }), currencyId: StandInShop.GOLD_ITEM,
@@ -37,21 +37,21 @@ namespace DataMaker
             _signIn();
             _tasks();
             _addRows(b => new[] {
-                GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE, type: EnumGrandMapTitleType.Personal, iconOffset: _icon(b),
+                GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE, type: EnumGrandMapTitleType.Personal, iconOffset: _resource(b),
                     nameKeyOffset: b.CreateString("King"), titleBuffIdListOffset: _titleBuff(b)),
-                GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE + 1, type: EnumGrandMapTitleType.Personal, iconOffset: _icon(b),
+                GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE + 1, type: EnumGrandMapTitleType.Personal, iconOffset: _resource(b),
                     nameKeyOffset: b.CreateString("Minister"), titleBuffIdListOffset: _titleBuff(b)) });
             _addRows(b => new[] { ActivityTypeDoc.CreateActivityTypeDoc(b, id: StandInShop.ACTIVITY_ID, activityType: EnumActivityType.Resource,
-                nameOffset: b.CreateString("Gathering"), iconOffset: _icon(b), tipsOffset: b.CreateString("Gathering"), activityTime: 7, sortWeight: 1,
-                MailRewardTitleOffset: b.CreateString("Gathering"), activitySfxOffset: _icon(b)) });
+                nameOffset: b.CreateString("Gathering"), iconOffset: _resource(b), tipsOffset: b.CreateString("Gathering"), activityTime: 7, sortWeight: 1,
+                MailRewardTitleOffset: b.CreateString("Gathering"), activitySfxOffset: _resource(b)) });
         }
 
         private static void _gifts()
         {
             _addRows(b => new[] { GiftDoc.CreateGiftDoc(b, id: StandInShop.SALE_GIFT_ID, type: EnumGiftType.Activity, nameOffset: b.CreateString("Sale"),
                 desOffset: b.CreateString("Sale"), limit: 1, diamondNum: 100, itemOffset: _rewards(b, 5), guildRewardOffset: _rewards(b, 1),
-                backgroundOffset: _icon(b), dynamicOffset: _icon(b), promotionLabelOffset: _icon(b), labelTipsOffset: b.CreateString("Sale"),
-                DiscountLabelOffset: _icon(b)) });
+                backgroundOffset: _resource(b), dynamicOffset: _resource(b), promotionLabelOffset: _resource(b), labelTipsOffset: b.CreateString("Sale"),
+                DiscountLabelOffset: _resource(b)) });
             _addRows(b => new[] {
                 MonthGift.CreateMonthGift(b, id: StandInShop.HERO_MONTH_CARD, diamondNum: 300, dailyRewardOffset: _rewards(b, 1)),
                 MonthGift.CreateMonthGift(b, id: StandInShop.KING_MONTH_CARD, diamondNum: 300, dailyRewardOffset: _rewards(b, 2)) });
@@ -59,7 +59,7 @@ namespace DataMaker
             _addRows(b =>
             {
                 StringOffset name = b.CreateString("Trigger");
-                VectorOffset free = _rewards(b, 1), cost = _rewards(b, 10), guild = _rewards(b, 1), background = _icon(b);
+                VectorOffset free = _rewards(b, 1), cost = _rewards(b, 10), guild = _rewards(b, 1), background = _resource(b);
                 b.StartObject(7);
                 b.AddOffset(6, background.Value, 0);
                 b.AddOffset(4, guild.Value, 0);
@@ -88,7 +88,7 @@ namespace DataMaker
                 taskMainType: EnumTagType.MainLine, taskType: EnumTaskType.HeroShopBuy, requireListOffset: TaskListDoc.CreateRequireListVector(b, new[] { (int)EnumShopType.HeroShop, 1 }),
                 mainTaskType: EnumMainTaskType.GrowUp, rewardItemOffset: _rewards(b, 2))).ToArray());
             _addRows(b => new[] { TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.HeroShopBuy, taskType: EnumTaskType.HeroShopBuy,
-                taskNameOffset: b.CreateString("Buy"), taskDesOffset: b.CreateString("Buy"), taskIconOffset: _icon(b)) });
+                taskNameOffset: b.CreateString("Buy"), taskDesOffset: b.CreateString("Buy"), taskIconOffset: _resource(b)) });
             _addRows(b => new[] { TaskRecommendDoc.CreateTaskRecommendDoc(b, id: 1, taskId: StandInShop.TASK_NEXT, taskMainType: EnumTagType.MainLine) });
         }
 
@@ -97,14 +97,6 @@ namespace DataMaker
         {
             return BuildingInfo.CreateBuildingInfo(_b, id: _id, buildingType: _type, buildingNameOffset: _b.CreateString(_name), maxLevel: 1,
                 sizeX: 2, sizeY: 2, modelOffset: _resource(_b), mainBubbleOffset: _noBubble(_b), subBubbleOffset: _noBubble(_b), flyBubbleOffset: _noBubble(_b));
-        }
-
-        /// <summary> a list of one icon (a struct list of 8 bytes) 1/1 </summary>
-        private static VectorOffset _icon(FlatBufferBuilder _b)
-        {
-            _b.StartVector(8, 1, 4);
-            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
-            return _b.EndVector();
         }
 
         /// <summary> a reward list of _count reward items </summary>

@@ -19,7 +19,7 @@ namespace DataMaker
                 maxLevel: 1,
                 sizeX: 2,
                 sizeY: 2,
-                modelOffset: _insightEyeModel(b),
+                modelOffset: _resource(b),
                 mainBubbleOffset: _noBubble(b),
                 subBubbleOffset: _noBubble(b),
                 flyBubbleOffset: _noBubble(b)) });
@@ -35,22 +35,12 @@ namespace DataMaker
             _addRows(b =>
             {
                 StringOffset name = b.CreateString("#MoveCityScroll");
-                Item.StartIconVector(b, 1);
-                StructCommonResource.CreateStructCommonResource(b, 1, 1);
-                VectorOffset icon = b.EndVector();
+                VectorOffset icon = _resource(b);
                 return new[]
                 {
                     Item.CreateItem(b, id: MOVE_SCROLL_ITEM_ID, itemType: EnumItemType.SeniorMoveRoll, iconOffset: icon, nameKeyOffset: name, diamondPrice: 100),
                 };
             });
-        }
-
-        /// <summary> the insight eye's model: 1/1 </summary>
-        private static VectorOffset _insightEyeModel(FlatBufferBuilder _b)
-        {
-            BuildingInfo.StartModelVector(_b, 1);
-            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
-            return _b.EndVector();
         }
 
         /// <summary> the bookmarks a lord may keep </summary>
@@ -77,12 +67,8 @@ namespace DataMaker
         private static Offset<GrandMapObject> _mapObject(FlatBufferBuilder _b, int _id, string _name, int _occupy, EnumMapObjectElement _element, int _relateId)
         {
             StringOffset name = _b.CreateString(_name);
-            GrandMapObject.StartSpriteNameVector(_b, 1);
-            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
-            VectorOffset spriteName = _b.EndVector();
-            GrandMapObject.StartSpriteVector(_b, 1);
-            StructCommonResource.CreateStructCommonResource(_b, 1, 1);
-            VectorOffset sprite = _b.EndVector();
+            VectorOffset spriteName = _resource(_b);
+            VectorOffset sprite = _resource(_b);
             return GrandMapObject.CreateGrandMapObject(_b, id: _id, spriteNameOffset: spriteName, spriteOffset: sprite, nameOffset: name,
                 occupy: _occupy, mapObjectElement: _element, level: 1, relateId: _relateId);
         }
@@ -92,9 +78,7 @@ namespace DataMaker
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
             StringOffset name = b.CreateString("#bandits");
-            GrandMapMonster.StartSpriteVector(b, 1);
-            StructCommonResource.CreateStructCommonResource(b, 1, 1);
-            VectorOffset sprite = b.EndVector();
+            VectorOffset sprite = _resource(b);
             Offset<GrandMapMonster> monster = GrandMapMonster.CreateGrandMapMonster(b, id: 1, level: 1, spriteOffset: sprite, nameKeyOffset: name);
             VectorOffset rows = GrandMapMonster.CreateSortedVectorOfGrandMapMonster(b, new[] { monster });
             GrandMapMonsterRefData.FinishGrandMapMonsterRefDataBuffer(b, GrandMapMonsterRefData.CreateGrandMapMonsterRefData(b, rows));
