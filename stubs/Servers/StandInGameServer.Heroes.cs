@@ -1,10 +1,11 @@
 // Stand-in for the game server's answers of the Heroes part (heroes, equipment, teams and the campaign):
-// a hero's level (4/2) and star (4/8) one step up, a rune activated (4/5), an altar draw (27/2: a hero card),
-// equipment worn (14/1) and resolved (14/8, then the stones by 100/2 and the list by 14/15), a hero put in a
-// team (8/3, then the team's 8/9), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level
-// won (16/6, with its progress 16/5). Its account data: the lord at level 2 (a hero levels up to the lord's
-// level), a second hero (1002, in no team), the first hero's cards, rune stones, hero exp and two head pieces
-// (the equipment list 14/15, sent after the 1/2 answer).
+// a hero's level (4/2) and star (4/8) one step up, a rune activated (4/5), a rune stage up (4/6), an altar
+// draw (27/2: a hero card), equipment worn (14/1) and resolved (14/8, then the stones by 100/2 and the list by
+// 14/15), a hero put in a team (8/3, then the team's 8/9), the team's fighting heroes (8/13), the campaign's
+// levels (16/1) and a level won (16/6, with its progress 16/5). Its account data: the lord at level 2 (a hero
+// levels up to the lord's level), a second hero (1002, in no team, the five runes of its first rune stage
+// activated), the first hero's cards, rune stones, hero exp and two head pieces (the equipment list 14/15, sent
+// after the 1/2 answer).
 using System;
 using System.Collections.Generic;
 using GC2GS;
@@ -59,6 +60,14 @@ namespace StandInServers
             second.setLevel(1);
             second.setGrade(0);
             second.setStarLevel(StandInStartingCity.HERO_STAR_LEVEL);
+            // its first rune stage's five runes activated: the stage may go up (4/6)
+            for (int i = 0; i < StandInHeroes.RUNES.Length; i++)
+            {
+                GC2GS_RuneInfo rune = new GC2GS_RuneInfo();
+                rune.setIndex(i);
+                rune.setItemId(StandInHeroes.RUNES[i]);
+                second.getRuneList().Add(rune);
+            }
             heroes.Add(second);
             GC2GS_ItemInfo cards = new GC2GS_ItemInfo();
             cards.setItemId(StandInStartingCity.HERO_REF_ID);
@@ -159,6 +168,16 @@ namespace StandInServers
                 r.setGrade(hero.getGrade());
                 r.getRuneInfoList().AddRange(hero.getRuneList());
                 r.setRankTalId(rune.getItemId());
+                c.send(r);
+            });
+            // the hero's rune stage one up: its runes start anew
+            answer(4, 6, (c, req, account) =>
+            {
+                GC2GS_ActorInfo hero = account.hero(req.read<GC2GS_004_006_ActorUpgradeStage>().getActorItemId());
+                hero.setGrade(hero.getGrade() + 1);
+                hero.getRuneList().Clear();
+                GC2GS_004_006_ActorUpgradeStageRes r = (GC2GS_004_006_ActorUpgradeStageRes)replyTo(req);
+                r.setGrade(hero.getGrade());
                 c.send(r);
             });
             afterUserInfo((c, account) =>

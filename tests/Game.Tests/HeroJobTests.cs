@@ -29,14 +29,14 @@ namespace Game.Tests
                 return _m_start.log.FindIndex(_from, l => l.Contains("KEY: " + _key.ToLowerInvariant())) >= 0;
         }
 
-        // the hero list from the main window's hero button, the first hero's icon tapped: its details
-        private GUIWndHeroInfoNEW _openHero()
+        // the hero list from the main window's hero button, a hero's icon tapped (the first hero's by default): its details
+        private GUIWndHeroInfoNEW _openHero(int _hero = HERO)
         {
             GameStart.press(GUIWndMain.instance.wnd.btnHeroInfo);
             _m_start.tickUntil(() => GUIWndHeroListNew.instance.isShow);
             _m_start.ticks(3);
             GUIWndHeroIconListGrid grid = _part<GUIWndHeroIconListGrid>(GUIWndHeroListNew.instance, "wndHeroGrid");
-            int index = _part<List<HeroModule.DataHero>>(grid, "_m_lItemDataList").FindIndex(h => h.hero_id == HERO);
+            int index = _part<List<HeroModule.DataHero>>(grid, "_m_lItemDataList").FindIndex(h => h.hero_id == _hero);
             GameStart.press(grid.getIndexItem(index).wnd.btnSelect);
             GUIWndHeroInfoNEW info = SLGBasicUIWnd<GUIWndHeroInfoNEW, GUIMonoHeroInfoNEW>.instance;
             _m_start.tickUntil(() => info.isShow);
@@ -185,6 +185,22 @@ namespace Game.Tests
             GameStart.press(active.wnd.btnActive);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).RuneInfoList.Exists(r => r.getItemId() == StandInHeroes.RUNES[0]));
             Assert.Contains("Index: 0", Assert.Single(_m_start.sent("GC2GS_004_005_ActorRune")));
+            _closeHero(info);
+        }
+
+        // Rune stage up: the second hero holds the five runes of its next stage; the rune view's stage button opens
+        // the stage window, whose upgrade sends 4/6: the hero reaches stage 1, its runes to activate anew.
+        [Fact]
+        public void RuneStageUp()
+        {
+            GUIWndHeroInfoNEW info = _openHero(StandInHeroes.SECOND_HERO_ID);
+            GameStart.press(info.wnd.monoHeroRune.monoRuneView.btnSkillSelect);
+            GUIWndRuneStage stage = SLGBasicUIWnd<GUIWndRuneStage, GUIMonoRuneStage>.instance;
+            _m_start.tickUntil(() => stage.isShow);
+            GameStart.press(stage.wnd.btnUpgrade);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).RundStage == 1);
+            Assert.Empty(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).RuneInfoList);
+            Assert.False(stage.isShow);
             _closeHero(info);
         }
 
