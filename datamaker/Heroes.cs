@@ -1,5 +1,6 @@
 // Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, the lord's
-// level 2 in PlayerExp) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item).
+// level 2 in PlayerExp) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
+// task (PubTaskDoc).
 
 namespace DataMaker
 {
@@ -39,6 +40,9 @@ namespace DataMaker
             _addGeneral(b => g => General.AddBGMPvE(g, 10003));
             _write(_dir, "HeroRuneStage.bytes", _heroRuneStage());
             _write(_dir, "HeroRune.bytes", _heroRune());
+            // the guild pub's task: one hero of any power, for a short time, no requirement and no reward
+            _addRows(b => new[] { PubTaskDoc.CreatePubTaskDoc(b, id: StandInHeroes.PUB_TASK_ID, pubTaskNameOffset: b.CreateString("Pub Task"),
+                pubTaskTime: StandInHeroes.PUB_TASK_SEC, pubTaskNeedPowers: 0) });
         }
 
         /// <summary> the first chapter of the campaign: its one level, normal and elite, fought on the field scene 4/2 </summary>

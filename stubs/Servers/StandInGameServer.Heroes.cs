@@ -2,17 +2,20 @@
 // a hero's level (4/2) and star (4/8) one step up, a rune activated (4/5), a rune stage up (4/6), an altar
 // draw (27/2: a hero card), equipment worn (14/1) and resolved (14/8, then the stones by 100/2 and the list by
 // 14/15), a hero put in a team (8/3, then the team's 8/9), the team's fighting heroes (8/13), the campaign's
-// levels (16/1) and a level won (16/6, with its progress 16/5). Its account data: the lord at level 2 (a hero
+// levels (16/1) and a level won (16/6, with its progress 16/5), the guild pub's tasks (22/1) and one given to
+// heroes (22/2: its timer and the task's 22/4, running, then done). Its account data: the lord at level 2 (a hero
 // levels up to the lord's level), a second hero (1002, in no team, the five runes of its first rune stage
 // activated), the first hero's cards, rune stones, hero exp and two head pieces (the equipment list 14/15, sent
-// after the 1/2 answer).
+// after the 1/2 answer), one pub task to do.
 using System;
 using System.Collections.Generic;
+using ALBasicProtocolPack;
 using GC2GS;
 using GC2GS.p004_ActorOp;
 using GC2GS.p008_TeamOp;
 using GC2GS.p014_EquipOp;
 using GC2GS.p016_LevelOp;
+using GC2GS.p022_PubOp;
 using GC2GS.p027_AltarOp;
 using GC2GS.p100_NoticeOp;
 using US2FS;
@@ -42,6 +45,8 @@ namespace StandInServers
         public const int EQUIP_STONES = 2;
         /// <summary> the campaign's first chapter (ChapterDoc) and its level (LevelDoc), for a little energy </summary>
         public const int CHAPTER_ID = 1, LEVEL_ID = 101, LEVEL_ENERGY = 5;
+        /// <summary> the guild pub's task (PubTaskDoc key) for one hero, its time in seconds, and its timer (TimerTypeEnum.PubTask) </summary>
+        public const int PUB_TASK_ID = 13301, PUB_TASK_SEC = 2, TIMER_PUB_TASK = 24;
     }
 
     public sealed partial class StandInAccount
@@ -50,6 +55,8 @@ namespace StandInServers
         public readonly List<GC2GS_LevelInfo> levels = new List<GC2GS_LevelInfo>();
         /// <summary> the equipment (14/15 after the login) </summary>
         public readonly List<GC2GS_EquipInfo> equips = new List<GC2GS_EquipInfo>();
+        /// <summary> the guild pub's tasks to do or running (22/1) </summary>
+        public readonly List<GC2GS_PubTask> pubTasks = new List<GC2GS_PubTask>();
 
         partial void _startHeroes()
         {
@@ -78,6 +85,10 @@ namespace StandInServers
             stones.setQuanity(StandInHeroes.RUNES.Length);
             items.Add(stones);
             expStive = StandInHeroes.EXP_STIVE;
+            GC2GS_PubTask task = new GC2GS_PubTask();
+            task.setTaskSid(newUid());
+            task.setTaskRefId(StandInHeroes.PUB_TASK_ID);
+            pubTasks.Add(task);
             for (int i = 0; i < 2; i++)
             {
                 GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
@@ -130,6 +141,26 @@ namespace StandInServers
             fighting.setProperty(p);
             fighting.setPosIdx(_inTeam.getIndex());
             return fighting;
+        }
+
+        /// <summary> answers main/sub with a list the account keeps (read under its lock), in the reply's list </summary>
+        private void _answerList<TRes, T>(int _main, int _sub, Func<StandInAccount, List<T>> _list, Func<TRes, List<T>> _replyList)
+            where TRes : _IALProtocolStructure
+        {
+            answer(_main, _sub, (c, req, account) =>
+            {
+                TRes r = (TRes)replyTo(req);
+                lock (_list(account))
+                    _replyList(r).AddRange(_list(account));
+                c.send(r);
+            });
+        }
+
+        private static GC2GS_022_004_PubTaskUpdateRes _pubTaskUpdate(GC2GS_PubTask _task)
+        {
+            GC2GS_022_004_PubTaskUpdateRes update = new GC2GS_022_004_PubTaskUpdateRes();
+            update.getTaskList().Add(_task);
+            return update;
         }
 
         partial void _registerHeroes()
@@ -229,13 +260,30 @@ namespace StandInServers
                 gained.getItemList().Add(card);
                 c.send(gained);
             });
-            answer(16, 1, (c, req, account) =>
+            _answerList<GC2GS_022_001_PubTaskListRes, GC2GS_PubTask>(22, 1, a => a.pubTasks, r => r.getTaskList());
+            // a pub task given to the heroes of the request: its timer and the task running (22/4); when the time runs
+            // out, the timer ended and the task done (22/4), gone from the account
+            answer(22, 2, (c, req, account) =>
             {
-                GC2GS_016_001_LevelListRes r = (GC2GS_016_001_LevelListRes)replyTo(req);
-                lock (account.levels)
-                    r.getLevelInfos().AddRange(account.levels);
-                c.send(r);
+                GC2GS_022_002_PubTaskProcessing processing = req.read<GC2GS_022_002_PubTaskProcessing>();
+                GC2GS_PubTask task;
+                lock (account.pubTasks)
+                    task = account.pubTasks.Find(t => t.getTaskSid() == processing.getTaskSid());
+                task.setState(1);
+                task.getActorRef().AddRange(processing.getActorRefId());
+                c.send(replyTo(req));
+                c.send(_timer(StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), StandInHeroes.PUB_TASK_SEC));
+                c.send(_pubTaskUpdate(task));
+                later(StandInHeroes.PUB_TASK_SEC * 1000, () =>
+                {
+                    lock (account.pubTasks)
+                        account.pubTasks.Remove(task);
+                    task.setState(2);
+                    c.send(_timer(StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), 0));
+                    c.send(_pubTaskUpdate(task));
+                });
             });
+            _answerList<GC2GS_016_001_LevelListRes, GC2GS_LevelInfo>(16, 1, a => a.levels, r => r.getLevelInfos());
             // a level won: its progress (16/5), then the commit's answer with the team's heroes as they stand
             answer(16, 6, (c, req, account) =>
             {

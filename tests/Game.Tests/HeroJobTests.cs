@@ -254,6 +254,68 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
+        // Guild pub tasks: in a guild (the lord joins the free guild from the guild-less window if he is in none), the
+        // guild window lists the pub's task (22/1); the pub window's task opens its conditions, whose slot opens the
+        // hero choice: the first hero chosen and started (22/2), the task runs (its timer, 22/4) and ends (22/4), the
+        // hero free again. With no task left to do, the pub's refresh is refused ("PubTaskNotEnough").
+        [Fact]
+        public void GuildPubTask()
+        {
+            SLG.Guild.GuildMgr guilds = Singleton<SLG.Guild.GuildMgr>.instance;
+            bool joined = !guilds.IsGuildMember();
+            GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+            if (joined)
+            {
+                _m_start.tickUntil(() => GUIWndGuildNone.instance.isShow);
+                GameStart.press(GUIWndGuildNone.instance.wnd.btnJoinGuild);
+                _m_start.tickUntil(() => GUIWndGuildNoneBehavior.instance.isShow && guilds.guildJoinList.Count > 0);
+                _m_start.ticks(5);
+                GameStart.press(GUIWndGuildNoneBehavior.instance.wnd.subMonoJoin.monoJoinGrid.GetComponentsInChildren<GUIMonoGuildListItem>()
+                    .First(r => r.txtGuildName.text.Contains(StandInSocial.FREE_GUILD_NAME)).btnJoin);
+                _m_start.tickUntil(() => guilds.IsGuildMember());
+                GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+            }
+            GuildPubMgr pubTasks = Singleton<GuildPubMgr>.instance;
+            _m_start.tickUntil(() => GUIWndGuild.instance.isShow && pubTasks.pubTaskDic.Count == 1);
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildPub);
+            GUIWndGuildPub pub = SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance;
+            _m_start.tickUntil(() => pub.isShow);
+            GUIWndGuildPubContainer tasks = _part<GUIWndGuildPubContainer>(pub, "wndContainer");
+            GameStart.press(_part<List<GUIWndGuildPubItem>>(tasks, "_m_lItemWndList")[0].wnd.btnSelect);
+            GUIWndPubTaskConditions conditions = GUIWndPubTaskConditions.instance;
+            _m_start.tickUntil(() => conditions.isShow);
+            GameStart.press(conditions.wnd.monoItemList[0].btnClick);
+            _m_start.ticks(3);
+            GUIWndHeroSelectNewGrid heroes = _part<GUIWndHeroSelectNewGrid>(_part<GUIWndSubHeroSelect>(conditions, "wndSubHeroSelect"), "wndHeroSelectNewGrid");
+            int index = _part<List<HeroModule.DataHero>>(heroes, "_m_lItemDataList").FindIndex(h => h.hero_id == HERO);
+            GameStart.press(heroes.getIndexItem(index).wnd.btnSelected);
+            GameStart.press(conditions.wnd.btnStart);
+            _m_start.tickUntil(() => pubTasks.inActionHeroList.Contains(HERO));
+            _m_start.tickUntil(() => pubTasks.pubTaskDic.Count == 0 && !pubTasks.inActionHeroList.Contains(HERO));
+            Assert.Contains("ActorRefId:[size:1[" + HERO + "]]", Assert.Single(_m_start.sent("GC2GS_022_002_PubTaskProcessing")));
+
+            int from = _m_start.log.Count;
+            GameStart.press(pub.wnd.btnRefresh);
+            _m_start.ticks(5);
+            Assert.True(_tipShown("PubTaskNotEnough", from));
+            Assert.Empty(_m_start.sent("GC2GS_022_005_PubTaskCrystalRefresh"));
+            GameStart.press(pub.wnd.btnClose);
+            if (joined)
+            {
+                // the guild left as joined: its manage window's exit, confirmed
+                GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
+                _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
+                GameStart.press(GUIWndGuildManage.instance.wnd.btnGuildExit);
+                _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+                GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+                _m_start.tickUntil(() => !guilds.IsGuildMember() && !GUIWndGuild.instance.isShow);
+                GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
+            }
+            else
+                GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            _m_start.ticks(3);
+        }
+
         // The altar draw: the altar window opened as the altar building's menu opens it; its window has no draw
         // button, so the first draw is the call the tree makes (DrawCardMgr.Send_027_002_AltarHero): 27/2 answers
         // the first hero's card, the altar's effect plays and the result window shows it, the card in the bag
