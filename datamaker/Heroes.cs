@@ -1,6 +1,6 @@
 // Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, the lord's
 // level 2 in PlayerExp) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
-// task (PubTaskDoc).
+// task (PubTaskDoc), the forge building and its artifact (BuildingInfo, Item, EquipInfo, ArtifactUpDoc).
 
 namespace DataMaker
 {
@@ -15,7 +15,12 @@ namespace DataMaker
             _write(_dir, "HeroExp.bytes", _heroExp());
             _addRows(b => new[] { PlayerExp.CreatePlayerExp(b, id: StandInHeroes.LORD_LEVEL, exp: 200, heroLv: StandInHeroes.LORD_LEVEL) });
             _addRows(b => new[] { _heroItem(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"),
-                _heroItem(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _heroItem(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap") });
+                _heroItem(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _heroItem(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap"),
+                _heroItem(b, StandInHeroes.ARTIFACT_ID, EnumItemType.Artifact, "Archer Horn", EnumQuality.red) });
+            // the treasure (forge) building, and what forging the artifact costs: a little gold, a short time
+            _addRows(b => new[] { _building(b, StandInHeroes.FORGE_REF_ID, EnumBuildingType.Froge, "Forge") });
+            _addRows(b => new[] { ArtifactUpDoc.CreateArtifactUpDoc(b, id: StandInHeroes.ARTIFACT_ID, quality: EnumQuality.red, costGold: 10,
+                costTime: StandInHeroes.FORGE_SEC) });
             _write(_dir, "EquipInfo.bytes", _equipInfo());
             _addGeneral(b =>
             {
@@ -82,7 +87,7 @@ namespace DataMaker
             return b.SizedByteArray();
         }
 
-        /// <summary> the account's piece of equipment: a head piece of a little defence </summary>
+        /// <summary> the account's piece of equipment, a head piece of a little defence, and the artifact to forge (no attributes, no skill) </summary>
         private static byte[] _equipInfo()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
@@ -98,15 +103,17 @@ namespace DataMaker
             VectorOffset decomposition = b.EndVector();
             Offset<EquipInfo> equip = EquipInfo.CreateEquipInfo(b, id: StandInHeroes.EQUIP_ID, baseValueOffset: baseValue, upValueOffset: upValue,
                 EquipType: EnumItemType.Equip, Slot: EnumEquipSlot.Head, skillIDOffset: EquipInfo.CreateSkillIDVector(b, new int[0]), decompositionOffset: decomposition);
-            EquipInfoRefData.FinishEquipInfoRefDataBuffer(b, EquipInfoRefData.CreateEquipInfoRefData(b, EquipInfo.CreateSortedVectorOfEquipInfo(b, new[] { equip })));
+            Offset<EquipInfo> artifact = EquipInfo.CreateEquipInfo(b, id: StandInHeroes.ARTIFACT_ID, EquipType: EnumItemType.Artifact,
+                skillIDOffset: EquipInfo.CreateSkillIDVector(b, new int[0]));
+            EquipInfoRefData.FinishEquipInfoRefDataBuffer(b, EquipInfoRefData.CreateEquipInfoRefData(b, EquipInfo.CreateSortedVectorOfEquipInfo(b, new[] { equip, artifact })));
             return b.SizedByteArray();
         }
 
         /// <summary> an item of this part: its name and one icon </summary>
-        private static Offset<Item> _heroItem(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name)
+        private static Offset<Item> _heroItem(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name, EnumQuality _quality = EnumQuality.white)
         {
             VectorOffset icon = _resource(_b);
-            return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: icon, quality: EnumQuality.white,
+            return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: icon, quality: _quality,
                 nameKeyOffset: _b.CreateString(_name), itemNameOffset: _b.CreateString(_name));
         }
 

@@ -1,12 +1,13 @@
 // Stand-in for the game server's answers of the Heroes part (heroes, equipment, teams and the campaign):
 // a hero's level (4/2) and star (4/8) one step up, a rune activated (4/5), a rune stage up (4/6), an altar
 // draw (27/2: a hero card), equipment worn (14/1) and resolved (14/8, then the stones by 100/2 and the list by
-// 14/15), a hero put in a team (8/3, then the team's 8/9), the team's fighting heroes (8/13), the campaign's
-// levels (16/1) and a level won (16/6, with its progress 16/5), the guild pub's tasks (22/1) and one given to
-// heroes (22/2: its timer and the task's 22/4, running, then done). Its account data: the lord at level 2 (a hero
-// levels up to the lord's level), a second hero (1002, in no team, the five runes of its first rune stage
-// activated), the first hero's cards, rune stones, hero exp and two head pieces (the equipment list 14/15, sent
-// after the 1/2 answer), one pub task to do.
+// 14/15), an artifact forged (14/9: its timer; at its end the artifact by 100/2 and 14/14), a hero put in a team
+// (8/3, then the team's 8/9), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level won
+// (16/6, with its progress 16/5), the guild pub's tasks (22/1) and one given to heroes (22/2: its timer and the
+// task's 22/4, running, then done). Its account data: the lord at level 2 (a hero levels up to the lord's
+// level), a second hero (1002, in no team, the five runes of its first rune stage activated), the first hero's
+// cards, rune stones, hero exp and two head pieces (the equipment list 14/15, sent after the 1/2 answer), one pub
+// task to do, the treasure (forge) building.
 using System;
 using System.Collections.Generic;
 using ALBasicProtocolPack;
@@ -47,6 +48,9 @@ namespace StandInServers
         public const int CHAPTER_ID = 1, LEVEL_ID = 101, LEVEL_ENERGY = 5;
         /// <summary> the guild pub's task (PubTaskDoc key) for one hero, its time in seconds, and its timer (TimerTypeEnum.PubTask) </summary>
         public const int PUB_TASK_ID = 13301, PUB_TASK_SEC = 2, TIMER_PUB_TASK = 24;
+        /// <summary> the treasure (forge) building (BuildingInfo), the red artifact it forges (Item, EquipInfo, ArtifactUpDoc), the
+        /// forging's time in seconds and its timer (TimerTypeEnum.EquipForging) </summary>
+        public const int FORGE_REF_ID = 2201, ARTIFACT_ID = 13401, FORGE_SEC = 2, TIMER_FORGE = 23;
     }
 
     public sealed partial class StandInAccount
@@ -85,6 +89,7 @@ namespace StandInServers
             stones.setQuanity(StandInHeroes.RUNES.Length);
             items.Add(stones);
             expStive = StandInHeroes.EXP_STIVE;
+            addBuilding(StandInHeroes.FORGE_REF_ID, 0, 0, new byte[0]);
             GC2GS_PubTask task = new GC2GS_PubTask();
             task.setTaskSid(newUid());
             task.setTaskRefId(StandInHeroes.PUB_TASK_ID);
@@ -234,8 +239,7 @@ namespace StandInServers
                 GC2GS_ItemInfo stones = new GC2GS_ItemInfo();
                 stones.setItemId(StandInHeroes.RUNE_MATERIAL);
                 stones.setQuanity(resolved * StandInHeroes.EQUIP_STONES);
-                account.items.Find(i => i.getItemId() == StandInHeroes.RUNE_MATERIAL).setQuanity(
-                    account.items.Find(i => i.getItemId() == StandInHeroes.RUNE_MATERIAL).getQuanity() + stones.getQuanity());
+                account.addItem(StandInHeroes.RUNE_MATERIAL, stones.getQuanity());
                 GC2GS_014_008_EquipResolveRes r = (GC2GS_014_008_EquipResolveRes)replyTo(req);
                 r.getItems().Add(stones);
                 c.send(r);
@@ -281,6 +285,28 @@ namespace StandInServers
                     task.setState(2);
                     c.send(_timer(StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), 0));
                     c.send(_pubTaskUpdate(task));
+                });
+            });
+            // an artifact forged: its timer; when the time runs out, the timer ended, the artifact into the bag (100/2)
+            // and the end push 14/14
+            answer(14, 9, (c, req, account) =>
+            {
+                int refId = req.read<GC2GS_014_009_EquipForge>().getRefId();
+                c.send(replyTo(req));
+                c.send(_timer(StandInHeroes.TIMER_FORGE, refId, StandInHeroes.FORGE_SEC));
+                later(StandInHeroes.FORGE_SEC * 1000, () =>
+                {
+                    GC2GS_ItemInfo artifact = new GC2GS_ItemInfo();
+                    artifact.setItemId(refId);
+                    artifact.setQuanity(1);
+                    account.addItem(refId, 1);
+                    c.send(_timer(StandInHeroes.TIMER_FORGE, refId, 0));
+                    GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
+                    gained.getItemList().Add(artifact);
+                    c.send(gained);
+                    GC2GS_014_014_EquipForgeSucRes end = new GC2GS_014_014_EquipForgeSucRes();
+                    end.setRefId(refId);
+                    c.send(end);
                 });
             });
             _answerList<GC2GS_016_001_LevelListRes, GC2GS_LevelInfo>(16, 1, a => a.levels, r => r.getLevelInfos());

@@ -316,6 +316,35 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
+        // Forging: the treasure window (opened as the forge building's menu opens it); its forge button opens the
+        // choice of artifacts (the red tab, its artifact chosen), whose forge opens the forge window; its forge sends
+        // 14/9: the forging's timer runs, and at its end the artifact comes into the bag (100/2) and 14/14 tells it.
+        [Fact]
+        public void ForgeAnArtifact()
+        {
+            GUIWndBuildingTreasure.instance.OpenWnd();
+            _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow);
+            GameStart.press(GUIWndBuildingTreasure.instance.wnd.btnForge);
+            GUIWndBuildingTreasureForgeSelect select = GUIWndBuildingTreasureForgeSelect.instance;
+            _m_start.tickUntil(() => select.isShow);
+            _m_start.ticks(3);
+            GameStart.press(select.wnd.btnForge);
+            GUIWndBuildingTreasureForge forge = GUIWndBuildingTreasureForge.instance;
+            _m_start.tickUntil(() => forge.isShow);
+            int from = _m_start.log.Count;
+            GameStart.press(forge.wnd.btnForge);
+            _m_start.tickUntil(() => ItemMgr.instance.artifactTimerInfo?.getRemainSec() > 0);
+            Assert.Equal(StandInHeroes.ARTIFACT_ID, ItemMgr.instance.artifactTimerInfo.getObjectId());
+            Assert.True(forge.wnd.goForgeTime.activeSelf);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.ARTIFACT_ID) == 1 && _tipShown("TreasureForgingSuccess", from));
+            Assert.False(forge.wnd.goForgeTime.activeSelf);
+            GameStart.press(forge.wnd.btnClose);
+            GameStart.press(select.wnd.btnClose);
+            _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow);
+            GameStart.press(GUIWndBuildingTreasure.instance.wnd.btnClose);
+            _m_start.ticks(3);
+        }
+
         // The altar draw: the altar window opened as the altar building's menu opens it; its window has no draw
         // button, so the first draw is the call the tree makes (DrawCardMgr.Send_027_002_AltarHero): 27/2 answers
         // the first hero's card, the altar's effect plays and the result window shows it, the card in the bag
