@@ -1,17 +1,22 @@
 // Stand-in for the game server's answers of the Heroes part (heroes, equipment, teams and the campaign):
-// a hero's level (4/2) and star (4/8) one step up, a rune activated (4/5), an altar draw (27/2: a hero card),
-// equipment worn (14/1) and resolved (14/8, then the stones by 100/2 and the list by 14/15), a hero put in a
-// team (8/3, then the team's 8/9), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level
-// won (16/6, with its progress 16/5). Its account data: the lord at level 2 (a hero levels up to the lord's
-// level), a second hero (1002, in no team), the first hero's cards, rune stones, hero exp and two head pieces
-// (the equipment list 14/15, sent after the 1/2 answer).
+// a hero's level (4/2) and star (4/8) one step up, a rune activated (4/5), a rune stage up (4/6), an altar
+// draw (27/2: a hero card), equipment worn (14/1) and resolved (14/8, then the stones by 100/2 and the list by
+// 14/15), an artifact forged (14/9: its timer; at its end the artifact by 100/2 and 14/14), a hero put in a team
+// (8/3, then the team's 8/9), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level won
+// (16/6, with its progress 16/5), the guild pub's tasks (22/1) and one given to heroes (22/2: its timer and the
+// task's 22/4, running, then done). Its account data: the lord at level 2 (a hero levels up to the lord's
+// level), a second hero (1002, in no team, the five runes of its first rune stage activated), the first hero's
+// cards, rune stones, hero exp and two head pieces (the equipment list 14/15, sent after the 1/2 answer), one pub
+// task to do, the treasure (forge) building.
 using System;
 using System.Collections.Generic;
+using ALBasicProtocolPack;
 using GC2GS;
 using GC2GS.p004_ActorOp;
 using GC2GS.p008_TeamOp;
 using GC2GS.p014_EquipOp;
 using GC2GS.p016_LevelOp;
+using GC2GS.p022_PubOp;
 using GC2GS.p027_AltarOp;
 using GC2GS.p100_NoticeOp;
 using US2FS;
@@ -41,6 +46,11 @@ namespace StandInServers
         public const int EQUIP_STONES = 2;
         /// <summary> the campaign's first chapter (ChapterDoc) and its level (LevelDoc), for a little energy </summary>
         public const int CHAPTER_ID = 1, LEVEL_ID = 101, LEVEL_ENERGY = 5;
+        /// <summary> the guild pub's task (PubTaskDoc key) for one hero, its time in seconds, and its timer (TimerTypeEnum.PubTask) </summary>
+        public const int PUB_TASK_ID = 13301, PUB_TASK_SEC = 2, TIMER_PUB_TASK = 24;
+        /// <summary> the treasure (forge) building (BuildingInfo), the red artifact it forges (Item, EquipInfo, ArtifactUpDoc), the
+        /// forging's time in seconds and its timer (TimerTypeEnum.EquipForging) </summary>
+        public const int FORGE_REF_ID = 2201, ARTIFACT_ID = 13401, FORGE_SEC = 2, TIMER_FORGE = 23;
     }
 
     public sealed partial class StandInAccount
@@ -49,6 +59,8 @@ namespace StandInServers
         public readonly List<GC2GS_LevelInfo> levels = new List<GC2GS_LevelInfo>();
         /// <summary> the equipment (14/15 after the login) </summary>
         public readonly List<GC2GS_EquipInfo> equips = new List<GC2GS_EquipInfo>();
+        /// <summary> the guild pub's tasks to do or running (22/1) </summary>
+        public readonly List<GC2GS_PubTask> pubTasks = new List<GC2GS_PubTask>();
 
         partial void _startHeroes()
         {
@@ -59,6 +71,14 @@ namespace StandInServers
             second.setLevel(1);
             second.setGrade(0);
             second.setStarLevel(StandInStartingCity.HERO_STAR_LEVEL);
+            // its first rune stage's five runes activated: the stage may go up (4/6)
+            for (int i = 0; i < StandInHeroes.RUNES.Length; i++)
+            {
+                GC2GS_RuneInfo rune = new GC2GS_RuneInfo();
+                rune.setIndex(i);
+                rune.setItemId(StandInHeroes.RUNES[i]);
+                second.getRuneList().Add(rune);
+            }
             heroes.Add(second);
             GC2GS_ItemInfo cards = new GC2GS_ItemInfo();
             cards.setItemId(StandInStartingCity.HERO_REF_ID);
@@ -69,6 +89,11 @@ namespace StandInServers
             stones.setQuanity(StandInHeroes.RUNES.Length);
             items.Add(stones);
             expStive = StandInHeroes.EXP_STIVE;
+            addBuilding(StandInHeroes.FORGE_REF_ID, 0, 0, new byte[0]);
+            GC2GS_PubTask task = new GC2GS_PubTask();
+            task.setTaskSid(newUid());
+            task.setTaskRefId(StandInHeroes.PUB_TASK_ID);
+            pubTasks.Add(task);
             for (int i = 0; i < 2; i++)
             {
                 GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
@@ -123,6 +148,26 @@ namespace StandInServers
             return fighting;
         }
 
+        /// <summary> answers main/sub with a list the account keeps (read under its lock), in the reply's list </summary>
+        private void _answerList<TRes, T>(int _main, int _sub, Func<StandInAccount, List<T>> _list, Func<TRes, List<T>> _replyList)
+            where TRes : _IALProtocolStructure
+        {
+            answer(_main, _sub, (c, req, account) =>
+            {
+                TRes r = (TRes)replyTo(req);
+                lock (_list(account))
+                    _replyList(r).AddRange(_list(account));
+                c.send(r);
+            });
+        }
+
+        private static GC2GS_022_004_PubTaskUpdateRes _pubTaskUpdate(GC2GS_PubTask _task)
+        {
+            GC2GS_022_004_PubTaskUpdateRes update = new GC2GS_022_004_PubTaskUpdateRes();
+            update.getTaskList().Add(_task);
+            return update;
+        }
+
         partial void _registerHeroes()
         {
             answer(4, 2, (c, req, account) =>
@@ -161,6 +206,16 @@ namespace StandInServers
                 r.setRankTalId(rune.getItemId());
                 c.send(r);
             });
+            // the hero's rune stage one up: its runes start anew
+            answer(4, 6, (c, req, account) =>
+            {
+                GC2GS_ActorInfo hero = account.hero(req.read<GC2GS_004_006_ActorUpgradeStage>().getActorItemId());
+                hero.setGrade(hero.getGrade() + 1);
+                hero.getRuneList().Clear();
+                GC2GS_004_006_ActorUpgradeStageRes r = (GC2GS_004_006_ActorUpgradeStageRes)replyTo(req);
+                r.setGrade(hero.getGrade());
+                c.send(r);
+            });
             afterUserInfo((c, account) =>
             {
                 GC2GS_014_015_EquipListRes list = new GC2GS_014_015_EquipListRes();
@@ -184,8 +239,7 @@ namespace StandInServers
                 GC2GS_ItemInfo stones = new GC2GS_ItemInfo();
                 stones.setItemId(StandInHeroes.RUNE_MATERIAL);
                 stones.setQuanity(resolved * StandInHeroes.EQUIP_STONES);
-                account.items.Find(i => i.getItemId() == StandInHeroes.RUNE_MATERIAL).setQuanity(
-                    account.items.Find(i => i.getItemId() == StandInHeroes.RUNE_MATERIAL).getQuanity() + stones.getQuanity());
+                account.addItem(StandInHeroes.RUNE_MATERIAL, stones.getQuanity());
                 GC2GS_014_008_EquipResolveRes r = (GC2GS_014_008_EquipResolveRes)replyTo(req);
                 r.getItems().Add(stones);
                 c.send(r);
@@ -210,13 +264,52 @@ namespace StandInServers
                 gained.getItemList().Add(card);
                 c.send(gained);
             });
-            answer(16, 1, (c, req, account) =>
+            _answerList<GC2GS_022_001_PubTaskListRes, GC2GS_PubTask>(22, 1, a => a.pubTasks, r => r.getTaskList());
+            // a pub task given to the heroes of the request: its timer and the task running (22/4); when the time runs
+            // out, the timer ended and the task done (22/4), gone from the account
+            answer(22, 2, (c, req, account) =>
             {
-                GC2GS_016_001_LevelListRes r = (GC2GS_016_001_LevelListRes)replyTo(req);
-                lock (account.levels)
-                    r.getLevelInfos().AddRange(account.levels);
-                c.send(r);
+                GC2GS_022_002_PubTaskProcessing processing = req.read<GC2GS_022_002_PubTaskProcessing>();
+                GC2GS_PubTask task;
+                lock (account.pubTasks)
+                    task = account.pubTasks.Find(t => t.getTaskSid() == processing.getTaskSid());
+                task.setState(1);
+                task.getActorRef().AddRange(processing.getActorRefId());
+                c.send(replyTo(req));
+                c.send(_timer(StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), StandInHeroes.PUB_TASK_SEC));
+                c.send(_pubTaskUpdate(task));
+                later(StandInHeroes.PUB_TASK_SEC * 1000, () =>
+                {
+                    lock (account.pubTasks)
+                        account.pubTasks.Remove(task);
+                    task.setState(2);
+                    c.send(_timer(StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), 0));
+                    c.send(_pubTaskUpdate(task));
+                });
             });
+            // an artifact forged: its timer; when the time runs out, the timer ended, the artifact into the bag (100/2)
+            // and the end push 14/14
+            answer(14, 9, (c, req, account) =>
+            {
+                int refId = req.read<GC2GS_014_009_EquipForge>().getRefId();
+                c.send(replyTo(req));
+                c.send(_timer(StandInHeroes.TIMER_FORGE, refId, StandInHeroes.FORGE_SEC));
+                later(StandInHeroes.FORGE_SEC * 1000, () =>
+                {
+                    GC2GS_ItemInfo artifact = new GC2GS_ItemInfo();
+                    artifact.setItemId(refId);
+                    artifact.setQuanity(1);
+                    account.addItem(refId, 1);
+                    c.send(_timer(StandInHeroes.TIMER_FORGE, refId, 0));
+                    GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
+                    gained.getItemList().Add(artifact);
+                    c.send(gained);
+                    GC2GS_014_014_EquipForgeSucRes end = new GC2GS_014_014_EquipForgeSucRes();
+                    end.setRefId(refId);
+                    c.send(end);
+                });
+            });
+            _answerList<GC2GS_016_001_LevelListRes, GC2GS_LevelInfo>(16, 1, a => a.levels, r => r.getLevelInfos());
             // a level won: its progress (16/5), then the commit's answer with the team's heroes as they stand
             answer(16, 6, (c, req, account) =>
             {

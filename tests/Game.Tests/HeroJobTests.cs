@@ -29,14 +29,14 @@ namespace Game.Tests
                 return _m_start.log.FindIndex(_from, l => l.Contains("KEY: " + _key.ToLowerInvariant())) >= 0;
         }
 
-        // the hero list from the main window's hero button, the first hero's icon tapped: its details
-        private GUIWndHeroInfoNEW _openHero()
+        // the hero list from the main window's hero button, a hero's icon tapped (the first hero's by default): its details
+        private GUIWndHeroInfoNEW _openHero(int _hero = HERO)
         {
             GameStart.press(GUIWndMain.instance.wnd.btnHeroInfo);
             _m_start.tickUntil(() => GUIWndHeroListNew.instance.isShow);
             _m_start.ticks(3);
             GUIWndHeroIconListGrid grid = _part<GUIWndHeroIconListGrid>(GUIWndHeroListNew.instance, "wndHeroGrid");
-            int index = _part<List<HeroModule.DataHero>>(grid, "_m_lItemDataList").FindIndex(h => h.hero_id == HERO);
+            int index = _part<List<HeroModule.DataHero>>(grid, "_m_lItemDataList").FindIndex(h => h.hero_id == _hero);
             GameStart.press(grid.getIndexItem(index).wnd.btnSelect);
             GUIWndHeroInfoNEW info = SLGBasicUIWnd<GUIWndHeroInfoNEW, GUIMonoHeroInfoNEW>.instance;
             _m_start.tickUntil(() => info.isShow);
@@ -188,6 +188,22 @@ namespace Game.Tests
             _closeHero(info);
         }
 
+        // Rune stage up: the second hero holds the five runes of its next stage; the rune view's stage button opens
+        // the stage window, whose upgrade sends 4/6: the hero reaches stage 1, its runes to activate anew.
+        [Fact]
+        public void RuneStageUp()
+        {
+            GUIWndHeroInfoNEW info = _openHero(StandInHeroes.SECOND_HERO_ID);
+            GameStart.press(info.wnd.monoHeroRune.monoRuneView.btnSkillSelect);
+            GUIWndRuneStage stage = SLGBasicUIWnd<GUIWndRuneStage, GUIMonoRuneStage>.instance;
+            _m_start.tickUntil(() => stage.isShow);
+            GameStart.press(stage.wnd.btnUpgrade);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).RundStage == 1);
+            Assert.Empty(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).RuneInfoList);
+            Assert.False(stage.isShow);
+            _closeHero(info);
+        }
+
         // Wearing equipment: the equipment tab's auto-wear puts the account's head piece on the hero (14/1); with
         // nothing better left, the next press is refused ("EquipNoReplace").
         [Fact]
@@ -235,6 +251,97 @@ namespace Game.Tests
             _m_start.tickUntil(() => ItemMgr.instance.equipList.Count == pieces - 1);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) == stones + StandInHeroes.EQUIP_STONES);
             GameStart.press(recycle.wnd.btnClose);
+            _m_start.ticks(3);
+        }
+
+        // Guild pub tasks: in a guild (the lord joins the free guild from the guild-less window if he is in none), the
+        // guild window lists the pub's task (22/1); the pub window's task opens its conditions, whose slot opens the
+        // hero choice: the first hero chosen and started (22/2), the task runs (its timer, 22/4) and ends (22/4), the
+        // hero free again. With no task left to do, the pub's refresh is refused ("PubTaskNotEnough").
+        [Fact]
+        public void GuildPubTask()
+        {
+            SLG.Guild.GuildMgr guilds = Singleton<SLG.Guild.GuildMgr>.instance;
+            bool joined = !guilds.IsGuildMember();
+            GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+            if (joined)
+            {
+                _m_start.tickUntil(() => GUIWndGuildNone.instance.isShow);
+                GameStart.press(GUIWndGuildNone.instance.wnd.btnJoinGuild);
+                _m_start.tickUntil(() => GUIWndGuildNoneBehavior.instance.isShow && guilds.guildJoinList.Count > 0);
+                _m_start.ticks(5);
+                GameStart.press(GUIWndGuildNoneBehavior.instance.wnd.subMonoJoin.monoJoinGrid.GetComponentsInChildren<GUIMonoGuildListItem>()
+                    .First(r => r.txtGuildName.text.Contains(StandInSocial.FREE_GUILD_NAME)).btnJoin);
+                _m_start.tickUntil(() => guilds.IsGuildMember());
+                GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+            }
+            GuildPubMgr pubTasks = Singleton<GuildPubMgr>.instance;
+            _m_start.tickUntil(() => GUIWndGuild.instance.isShow && pubTasks.pubTaskDic.Count == 1);
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildPub);
+            GUIWndGuildPub pub = SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance;
+            _m_start.tickUntil(() => pub.isShow);
+            GUIWndGuildPubContainer tasks = _part<GUIWndGuildPubContainer>(pub, "wndContainer");
+            GameStart.press(_part<List<GUIWndGuildPubItem>>(tasks, "_m_lItemWndList")[0].wnd.btnSelect);
+            GUIWndPubTaskConditions conditions = GUIWndPubTaskConditions.instance;
+            _m_start.tickUntil(() => conditions.isShow);
+            GameStart.press(conditions.wnd.monoItemList[0].btnClick);
+            _m_start.ticks(3);
+            GUIWndHeroSelectNewGrid heroes = _part<GUIWndHeroSelectNewGrid>(_part<GUIWndSubHeroSelect>(conditions, "wndSubHeroSelect"), "wndHeroSelectNewGrid");
+            int index = _part<List<HeroModule.DataHero>>(heroes, "_m_lItemDataList").FindIndex(h => h.hero_id == HERO);
+            GameStart.press(heroes.getIndexItem(index).wnd.btnSelected);
+            GameStart.press(conditions.wnd.btnStart);
+            _m_start.tickUntil(() => pubTasks.inActionHeroList.Contains(HERO));
+            _m_start.tickUntil(() => pubTasks.pubTaskDic.Count == 0 && !pubTasks.inActionHeroList.Contains(HERO));
+            Assert.Contains("ActorRefId:[size:1[" + HERO + "]]", Assert.Single(_m_start.sent("GC2GS_022_002_PubTaskProcessing")));
+
+            int from = _m_start.log.Count;
+            GameStart.press(pub.wnd.btnRefresh);
+            _m_start.ticks(5);
+            Assert.True(_tipShown("PubTaskNotEnough", from));
+            Assert.Empty(_m_start.sent("GC2GS_022_005_PubTaskCrystalRefresh"));
+            GameStart.press(pub.wnd.btnClose);
+            if (joined)
+            {
+                // the guild left as joined: its manage window's exit, confirmed
+                GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
+                _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
+                GameStart.press(GUIWndGuildManage.instance.wnd.btnGuildExit);
+                _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+                GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+                _m_start.tickUntil(() => !guilds.IsGuildMember() && !GUIWndGuild.instance.isShow);
+                GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
+            }
+            else
+                GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            _m_start.ticks(3);
+        }
+
+        // Forging: the treasure window (opened as the forge building's menu opens it); its forge button opens the
+        // choice of artifacts (the red tab, its artifact chosen), whose forge opens the forge window; its forge sends
+        // 14/9: the forging's timer runs, and at its end the artifact comes into the bag (100/2) and 14/14 tells it.
+        [Fact]
+        public void ForgeAnArtifact()
+        {
+            GUIWndBuildingTreasure.instance.OpenWnd();
+            _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow);
+            GameStart.press(GUIWndBuildingTreasure.instance.wnd.btnForge);
+            GUIWndBuildingTreasureForgeSelect select = GUIWndBuildingTreasureForgeSelect.instance;
+            _m_start.tickUntil(() => select.isShow);
+            _m_start.ticks(3);
+            GameStart.press(select.wnd.btnForge);
+            GUIWndBuildingTreasureForge forge = GUIWndBuildingTreasureForge.instance;
+            _m_start.tickUntil(() => forge.isShow);
+            int from = _m_start.log.Count;
+            GameStart.press(forge.wnd.btnForge);
+            _m_start.tickUntil(() => ItemMgr.instance.artifactTimerInfo?.getRemainSec() > 0);
+            Assert.Equal(StandInHeroes.ARTIFACT_ID, ItemMgr.instance.artifactTimerInfo.getObjectId());
+            Assert.True(forge.wnd.goForgeTime.activeSelf);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.ARTIFACT_ID) == 1 && _tipShown("TreasureForgingSuccess", from));
+            Assert.False(forge.wnd.goForgeTime.activeSelf);
+            GameStart.press(forge.wnd.btnClose);
+            GameStart.press(select.wnd.btnClose);
+            _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow);
+            GameStart.press(GUIWndBuildingTreasure.instance.wnd.btnClose);
             _m_start.ticks(3);
         }
 
