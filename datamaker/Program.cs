@@ -86,6 +86,8 @@ namespace DataMaker
                 vipScienceQueueNum: 1,
                 vipEnergyLimit: 100,
                 vipMarketRefreshTimes: 3,
+                // a march's speed-ups
+                vipMarchSpeedUpTimes: 1,
                 // a campaign level's daily attempts
                 vipLevelTimeMax: 5,
                 vipEliteLevelTimeMax: 3);

@@ -1,7 +1,7 @@
 // World map rows: the guide monster and resource point that the config tables' init places
 // (GrandMapMonster, GrandMapResource: a farmland giving grain), the map objects a lord's city and that
 // farmland stand for (GrandMapObject), the bookmarks' limit and icons (General) and the items: the city-move
-// scroll, the farmland's grain (Item); the insight eye that scouts (BuildingInfo, BuildingScout).
+// scroll, the farmland's grain, the march speed-up (Item); the insight eye that scouts (BuildingInfo, BuildingScout).
 
 namespace DataMaker
 {
@@ -36,9 +36,12 @@ namespace DataMaker
             {
                 StringOffset name = b.CreateString("#MoveCityScroll");
                 VectorOffset icon = _resource(b);
+                StringOffset speedUpName = b.CreateString("#MarchSpeedUp");
+                VectorOffset speedUpIcon = _resource(b);
                 return new[]
                 {
                     Item.CreateItem(b, id: MOVE_SCROLL_ITEM_ID, itemType: EnumItemType.SeniorMoveRoll, iconOffset: icon, nameKeyOffset: name, diamondPrice: 100),
+                    Item.CreateItem(b, id: StandInWorldMap.MARCH_SPEED_UP_ITEM_ID, itemType: EnumItemType.MarchSpeedUp, iconOffset: speedUpIcon, nameKeyOffset: speedUpName, diamondPrice: 100),
                 };
             });
         }

@@ -29,10 +29,12 @@ namespace StandInServers
         public const int OTHER_X = 96, OTHER_Y = 100;
         /// <summary> the seconds until the map's monsters refresh (at 0 the client reloads the map) </summary>
         public const int MONSTER_REMAIN_SEC = 600;
-        /// <summary> each stage of a march (going out, staying, coming home) lasts this long, in ms </summary>
+        /// <summary> a stage of a march that stays (gathering is three of them) lasts this long, in ms </summary>
         public const int MARCH_STAGE_MS = 1500;
-        /// <summary> a march's speed, server units </summary>
+        /// <summary> a march's speed, server units (a thousandth of a tile a second): its legs take their length over it </summary>
         public const int MARCH_SPEED = 1000;
+        /// <summary> the march speed-up item (the account holds one) </summary>
+        public const int MARCH_SPEED_UP_ITEM_ID = 14002;
         /// <summary> the account's InsightEye building (BuildingInfo ref id, at level 1), with which the lord scouts </summary>
         public const int INSIGHT_EYE_REF_ID = 2301;
     }
@@ -48,6 +50,7 @@ namespace StandInServers
         partial void _startWorldMap()
         {
             addBuilding(StandInWorldMap.INSIGHT_EYE_REF_ID, 0, 0, new byte[0]);
+            addItem(StandInWorldMap.MARCH_SPEED_UP_ITEM_ID, 1);
 
             GC2GS_PositionInfo pos = new GC2GS_PositionInfo();
             pos.setServerId(1);
@@ -85,19 +88,19 @@ namespace StandInServers
             {
                 GC2GS_005_003_MarchCollection q = req.read<GC2GS_005_003_MarchCollection>();
                 c.send(replyTo(req));
-                _march(c, account, q.getTeamId(), q.getResourceX(), q.getResourceY(), 1, 2);
+                _march(c, account, q.getTeamId(), q.getResourceX(), q.getResourceY(), 1);
             });
             answer(5, 11, (c, req, account) =>
             {
                 GC2GS_005_011_MarchMonster q = req.read<GC2GS_005_011_MarchMonster>();
                 c.send(replyTo(req));
-                _march(c, account, q.getTeamId(), q.getPosX(), q.getPosY(), 3, 9);
+                _march(c, account, q.getTeamId(), q.getPosX(), q.getPosY(), 3);
             });
             answer(5, 17, (c, req, account) =>
             {
                 GC2GS_005_017_MarchHitCastle q = req.read<GC2GS_005_017_MarchHitCastle>();
                 c.send(replyTo(req));
-                _march(c, account, q.getTeamId(), q.getPosX(), q.getPosY(), 4, 9);
+                _march(c, account, q.getTeamId(), q.getPosX(), q.getPosY(), 4);
             });
             answer(5, 8, (c, req, account) =>
             {
@@ -114,17 +117,28 @@ namespace StandInServers
                 GC2GS_WorldCityMarchInfo m = _marchOf(account, q.getTeamId());
                 if (m == null)
                     return;
-                m.setStageSpeed(m.getStageSpeed() * 2);
-                m.setAcceleCount(m.getAcceleCount() + 1);
+                int stage = m.getStageType();
+                lock (account.marches)
+                {
+                    // the leg goes on from the point the march has reached, at twice the speed
+                    double done = Math.Min(1, (_now() - m.getStageStartTm()) * 1000.0 / _legMs(m));
+                    _legEnd(m, out int x, out int y);
+                    m.setStageStartX(m.getStageStartX() + (int)Math.Round((x - m.getStageStartX()) * done));
+                    m.setStageStartY(m.getStageStartY() + (int)Math.Round((y - m.getStageStartY()) * done));
+                    m.setStageStartTm(_now());
+                    m.setStageSpeed(m.getStageSpeed() * 2);
+                    m.setAcceleCount(m.getAcceleCount() + 1);
+                }
                 GC2GS_005_013_NoticeMarchAccelerate n = new GC2GS_005_013_NoticeMarchAccelerate();
                 n.setUid(account.uid);
                 n.setTeamId(m.getTeamId());
                 n.setSpeed(m.getStageSpeed());
                 n.setStageTime(m.getStageStartTm());
-                n.setRemainSec(StandInWorldMap.MARCH_STAGE_MS / 2000);
+                n.setRemainSec(_legMs(m) / 1000);
                 n.setStagePosX(m.getStageStartX());
                 n.setStagePosY(m.getStageStartY());
                 c.send(n);
+                later(_legMs(m), () => _legDone(c, account, m, stage));
             });
             answer(5, 2, (c, req, account) =>
             {
@@ -249,12 +263,13 @@ namespace StandInServers
         }
 
         /// <summary>
-        /// A team marches from the city to (_x, _y): 5/15 at once, then on arrival (a stage's time)
-        /// 5/12 _arrived (Collection 2, for three stages' time; Fighting 9: with 5/16, a won fight),
-        /// then 5/12 BackCity 4 and, a stage later, ArrivedHome 8; a step is skipped when the march has
-        /// changed stage in between (a recall).
+        /// A team marches from the city to (_x, _y): 5/15 at once, then at the end of its leg out
+        /// (its length over its speed) 5/12 Collection 2 (a gathering, for three stages' time) or
+        /// Fighting 9 (with 5/16, a won fight), then 5/12 BackCity 4 and, at the end of the leg home,
+        /// ArrivedHome 8; a step is skipped when the march has changed stage in between (a recall, a
+        /// leg sped up and ended sooner).
         /// </summary>
-        private void _march(StandInConnection _c, StandInAccount _account, int _teamId, int _x, int _y, int _marchType, int _arrived)
+        private void _march(StandInConnection _c, StandInAccount _account, int _teamId, int _x, int _y, int _marchType)
         {
             GC2GS_WorldCityMarchInfo m = new GC2GS_WorldCityMarchInfo();
             m.setMarchType(_marchType);
@@ -274,23 +289,51 @@ namespace StandInServers
             GC2GS_005_015_NoticeNewMarch n = new GC2GS_005_015_NoticeNewMarch();
             n.setMarchInfo(m);
             _c.send(n);
-            later(StandInWorldMap.MARCH_STAGE_MS, () =>
+            later(_legMs(m), () => _legDone(_c, _account, m, 1));
+        }
+
+        /// <summary> the end of the leg (out 1, home 4) that the march _m was on: it arrives or comes home </summary>
+        private void _legDone(StandInConnection _c, StandInAccount _account, GC2GS_WorldCityMarchInfo _m, int _leg)
+        {
+            if (_leg == 4)
             {
-                if (!_stage(_c, _account, m, 1, _arrived, 0) || _arrived != 9)
-                    return;
-                GC2GS_005_016_NoticeMarchFightResult f = new GC2GS_005_016_NoticeMarchFightResult();
-                f.setUid(_account.uid);
-                f.setTeamId(_teamId);
-                f.setWin(true);
-                _c.send(f);
-                _stage(_c, _account, m, 9, 4, 1);
-            });
-            later(StandInWorldMap.MARCH_STAGE_MS * 4, () => _stage(_c, _account, m, 2, 4, 0));
+                _stage(_c, _account, _m, 4, 8, _m.getFightResult());
+                return;
+            }
+            int arrived = _m.getMarchType() == 1 ? 2 : 9;
+            if (!_stage(_c, _account, _m, 1, arrived, 0))
+                return;
+            if (arrived == 2)
+            {
+                later(StandInWorldMap.MARCH_STAGE_MS * 3, () => _stage(_c, _account, _m, 2, 4, 0));
+                return;
+            }
+            GC2GS_005_016_NoticeMarchFightResult f = new GC2GS_005_016_NoticeMarchFightResult();
+            f.setUid(_account.uid);
+            f.setTeamId(_m.getTeamId());
+            f.setWin(true);
+            _c.send(f);
+            _stage(_c, _account, _m, 9, 4, 1);
+        }
+
+        /// <summary> where the leg the march is on ends: the target going out (stage 1), the city otherwise </summary>
+        private static void _legEnd(GC2GS_WorldCityMarchInfo _m, out int _x, out int _y)
+        {
+            _x = _m.getStageType() == 1 ? _m.getTargetX() : _m.getCityX();
+            _y = _m.getStageType() == 1 ? _m.getTargetY() : _m.getCityY();
+        }
+
+        /// <summary> the ms the leg the march is on takes from its stage's start: its length over the speed </summary>
+        private static int _legMs(GC2GS_WorldCityMarchInfo _m)
+        {
+            _legEnd(_m, out int x, out int y);
+            double tiles = Math.Sqrt(Math.Pow(x - _m.getStageStartX(), 2) + Math.Pow(y - _m.getStageStartY(), 2));
+            return (int)(tiles * 1000 * 1000 / _m.getStageSpeed());
         }
 
         /// <summary>
         /// The march _m goes from stage _from to _to (5/12); BackCity 4 is followed by ArrivedHome 8
-        /// after a stage's time, which ends the march. False when the march is no longer at _from.
+        /// at the end of the leg home, which ends the march. False when the march is no longer at _from.
         /// </summary>
         private bool _stage(StandInConnection _c, StandInAccount _account, GC2GS_WorldCityMarchInfo _m, int _from, int _to, int _fightResult)
         {
@@ -320,7 +363,7 @@ namespace StandInServers
             n.setFightResult(_fightResult);
             _c.send(n);
             if (_to == 4)
-                later(StandInWorldMap.MARCH_STAGE_MS, () => _stage(_c, _account, _m, 4, 8, _fightResult));
+                later(_legMs(_m), () => _legDone(_c, _account, _m, 4));
             return true;
         }
 

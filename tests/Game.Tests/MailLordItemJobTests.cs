@@ -190,7 +190,7 @@ namespace Game.Tests
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
 
-        // The bag shows the account's items; the first (the speed-ups) is used from its details (6/1) through
+        // The bag shows the account's items; the speed-ups, tapped, are used from its details (6/1) through
         // the batch window: one fewer is held.
         [Fact]
         public void AnItemIsUsedFromTheBag()
@@ -200,6 +200,7 @@ namespace Game.Tests
             int held = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
             // the grid lays out its items the frame after it shows
             _m_start.tickUntil(() => null != GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.BAG_ITEM_ID));
+            GameStart.press(GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.SPEED_UP_ITEM_ID).wnd.btnSelect);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
             GameStart.press(GUIWndBatchUse.instance.wnd.btnUse);

@@ -45,12 +45,7 @@ namespace Game.Tests
         [Fact]
         public void GatherThenRecall()
         {
-            _enterMap();
-            _openTile(_g_resource);
-            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGather);
-            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
-            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
-            _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
+            _marchToTheFarmland();
             Assert.NotEmpty(_m_start.sent("GC2GS_005_003_MarchCollection"));
             _m_start.tickUntil(() => _team() == MarchingStatus.Collection);
 
@@ -124,6 +119,49 @@ namespace Game.Tests
             _backToCity();
         }
 
+        // a march sped up: the march's information window, opened as a tap on the lord's own march opens it
+        // (WorldMapMgr.StarShowMarching), btnSpeedUp → GUIWndItemUse, the speed-up item's use → 5/9 → 5/13:
+        // the march goes on at twice its speed and arrives sooner; the team comes home.
+        [Fact]
+        public void SpeedUpAMarch()
+        {
+            _marchToTheFarmland();
+            MarchInfo march = WorldMapResource.instance.GetMarchInfo(CharacterMgr.instance.PlayerId, StandInStartingCity.TEAM_TYPE);
+            float speed = march.stageSpeed;
+            int needTime = march.GetNeetTime();
+            GUIWndMarchInformation.instance.OpenWnd(march, CharacterMgr.instance.PlayerName, CharacterMgr.instance.HeadId, CharacterMgr.instance.GuildCode, CharacterMgr.instance.Power);
+            _m_start.tickUntil(() => GUIWndMarchInformation.instance.isShow);
+            GameStart.press(GUIWndMarchInformation.instance.wnd.btnSpeedUp);
+            _m_start.tickUntil(() => GUIWndItemUse.instance.isShow);
+            GameStart.press(GUIWndItemUse.instance.wnd.ItemUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoItemUseItem>(true).First().btnUse);
+            _m_start.tickUntil(() => march.acceleCount == 1);
+            Assert.Equal(speed * 2, march.stageSpeed);
+            Assert.True(march.GetNeetTime() < needTime);
+            Assert.Contains("TeamId: " + StandInStartingCity.TEAM_TYPE, _m_start.sent("GC2GS_005_009_MarchAccelerate").Last());
+            _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
+            _backToCity();
+        }
+
+        // main btnMiniMap: 5/39 and 5/56, then the mini map on the map's centre (the city); a point chosen
+        // as a tap on the mini map chooses it (MiniWorldMapMgr.RefreshClickPos) shows its coordinates;
+        // btnClose leaves it. Its go (btnGoto) stops on the map's camera (README).
+        [Fact]
+        public void TheMiniMapShowsAChosenPoint()
+        {
+            _enterMap();
+            GameStart.press(GUIWndMain.instance.wnd.btnMiniMap);
+            _m_start.tickUntil(() => GUIWndMiniMap.instance.isShow);
+            Assert.NotEmpty(_m_start.sent("GC2GS_005_039_GetCityInfoList"));
+            Assert.True(MiniWorldMapMgr.instance.IsEnter);
+            Assert.Equal(CharacterMgr.instance.Pos.x.ToString(), GUIWndMiniMap.instance.wnd.lblPosX.text);
+            MiniWorldMapMgr.instance.RefreshClickPos(_g_resource);
+            Assert.Equal(StandInWorldMap.RESOURCE_X.ToString(), GUIWndMiniMap.instance.wnd.lblPosX.text);
+            Assert.Equal(StandInWorldMap.RESOURCE_Y.ToString(), GUIWndMiniMap.instance.wnd.lblPosY.text);
+            GameStart.press(GUIWndMiniMap.instance.wnd.btnClose);
+            Assert.False(MiniWorldMapMgr.instance.IsEnter);
+            _backToCity();
+        }
+
         private static MarchingStatus _team()
         {
             return BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).MarchingStatu;
@@ -137,6 +175,17 @@ namespace Game.Tests
         private static GUIMonoBookmarksViewObj _bookmarkItem()
         {
             return GUIWndBookmarksView.instance.wnd.itemGrid.itemContainer.GetComponentsInChildren<GUIMonoBookmarksViewObj>(true).First();
+        }
+
+        /// <summary> the farmland's tile menu btnGather → the expedition's btnBattle: team 0 marches out (5/3) </summary>
+        private void _marchToTheFarmland()
+        {
+            _enterMap();
+            _openTile(_g_resource);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGather);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
+            _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
         }
 
         /// <summary> main btnMap, unless the map is shown; the first change of view stops on the scene's absent roots </summary>
