@@ -1,6 +1,6 @@
 // Shop, gifts, tasks, titles, arena, activities: the market and the arena (BuildingInfo), the rows of the game server stand-in's account (StandInShop):
 // the gold currency and the reward item (Item), the shops (Shop: each type the code names, paid in gold) and the hero
-// shop's goods (Goods), the sale gift (GiftDoc), the trigger gift (TriggerGiftDoc), the two month cards (MonthGift),
+// shop's goods (Goods), the sale gift (GiftDoc), the trigger gift (TriggerGiftDoc), the two month cards (MonthGift), the daily free gift (General),
 // the seven-day sign-in (SevendaySign, its days' rewards in NormalReward), the main-line tasks (TaskListDoc,
 // TaskBaseDoc, TaskRecommendDoc), the king's and a minister's titles (GrandMapTitle) and the running activity
 // (ActivityTypeDoc).
@@ -55,6 +55,8 @@ namespace DataMaker
             _addRows(b => new[] {
                 MonthGift.CreateMonthGift(b, id: StandInShop.HERO_MONTH_CARD, diamondNum: 300, dailyRewardOffset: _rewards(b, 1)),
                 MonthGift.CreateMonthGift(b, id: StandInShop.KING_MONTH_CARD, diamondNum: 300, dailyRewardOffset: _rewards(b, 2)) });
+            // the gift list's daily free gift (30/5 shows these)
+            _addGeneral(b => { VectorOffset daily = _rewards(b, StandInShop.DAILY_GIFT_ITEMS); return g => General.AddActivityGiftDailypackage(g, daily); });
             // the generated builder stops before GuildReward (field 4) and Background (field 6), which the gift window reads
             _addRows(b =>
             {

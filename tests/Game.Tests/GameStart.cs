@@ -99,6 +99,19 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>
+        /// back in the main city after a battle: the main UI scene, never left (the tree has no battle UI scene that a
+        /// battle enters), is not inited again, and the battle let go of every window and of the city's effects; what
+        /// that scene's init does: the main window and the tip shown, the city's effects preloaded (ManekiMgr)
+        /// </summary>
+        public void mainSceneInitedAgain()
+        {
+            SLGGame.GUIWndMain.instance.showWnd();
+            SLGGame.GUIWndTipMessage.instance.showWnd();
+            SLGGame.ManekiMgr.instance.InitPreLoadSfx();
+            tickUntil(() => SLGGame.GUIWndMain.instance.isShow && null != SLGGame.GUIWndMain.instance.wnd && null != SLGGame.GUIWndTipMessage.instance.wnd);
+        }
+
         /// <summary> a tap on a part: the listeners the window's code put on its Button (ALUGUICommon.combineBtnClick) </summary>
         public static void press(GameObject _part)
         {

@@ -109,11 +109,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is WCGGStageMain && GUIWndMailBattleRecord.instance.isShow, 30);
             GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnClose);
             GUIWndMailList.instance.hideWnd();
-            // the replay let go of every window, and the main UI scene, never left, is not inited again:
-            // the main window and the tip show again as that scene shows them once inited
-            GUIWndMain.instance.showWnd();
-            GUIWndTipMessage.instance.showWnd();
-            _m_start.tickUntil(() => GUIWndMain.instance.isShow && null != GUIWndMain.instance.wnd && null != GUIWndTipMessage.instance.wnd);
+            _m_start.mainSceneInitedAgain();
         }
 
         // A report is shared to the world chat (11/12); a shared report opens as a chat row opens it

@@ -1,4 +1,5 @@
 using System.Linq;
+using GarvaFen;
 using SLGGame;
 using SLGGame.RefData;
 using StandInServers;
@@ -52,6 +53,22 @@ namespace Game.Tests
 
             GameStart.press(GUIWndMain.instance.wnd.RechargeGiftBagBtn);
             _m_start.tickUntil(() => GuiWndRechargeGiftBagList.instance.isShow && GuiWndRechargeGiftBagList.instance.wnd.limitTimeSaleTog.isOn);
+            GameStart.press(GuiWndRechargeGiftBagList.instance.wnd.closeBtn);
+        }
+
+        // The gift list's daily free gift (100/60 after the login: not taken): its button takes it (30/5), what it
+        // gives is shown, and the push (100/60) marks it taken.
+        [Fact]
+        public void TheDailyFreeGiftIsTaken()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.RechargeGiftBagBtn);
+            GuiMonoSubRechargeGift sale = null;
+            _m_start.tickUntil(() => GuiWndRechargeGiftBagList.instance.isShow && (sale = GuiWndRechargeGiftBagList.instance.wnd.rechargeGiftWnd).gameObject.activeSelf);
+            Assert.True(sale.dayRewardBtn.activeSelf);
+            GameStart.press(sale.dayRewardBtn);
+            _m_start.tickUntil(() => RechargeGiftMgr.instance.IsGetRechargeDailyReward && GUIWndItemReceive.instance.isShow);
+            Assert.True(sale.dayRewardGetGo.activeSelf && !sale.dayRewardBtn.activeSelf);
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             GameStart.press(GuiWndRechargeGiftBagList.instance.wnd.closeBtn);
         }
 
@@ -144,12 +161,13 @@ namespace Game.Tests
             Assert.Empty(InsightEyeMgr.instance.SpiedInfoList);
         }
     
-        // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit,
-        // where the hero joins team 4 (8/3, 8/9); back in the bronze arena (26/8) a fight lists the
-        // opponents (26/1), and with the battle skipped (26/3) the fight (26/4) is won and uses the
-        // one challenge: the next fight is refused (Arena1NoChallenges), no list asked.
+        // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the hero
+        // joins team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges) a fight lists the
+        // opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage), whose quit
+        // reopens the bronze arena; with the battle skipped (26/3) the next fight is won at once and uses the last
+        // challenge: a further fight is refused (Arena1NoChallenges), no list asked.
         [Fact]
-        public void AnArenaFightUsesTheLastChallenge()
+        public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
             CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Arena), null);
             GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.arenaBtn);
@@ -164,14 +182,16 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndArenaBronze.instance.isShow);
             Assert.Equal(StandInShop.ARENA_RANK, ArenaMgr.instance.Rank);
 
-            GameStart.press(GUIWndArenaBronze.instance.wnd.fightBtn);
-            _m_start.tickUntil(() => GUIWndArenaChoice.instance.isShow);
-            GUIWndArenaChoice.instance.wnd.jumpTog.isOn = true;
-            _m_start.tickUntil(() => ArenaMgr.instance.SkipBattle);
-            // the choice's opponents are a blank array: the opponent's battle button opens this
-            GC2GS.GC2GS_Arena1OpponestInfo opponent = ArenaMgr.instance.OpponestList.Single();
-            GUIWndArenaTeamEdit.instance.ShowToFightWnd(opponent.getRank(), opponent.getUid());
-            GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnFight);
+            _fight(false);
+            _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is ArenaBattleStage);
+            Assert.Equal(StandInMail.BATTLE_SEED, ArenaMgr.instance.BattleRecordInfo.Head.RandomSeed);
+            _m_start.tickUntil(() => SingletonMonoBehaviour<BattleControllerMono>.Instance.CurrentBattle != null);
+            GUIWndBattlePause.instance.ShowWnd(0);
+            _m_start.tickUntil(() => GUIWndBattlePause.instance.isShow);
+            GameStart.press(GUIWndBattlePause.instance.wnd.btnQuit);
+            _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is WCGGStageMain && GUIWndArenaBronze.instance.isShow, 30);
+
+            _fight(true);
             _m_start.tickUntil(() => GUIWndArenaSettlement.instance.isShow);
             Assert.True(ArenaMgr.instance.IsWin);
             Assert.Equal(0, ArenaMgr.instance.RemainChallenge);
@@ -183,6 +203,20 @@ namespace Game.Tests
             Assert.False(GUIWndArenaChoice.instance.isShow);
             GUIWndArenaSettlement.instance.hideWnd();
             GameStart.press(GUIWndArenaBronze.instance.wnd.closeBtn);
+            _m_start.mainSceneInitedAgain();
+        }
+
+        // the bronze arena's fight button lists the opponent; the choice's skip toggle is set (26/3) and the team
+        // edit opens to fight as the opponent's battle button opens it (the choice's opponents are a blank array)
+        private void _fight(bool _skip)
+        {
+            GameStart.press(GUIWndArenaBronze.instance.wnd.fightBtn);
+            _m_start.tickUntil(() => GUIWndArenaChoice.instance.isShow);
+            GUIWndArenaChoice.instance.wnd.jumpTog.isOn = _skip;
+            _m_start.tickUntil(() => ArenaMgr.instance.SkipBattle == _skip);
+            GC2GS.GC2GS_Arena1OpponestInfo opponent = ArenaMgr.instance.OpponestList.Single();
+            GUIWndArenaTeamEdit.instance.ShowToFightWnd(opponent.getRank(), opponent.getUid());
+            GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnFight);
         }
     }
 }
