@@ -1,9 +1,9 @@
 // Shop, gifts, tasks, titles, arena, activities: the market and the arena (BuildingInfo), the rows of the game server stand-in's account (StandInShop):
 // the gold currency and the reward item (Item), the shops (Shop: each type the code names, paid in gold) and the hero
-// shop's goods (Goods), the sale gift (GiftDoc), the trigger gift (TriggerGiftDoc), the two month cards (MonthGift), the daily free gift (General),
-// the seven-day sign-in (SevendaySign, its days' rewards in NormalReward), the main-line tasks (TaskListDoc,
-// TaskBaseDoc, TaskRecommendDoc), the king's and a minister's titles (GrandMapTitle) and the running activity
-// (ActivityTypeDoc).
+// shop's goods (Goods), the sale gift (GiftDoc), the trigger gift (TriggerGiftDoc), the two month cards (MonthGift),
+// the daily free gift (General), the seven-day sign-in (SevendaySign, its days' rewards in NormalReward), the main-line
+// tasks (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the king's and a minister's titles (GrandMapTitle) and the running
+// activity (ActivityTypeDoc).
 
 using System.Linq;
 
