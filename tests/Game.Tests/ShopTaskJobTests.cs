@@ -206,7 +206,7 @@ namespace Game.Tests
             _m_start.mainSceneInitedAgain();
         }
 
-        // the bronze arena's fight button lists the opponent; the choice's skip toggle is set (26/3) and the team
+        // the bronze arena's fight button lists the opponent; the choice's skip toggle is set (26/3 on a change) and the team
         // edit opens to fight as the opponent's battle button opens it (the choice's opponents are a blank array)
         private void _fight(bool _skip)
         {
