@@ -112,16 +112,7 @@ namespace Game.Tests
         [Fact]
         public void CampaignLevelAndItsBattle()
         {
-            GameStart.press(GUIWndMain.instance.wnd.btnLevel);
-            _m_start.tickUntil(() => GUIWndChapter.instance.isShow);
-            _m_start.ticks(3);
-            GameStart.press(_part<List<GUIWndSubLevel>>(GUIWndChapter.instance, "_m_lItemWndList")[0].wnd.btnGo);
-            _m_start.tickUntil(() => GUIWndDungeonInfo.instance.isShow);
-            GameStart.press(GUIWndDungeonInfo.instance.wnd.btnFight);
-            var team = SLGBasicUIWnd<GUIWndTeamExpedition, GUIMonoTeamExpedition>.instance;
-            _m_start.tickUntil(() => team.isShow);
-            _m_start.ticks(3);
-            GameStart.press(team.wnd.btnBattleLevel);
+            GameStart.press(_openExpedition().wnd.btnBattleLevel);
             var battle = SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance;
             _m_start.tickUntil(() => battle.isShow);
             Assert.Equal("NewBattleStage", Host.Program.stageName());
@@ -137,6 +128,41 @@ namespace Game.Tests
             _m_start.tickUntil(() => result.isShow);
             GameStart.press(result.wnd.battleQuitBtn);
             _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain" && GUIWndChapter.instance.isShow, 20);
+            GameStart.press(GUIWndChapter.instance.wnd.btnClose);
+            _m_start.ticks(3);
+        }
+
+        // chapter 1 from the main window's level button, its level's go, the details' fight: the team's expedition
+        private GUIWndTeamExpedition _openExpedition()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnLevel);
+            _m_start.tickUntil(() => GUIWndChapter.instance.isShow);
+            _m_start.ticks(3);
+            GameStart.press(_part<List<GUIWndSubLevel>>(GUIWndChapter.instance, "_m_lItemWndList")[0].wnd.btnGo);
+            _m_start.tickUntil(() => GUIWndDungeonInfo.instance.isShow);
+            GameStart.press(GUIWndDungeonInfo.instance.wnd.btnFight);
+            var team = SLGBasicUIWnd<GUIWndTeamExpedition, GUIMonoTeamExpedition>.instance;
+            _m_start.tickUntil(() => team.isShow);
+            _m_start.ticks(3);
+            return team;
+        }
+
+        // The expedition's second team (no hero in it) chosen by its tab: the battle button is refused ("TeamNoHero")
+        // and 8/13 is not sent.
+        [Fact]
+        public void CampaignTeamWithNoHero()
+        {
+            GUIWndTeamExpedition team = _openExpedition();
+            GameStart.press(team.wnd.teamListItemList[1].btnTeam);
+            _m_start.ticks(3);
+            Assert.Equal(1, team.SelectTeam);
+            int from = _m_start.log.Count, asked = _m_start.sent("GC2GS_008_013_TeamProperty").Count;
+            GameStart.press(team.wnd.btnBattleLevel);
+            _m_start.ticks(5);
+            Assert.True(_tipShown("TeamNoHero", from));
+            Assert.Equal(asked, _m_start.sent("GC2GS_008_013_TeamProperty").Count);
+            GameStart.press(team.wnd.btnClosed);
+            GameStart.press(GUIWndDungeonInfo.instance.wnd.btnClose);
             GameStart.press(GUIWndChapter.instance.wnd.btnClose);
             _m_start.ticks(3);
         }
