@@ -62,6 +62,26 @@ namespace Game.Tests
             _backToCity();
         }
 
+        // the expedition's second team tab (team 1 has no hero), then btnBattle: refused, no 5/3.
+        [Fact]
+        public void GatherWithATeamWithNoHeroRefused()
+        {
+            _enterMap();
+            _openTile(_g_resource);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGather);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.teamListItemList[1].btnTeam);
+            _m_start.ticks(3);
+            int from = _m_start.log.Count, asked = _m_start.sent("GC2GS_005_003_MarchCollection").Count;
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
+            _m_start.ticks(5);
+            lock (_m_start.log)
+                Assert.True(_m_start.log.FindIndex(from, l => l.Contains("KEY: gofailbyteamnohero")) >= 0);
+            Assert.Equal(asked, _m_start.sent("GC2GS_005_003_MarchCollection").Count);
+            GUIWndTeamExpedition.instance.hideWnd();
+            _backToCity();
+        }
+
         // main btnCollection: the bookmarks 9/1 listed; edit → 9/3 renames one; delete → 9/4.
         [Fact]
         public void Bookmarks()
