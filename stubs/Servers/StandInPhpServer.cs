@@ -2,12 +2,15 @@
 // version's config txt (GET /<major>_<minor>_<revision>_<build>_android.txt, the JSON keys that
 // WCGPHPConfigMgr reads, pointing the client at the login server stand-in), and the POST
 // /Source/index/type/<n> services the start asks: 906 platform maintenance (no), 501 notices before
-// the game (one, whose time is over: StandInNotice), 403 store goods (none), 103 game function switches (none), 702 guest bind
-// state (bound to nothing); the version set of the
+// the game (one, whose time is over: StandInNotice), 403 store goods (the hero month card: StandInPay), 103 game function
+// switches (none), 702 guest bind state (bound to nothing); the version set of the
 // resources to download (GET /res/.../version.json: none); and the guest sign-in
 // (POST /Login/UidRegDm: the device's UID of the form's login_data gets a stable account id and a
 // token the login server takes); the start's progress events (POST /Wguide/index, or the default
-// address itself) are taken (state 1000) and dropped. Anything else is 404.
+// address itself) are taken (state 1000) and dropped. The pay server: the config names the store's pay
+// platform (aosZ) and this server as its address (purchaseUrl); an order (POST StandInPay.ORDER) gets its
+// order id; a purchase handed on by the store (POST StandInPay.VERIFY: order id and token) is asked of the
+// store stand-in, and a paid one's order is granted by the game server stand-in (orderPaid). Anything else is 404.
 using System;
 using System.IO;
 using System.Net;
@@ -18,8 +21,21 @@ using LitJson;
 
 namespace StandInServers
 {
+    /// <summary> the pay server's addresses (the pay platform row of the APP table names them) and goods </summary>
+    public static class StandInPay
+    {
+        public const string ORDER = "/Recharge/order", VERIFY = "/Recharge/verify";
+        /// <summary> the store's id of the hero month card's goods (the game's goods id is the card's) </summary>
+        public const string HERO_MONTH_CARD_SKU = "month.card.hero";
+    }
+
     public sealed class StandInPhpServer
     {
+        /// <summary> an order found paid: the account (cid) and the game's goods id; the game server grants it </summary>
+        public Action<long, int> orderPaid;
+        /// <summary> the orders given: order id → account and goods </summary>
+        private readonly System.Collections.Generic.Dictionary<string, long[]> _m_orders = new System.Collections.Generic.Dictionary<string, long[]>();
+
         private readonly int _m_port;
         private readonly string _m_loginServerIp;
         private readonly int _m_loginServerPort;
@@ -93,6 +109,11 @@ namespace StandInServers
                 body = "{\"state\":1000,\"msg\":\"ok\"}";
             else if (path == "/Login/UidRegDm")
                 body = guestSignIn(_formField(form, "login_data"));
+            else if (path == StandInPay.ORDER)
+                body = order(_formField(form, "cid"), _formField(form, "productid"));
+            // the pay address of the platform row, with the "b" the client adds
+            else if (path == StandInPay.VERIFY + "b")
+                body = verify(_formField(form, "gameOrderId"), _formField(form, "token"));
             else
             {
                 Match m = Regex.Match(path, @"^/Source/index/type/(\d+)$");
@@ -102,7 +123,7 @@ namespace StandInServers
                     {
                         case "906": body = "false"; break;
                         case "501": body = StandInNotice.JSON; break;
-                        case "403": body = "[[],{}]"; break;
+                        case "403": body = goods(); break;
                         case "103": body = "[]"; break;
                         case "702": body = guestBindState(_formField(form, "uid")); break;
                     }
@@ -154,6 +175,57 @@ namespace StandInServers
             return res.ToJson();
         }
 
+        /// <summary> 403: the store's goods, the hero month card </summary>
+        public string goods()
+        {
+            string id = StandInShop.HERO_MONTH_CARD.ToString();
+            JsonData app = new JsonData();
+            app["AppGoodID"] = StandInPay.HERO_MONTH_CARD_SKU;
+            app["GameGoodID"] = id;
+            app["RechargePrice"] = "0.99";
+            JsonData game = new JsonData();
+            game["GameGoodID"] = id;
+            game["showPrice"] = "0.99";
+            game["gemCount"] = "300";
+            JsonData list = new JsonData();
+            list.Add(app);
+            JsonData games = new JsonData();
+            games[id] = game;
+            JsonData res = new JsonData();
+            res.Add(list);
+            res.Add(games);
+            return res.ToJson();
+        }
+
+        /// <summary> an order of goods _productId for the account _cid: its order id (state 1000) </summary>
+        public string order(string _cid, string _productId)
+        {
+            string id;
+            lock (_m_orders)
+            {
+                id = (_m_orders.Count + 1).ToString();
+                _m_orders[id] = new[] { long.Parse(_cid), long.Parse(_productId) };
+            }
+            JsonData res = new JsonData();
+            res["state"] = "1000";
+            res["cporderid"] = id;
+            return res.ToJson();
+        }
+
+        /// <summary> a purchase of order _orderId handed on with the store's _token: granted once if the store took it paid </summary>
+        public string verify(string _orderId, string _token)
+        {
+            long[] order = null;
+            lock (_m_orders)
+                if (StandInBilling.StandInStore.isPaid(_token) && _orderId != null && _m_orders.TryGetValue(_orderId, out order))
+                    _m_orders.Remove(_orderId);
+            if (order != null)
+                orderPaid(order[0], (int)order[1]);
+            JsonData res = new JsonData();
+            res["state"] = order != null ? 1000 : 0;
+            return res.ToJson();
+        }
+
         /// <summary> 702: a guest account of this machine is bound to no platform account (status: still a guest) </summary>
         public string guestBindState(string _uid)
         {
@@ -201,7 +273,7 @@ namespace StandInServers
             j["carrier"] = string.Empty;
             j["channel"] = "local";
             j["aosP"] = "GUEST";
-            j["aosZ"] = string.Empty;
+            j["aosZ"] = "GOOGLE";
             j["accS"] = false;
             j["serverId"] = "1";
             j["ifpushnew"] = false;

@@ -28,6 +28,7 @@ namespace StandInServers
             {
                 Uri php = new Uri(plat.phpUrlForLoginList[0]);
                 set.php = new StandInPhpServer(php.Port, "127.0.0.1", plat.port);
+                set.php.orderPaid = set.gameServer.grantOrder;
                 set.php.start();
             }
             return set;

@@ -154,6 +154,7 @@ namespace UnityEngine
         public static void Tick(float deltaTime)
         {
             Time.Advance(deltaTime);
+            AndroidJavaStandIns.Deliver();
             MonoBehaviour[] live = s_behaviours.ToArray();
             foreach (MonoBehaviour mb in live)
             {

@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): Time, Application, Debug, PlayerPrefs (kept in a file),
 // Screen, SystemInfo, QualitySettings, Input (nothing pressed), Physics (no hit), LayerMask, JsonUtility
-// (System.Text.Json), WWW/WWWForm (HttpClient), Social, AndroidJavaClass/Object (no Android here).
+// (System.Text.Json), WWW/WWWForm (HttpClient), Social, AndroidJavaClass/Object (no Android here; a Java class another
+// stand-in plays answers its own calls: AndroidJavaStandIns).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -580,26 +581,47 @@ namespace UnityEngine
         public AndroidJavaException(string message) : base(message) { }
     }
 
-    // No Android here: calls do nothing; an object answer is a handle, the device's id (the SDK
-    // bridge's GetUDID, android.os.Build's SERIAL) and language (Locale's getLanguage) are this
-    // machine's, other answers are defaults; any other call on a handle fails (AndroidJavaException),
-    // so the SDK's actions (buying, permissions, binding) fail as with no Java object.
+    // A Java class that another stand-in plays, by its class name: its calls, and those on the objects
+    // of its class, go to it (method name, arguments → answer); it answers the game as Java does, by
+    // UnitySendMessage, which reaches the named object's method on the next frame.
+    public static class AndroidJavaStandIns
+    {
+        public static readonly Dictionary<string, Func<string, object[], object>> classes = new Dictionary<string, Func<string, object[], object>>();
+        static readonly Queue<KeyValuePair<string, KeyValuePair<string, string>>> s_sent = new Queue<KeyValuePair<string, KeyValuePair<string, string>>>();
+        public static void UnitySendMessage(string objectName, string methodName, string message)
+        {
+            lock (s_sent) s_sent.Enqueue(new KeyValuePair<string, KeyValuePair<string, string>>(objectName, new KeyValuePair<string, string>(methodName, message)));
+        }
+        internal static void Deliver()
+        {
+            KeyValuePair<string, KeyValuePair<string, string>>[] sent;
+            lock (s_sent) { sent = s_sent.ToArray(); s_sent.Clear(); }
+            foreach (var m in sent) GameObject.Find(m.Key)?.SendMessage(m.Value.Key, m.Value.Value);
+        }
+    }
+
+    // No Android here: calls do nothing; an object answer is a handle, the device's id (android.os.Build's
+    // SERIAL) and language (Locale's getLanguage) are this machine's, other answers are defaults; any other call on a handle fails (AndroidJavaException),
+    // so the SDK's actions (permissions, binding) fail as with no Java object. A class of
+    // AndroidJavaStandIns answers its own calls.
     public class AndroidJavaObject : IDisposable
     {
         public AndroidJavaObject(string className, params object[] args) { this.className = className; }
         internal string className;
         internal bool handle;
-        public void Call(string methodName, params object[] args) { Answer<object>(methodName); }
-        public T Call<T>(string methodName, params object[] args) { return Answer<T>(methodName); }
-        public void CallStatic(string methodName, params object[] args) { }
-        public T CallStatic<T>(string methodName, params object[] args) { return Answer<T>(methodName); }
+        public void Call(string methodName, params object[] args) { Answer<object>(methodName, args); }
+        public T Call<T>(string methodName, params object[] args) { return Answer<T>(methodName, args); }
+        public void CallStatic(string methodName, params object[] args) { if (AndroidJavaStandIns.classes.ContainsKey(className)) Answer<object>(methodName, args); }
+        public T CallStatic<T>(string methodName, params object[] args) { return Answer<T>(methodName, args); }
         public T Get<T>(string fieldName) { return default(T); }
         public void Set<T>(string fieldName, T val) { }
-        public T GetStatic<T>(string fieldName) { return Answer<T>(fieldName); }
-        T Answer<T>(string name)
+        public T GetStatic<T>(string fieldName) { return Answer<T>(fieldName, null); }
+        T Answer<T>(string name, object[] args)
         {
+            if (AndroidJavaStandIns.classes.TryGetValue(className, out Func<string, object[], object> standIn))
+                return standIn(name, args) is T a ? a : default(T);
             object v = typeof(T) == typeof(AndroidJavaObject) ? new AndroidJavaObject(name) { handle = true }
-                : name == "GetUDID" || name == "SERIAL" ? SystemInfo.deviceUniqueIdentifier
+                : name == "SERIAL" ? SystemInfo.deviceUniqueIdentifier
                 : name == "getLanguage" ? Application.systemLanguage.ToString() : null;
             if (v == null && handle) throw new AndroidJavaException("no Java object here: " + className + "." + name);
             return v is T t ? t : default(T);

@@ -2,6 +2,7 @@ using System.Linq;
 using GarvaFen;
 using SLGGame;
 using SLGGame.RefData;
+using StandInBilling;
 using StandInServers;
 using UnityEngine;
 using Xunit;
@@ -72,28 +73,39 @@ namespace Game.Tests
             GameStart.press(GuiWndRechargeGiftBagList.instance.wnd.closeBtn);
         }
 
-        // The month cards pushed after the login (100/56) show as not bought. Their buy button has
-        // no goods of the store to sell (403 answers none), and the pay manager, with no pay
-        // platform, returns at once: the card stays unbought.
+        // The month cards pushed after the login (100/56) show as not bought. The hero card's buy button buys through the
+        // pay manager (an order of the pay server, then the store): the store answers unpaid, and the card stays unbought.
+        // Set paid by this test, the purchase is handed to the pay server, whose grant the game server pushes (100/55:
+        // bought); the card's claim then takes its daily reward (30/4), shown, and the card is taken for today.
         [Fact]
-        public void ARechargeStaysUnpaid()
+        public void ABoughtMonthCardsDailyRewardIsTaken()
         {
             GameStart.press(GUIWndMain.instance.wnd.btnActivity);
             _m_start.tickUntil(() => GUIWndActivity.instance.isShow);
             GameStart.press(GUIWndActivity.instance.wnd.monthlyCardGo);
             _m_start.tickUntil(() => GuiWndMonthlyCard.instance.isShow);
-            Assert.True(GuiWndMonthlyCard.instance.wnd.heroMonthlyCardBuyBtn.activeSelf);
+            GuiMonoMonthlyCard card = GuiWndMonthlyCard.instance.wnd;
             Assert.Equal(2, RechargeGiftMgr.instance.MonthlyCardInfos.Count);
 
-            GameStart.press(GuiWndMonthlyCard.instance.wnd.heroMonthlyCardBuyBtn);
-            bool? paid = null;
-            WCGSDKAPIPayMgr.instance.buy("0.99", "100", StandInShop.HERO_MONTH_CARD.ToString(), "card", "card", string.Empty, (_ok, _id) => paid = _ok);
+            GameStart.press(card.heroMonthlyCardBuyBtn);
+            _m_start.tickUntil(() => { lock (_m_start.log) return _m_start.log.Exists(l => l.Contains("购买返回信息:{\"result\":1}")); });
             _m_start.ticks(10);
-            Assert.Null(paid);
-            lock (_m_start.log)
-                Assert.Contains(_m_start.log, l => l.Contains("后台没有配置充值平台类型"));
             Assert.Equal(0, RechargeGiftMgr.instance.GetMonthlyCardStage(StandInShop.HERO_MONTH_CARD));
-            GameStart.press(GuiWndMonthlyCard.instance.wnd.closeBtn);
+            Assert.True(card.heroMonthlyCardBuyBtn.activeSelf);
+
+            StandInStore.paid = true;
+            _m_start.ticks(100);   // the pay manager takes no second buy within 2 s
+            GameStart.press(card.heroMonthlyCardBuyBtn);
+            _m_start.tickUntil(() => RechargeGiftMgr.instance.GetMonthlyCardStage(StandInShop.HERO_MONTH_CARD) == 1 && card.heroMonthlyCardRewardBtn.activeSelf);
+            StandInStore.paid = false;
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);   // a paid guest is asked to bind the account
+            GUIWndGeneralConfirm.instance.hideWnd();
+
+            GameStart.press(card.heroMonthlyCardRewardBtn);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && card.heroMonthlyCardGetGo.activeSelf);
+            Assert.Single(_m_start.sent("GC2GS_030_004_GainMonthGiftItems"));
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            GameStart.press(card.closeBtn);
             GameStart.press(GUIWndActivity.instance.wnd.btnClose);
         }
 
