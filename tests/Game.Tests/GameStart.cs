@@ -125,6 +125,13 @@ namespace Game.Tests
                 return log.FindAll(l => l.Contains("C -> S: " + _mes + " "));
         }
 
+        /// <summary> whether the language text _key was asked (a tip's text) in the log since its line _from </summary>
+        public bool tipShown(string _key, int _from)
+        {
+            lock (log)
+                return log.FindIndex(_from, l => l.Contains("KEY: " + _key.ToLowerInvariant())) >= 0;
+        }
+
         public void Dispose()
         {
         }

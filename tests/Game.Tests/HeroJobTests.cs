@@ -23,12 +23,6 @@ namespace Game.Tests
             return (T)_wnd.GetType().GetField(_name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_wnd);
         }
 
-        private bool _tipShown(string _key, int _from)
-        {
-            lock (_m_start.log)
-                return _m_start.log.FindIndex(_from, l => l.Contains("KEY: " + _key.ToLowerInvariant())) >= 0;
-        }
-
         // the hero list from the main window's hero button, a hero's icon tapped (the first hero's by default): its details
         private GUIWndHeroInfoNEW _openHero(int _hero = HERO)
         {
@@ -81,7 +75,7 @@ namespace Game.Tests
             int from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
             _m_start.ticks(10);
-            Assert.True(_tipShown("HeroLevelUpTips2", from));
+            Assert.True(_m_start.tipShown("HeroLevelUpTips2", from));
             Assert.Single(_m_start.sent("GC2GS_004_002_ActorLvlUp"));
             Assert.Equal(StandInHeroes.LORD_LEVEL, HeroModule.BizHero.GetDataHero(HERO).Level);
             _closeHero(info);
@@ -100,7 +94,7 @@ namespace Game.Tests
             int from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
             _m_start.ticks(10);
-            Assert.True(_tipShown("InsufficientCondition", from));
+            Assert.True(_m_start.tipShown("InsufficientCondition", from));
             Assert.Single(_m_start.sent("GC2GS_004_008_ActorStar"));
             _closeHero(info);
         }
@@ -159,7 +153,7 @@ namespace Game.Tests
             int from = _m_start.log.Count, asked = _m_start.sent("GC2GS_008_013_TeamProperty").Count;
             GameStart.press(team.wnd.btnBattleLevel);
             _m_start.ticks(5);
-            Assert.True(_tipShown("TeamNoHero", from));
+            Assert.True(_m_start.tipShown("TeamNoHero", from));
             Assert.Equal(asked, _m_start.sent("GC2GS_008_013_TeamProperty").Count);
             GameStart.press(team.wnd.btnClosed);
             GameStart.press(GUIWndDungeonInfo.instance.wnd.btnClose);
@@ -244,7 +238,7 @@ namespace Game.Tests
             int from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
             _m_start.ticks(10);
-            Assert.True(_tipShown("EquipNoReplace", from));
+            Assert.True(_m_start.tipShown("EquipNoReplace", from));
             Assert.Single(_m_start.sent("GC2GS_014_001_EquipPutOn"));
             _closeHero(info);
         }
@@ -263,7 +257,7 @@ namespace Game.Tests
             int from = _m_start.log.Count;
             GameStart.press(recycle.wnd.btnDecompose);
             _m_start.ticks(5);
-            Assert.True(_tipShown("EquipAddTips", from));
+            Assert.True(_m_start.tipShown("EquipAddTips", from));
             Assert.Empty(_m_start.sent("GC2GS_014_008_EquipResolve"));
 
             GameStart.press(recycle.wnd.monoItemList[0].btnClick);
@@ -323,7 +317,7 @@ namespace Game.Tests
             int from = _m_start.log.Count;
             GameStart.press(pub.wnd.btnRefresh);
             _m_start.ticks(5);
-            Assert.True(_tipShown("PubTaskNotEnough", from));
+            Assert.True(_m_start.tipShown("PubTaskNotEnough", from));
             Assert.Empty(_m_start.sent("GC2GS_022_005_PubTaskCrystalRefresh"));
             GameStart.press(pub.wnd.btnClose);
             if (joined)
@@ -362,7 +356,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => ItemMgr.instance.artifactTimerInfo?.getRemainSec() > 0);
             Assert.Equal(StandInHeroes.ARTIFACT_ID, ItemMgr.instance.artifactTimerInfo.getObjectId());
             Assert.True(forge.wnd.goForgeTime.activeSelf);
-            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.ARTIFACT_ID) == 1 && _tipShown("TreasureForgingSuccess", from));
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.ARTIFACT_ID) == 1 && _m_start.tipShown("TreasureForgingSuccess", from));
             Assert.False(forge.wnd.goForgeTime.activeSelf);
             GameStart.press(forge.wnd.btnClose);
             GameStart.press(select.wnd.btnClose);

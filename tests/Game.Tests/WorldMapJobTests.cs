@@ -75,8 +75,7 @@ namespace Game.Tests
             int from = _m_start.log.Count, asked = _m_start.sent("GC2GS_005_003_MarchCollection").Count;
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
             _m_start.ticks(5);
-            lock (_m_start.log)
-                Assert.True(_m_start.log.FindIndex(from, l => l.Contains("KEY: gofailbyteamnohero")) >= 0);
+            Assert.True(_m_start.tipShown("GoFailByTeamNoHero", from));
             Assert.Equal(asked, _m_start.sent("GC2GS_005_003_MarchCollection").Count);
             GUIWndTeamExpedition.instance.hideWnd();
             _backToCity();
