@@ -201,12 +201,7 @@ namespace StandInServers
                 new[] { StandInCity.STONE_ITEM, _account.stone }, new[] { StandInCity.IRON_ITEM, _account.iron },
                 new[] { StandInCity.GRAIN_ITEM, _account.grain } };
             foreach (int[] t in totals)
-            {
-                GC2GS_ItemInfo item = new GC2GS_ItemInfo();
-                item.setItemId(t[0]);
-                item.setQuanity(t[1]);
-                push.getItemList().Add(item);
-            }
+                push.getItemList().Add(StandInAccount.item(t[0], t[1]));
             return push;
         }
     }

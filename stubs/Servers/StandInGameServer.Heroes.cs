@@ -80,14 +80,8 @@ namespace StandInServers
                 second.getRuneList().Add(rune);
             }
             heroes.Add(second);
-            GC2GS_ItemInfo cards = new GC2GS_ItemInfo();
-            cards.setItemId(StandInStartingCity.HERO_REF_ID);
-            cards.setQuanity(StandInHeroes.HERO_CARDS);
-            items.Add(cards);
-            GC2GS_ItemInfo stones = new GC2GS_ItemInfo();
-            stones.setItemId(StandInHeroes.RUNE_MATERIAL);
-            stones.setQuanity(StandInHeroes.RUNES.Length);
-            items.Add(stones);
+            items.Add(item(StandInStartingCity.HERO_REF_ID, StandInHeroes.HERO_CARDS));
+            items.Add(item(StandInHeroes.RUNE_MATERIAL, StandInHeroes.RUNES.Length));
             expStive = StandInHeroes.EXP_STIVE;
             addBuilding(StandInHeroes.FORGE_REF_ID, 0, 0, new byte[0]);
             GC2GS_PubTask task = new GC2GS_PubTask();
@@ -236,9 +230,7 @@ namespace StandInServers
             {
                 List<long> sids = req.read<GC2GS_014_008_EquipResolve>().getEquipSid();
                 int resolved = account.equips.RemoveAll(e => sids.Contains(e.getEquipSid()));
-                GC2GS_ItemInfo stones = new GC2GS_ItemInfo();
-                stones.setItemId(StandInHeroes.RUNE_MATERIAL);
-                stones.setQuanity(resolved * StandInHeroes.EQUIP_STONES);
+                GC2GS_ItemInfo stones = StandInAccount.item(StandInHeroes.RUNE_MATERIAL, resolved * StandInHeroes.EQUIP_STONES);
                 account.addItem(StandInHeroes.RUNE_MATERIAL, stones.getQuanity());
                 GC2GS_014_008_EquipResolveRes r = (GC2GS_014_008_EquipResolveRes)replyTo(req);
                 r.getItems().Add(stones);
@@ -254,9 +246,7 @@ namespace StandInServers
             answer(27, 2, (c, req, account) =>
             {
                 GC2GS_027_002_AltarHeroRes r = (GC2GS_027_002_AltarHeroRes)replyTo(req);
-                GC2GS_ItemInfo card = new GC2GS_ItemInfo();
-                card.setItemId(StandInStartingCity.HERO_REF_ID);
-                card.setQuanity(1);
+                GC2GS_ItemInfo card = StandInAccount.item(StandInStartingCity.HERO_REF_ID, 1);
                 r.getCard().Add(card);
                 r.setAltarType(req.read<GC2GS_027_002_AltarHero>().getAltarType());
                 c.send(r);
@@ -296,13 +286,10 @@ namespace StandInServers
                 c.send(_timer(StandInHeroes.TIMER_FORGE, refId, StandInHeroes.FORGE_SEC));
                 later(StandInHeroes.FORGE_SEC * 1000, () =>
                 {
-                    GC2GS_ItemInfo artifact = new GC2GS_ItemInfo();
-                    artifact.setItemId(refId);
-                    artifact.setQuanity(1);
                     account.addItem(refId, 1);
                     c.send(_timer(StandInHeroes.TIMER_FORGE, refId, 0));
                     GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
-                    gained.getItemList().Add(artifact);
+                    gained.getItemList().Add(StandInAccount.item(refId, 1));
                     c.send(gained);
                     GC2GS_014_014_EquipForgeSucRes end = new GC2GS_014_014_EquipForgeSucRes();
                     end.setRefId(refId);

@@ -48,10 +48,10 @@ namespace StandInServers
         partial void _startMail()
         {
             diamonds = StandInMail.DIAMONDS;
-            items.Add(_item(StandInMail.SPEED_UP_ITEM_ID, StandInMail.SPEED_UP_ITEMS));
-            items.Add(_item(StandInMail.BAG_ITEM_ID, StandInMail.BAG_ITEMS));
+            items.Add(item(StandInMail.SPEED_UP_ITEM_ID, StandInMail.SPEED_UP_ITEMS));
+            items.Add(item(StandInMail.BAG_ITEM_ID, StandInMail.BAG_ITEMS));
             GC2GS_MailInfo gift = _mail(MailMainTypeSystem, StandInMail.GIFT_MAIL);
-            gift.getInfos().Add(_item(StandInMail.MAIL_ITEM_ID, StandInMail.MAIL_ITEMS));
+            gift.getInfos().Add(item(StandInMail.MAIL_ITEM_ID, StandInMail.MAIL_ITEMS));
             mails.Add(gift);
             mails.Add(_mail(MailMainTypeSystem, StandInMail.KEEP_MAIL));
             mails.Add(_mail(MailMainTypeSystem, StandInMail.OLD_MAIL));
@@ -75,7 +75,8 @@ namespace StandInServers
 
         private const int MailMainTypeSystem = 1, MailMainTypeWarReport = 2;
 
-        private static GC2GS_ItemInfo _item(int _id, int _count)
+        /// <summary> _count of item _id, as the messages name items </summary>
+        public static GC2GS_ItemInfo item(int _id, int _count)
         {
             GC2GS_ItemInfo item = new GC2GS_ItemInfo();
             item.setItemId(_id);
@@ -104,7 +105,7 @@ namespace StandInServers
             {
                 GC2GS_ItemInfo held = items.Find(i => i.getItemId() == _id);
                 if (held == null)
-                    items.Add(held = _item(_id, 0));
+                    items.Add(held = item(_id, 0));
                 held.setQuanity(held.getQuanity() + _count);
                 if (held.getQuanity() <= 0)
                     items.Remove(held);
