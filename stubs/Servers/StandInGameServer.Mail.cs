@@ -2,8 +2,10 @@
 // The account's mails (a system mail with an item attached, two plain ones, the report of a won fight with a
 // monster) are pushed (100/17) when the client, in the game, asks for the list (11/6); its bag goes out in 1/2 (the core). Mails are read (11/3),
 // their items taken (11/1, the items pushed as gained 100/2), kept (11/5) and deleted (11/4); a report's
-// content (11/8) and its battle (2/3) are the account's; a shared report is the account's mail (11/13).
-// A new name (1/12) is kept; a used item (6/1) leaves the bag (100/6).
+// content (11/8) and its battle (2/3) are the account's; a report shared (11/12) is the lord's line in the chosen
+// channel (18/2); a shared report is the account's mail (11/13).
+// A new name (1/12) is kept; a used item (6/1) leaves the bag (100/6) and gives what it holds (StandInMail.CONTENTS:
+// resources pushed 100/5, items 100/2), as does an item bought and used at once (6/2).
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -28,6 +30,11 @@ namespace StandInServers
         public const int MAIL_ITEM_ID = 16003;
         public const int BUNDLE_ITEM_ID = 16004;
         public const int SPEED_UP_ITEMS = 5, BAG_ITEMS = 1, MAIL_ITEMS = 2;
+        /// <summary> the wood in the bundle (its ResBundle row), the speed-ups in the bag's gift </summary>
+        public const int BUNDLE_WOOD = 100, GIFT_SPEED_UPS = 2;
+        /// <summary> what one item gives when used: Item key → the Item key and count it gives </summary>
+        public static readonly Dictionary<int, int[]> CONTENTS = new Dictionary<int, int[]> {
+            { BUNDLE_ITEM_ID, new[] { StandInCity.WOOD_ITEM, BUNDLE_WOOD } }, { BAG_ITEM_ID, new[] { SPEED_UP_ITEM_ID, GIFT_SPEED_UPS } } };
         /// <summary> MasterIconDoc key of the second portrait </summary>
         public const int SECOND_ICON_ID = 2;
         /// <summary> diamonds a rename costs after the first (General.RePlayerName), and the account's diamonds </summary>
@@ -112,6 +119,20 @@ namespace StandInServers
             }
         }
 
+        /// <summary> adds _count to the resource of Item key _id (StandInCity); false for an item that is no resource </summary>
+        public bool addResource(int _id, int _count)
+        {
+            switch (_id)
+            {
+                case StandInCity.GOLD_ITEM: gold += _count; return true;
+                case StandInCity.WOOD_ITEM: wood += _count; return true;
+                case StandInCity.STONE_ITEM: stone += _count; return true;
+                case StandInCity.IRON_ITEM: iron += _count; return true;
+                case StandInCity.GRAIN_ITEM: grain += _count; return true;
+            }
+            return false;
+        }
+
         /// <summary> the account's mail of id _id (null when it is gone) </summary>
         public GC2GS_MailInfo mail(long _id)
         {
@@ -160,14 +181,17 @@ namespace StandInServers
                 GC2GS_MailInfo mail = account.mail(req.read<GC2GS_011_001_GainMailItem>().getId());
                 mail.setGainState(1);
                 r.getItemInfos().AddRange(mail.getInfos());
-                GC2GS_100_002_GainNewItemNotice gain = new GC2GS_100_002_GainNewItemNotice();
-                foreach (GC2GS_ItemInfo item in mail.getInfos())
-                {
-                    account.addItem(item.getItemId(), item.getQuanity());
-                    gain.getItemList().Add(item);
-                }
+                _give(c, account, mail.getInfos());
                 c.send(r);
-                c.send(gain);
+            });
+            // a report shared: the answer, then the lord's line in the chosen channel that carries it (ChatInfo.GetSplitContent:
+            // new report, its kind, the sharer, the mail, a hunt won by the lord of the world map's monster, the typed text)
+            answer(11, 12, (c, req, account) =>
+            {
+                GC2GS_011_012_ShareWarReport share = req.read<GC2GS_011_012_ShareWarReport>();
+                c.send(replyTo(req));
+                _chatLine(c, account, share.getChatType(), SLGGame.DmConstant.StrReportSign + string.Join(",", 1, account.mail(share.getId()).getSubType(),
+                    account.uid, share.getId(), (int)SLGGame.ReportAttackType.Hunt, 1, account.name, StandInWorldMap.MONSTER_REF_ID, share.getExtraMsg()), -1);
             });
             answer(11, 8, (c, req, account) =>
             {
@@ -198,16 +222,52 @@ namespace StandInServers
                 r.setRenameTimes(++account.renameTimes);
                 c.send(r);
             });
-            // the used items leave the bag
+            // the used items leave the bag; what they hold is given and listed in the answer
             answer(6, 1, (c, req, account) =>
             {
                 GC2GS_ItemInfo used = req.read<GC2GS_006_001_ItemUse>().getItem();
                 account.addItem(used.getItemId(), -used.getQuanity());
                 GC2GS_100_006_DeleteItemNotice del = new GC2GS_100_006_DeleteItemNotice();
                 del.getItemList().Add(used);
-                c.send(replyTo(req));
+                GC2GS_006_001_ItemUseRes r = (GC2GS_006_001_ItemUseRes)replyTo(req);
+                r.getItems().AddRange(_give(c, account, _contents(used.getItemId(), used.getQuanity())));
+                c.send(r);
                 c.send(del);
             });
+            // an item bought and used at once: what it holds is given
+            answer(6, 2, (c, req, account) =>
+            {
+                GC2GS_ItemInfo bought = req.read<GC2GS_006_002_ItemBuyToUse>().getItem();
+                _give(c, account, _contents(bought.getItemId(), bought.getQuanity()));
+                c.send(replyTo(req));
+            });
+        }
+
+        /// <summary> what _count of item _id hold (StandInMail.CONTENTS; nothing for an item that holds nothing) </summary>
+        private static List<GC2GS_ItemInfo> _contents(int _id, int _count)
+        {
+            List<GC2GS_ItemInfo> held = new List<GC2GS_ItemInfo>();
+            if (StandInMail.CONTENTS.TryGetValue(_id, out int[] given))
+                held.Add(StandInAccount.item(given[0], given[1] * _count));
+            return held;
+        }
+
+        /// <summary> gives the account _items and pushes them: resources (their Item keys) to its totals (100/5), other items
+        /// to the bag (100/2); returns _items </summary>
+        private static List<GC2GS_ItemInfo> _give(StandInConnection _c, StandInAccount _account, List<GC2GS_ItemInfo> _items)
+        {
+            GC2GS_100_002_GainNewItemNotice gain = new GC2GS_100_002_GainNewItemNotice();
+            foreach (GC2GS_ItemInfo item in _items)
+                if (!_account.addResource(item.getItemId(), item.getQuanity()))
+                {
+                    _account.addItem(item.getItemId(), item.getQuanity());
+                    gain.getItemList().Add(item);
+                }
+            if (gain.getItemList().Count < _items.Count)
+                _c.send(_resources(_account));
+            if (gain.getItemList().Count > 0)
+                _c.send(gain);
+            return _items;
         }
     }
 }

@@ -5,9 +5,11 @@
 // the start) and the players blocked (pushed as the blacklist after the login).
 // Guild: 10/1 makes the guild of the request with the lord as its president, 10/8 joins a listed guild as a
 // member, 10/14 leaves (the reply names the lord); each is followed by the push 100/16 of the lord's guild id.
-// 10/15 and 10/10 answer the guild and its members, 10/2 the listed guilds (free: join; else apply, or applied
-// once 10/3 asked), 10/19 keeps the flag, 10/33 lists the guild's help requests, 10/35 helps them all.
-// Chat: 18/1 is kept and pushed back as 18/2 from the lord; 18/4 and 18/5 block and unblock a player.
+// 10/15 and 10/10 answer the guild and its members, 10/2 the listed guilds whose name or code holds the search
+// (free: join; else apply, or applied once 10/3 asked), 10/19 keeps the flag, 10/33 lists the guild's help
+// requests, 10/34 helps one, 10/35 helps them all.
+// Chat: 18/1 is kept and pushed back as 18/2 from the lord (as a shared report is, StandInGameServer.Mail.cs);
+// 18/4 and 18/5 block and unblock a player.
 using System;
 using System.Collections.Generic;
 using GC2GS;
@@ -31,8 +33,8 @@ namespace StandInServers
         public const int MODE_FREE = 0, MODE_APPLY = 1;
         /// <summary> GuildApplyState of a listed guild: to apply to, applied to, to join </summary>
         public const int STATE_APPLY = 0, STATE_APPLIED = 1, STATE_JOIN = 2;
-        /// <summary> AcceleratedConstruction of a building's help request </summary>
-        public const int HELP_BUILDING = 0;
+        /// <summary> AcceleratedConstruction of a building's help request; that player's requests </summary>
+        public const int HELP_BUILDING = 0, HELP_REQUESTS = 2;
     }
 
     public sealed partial class StandInAccount
@@ -51,15 +53,18 @@ namespace StandInServers
         {
             listedGuilds.Add(_otherGuild(StandInSocial.FREE_GUILD_NAME, "FRR", StandInSocial.MODE_FREE));
             listedGuilds.Add(_otherGuild(StandInSocial.APPLY_GUILD_NAME, "IRG", StandInSocial.MODE_APPLY));
-            GC2GS_GuildHelp help = new GC2GS_GuildHelp();
-            help.setUid(StandInSocial.OTHER_PLAYER_UID);
-            help.setIcon(StandInStartingCity.ICON_ID);
-            help.setPlayerName(StandInSocial.OTHER_PLAYER_NAME);
-            help.setType(StandInSocial.HELP_BUILDING);
-            help.setRefId(StandInStartingCity.CASTLE_REF_ID);
-            help.setSid(newUid());
-            help.setMaxHelpTimes(5);
-            guildHelps.Add(help);
+            for (int i = 0; i < StandInSocial.HELP_REQUESTS; i++)
+            {
+                GC2GS_GuildHelp help = new GC2GS_GuildHelp();
+                help.setUid(StandInSocial.OTHER_PLAYER_UID);
+                help.setIcon(StandInStartingCity.ICON_ID);
+                help.setPlayerName(StandInSocial.OTHER_PLAYER_NAME);
+                help.setType(StandInSocial.HELP_BUILDING);
+                help.setRefId(StandInStartingCity.CASTLE_REF_ID);
+                help.setSid(newUid());
+                help.setMaxHelpTimes(5);
+                guildHelps.Add(help);
+            }
             GC2GS_ChatInfo chat = new GC2GS_ChatInfo();
             chat.setUserInfo(simpleInfo(StandInSocial.OTHER_PLAYER_UID, StandInSocial.OTHER_PLAYER_NAME));
             chat.setContent(StandInSocial.CHAT_LINE);
@@ -186,7 +191,8 @@ namespace StandInServers
             answer(10, 2, (c, req, account) =>
             {
                 GC2GS_010_002_GuildListRes res = (GC2GS_010_002_GuildListRes)replyTo(req);
-                foreach (GC2GS_GuildBase g in account.listedGuilds)
+                string condition = req.read<GC2GS_010_002_GuildList>().getCondition();
+                foreach (GC2GS_GuildBase g in account.listedGuilds.FindAll(g => g.getGuildName().Contains(condition) || g.getGuildCode().Contains(condition)))
                 {
                     GC2GS_GuildApplyStateList item = new GC2GS_GuildApplyStateList();
                     item.setGuildBase(g);
@@ -215,6 +221,14 @@ namespace StandInServers
                     res.getHelpList().AddRange(account.guildHelps);
                 c.send(res);
             });
+            answer(10, 34, (c, req, account) =>
+            {
+                long sid = req.read<GC2GS_010_034_GuildHelpOther>().getSid();
+                account.guildHelpTimes += account.guildHelps.RemoveAll(h => h.getSid() == sid);
+                GC2GS_010_034_GuildHelpOtherRes res = (GC2GS_010_034_GuildHelpOtherRes)replyTo(req);
+                res.setHelpTimes(account.guildHelpTimes);
+                c.send(res);
+            });
             answer(10, 35, (c, req, account) =>
             {
                 account.guildHelpTimes += account.guildHelps.Count;
@@ -228,17 +242,8 @@ namespace StandInServers
             answer(18, 1, (c, req, account) =>
             {
                 GC2GS_018_001_ChatSend send = req.read<GC2GS_018_001_ChatSend>();
-                GC2GS_ChatInfo chat = new GC2GS_ChatInfo();
-                chat.setUserInfo(account.simpleInfo(account.uid, account.name));
-                chat.setChatType(send.getChatType());
-                chat.setContent(send.getContent());
-                chat.setExpressionId(send.getExpressionId());
-                lock (account)
-                    account.chats.Add(chat);
                 c.send(replyTo(req));
-                GC2GS_018_002_ChatReceiveRes receive = new GC2GS_018_002_ChatReceiveRes();
-                receive.setChat(chat);
-                c.send(receive);
+                _chatLine(c, account, send.getChatType(), send.getContent(), send.getExpressionId());
             });
             answer(18, 4, (c, req, account) =>
             {
@@ -256,6 +261,21 @@ namespace StandInServers
                     account.blacklist.RemoveAll(p => p.getPlayerUid() == uid);
                 c.send(replyTo(req));
             });
+        }
+
+        /// <summary> a line of the lord in the channel _chatType: kept and pushed (18/2) </summary>
+        private static void _chatLine(StandInConnection _c, StandInAccount _account, int _chatType, string _content, int _expressionId)
+        {
+            GC2GS_ChatInfo chat = new GC2GS_ChatInfo();
+            chat.setUserInfo(_account.simpleInfo(_account.uid, _account.name));
+            chat.setChatType(_chatType);
+            chat.setContent(_content);
+            chat.setExpressionId(_expressionId);
+            lock (_account)
+                _account.chats.Add(chat);
+            GC2GS_018_002_ChatReceiveRes receive = new GC2GS_018_002_ChatReceiveRes();
+            receive.setChat(chat);
+            _c.send(receive);
         }
 
         /// <summary> the push of the lord's guild id (0 outside a guild), code, name and flag </summary>

@@ -75,12 +75,20 @@ namespace Game.Tests
             Assert.Empty(_guilds.memberList);
         }
 
-        // The join tab lists the other player's guilds (10/2): one takes applications (10/3 marks it applied),
-        // the other is free to enter (10/8: the lord is its member).
+        // The join tab lists the other player's guilds (10/2), a search only the one whose name holds it: one takes
+        // applications (10/3 marks it applied), the other is free to enter (10/8: the lord is its member).
         [Fact]
         public void FindAndJoinAGuild()
         {
             _leaveGuild();
+            GUIMonoSubGuildJoin join = _openGuildless(false).subMonoJoin;
+            _m_start.tickUntil(() => _guilds.guildJoinList.Count == 2);
+            join.inputName.text = "Iron";
+            GameStart.press(join.btnSearch);
+            _m_start.tickUntil(() => _guilds.guildJoinList.Count == 1);
+            Assert.Equal(StandInSocial.APPLY_GUILD_NAME, _guilds.guildJoinList[0].guildName);
+            join.inputName.text = "";
+            GameStart.press(GUIWndGuildNoneBehavior.instance.wnd.btnClose);
             _joinGuild();
             Assert.Equal(StandInSocial.FREE_GUILD_NAME, _guilds.guildInfo.guildName);
             Assert.Equal(GuildJob.Member, _guilds.memberInfo.guildJob);
@@ -88,8 +96,8 @@ namespace Game.Tests
             _leaveGuild();
         }
 
-        // In the other player's guild, the guild window's help button lists his request (10/33); helping all
-        // (10/35) clears it and counts the help given.
+        // In the other player's guild, the guild window's help button lists his requests (10/33); a row's help (10/34)
+        // takes that one off and counts it, helping all (10/35) clears the rest and counts them.
         [Fact]
         public void GuildHelp()
         {
@@ -99,12 +107,15 @@ namespace Game.Tests
                 _joinGuild();
             }
             GameStart.press(GUIWndMain.instance.wnd.btnGuild);
-            _m_start.tickUntil(() => GUIWndGuild.instance.isShow && _guilds.guildHelpOtherAcce.Count == 1);
+            _m_start.tickUntil(() => GUIWndGuild.instance.isShow && _guilds.guildHelpOtherAcce.Count == StandInSocial.HELP_REQUESTS);
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnAccelerateCoo);
             _m_start.tickUntil(() => GUIWndGuildHelp.instance.isShow);
+            GameStart.press(GUIWndGuildHelp.instance.wnd.goOtherListParent.GetComponentsInChildren<GUIMonoSubGuildHelpOtherAccItem>()[0].btnAcce);
+            _m_start.tickUntil(() => _guilds.guildHelpTimes == 1);
+            Assert.Single(_guilds.guildHelpOtherAcce);
             GameStart.press(GUIWndGuildHelp.instance.wnd.btnAllAccelerated);
             _m_start.tickUntil(() => _guilds.guildHelpOtherAcce.Count == 0);
-            Assert.Equal(1, _guilds.guildHelpTimes);
+            Assert.Equal(StandInSocial.HELP_REQUESTS, _guilds.guildHelpTimes);
             Assert.True(GUIWndGuildHelp.instance.wnd.goNoHelpTips.activeSelf);
             GameStart.press(GUIWndGuildHelp.instance.wnd.btnClose);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);

@@ -112,8 +112,8 @@ namespace Game.Tests
             _m_start.mainSceneInitedAgain();
         }
 
-        // A report is shared to the world chat (11/12); a shared report opens as a chat row opens it
-        // (GUIWndChatInfoItem: 11/13 gives the mail, its window opens).
+        // A report is shared to the world chat (11/12): the lord's line in that channel carries it; the shared report
+        // opens as that chat row opens it (GUIWndChatInfoItem: 11/13 gives the mail, its window opens).
         [Fact]
         public void AWarReportIsShared()
         {
@@ -122,10 +122,13 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndPosShare.instance.isShow);
             GameStart.press(GUIWndPosShare.instance.wnd.btnShare);
             _m_start.tickUntil(() => GUIWndTipMessage.instance.wnd.txtContent.text == SLGLanguageSqlite.instance.GetLanguage("ShareSuccess"));
+            _m_start.tickUntil(() => Singleton<ChatMgr>.instance.GetRecentChatInfoList().Exists(c => c.clickType == ChatClickType.Report && c.mailRepID == report.sId));
+            ChatInfo line = Singleton<ChatMgr>.instance.GetRecentChatInfoList().Find(c => c.mailRepID == report.sId);
+            Assert.Equal(ChatChannel.World, line.chatChannel);
             GameStart.press(GUIWndPosShare.instance.wnd.btnClose);
             GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnClose);
 
-            MailMgr.instance.GetShareReport(CharacterMgr.instance.PlayerId, report.sId);
+            MailMgr.instance.GetShareReport(line.userRepID, line.mailRepID);
             _m_start.tickUntil(() => MailMgr.instance.shareReportDic.ContainsKey(report.sId) && GUIWndMailBattleRecord.instance.isShow);
             GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnClose);
             GUIWndMailList.instance.hideWnd();
@@ -187,7 +190,7 @@ namespace Game.Tests
         }
 
         // The bag shows the account's items; the speed-ups, tapped, are used from its details (6/1) through
-        // the batch window: one fewer is held.
+        // the batch window: one fewer is held. The gift, used, leaves the bag and adds its speed-ups.
         [Fact]
         public void AnItemIsUsedFromTheBag()
         {
@@ -201,19 +204,29 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
             GameStart.press(GUIWndBatchUse.instance.wnd.btnUse);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1);
+
+            GameStart.press(GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.BAG_ITEM_ID).wnd.btnSelect);
+            GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.BAG_ITEM_ID) == 0
+                && ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1 + StandInMail.GIFT_SPEED_UPS);
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             GUIWndBackpackView.instance.hideWnd();
         }
 
         // A wood bundle not held is bought and used at once (6/2) from the wood window of the main window:
-        // what it gives is shown.
+        // what it gives is shown (the wood, by its type's Item row) and the wood rises by it (100/5).
         [Fact]
         public void AnItemIsBoughtAndUsed()
         {
             GameStart.press(GUIWndMain.instance.wnd.btnWood);
             _m_start.tickUntil(() => GUIWndResBundleUse.instance.isShow);
             GUIMonoResBundleUseItem bundle = GUIWndResBundleUse.instance.wnd.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>(true).First();
+            int wood = CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood);
             GameStart.press(bundle.btnBuy);
-            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood) == wood + StandInMail.BUNDLE_WOOD);
+            GUIMonoBackpackItem shown = GUIWndItemReceive.instance.wnd.itemReceiveGridSingle.itemContainer.GetComponentsInChildren<GUIMonoBackpackItem>(true).Single();
+            Assert.Contains(SLGLanguageSqlite.instance.GetLanguage("Wood"), shown.name.text);
+            Assert.Equal(StandInMail.BUNDLE_WOOD.ToString(), shown.number.text);
             Assert.Contains(_m_start.sent("GC2GS_006_002_ItemBuyToUse"), l => l.Contains(StandInMail.BUNDLE_ITEM_ID.ToString()));
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             GUIWndResBundleUse.instance.hideWnd();
