@@ -2,8 +2,8 @@
 // the gold currency and the reward item (Item), the shops (Shop: each type the code names, paid in gold) and the hero
 // shop's goods (Goods), the sale gift (GiftDoc), the trigger gift (TriggerGiftDoc), the two month cards (MonthGift),
 // the daily free gift (General), the seven-day sign-in (SevendaySign, its days' rewards in NormalReward), the main-line
-// tasks (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the king's and a minister's titles (GrandMapTitle) and the running
-// activity (ActivityTypeDoc).
+// tasks (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the king's and a minister's titles (GrandMapTitle), the king's city
+// (GrandMapCity: the world city the king's window shows) and the running activity (ActivityTypeDoc).
 
 using System.Linq;
 
@@ -41,6 +41,8 @@ namespace DataMaker
                     nameKeyOffset: b.CreateString("King"), titleBuffIdListOffset: _titleBuff(b)),
                 GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE + 1, type: EnumGrandMapTitleType.Personal, iconOffset: _resource(b),
                     nameKeyOffset: b.CreateString("Minister"), titleBuffIdListOffset: _titleBuff(b)) });
+            _addRows(b => new[] { GrandMapCity.CreateGrandMapCity(b, id: (int)SLGGame.EWorldCityType.WORLDRANK_CITY, nameOffset: b.CreateString("Royal City"),
+                cityType: EnumCityType.Capital, spriteNameOffset: _resource(b), miniMapPrefabOffset: _resource(b)) });
             _addRows(b => new[] { ActivityTypeDoc.CreateActivityTypeDoc(b, id: StandInShop.ACTIVITY_ID, activityType: EnumActivityType.Resource,
                 nameOffset: b.CreateString("Gathering"), iconOffset: _resource(b), tipsOffset: b.CreateString("Gathering"), activityTime: 7, sortWeight: 1,
                 MailRewardTitleOffset: b.CreateString("Gathering"), activitySfxOffset: _resource(b)) });

@@ -920,6 +920,22 @@ namespace SLGGame
         Truce,      //休战
     }
 
+    /// <summary>
+    /// A city taken by a guild is held in its safe time (WorldCityState.Safe).
+    /// </summary>
+    public enum EWorldCityState
+    {
+        OCCUPY = WorldCityState.Safe,
+    }
+
+    /// <summary>
+    /// The king's city is the first main world city (DmConstant.WorldCityMainList).
+    /// </summary>
+    public enum EWorldCityType
+    {
+        WORLDRANK_CITY = 26,
+    }
+
     public enum WorldMapMenuResType
     {
         None = 0,

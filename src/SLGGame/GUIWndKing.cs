@@ -165,9 +165,9 @@ namespace SLGGame
             if (__gen_delegate != null) { __gen_delegate.__Gen_Delegate_Imp325(this, _obj); return; }
 
             var _msg = (SlgMsgInt)_obj;
-            // The notice carries the id of the city whose state changed; only the king's city (the
-            // first main world city) redraws here.
-            if (_msg.value == DmConstant.WorldCityMainList[0])
+            // Only a change to the OCCUPY state redraws the city. All other state values are
+            // ignored here.
+            if (_msg.value == (int)EWorldCityState.OCCUPY)
             {
                 RefreshCityState();
             }
@@ -186,7 +186,7 @@ namespace SLGGame
             var __gen_delegate = __Hotfix0_RefreshCityState;
             if (__gen_delegate != null) { __gen_delegate.__Gen_Delegate_Imp6(this); return; }
 
-            var _city = Singleton<WorldMapCityMgr>.instance.WorldCityDic[DmConstant.WorldCityMainList[0]];
+            var _city = Singleton<WorldMapCityMgr>.instance.WorldCityDic[(int)EWorldCityType.WORLDRANK_CITY];
             var _stateStr = Singleton<WorldMapCityMgr>.instance.GetStateString(_city.state);
             // An empty state string hides the whole countdown block. The label text is still set
             // from the language table.

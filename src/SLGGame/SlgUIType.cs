@@ -87,7 +87,6 @@ namespace SLGGame
         public static void Discard()
         {
             List<IUIController> wnds = new List<IUIController>(_g_wndDic.Values);
-            _g_wndDic.Clear();
             for (int i = 0; i < wnds.Count; i++)
             {
                 try
@@ -99,6 +98,7 @@ namespace SLGGame
                     UnityEngine.Debug.LogErrorFormat("discard wnd exception: {0}", e.Message);
                 }
             }
+            _g_wndDic.Clear();
         }
     }
 }

@@ -17,7 +17,8 @@ namespace Game.Tests
         public ShopTaskJobTests(GameStart _start) { _m_start = _start; }
 
         // The market's menu opens the hero shop, which loads its goods (21/1); a refresh (21/2) uses
-        // one free refresh, and buying the goods (21/3) through the buy window counts the purchase.
+        // one free refresh, and buying the goods (21/3) through the buy window counts the purchase and
+        // puts its item in the bag (100/2).
         [Fact]
         public void TheHeroShopSellsItsGoods()
         {
@@ -30,26 +31,29 @@ namespace Game.Tests
             _m_start.tickUntil(() => ShopMgr.instance.GetRefreshTimes(EnumShopType.HeroShop) == refreshes + 1);
 
             GoodsInfo goods = ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop)[0];
-            int bought = goods.purchaseTimes;
+            int bought = goods.purchaseTimes, held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             GameStart.press(GUIWndShop.instance.ShopContainer.ItemList[0].wnd.btnBuy);
             _m_start.tickUntil(() => GUIWndRechargeShopItemUse.instance.isShow);
             GameStart.press(GUIWndRechargeShopItemUse.instance.wnd.btnBuy);
             _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop)[0].purchaseTimes == bought + 1);
+            Assert.Equal(held + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             Assert.Equal(StandInShop.GOODS_ID, goods.goodsId);
 
             GameStart.press(GUIWndShop.instance.wnd.btnClose);
             CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
         }
 
-        // The trigger gift pushed after the login (100/54) gives its free part (30/2); the gift list
+        // The trigger gift pushed after the login (100/54) gives its free part (30/2) into the bag; the gift list
         // (30/1) opens on the limited-time sale, where the sale gift is.
         [Fact]
         public void AGiftsFreePartIsTaken()
         {
             GameStart.press(GUIWndMain.instance.wnd.triggerGiftBtn);
             _m_start.tickUntil(() => GuiWndTriggerGiftBag.instance.isShow);
+            int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             GameStart.press(GuiWndTriggerGiftBag.instance.wnd.oneRewardBuyBtn);
             _m_start.tickUntil(() => RechargeGiftMgr.instance.TriggerGiftList[0].getFreeItemsStage() == 2);
+            Assert.Equal(held + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             GameStart.press(GuiWndTriggerGiftBag.instance.wnd.closeBtn);
 
             GameStart.press(GUIWndMain.instance.wnd.RechargeGiftBagBtn);
@@ -58,7 +62,7 @@ namespace Game.Tests
         }
 
         // The gift list's daily free gift (100/60 after the login: not taken): its button takes it (30/5), what it
-        // gives is shown, and the push (100/60) marks it taken.
+        // gives is shown and in the bag, and the push (100/60) marks it taken.
         [Fact]
         public void TheDailyFreeGiftIsTaken()
         {
@@ -66,8 +70,10 @@ namespace Game.Tests
             GuiMonoSubRechargeGift sale = null;
             _m_start.tickUntil(() => GuiWndRechargeGiftBagList.instance.isShow && (sale = GuiWndRechargeGiftBagList.instance.wnd.rechargeGiftWnd).gameObject.activeSelf);
             Assert.True(sale.dayRewardBtn.activeSelf);
+            int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             GameStart.press(sale.dayRewardBtn);
             _m_start.tickUntil(() => RechargeGiftMgr.instance.IsGetRechargeDailyReward && GUIWndItemReceive.instance.isShow);
+            Assert.Equal(held + StandInShop.DAILY_GIFT_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             Assert.True(sale.dayRewardGetGo.activeSelf && !sale.dayRewardBtn.activeSelf);
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             GameStart.press(GuiWndRechargeGiftBagList.instance.wnd.closeBtn);
@@ -109,21 +115,23 @@ namespace Game.Tests
             GameStart.press(GUIWndActivity.instance.wnd.btnClose);
         }
 
-        // The seven-day sign-in (28/11 after the login) gives the first day's reward (28/13), and the
-        // day is taken.
+        // The seven-day sign-in (28/11 after the login) gives the first day's reward (28/13) into the
+        // bag, and the day is taken.
         [Fact]
         public void TheSignInsFirstDayIsTaken()
         {
             GameStart.press(GUIWndMain.instance.wnd.sevenDayRewardBtn);
             _m_start.tickUntil(() => GuiWndDailyCheckin.instance.isShow);
             // a blank grid lays out no day (its template has no size): day 1's button sends this
+            int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             RechargeGiftMgr.instance.SendGetSevenDayReward(1);
             _m_start.tickUntil(() => RechargeGiftMgr.instance.SevenDayRewardState[0] == 2);
+            Assert.Equal(held + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             GameStart.press(GuiWndDailyCheckin.instance.wnd.closeBtn);
         }
 
         // The task list (24/1 at the login) has a reached task; the main window's receive button
-        // takes its reward (24/2), and the task leaves the list (100/30): the next one is recommended.
+        // takes its reward (24/2) into the bag, and the task leaves the list (100/30): the next one is recommended.
         [Fact]
         public void AReachedTasksRewardIsTaken()
         {
@@ -132,18 +140,23 @@ namespace Game.Tests
             GameStart.press(GUIWndTaskListNew.instance.wnd.btnClose);
             Assert.Equal(StandInShop.TASK_DONE, TaskNewMgr.instance.recommendTask.refId);
 
+            int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             GameStart.press(GUIWndMain.instance.wnd.btnTaskReceive);
             _m_start.tickUntil(() => !TaskNewMgr.instance.mainLineTaskDic.ContainsKey(StandInShop.TASK_DONE));
+            Assert.Equal(held + 2, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             Assert.Equal(StandInShop.TASK_NEXT, TaskNewMgr.instance.recommendTask.refId);
         }
 
-        // The titles (25/1 at the login): the lord holds the king's title, which the personal
-        // titles window shows.
+        // The titles (25/1 at the login): the lord holds the king's title; the king's window shows the king in the
+        // king's city, and the personal titles window shows the title.
         [Fact]
         public void TheKingsTitleIsShown()
         {
+            int from = _m_start.log.Count;
             GUIWndKing.instance.showWnd();
-            _m_start.tickUntil(() => GUIWndKing.instance.isShow);
+            _m_start.tickUntil(() => GUIWndKing.instance.isShow && GUIWndKing.instance.wnd.txtName.text == CharacterMgr.instance.PlayerName);
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("[Exception]"));
             GameStart.press(GUIWndKing.instance.wnd.btnPersonalTitle);
             _m_start.tickUntil(() => GUIWndKingdomPersonalTitle.instance.isShow && PlayerTitleMgr.instance.IsPlayerKing());
             Assert.Equal(CharacterMgr.instance.PlayerName, PlayerTitleMgr.instance.PlayerKing.name);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using SLGGame;
 using StandInServers;
@@ -114,10 +115,11 @@ namespace Game.Tests
         public LanguageJobTests(GameStart _start) { _m_start = _start; }
 
         // The settings' language (Chinese, then English again as the start had it): the choice is applied by its
-        // button, sent (1/10), and the game logs in again, reading that language's table.
+        // button, sent (1/10), and the game logs in again, reading that language's table, with no exception.
         [Fact]
         public void ChangingTheLanguageLogsInAgain()
         {
+            int from = _m_start.log.Count;
             foreach (EWCGLanguage language in new[] { EWCGLanguage.zh_CN, EWCGLanguage.en_US })
             {
                 GameStart.press(GUIWndMain.instance.wnd.headBtn);
@@ -137,7 +139,7 @@ namespace Game.Tests
                 _m_start.ticks(30);
             }
             lock (_m_start.log)
-                Assert.DoesNotContain(_m_start.log, l => l.Contains("no such table"));
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("no such table") || l.Contains("[Exception]"));
         }
     }
 }
