@@ -254,7 +254,7 @@ namespace StandInServers
 
         /// <summary> gives the account _items and pushes them: resources (their Item keys) to its totals (100/5), other items
         /// to the bag (100/2); returns _items </summary>
-        private static List<GC2GS_ItemInfo> _give(StandInConnection _c, StandInAccount _account, List<GC2GS_ItemInfo> _items)
+        private static IList<GC2GS_ItemInfo> _give(StandInConnection _c, StandInAccount _account, IList<GC2GS_ItemInfo> _items)
         {
             GC2GS_100_002_GainNewItemNotice gain = new GC2GS_100_002_GainNewItemNotice();
             foreach (GC2GS_ItemInfo item in _items)

@@ -14,7 +14,6 @@ using System.Threading.Tasks;
 using ALBasicProtocolPack;
 using GC2GS;
 using GC2GS.p001_BasicOp;
-using GC2GS.p100_NoticeOp;
 using WCGGS2GC.p001_BasicOp;
 
 namespace StandInServers
@@ -220,18 +219,6 @@ namespace StandInServers
         private void pushLater(StandInConnection _c, int _ms, _IALProtocolStructure _mes)
         {
             later(_ms, () => _c.send(_mes));
-        }
-
-        /// <summary> _items given to the account: into its bag, pushed to _c as gained (100/2) </summary>
-        private static void give(StandInConnection _c, StandInAccount _account, params GC2GS_ItemInfo[] _items)
-        {
-            GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
-            foreach (GC2GS_ItemInfo item in _items)
-            {
-                _account.addItem(item.getItemId(), item.getQuanity());
-                gained.getItemList().Add(item);
-            }
-            _c.send(gained);
         }
 
         protected override bool onHandshake(StandInConnection _c)
