@@ -2,7 +2,8 @@
 // castle, a sawmill, a gold mine, the warehouse, a tree, and the farm the shop builds), their upgrades
 // (BuildingUpgrade: key 10000 + ref id * 100 + level), what the resource buildings hold (BuildingResource) and
 // store (BuildingWarehouse), the resources' items (Item), the first area of the city map (CityMap), the exp of
-// level 1 (PlayerExp, read each time the main window shows).
+// level 1 (PlayerExp, read each time the main window shows), the free build queue's icon (General, the upgrade window's
+// condition list).
 
 namespace DataMaker
 {
@@ -17,6 +18,7 @@ namespace DataMaker
             _write(_dir, "BuildingResource.bytes", _buildingResource());
             _write(_dir, "BuildingWarehouse.bytes", _buildingWarehouse());
             _playerExp();
+            _addGeneral(b => g => General.AddIconFreeBuildingQueue(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1)));
         }
 
         /// <summary> the starting city's buildings, at most level 2 (upgradable), and the farm the shop builds </summary>
@@ -57,7 +59,7 @@ namespace DataMaker
         }
 
         /// <summary> each building's upgrades from level 0 (a build) and 1, and its last level's row (read at the top level):
-        /// the time of StandInCity.UPGRADE_SECONDS; the warehouse's costs more stone than the account holds </summary>
+        /// the time of StandInCity.upgradeSeconds; the warehouse's costs more stone than the account holds </summary>
         private static void _buildingUpgrade()
         {
             _addRows(b =>
@@ -72,7 +74,7 @@ namespace DataMaker
                         StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, warehouse ? StandInCity.STONE_ITEM : StandInCity.WOOD_ITEM, warehouse ? 1000000 : 100);
                         VectorOffset cost = b.EndVector();
                         rows.Add(BuildingUpgrade.CreateBuildingUpgrade(b, id: 10000 + id * 100 + level,
-                            costTime: StandInCity.UPGRADE_SECONDS, buildingUpgradeCostOffset: cost));
+                            costTime: StandInCity.upgradeSeconds(id), buildingUpgradeCostOffset: cost));
                     }
                 return rows.ToArray();
             });

@@ -13,7 +13,7 @@ namespace DataMaker
                 _item(b, StandInMail.BAG_ITEM_ID, EnumItemType.GiftBundle, "Gift"),
                 _item(b, StandInMail.MAIL_ITEM_ID, EnumItemType.GiftBundle, "MailGift"),
                 _item(b, StandInMail.BUNDLE_ITEM_ID, EnumItemType.ResBundle, "WoodBundle") });
-            _addRows(b => new[] { SpeedUp.CreateSpeedUp(b, id: StandInMail.SPEED_UP_ITEM_ID, speedUpType: EnumSpeedUpType.General, time: 60) });
+            _addRows(b => new[] { SpeedUp.CreateSpeedUp(b, id: StandInMail.SPEED_UP_ITEM_ID, speedUpType: EnumSpeedUpType.General, time: StandInMail.SPEED_UP_SECONDS) });
             _addRows(b => new[] { ResBundle.CreateResBundle(b, id: StandInMail.BUNDLE_ITEM_ID, itemType: EnumItemType.Wood, quantity: 100,
                 resIconOffset: _resource(b)) });
             _addRows(b =>

@@ -224,7 +224,7 @@ namespace SLGGame {
     public class GuiWndHospitalBuildingInfoItem : _BuildingInfoWndInterface { 
         /// <summary>
         /// Both index 0 and 1 show the same Capacity value; other indices leave the label
-        /// unchanged. data must be a BuildingSoldiers row or the cast yields null.
+        /// unchanged. data must be a BuildingSoldiers row or the cast throws.
         /// </summary>
         public void setPartOneContentInfo(IFlatbufferObject data,UnityEngine.UI.Text contextTxt,int i,int index) {
             var p = (BuildingSoldiers)data;

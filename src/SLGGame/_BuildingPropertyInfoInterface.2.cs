@@ -213,7 +213,7 @@ namespace SLGGame
 
     /// <summary>
     /// Speed-up window for wall durability recovery; each button sends one restore request naming
-    /// the wall's table id.
+    /// the wall's uid.
     /// </summary>
     public class WallSpeedUpInterface : _SpeedUpWndInterface
     {

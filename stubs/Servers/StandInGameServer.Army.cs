@@ -12,6 +12,7 @@ using GC2GS;
 using GC2GS.p003_BldgOp;
 using GC2GS.p003_BldgOp.Extra;
 using GC2GS.p013_MainCityOp;
+using GC2GS.p019_CityDefence;
 using GC2GS.p100_NoticeOp;
 
 namespace StandInServers
@@ -45,8 +46,8 @@ namespace StandInServers
         public readonly Dictionary<int, int> soldiers = new Dictionary<int, int>();
         public readonly Dictionary<int, int> wounded = new Dictionary<int, int>();
         public long barracksUid, hospitalUid, wallUid;
-        /// <summary> the city wall's repair was sped up to its end </summary>
-        public bool wallRepaired;
+        /// <summary> when the city wall's repair ends </summary>
+        public DateTime wallRepairEnd = DateTime.Now.AddSeconds(StandInArmy.WALL_REPAIR_SEC);
         /// <summary> the team (its index) garrisoning the city wall, -1: none </summary>
         public int garrisonTeam = -1;
         /// <summary> the ref ids (their level's keys) of the siege engines, sciences and astrology skills </summary>
@@ -89,11 +90,17 @@ namespace StandInServers
                     building.setFeatureData(astrology.makePackage());
         }
 
+        /// <summary> the time left of the city wall's repair, in s (0: repaired) </summary>
+        public int wallRepairSec()
+        {
+            return Math.Max(0, (int)(wallRepairEnd - DateTime.Now).TotalSeconds);
+        }
+
         /// <summary> the city wall's feature data: its durability (repaired: full) and tower </summary>
         public void wallFeature()
         {
             GC2GS_CityWall_Feature wall = new GC2GS_CityWall_Feature();
-            wall.setWallBlood(wallRepaired ? StandInArmy.WALL_MAX_BLOOD : StandInArmy.WALL_BLOOD);
+            wall.setWallBlood(wallRepairSec() == 0 ? StandInArmy.WALL_MAX_BLOOD : StandInArmy.WALL_BLOOD);
             wall.setMaxWallBlood(StandInArmy.WALL_MAX_BLOOD);
             wall.setTowerId(StandInArmy.WALL_TOWER_ID);
             buildings.Find(b => b.getId() == wallUid).setFeatureData(wall.makePackage());
@@ -106,12 +113,18 @@ namespace StandInServers
         partial void _registerArmy()
         {
             afterUserInfo((c, account) => c.send(_soldierNotice(account)));
-            afterUserInfo((c, account) => c.send(_timer(StandInArmy.TIMER_WALL, account.wallUid, account.wallRepaired ? 0 : StandInArmy.WALL_REPAIR_SEC)));
-            // the wall's repair sped up to its end (19/2 names the wall by its uid): full durability
+            afterUserInfo((c, account) => c.send(_timer(StandInArmy.TIMER_WALL, account.wallUid, account.wallRepairSec(), StandInArmy.WALL_REPAIR_SEC)));
+            // the wall's repair sped up (19/2 names the wall by its uid): items (type 2) take off their time × their count,
+            // the free and gold speed-ups (type 1) end it; at its end full durability
             answer(19, 2, (c, req, account) =>
             {
-                c.send(replyTo(req));
-                account.wallRepaired = true;
+                GC2GS_019_002_SpeedRestoreWall r = req.read<GC2GS_019_002_SpeedRestoreWall>();
+                account.wallRepairEnd = r.getType() == 2 ? account.wallRepairEnd.AddSeconds(-StandInMail.SPEED_UP_SECONDS * r.getItems().getQuanity()) : DateTime.Now;
+                GC2GS_019_002_SpeedRestoreWallRes res = (GC2GS_019_002_SpeedRestoreWallRes)replyTo(req);
+                res.setRemainTm(account.wallRepairSec());
+                c.send(res);
+                if (res.getRemainTm() > 0)
+                    return;
                 account.wallFeature();
                 GC2GS_100_026_CityWallRestoreNoticeRes restored = new GC2GS_100_026_CityWallRestoreNoticeRes();
                 restored.setWallMHP(StandInArmy.WALL_MAX_BLOOD);
@@ -147,7 +160,7 @@ namespace StandInServers
             });
             answer(3, 17, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, false));
             answer(3, 18, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, true));
-            // a team garrisons the wall (13/6), or leaves it (13/7): the reply, then the team on the wall (100/37, -1: none)
+            // a team garrisons the wall (13/6), or leaves it (13/7): the team on the wall (100/37, -1: none), then the reply
             answer(13, 6, (c, req, account) => _garrison(c, req, account, req.read<GC2GS_013_006_GarrisonWall>().getTeamId()));
             answer(13, 7, (c, req, account) => _garrison(c, req, account, -1));
             answer(3, 15, (c, req, account) =>
@@ -190,10 +203,10 @@ namespace StandInServers
         private static void _garrison(StandInConnection _c, StandInRequest _req, StandInAccount _account, int _team)
         {
             _account.garrisonTeam = _team;
-            _c.send(replyTo(_req));
             GC2GS_100_037_GarrisonInfoNoticeRes garrison = new GC2GS_100_037_GarrisonInfoNoticeRes();
             garrison.setTeamId(_team);
             _c.send(garrison);
+            _c.send(replyTo(_req));
         }
 
         /// <summary> the id a research's request names (copied to its reply) </summary>
@@ -236,14 +249,14 @@ namespace StandInServers
             }
         }
 
-        /// <summary> the timer push of a running action (_remainSec 0: ended) </summary>
-        private static GC2GS_100_028_TimerInfoNoticeRes _timer(int _timerType, long _objectId, int _remainSec)
+        /// <summary> the timer push of a running action (_remainSec 0: ended) of _totalSec </summary>
+        private static GC2GS_100_028_TimerInfoNoticeRes _timer(int _timerType, long _objectId, int _remainSec, int _totalSec = StandInArmy.ACTION_MS / 1000)
         {
             GC2GS_TimerInfo timer = new GC2GS_TimerInfo();
             timer.setTimerType(_timerType);
             timer.setObjectId(_objectId);
             timer.setRemainSec(_remainSec);
-            timer.setTotalTm(StandInArmy.ACTION_MS / 1000);
+            timer.setTotalTm(_totalSec);
             GC2GS_100_028_TimerInfoNoticeRes notice = new GC2GS_100_028_TimerInfoNoticeRes();
             notice.setTimerInfo(timer);
             return notice;

@@ -32,12 +32,20 @@ namespace StandInServers
         public const int BUILD_QUEUES = 3;
         /// <summary> the time of a building's upgrade (BuildingUpgrade CostTime, the 100/28 timer), in s </summary>
         public const int UPGRADE_SECONDS = 5;
+        /// <summary> the sawmill's upgrade: longer than all the account's speed-up items take off </summary>
+        public const int SAWMILL_UPGRADE_SECONDS = 3600;
+
+        /// <summary> the time of the upgrade of the building _refId, in s </summary>
+        public static int upgradeSeconds(int _refId)
+        {
+            return _refId == SAWMILL_REF_ID ? SAWMILL_UPGRADE_SECONDS : UPGRADE_SECONDS;
+        }
     }
 
     public sealed partial class StandInAccount
     {
-        /// <summary> uid of a building → the end of its running upgrade or build, called off by a cancel or a speed-up </summary>
-        public readonly Dictionary<long, Action> buildingTimers = new Dictionary<long, Action>();
+        /// <summary> uid of a building → when its running upgrade or build ends and its end, called off by a cancel or a speed-up </summary>
+        public readonly Dictionary<long, (DateTime at, Action end)> buildingTimers = new Dictionary<long, (DateTime, Action)>();
 
         partial void _startBuildings()
         {
@@ -89,7 +97,7 @@ namespace StandInServers
                 res.setLevel(b.getLevel());
                 c.send(res);
                 if (r.getType() == 2)
-                    _startUpgrade(c, account, b);
+                    _startUpgrade(c, account, b, StandInCity.upgradeSeconds(b.getBldgItemId()));
             });
             answer(3, 3, (c, req, account) =>
             {
@@ -108,10 +116,19 @@ namespace StandInServers
             });
             answer(3, 4, (c, req, account) =>
             {
+                GC2GS_003_004_SpeedUpBldg r = req.read<GC2GS_003_004_SpeedUpBldg>();
                 GC2GS_003_004_SpeedUpBldgRes res = (GC2GS_003_004_SpeedUpBldgRes)replyTo(req);
-                res.setRemainTm(0);
+                // items (type 2) take off their time × their count; the free and gold speed-ups (type 1) end it
+                int left = 0;
+                if (r.getType() == 2)
+                    lock (account.buildingTimers)
+                        left = (int)(account.buildingTimers[r.getId()].at - DateTime.Now).TotalSeconds - StandInMail.SPEED_UP_SECONDS * r.getItems().getQuanity();
+                if (left > 0)
+                    _startUpgrade(c, account, account.building(r.getId()), left);
+                res.setRemainTm(Math.Max(left, 0));
                 c.send(res);
-                _endUpgradeNow(account, res.getId());
+                if (left <= 0)
+                    _endUpgradeNow(account, res.getId(), DateTime.MaxValue);
             });
             answer(3, 5, (c, req, account) =>
             {
@@ -127,17 +144,20 @@ namespace StandInServers
                 GC2GS_003_011_GainRs r = req.read<GC2GS_003_011_GainRs>();
                 GC2GS_003_011_GainRsRes res = (GC2GS_003_011_GainRsRes)replyTo(req);
                 GC2GS_BldgInfo b = account.building(r.getId());
+                // what the building holds, in its resource; the collect empties it
+                GC2GS_RsBldg_Feature held = new GC2GS_RsBldg_Feature();
+                held.readPackage(b.getFeatureData());
                 GC2GS_GainRsInfo gain = new GC2GS_GainRsInfo();
                 gain.setBldgId(b.getId());
-                gain.setQuanity(StandInCity.RESERVES);
+                gain.setQuanity(held.getPreRs());
                 res.getGainRsInfo().Add(gain);
                 if (b.getBldgItemId() == StandInCity.GOLD_MINE_REF_ID)
-                    account.gold += StandInCity.RESERVES;
+                    account.gold += held.getPreRs();
                 else if (b.getBldgItemId() == StandInCity.FARM_REF_ID)
-                    account.grain += StandInCity.RESERVES;
+                    account.grain += held.getPreRs();
                 else
-                    account.wood += StandInCity.RESERVES;
-                b.setFeatureData(new byte[0]);
+                    account.wood += held.getPreRs();
+                b.setFeatureData(new GC2GS_RsBldg_Feature().makePackage());
                 c.send(res);
                 c.send(_resources(account));
             });
@@ -155,14 +175,14 @@ namespace StandInServers
             });
         }
 
-        /// <summary> a timed upgrade: the 100/28 timer now, 100/1 (level + 1) when it runs out </summary>
-        private void _startUpgrade(StandInConnection _c, StandInAccount _account, GC2GS_BldgInfo _b)
+        /// <summary> a timed upgrade with _seconds left: the 100/28 timer now, 100/1 (level + 1) when it runs out </summary>
+        private void _startUpgrade(StandInConnection _c, StandInAccount _account, GC2GS_BldgInfo _b, int _seconds)
         {
             GC2GS_TimerInfo timer = new GC2GS_TimerInfo();
             timer.setTimerType((int)SLGGame.TimerTypeEnum.BLDG_UPGRADE);
             timer.setObjectId(_b.getId());
-            timer.setRemainSec(StandInCity.UPGRADE_SECONDS);
-            timer.setTotalTm(StandInCity.UPGRADE_SECONDS);
+            timer.setRemainSec(_seconds);
+            timer.setTotalTm(StandInCity.upgradeSeconds(_b.getBldgItemId()));
             GC2GS_100_028_TimerInfoNoticeRes push = new GC2GS_100_028_TimerInfoNoticeRes();
             push.setTimerInfo(timer);
             _c.send(push);
@@ -174,22 +194,23 @@ namespace StandInServers
                 done.setLevel(_b.getLevel());
                 _c.send(done);
             };
+            DateTime at = DateTime.Now.AddSeconds(_seconds);
             lock (_account.buildingTimers)
-                _account.buildingTimers[_b.getId()] = end;
-            later(StandInCity.UPGRADE_SECONDS * 1000, () => _endUpgradeNow(_account, _b.getId()));
+                _account.buildingTimers[_b.getId()] = (at, end);
+            later(_seconds * 1000, () => _endUpgradeNow(_account, _b.getId(), at));
         }
 
-        /// <summary> ends the building's running upgrade, if it still runs </summary>
-        private static void _endUpgradeNow(StandInAccount _account, long _uid)
+        /// <summary> ends the building's running upgrade, if it still runs and ends by _due </summary>
+        private static void _endUpgradeNow(StandInAccount _account, long _uid, DateTime _due)
         {
-            Action end;
+            (DateTime at, Action end) timer;
             lock (_account.buildingTimers)
             {
-                if (!_account.buildingTimers.TryGetValue(_uid, out end))
+                if (!_account.buildingTimers.TryGetValue(_uid, out timer) || timer.at > _due)
                     return;
                 _account.buildingTimers.Remove(_uid);
             }
-            end();
+            timer.end();
         }
 
         /// <summary> 100/5: the account's resource totals </summary>

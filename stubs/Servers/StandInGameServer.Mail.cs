@@ -24,6 +24,8 @@ namespace StandInServers
     {
         /// <summary> Item keys: a speed-up (SpeedUp row, general), a gift in the bag, the gift a mail brings, a wood bundle (ResBundle row) </summary>
         public const int SPEED_UP_ITEM_ID = 16001;
+        /// <summary> the time the speed-up takes off (its SpeedUp row), in s </summary>
+        public const int SPEED_UP_SECONDS = 60;
         public const int BAG_ITEM_ID = 16002;
         public const int MAIL_ITEM_ID = 16003;
         public const int BUNDLE_ITEM_ID = 16004;

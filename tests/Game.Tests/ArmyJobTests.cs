@@ -43,12 +43,30 @@ namespace Game.Tests
             return GUIWndTipMessage.instance.wnd.txtContent.text;
         }
 
-        /// <summary> the speed-up window's free item: the action its button is given (the blank grid makes no items: its template has no size) </summary>
-        private void _freeSpeedUp()
+        /// <summary> the speed-up window's list, once it shows (the blank grid makes no items: its template has no size) </summary>
+        private GuiWndSpeedUpGird _speedUpGrid()
         {
             _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
-            GuiWndSpeedUpGird grid = (GuiWndSpeedUpGird)typeof(GuiWndSpeedUp).GetField("buildGird", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GuiWndSpeedUp.instance);
-            grid._onClickFreeBtn(0);
+            return (GuiWndSpeedUpGird)typeof(GuiWndSpeedUp).GetField("buildGird", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GuiWndSpeedUp.instance);
+        }
+
+        /// <summary> the speed-up window's free item: the action its button is given </summary>
+        private void _freeSpeedUp()
+        {
+            _speedUpGrid()._onClickFreeBtn(0);
+        }
+
+        /// <summary> the speed-up window's item: its use window (as a listed item's use button opens it) and its speed
+        /// button; the time the count it offers takes off </summary>
+        private int _itemSpeedUp()
+        {
+            GuiWndSpeedUpGird grid = _speedUpGrid();
+            List<ItemInfo> items = (List<ItemInfo>)typeof(GuiWndSpeedUpGird).GetField("infoList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+            grid._onClickContinuityBtn(items.FindIndex(i => i.itemRef.Id == StandInMail.SPEED_UP_ITEM_ID));
+            _m_start.tickUntil(() => GuiWndSpeedUpItemUse.instance.isShow);
+            int time = int.Parse(GuiWndSpeedUpItemUse.instance.wnd.currentNum.text) * SpeedUpTable.SpeedUpsByKey(StandInMail.SPEED_UP_ITEM_ID).Time;
+            GameStart.press(GuiWndSpeedUpItemUse.instance.wnd.speedBtn);
+            return time;
         }
 
         /// <summary> a research window's upgrade button: the research runs (its timer 100/28), then ends a level up </summary>
@@ -119,12 +137,7 @@ namespace Game.Tests
             GameStart.press(wnd.readyManageInfo.doneBtn);
             _m_start.tickUntil(() => barracks.ManageTime > 0);
             GameStart.press(wnd.managingInfo.speedBtn);
-            _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
-            GuiWndSpeedUpGird grid = (GuiWndSpeedUpGird)typeof(GuiWndSpeedUp).GetField("buildGird", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GuiWndSpeedUp.instance);
-            List<ItemInfo> items = (List<ItemInfo>)typeof(GuiWndSpeedUpGird).GetField("infoList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
-            grid._onClickContinuityBtn(items.FindIndex(i => i.itemRef.Id == StandInMail.SPEED_UP_ITEM_ID));
-            _m_start.tickUntil(() => GuiWndSpeedUpItemUse.instance.isShow);
-            GameStart.press(GuiWndSpeedUpItemUse.instance.wnd.speedBtn);
+            _itemSpeedUp();
             _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1);
             Assert.Contains(_m_start.sent("GC2GS_003_008_SpeedRecruit"), l => l.Contains(StandInMail.SPEED_UP_ITEM_ID.ToString()));
             GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
@@ -199,8 +212,9 @@ namespace Game.Tests
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
         }
 
-        // the wall's repair sped up free of cost: the wall's window, its durability window as its item opens it, its speed-up
-        // window's free item (19/2 with the wall's uid: the repair's time 0, then 100/26 the durability full)
+        // the wall's repair sped up: the wall's window, its durability window as its item opens it, its speed-up window's
+        // items (19/2 type 2 with the wall's uid: their time off, the repair runs on), then its free item (19/2 type 1: the
+        // repair's time 0, then 100/26 the durability full)
         [Fact]
         public void SpeedUpTheWallsRepair()
         {
@@ -211,6 +225,9 @@ namespace Game.Tests
             GUIWndWallHp.instance.showWnd();
             _m_start.tickUntil(() => GUIWndWallHp.instance.isShow);
             GameStart.press(GUIWndWallHp.instance.wnd.speedBtn);
+            float left = wall.RecoverTime - _itemSpeedUp();
+            _m_start.tickUntil(() => wall.RecoverTime <= left);
+            Assert.InRange(wall.RecoverTime, left - 3, left);
             _freeSpeedUp();
             _m_start.tickUntil(() => !wall.IsRecover && wall.CurrentDurable == StandInArmy.WALL_MAX_BLOOD);
             GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
@@ -236,6 +253,19 @@ namespace Game.Tests
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallRetreat);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetGarrisonIndex() == -1 && !GUIWndTeamExpedition.instance.isShow);
             GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
+
+            // the team window (the main window's team button) offers the retreat right after its garrison, and the garrison after the retreat
+            GameStart.press(GUIWndMain.instance.wnd.btnBattleTeam);
+            GUIWndTeamEdit edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
+            _m_start.tickUntil(() => edit.isShow);
+            int from = _m_start.log.Count;
+            GameStart.press(edit.wnd.btnGarrison);
+            _m_start.tickUntil(() => _m_start.tipShown("GarrisonSucceed", from));
+            Assert.True(edit.wnd.btnRetreat.activeSelf && !edit.wnd.btnGarrison.activeSelf);
+            GameStart.press(edit.wnd.btnRetreat);
+            _m_start.tickUntil(() => _m_start.tipShown("CancelGarrisonSucceed", from));
+            Assert.True(edit.wnd.btnGarrison.activeSelf && !edit.wnd.btnRetreat.activeSelf);
+            GameStart.press(edit.wnd.btnClosed);
         }
 
         // a team with no hero is refused the wall by the garrison's check ("TeamNoHero"), nothing sent

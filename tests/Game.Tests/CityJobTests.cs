@@ -29,11 +29,15 @@ namespace Game.Tests
             return CityBuildGuiWndBuildingFuncMenu.instance.wnd;
         }
 
-        /// <summary> the upgrade window opened from the building's menu, its upgrade button pressed, the window closed </summary>
+        /// <summary> the upgrade window opened from the building's menu (its condition list: the free queue row, then the
+        /// upgrade's cost), its upgrade button pressed, the window closed </summary>
         private void _pressUpgrade(BaseBuildingModel _b)
         {
             GameStart.press(_menu(_b).updateBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingUpLevel.instance.isShow);
+            GuiMonoBuildingUpgradeItem[] rows = GUIWndBuildingUpLevel.instance.wnd.upgradeGird.itemContainer.GetComponentsInChildren<GuiMonoBuildingUpgradeItem>(true);
+            Assert.Equal(2, rows.Length);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("FreeQueue"), rows[0].conditionItem.upgradeDes.text);
             GameStart.press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
             GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
         }
@@ -74,8 +78,18 @@ namespace Game.Tests
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", castle.BuildingUid));
         }
 
-        // Speed-up of a running upgrade from the menu's speed button: the gold speed-up costs nothing for so short a
-        // time, its answer (3/4, no time left) closes the window, and the end (100/1) follows.
+        /// <summary> the speed-up window's item that _shown shows, once the window shows it </summary>
+        private GuiMonoSpeedUpItem _speedUpItem(System.Predicate<GuiMonoSpeedUpItem> _shown)
+        {
+            GuiMonoSpeedUpItem item = null;
+            _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow && (item = System.Array.Find(
+                GuiWndSpeedUp.instance.wnd.listGird.GetComponentsInChildren<GuiMonoSpeedUpItem>(true), _shown)) != null);
+            return item;
+        }
+
+        // Speed-up of a running upgrade (the sawmill's, an hour) from the menu's speed button: the speed-up items (the
+        // item's use window, 3/4 type 2) take off their time and the upgrade runs on with the time left (100/28); the gold
+        // speed-up costs nothing (no price rows), its answer (3/4, no time left) closes the window, and the end (100/1) follows.
         [Fact]
         public void SpeedUpEndsTheUpgrade()
         {
@@ -83,10 +97,14 @@ namespace Game.Tests
             _pressUpgrade(sawmill);
             _m_start.tickUntil(() => sawmill.IsUpgrade);
             GameStart.press(_menu(sawmill).speedBtn.gameObject);
-            GuiMonoSpeedUpItem gold = null;
-            _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow && (gold = System.Array.Find(
-                GuiWndSpeedUp.instance.wnd.listGird.GetComponentsInChildren<GuiMonoSpeedUpItem>(true), i => i.diamondSpeedBtn.activeSelf && !i.freeBtn.activeSelf)) != null);
-            GameStart.press(gold.diamondSpeedBtn);
+            GameStart.press(_speedUpItem(i => i.continuityBtn.activeSelf && !i.diamondSpeedBtn.activeSelf).continuityBtn);
+            _m_start.tickUntil(() => GuiWndSpeedUpItemUse.instance.isShow);
+            float left = sawmill.UpgradeTime - int.Parse(GuiWndSpeedUpItemUse.instance.wnd.currentNum.text) * SpeedUpTable.SpeedUpsByKey(StandInMail.SPEED_UP_ITEM_ID).Time;
+            GameStart.press(GuiWndSpeedUpItemUse.instance.wnd.speedBtn);
+            _m_start.tickUntil(() => sawmill.UpgradeTime <= left);
+            Assert.True(sawmill.IsUpgrade);
+            Assert.InRange(sawmill.UpgradeTime, left - 3, left);
+            GameStart.press(_speedUpItem(i => i.diamondSpeedBtn.activeSelf && !i.freeBtn.activeSelf).diamondSpeedBtn);
             _m_start.tickUntil(() => !GuiWndSpeedUp.instance.isShow);
             Assert.Contains(_m_start.sent("GC2GS_003_004_SpeedUpBldg"), l => l.Contains(sawmill.BuildingUid.ToString()));
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", sawmill.BuildingUid));
@@ -132,6 +150,13 @@ namespace Game.Tests
             GameStart.press(_menu(mine).resourceCollectBtn.gameObject);
             _m_start.tickUntil(() => CurrencyMgr.instance.GetItemValue(EnumItemType.Gold) == gold + StandInCity.RESERVES);
             Assert.Equal(StandInCity.RESERVES, mine.chargeNum);
+
+            // the emptied mine's second collect gives nothing more
+            int answers = _received("GC2GS_003_011_GainRsRes").Count;
+            GameStart.press(_menu(mine).resourceCollectBtn.gameObject);
+            _m_start.tickUntil(() => _received("GC2GS_003_011_GainRsRes").Count > answers);
+            Assert.Equal(0, mine.chargeNum);
+            Assert.Equal(gold + StandInCity.RESERVES, CurrencyMgr.instance.GetItemValue(EnumItemType.Gold));
         }
 
         [Fact]
