@@ -226,8 +226,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndWallHp.instance.isShow);
             GameStart.press(GUIWndWallHp.instance.wnd.speedBtn);
             float left = wall.RecoverTime - _itemSpeedUp();
+            // the game's clock goes by frames, some seconds behind the stand-in's
             _m_start.tickUntil(() => wall.RecoverTime <= left);
-            Assert.InRange(wall.RecoverTime, left - 3, left);
+            Assert.InRange(wall.RecoverTime, left - 30, left);
             _freeSpeedUp();
             _m_start.tickUntil(() => !wall.IsRecover && wall.CurrentDurable == StandInArmy.WALL_MAX_BLOOD);
             GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);

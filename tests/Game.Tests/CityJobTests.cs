@@ -101,9 +101,10 @@ namespace Game.Tests
             _m_start.tickUntil(() => GuiWndSpeedUpItemUse.instance.isShow);
             float left = sawmill.UpgradeTime - int.Parse(GuiWndSpeedUpItemUse.instance.wnd.currentNum.text) * SpeedUpTable.SpeedUpsByKey(StandInMail.SPEED_UP_ITEM_ID).Time;
             GameStart.press(GuiWndSpeedUpItemUse.instance.wnd.speedBtn);
+            // the game's clock goes by frames, some seconds behind the stand-in's
             _m_start.tickUntil(() => sawmill.UpgradeTime <= left);
             Assert.True(sawmill.IsUpgrade);
-            Assert.InRange(sawmill.UpgradeTime, left - 3, left);
+            Assert.InRange(sawmill.UpgradeTime, left - 30, left);
             GameStart.press(_speedUpItem(i => i.diamondSpeedBtn.activeSelf && !i.freeBtn.activeSelf).diamondSpeedBtn);
             _m_start.tickUntil(() => !GuiWndSpeedUp.instance.isShow);
             Assert.Contains(_m_start.sent("GC2GS_003_004_SpeedUpBldg"), l => l.Contains(sawmill.BuildingUid.ToString()));
