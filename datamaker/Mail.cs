@@ -16,7 +16,7 @@ namespace DataMaker
                 _item(b, StandInMail.BUNDLE_ITEM_ID, EnumItemType.ResBundle, "WoodBundle") });
             _addRows(b => System.Array.ConvertAll(new[] { EnumItemType.Gold, EnumItemType.Wood, EnumItemType.Stone, EnumItemType.Iron, EnumItemType.Grain },
                 t => _resourceItem(b, (int)t, t, t.ToString())));
-            _addRows(b => new[] { SpeedUp.CreateSpeedUp(b, id: StandInMail.SPEED_UP_ITEM_ID, speedUpType: EnumSpeedUpType.General, time: 60) });
+            _addRows(b => new[] { SpeedUp.CreateSpeedUp(b, id: StandInMail.SPEED_UP_ITEM_ID, speedUpType: EnumSpeedUpType.General, time: StandInMail.SPEED_UP_SECONDS) });
             _addRows(b => new[] { ResBundle.CreateResBundle(b, id: StandInMail.BUNDLE_ITEM_ID, itemType: EnumItemType.Wood, quantity: StandInMail.BUNDLE_WOOD,
                 resIconOffset: _resource(b)) });
             _addRows(b =>
