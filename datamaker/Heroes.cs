@@ -1,6 +1,7 @@
 // Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, the lord's
 // level 2 in PlayerExp) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
-// task (PubTaskDoc), the forge building and its artifact (BuildingInfo, Item, EquipInfo, ArtifactUpDoc).
+// task (PubTaskDoc), the forge building and its artifact (BuildingInfo, Item, EquipInfo, ArtifactUpDoc), the altar (BuildingInfo,
+// AltarDoc, AltarLibraryDoc) and the recycle building (BuildingInfo), the head piece's upgrades (EquipUp).
 
 namespace DataMaker
 {
@@ -14,11 +15,29 @@ namespace DataMaker
             _write(_dir, "HeroStar.bytes", _heroStar());
             _write(_dir, "HeroExp.bytes", _heroExp());
             _addRows(b => new[] { PlayerExp.CreatePlayerExp(b, id: StandInHeroes.LORD_LEVEL, exp: 200, heroLv: StandInHeroes.LORD_LEVEL) });
-            _addRows(b => new[] { _heroItem(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"),
+            _addRows(b => new[] { _heroItem(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"), _heroItem(b, StandInHeroes.SECOND_HERO_ID, EnumItemType.HeroCard, "Bandit Archer"),
                 _heroItem(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _heroItem(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap"),
                 _heroItem(b, StandInHeroes.ARTIFACT_ID, EnumItemType.Artifact, "Archer Horn", EnumQuality.red) });
             // the treasure (forge) building, and what forging the artifact costs: a little gold, a short time
-            _addRows(b => new[] { _building(b, StandInHeroes.FORGE_REF_ID, EnumBuildingType.Froge, "Forge") });
+            _addRows(b => new[] { _building(b, StandInHeroes.FORGE_REF_ID, EnumBuildingType.Froge, "Forge"),
+                _building(b, StandInHeroes.ALTAR_REF_ID, EnumBuildingType.Altar, "Altar"), _building(b, StandInHeroes.RECYCLE_REF_ID, EnumBuildingType.RecycleBin, "Recycle") });
+            // the normal altar: its one library of cards, each as likely
+            _addRows(b => new[] { AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Normal, altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 1 })) });
+            _addRows(b =>
+            {
+                AltarLibraryDoc.StartItemListVector(b, StandInHeroes.ALTAR_CARDS.Length);
+                foreach (int card in StandInHeroes.ALTAR_CARDS)
+                    StructHeroCard.CreateStructHeroCard(b, card, 1);
+                return new[] { AltarLibraryDoc.CreateAltarLibraryDoc(b, id: 1, itemListOffset: b.EndVector()) };
+            });
+            // the head piece's upgrades (white): a little gold a level
+            _addRows(b =>
+            {
+                Offset<EquipUp>[] ups = new Offset<EquipUp>[MAX_HERO_LEVEL];
+                for (int i = 0; i < ups.Length; i++)
+                    ups[i] = EquipUp.CreateEquipUp(b, id: i + 1, quality: EnumQuality.white, level: i + 1, costGold: 10 * (i + 1));
+                return ups;
+            });
             _addRows(b => new[] { ArtifactUpDoc.CreateArtifactUpDoc(b, id: StandInHeroes.ARTIFACT_ID, quality: EnumQuality.red, costGold: 10,
                 costTime: StandInHeroes.FORGE_SEC) });
             _write(_dir, "EquipInfo.bytes", _equipInfo());
@@ -185,7 +204,7 @@ namespace DataMaker
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
             Offset<HeroExp>[] levels = new Offset<HeroExp>[MAX_HERO_LEVEL];
             for (int i = 0; i < levels.Length; i++)
-                levels[i] = HeroExp.CreateHeroExp(b, id: i + 1, level: i + 1, exp: 100 * (i + 1));
+                levels[i] = HeroExp.CreateHeroExp(b, id: i + 1, level: i + 1, exp: StandInHeroes.LEVEL_EXP * (i + 1));
             VectorOffset rows = HeroExp.CreateSortedVectorOfHeroExp(b, levels);
             HeroExpRefData.FinishHeroExpRefDataBuffer(b, HeroExpRefData.CreateHeroExpRefData(b, rows));
             return b.SizedByteArray();

@@ -1,13 +1,14 @@
 // Stand-in for the game server's answers of the Heroes part (heroes, equipment, teams and the campaign):
-// a hero's level (4/2) and star (4/8) one step up, a rune activated (4/5), a rune stage up (4/6), an altar
-// draw (27/2: a hero card), equipment worn (14/1) and resolved (14/8, then the stones by 100/2 and the list by
-// 14/15), an artifact forged (14/9: its timer; at its end the artifact by 100/2 and 14/14), a hero put in a team
-// (8/3, then the team's 8/9), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level won
-// (16/6, with its progress 16/5), the guild pub's tasks (22/1) and one given to heroes (22/2: its timer and the
-// task's 22/4, running, then done). Its account data: the lord at level 2 (a hero levels up to the lord's
-// level), a second hero (1002, in no team, the five runes of its first rune stage activated), the first hero's
-// cards, rune stones, hero exp and two head pieces (the equipment list 14/15, sent after the 1/2 answer), one pub
-// task to do, the treasure (forge) building.
+// a hero's exp (4/2: the levels it fills) and star (4/8) one step up, a rune activated (4/5), a rune stage up (4/6),
+// an altar draw (27/2: one card or ten, then the altar's state 27/1), equipment worn (14/1) and resolved (14/8, then
+// the stones by 100/2 and the list by 14/15), an artifact forged (14/9: its timer; at its end the artifact by 100/2
+// and 14/14), a hero put in a team (8/3, then the team's 8/9), soldiers given to heroes (4/3), the team's fighting
+// heroes (8/13), the campaign's levels (16/1) and a level won (16/6, with its progress 16/5), the guild pub's tasks
+// (22/1) and one given to heroes (22/2: its timer and the task's 22/4, running, then done). Its account data: the
+// lord at level 3 (a hero levels up to the lord's level), a second hero (1002, in no team, the five runes of its
+// first rune stage activated), both heroes' cards, rune stones, hero exp, altar reels and two head pieces (the
+// equipment list 14/15, sent after the 1/2 answer), one pub task to do, the treasure (forge), altar and recycle
+// buildings.
 using System;
 using System.Collections.Generic;
 using ALBasicProtocolPack;
@@ -26,8 +27,8 @@ namespace StandInServers
     /// <summary> the heroes part's account: keys of its config rows (datamaker Heroes.cs) </summary>
     public static class StandInHeroes
     {
-        /// <summary> the lord's level: the first hero (level 1) may level up once </summary>
-        public const int LORD_LEVEL = 2;
+        /// <summary> the lord's level: the first hero (level 1) may level up twice </summary>
+        public const int LORD_LEVEL = 3;
         /// <summary> the second hero (the Actor row of the tutorial's enemy archer), in no team </summary>
         public const int SECOND_HERO_ID = 1002;
         /// <summary> the first hero's cards (Item key = the hero's id): a star up costs HERO_STAR_CARDS </summary>
@@ -51,6 +52,14 @@ namespace StandInServers
         /// <summary> the treasure (forge) building (BuildingInfo), the red artifact it forges (Item, EquipInfo, ArtifactUpDoc), the
         /// forging's time in seconds and its timer (TimerTypeEnum.EquipForging) </summary>
         public const int FORGE_REF_ID = 2201, ARTIFACT_ID = 13401, FORGE_SEC = 2, TIMER_FORGE = 23;
+        /// <summary> the altar and the recycle building (BuildingInfo) </summary>
+        public const int ALTAR_REF_ID = 2202, RECYCLE_REF_ID = 2203;
+        /// <summary> the exp a hero needs from level L to the next: L * LEVEL_EXP (HeroExp) </summary>
+        public const int LEVEL_EXP = 100;
+        /// <summary> the normal altar's cards (AltarDoc, AltarLibraryDoc), and the basic altar reels (Item, DmConstant.BasicAltarReelId)
+        /// the account holds for a ten-draw </summary>
+        public static readonly int[] ALTAR_CARDS = { StandInStartingCity.HERO_REF_ID };
+        public const int ALTAR_REEL_ID = 65, ALTAR_REELS = 10;
     }
 
     public sealed partial class StandInAccount
@@ -81,9 +90,13 @@ namespace StandInServers
             }
             heroes.Add(second);
             items.Add(item(StandInStartingCity.HERO_REF_ID, StandInHeroes.HERO_CARDS));
+            items.Add(item(StandInHeroes.SECOND_HERO_ID, StandInHeroes.HERO_CARDS));
             items.Add(item(StandInHeroes.RUNE_MATERIAL, StandInHeroes.RUNES.Length));
             expStive = StandInHeroes.EXP_STIVE;
             addBuilding(StandInHeroes.FORGE_REF_ID, 0, 0, new byte[0]);
+            addBuilding(StandInHeroes.ALTAR_REF_ID, 0, 0, new byte[0]);
+            addBuilding(StandInHeroes.RECYCLE_REF_ID, 0, 0, new byte[0]);
+            items.Add(item(StandInHeroes.ALTAR_REEL_ID, StandInHeroes.ALTAR_REELS));
             GC2GS_PubTask task = new GC2GS_PubTask();
             task.setTaskSid(newUid());
             task.setTaskRefId(StandInHeroes.PUB_TASK_ID);
@@ -166,12 +179,18 @@ namespace StandInServers
         {
             answer(4, 2, (c, req, account) =>
             {
-                GC2GS_ActorInfo hero = account.hero(req.read<GC2GS_004_002_ActorLvlUp>().getActorItemId());
+                GC2GS_004_002_ActorLvlUp up = req.read<GC2GS_004_002_ActorLvlUp>();
+                GC2GS_ActorInfo hero = account.hero(up.getActorItemId());
                 GC2GS_ActorExp exp = new GC2GS_ActorExp();
                 exp.setActorItemId(hero.getRefId());
                 exp.setPreLevel(hero.getLevel());
-                hero.setLevel(hero.getLevel() + 1);
+                exp.setPreExp(hero.getExp());
+                // the request's exp added: each level the hero's exp fills (HeroExp) is gained
+                hero.setExp(hero.getExp() + up.getExp());
+                for (; hero.getExp() >= hero.getLevel() * StandInHeroes.LEVEL_EXP; hero.setLevel(hero.getLevel() + 1))
+                    hero.setExp(hero.getExp() - hero.getLevel() * StandInHeroes.LEVEL_EXP);
                 exp.setNowLevel(hero.getLevel());
+                exp.setNowExp(hero.getExp());
                 GC2GS_004_002_ActorLvlUpRes r = (GC2GS_004_002_ActorLvlUpRes)replyTo(req);
                 r.getInfoList().Add(exp);
                 c.send(r);
@@ -242,17 +261,22 @@ namespace StandInServers
                 list.getEquipList().AddRange(account.equips);
                 c.send(list);
             });
-            // an altar draw: the first hero's card, into the bag (100/2)
+            // an altar draw: one card or ten (TimesType), each of the altar's cards in turn, into the bag (100/2); then the
+            // altar's state (27/1), which the client asks only at the login
             answer(27, 2, (c, req, account) =>
             {
                 GC2GS_027_002_AltarHeroRes r = (GC2GS_027_002_AltarHeroRes)replyTo(req);
-                GC2GS_ItemInfo card = StandInAccount.item(StandInStartingCity.HERO_REF_ID, 1);
-                r.getCard().Add(card);
-                r.setAltarType(req.read<GC2GS_027_002_AltarHero>().getAltarType());
-                c.send(r);
                 GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
-                gained.getItemList().Add(card);
+                for (int i = 0; i < (req.read<GC2GS_027_002_AltarHero>().getTimesType() == 1 ? 10 : 1); i++)
+                {
+                    GC2GS_ItemInfo card = StandInAccount.item(StandInHeroes.ALTAR_CARDS[i % StandInHeroes.ALTAR_CARDS.Length], 1);
+                    account.addItem(card.getItemId(), 1);
+                    r.getCard().Add(card);
+                    gained.getItemList().Add(card);
+                }
+                c.send(r);
                 c.send(gained);
+                c.send(new GC2GS_027_001_AltarInfoRes());
             });
             _answerList<GC2GS_022_001_PubTaskListRes, GC2GS_PubTask>(22, 1, a => a.pubTasks, r => r.getTaskList());
             // a pub task given to the heroes of the request: its timer and the task running (22/4); when the time runs
@@ -355,6 +379,19 @@ namespace StandInServers
                 }
                 c.send(replyTo(req));
                 c.send(update);
+            });
+            // soldiers given to heroes of a team (the team edit's supply): their slots keep them
+            answer(4, 3, (c, req, account) =>
+            {
+                lock (account.teams)
+                    foreach (GC2GS_ActorSoldierInfo soldiers in req.read<GC2GS_004_003_ActorSoldiers>().getInfoList())
+                        foreach (GC2GS_TeamDetailedInfo team in account.teams)
+                            foreach (GC2GS_TeamActorInfo slot in team.getActorList().FindAll(a => a.getActorId() == soldiers.getActorId()))
+                            {
+                                slot.setType(soldiers.getType());
+                                slot.setQuanity(soldiers.getQuanity());
+                            }
+                c.send(replyTo(req));
             });
             answer(8, 13, (c, req, account) =>
             {

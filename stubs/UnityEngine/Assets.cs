@@ -123,7 +123,8 @@ namespace UnityEngine
         // {"components": [{"type": "Namespace.Class", "fields": {"field": value}}, ...], "children": [{"name": "Child", "components": [...]}]}.
         // A component's serialized field of a component type the object (or else a child of it) holds refers to it, as
         // the editor sets it; a list of a component type holds the children's components of that type, in order; an
-        // object field, the child of its name.
+        // object field, the child of its name; a list of objects, the children of the child of its name. A toggle group
+        // is the group of its children's toggles.
         internal static GameObject ReadPrefab(string file, string name)
         {
             GameObject go;
@@ -172,6 +173,17 @@ namespace UnityEngine
                                     parts.Add(part);
                             f.SetValue(comp, parts);
                         }
+                        else if (f.FieldType == typeof(List<GameObject>) && f.GetValue(comp) == null && go.transform.Find(f.Name) is Transform list)
+                        {
+                            var objs = new List<GameObject>();
+                            foreach (Transform child in list)
+                                objs.Add(child.gameObject);
+                            f.SetValue(comp, objs);
+                        }
+            if (go.GetComponent<UI.ToggleGroup>() is UI.ToggleGroup group)
+                foreach (Transform child in go.transform)
+                    foreach (UI.Toggle toggle in child.GetComponents<UI.Toggle>())
+                        toggle.group = group;
             return go;
         }
 

@@ -38,6 +38,18 @@ namespace Game.Tests
             return info;
         }
 
+        // a building's menu, opened as a tap on the building opens it
+        private static CityBuildGuiMonoBuildingFuncMenu _menu(EnumBuildingType _type)
+        {
+            CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(_type), null);
+            return CityBuildGuiWndBuildingFuncMenu.instance.wnd;
+        }
+
+        private bool _thrownSince(int _from)
+        {
+            return _m_start.log.Skip(_from).Any(l => l.Contains("Exception:"));
+        }
+
         private void _closeHero(GUIWndHeroInfoNEW _info)
         {
             GameStart.press(_info.wnd.btnClose);
@@ -63,14 +75,16 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // Level up (4/2): the hero goes up one level; at the lord's level the next is refused (HeroLevelUpTips2).
+        // Level up (4/2): the quick level-up asks the exp of two levels, and the hero reaches the lord's level; at the
+        // lord's level the next is refused (HeroLevelUpTips2).
         [Fact]
         public void LevelUpThenRefusedAtTheLordsLevel()
         {
             GUIWndHeroInfoNEW info = _openHero();
             Assert.Equal(1, info.CurHeroData.Level);
-            GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
+            GameStart.press(info.wnd.monoHeroRune.btnUpgradeQuick);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).Level == StandInHeroes.LORD_LEVEL);
+            Assert.Equal(0, HeroModule.BizHero.GetDataHero(HERO).Exp);
 
             int from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
@@ -81,15 +95,21 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // Star up (4/8) with the hero's cards: star 2; the third star costs more gold than the lord has: refused.
+        // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab):
+        // star 2, its second star shown; the third star costs more gold than the lord has: refused.
         [Fact]
         public void StarUpThenRefusedForGold()
         {
             GUIWndHeroInfoNEW info = _openHero();
             info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
             _m_start.ticks(3);
+            _closeHero(info);
+            info = _openHero(StandInHeroes.SECOND_HERO_ID);
+            info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
+            _m_start.ticks(3);
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
-            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).StarLevel == 2);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel == 2);
+            Assert.True(info.wnd.monoHeroPreview.goStars[1].activeSelf);
 
             int from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
@@ -106,6 +126,7 @@ namespace Game.Tests
         [Fact]
         public void CampaignLevelAndItsBattle()
         {
+            int from = _m_start.log.Count;
             GameStart.press(_openExpedition().wnd.btnBattleLevel);
             var battle = SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance;
             _m_start.tickUntil(() => battle.isShow);
@@ -117,6 +138,7 @@ namespace Game.Tests
             Assert.True(BattleControllerMono.Instance.CurrentBattle.IsOver);
             Assert.Contains("Star: 3", Assert.Single(_m_start.sent("GC2GS_016_006_LevelCommit")));
             Assert.Equal(3, LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID).evaluate);
+            Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("Collection was modified"));
 
             var result = SLGBasicUIWnd<DMGGUIWndBattleResult, DMGGUIMonoBattleResult>.instance;
             _m_start.tickUntil(() => result.isShow);
@@ -224,18 +246,21 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // Wearing equipment: the equipment tab's auto-wear puts the account's head piece on the hero (14/1); with
-        // nothing better left, the next press is refused ("EquipNoReplace").
+        // Wearing equipment: the equipment tab's auto-wear puts the account's head piece on the hero (14/1), its answer
+        // dealt with no exception; with nothing better left, the next press is refused ("EquipNoReplace").
         [Fact]
         public void WearEquipmentThenNoneToReplace()
         {
             GUIWndHeroInfoNEW info = _openHero();
             info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
             _m_start.ticks(3);
+            int from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
             _m_start.tickUntil(() => HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head)?.refID == StandInHeroes.EQUIP_ID);
+            _m_start.ticks(3);
+            Assert.False(_thrownSince(from));
 
-            int from = _m_start.log.Count;
+            from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
             _m_start.ticks(10);
             Assert.True(_m_start.tipShown("EquipNoReplace", from));
@@ -243,14 +268,14 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // Resolving equipment: the recycle building's window (opened as the building's menu opens it), on its
+        // Resolving equipment: the recycle building's window (opened from the building's menu), on its
         // equipment tab, refuses to resolve with nothing chosen ("EquipAddTips"); a head piece chosen in its
         // picker resolves (14/8): it leaves the equipment list (14/15) and its rune stones come into the bag.
         [Fact]
         public void ResolveEquipment()
         {
             GUIWndBuildingRecycle recycle = GUIWndBuildingRecycle.instance;
-            recycle.OpenWnd(RecycleType.HeroDecomposition);
+            GameStart.press(_menu(EnumBuildingType.RecycleBin).recycleBtn.gameObject);
             _m_start.tickUntil(() => recycle.isShow);
             recycle.wnd.togEqiupDec.isOn = true;
             _m_start.ticks(3);
@@ -271,6 +296,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => ItemMgr.instance.equipList.Count == pieces - 1);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) == stones + StandInHeroes.EQUIP_STONES);
             GameStart.press(recycle.wnd.btnClose);
+            CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
             _m_start.ticks(3);
         }
 
@@ -365,14 +391,14 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
-        // The altar draw: the altar window opened as the altar building's menu opens it; its window has no draw
-        // button, so the first draw is the call the tree makes (DrawCardMgr.Send_027_002_AltarHero): 27/2 answers
-        // the first hero's card, the altar's effect plays and the result window shows it, the card in the bag
-        // (100/2); the result window's again button draws once more.
+        // The altar draw: the altar window opened from the altar building's menu; its window has no draw button, so
+        // the first draw is the call the tree makes (DrawCardMgr.Send_027_002_AltarHero): 27/2 answers the altar's
+        // card, the altar's effect plays and the result window shows it, the card in the bag (100/2); the result
+        // window's again button draws once more; a ten-draw gives ten cards.
         [Fact]
         public void AltarDraw()
         {
-            GUIWndAltar.instance.OpenWnd();
+            GameStart.press(_menu(EnumBuildingType.Altar).altarBtn);
             _m_start.tickUntil(() => GUIWndAltar.instance.isShow);
             int cards = ItemMgr.instance.GetItemCount(HERO);
             Assert.True(DrawCardMgr.instance.Send_027_002_AltarHero(EnumAltarType.Normal, DrawTimesType.Once));
@@ -383,7 +409,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 2 && GUIWndAltarAcquire.instance.isShow);
             Assert.Equal(2, _m_start.sent("GC2GS_027_002_AltarHero").Count);
             GameStart.press(GUIWndAltarAcquire.instance.wnd.btnClose);
+            _m_start.ticks(5);
+            Assert.True(DrawCardMgr.instance.Send_027_002_AltarHero(EnumAltarType.Normal, DrawTimesType.Ten));
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 12 && GUIWndAltarAcquire.instance.isShow);
+            GameStart.press(GUIWndAltarAcquire.instance.wnd.btnClose);
             GUIWndAltar.instance.hideWnd();
+            CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
             _m_start.ticks(3);
         }
     }
