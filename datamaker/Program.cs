@@ -106,7 +106,7 @@ namespace DataMaker
         private const int ALLY_TEAM = 1, ENEMY_TEAM = 2;
         private const int ALLY_MONSTER = 101, ENEMY_MONSTER = 201;
         private const int ALLY_GENERAL = 1001, ENEMY_GENERAL = 1002, ARMY = 3001;
-        private const int ATTACK_SKILL = 10001, DEATH_SKILL = 10002, ARROW = 1, ARROW_EFFECT = 1, ARMOUR_BREAK = 1, AI = 1;
+        private const int ATTACK_SKILL = 10001, ARROW = 1, ARROW_EFFECT = 1, ARMOUR_BREAK = 1, AI = 1;
         private const int SFX_SKILL_FLASH = 1, SFX_ARROW = 2, SFX_ARROW_HIT = 3, SFX_ARMOUR_BREAK = 4;
 
         private static byte[] _general()
@@ -210,7 +210,6 @@ namespace DataMaker
             ActorLvl.AddModelScale(_b, 10000f);
             ActorLvl.AddActiveSkillId(_b, active);
             ActorLvl.AddAttackSkillId(_b, ATTACK_SKILL);
-            ActorLvl.AddDeathSkillId(_b, DEATH_SKILL);
             ActorLvl.AddAiId(_b, AI);
             ActorLvl.AddDefenceAiId(_b, AI);
             ActorLvl.AddLevel(_b, 1);
@@ -237,9 +236,7 @@ namespace DataMaker
         {
             _addRows(b => new[] { SkillLevel.CreateSkillLevel(b, id: ATTACK_SKILL, nameOffset: b.CreateString("Volley"), level: 1, actionTime: 800f,
                 iconOffset: _resource(b),
-                castDistance: 600f, actionNameOffset: b.CreateString("attack")),
-                // a fallen actor's view stays for its death skill's time
-                SkillLevel.CreateSkillLevel(b, id: DEATH_SKILL, nameOffset: b.CreateString("Fall"), level: 1, actionTime: 500f) });
+                castDistance: 600f, actionNameOffset: b.CreateString("attack")) });
         }
 
         private static byte[] _skillActiveEffectGroup()

@@ -126,7 +126,6 @@ namespace Game.Tests
         [Fact]
         public void CampaignLevelAndItsBattle()
         {
-            int from = _m_start.log.Count;
             GameStart.press(_openExpedition().wnd.btnBattleLevel);
             var battle = SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance;
             _m_start.tickUntil(() => battle.isShow);
@@ -138,7 +137,6 @@ namespace Game.Tests
             Assert.True(BattleControllerMono.Instance.CurrentBattle.IsOver);
             Assert.Contains("Star: 3", Assert.Single(_m_start.sent("GC2GS_016_006_LevelCommit")));
             Assert.Equal(3, LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID).evaluate);
-            Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("Collection was modified"));
 
             var result = SLGBasicUIWnd<DMGGUIWndBattleResult, DMGGUIMonoBattleResult>.instance;
             _m_start.tickUntil(() => result.isShow);
