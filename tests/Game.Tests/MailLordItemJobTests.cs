@@ -206,6 +206,10 @@ namespace Game.Tests
             GameStart.press(GUIWndBatchUse.instance.wnd.btnUse);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1);
 
+            // the gifts' tab, as a tap on it turns it on in its tab group (a blank view's tabs have none)
+            GUIWndBackpackView.instance.wnd.itemAllTog.isOn = false;
+            GUIWndBackpackView.instance.wnd.itemBundleTog.isOn = true;
+            _m_start.tickUntil(() => null != GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.BAG_ITEM_ID));
             GameStart.press(GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.BAG_ITEM_ID).wnd.btnSelect);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.BAG_ITEM_ID) == 0
