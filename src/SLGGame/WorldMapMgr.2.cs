@@ -123,7 +123,7 @@ namespace SLGGame
             // Refresh origin and view centre both start at the player's position, so the first
             // drift test measures from there.
             lastRefreshCoordinate = lastCenterCoordinate = Singleton<CharacterMgr>.instance.Pos; //初始化展示的位置
-            myCity = GetGroundMapObjectRef((int)MapObjectElement.City, false);
+            myCity = GetGroundMapObjectRef((int)EnumMapObjectElement.City, false);
             InitMap();
         }
 
