@@ -203,6 +203,7 @@ namespace StandInServers
             {
                 GC2GS_ItemInfo used = req.read<GC2GS_006_001_ItemUse>().getItem();
                 account.addItem(used.getItemId(), -used.getQuanity());
+                _itemUsedOnTheMap(c, account, used.getItemId());
                 GC2GS_100_006_DeleteItemNotice del = new GC2GS_100_006_DeleteItemNotice();
                 del.getItemList().Add(used);
                 c.send(replyTo(req));

@@ -9,6 +9,7 @@ using GC2GS.p005_WorldCityOp;
 using GC2GS.p009_BookmarkOp;
 using GC2GS.p012_GarrisonTeamOp;
 using GC2GS.p031_SpyOp;
+using GC2GS.p100_NoticeOp;
 
 namespace StandInServers
 {
@@ -37,6 +38,10 @@ namespace StandInServers
         public const int MARCH_SPEED_UP_ITEM_ID = 14002;
         /// <summary> the account's InsightEye building (BuildingInfo ref id, at level 1), with which the lord scouts </summary>
         public const int INSIGHT_EYE_REF_ID = 2301;
+        /// <summary> the peace shield (Item and BuffEffect key, the account holds one) and the seconds it shields the city </summary>
+        public const int SHIELD_ITEM_ID = 14003, SHIELD_SEC = 28800;
+        /// <summary> the token a recall on the way out takes (ItemConstId.CANCEL_MARCH_TOKEN, the account holds one) </summary>
+        public const int RECALL_TOKEN_ITEM_ID = 37;
     }
 
     public sealed partial class StandInAccount
@@ -46,11 +51,18 @@ namespace StandInServers
         public readonly List<GC2GS_BookmarkInfo> bookmarks = new List<GC2GS_BookmarkInfo>();
         /// <summary> the other lords' teams garrisoned in this city </summary>
         public readonly List<GC2GS_GarrisonUserInfo> garrisons = new List<GC2GS_GarrisonUserInfo>();
+        /// <summary> what the farmland still holds, and what each gathering march carries home (locked with the marches) </summary>
+        public int resourceLeft = StandInWorldMap.RESOURCE_VALUE;
+        public readonly Dictionary<GC2GS_WorldCityMarchInfo, int> loads = new Dictionary<GC2GS_WorldCityMarchInfo, int>();
+        /// <summary> the end of the lord's peace shield (unix seconds) </summary>
+        public long shieldEnd;
 
         partial void _startWorldMap()
         {
             addBuilding(StandInWorldMap.INSIGHT_EYE_REF_ID, 0, 0, new byte[0]);
             addItem(StandInWorldMap.MARCH_SPEED_UP_ITEM_ID, 1);
+            addItem(StandInWorldMap.SHIELD_ITEM_ID, 1);
+            addItem(StandInWorldMap.RECALL_TOKEN_ITEM_ID, 1);
 
             GC2GS_PositionInfo pos = new GC2GS_PositionInfo();
             pos.setServerId(1);
@@ -121,10 +133,9 @@ namespace StandInServers
                 lock (account.marches)
                 {
                     // the leg goes on from the point the march has reached, at twice the speed
-                    double done = Math.Min(1, (_now() - m.getStageStartTm()) * 1000.0 / _legMs(m));
-                    _legEnd(m, out int x, out int y);
-                    m.setStageStartX(m.getStageStartX() + (int)Math.Round((x - m.getStageStartX()) * done));
-                    m.setStageStartY(m.getStageStartY() + (int)Math.Round((y - m.getStageStartY()) * done));
+                    _reached(m, out int x, out int y);
+                    m.setStageStartX(x);
+                    m.setStageStartY(y);
                     m.setStageStartTm(_now());
                     m.setStageSpeed(m.getStageSpeed() * 2);
                     m.setAcceleCount(m.getAcceleCount() + 1);
@@ -209,11 +220,12 @@ namespace StandInServers
             });
         }
 
-        /// <summary> the map around the request's point: this city, another lord's city, a monster, a resource point, the marches out </summary>
+        /// <summary> the one map the stand-in keeps, whatever the request's point: this city (its shield), another lord's city, a monster, a resource point, the marches out </summary>
         private static GC2GS_005_001_LoadWorldCityRes _worldMap(StandInAccount _account)
         {
             GC2GS_005_001_LoadWorldCityRes r = new GC2GS_005_001_LoadWorldCityRes();
             r.getUserList().Add(_city(_account.uid, _account.name, _account.cityX, _account.cityY));
+            r.getUserList()[0].setOpenShield(_now() < _account.shieldEnd);
             r.getUserList().Add(_city(StandInWorldMap.OTHER_UID, "Lord" + StandInWorldMap.OTHER_UID, StandInWorldMap.OTHER_X, StandInWorldMap.OTHER_Y));
             GC2GS_WorldCityMonsterInfo monster = new GC2GS_WorldCityMonsterInfo();
             monster.setMid(StandInWorldMap.MONSTER_X * 1000 + StandInWorldMap.MONSTER_Y);
@@ -227,12 +239,31 @@ namespace StandInServers
             resource.setRItemId(StandInWorldMap.RESOURCE_REF_ID);
             resource.setPosX(StandInWorldMap.RESOURCE_X);
             resource.setPosY(StandInWorldMap.RESOURCE_Y);
-            resource.setRemainValue(StandInWorldMap.RESOURCE_VALUE);
+            resource.setRemainValue(_account.resourceLeft);
             r.getResourceList().Add(resource);
             lock (_account.marches)
                 r.getMarchList().AddRange(_account.marches);
             r.setMonsterRemainSec(StandInWorldMap.MONSTER_REMAIN_SEC);
             return r;
+        }
+
+        /// <summary>
+        /// An item used (6/1): the peace shield shields the lord's city for its time, as the buff window
+        /// (100/28 Item_Buff of Protection) and the map (5/21 on the lord's city) read it.
+        /// </summary>
+        private static void _itemUsedOnTheMap(StandInConnection _c, StandInAccount _account, int _itemId)
+        {
+            if (_itemId != StandInWorldMap.SHIELD_ITEM_ID)
+                return;
+            _account.shieldEnd = _now() + StandInWorldMap.SHIELD_SEC;
+            _c.send(_timer((int)SLGGame.TimerTypeEnum.Item_Buff, (int)SLGGame.RefData.EnumPassiveEffectType.Protection, StandInWorldMap.SHIELD_SEC));
+            GC2GS_005_021_ShieldStateChange n = new GC2GS_005_021_ShieldStateChange();
+            n.setUid(_account.uid);
+            n.setPosX(_account.cityX);
+            n.setPosY(_account.cityY);
+            n.setShieldState(1);
+            n.setCd(StandInWorldMap.SHIELD_SEC * 1000);
+            _c.send(n);
         }
 
         private static GC2GS_WorldCityUserInfo _city(long _uid, string _name, int _x, int _y)
@@ -316,6 +347,15 @@ namespace StandInServers
             _stage(_c, _account, _m, 9, 4, 1);
         }
 
+        /// <summary> the point the march has reached on its leg: its length done by now, over the leg's time </summary>
+        private static void _reached(GC2GS_WorldCityMarchInfo _m, out int _x, out int _y)
+        {
+            double done = Math.Min(1, (_now() - _m.getStageStartTm()) * 1000.0 / _legMs(_m));
+            _legEnd(_m, out _x, out _y);
+            _x = _m.getStageStartX() + (int)Math.Round((_x - _m.getStageStartX()) * done);
+            _y = _m.getStageStartY() + (int)Math.Round((_y - _m.getStageStartY()) * done);
+        }
+
         /// <summary> where the leg the march is on ends: the target going out (stage 1), the city otherwise </summary>
         private static void _legEnd(GC2GS_WorldCityMarchInfo _m, out int _x, out int _y)
         {
@@ -332,25 +372,47 @@ namespace StandInServers
         }
 
         /// <summary>
-        /// The march _m goes from stage _from to _to (5/12); BackCity 4 is followed by ArrivedHome 8
-        /// at the end of the leg home, which ends the march. False when the march is no longer at _from.
+        /// The march _m goes from stage _from to _to (5/12); BackCity 4 (from the target, or from the point
+        /// reached on the way out) is followed by ArrivedHome 8 at the end of the leg home, which ends the
+        /// march. A gathering (2) takes what it gathered from the point, which comes home with the march
+        /// (100/5). False when the march is no longer at _from.
         /// </summary>
         private bool _stage(StandInConnection _c, StandInAccount _account, GC2GS_WorldCityMarchInfo _m, int _from, int _to, int _fightResult)
         {
+            int load = 0;
             lock (_account.marches)
             {
                 if (!_account.marches.Contains(_m) || _m.getStageType() != _from)
                     return false;
+                if (_from == 2)
+                {
+                    _account.loads[_m] = Math.Min(_account.resourceLeft, (_now() - _m.getStageStartTm()) * StandInWorldMap.GATHER_SPEED);
+                    _account.resourceLeft -= _account.loads[_m];
+                }
+                if (_to == 4)
+                {
+                    int x = _m.getTargetX(), y = _m.getTargetY();
+                    if (_from == 1)
+                        _reached(_m, out x, out y);
+                    _m.setStageStartX(x);
+                    _m.setStageStartY(y);
+                }
                 _m.setStageType(_to);
                 _m.setStageStartTm(_now());
                 _m.setFightResult(_fightResult);
-                if (_to == 4)
-                {
-                    _m.setStageStartX(_m.getTargetX());
-                    _m.setStageStartY(_m.getTargetY());
-                }
                 if (_to == 8)
+                {
                     _account.marches.Remove(_m);
+                    _account.loads.Remove(_m, out load);
+                    _account.grain += load;
+                }
+            }
+            if (load > 0)
+            {
+                // the grain alone: a push naming gold stops on the main window's blank gold label (GUIWndPlayerInfo.RefreshGold)
+                GC2GS_100_005_UserResNotice grain = new GC2GS_100_005_UserResNotice();
+                grain.getItemList().Add(StandInAccount.item(StandInCity.GRAIN_ITEM, _account.grain));
+                _c.send(grain);
             }
             GC2GS_005_012_NoticeMarchStageChange n = new GC2GS_005_012_NoticeMarchStageChange();
             n.setUid(_account.uid);
@@ -384,7 +446,7 @@ namespace StandInServers
             i.setStageStartY(_m.getStageStartY());
             i.setAcceleCount(_m.getAcceleCount());
             i.setTargetTypeId(_m.getMarchType() == 1 ? StandInWorldMap.RESOURCE_REF_ID : _m.getMarchType() == 3 ? StandInWorldMap.MONSTER_REF_ID : 0);
-            i.setExtraData2(StandInWorldMap.GATHER_SPEED + ";" + StandInWorldMap.RESOURCE_VALUE);
+            i.setExtraData2(StandInWorldMap.GATHER_SPEED + ";" + _account.resourceLeft);
             i.setName(_account.name);
             i.setGuildName(string.Empty);
             i.setGuildCode(string.Empty);

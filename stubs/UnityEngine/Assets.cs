@@ -121,9 +121,9 @@ namespace UnityEngine
         }
 
         // {"components": [{"type": "Namespace.Class", "fields": {"field": value}}, ...], "children": [{"name": "Child", "components": [...]}]}.
-        // A component's serialized field of a component type the object (or else a child of it) holds refers to it, as
-        // the editor sets it; a list of a component type holds the children's components of that type, in order; an
-        // object field, the child of its name.
+        // A component's serialized field of a component type the object (or else a child of it, the one of the field's
+        // name first) holds refers to it, as the editor sets it; a list of a component type holds the children's
+        // components of that type, in order; an object field, the child of its name.
         internal static GameObject ReadPrefab(string file, string name)
         {
             GameObject go;
@@ -159,7 +159,7 @@ namespace UnityEngine
                 for (Type t = comp.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
                     foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly))
                         if (typeof(Component).IsAssignableFrom(f.FieldType) && !typeof(Transform).IsAssignableFrom(f.FieldType) && f.GetValue(comp) == null)
-                            f.SetValue(comp, go.GetComponent(f.FieldType) ?? _childPart(go, f.FieldType));
+                            f.SetValue(comp, go.GetComponent(f.FieldType) ?? _childPart(go, f.FieldType, f.Name));
                         else if (f.FieldType == typeof(GameObject) && f.GetValue(comp) == null && go.transform.Find(f.Name) is Transform named)
                             f.SetValue(comp, named.gameObject);
                         else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) && f.GetValue(comp) == null
@@ -175,9 +175,11 @@ namespace UnityEngine
             return go;
         }
 
-        // a part the object holds on a child of its own (a window's sub-view), null when none does
-        static Component _childPart(GameObject go, Type type)
+        // a part the object holds on a child of its own (a window's sub-view): the child of the field's name, else the first; null when none does
+        static Component _childPart(GameObject go, Type type, string name)
         {
+            if (go.transform.Find(name)?.GetComponent(type) is Component named)
+                return named;
             foreach (Transform child in go.transform)
                 if (child.GetComponent(type) is Component part)
                     return part;

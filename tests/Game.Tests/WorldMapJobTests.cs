@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using SLGGame;
+using SLGGame.RefData;
 using StandInServers;
 using UnityEngine;
 using Xunit;
@@ -140,16 +141,18 @@ namespace Game.Tests
 
         // a march sped up: the march's information window, opened as a tap on the lord's own march opens it
         // (WorldMapMgr.StarShowMarching), btnSpeedUp → GUIWndItemUse, the speed-up item's use → 5/9 → 5/13:
-        // the march goes on at twice its speed and arrives sooner; the team comes home.
+        // the march goes on at twice its speed and arrives sooner; the team gathers and comes home with the
+        // grain (100/5), and the farmland holds less on the next 5/1 (main btnRadar's search, whose window then
+        // stops on its unset save key: README).
         [Fact]
         public void SpeedUpAMarch()
         {
+            int grain = CurrencyMgr.instance.GetItemValue(EnumItemType.Grain);
             _marchToTheFarmland();
-            MarchInfo march = WorldMapResource.instance.GetMarchInfo(CharacterMgr.instance.PlayerId, StandInStartingCity.TEAM_TYPE);
+            float store = _farmland().Store;
+            MarchInfo march = _openMarchInformation();
             float speed = march.stageSpeed;
             int needTime = march.GetNeetTime();
-            GUIWndMarchInformation.instance.OpenWnd(march, CharacterMgr.instance.PlayerName, CharacterMgr.instance.HeadId, CharacterMgr.instance.GuildCode, CharacterMgr.instance.Power);
-            _m_start.tickUntil(() => GUIWndMarchInformation.instance.isShow);
             GameStart.press(GUIWndMarchInformation.instance.wnd.btnSpeedUp);
             _m_start.tickUntil(() => GUIWndItemUse.instance.isShow);
             GameStart.press(GUIWndItemUse.instance.wnd.ItemUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoItemUseItem>(true).First().btnUse);
@@ -158,11 +161,49 @@ namespace Game.Tests
             Assert.True(march.GetNeetTime() < needTime);
             Assert.Contains("TeamId: " + StandInStartingCity.TEAM_TYPE, _m_start.sent("GC2GS_005_009_MarchAccelerate").Last());
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
+            Assert.True(CurrencyMgr.instance.GetItemValue(EnumItemType.Grain) > grain);
+            GameStart.press(GUIWndMain.instance.wnd.btnRadar);
+            _m_start.tickUntil(() => _farmland().Store < store);
             _backToCity();
         }
 
-        // main btnMiniMap: 5/39 and 5/56, then the mini map on the map's centre (the city); a point chosen
-        // as a tap on the mini map chooses it (MiniWorldMapMgr.RefreshClickPos) shows its coordinates;
+        // the march's information window's btnRecall (a recall token in the bag) → confirm → 5/8 on the way out:
+        // the team comes home from the point it had reached, short of the farmland.
+        [Fact]
+        public void RecallOnTheWayOut()
+        {
+            _marchToTheFarmland();
+            MarchInfo march = _openMarchInformation();
+            GameStart.press(GUIWndMarchInformation.instance.wnd.btnRecall);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => _team() == MarchingStatus.None);
+            Assert.NotEmpty(_m_start.sent("GC2GS_005_008_MarchCancle"));
+            Assert.InRange(march.stageStartX, StandInStartingCity.CITY_POS_X, StandInWorldMap.RESOURCE_X - 1);
+            _backToCity();
+        }
+
+        // main btnBuffShop: GUIWndPlayerBuff (a placeholder Win_PlayerBuff naming its rows, the peace shield's with
+        // its item); the shield row's btnUse → 6/1: the lord's shield, counted down in the row (100/28) and on the
+        // lord's city in the map's data (5/21). The lord's diamonds read as held (Item 1, as the city's move counts them).
+        [Fact]
+        public void APeaceShieldFromTheBuffWindow()
+        {
+            _enterMap();
+            Assert.Equal(StandInMail.DIAMONDS, ItemMgr.instance.GetItemCount(1));
+            GameStart.press(GUIWndMain.instance.wnd.btnBuffShop);
+            _m_start.tickUntil(() => GUIWndPlayerBuff.instance.isShow);
+            GUIMonoPlayBuffItem shield = GUIWndPlayerBuff.instance.wnd.itemPeaceShield;
+            Assert.Empty(shield.txtTime.text);
+            GameStart.press(shield.btnUse);
+            _m_start.tickUntil(() => WorldMapResource.instance.UserDic[CharacterMgr.instance.Pos].getOpenShield());
+            Assert.NotEmpty(shield.txtTime.text);
+            GUIWndPlayerBuff.instance.hideWnd();
+            _backToCity();
+        }
+
+        // main btnMiniMap: 5/39 and 5/56, then the mini map on the map's centre (the city); a point of another
+        // area chosen as a tap on the mini map chooses it (MiniWorldMapMgr.RefreshClickPos) shows its coordinates;
         // btnClose leaves it. Its go (btnGoto) stops on the map's camera (README).
         [Fact]
         public void TheMiniMapShowsAChosenPoint()
@@ -173,9 +214,9 @@ namespace Game.Tests
             Assert.NotEmpty(_m_start.sent("GC2GS_005_039_GetCityInfoList"));
             Assert.True(MiniWorldMapMgr.instance.IsEnter);
             Assert.Equal(CharacterMgr.instance.Pos.x.ToString(), GUIWndMiniMap.instance.wnd.lblPosX.text);
-            MiniWorldMapMgr.instance.RefreshClickPos(_g_resource);
-            Assert.Equal(StandInWorldMap.RESOURCE_X.ToString(), GUIWndMiniMap.instance.wnd.lblPosX.text);
-            Assert.Equal(StandInWorldMap.RESOURCE_Y.ToString(), GUIWndMiniMap.instance.wnd.lblPosY.text);
+            MiniWorldMapMgr.instance.RefreshClickPos(new Vector2(777, 333));
+            Assert.Equal("777", GUIWndMiniMap.instance.wnd.lblPosX.text);
+            Assert.Equal("333", GUIWndMiniMap.instance.wnd.lblPosY.text);
             GameStart.press(GUIWndMiniMap.instance.wnd.btnClose);
             Assert.False(MiniWorldMapMgr.instance.IsEnter);
             _backToCity();
@@ -184,6 +225,11 @@ namespace Game.Tests
         private static MarchingStatus _team()
         {
             return BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).MarchingStatu;
+        }
+
+        private static ResourceInfo _farmland()
+        {
+            return WorldMapResource.instance.ResourceDic[_g_resource];
         }
 
         private static System.Collections.Generic.List<GC2GS.GC2GS_BookmarkInfo> _bookmarks()
@@ -205,6 +251,15 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
             _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
+        }
+
+        /// <summary> the march information window on team 0's march, as a tap on the lord's own march opens it </summary>
+        private MarchInfo _openMarchInformation()
+        {
+            MarchInfo march = WorldMapResource.instance.GetMarchInfo(CharacterMgr.instance.PlayerId, StandInStartingCity.TEAM_TYPE);
+            GUIWndMarchInformation.instance.OpenWnd(march, CharacterMgr.instance.PlayerName, CharacterMgr.instance.HeadId, CharacterMgr.instance.GuildCode, CharacterMgr.instance.Power);
+            _m_start.tickUntil(() => GUIWndMarchInformation.instance.isShow);
+            return march;
         }
 
         /// <summary> main btnMap, unless the map is shown; the first change of view stops on the scene's absent roots </summary>
