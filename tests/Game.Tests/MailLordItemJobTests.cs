@@ -195,7 +195,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndBackpackView.instance.isShow);
             int held = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
             // the grid lays out its items the frame after it shows
-            _m_start.tickUntil(() => null != GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.BAG_ITEM_ID));
+            _m_start.tickUntil(() => null != GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.SPEED_UP_ITEM_ID));
             GameStart.press(GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.SPEED_UP_ITEM_ID).wnd.btnSelect);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
