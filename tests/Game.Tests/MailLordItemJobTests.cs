@@ -197,18 +197,23 @@ namespace Game.Tests
             GameStart.press(GUIWndMain.instance.wnd.btnBackpack);
             _m_start.tickUntil(() => GUIWndBackpackView.instance.isShow);
             int held = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
-            // the grid lays out its items the frame after it shows (a blank view's grid lays out two)
-            _m_start.tickUntil(() => null != GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.SPEED_UP_ITEM_ID));
+            // a tab of the items tapped: the one on before goes off, as in its tab group (a blank view's tabs have none);
+            // the grid lays out its items the frame after (a blank view's grid lays out two)
+            UnityEngine.UI.Toggle on = GUIWndBackpackView.instance.wnd.itemAllTog;
+            void tap(UnityEngine.UI.Toggle _tab, int _item)
+            {
+                on.isOn = false;
+                (on = _tab).isOn = true;
+                _m_start.tickUntil(() => null != GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == _item));
+            }
+            tap(GUIWndBackpackView.instance.wnd.itemSpeedUpTog, StandInMail.SPEED_UP_ITEM_ID);
             GameStart.press(GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.SPEED_UP_ITEM_ID).wnd.btnSelect);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
             GameStart.press(GUIWndBatchUse.instance.wnd.btnUse);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1);
 
-            // the gifts' tab, as a tap on it turns it on in its tab group (a blank view's tabs have none)
-            GUIWndBackpackView.instance.wnd.itemAllTog.isOn = false;
-            GUIWndBackpackView.instance.wnd.itemBundleTog.isOn = true;
-            _m_start.tickUntil(() => null != GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.BAG_ITEM_ID));
+            tap(GUIWndBackpackView.instance.wnd.itemBundleTog, StandInMail.BAG_ITEM_ID);
             GameStart.press(GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.BAG_ITEM_ID).wnd.btnSelect);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.BAG_ITEM_ID) == 0
