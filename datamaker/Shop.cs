@@ -55,8 +55,8 @@ namespace DataMaker
                 backgroundOffset: _resource(b), dynamicOffset: _resource(b), promotionLabelOffset: _resource(b), labelTipsOffset: b.CreateString("Sale"),
                 DiscountLabelOffset: _resource(b)) });
             _addRows(b => new[] {
-                MonthGift.CreateMonthGift(b, id: StandInShop.HERO_MONTH_CARD, diamondNum: 300, dailyRewardOffset: _rewards(b, 1)),
-                MonthGift.CreateMonthGift(b, id: StandInShop.KING_MONTH_CARD, diamondNum: 300, dailyRewardOffset: _rewards(b, 2)) });
+                MonthGift.CreateMonthGift(b, id: StandInShop.HERO_MONTH_CARD, diamondNum: 300, dailyRewardOffset: _rewards(b, StandInShop.HERO_CARD_DAILY_ITEMS)),
+                MonthGift.CreateMonthGift(b, id: StandInShop.KING_MONTH_CARD, diamondNum: 300, dailyRewardOffset: _rewards(b, StandInShop.KING_CARD_DAILY_ITEMS)) });
             // the gift list's daily free gift (30/5 shows these)
             _addGeneral(b => { VectorOffset daily = _rewards(b, StandInShop.DAILY_GIFT_ITEMS); return g => General.AddActivityGiftDailypackage(g, daily); });
             // the generated builder stops before GuildReward (field 4) and Background (field 6), which the gift window reads

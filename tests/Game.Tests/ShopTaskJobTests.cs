@@ -82,7 +82,7 @@ namespace Game.Tests
         // The month cards pushed after the login (100/56) show as not bought. The hero card's buy button buys through the
         // pay manager (an order of the pay server, then the store): the store answers unpaid, and the card stays unbought.
         // Set paid by this test, the purchase is handed to the pay server, whose grant the game server pushes (100/55:
-        // bought); the card's claim then takes its daily reward (30/4), shown, and the card is taken for today.
+        // bought); the card's claim then takes its daily reward (30/4), shown and in the bag, and the card is taken for today.
         [Fact]
         public void ABoughtMonthCardsDailyRewardIsTaken()
         {
@@ -107,8 +107,10 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);   // a paid guest is asked to bind the account
             GUIWndGeneralConfirm.instance.hideWnd();
 
+            int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             GameStart.press(card.heroMonthlyCardRewardBtn);
-            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && card.heroMonthlyCardGetGo.activeSelf);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && card.heroMonthlyCardGetGo.activeSelf
+                && ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM) == held + StandInShop.HERO_CARD_DAILY_ITEMS);
             Assert.Single(_m_start.sent("GC2GS_030_004_GainMonthGiftItems"));
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             GameStart.press(card.closeBtn);
