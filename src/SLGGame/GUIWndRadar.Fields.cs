@@ -13,7 +13,7 @@ namespace SLGGame
         private RadarSearchType radarSearchType;
         private RadarSortType radarMonsterSortType;
         private RadarSortType radarSortType;
-        private string saveKey;
+        private string saveKey = "SlgRadarShowType";
         private bool isClickAll;
     }
 }

@@ -408,12 +408,7 @@ namespace StandInServers
                 }
             }
             if (load > 0)
-            {
-                // the grain alone: a push naming gold stops on the main window's blank gold label (GUIWndPlayerInfo.RefreshGold)
-                GC2GS_100_005_UserResNotice grain = new GC2GS_100_005_UserResNotice();
-                grain.getItemList().Add(StandInAccount.item(StandInCity.GRAIN_ITEM, _account.grain));
-                _c.send(grain);
-            }
+                _c.send(_resources(_account));
             GC2GS_005_012_NoticeMarchStageChange n = new GC2GS_005_012_NoticeMarchStageChange();
             n.setUid(_account.uid);
             n.setTeamId(_m.getTeamId());

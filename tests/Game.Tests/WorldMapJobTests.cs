@@ -142,8 +142,8 @@ namespace Game.Tests
         // a march sped up: the march's information window, opened as a tap on the lord's own march opens it
         // (WorldMapMgr.StarShowMarching), btnSpeedUp → GUIWndItemUse, the speed-up item's use → 5/9 → 5/13:
         // the march goes on at twice its speed and arrives sooner; the team gathers and comes home with the
-        // grain (100/5), and the farmland holds less on the next 5/1 (main btnRadar's search, whose window then
-        // stops on its unset save key: README).
+        // grain (100/5, the account's resources, grain after gold), and the farmland holds less on the next 5/1
+        // (main btnRadar's search, whose window then shows).
         [Fact]
         public void SpeedUpAMarch()
         {
@@ -164,6 +164,7 @@ namespace Game.Tests
             Assert.True(CurrencyMgr.instance.GetItemValue(EnumItemType.Grain) > grain);
             GameStart.press(GUIWndMain.instance.wnd.btnRadar);
             _m_start.tickUntil(() => _farmland().Store < store);
+            Assert.True(GUIWndRadar.instance.isShow);
             _backToCity();
         }
 
