@@ -143,8 +143,8 @@ namespace Game.Tests
             Assert.Contains("user info sent (the starting city)", log);
             Assert.DoesNotContain("数据文件", log); // every table that CLRefDataModule loads ships (datamaker)
             Assert.Matches(@"\[host\] frame \d+: game stage WCGGStageMain", log);
-            // the main UI scene loads the main window (a blank view: the prefabs are not shipped)
-            Assert.Contains("object: Win_Main", log);
+            // the main UI scene, its windows loaded, shows the main window (a placeholder), then the tip (a blank view)
+            Assert.Contains("object: Win_TipMessage", log);
             // no exception (the building root's absent scene object, MainCityRoot, is caught and logged as an error)
             Assert.DoesNotContain("Exception", errors);
             Assert.EndsWith("[host] stopped after 120 frames, game stage WCGGStageMain", log.TrimEnd());
