@@ -45,14 +45,22 @@ namespace Game.Tests
                 Assert.True(_done());
             }
 
+            /// <summary> the next message of T's kind that comes (the pushes that a login sends on its own may come between) </summary>
             public T next<T>() where T : _IALProtocolStructure, new()
             {
                 int n = received.Count;
-                pumpUntil(() => received.Count > n);
                 T mes = new T();
-                ALProtocolBuf buf = new ALProtocolBuf(received[n]);
-                Assert.Equal(mes.getMainOrder(), buf.get());
-                Assert.Equal(mes.getSubOrder(), buf.get());
+                ALProtocolBuf buf = null;
+                pumpUntil(() =>
+                {
+                    for (; n < received.Count; n++)
+                    {
+                        buf = new ALProtocolBuf(received[n]);
+                        if (buf.get() == mes.getMainOrder() && buf.get() == mes.getSubOrder())
+                            return true;
+                    }
+                    return false;
+                });
                 mes.readPackage(buf);
                 return mes;
             }
