@@ -24,7 +24,8 @@ public sealed class ActorStateEventSystem : ReactiveSystem<LogicEntity> {
     protected override void Execute(List<LogicEntity> entities) {
         foreach (var e in entities) {
             var component = e.actorState;
-            foreach (var action in e.actorStateListener.value) {
+            // a copy: a listener may take itself off (an actor's view that leaves at its death)
+            foreach (var action in new List<IActorStateListener>(e.actorStateListener.value)) {
                 action.OnActorState(e, component.ActorState);
             }
         }

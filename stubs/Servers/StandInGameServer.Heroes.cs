@@ -2,9 +2,9 @@
 // a hero's exp (4/2: the levels it fills) and star (4/8) one step up, a rune activated (4/5), a rune stage up (4/6),
 // an altar draw (27/2: one card or ten, then the altar's state 27/1), equipment worn (14/1) and resolved (14/8, then
 // the stones by 100/2 and the list by 14/15), an artifact forged (14/9: its timer; at its end the artifact by 100/2
-// and 14/14), a hero put in a team (8/3, then the team's 8/9), soldiers given to heroes (4/3), the team's fighting
-// heroes (8/13), the campaign's levels (16/1) and a level won (16/6, with its progress 16/5), the guild pub's tasks
-// (22/1) and one given to heroes (22/2: its timer and the task's 22/4, running, then done). Its account data: the
+// and 14/14), a hero put in a team's slot or taken out of it (8/3, 8/4, then the team's 8/9), soldiers given to heroes
+// (4/3), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level won (16/6, with its progress 16/5),
+// the guild pub's tasks (22/1) and one given to heroes (22/2: its timer and the task's 22/4, running, then done). Its account data: the
 // lord at level 3 (a hero levels up to the lord's level), a second hero (1002, in no team, the five runes of its
 // first rune stage activated), both heroes' cards, rune stones, hero exp, altar reels and two head pieces (the
 // equipment list 14/15, sent after the 1/2 answer), one pub task to do, the treasure (forge), altar and recycle
@@ -166,6 +166,26 @@ namespace StandInServers
                     _replyList(r).AddRange(_list(account));
                 c.send(r);
             });
+        }
+
+        /// <summary> the account's team _teamId (made when it has none) changed in its actors, then the reply and the team's 8/9 </summary>
+        private static void _teamChanged(StandInConnection _c, StandInRequest _req, StandInAccount _account, int _teamId, Action<List<GC2GS_TeamActorInfo>> _change)
+        {
+            GC2GS_008_009_TeamInfoUpdateRes update = new GC2GS_008_009_TeamInfoUpdateRes();
+            lock (_account.teams)
+            {
+                GC2GS_TeamDetailedInfo team = _account.teams.Find(t => t.getType() == _teamId);
+                if (team == null)
+                {
+                    team = new GC2GS_TeamDetailedInfo();
+                    team.setType(_teamId);
+                    _account.teams.Add(team);
+                }
+                _change(team.getActorList());
+                update.getTeamList().Add(team);
+            }
+            _c.send(replyTo(_req));
+            _c.send(update);
         }
 
         private static GC2GS_022_004_PubTaskUpdateRes _pubTaskUpdate(GC2GS_PubTask _task)
@@ -352,33 +372,29 @@ namespace StandInServers
                 }
                 c.send(r);
             });
-            // a hero into a team's slot (the slot keeps its soldiers; the arena's team 4 is set so too), then the
-            // team's 8/9 with its actorList
+            // a hero into a team's slot (the slot keeps its soldiers; a new slot has none yet, of the heroes' army 3001, which
+            // the team edit's supply counts; the arena's team 4 is set so too), then the team's 8/9 with its actorList
             answer(8, 3, (c, req, account) =>
             {
                 GC2GS_008_003_TeamIntoBattle into = req.read<GC2GS_008_003_TeamIntoBattle>();
-                GC2GS_008_009_TeamInfoUpdateRes update = new GC2GS_008_009_TeamInfoUpdateRes();
-                lock (account.teams)
+                _teamChanged(c, req, account, into.getTeamId(), actors =>
                 {
-                    GC2GS_TeamDetailedInfo team = account.teams.Find(t => t.getType() == into.getTeamId());
-                    if (team == null)
-                    {
-                        team = new GC2GS_TeamDetailedInfo();
-                        team.setType(into.getTeamId());
-                        account.teams.Add(team);
-                    }
-                    GC2GS_TeamActorInfo slot = team.getActorList().Find(a => a.getIndex() == into.getIndexId());
+                    GC2GS_TeamActorInfo slot = actors.Find(a => a.getIndex() == into.getIndexId());
                     if (slot == null)
                     {
                         slot = new GC2GS_TeamActorInfo();
                         slot.setIndex(into.getIndexId());
-                        team.getActorList().Add(slot);
+                        slot.setType(StandInStartingCity.SOLDIER_ID);
+                        actors.Add(slot);
                     }
                     slot.setActorId(into.getRefId());
-                    update.getTeamList().Add(team);
-                }
-                c.send(replyTo(req));
-                c.send(update);
+                });
+            });
+            // a hero out of a team's slot: the slot left empty, then the team's 8/9
+            answer(8, 4, (c, req, account) =>
+            {
+                GC2GS_008_004_TeamOutBattle outOf = req.read<GC2GS_008_004_TeamOutBattle>();
+                _teamChanged(c, req, account, outOf.getTeamId(), actors => actors.RemoveAll(a => a.getIndex() == outOf.getIndex()));
             });
             // soldiers given to heroes of a team (the team edit's supply): their slots keep them
             answer(4, 3, (c, req, account) =>

@@ -124,7 +124,8 @@ namespace UnityEngine
         // A component's serialized field of a component type the object (or else a child of it, the one of the field's
         // name first) holds refers to it, as the editor sets it; a list of a component type holds the children's
         // components of that type, in order; an object field, the child of its name; a list of objects, the children of
-        // the child of its name. A toggle group is the group of its children's toggles.
+        // the child of its name. A toggle group is the group of its children's toggles. A dotted field name ("plain.field")
+        // sets a field of the [Serializable] plain class in field plain (made when empty), whose parts are the child named plain's.
         internal static GameObject ReadPrefab(string file, string name)
         {
             GameObject go;
@@ -152,8 +153,19 @@ namespace UnityEngine
                     if (added != null && c.TryGetProperty("fields", out var values))
                         foreach (var v in values.EnumerateObject())
                         {
-                            System.Reflection.FieldInfo f = t.GetField(v.Name);
-                            f.SetValue(added, System.Text.Json.JsonSerializer.Deserialize(v.Value.GetRawText(), f.FieldType));
+                            object target = added;
+                            string[] path = v.Name.Split('.');
+                            if (path.Length == 2)
+                            {
+                                System.Reflection.FieldInfo plain = t.GetField(path[0]);
+                                target = plain.GetValue(added) ?? Activator.CreateInstance(plain.FieldType);
+                                plain.SetValue(added, target);
+                                foreach (System.Reflection.FieldInfo p in plain.FieldType.GetFields())
+                                    if (typeof(Component).IsAssignableFrom(p.FieldType) && go.transform.Find(path[0])?.GetComponent(p.FieldType) is Component part)
+                                        p.SetValue(target, part);
+                            }
+                            System.Reflection.FieldInfo f = target.GetType().GetField(path[path.Length - 1]);
+                            f.SetValue(target, System.Text.Json.JsonSerializer.Deserialize(v.Value.GetRawText(), f.FieldType));
                         }
                 }
             foreach (Component comp in go.m_components)

@@ -173,14 +173,14 @@ namespace Game.Tests
             Assert.Equal(first.Data, second.Data);
             Assert.Equal(first.FinalActors, second.FinalActors);
 
-            // Ticked frame by frame with its view, the battle reaches its end too, and each general
-            // takes the field leading its army: the view creates the army's soldiers (actor 3001,
-            // ArmyNum 10) as actors of the battle, the general's subordinates.
+            // Ticked frame by frame with its view, the battle reaches its end too: the fallen general has
+            // left the fight, and the winner leads its army: the view creates the army's soldiers (actor
+            // 3001, ArmyNum 10) as actors of the battle, the general's subordinates.
             _tickedTutorialBattle(b =>
             {
                 LogicEntity[] generals = b.Contexts.logic.GetGroup(LogicMatcher.ActorInstance).GetEntities()
                     .Where(e => e.actorInstance.ActorRef.ActorType == EnumActorType.HERO).ToArray();
-                Assert.Equal(2, generals.Length);
+                Assert.Single(generals);
                 Assert.All(generals, g => Assert.Equal(10, g.subordinate.ArmySidList.Count(sid =>
                     b.Contexts.logic.GetEntityWithActorInstanceInstanceId(sid)?.actorInstance.ActorRef.Id == 3001)));
             });

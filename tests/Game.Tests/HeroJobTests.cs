@@ -119,30 +119,54 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // A campaign level: the chapter window from the main window's level button, the level's go, the fight
-        // (energy and attempts pass) and the team's battle button: 8/13, the level's battle stage
-        // (NewBattleStage, BattleControllerMono.CreateLevelBattle) with its view, skipped to its end: won, 16/6
-        // commits it and the level's progress arrives; the result window's quit goes back to the city.
+        // A campaign level: the second hero put into the first team's empty second slot from the team window (8/3, the
+        // slot of the heroes' army) and given soldiers by its one-click supply (4/3); the chapter window from the main
+        // window's level button, the level's go, the fight (energy and attempts pass) and the team's battle button: 8/13,
+        // the level's battle stage (NewBattleStage, BattleControllerMono.CreateLevelBattle) with both heroes and its view
+        // (each side's hero with its life bar), skipped to its end with no actor's leaving breaking the state listeners'
+        // loop: won, 16/6 commits it and the level's progress arrives; the result window's quit goes back to the city,
+        // and the second hero leaves the team again (its discharge in the slot's hero list, 8/4).
         [Fact]
         public void CampaignLevelAndItsBattle()
         {
+            GUIWndTeamEdit edit = _openTeamEdit();
+            BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
+            GameStart.press(_heroInSlotList(edit, 1, StandInHeroes.SECOND_HERO_ID).btnSelect);
+            _m_start.tickUntil(() => team.HeroList[1].HeroID == StandInHeroes.SECOND_HERO_ID);
+            GameStart.press(edit.wnd.btnSupplyComplete);
+            _m_start.tickUntil(() => team.HeroList[1].ArmyQuanity > 0);
+            GameStart.press(edit.wnd.btnClosed);
+
+            int from = _m_start.log.Count;
             GameStart.press(_openExpedition().wnd.btnBattleLevel);
             var battle = SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance;
             _m_start.tickUntil(() => battle.isShow);
             Assert.Equal("NewBattleStage", Host.Program.stageName());
             Assert.Equal(StandInHeroes.LEVEL_ID, BattleControllerMono.Instance.LevelId);
+            Assert.Equal(2, BattleControllerMono.Instance.CurrentBattle.Contexts.logic.GetGroup(LogicMatcher.ActorInstance).GetEntities()
+                .Count(e => e.actorInstance.ActorRef.ActorType == EnumActorType.HERO && e.actorInstance.Comp == SLGBattle.Comp.Attacker));
+            var bars = _part<Dictionary<EWCGBloodBarType, WCGBloodUICache>>(SLGBasicUIWnd<WCGGGUIWndBlood, WCGGGUIMonoBlood>.instance, "bloodUICacheMap");
+            Assert.Equal(2, bars[EWCGBloodBarType.HERO_BLOOD].usedItemList.Count);
+            Assert.NotEmpty(bars[EWCGBloodBarType.ENEMY_HERO_BLOOD].usedItemList);
 
             GameStart.press(battle.wnd.btnSkip);
             _m_start.tickUntil(() => LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID) != null);
             Assert.True(BattleControllerMono.Instance.CurrentBattle.IsOver);
             Assert.Contains("Star: 3", Assert.Single(_m_start.sent("GC2GS_016_006_LevelCommit")));
             Assert.Equal(3, LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID).evaluate);
+            Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("Collection was modified"));
 
             var result = SLGBasicUIWnd<DMGGUIWndBattleResult, DMGGUIMonoBattleResult>.instance;
             _m_start.tickUntil(() => result.isShow);
             GameStart.press(result.wnd.battleQuitBtn);
             _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain" && GUIWndChapter.instance.isShow, 20);
             GameStart.press(GUIWndChapter.instance.wnd.btnClose);
+            _m_start.ticks(3);
+
+            edit = _openTeamEdit();
+            GameStart.press(_heroInSlotList(edit, 1, StandInHeroes.SECOND_HERO_ID).btnDischarge);
+            _m_start.tickUntil(() => team.HeroList[1].HeroID == 0);
+            GameStart.press(edit.wnd.btnClosed);
             _m_start.ticks(3);
         }
 
@@ -181,14 +205,30 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
-        // the team window's first slot tapped, _hero chosen in the hero list it opens: 8/3, then the team's 8/9
-        private void _putInTheFirstSlot(GUIWndTeamEdit _edit, int _hero)
+        // the team window, from the main window's team button
+        private GUIWndTeamEdit _openTeamEdit()
         {
-            GameStart.press(_edit.wnd.teamDetailItemList[0].goHeroInfo);
+            GameStart.press(GUIWndMain.instance.wnd.btnBattleTeam);
+            GUIWndTeamEdit edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
+            _m_start.tickUntil(() => edit.isShow);
+            _m_start.ticks(3);
+            return edit;
+        }
+
+        // the team window's slot tapped (its hero, or its add button when empty): _hero's item in the hero list it opens
+        private GUIMonoHeroSelectItem _heroInSlotList(GUIWndTeamEdit _edit, int _slot, int _hero)
+        {
+            GUIMonoTeamDetailItem slot = _edit.wnd.teamDetailItemList[_slot];
+            GameStart.press(slot.goHeroInfo.activeSelf ? slot.goHeroInfo : slot.btnAdd);
             _m_start.ticks(3);
             GUIWndHeroSelectGrid grid = _part<GUIWndHeroSelectGrid>(_edit, "_m_HeroSelectGrid");
-            int index = _part<List<HeroModule.DataHero>>(grid, "sortHeroList").FindIndex(h => h.hero_id == _hero);
-            GameStart.press(grid.getIndexItem(index).wnd.btnSelect);
+            return grid.getIndexItem(_part<List<HeroModule.DataHero>>(grid, "sortHeroList").FindIndex(h => h.hero_id == _hero)).wnd;
+        }
+
+        // _hero chosen for the team window's first slot: 8/3, then the team's 8/9
+        private void _putInTheFirstSlot(GUIWndTeamEdit _edit, int _hero)
+        {
+            GameStart.press(_heroInSlotList(_edit, 0, _hero).btnSelect);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).HeroList[0].HeroID == _hero);
         }
 
@@ -197,10 +237,7 @@ namespace Game.Tests
         [Fact]
         public void ArrangeATeam()
         {
-            GameStart.press(GUIWndMain.instance.wnd.btnBattleTeam);
-            GUIWndTeamEdit edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
-            _m_start.tickUntil(() => edit.isShow);
-            _m_start.ticks(3);
+            GUIWndTeamEdit edit = _openTeamEdit();
             _putInTheFirstSlot(edit, StandInHeroes.SECOND_HERO_ID);
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
             Assert.Equal(StandInStartingCity.TEAM_SOLDIERS, team.HeroList[0].ArmyQuanity);
