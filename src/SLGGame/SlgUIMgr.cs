@@ -14,8 +14,6 @@ namespace SLGGame
     /// </summary>
     public sealed class SlgUIMgr : _AALUIWndMgr
     {
-        // Windows whose objects were loaded at start, discarded together.
-        private List<_AALBasicLoadObj> _m_lLoadObjList = new List<_AALBasicLoadObj>();
         private const int MAX_UI_CACHE_NUM = 10;
 
         public bool debugMode = false;

@@ -60,7 +60,7 @@ namespace Game.Tests
             SLGGame.TutorialMgr.instance.tutorialBattleToggle = false;
             SLGGame.TutorialMgr.instance.hideMainUI = false;
             _m_servers = Host.Program.boot(true);
-            tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
+            tickUntil(() => ALGameStageCore.instance.curGameStage is SLGGame.WCGGStageMain && ALGameStageCore.instance.curGameStage.isInited, 30);
             ticks(30);
         }
 

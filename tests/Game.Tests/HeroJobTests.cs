@@ -123,9 +123,9 @@ namespace Game.Tests
         // slot of the heroes' army) and given soldiers by its one-click supply (4/3); the chapter window from the main
         // window's level button, the level's go, the fight (energy and attempts pass) and the team's battle button: 8/13,
         // the level's battle stage (NewBattleStage, BattleControllerMono.CreateLevelBattle) with both heroes and its view
-        // (each side's hero with its life bar), skipped to its end with no actor's leaving breaking the state listeners'
-        // loop: won, 16/6 commits it and the level's progress arrives; the result window's quit goes back to the city,
-        // and the second hero leaves the team again (its discharge in the slot's hero list, 8/4).
+        // (each side's hero with its life bar), skipped to its end with no exception logged: won, 16/6 commits it and the
+        // level's progress arrives; the result window's quit goes back to the city, and the second hero leaves the team
+        // again (its discharge in the slot's hero list, 8/4).
         [Fact]
         public void CampaignLevelAndItsBattle()
         {
@@ -154,7 +154,7 @@ namespace Game.Tests
             Assert.True(BattleControllerMono.Instance.CurrentBattle.IsOver);
             Assert.Contains("Star: 3", Assert.Single(_m_start.sent("GC2GS_016_006_LevelCommit")));
             Assert.Equal(3, LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID).evaluate);
-            Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("Collection was modified"));
+            Assert.False(_thrownSince(from));
 
             var result = SLGBasicUIWnd<DMGGUIWndBattleResult, DMGGUIMonoBattleResult>.instance;
             _m_start.tickUntil(() => result.isShow);
