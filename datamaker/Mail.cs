@@ -1,6 +1,6 @@
 // Mail, the lord and items: the items of the account's bag and mails (Item; the speed-up's SpeedUp row, the bundle's
-// ResBundle row), the resources as their types' ids name them (Item 2-6: a bought bundle shows its resource so), the
-// war report of a won fight with a monster (BattleReport, the kind the report mail names), the lord's second portrait
+// ResBundle row), the diamonds and resources as their types' ids name them (Item 1-6: the move's confirm and other
+// readers count Item 1, a bought bundle shows its resource so), the war report of a won fight with a monster (BattleReport, the kind the report mail names), the lord's second portrait
 // (MasterIconDoc) and the diamonds a rename costs once the first is used (General.RePlayerName).
 
 namespace DataMaker
@@ -14,7 +14,7 @@ namespace DataMaker
                 _item(b, StandInMail.BAG_ITEM_ID, EnumItemType.GiftBundle, "Gift"),
                 _item(b, StandInMail.MAIL_ITEM_ID, EnumItemType.GiftBundle, "MailGift"),
                 _item(b, StandInMail.BUNDLE_ITEM_ID, EnumItemType.ResBundle, "WoodBundle") });
-            _addRows(b => System.Array.ConvertAll(new[] { EnumItemType.Gold, EnumItemType.Wood, EnumItemType.Stone, EnumItemType.Iron, EnumItemType.Grain },
+            _addRows(b => System.Array.ConvertAll(new[] { EnumItemType.Diamond, EnumItemType.Gold, EnumItemType.Wood, EnumItemType.Stone, EnumItemType.Iron, EnumItemType.Grain },
                 t => _resourceItem(b, (int)t, t, t.ToString())));
             _addRows(b => new[] { SpeedUp.CreateSpeedUp(b, id: StandInMail.SPEED_UP_ITEM_ID, speedUpType: EnumSpeedUpType.General, time: StandInMail.SPEED_UP_SECONDS) });
             _addRows(b => new[] { ResBundle.CreateResBundle(b, id: StandInMail.BUNDLE_ITEM_ID, itemType: EnumItemType.Wood, quantity: StandInMail.BUNDLE_WOOD,

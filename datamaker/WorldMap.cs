@@ -1,8 +1,8 @@
 // World map rows: the guide monster and resource point that the config tables' init places
 // (GrandMapMonster, GrandMapResource: a farmland giving grain), the map objects a lord's city and that
 // farmland stand for (GrandMapObject), the bookmarks' limit and icons (General) and the items: the city-move
-// scroll, the farmland's grain, the march speed-up, the recall token, the diamonds that the move's confirm counts
-// (Item); the peace shield (Item, BuffEffect, PlayerBuff of Protection); the insight eye that scouts (BuildingInfo, BuildingScout).
+// scroll, the farmland's grain, the march speed-up, the recall token (Item; the diamonds that the move's confirm counts
+// are Mail.cs's); the peace shield (Item, BuffEffect, PlayerBuff of Protection); the insight eye that scouts (BuildingInfo, BuildingScout).
 
 namespace DataMaker
 {
@@ -45,7 +45,6 @@ namespace DataMaker
                     Item.CreateItem(b, id: StandInWorldMap.MARCH_SPEED_UP_ITEM_ID, itemType: EnumItemType.MarchSpeedUp, iconOffset: speedUpIcon, nameKeyOffset: speedUpName, diamondPrice: 100),
                     _resourceItem(b, StandInWorldMap.SHIELD_ITEM_ID, EnumItemType.BuffEffect, "PeaceShield"),
                     _resourceItem(b, StandInWorldMap.RECALL_TOKEN_ITEM_ID, EnumItemType.RecallToken, "RecallToken"),
-                    _resourceItem(b, DIAMOND_ITEM_ID, EnumItemType.Diamond, "Diamond"),
                 };
             });
             // the shield's effect (keyed by its item): Protection for its time
@@ -58,8 +57,8 @@ namespace DataMaker
         private const int BOOKMARKS_LIMIT = 50;
         /// <summary> the scroll that moves the city (its diamond price is asked when the lord has none) </summary>
         private const int MOVE_SCROLL_ITEM_ID = 14001;
-        /// <summary> the diamonds (GUIWndMain's move and other readers count Item 1) and the peace shield's PlayerBuff key </summary>
-        private const int DIAMOND_ITEM_ID = 1, SHIELD_PLAYER_BUFF_ID = 1;
+        /// <summary> the peace shield's PlayerBuff key </summary>
+        private const int SHIELD_PLAYER_BUFF_ID = 1;
         /// <summary> the grain a farmland gives </summary>
         private const int GRAIN_ITEM_ID = StandInCity.GRAIN_ITEM;
         /// <summary> GrandMapObject keys: a lord's city is the key of its element (City), the farmland the next </summary>
