@@ -12,6 +12,8 @@ namespace SLGGame
   /// </summary>
   public class GUIWndGuildApplyGrid : _ATALUGUISubWndBasicContainer<GUIMonoGuildListItem, GUIMonoGuildApplyGrid, GUIWndGuildApplyedListItem>
   {
+    // the grid's own rows (addItemWnd keeps each row in the container's list as well)
+    private List<GUIWndGuildApplyedListItem> _m_lItemWndList;
 
     public GUIWndGuildApplyGrid(GUIMonoGuildApplyGrid _gridMono) : base(_gridMono)
     {

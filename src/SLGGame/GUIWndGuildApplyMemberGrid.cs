@@ -12,6 +12,8 @@ namespace SLGGame
   /// </summary>
   public class GUIWndGuildApplyMemberGrid : _ATALUGUISubWndBasicContainer<GUIMonoGuildMemberItem, GUIMonoGuildApplyMemberGrid, GUIWndGuildApplyMemberItem>
   {
+    // the grid's own rows (addItemWnd keeps each row in the container's list as well)
+    private List<GUIWndGuildApplyMemberItem> _m_lItemWndList;
 
     public GUIWndGuildApplyMemberGrid(GUIMonoGuildApplyMemberGrid _gridMono) : base(_gridMono)
     {

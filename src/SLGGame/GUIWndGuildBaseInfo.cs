@@ -478,7 +478,7 @@ namespace SLGGame
         {
             wnd.btnCancelApp.setGameObjDisable();
             wnd.btnApply.setGameObjEnable();
-            SlgMsgSend.SendMsg(SlgMsgType.GUILD_UPDATE_JOIN,false);
+            SlgMsgSend.SendMsg(SlgMsgType.GUILD_UPDATE_JOIN, new SlgMsgBool(false));
         }
 
         private void _onUpdateExteralAnn(object _objs)
