@@ -8,12 +8,21 @@
 // 10/15 and 10/10 answer the guild and its members, 10/2 the listed guilds whose name or code holds the search
 // (free: join; else apply, or applied once 10/3 asked), 10/19 keeps the flag, 10/33 lists the guild's help
 // requests, 10/34 helps one, 10/35 helps them all.
+// The lord's applications (10/4 lists them, 10/5 cancels one), an invitation of a listed guild (10/6; 10/7 drops it),
+// the applicants to his own guild (made with it; 10/11 lists them, 10/12 and 10/30 admit them as members, pushed 10/25;
+// 10/13 and 10/31 drop them), the guild's edits kept (10/16-10/26; a name or code pushes 100/16), a member's job
+// (10/22; handing over the presidency makes the lord a member), a kick (10/32), his help requests (10/38: pushed 10/36,
+// listed by 10/33, 10/37 once their action ends), his letters (11/2: pushed 100/17, kept) and a member's city (13/9:
+// that player's account).
 // Chat: 18/1 is kept and pushed back as 18/2 from the lord (as a shared report is, StandInGameServer.Mail.cs);
 // 18/4 and 18/5 block and unblock a player.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using GC2GS;
 using GC2GS.p010_GuildOp;
+using GC2GS.p011_InteractionOp;
+using GC2GS.p013_MainCityOp;
 using GC2GS.p018_ChatOp;
 using GC2GS.p100_NoticeOp;
 
@@ -35,6 +44,11 @@ namespace StandInServers
         public const int STATE_APPLY = 0, STATE_APPLIED = 1, STATE_JOIN = 2;
         /// <summary> AcceleratedConstruction of a building's help request; that player's requests </summary>
         public const int HELP_BUILDING = 0, HELP_REQUESTS = 2;
+        /// <summary> the first of the players who apply to the lord's new guild, and how many apply </summary>
+        public const long APPLICANT_UID = 900002;
+        public const int APPLICANTS = 3;
+        /// <summary> how long the invitation holds, in s </summary>
+        public const int INVITE_SECONDS = 86400;
     }
 
     public sealed partial class StandInAccount
@@ -45,6 +59,13 @@ namespace StandInServers
         public int guildHelpTimes;
         public readonly List<GC2GS_GuildBase> listedGuilds = new List<GC2GS_GuildBase>();
         public readonly HashSet<long> appliedGuilds = new HashSet<long>();
+        /// <summary> the invitations the lord holds; by guild id: its members besides the lord and its president, its
+        /// applicants, its internal notice; the lord's own help requests </summary>
+        public readonly List<GC2GS_GuildInvite> guildInvites = new List<GC2GS_GuildInvite>();
+        public readonly Dictionary<long, List<GC2GS_GuildMemberInfo>> guildMembers = new Dictionary<long, List<GC2GS_GuildMemberInfo>>();
+        public readonly Dictionary<long, List<GC2GS_MemberBasicInfo>> guildApplicants = new Dictionary<long, List<GC2GS_MemberBasicInfo>>();
+        public readonly Dictionary<long, string> guildNotices = new Dictionary<long, string>();
+        public readonly List<GC2GS_GuildHelp> ownGuildHelps = new List<GC2GS_GuildHelp>();
         public readonly List<GC2GS_GuildHelp> guildHelps = new List<GC2GS_GuildHelp>();
         public readonly List<GC2GS_ChatInfo> chats = new List<GC2GS_ChatInfo>();
         public readonly List<GC2GS_PlayerSimpleInfo> blacklist = new List<GC2GS_PlayerSimpleInfo>();
@@ -70,6 +91,19 @@ namespace StandInServers
             chat.setContent(StandInSocial.CHAT_LINE);
             chat.setExpressionId(-1);
             chats.Add(chat);
+            GC2GS_GuildInvite invite = new GC2GS_GuildInvite();
+            invite.setGuildBase(listedGuilds[1]);
+            invite.setExpiredTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + StandInSocial.INVITE_SECONDS);
+            guildInvites.Add(invite);
+        }
+
+        /// <summary> the list of the lord's guild in _lists (by guild id) </summary>
+        public List<T> ofGuild<T>(Dictionary<long, List<T>> _lists)
+        {
+            long id = guild == null ? 0 : guild.getGuildId();
+            if (!_lists.TryGetValue(id, out List<T> list))
+                _lists[id] = list = new List<T>();
+            return list;
         }
 
         private GC2GS_GuildBase _otherGuild(string _name, string _code, int _applyMode)
@@ -154,6 +188,8 @@ namespace StandInServers
                 g.setPresidentName(account.name);
                 account.guild = g;
                 account.guildJob = StandInSocial.PRESIDENT;
+                for (long uid = StandInSocial.APPLICANT_UID; uid < StandInSocial.APPLICANT_UID + StandInSocial.APPLICANTS; uid++)
+                    account.ofGuild(account.guildApplicants).Add(_member(uid, "Lord" + uid, StandInSocial.MEMBER).getMember());
                 c.send(replyTo(req));
                 c.send(_guildIdChange(account));
             });
@@ -177,6 +213,8 @@ namespace StandInServers
             {
                 GC2GS_010_015_GuildInfoRes res = (GC2GS_010_015_GuildInfoRes)replyTo(req);
                 res.getGuildinfo().setGuildBase(account.guild ?? new GC2GS_GuildBase());
+                account.guildNotices.TryGetValue(res.getGuildinfo().getGuildBase().getGuildId(), out string notice);
+                res.getGuildinfo().setGuildInternalAnnouce(notice ?? string.Empty);
                 c.send(res);
             });
             answer(10, 10, (c, req, account) =>
@@ -186,6 +224,8 @@ namespace StandInServers
                     res.getMemberList().Add(_member(account.uid, account.name, account.guildJob));
                 if (account.guild != null && account.guild.getPresidentUid() != account.uid)
                     res.getMemberList().Add(_member(account.guild.getPresidentUid(), account.guild.getPresidentName(), StandInSocial.PRESIDENT));
+                if (account.guild != null)
+                    res.getMemberList().AddRange(account.ofGuild(account.guildMembers));
                 c.send(res);
             });
             answer(10, 2, (c, req, account) =>
@@ -208,6 +248,155 @@ namespace StandInServers
                 account.appliedGuilds.Add(req.read<GC2GS_010_003_GuildMemberApply>().getGuildId());
                 c.send(replyTo(req));
             });
+            // ---- guild: applications, invitations, applicants, the guild's edits, member jobs, help requests, mail, visits ----
+            answer(10, 4, (c, req, account) =>
+            {
+                GC2GS_010_004_GuildMemberApplyListRes res = (GC2GS_010_004_GuildMemberApplyListRes)replyTo(req);
+                res.getGuildBase().AddRange(account.listedGuilds.FindAll(g => account.appliedGuilds.Contains(g.getGuildId())));
+                c.send(res);
+            });
+            answer(10, 5, (c, req, account) =>
+            {
+                long id = req.read<GC2GS_010_005_GuildMemberCancelApply>().getGuildId();
+                account.appliedGuilds.Remove(id);
+                GC2GS_010_005_GuildMemberCancelApplyRes res = (GC2GS_010_005_GuildMemberCancelApplyRes)replyTo(req);
+                res.setGuild(id);
+                c.send(res);
+            });
+            answer(10, 6, (c, req, account) =>
+            {
+                GC2GS_010_006_GuildMemberInviteListRes res = (GC2GS_010_006_GuildMemberInviteListRes)replyTo(req);
+                res.getInvite().AddRange(account.guildInvites);
+                c.send(res);
+            });
+            answer(10, 7, (c, req, account) =>
+            {
+                long id = req.read<GC2GS_010_007_GuildMemberRefuseInvite>().getGuildId();
+                account.guildInvites.RemoveAll(i => i.getGuildBase().getGuildId() == id);
+                c.send(replyTo(req));
+            });
+            answer(10, 11, (c, req, account) =>
+            {
+                GC2GS_010_011_GuildPresidentApplyListRes res = (GC2GS_010_011_GuildPresidentApplyListRes)replyTo(req);
+                res.getMemberList().AddRange(account.ofGuild(account.guildApplicants));
+                c.send(res);
+            });
+            answer(10, 12, (c, req, account) =>
+            {
+                long uid = req.read<GC2GS_010_012_GuildPresidentAgreeApply>().getUid();
+                c.send(replyTo(req));
+                _admit(c, account, a => a.getUid() == uid);
+            });
+            answer(10, 30, (c, req, account) =>
+            {
+                c.send(replyTo(req));
+                _admit(c, account, a => true);
+            });
+            answer(10, 13, (c, req, account) =>
+            {
+                long uid = req.read<GC2GS_010_013_GuildPresidentRefuseApply>().getUid();
+                account.ofGuild(account.guildApplicants).RemoveAll(a => a.getUid() == uid);
+                c.send(replyTo(req));
+            });
+            answer(10, 31, (c, req, account) =>
+            {
+                account.ofGuild(account.guildApplicants).Clear();
+                c.send(replyTo(req));
+            });
+            _guildEdit<GC2GS_010_016_GuildApplyModeUpdate>(16, (a, r) => a.guild.setApplyMode(r.getApplyMode()));
+            _guildEdit<GC2GS_010_017_GuildNameUpdate>(17, (a, r) => a.guild.setGuildName(r.getGuilaName()));
+            _guildEdit<GC2GS_010_018_GuildCodeUpdate>(18, (a, r) => a.guild.setGuildCode(r.getGuilaCode()));
+            _guildEdit<GC2GS_010_020_GuildExternalAnnouceUpdate>(20, (a, r) => a.guild.setGuildExternalAnnouce(r.getExternalAnnouce()));
+            _guildEdit<GC2GS_010_021_GuildInternalAnnouceUpdate>(21, (a, r) => a.guildNotices[a.guild.getGuildId()] = r.getInternalAnnouce());
+            _guildEdit<GC2GS_010_026_GuildLangUpdate>(26, (a, r) => a.guild.setGuildLang(r.getGuildLang()));
+            answer(10, 22, (c, req, account) =>
+            {
+                GC2GS_010_022_GuildMemberInfoUpdate r = req.read<GC2GS_010_022_GuildMemberInfoUpdate>();
+                List<GC2GS_GuildMemberInfo> members = account.ofGuild(account.guildMembers);
+                GC2GS_GuildMemberInfo member = members.Find(m => m.getMember().getUid() == r.getUid());
+                member.setGuildJob(r.getJob());
+                GC2GS_010_022_GuildMemberInfoUpdateRes res = (GC2GS_010_022_GuildMemberInfoUpdateRes)replyTo(req);
+                res.setMember(member);
+                res.setIsJobChange(true);
+                c.send(res);
+                if (r.getJob() != StandInSocial.PRESIDENT)
+                    return;
+                // the presidency handed over: he is the guild's president (10/10 lists him so), the lord a member
+                members.Remove(member);
+                account.guild.setPresidentUid(r.getUid());
+                account.guild.setPresidentName(member.getMember().getName());
+                account.guildJob = StandInSocial.MEMBER;
+                GC2GS_010_022_GuildMemberInfoUpdateRes own = (GC2GS_010_022_GuildMemberInfoUpdateRes)replyTo(req);
+                own.setUid(account.uid);
+                own.setMember(_member(account.uid, account.name, account.guildJob));
+                own.setIsJobChange(true);
+                c.send(own);
+            });
+            answer(10, 32, (c, req, account) =>
+            {
+                long uid = req.read<GC2GS_010_032_GuildPresidentKick>().getUid();
+                account.guild.setGuildMember(account.guild.getGuildMember() - account.ofGuild(account.guildMembers).RemoveAll(m => m.getMember().getUid() == uid));
+                c.send(replyTo(req));
+            });
+            // the lord's help request: pushed as his (10/36) and kept until its action ends (10/37)
+            answer(10, 38, (c, req, account) =>
+            {
+                GC2GS_010_038_GuildRequestHelp r = req.read<GC2GS_010_038_GuildRequestHelp>();
+                GC2GS_GuildHelp help = new GC2GS_GuildHelp();
+                help.setUid(account.uid);
+                help.setIcon(StandInStartingCity.ICON_ID);
+                help.setPlayerName(account.name);
+                help.setType(r.getType());
+                help.setRefId(r.getRefId());
+                help.setSid(r.getSid());
+                help.setMaxHelpTimes(5);
+                lock (account.ownGuildHelps)
+                    account.ownGuildHelps.Add(help);
+                GC2GS_010_036_GuildHelpUpdateRes push = new GC2GS_010_036_GuildHelpUpdateRes();
+                push.setName(account.name);
+                push.getHelpList().Add(help);
+                c.send(push);
+                c.send(replyTo(req));
+                _helpUntilDone(c, account, help);
+            });
+            // a letter of the lord (to the first receiver): kept in his mails and pushed (100/17)
+            answer(11, 2, (c, req, account) =>
+            {
+                GC2GS_011_002_SendMail send = req.read<GC2GS_011_002_SendMail>();
+                GC2GS_MailInfo letter = new GC2GS_MailInfo();
+                letter.setId(account.newUid());
+                letter.setMainType((int)SLGGame.MailMainType.Letter);
+                letter.setSendId(account.uid);
+                letter.setReceiverId(send.getRIds()[0]);
+                letter.setTitle(System.Text.Encoding.UTF8.GetBytes(send.getTitle()));
+                letter.setContent(send.getContent());
+                long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                letter.setSTime(now);
+                letter.setETime(now + 86400 * 30);
+                lock (account.mails)
+                    account.mails.Add(letter);
+                GC2GS_100_017_MailNoticeRes push = new GC2GS_100_017_MailNoticeRes();
+                push.getMailList().Add(letter);
+                c.send(replyTo(req));
+                c.send(push);
+            });
+            // another player's city: the buildings, areas and heroes of his account (a new account's at first)
+            answer(13, 9, (c, req, account) =>
+            {
+                long uid = req.read<GC2GS_013_009_LookOverOtherCity>().getUid();
+                StandInAccount other;
+                lock (_m_accounts)
+                    if (!_m_accounts.TryGetValue(uid, out other))
+                        _m_accounts[uid] = other = new StandInAccount(uid);
+                GC2GS_013_009_LookOverOtherCityRes res = (GC2GS_013_009_LookOverOtherCityRes)replyTo(req);
+                lock (other.buildings)
+                    res.getBldgList().AddRange(other.buildings);
+                res.getLockedAreanIds().AddRange(other.cityAreas);
+                foreach (GC2GS_ActorInfo hero in other.heroes)
+                    res.getActorIdList().Add(hero.getRefId());
+                c.send(res);
+            });
+
             answer(10, 19, (c, req, account) =>
             {
                 account.guild?.setFlagInfo(req.read<GC2GS_010_019_GuildFlagInfoUpdate>().getFlagInfo());
@@ -219,6 +408,9 @@ namespace StandInServers
                 res.setHelpTimes(account.guildHelpTimes);
                 if (account.guild != null && account.guild.getPresidentUid() == StandInSocial.OTHER_PLAYER_UID)
                     res.getHelpList().AddRange(account.guildHelps);
+                if (account.guild != null)
+                    lock (account.ownGuildHelps)
+                        res.getHelpList().AddRange(account.ownGuildHelps);
                 c.send(res);
             });
             answer(10, 34, (c, req, account) =>
@@ -289,6 +481,57 @@ namespace StandInServers
             push.setGuildFlag(g.getFlagInfo());
             push.setNextGuildJoinTime(0);
             return push;
+        }
+
+        /// <summary> an edit of the lord's guild (10/_sub): kept in the account's guild and answered; a new name or code
+        /// is also the lord's (100/16) </summary>
+        private void _guildEdit<T>(int _sub, Action<StandInAccount, T> _keep) where T : ALBasicProtocolPack._IALProtocolStructure, new()
+        {
+            answer(10, _sub, (c, req, account) =>
+            {
+                _keep(account, req.read<T>());
+                c.send(replyTo(req));
+                if (_sub == 17 || _sub == 18)
+                    c.send(_guildIdChange(account));
+            });
+        }
+
+        /// <summary> the applicants to the lord's guild that _which picks join it as members: kept, pushed (10/25) </summary>
+        private static void _admit(StandInConnection _c, StandInAccount _account, Predicate<GC2GS_MemberBasicInfo> _which)
+        {
+            GC2GS_010_025_GuildMemberAddRes push = new GC2GS_010_025_GuildMemberAddRes();
+            push.setGuildName(_account.guild.getGuildName());
+            List<GC2GS_MemberBasicInfo> applicants = _account.ofGuild(_account.guildApplicants);
+            foreach (GC2GS_MemberBasicInfo a in applicants.FindAll(_which))
+            {
+                GC2GS_GuildMemberInfo member = _member(a.getUid(), a.getName(), StandInSocial.MEMBER);
+                _account.ofGuild(_account.guildMembers).Add(member);
+                push.getMemberList().Add(member);
+            }
+            applicants.RemoveAll(_which);
+            _account.guild.setGuildMember(_account.guild.getGuildMember() + push.getMemberList().Count);
+            _c.send(push);
+        }
+
+        /// <summary> the lord's help request, until the building's upgrade or the research of its sid ends: then dropped (10/37) </summary>
+        private void _helpUntilDone(StandInConnection _c, StandInAccount _account, GC2GS_GuildHelp _help)
+        {
+            long sid = _help.getSid();
+            bool running;
+            lock (_account.buildingTimers)
+                running = _account.buildingTimers.ContainsKey(sid);
+            lock (_account.armyActions)
+                running |= _account.armyActions.Keys.Any(k => k.Item2 == sid);
+            if (running)
+            {
+                later(TIMED_ACTION_MS, () => _helpUntilDone(_c, _account, _help));
+                return;
+            }
+            lock (_account.ownGuildHelps)
+                _account.ownGuildHelps.Remove(_help);
+            GC2GS_010_037_GuildHelpDelRes del = new GC2GS_010_037_GuildHelpDelRes();
+            del.getSId().Add(sid);
+            _c.send(del);
         }
 
         private static GC2GS_GuildMemberInfo _member(long _uid, string _name, int _job)

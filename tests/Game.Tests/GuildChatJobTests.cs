@@ -122,6 +122,191 @@ namespace Game.Tests
             _leaveGuild();
         }
 
+        // The application tab lists the guild the lord applied to (10/4, asked at each opening). Cancelled from that guild's
+        // info, opened from its row in the join tab (10/5 names it), it is one to apply to again, with no exception, and
+        // the next opening lists no application.
+        [Fact]
+        public void ApplicationsListedAndCancelled()
+        {
+            _leaveGuild();
+            GUIMonoGuildNoneBehavior none = _reopenGuildless();
+            if (_joinRow(none, StandInSocial.APPLY_GUILD_NAME).btnApply.activeSelf)
+                GameStart.press(_joinRow(none, StandInSocial.APPLY_GUILD_NAME).btnApply);
+            _m_start.tickUntil(() => _joinRow(none, StandInSocial.APPLY_GUILD_NAME).btnApplyed.activeSelf);
+            GameStart.press(none.btnClose);
+            none = _reopenGuildless();
+            _tab(none.togApplication);
+            Assert.Contains(StandInSocial.APPLY_GUILD_NAME, none.subMonoApp.monoApplyGrid.GetComponentsInChildren<GUIMonoGuildListItem>().Single().txtGuildName.text);
+
+            GameStart.press(none.btnClose);
+            none = _reopenGuildless();
+            // a dealer's exception goes to the error output only
+            System.IO.TextWriter stderr = System.Console.Error, errors = new System.IO.StringWriter();
+            System.Console.SetError(errors);
+            GameStart.press(_joinRow(none, StandInSocial.APPLY_GUILD_NAME).btnLookInfo);
+            _m_start.tickUntil(() => GUIWndGuildBaseInfo.instance.isShow);
+            GameStart.press(GUIWndGuildBaseInfo.instance.wnd.btnCancelApp);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => _guilds.guildApplyList.Count == 0 && _joinRow(none, StandInSocial.APPLY_GUILD_NAME).btnApply.activeSelf);
+            System.Console.SetError(stderr);
+            Assert.DoesNotContain("Exception", errors.ToString());
+            GameStart.press(GUIWndGuildBaseInfo.instance.wnd.btnClose);
+            GameStart.press(none.btnClose);
+            none = _reopenGuildless();
+            Assert.Empty(_guilds.guildApplyList);
+            GameStart.press(none.btnClose);
+        }
+
+        // The invitation of the guild that takes applications (10/6) is in the invitation tab: accepted (10/8), the lord
+        // is its member; out again, refused (10/7), it goes, and the next opening lists none.
+        [Fact]
+        public void InvitationAcceptedAndRefused()
+        {
+            _leaveGuild();
+            foreach (bool accept in new[] { true, false })
+            {
+                GUIMonoGuildNoneBehavior none = _reopenGuildless();
+                _tab(none.togInvitation);
+                GUIMonoGuildListItem row = none.subMonoInv.monoInviteGrid.GetComponentsInChildren<GUIMonoGuildListItem>().Single();
+                Assert.Contains(StandInSocial.APPLY_GUILD_NAME, row.txtGuildName.text);
+                GameStart.press(accept ? row.btnAccept : row.btnReject);
+                _m_start.tickUntil(() => accept ? _guilds.guildInfo.guildName == StandInSocial.APPLY_GUILD_NAME : _guilds.guildInvitList.Count == 0);
+                if (accept)
+                    _leaveGuild();
+                else
+                    GameStart.press(none.btnClose);
+            }
+            GameStart.press(_reopenGuildless().btnClose);
+            Assert.Empty(_guilds.guildInvitList);
+        }
+
+        // The lord's new guild has applicants (its apply tab, 10/11): one accepted (10/12) joins as a member (10/25), one
+        // refused (10/13) goes, accept-all (10/30) takes the last. Reopened, the guild counts three members (10/15) and no
+        // applicant. From a member's view, one is made an elite (10/22; the member list, 10/10, keeps it), then both are
+        // kicked out (10/32): the guild counts the lord alone.
+        [Fact]
+        public void ApplicantsAndMemberJobs()
+        {
+            _leaveGuild();
+            _create(_openGuildless(true).subMonoCreate);
+            _openGuild();
+            _tab(GUIWndGuild.instance.wnd.togApply);
+            GUIMonoSubApplyGuildMember apply = GUIWndGuild.instance.wnd.monoApplyMember;
+            _m_start.tickUntil(() => _guilds.guildApplyMemberList.Count == StandInSocial.APPLICANTS);
+            _m_start.ticks(5);
+            GUIMonoGuildMemberItem[] rows = apply.monoMemberApplyGrid.GetComponentsInChildren<GUIMonoGuildMemberItem>();
+            GameStart.press(rows[0].btnAccept);
+            _m_start.tickUntil(() => _guilds.memberList.Count == 2 && _guilds.guildApplyMemberList.Count == 2);
+            GameStart.press(rows[1].btnReject);
+            _m_start.tickUntil(() => _guilds.guildApplyMemberList.Count == 1);
+            GameStart.press(apply.btnAcceptAll);
+            _m_start.tickUntil(() => _guilds.memberList.Count == 3 && _guilds.guildApplyMemberList.Count == 0);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            _openGuild();
+            _tab(GUIWndGuild.instance.wnd.togApply);
+            _m_start.ticks(10);
+            Assert.Empty(_guilds.guildApplyMemberList);
+            Assert.Equal(3, _guilds.guildInfo.guildMember);
+
+            long[] others = _guilds.memberList.Keys.Where(k => !_guilds.IsMyself(k)).ToArray();
+            GameStart.press(_viewMember(others[0]).btnJobChange);
+            _m_start.tickUntil(() => GUIWndGuildJobSet.instance.isShow);
+            GameStart.press(GUIWndGuildJobSet.instance.wnd.btnElite);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => _guilds.memberList[others[0]].guildJob == GuildJob.Elite);
+            foreach (long uid in others)
+            {
+                GameStart.press(_viewMember(uid).btnKickoutGuild);
+                Assert.Equal(uid == others[0] ? GuildJob.Elite : GuildJob.Member, _guilds.memberList[uid].guildJob);
+                _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+                GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+                _m_start.tickUntil(() => !_guilds.memberList.ContainsKey(uid));
+            }
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            _openGuild();
+            Assert.Equal(1, _guilds.guildInfo.guildMember);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+        }
+
+        // The president's edits from the manage window: the apply mode (10/16), the name (typed, confirmed: 10/17; 100/16,
+        // the lord's guild name follows) and, from the info tab, the internal notice (10/21) are kept: the next opening
+        // of the guild window (10/15) shows them.
+        [Fact]
+        public void GuildEditsAreKept()
+        {
+            _ownGuild();
+            _openGuild();
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
+            _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
+            GUIMonoGuildManage manage = GUIWndGuildManage.instance.wnd;
+            manage.tgMode.isOn = !manage.tgMode.isOn;
+            GuildApplyMode mode = manage.tgMode.isOn ? GuildApplyMode.Free : GuildApplyMode.Apply;
+            _type(manage.btnChangeName, "Renamed Guild", true);
+            _m_start.tickUntil(() => Singleton<CharacterMgr>.instance.GuildName == "Renamed Guild" && _guilds.guildInfo.applyMode == mode);
+            GameStart.press(manage.btnClose);
+            GUIMonoSubGuildInfo info = GUIWndGuild.instance.wnd.monoGuildInfo;
+            GameStart.press(info.btnEdit);
+            info.inputAnnounce.text = "Hold the ford";
+            GameStart.press(info.btnEditOk);
+            _m_start.tickUntil(() => _guilds.guildInfo.guildInternalAnnouce == "Hold the ford");
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+
+            _openGuild();
+            Assert.Equal("Renamed Guild", _guilds.guildInfo.guildName);
+            Assert.Equal(mode, _guilds.guildInfo.applyMode);
+            Assert.Equal("Hold the ford", _guilds.guildInfo.guildInternalAnnouce);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+        }
+
+        // In a guild, the upgrade window of a running upgrade (the gold mine's) asks the guild for help (10/38): the
+        // request is the lord's (10/36), the guild window's list (10/33) still holds it, and it goes when the upgrade
+        // ends (here cancelled, 3/5: 10/37).
+        [Fact]
+        public void HelpRequestUntilTheUpgradeEnds()
+        {
+            _ownGuild();
+            BaseBuildingModel mine = CityBuildModel.instance.GetSameTypeBuilding(StandInCity.GOLD_MINE_REF_ID)[0];
+            CityBuildGuiWndBuildingFuncMenu.instance.openWnd(mine, null);
+            GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.updateBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingUpLevel.instance.isShow);
+            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
+            GUIMonoBuildingUpLevel.BuildingUpgradeFunction running = GUIWndBuildingUpLevel.instance.wnd.upgradeFunction;
+            _m_start.tickUntil(() => mine.IsUpgrade && running.helpBtn.activeSelf);
+            GameStart.press(running.helpBtn);
+            _m_start.tickUntil(() => _guilds.guildHelpMyAcce.ContainsKey(mine.BuildingUid));
+            _openGuild();
+            Assert.True(_guilds.guildHelpMyAcce.ContainsKey(mine.BuildingUid));
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            GameStart.press(running.cancleBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => _guilds.guildHelpMyAcce.Count == 0);
+            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
+        }
+
+        // A member's view (the president of the guild joined): its mail button opens the letter window, whose send (11/2)
+        // puts the lord's letter among his mails (100/17).
+        [Fact]
+        public void MemberMail()
+        {
+            if (_guilds.guildInfo.guildName != StandInSocial.FREE_GUILD_NAME)
+            {
+                _leaveGuild();
+                _joinGuild();
+            }
+            _openGuild();
+            GameStart.press(_viewMember(StandInSocial.OTHER_PLAYER_UID).btnSendMail);
+            _m_start.tickUntil(() => GUIWndEditMail.instance.isShow);
+            GUIWndEditMail.instance.wnd.txtTitle.text = "Muster";
+            GUIWndEditMail.instance.wnd.inputContent.text = "At dawn";
+            GameStart.press(GUIWndEditMail.instance.wnd.btnSend);
+            _m_start.tickUntil(() => MailMgr.instance.mailInfoDic.Values.Any(m => m.title == "Muster" && m.mailMainType == MailMainType.Letter
+                && m.senderId == Singleton<CharacterMgr>.instance.PlayerId));
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+        }
+
         // Chat: the other player's line came with the chat cache (18/6); the guild's recruit message, sent from the
         // manage window (18/1), comes back as a line of the lord (18/2).
         [Fact]
@@ -226,8 +411,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => _guilds.IsGuildMember() && _guilds.memberList.Count == 2);
         }
 
-        /// <summary> a name typed in the text input that _button opens (its first letter typed first: "" is erased), checked and confirmed </summary>
-        private void _type(UnityEngine.GameObject _button, string _text)
+        /// <summary> a name typed in the text input that _button opens (its first letter typed first: "" is erased), checked and
+        /// confirmed (_confirm: in the confirm window too) </summary>
+        private void _type(UnityEngine.GameObject _button, string _text, bool _confirm = false)
         {
             GameStart.press(_button);
             _m_start.tickUntil(() => GUIWndGeneralTextInput.instance.isShow);
@@ -237,6 +423,11 @@ namespace Game.Tests
             wnd.inputName.onEndEdit.Invoke(_text);
             _m_start.tickUntil(() => _text == "" ? wnd.goIllegal.activeSelf : wnd.goLegal.activeSelf);
             GameStart.press(wnd.btnSure);
+            if (_confirm)
+            {
+                _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+                GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            }
             _m_start.tickUntil(() => !GUIWndGeneralTextInput.instance.isShow);
         }
 
@@ -254,6 +445,55 @@ namespace Game.Tests
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             _m_start.tickUntil(() => !_guilds.IsGuildMember() && !GUIWndGuild.instance.isShow);
             GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
+        }
+
+        /// <summary> a tap on a tab (the blank view's tabs have no group that turns the others off) </summary>
+        private static void _tab(Toggle _tab)
+        {
+            _tab.isOn = false;
+            _tab.isOn = true;
+        }
+
+        /// <summary> the number of the answers _res the game logged </summary>
+        private int _answered(string _res)
+        {
+            lock (_m_start.log)
+                return _m_start.log.Count(l => l.Contains("S -> C: " + _res + " "));
+        }
+
+        /// <summary> the guild-less window's join tab, once its lists (10/2; applications 10/4, invitations 10/6) are answered </summary>
+        private GUIMonoGuildNoneBehavior _reopenGuildless()
+        {
+            int answered = _answered("GC2GS_010_006_GuildMemberInviteListRes");
+            GUIMonoGuildNoneBehavior none = _openGuildless(false);
+            _m_start.tickUntil(() => _answered("GC2GS_010_006_GuildMemberInviteListRes") > answered && _guilds.guildJoinList.Count == 2);
+            _m_start.ticks(5);
+            return none;
+        }
+
+        /// <summary> the join tab's row of the guild _name </summary>
+        private static GUIMonoGuildListItem _joinRow(GUIMonoGuildNoneBehavior _none, string _name)
+        {
+            return _none.subMonoJoin.monoJoinGrid.GetComponentsInChildren<GUIMonoGuildListItem>().First(r => r.txtGuildName.text.Contains(_name));
+        }
+
+        /// <summary> the guild window, opened from the main window, once its guild (10/15) is answered </summary>
+        private void _openGuild()
+        {
+            int answered = _answered("GC2GS_010_015_GuildInfoRes");
+            GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+            _m_start.tickUntil(() => GUIWndGuild.instance.isShow && _answered("GC2GS_010_015_GuildInfoRes") > answered);
+        }
+
+        /// <summary> the view of the member _uid, once the member tab has listed him (10/10), opened as his row's tap opens it
+        /// (the blank view's member tab has no sort tabs, so its rows are not filled) </summary>
+        private GUIMonoSubGuildViewInfo _viewMember(long _uid)
+        {
+            int answered = _answered("GC2GS_010_010_GuildMemberInfoListRes");
+            _tab(GUIWndGuild.instance.wnd.togMember);
+            _m_start.tickUntil(() => _answered("GC2GS_010_010_GuildMemberInfoListRes") > answered);
+            GUIWndGuild.instance.WndSubViewInfo.OpenViewInfo(_guilds.memberList[_uid]);
+            return GUIWndGuild.instance.wnd.monoViewInfo;
         }
     }
 }
