@@ -485,14 +485,14 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGuild.instance.isShow && _answered("GC2GS_010_015_GuildInfoRes") > answered);
         }
 
-        /// <summary> the view of the member _uid, once the member tab has listed him (10/10), opened as his row's tap opens it
-        /// (the blank view's member tab has no sort tabs, so its rows are not filled) </summary>
+        /// <summary> the member tab (10/10)'s row of the member _uid tapped: his view </summary>
         private GUIMonoSubGuildViewInfo _viewMember(long _uid)
         {
             int answered = _answered("GC2GS_010_010_GuildMemberInfoListRes");
             _tab(GUIWndGuild.instance.wnd.togMember);
             _m_start.tickUntil(() => _answered("GC2GS_010_010_GuildMemberInfoListRes") > answered);
-            GUIWndGuild.instance.WndSubViewInfo.OpenViewInfo(_guilds.memberList[_uid]);
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildMember.monoMemberGrid.GetComponentsInChildren<GUIMonoGuildMemberItem>()
+                .First(r => r.txtName.text == _guilds.memberList[_uid].name).btnLookOver);
             return GUIWndGuild.instance.wnd.monoViewInfo;
         }
     }
