@@ -183,8 +183,8 @@ namespace Game.Tests
 
         // The lord's new guild has applicants (its apply tab, 10/11): one accepted (10/12) joins as a member (10/25), one
         // refused (10/13) goes, accept-all (10/30) takes the last. Reopened, the guild counts three members (10/15) and no
-        // applicant. From a member's view, one is made an elite (10/22; the member list, 10/10, keeps it), then both are
-        // kicked out (10/32): the guild counts the lord alone.
+        // applicant. From a member's view, one is made an elite (10/22; the member list, 10/10, keeps it), then kicked out
+        // (10/32); the other is handed the presidency (10/22 for him and the lord): the lord is a member, the guild counts two.
         [Fact]
         public void ApplicantsAndMemberJobs()
         {
@@ -210,23 +210,19 @@ namespace Game.Tests
             Assert.Equal(3, _guilds.guildInfo.guildMember);
 
             long[] others = _guilds.memberList.Keys.Where(k => !_guilds.IsMyself(k)).ToArray();
-            GameStart.press(_viewMember(others[0]).btnJobChange);
-            _m_start.tickUntil(() => GUIWndGuildJobSet.instance.isShow);
-            GameStart.press(GUIWndGuildJobSet.instance.wnd.btnElite);
+            _setJob(others[0], GuildJob.Elite);
+            _m_start.tickUntil(() => _guilds.memberList[others[0]].guildJob == GuildJob.Elite);
+            GameStart.press(_viewMember(others[0]).btnKickoutGuild);
+            Assert.Equal(GuildJob.Elite, _guilds.memberList[others[0]].guildJob);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
-            _m_start.tickUntil(() => _guilds.memberList[others[0]].guildJob == GuildJob.Elite);
-            foreach (long uid in others)
-            {
-                GameStart.press(_viewMember(uid).btnKickoutGuild);
-                Assert.Equal(uid == others[0] ? GuildJob.Elite : GuildJob.Member, _guilds.memberList[uid].guildJob);
-                _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
-                GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
-                _m_start.tickUntil(() => !_guilds.memberList.ContainsKey(uid));
-            }
+            _m_start.tickUntil(() => !_guilds.memberList.ContainsKey(others[0]));
+            _setJob(others[1], GuildJob.President);
+            _m_start.tickUntil(() => _guilds.memberList[others[1]].guildJob == GuildJob.President && _guilds.memberInfo.guildJob == GuildJob.Member);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
             _openGuild();
-            Assert.Equal(1, _guilds.guildInfo.guildMember);
+            Assert.Equal(others[1], _guilds.guildInfo.presidentUid);
+            Assert.Equal(2, _guilds.guildInfo.guildMember);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
 
@@ -494,6 +490,16 @@ namespace Game.Tests
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildMember.monoMemberGrid.GetComponentsInChildren<GUIMonoGuildMemberItem>()
                 .First(r => r.txtName.text == _guilds.memberList[_uid].name).btnLookOver);
             return GUIWndGuild.instance.wnd.monoViewInfo;
+        }
+
+        /// <summary> the member _uid's job set to _job from his view's job window, confirmed (10/22) </summary>
+        private void _setJob(long _uid, GuildJob _job)
+        {
+            GameStart.press(_viewMember(_uid).btnJobChange);
+            _m_start.tickUntil(() => GUIWndGuildJobSet.instance.isShow);
+            GameStart.press(_job == GuildJob.Elite ? GUIWndGuildJobSet.instance.wnd.btnElite : GUIWndGuildJobSet.instance.wnd.btnPresident);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
         }
     }
 }
