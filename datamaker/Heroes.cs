@@ -64,12 +64,29 @@ namespace DataMaker
             _addGeneral(b => g => General.AddBGMPvE(g, 10003));
             _write(_dir, "HeroRuneStage.bytes", _heroRuneStage());
             _write(_dir, "HeroRune.bytes", _heroRune());
+            // the siege engine's and the astrology skill's level 2: the team jobs raise them as the army's jobs do, either first
+            _addRows(b => new[] { ArmyApparatus.CreateArmyApparatus(b, id: StandInArmy.APPARATUS_ID + 2, actorId: StandInStartingCity.SOLDIER_ID, appLv: 2,
+                appType: EnumAppType.MagicGun, score: 20) });
+            _addRows(b => new[] { _astrology(b, StandInArmy.ASTROLOGY_ID + 2, 2) });
+            // the astrology skill's levels (SkillLevel key: its type * 100 + its level), whose text the team's pet skill window shows
+            _addRows(b => System.Array.ConvertAll(new[] { 1, 2 }, level => SkillLevel.CreateSkillLevel(b, id: StandInArmy.ASTROLOGY_TYPE_ID * 100 + level, descOffset: b.CreateString("Stargazing"),
+                nameOffset: b.CreateString("Stargazing"), level: level)));
+            // the first chapter's star boxes: a rune stone each
+            _addRows(b =>
+            {
+                b.StartVector(8, 1, 4);
+                StructRewardItemlList.CreateStructRewardItemlList(b, StandInHeroes.RUNE_MATERIAL, 1);
+                return new[] { NormalReward.CreateNormalReward(b, id: StandInHeroes.CHAPTER_BOX_REWARD, rewardOffset: b.EndVector()) };
+            });
+            // the heroes' cards turn into tokens (the recycle building's decomposition)
+            _addRows(b => new[] { HeroCard.CreateHeroCard(b, id: StandInStartingCity.HERO_REF_ID, actorId: StandInStartingCity.HERO_REF_ID, cardTurnToken: StandInHeroes.CARD_TOKENS),
+                HeroCard.CreateHeroCard(b, id: StandInHeroes.SECOND_HERO_ID, actorId: StandInHeroes.SECOND_HERO_ID, cardTurnToken: StandInHeroes.CARD_TOKENS) });
             // the guild pub's task: one hero of any power, for a short time, no requirement and no reward
             _addRows(b => new[] { PubTaskDoc.CreatePubTaskDoc(b, id: StandInHeroes.PUB_TASK_ID, pubTaskNameOffset: b.CreateString("Pub Task"),
                 pubTaskTime: StandInHeroes.PUB_TASK_SEC, pubTaskNeedPowers: 0) });
         }
 
-        /// <summary> the first chapter of the campaign: its one level, normal and elite, fought on the field scene 4/2 </summary>
+        /// <summary> the first chapter of the campaign: its one level, normal and elite, fought on the field scene 4/2; its star boxes </summary>
         private static byte[] _chapterDoc()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
@@ -79,6 +96,7 @@ namespace DataMaker
             StructCommonResource.CreateStructCommonResource(b, 4, 2);
             VectorOffset scene = b.EndVector();
             StringOffset name = b.CreateString("Chapter 1");
+            VectorOffset boxes = ChapterDoc.CreateChapterNormalRewardVector(b, System.Array.ConvertAll(StandInHeroes.CHAPTER_BOX_STARS, _ => StandInHeroes.CHAPTER_BOX_REWARD));
             ChapterDoc.StartChapterDoc(b);
             ChapterDoc.AddId(b, StandInHeroes.CHAPTER_ID);
             ChapterDoc.AddNormalStages(b, normal);
@@ -86,6 +104,7 @@ namespace DataMaker
             ChapterDoc.AddSceneFight(b, scene);
             ChapterDoc.AddSceneChapter(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
             ChapterDoc.AddName(b, name);
+            ChapterDoc.AddChapterNormalReward(b, boxes);
             ChapterDoc.AddUnlockLevel(b, 1);
             Offset<ChapterDoc> chapter = ChapterDoc.EndChapterDoc(b);
             ChapterDocRefData.FinishChapterDocRefDataBuffer(b, ChapterDocRefData.CreateChapterDocRefData(b, ChapterDoc.CreateSortedVectorOfChapterDoc(b, new[] { chapter })));
@@ -144,7 +163,7 @@ namespace DataMaker
             typeof(General).GetMethod("Add" + _field).Invoke(null, new object[] { _g, StructGuildFlag.CreateStructGuildFlag(_g, 1, 1) });
         }
 
-        /// <summary> the first rune stage of a hero (key: the hero's role type * 100 + the stage): five runes to activate </summary>
+        /// <summary> the first two rune stages of a hero (key: the hero's role type * 100 + the stage): each five runes to activate </summary>
         private static byte[] _heroRuneStage()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
@@ -153,10 +172,13 @@ namespace DataMaker
             VectorOffset attr = b.EndVector();
             VectorOffset runes = HeroRuneStage.CreateRankTalListVector(b, StandInHeroes.RUNES);
             VectorOffset icon = _resource(b);
-            Offset<HeroRuneStage> stage = HeroRuneStage.CreateHeroRuneStage(b, id: (int)EnumHeroType.None * 100 + 1, attributeTypeOffset: attr,
-                rankTalListOffset: runes, iconOffset: icon, costGold: 10);
+            // the second stage the same again: a hero at stage 1 still has runes to activate
+            Offset<HeroRuneStage>[] stages = new Offset<HeroRuneStage>[2];
+            for (int i = 0; i < stages.Length; i++)
+                stages[i] = HeroRuneStage.CreateHeroRuneStage(b, id: (int)EnumHeroType.None * 100 + 1 + i, attributeTypeOffset: attr,
+                    rankTalListOffset: runes, iconOffset: icon, costGold: StandInHeroes.RUNE_STAGE_GOLD);
             HeroRuneStageRefData.FinishHeroRuneStageRefDataBuffer(b, HeroRuneStageRefData.CreateHeroRuneStageRefData(b,
-                HeroRuneStage.CreateSortedVectorOfHeroRuneStage(b, new[] { stage })));
+                HeroRuneStage.CreateSortedVectorOfHeroRuneStage(b, stages)));
             return b.SizedByteArray();
         }
 
@@ -175,7 +197,7 @@ namespace DataMaker
                 VectorOffset cost = b.EndVector();
                 VectorOffset icon = _resource(b);
                 runes[i] = HeroRune.CreateHeroRune(b, id: StandInHeroes.RUNES[i], attributeTypeOffset: attr, costMaterialListOffset: cost,
-                    costGold: 10, iconOffset: icon);
+                    costGold: StandInHeroes.RUNE_GOLD, iconOffset: icon);
             }
             HeroRuneRefData.FinishHeroRuneRefDataBuffer(b, HeroRuneRefData.CreateHeroRuneRefData(b, HeroRune.CreateSortedVectorOfHeroRune(b, runes)));
             return b.SizedByteArray();
@@ -191,7 +213,7 @@ namespace DataMaker
             int quality = (int)EnumHeroQuality.None * 1000;
             Offset<HeroStar>[] stars = {
                 HeroStar.CreateHeroStar(b, id: quality + 1, starLv: 1, skillLv: 1),
-                HeroStar.CreateHeroStar(b, id: quality + 2, starLv: 2, skillLv: 1, costCard: StandInHeroes.HERO_STAR_CARDS, costGold: 100),
+                HeroStar.CreateHeroStar(b, id: quality + 2, starLv: 2, skillLv: 1, costCard: StandInHeroes.HERO_STAR_CARDS, costGold: StandInHeroes.SECOND_STAR_GOLD),
                 HeroStar.CreateHeroStar(b, id: quality + 3, starLv: 3, skillLv: 1, costCard: StandInHeroes.HERO_STAR_CARDS, costGold: StandInHeroes.THIRD_STAR_GOLD) };
             VectorOffset rows = HeroStar.CreateSortedVectorOfHeroStar(b, stars);
             HeroStarRefData.FinishHeroStarRefDataBuffer(b, HeroStarRefData.CreateHeroStarRefData(b, rows));

@@ -56,6 +56,10 @@ namespace SLGGame
 
         protected override void _onHideWnd()
         {
+            if (wndContainer != null)
+            {
+                wndContainer.hideWnd();
+            }
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_NOTICE, OnUpdateItem);
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_CURRENCY_DIAMOND, OnUpdateItem);
             SlgMsgSend.UnregisterMsg(SlgMsgType.TimerInSecond, RefreshRemainTime);
@@ -187,6 +191,7 @@ namespace SLGGame
             if (wndContainer != null)
             {
                 wndContainer.SetItemList(Singleton<GuildPubMgr>.instance.pubTaskDic);
+                wndContainer.showWnd();
             }
 
             SetRefreshTaskCost();

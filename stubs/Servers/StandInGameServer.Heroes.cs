@@ -11,6 +11,7 @@
 // buildings.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ALBasicProtocolPack;
 using GC2GS;
 using GC2GS.p004_ActorOp;
@@ -60,6 +61,14 @@ namespace StandInServers
         /// the account holds for a ten-draw </summary>
         public static readonly int[] ALTAR_CARDS = { StandInStartingCity.HERO_REF_ID };
         public const int ALTAR_REEL_ID = 65, ALTAR_REELS = 10;
+        /// <summary> the gold of the second star (HeroStar), and the gold of a rune and of a rune stage (HeroRune, HeroRuneStage) </summary>
+        public const int SECOND_STAR_GOLD = 100, RUNE_GOLD = 10, RUNE_STAGE_GOLD = 10;
+        /// <summary> the tokens a hero card turns into (HeroCard.CardTurnToken), of the first Token item (the shop's reward item) </summary>
+        public const int CARD_TOKENS = 1, TOKEN_ID = StandInShop.REWARD_ITEM;
+        /// <summary> the first chapter's star boxes (its ChapterNormalReward, a NormalReward of one rune stone each): the stars each
+        /// needs </summary>
+        public static readonly int[] CHAPTER_BOX_STARS = { 1, 2, 3 };
+        public const int CHAPTER_BOX_REWARD = 13501;
     }
 
     public sealed partial class StandInAccount
@@ -197,6 +206,7 @@ namespace StandInServers
 
         partial void _registerHeroes()
         {
+            _registerHeroJobs();
             answer(4, 2, (c, req, account) =>
             {
                 GC2GS_004_002_ActorLvlUp up = req.read<GC2GS_004_002_ActorLvlUp>();
@@ -229,10 +239,7 @@ namespace StandInServers
             {
                 GC2GS_004_005_ActorRune active = req.read<GC2GS_004_005_ActorRune>();
                 GC2GS_ActorInfo hero = account.hero(active.getActorItemId());
-                GC2GS_RuneInfo rune = new GC2GS_RuneInfo();
-                rune.setIndex(active.getIndex());
-                rune.setItemId(StandInHeroes.RUNES[active.getIndex()]);
-                hero.getRuneList().Add(rune);
+                GC2GS_RuneInfo rune = _activateRune(hero, active.getIndex());
                 GC2GS_004_005_ActorRuneRes r = (GC2GS_004_005_ActorRuneRes)replyTo(req);
                 r.setGrade(hero.getGrade());
                 r.getRuneInfoList().AddRange(hero.getRuneList());
@@ -312,14 +319,16 @@ namespace StandInServers
                 c.send(replyTo(req));
                 c.send(_timer(StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), StandInHeroes.PUB_TASK_SEC));
                 c.send(_pubTaskUpdate(task));
-                later(StandInHeroes.PUB_TASK_SEC * 1000, () =>
-                {
-                    lock (account.pubTasks)
-                        account.pubTasks.Remove(task);
-                    task.setState(2);
-                    c.send(_timer(StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), 0));
-                    c.send(_pubTaskUpdate(task));
-                });
+                lock (account.pubTaskEnds)
+                    account.pubTaskEnds[task.getTaskSid()] = () =>
+                    {
+                        lock (account.pubTasks)
+                            account.pubTasks.Remove(task);
+                        task.setState(2);
+                        c.send(_timer(StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), 0));
+                        c.send(_pubTaskUpdate(task));
+                    };
+                later(StandInHeroes.PUB_TASK_SEC * 1000, () => _takePubTaskEnd(account, task.getTaskSid())?.Invoke());
             });
             // an artifact forged: its timer; when the time runs out, the timer ended, the artifact into the bag (100/2)
             // and the end push 14/14
@@ -340,7 +349,15 @@ namespace StandInServers
                     c.send(end);
                 });
             });
-            _answerList<GC2GS_016_001_LevelListRes, GC2GS_LevelInfo>(16, 1, a => a.levels, r => r.getLevelInfos());
+            // the campaign's levels, and the first chapter's star boxes
+            answer(16, 1, (c, req, account) =>
+            {
+                GC2GS_016_001_LevelListRes r = (GC2GS_016_001_LevelListRes)replyTo(req);
+                lock (account.levels)
+                    r.getLevelInfos().AddRange(account.levels);
+                r.getRewardChapter().Add(_chapterBoxes(account));
+                c.send(r);
+            });
             // a level won: its progress (16/5), then the commit's answer with the team's heroes as they stand
             answer(16, 6, (c, req, account) =>
             {
@@ -361,6 +378,7 @@ namespace StandInServers
                 GC2GS_016_005_LevelInfoUpdateRes update = new GC2GS_016_005_LevelInfoUpdateRes();
                 update.setLevel(level);
                 c.send(update);
+                c.send(_chapterBoxesUpdate(account));
                 GC2GS_016_006_LevelCommitRes r = (GC2GS_016_006_LevelCommitRes)replyTo(req);
                 foreach (GC2GS_TeamActorInfo a in account.teams.Find(t => t.getType() == commit.getTeamId()).getActorList())
                 {
@@ -422,6 +440,333 @@ namespace StandInServers
                     team.getHero().Add(_fightingHero(account.hero(a.getActorId()), a));
                 r.setMyHeros(team);
                 c.send(r);
+            });
+        }
+    }
+
+    public sealed partial class StandInAccount
+    {
+        /// <summary> the pending ends of the running pub tasks (by task sid), which a cancel calls off </summary>
+        public readonly Dictionary<long, Action> pubTaskEnds = new Dictionary<long, Action>();
+        /// <summary> the first chapter's star boxes taken </summary>
+        public readonly List<int> chapterBoxesTaken = new List<int>();
+        /// <summary> the castle's posts (4/11, 4/12, 4/14), listed in 1/2 </summary>
+        public readonly List<GC2GS_CastleJobForHeroInfo> castleJobs = new List<GC2GS_CastleJobForHeroInfo>();
+
+        /// <summary> the account's team _teamId (made when it has none) </summary>
+        public GC2GS_TeamDetailedInfo team(int _teamId)
+        {
+            lock (teams)
+            {
+                GC2GS_TeamDetailedInfo team = teams.Find(t => t.getType() == _teamId);
+                if (team == null)
+                {
+                    team = new GC2GS_TeamDetailedInfo();
+                    team.setType(_teamId);
+                    teams.Add(team);
+                }
+                return team;
+            }
+        }
+    }
+
+    public sealed partial class StandInGameServer
+    {
+        /// <summary> a rune of the hero's next stage (StandInHeroes.RUNES) activated in its slot _index </summary>
+        private static GC2GS_RuneInfo _activateRune(GC2GS_ActorInfo _hero, int _index)
+        {
+            GC2GS_RuneInfo rune = new GC2GS_RuneInfo();
+            rune.setIndex(_index);
+            rune.setItemId(StandInHeroes.RUNES[_index]);
+            _hero.getRuneList().Add(rune);
+            return rune;
+        }
+
+        /// <summary> the first chapter's star boxes (16/1, 16/7): taken (2), reached by the stars of its levels won (1), or not (0) </summary>
+        private static GC2GS_RewardChapter _chapterBoxes(StandInAccount _account)
+        {
+            GC2GS_RewardChapter boxes = new GC2GS_RewardChapter();
+            boxes.setDungeonsType((int)SLGGame.RefData.EnumDungeonsType.Normal);
+            boxes.setChapterId(StandInHeroes.CHAPTER_ID);
+            int stars;
+            lock (_account.levels)
+                stars = _account.levels.Sum(l => l.getStar());
+            for (int i = 0; i < StandInHeroes.CHAPTER_BOX_STARS.Length; i++)
+                boxes.getFetchState().Add(_account.chapterBoxesTaken.Contains(i) ? 2 : stars >= StandInHeroes.CHAPTER_BOX_STARS[i] ? 1 : 0);
+            return boxes;
+        }
+
+        private static GC2GS_016_007_LevelRewardChapterUpdateRes _chapterBoxesUpdate(StandInAccount _account)
+        {
+            GC2GS_016_007_LevelRewardChapterUpdateRes update = new GC2GS_016_007_LevelRewardChapterUpdateRes();
+            update.setRewardChapter(_chapterBoxes(_account));
+            return update;
+        }
+
+        /// <summary> the account's teams changed by _change (true for a team it changed), then the reply and the 8/9 of those teams </summary>
+        private static void _teamsChanged(StandInConnection _c, StandInRequest _req, StandInAccount _account, Func<GC2GS_TeamDetailedInfo, bool> _change)
+        {
+            GC2GS_008_009_TeamInfoUpdateRes update = new GC2GS_008_009_TeamInfoUpdateRes();
+            lock (_account.teams)
+                foreach (GC2GS_TeamDetailedInfo team in _account.teams)
+                    if (_change(team))
+                        update.getTeamList().Add(team);
+            _c.send(replyTo(_req));
+            _c.send(update);
+        }
+
+        /// <summary> the running pub task _sid's pending end, taken off the account (null when it ended already) </summary>
+        private static Action _takePubTaskEnd(StandInAccount _account, long _sid)
+        {
+            lock (_account.pubTaskEnds)
+            {
+                _account.pubTaskEnds.TryGetValue(_sid, out Action end);
+                _account.pubTaskEnds.Remove(_sid);
+                return end;
+            }
+        }
+
+        /// <summary>
+        /// The heroes' jobs beside the first ones: the rune one-key (4/7), hero cards decomposed (4/10), a hero reborn (4/9),
+        /// a pub task cancelled (22/3) and the pub's tasks refreshed (22/5), the altar's chest (27/3).
+        /// </summary>
+        private void _registerHeroJobs()
+        {
+            // the rune one-key: the runes of the hero's next stage not yet active, all activated (their slots); with all five
+            // active, its stage one up as 4/6 raises it, its runes to activate anew
+            answer(4, 7, (c, req, account) =>
+            {
+                GC2GS_ActorInfo hero = account.hero(req.read<GC2GS_004_007_ActorOneKeyUpgradeStage>().getActorItemId());
+                GC2GS_004_007_ActorOneKeyUpgradeStageRes r = (GC2GS_004_007_ActorOneKeyUpgradeStageRes)replyTo(req);
+                r.setPreGrade(hero.getGrade());
+                if (hero.getRuneList().Count == StandInHeroes.RUNES.Length)
+                {
+                    hero.setGrade(hero.getGrade() + 1);
+                    hero.getRuneList().Clear();
+                }
+                else
+                    for (int i = 0; i < StandInHeroes.RUNES.Length; i++)
+                        if (!hero.getRuneList().Exists(rune => rune.getIndex() == i))
+                        {
+                            r.getRankTalId().Add(_activateRune(hero, i).getItemId());
+                            r.getIndexList().Add(i);
+                        }
+                r.setNowGrade(hero.getGrade());
+                r.getRuneInfoList().AddRange(hero.getRuneList());
+                c.send(r);
+            });
+            // hero cards decomposed: out of the bag (100/6), their tokens given (100/2) and answered
+            answer(4, 10, (c, req, account) =>
+            {
+                List<GC2GS_ItemInfo> cards = req.read<GC2GS_004_010_ActorResolve>().getItems();
+                GC2GS_100_006_DeleteItemNotice taken = new GC2GS_100_006_DeleteItemNotice();
+                int tokens = 0;
+                foreach (GC2GS_ItemInfo card in cards)
+                {
+                    account.addItem(card.getItemId(), -card.getQuanity());
+                    taken.getItemList().Add(card);
+                    tokens += card.getQuanity() * StandInHeroes.CARD_TOKENS;
+                }
+                c.send(taken);
+                GC2GS_004_010_ActorResolveRes r = new GC2GS_004_010_ActorResolveRes();
+                r.getItems().AddRange(_give(c, account, new[] { StandInAccount.item(StandInHeroes.TOKEN_ID, tokens) }));
+                c.send(r);
+            });
+            // a hero reborn: reset (4/13: level 1, exp 0, star 0, stage 0, no runes), its pieces taken off, and what its stars,
+            // levels and runes cost given back (the cards, gold and rune stones the recycle window previews; its exp to spend)
+            answer(4, 9, (c, req, account) =>
+            {
+                GC2GS_ActorInfo hero = account.hero(req.read<GC2GS_004_009_ActorRebirth>().getItemId());
+                int cards = 0, gold = 0, stones = hero.getRuneList().Count + hero.getGrade() * StandInHeroes.RUNES.Length;
+                for (int star = 2; star <= hero.getStarLevel(); star++)
+                {
+                    cards += StandInHeroes.HERO_STAR_CARDS;
+                    gold += star == 2 ? StandInHeroes.SECOND_STAR_GOLD : StandInHeroes.THIRD_STAR_GOLD;
+                }
+                gold += stones * StandInHeroes.RUNE_GOLD + hero.getGrade() * StandInHeroes.RUNE_STAGE_GOLD;
+                for (int level = 1; level < hero.getLevel(); level++)
+                    account.expStive += level * StandInHeroes.LEVEL_EXP;
+                account.expStive += hero.getExp();
+                hero.setLevel(1);
+                hero.setExp(0);
+                hero.setStarLevel(0);
+                hero.setGrade(0);
+                hero.getRuneList().Clear();
+                GC2GS_004_013_ActorInfoUpdateRes reset = new GC2GS_004_013_ActorInfoUpdateRes();
+                reset.setActorId(hero.getRefId());
+                reset.setLevel(1);
+                c.send(reset);
+                GC2GS_004_009_ActorRebirthRes r = (GC2GS_004_009_ActorRebirthRes)replyTo(req);
+                foreach (GC2GS_EquipInfo e in account.equips.FindAll(e => e.getOwnerActorId() == hero.getRefId()))
+                {
+                    e.setOwnerActorId(0);
+                    r.getEquipList().Add(e);
+                }
+                List<GC2GS_ItemInfo> refund = new List<GC2GS_ItemInfo>();
+                foreach (int[] item in new[] { new[] { hero.getRefId(), cards }, new[] { StandInCity.GOLD_ITEM, gold }, new[] { StandInHeroes.RUNE_MATERIAL, stones } })
+                    if (item[1] > 0)
+                        refund.Add(StandInAccount.item(item[0], item[1]));
+                r.getItems().AddRange(_give(c, account, refund));
+                c.send(r);
+            });
+            // a pub task cancelled: its end called off, its timer ended, the task back to undone (22/4), its heroes answered
+            answer(22, 3, (c, req, account) =>
+            {
+                long sid = req.read<GC2GS_022_003_PubTaskCancel>().getTaskSid();
+                _takePubTaskEnd(account, sid);
+                GC2GS_PubTask task;
+                lock (account.pubTasks)
+                    task = account.pubTasks.Find(t => t.getTaskSid() == sid);
+                GC2GS_022_003_PubTaskCancelRes r = (GC2GS_022_003_PubTaskCancelRes)replyTo(req);
+                r.getActorId().AddRange(task.getActorRef());
+                task.setState(0);
+                task.getActorRef().Clear();
+                c.send(_timer(StandInHeroes.TIMER_PUB_TASK, sid, 0));
+                c.send(_pubTaskUpdate(task));
+                c.send(r);
+            });
+            // the pub's tasks refreshed: each undone task dropped (22/4 done), as many new ones in their place (22/6)
+            answer(22, 5, (c, req, account) =>
+            {
+                GC2GS_022_004_PubTaskUpdateRes dropped = new GC2GS_022_004_PubTaskUpdateRes();
+                GC2GS_022_006_PubTaskAddRes added = new GC2GS_022_006_PubTaskAddRes();
+                lock (account.pubTasks)
+                    foreach (GC2GS_PubTask undone in account.pubTasks.FindAll(t => t.getState() == 0))
+                    {
+                        account.pubTasks.Remove(undone);
+                        undone.setState(2);
+                        dropped.getTaskList().Add(undone);
+                        GC2GS_PubTask task = new GC2GS_PubTask();
+                        task.setTaskSid(account.newUid());
+                        task.setTaskRefId(StandInHeroes.PUB_TASK_ID);
+                        account.pubTasks.Add(task);
+                        added.getTaskList().Add(task);
+                    }
+                c.send(dropped);
+                c.send(added);
+                c.send(replyTo(req));
+            });
+            // the altar's chest: a card of the altar's library given (100/2) and answered, then the altar's state (27/1)
+            answer(27, 3, (c, req, account) =>
+            {
+                GC2GS_027_003_AltarFetchRes r = (GC2GS_027_003_AltarFetchRes)replyTo(req);
+                r.getPrize().AddRange(_give(c, account, new[] { StandInAccount.item(StandInHeroes.ALTAR_CARDS[0], 1) }));
+                c.send(r);
+                c.send(new GC2GS_027_001_AltarInfoRes());
+            });
+            // a siege engine on a team (the team that held it leaves it), or off it
+            answer(8, 5, (c, req, account) =>
+            {
+                GC2GS_008_005_TeamOrdnanceIntoBattle into = req.read<GC2GS_008_005_TeamOrdnanceIntoBattle>();
+                account.team(into.getTeamId());
+                _teamsChanged(c, req, account, t =>
+                {
+                    bool changed = t.getType() == into.getTeamId() || t.getOrdnanceType() == into.getType();
+                    if (changed)
+                        t.setOrdnanceType(t.getType() == into.getTeamId() ? into.getType() : 0);
+                    return changed;
+                });
+            });
+            answer(8, 6, (c, req, account) =>
+            {
+                int teamId = req.read<GC2GS_008_006_TeamOrdnanceOutBattle>().getTeamId();
+                account.team(teamId).setOrdnanceType(0);
+                _teamsChanged(c, req, account, t => t.getType() == teamId);
+            });
+            // two slots of a team swapped (their heroes with their soldiers)
+            answer(8, 7, (c, req, account) =>
+            {
+                GC2GS_008_007_TeamExchange swap = req.read<GC2GS_008_007_TeamExchange>();
+                foreach (GC2GS_TeamActorInfo slot in account.team(swap.getTeamId()).getActorList())
+                    slot.setIndex(slot.getIndex() == swap.getIndex() ? swap.getOtherIndex() : slot.getIndex() == swap.getOtherIndex() ? swap.getIndex() : slot.getIndex());
+                _teamsChanged(c, req, account, t => t.getType() == swap.getTeamId());
+            });
+            // a pet's skill into a team's skill slot (0: SkillOne, 1: SkillTwo), off any other slot that held it; or out of it
+            answer(8, 10, (c, req, account) =>
+            {
+                GC2GS_008_010_TeamPutOnSkill on = req.read<GC2GS_008_010_TeamPutOnSkill>();
+                account.team(on.getTeamId());
+                _teamsChanged(c, req, account, t =>
+                {
+                    bool changed = t.getType() == on.getTeamId() || t.getSkillOne() == on.getSkillType() || t.getSkillTwo() == on.getSkillType();
+                    t.setSkillOne(t.getSkillOne() == on.getSkillType() ? 0 : t.getSkillOne());
+                    t.setSkillTwo(t.getSkillTwo() == on.getSkillType() ? 0 : t.getSkillTwo());
+                    if (t.getType() == on.getTeamId() && on.getIndexId() == 0)
+                        t.setSkillOne(on.getSkillType());
+                    else if (t.getType() == on.getTeamId())
+                        t.setSkillTwo(on.getSkillType());
+                    return changed;
+                });
+            });
+            answer(8, 11, (c, req, account) =>
+            {
+                GC2GS_008_011_TeamPutDownSkill down = req.read<GC2GS_008_011_TeamPutDownSkill>();
+                GC2GS_TeamDetailedInfo team = account.team(down.getTeamId());
+                if (down.getIndexId() == 0)
+                    team.setSkillOne(0);
+                else
+                    team.setSkillTwo(0);
+                _teamsChanged(c, req, account, t => t == team);
+            });
+            // a level swept _Times times: the level's rewards a sweep (none in its row), its attempts raised (16/5)
+            answer(16, 2, (c, req, account) =>
+            {
+                GC2GS_016_002_LevelSweep sweep = req.read<GC2GS_016_002_LevelSweep>();
+                GC2GS_LevelInfo level;
+                lock (account.levels)
+                    level = account.levels.Find(l => l.getRefId() == sweep.getRefId());
+                level.setAttempts(level.getAttempts() + sweep.getTimes());
+                GC2GS_016_005_LevelInfoUpdateRes update = new GC2GS_016_005_LevelInfoUpdateRes();
+                update.setLevel(level);
+                c.send(update);
+                GC2GS_016_002_LevelSweepRes r = (GC2GS_016_002_LevelSweepRes)replyTo(req);
+                for (int i = 0; i < sweep.getTimes(); i++)
+                    r.getPrize().Add(new GC2GS_ItemGroup());
+                c.send(r);
+            });
+            // a chapter's star box taken: the boxes (16/7), then its reward given and answered
+            answer(16, 3, (c, req, account) =>
+            {
+                account.chapterBoxesTaken.Add(req.read<GC2GS_016_003_LevelFetch>().getIndex());
+                c.send(_chapterBoxesUpdate(account));
+                GC2GS_016_003_LevelFetchRes r = (GC2GS_016_003_LevelFetchRes)replyTo(req);
+                r.getItemList().AddRange(_give(c, account, new[] { StandInAccount.item(StandInHeroes.RUNE_MATERIAL, 1) }));
+                c.send(r);
+            });
+            // the castle's posts and a team's auto supply, kept for the next login (1/2)
+            answer(4, 11, (c, req, account) =>
+            {
+                GC2GS_004_011_ActorCastleJobJoin join = req.read<GC2GS_004_011_ActorCastleJobJoin>();
+                lock (account.castleJobs)
+                {
+                    account.castleJobs.RemoveAll(j => j.getHeroId() == join.getActorItemId() || j.getJobId() == join.getJobId());
+                    GC2GS_CastleJobForHeroInfo job = new GC2GS_CastleJobForHeroInfo();
+                    job.setJobId(join.getJobId());
+                    job.setHeroId(join.getActorItemId());
+                    account.castleJobs.Add(job);
+                }
+                c.send(replyTo(req));
+            });
+            answer(4, 12, (c, req, account) =>
+            {
+                int jobId = req.read<GC2GS_004_012_ActorCastleJobRemove>().getJobId();
+                lock (account.castleJobs)
+                    account.castleJobs.RemoveAll(j => j.getJobId() == jobId);
+                c.send(replyTo(req));
+            });
+            answer(4, 14, (c, req, account) =>
+            {
+                GC2GS_004_014_ActorCastleJobExchange swap = req.read<GC2GS_004_014_ActorCastleJobExchange>();
+                lock (account.castleJobs)
+                    foreach (GC2GS_CastleJobForHeroInfo job in account.castleJobs)
+                        job.setHeroId(job.getHeroId() == swap.getActorItemId_1() ? swap.getActorItemId_2() : job.getHeroId() == swap.getActorItemId_2() ? swap.getActorItemId_1() : job.getHeroId());
+                c.send(replyTo(req));
+            });
+            answer(8, 8, (c, req, account) =>
+            {
+                GC2GS_008_008_TeamAutoAllocation auto = req.read<GC2GS_008_008_TeamAutoAllocation>();
+                account.team(auto.getTeamId()).setAuto(auto.getAuto());
+                c.send(replyTo(req));
             });
         }
     }

@@ -393,6 +393,8 @@ namespace StandInServers
             res.getCounterList().AddRange(_account.counters);
             res.setExpStive(_account.expStive);
             res.setRenameTimes(_account.renameTimes);
+            lock (_account.castleJobs)
+                res.getCastleJob().AddRange(_account.castleJobs);
             lock (_account.items)
                 res.getOtherItemList().AddRange(_account.items);
             if (_account.guild != null)

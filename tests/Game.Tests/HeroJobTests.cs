@@ -124,7 +124,9 @@ namespace Game.Tests
         // window's level button, the level's go, the fight (energy and attempts pass) and the team's battle button: 8/13,
         // the level's battle stage (NewBattleStage, BattleControllerMono.CreateLevelBattle) with both heroes and its view
         // (each side's hero with its life bar), skipped to its end with no exception logged: won, 16/6 commits it and the
-        // level's progress arrives; the result window's quit goes back to the city, and the second hero leaves the team
+        // level's progress arrives; the result window's quit goes back to the chapter in the city. There the level's
+        // sweep (16/2, after the three-star win) shows its one round and counts the attempt (16/5), and the chapter's
+        // first star box, reached by the stars, is taken (16/3, 16/7) with its reward. The second hero leaves the team
         // again (its discharge in the slot's hero list, 8/4).
         [Fact]
         public void CampaignLevelAndItsBattle()
@@ -160,6 +162,27 @@ namespace Game.Tests
             _m_start.tickUntil(() => result.isShow);
             GameStart.press(result.wnd.battleQuitBtn);
             _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain" && GUIWndChapter.instance.isShow, 20);
+
+            // the level, won with three stars, swept once (16/2): its round shown (Win_RushResult), its attempts counted (16/5)
+            int attempts = LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID).attempts;
+            GameStart.press(_part<List<GUIWndSubLevel>>(GUIWndChapter.instance, "_m_lItemWndList")[0].wnd.btnGo);
+            _m_start.tickUntil(() => GUIWndDungeonInfo.instance.isShow);
+            Assert.True(GUIWndDungeonInfo.instance.wnd.goSweepBtn.activeSelf);
+            GameStart.press(GUIWndDungeonInfo.instance.wnd.btnSweep);
+            _m_start.tickUntil(() => GUIWndRushResult.instance.isShow && LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID).attempts == attempts + 1);
+            Assert.Single(_part<List<GC2GS.GC2GS_ItemGroup>>(GUIWndRushResult.instance, "rewardList"));
+            GameStart.press(GUIWndRushResult.instance.wnd.btnClose);
+            GameStart.press(GUIWndRushResult.instance.wnd.btnClose);
+            GameStart.press(GUIWndDungeonInfo.instance.wnd.btnClose);
+            // the chapter's star box of one star, reached (16/1, 16/7), taken (its details' take, 16/3): its rune stone in the bag
+            GUIWndRewardBoxItem box = _part<List<GUIWndRewardBoxItem>>(GUIWndChapter.instance, "wndRewardBoxList")[0];
+            _m_start.tickUntil(() => box.Box.state == RewardBoxState.Reach);
+            int stones = ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL);
+            GameStart.press(box.wnd.btnClick);
+            _m_start.tickUntil(() => GUIWndChapterBagInfo.instance.isShow);
+            GameStart.press(GUIWndChapterBagInfo.instance.wnd.btnReach);
+            _m_start.tickUntil(() => box.Box.state == RewardBoxState.Recieved && ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) == stones + 1);
+            Assert.False(_thrownSince(from));
             GameStart.press(GUIWndChapter.instance.wnd.btnClose);
             _m_start.ticks(3);
 
@@ -250,6 +273,90 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
+        // Two slots of the first team swapped in the team window (8/7): the first hero dragged from its slot onto the
+        // empty second (the slots' drag and drop handlers), then back; the team's 8/9 moves it with its soldiers.
+        [Fact]
+        public void SwapTwoSlots()
+        {
+            GUIWndTeamEdit edit = _openTeamEdit();
+            BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
+            int soldiers = team.HeroList[0].ArmyQuanity;
+            foreach (int[] move in new[] { new[] { 0, 1 }, new[] { 1, 0 } })
+            {
+                GUITeamDetailMoveMono hero = edit.wnd.teamDetailItemList[move[0]].goHeroInfo.GetComponent<GUITeamDetailMoveMono>();
+                hero.OnBeginDrag(new UnityEngine.EventSystems.PointerEventData(null));
+                edit.wnd.teamDetailItemList[move[1]].teamDropMeMono.OnDrop(new UnityEngine.EventSystems.PointerEventData(null));
+                hero.OnEndDrag(new UnityEngine.EventSystems.PointerEventData(null));
+                _m_start.tickUntil(() => team.HeroList[move[1]].HeroID == HERO && team.HeroList[move[0]].HeroID == 0);
+                Assert.Equal(soldiers, team.HeroList[move[1]].ArmyQuanity);
+            }
+            GameStart.press(edit.wnd.btnClosed);
+            _m_start.ticks(3);
+        }
+
+        // The siege engine on the first team and off again (8/5, 8/6): the engine raised one level first (its buttons show
+        // above level 0: the ordnance's engine window, 3/12); the team window's engine slot opens the engines, whose
+        // equip puts it on the team (8/9) and whose discharge takes it off (8/9).
+        [Fact]
+        public void SiegeEngineOnATeamAndOff()
+        {
+            GameStart.press(_menu(EnumBuildingType.Ordnance).ordnanceBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
+            ApparatusItemModel engine = ApparatusModel.instance.apparatusList[0];
+            int level = engine.RefData.AppLv;
+            GUIWndBuildingApparatusNew.instance.OpenWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance), engine);
+            _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
+            GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.apparatusReadyUpgradeInfo.upgradeBtn);
+            _m_start.tickUntil(() => engine.RefData.AppLv == level + 1 && engine.UpgradeTime == 0);
+            GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
+
+            GUIWndTeamEdit edit = _openTeamEdit();
+            BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
+            GameStart.press(edit.wnd.teamDetailSiegeItem.btnAdd);
+            _m_start.ticks(3);
+            GUIMonoSiegeEquipMentItem item = edit._m_SiegeEquipMentItemList[0].wnd;
+            Assert.True(item.btnEquip.activeSelf);
+            GameStart.press(item.btnEquip);
+            _m_start.tickUntil(() => team.OrdnanceID == (int)engine.RefData.AppType);
+            _m_start.ticks(3);
+            GameStart.press(item.btnDischarge);
+            _m_start.tickUntil(() => team.OrdnanceID == 0);
+            GameStart.press(edit.wnd.btnClosed);
+            _m_start.ticks(3);
+        }
+
+        // A pet's skill in the first team's first skill slot and out of it (8/10, 8/11): the pet school's skill learnt one
+        // level first (17/1: the window refuses a skill at level 0); the team window's first skill slot opens the pet
+        // skills, whose equip puts the skill in the slot (8/9) and whose discharge takes it out (8/9).
+        [Fact]
+        public void PetSkillInATeamAndOut()
+        {
+            GameStart.press(_menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
+            AstrologyItemModel skill = AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID);
+            int level = skill.RefData.SkillLv;
+            GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
+            _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
+            GameStart.press(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn);
+            _m_start.tickUntil(() => skill.RefData.SkillLv == level + 1 && skill.UpgradeTime == 0);
+            GameStart.press(GUIWndAstrologyResearch.instance.wnd.closeBtn);
+            GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
+
+            GUIWndTeamEdit edit = _openTeamEdit();
+            BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
+            var select = SLGBasicUIWnd<GUIWndAstrologySelect, GUIMonoAstrologySelect>.instance;
+            GameStart.press(edit.wnd.btnTeamSkill1);
+            _m_start.tickUntil(() => select.isShow);
+            GameStart.press(select.wnd.btnEquip);
+            _m_start.tickUntil(() => team.WarSkillArrange1 == StandInArmy.ASTROLOGY_TYPE_ID && !select.isShow);
+            GameStart.press(edit.wnd.btnTeamSkill1);
+            _m_start.tickUntil(() => select.isShow);
+            GameStart.press(select.wnd.btnDischarge);
+            _m_start.tickUntil(() => team.WarSkillArrange1 == 0 && !select.isShow);
+            GameStart.press(edit.wnd.btnClosed);
+            _m_start.ticks(3);
+        }
+
         // Runes: on the rune tab, the stage's first rune tapped opens its activation; activated with a rune stone
         // (4/5), the hero holds the rune.
         [Fact]
@@ -278,6 +385,101 @@ namespace Game.Tests
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).RundStage == 1);
             Assert.Empty(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).RuneInfoList);
             Assert.False(stage.isShow);
+            _closeHero(info);
+        }
+
+        // The rune one-key (the rune view's stage button, 4/7) on the first hero: the runes of its next stage not yet
+        // active are all activated, its stage kept; pressed again with all five active, the stage goes one up and its
+        // runes start anew.
+        [Fact]
+        public void RuneOneKey()
+        {
+            GUIWndHeroInfoNEW info = _openHero();
+            int stage = HeroModule.BizHero.GetDataHero(HERO).RundStage, from = _m_start.log.Count;
+            GameStart.press(info.wnd.monoHeroRune.monoRuneView.btnUpgradeStage);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).RuneInfoList.Count == StandInHeroes.RUNES.Length);
+            Assert.Equal(stage, HeroModule.BizHero.GetDataHero(HERO).RundStage);
+            _m_start.ticks(3);
+            GameStart.press(info.wnd.monoHeroRune.monoRuneView.btnUpgradeStage);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).RundStage == stage + 1);
+            Assert.Empty(HeroModule.BizHero.GetDataHero(HERO).RuneInfoList);
+            Assert.False(_thrownSince(from));
+            _closeHero(info);
+        }
+
+        // the recycle building's window (from its menu) on the tab of _toggle
+        private GUIWndBuildingRecycle _openRecycle(System.Func<GUIMonoBuildingRecycle, UnityEngine.UI.Toggle> _toggle)
+        {
+            GUIWndBuildingRecycle recycle = GUIWndBuildingRecycle.instance;
+            GameStart.press(_menu(EnumBuildingType.RecycleBin).recycleBtn.gameObject);
+            _m_start.tickUntil(() => recycle.isShow);
+            _toggle(recycle.wnd).isOn = true;
+            _m_start.ticks(3);
+            return recycle;
+        }
+
+        private void _closeRecycle(GUIWndBuildingRecycle _recycle)
+        {
+            GameStart.press(_recycle.wnd.btnClose);
+            CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
+            _m_start.ticks(3);
+        }
+
+        // Hero cards decomposed at the recycle building (4/10): the first hero's cards, chosen in the picker of the
+        // hero-card tab, leave the bag (100/6) and their tokens come into it (100/2).
+        [Fact]
+        public void DecomposeHeroCards()
+        {
+            GUIWndBuildingRecycle recycle = _openRecycle(w => w.togHeroDec);
+            GameStart.press(recycle.wnd.monoItemList[0].btnClick);
+            _m_start.tickUntil(() => GUIWndSelect.instance.isShow);
+            _m_start.ticks(3);
+            GUIWndSelectGrid grid = _part<GUIWndSelectGrid>(GUIWndSelect.instance, "_m_wGUIWndSelectGrid");
+            GameStart.press(grid.getIndexItem(_part<List<ItemReward>>(grid, "_m_lItemDataList").FindIndex(i => i.refId == HERO)).wnd.btnSelect);
+            GameStart.press(GUIWndSelect.instance.wnd.btnSureSelect);
+            _m_start.tickUntil(() => recycle.isShow);
+            int cards = ItemMgr.instance.GetItemCount(HERO), tokens = ItemMgr.instance.GetItemCount(StandInHeroes.TOKEN_ID);
+            GameStart.press(recycle.wnd.btnDecompose);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == 0);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.TOKEN_ID) == tokens + cards * StandInHeroes.CARD_TOKENS);
+            _closeRecycle(recycle);
+        }
+
+        // Rebirth at the recycle building (4/9): the second hero, chosen on the rebirth tab, is reset before the answer
+        // (4/13: star 0, stage 0, no runes) and the rune stones of its runes come back (100/2); then it is raised again
+        // as the account had it: its first star (4/8) and its stage's five runes by the rune one-key (4/7).
+        [Fact]
+        public void RebirthThenRaisedAgain()
+        {
+            const int SECOND = StandInHeroes.SECOND_HERO_ID;
+            GUIWndBuildingRecycle recycle = _openRecycle(w => w.togHeroRebirth);
+            GameStart.press(recycle.wnd.monoHeroSlot.btnClick);
+            _m_start.ticks(3);
+            GUIWndHeroSelectNewGrid heroes = _part<GUIWndHeroSelectNewGrid>(_part<GUIWndSubHeroSelect>(recycle, "wndSubHeroSelect"), "wndHeroSelectNewGrid");
+            GameStart.press(heroes.getIndexItem(_part<List<HeroModule.DataHero>>(heroes, "_m_lItemDataList").FindIndex(h => h.hero_id == SECOND)).wnd.btnSelected);
+            HeroModule.DataHero hero = HeroModule.BizHero.GetDataHero(SECOND);
+            int stones = ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) + hero.RuneInfoList.Count + hero.RundStage * StandInHeroes.RUNES.Length;
+            int from = _m_start.log.Count;
+            GameStart.press(recycle.wnd.btnReborn);
+            _m_start.tickUntil(() => hero.StarLevel == 0 && ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) == stones);
+            Assert.Equal(0, hero.RundStage);
+            Assert.Empty(hero.RuneInfoList);
+            Assert.False(_thrownSince(from));
+            _closeRecycle(recycle);
+
+            GUIWndHeroInfoNEW info = _openHero();
+            info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
+            _m_start.ticks(3);
+            _closeHero(info);
+            info = _openHero(SECOND);
+            info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
+            _m_start.ticks(3);
+            GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(SECOND).StarLevel == StandInStartingCity.HERO_STAR_LEVEL);
+            info.wnd.togList[(int)HeroInfoTogType.Rune].togType.isOn = true;
+            _m_start.ticks(3);
+            GameStart.press(info.wnd.monoHeroRune.monoRuneView.btnUpgradeStage);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(SECOND).RuneInfoList.Count == StandInHeroes.RUNES.Length);
             _closeHero(info);
         }
 
@@ -337,8 +539,10 @@ namespace Game.Tests
 
         // Guild pub tasks: in a guild (the lord joins the free guild from the guild-less window if he is in none), the
         // guild window lists the pub's task (22/1); the pub window's task opens its conditions, whose slot opens the
-        // hero choice: the first hero chosen and started (22/2), the task runs (its timer, 22/4) and ends (22/4), the
-        // hero free again. With no task left to do, the pub's refresh is refused ("PubTaskNotEnough").
+        // hero choice: the first hero chosen and started (22/2), the task runs (its timer, 22/4). Its row's cancel
+        // (22/3) frees the hero and leaves the task undone, its end called off; the pub's refresh (22/5) replaces the
+        // undone task by a new one (22/4, 22/6), which, started, runs and ends (22/4), the hero free again. With no task
+        // left to do, the refresh is refused ("PubTaskNotEnough").
         [Fact]
         public void GuildPubTask()
         {
@@ -362,24 +566,52 @@ namespace Game.Tests
             GUIWndGuildPub pub = SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance;
             _m_start.tickUntil(() => pub.isShow);
             GUIWndGuildPubContainer tasks = _part<GUIWndGuildPubContainer>(pub, "wndContainer");
-            GameStart.press(_part<List<GUIWndGuildPubItem>>(tasks, "_m_lItemWndList")[0].wnd.btnSelect);
-            GUIWndPubTaskConditions conditions = GUIWndPubTaskConditions.instance;
-            _m_start.tickUntil(() => conditions.isShow);
-            GameStart.press(conditions.wnd.monoItemList[0].btnClick);
-            _m_start.ticks(3);
-            GUIWndHeroSelectNewGrid heroes = _part<GUIWndHeroSelectNewGrid>(_part<GUIWndSubHeroSelect>(conditions, "wndSubHeroSelect"), "wndHeroSelectNewGrid");
-            int index = _part<List<HeroModule.DataHero>>(heroes, "_m_lItemDataList").FindIndex(h => h.hero_id == HERO);
-            GameStart.press(heroes.getIndexItem(index).wnd.btnSelected);
-            GameStart.press(conditions.wnd.btnStart);
-            _m_start.tickUntil(() => pubTasks.inActionHeroList.Contains(HERO));
-            _m_start.tickUntil(() => pubTasks.pubTaskDic.Count == 0 && !pubTasks.inActionHeroList.Contains(HERO));
+            // the row of the pub's one task
+            GUIMonoGuildPubItem row() => _part<List<GUIWndGuildPubItem>>(tasks, "_m_lItemWndList").First(r => r.task?.taskSid == pubTasks.pubTaskDic.Keys.Single()).wnd;
+            void start()
+            {
+                GameStart.press(row().btnSelect);
+                GUIWndPubTaskConditions conditions = GUIWndPubTaskConditions.instance;
+                _m_start.tickUntil(() => conditions.isShow);
+                // the slot opens the hero choice (a choice left open by the last task closes at the first tap)
+                GUIWndSubHeroSelect choice = _part<GUIWndSubHeroSelect>(conditions, "wndSubHeroSelect");
+                if (choice.isShow)
+                    GameStart.press(conditions.wnd.monoItemList[0].btnClick);
+                GameStart.press(conditions.wnd.monoItemList[0].btnClick);
+                _m_start.ticks(3);
+                GUIWndHeroSelectNewGrid heroes = _part<GUIWndHeroSelectNewGrid>(choice, "wndHeroSelectNewGrid");
+                int index = _part<List<HeroModule.DataHero>>(heroes, "_m_lItemDataList").FindIndex(h => h.hero_id == HERO);
+                GameStart.press(heroes.getIndexItem(index).wnd.btnSelected);
+                GameStart.press(conditions.wnd.btnStart);
+                _m_start.tickUntil(() => pubTasks.inActionHeroList.Contains(HERO));
+            }
+            void confirm()
+            {
+                _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+                GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            }
+            start();
             Assert.Contains("ActorRefId:[size:1[" + HERO + "]]", Assert.Single(_m_start.sent("GC2GS_022_002_PubTaskProcessing")));
+
+            // cancelled from its row (22/3): the hero free, the task undone again, and its end does not come
+            GameStart.press(row().btnCancel);
+            confirm();
+            _m_start.tickUntil(() => !pubTasks.inActionHeroList.Contains(HERO));
+            _m_start.ticks(StandInHeroes.PUB_TASK_SEC * 40);
+            long cancelled = pubTasks.pubTaskDic.Keys.Single();
+            Assert.Equal(PubTaskStatusType.Undone, pubTasks.pubTaskDic[cancelled].taskStatus);
+            // refreshed (22/5): the undone task leaves, a new one takes its place; that one is done as the first was begun
+            GameStart.press(pub.wnd.btnRefresh);
+            confirm();
+            _m_start.tickUntil(() => pubTasks.pubTaskDic.Count == 1 && !pubTasks.pubTaskDic.ContainsKey(cancelled));
+            start();
+            _m_start.tickUntil(() => pubTasks.pubTaskDic.Count == 0 && !pubTasks.inActionHeroList.Contains(HERO));
 
             int from = _m_start.log.Count;
             GameStart.press(pub.wnd.btnRefresh);
             _m_start.ticks(5);
             Assert.True(_m_start.tipShown("PubTaskNotEnough", from));
-            Assert.Empty(_m_start.sent("GC2GS_022_005_PubTaskCrystalRefresh"));
+            Assert.Single(_m_start.sent("GC2GS_022_005_PubTaskCrystalRefresh"));
             GameStart.press(pub.wnd.btnClose);
             if (joined)
             {
@@ -429,24 +661,37 @@ namespace Game.Tests
         // The altar draw: the altar window opened from the altar building's menu; its window has no draw button, so
         // the first draw is the call the tree makes (DrawCardMgr.Send_027_002_AltarHero): 27/2 answers the altar's
         // card, the altar's effect plays and the result window shows it, the card in the bag (100/2); the result
-        // window's again button draws once more; a ten-draw gives ten cards.
+        // window's again button draws once more; a ten-draw gives ten cards; its chest (27/3) one more.
         [Fact]
         public void AltarDraw()
         {
             GameStart.press(_menu(EnumBuildingType.Altar).altarBtn);
             _m_start.tickUntil(() => GUIWndAltar.instance.isShow);
-            int cards = ItemMgr.instance.GetItemCount(HERO);
+            int cards = ItemMgr.instance.GetItemCount(HERO), from = _m_start.log.Count;
+            // the result window's cards all shown (the draw's machine past its last card), as a player waits for them
+            void shown(int _cards)
+            {
+                _m_start.tickUntil(() => GUIWndAltarAcquire.instance.isShow && _part<int>(DrawCardMgr.instance.fms, "showIndex") == _cards);
+                _m_start.ticks(30);
+            }
             Assert.True(DrawCardMgr.instance.Send_027_002_AltarHero(EnumAltarType.Normal, DrawTimesType.Once));
-            _m_start.tickUntil(() => GUIWndAltarAcquire.instance.isShow);
+            shown(1);
             Assert.Equal(cards + 1, ItemMgr.instance.GetItemCount(HERO));
 
             GameStart.press(GUIWndAltarAcquire.instance.wnd.btnAgain);
-            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 2 && GUIWndAltarAcquire.instance.isShow);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 2);
+            shown(1);
             Assert.Equal(2, _m_start.sent("GC2GS_027_002_AltarHero").Count);
             GameStart.press(GUIWndAltarAcquire.instance.wnd.btnClose);
             _m_start.ticks(5);
             Assert.True(DrawCardMgr.instance.Send_027_002_AltarHero(EnumAltarType.Normal, DrawTimesType.Ten));
-            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 12 && GUIWndAltarAcquire.instance.isShow);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 12);
+            shown(10);
+            // the result window's chest (27/3): its card into the bag and shown, with no exception
+            GameStart.press(GUIWndAltarAcquire.instance.wnd.btnReward);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 13);
+            shown(1);
+            Assert.False(_thrownSince(from));
             GameStart.press(GUIWndAltarAcquire.instance.wnd.btnClose);
             GUIWndAltar.instance.hideWnd();
             CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
