@@ -71,6 +71,9 @@ namespace DataMaker
             // the astrology skill's levels (SkillLevel key: its type * 100 + its level), whose text the team's pet skill window shows
             _addRows(b => System.Array.ConvertAll(new[] { 1, 2 }, level => SkillLevel.CreateSkillLevel(b, id: StandInArmy.ASTROLOGY_TYPE_ID * 100 + level, descOffset: b.CreateString("Stargazing"),
                 nameOffset: b.CreateString("Stargazing"), level: level)));
+            // the castle's first row of three posts (CastleAppointDoc: the post window shows a row of three)
+            _addRows(b => System.Array.ConvertAll(new[] { 1, 2, 3 }, post => CastleAppointDoc.CreateCastleAppointDoc(b, id: post, iconOffset: _resource(b), level: 1,
+                nameOffset: b.CreateString("Post " + post))));
             // the first chapter's star boxes: a rune stone each
             _addRows(b =>
             {

@@ -18,7 +18,7 @@ namespace Game.Tests
         private readonly Xunit.Abstractions.ITestOutputHelper _m_out;
         public HeroJobTests(GameStart _start, Xunit.Abstractions.ITestOutputHelper _out) { _m_start = _start; _m_out = _out; }
 
-        private static T _part<T>(object _wnd, string _name)
+        internal static T _part<T>(object _wnd, string _name)
         {
             return (T)_wnd.GetType().GetField(_name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_wnd);
         }
@@ -39,7 +39,7 @@ namespace Game.Tests
         }
 
         // a building's menu, opened as a tap on the building opens it
-        private static CityBuildGuiMonoBuildingFuncMenu _menu(EnumBuildingType _type)
+        internal static CityBuildGuiMonoBuildingFuncMenu _menu(EnumBuildingType _type)
         {
             CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(_type), null);
             return CityBuildGuiWndBuildingFuncMenu.instance.wnd;
@@ -696,6 +696,70 @@ namespace Game.Tests
             GUIWndAltar.instance.hideWnd();
             CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
             _m_start.ticks(3);
+        }
+    }
+
+    /// <summary> what the account keeps for the next login: on the shared start before the other job tests (a new login) </summary>
+    [Collection("First: GameStart, a new login")]
+    public class HeroLoginJobTests
+    {
+        private readonly GameStart _m_start;
+
+        public HeroLoginJobTests(GameStart _start) { _m_start = _start; }
+
+        // the castle's post window from the castle menu, its first post's select pressed
+        private void _pressFirstPost()
+        {
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.Castle).setJobBtn);
+            _m_start.tickUntil(() => GUIWndBuildingSetJob.instance.isShow);
+            var rows = HeroJobTests._part<List<GUIWndBuildingSetJobItem>>(HeroJobTests._part<GUIWndBuildingSetJobContainer>(GUIWndBuildingSetJob.instance,
+                "_m_wGUIWndBuildingSetJobContainer"), "_m_wItemList");
+            GameStart.press(HeroJobTests._part<List<GUIWndBuildingSetJobSubItem>>(rows[0], "_m_wSubItemList")[0].wnd.btnSelect);
+            _m_start.ticks(3);
+        }
+
+        // the team window's auto supply pressed (8/8): the first team's mark as _auto
+        private void _autoSupply(bool _auto)
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnBattleTeam);
+            GUIWndTeamEdit edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
+            _m_start.tickUntil(() => edit.isShow);
+            GameStart.press(edit.wnd.btnAutoSupply);
+            _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).IsAutoBattleArmy == _auto);
+            GameStart.press(edit.wnd.btnClosed);
+            _m_start.ticks(3);
+        }
+
+        // Kept for a new login (4/11, 8/8): the second hero posted to the castle's first post (the post window from the
+        // castle menu, the post's select, the hero choice) and the first team's auto supply switched on (the team window);
+        // the game logs in again as a language change makes it (WCGGame.Login): the new login's 1/2 lists the post and the
+        // team comes back on auto supply. Both are undone after: the post's select takes the hero out (4/12), the team's
+        // button switches it off.
+        [Fact]
+        public void CastlePostAndAutoSupplyKeptForANewLogin()
+        {
+            const int SECOND = StandInHeroes.SECOND_HERO_ID;
+            _pressFirstPost();
+            GUIWndHeroSelectNewGrid heroes = HeroJobTests._part<GUIWndHeroSelectNewGrid>(HeroJobTests._part<GUIWndSubHeroSelect>(GUIWndBuildingSetJob.instance,
+                "wndSubHeroSelect"), "wndHeroSelectNewGrid");
+            GameStart.press(heroes.getIndexItem(HeroJobTests._part<List<HeroModule.DataHero>>(heroes, "_m_lItemDataList").FindIndex(h => h.hero_id == SECOND)).wnd.btnSelected);
+            _m_start.tickUntil(() => BuildingSetJobMgr.instance.GetSetJob(0) == SECOND);
+            GameStart.press(GUIWndBuildingSetJob.instance.wnd.btnClose);
+            _autoSupply(true);
+
+            int from = _m_start.log.Count;
+            Singleton<WCGGame>.instance.Login(null);
+            _m_start.tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
+            _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
+            _m_start.ticks(30);
+            lock (_m_start.log)
+                Assert.Contains("HeroId: " + SECOND, _m_start.log.Skip(from).First(l => l.Contains("S -> C: GC2GS_001_002_GetMyUserInfoRes ")));
+            Assert.True(BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).IsAutoBattleArmy);
+
+            _pressFirstPost();
+            _m_start.tickUntil(() => BuildingSetJobMgr.instance.GetSetJob(0) == -1);
+            GameStart.press(GUIWndBuildingSetJob.instance.wnd.btnClose);
+            _autoSupply(false);
         }
     }
 }
