@@ -8,7 +8,10 @@
 // lord at level 3 (a hero levels up to the lord's level), a second hero (1002, in no team, the five runes of its
 // first rune stage activated), both heroes' cards, rune stones, hero exp, altar reels and two head pieces (the
 // equipment list 14/15, sent after the 1/2 answer), one pub task to do, the treasure (forge), altar and recycle
-// buildings.
+// buildings. The jobs beside those (_registerHeroJobs): the rune one-key (4/7), hero cards decomposed (4/10), a rebirth
+// (4/9), a pub task cancelled (22/3) and the pub refreshed (22/5), the altar chest (27/3), a team's siege engine (8/5,
+// 8/6), slots (8/7) and pet skills (8/10, 8/11), a sweep (16/2), the chapter's star boxes (16/1, 16/7, 16/3), and what a
+// new login shows: the castle's posts (4/11, 4/12, 4/14, in 1/2) and a team's auto supply (8/8).
 using System;
 using System.Collections.Generic;
 using System.Linq;
