@@ -175,7 +175,8 @@ namespace Game.Tests
         {
             GameStart.press(_menu(EnumBuildingType.Ordnance).ordnanceBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
-            ApparatusItemModel engine = ApparatusModel.instance.GetApparatusById(StandInArmy.APPARATUS_ID);
+            // the account's one engine, at the level it has (the team job of HeroJobTests raises it too)
+            ApparatusItemModel engine = ApparatusModel.instance.apparatusList[0];
             GUIWndBuildingApparatusNew.instance.OpenWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance), engine);
             _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
             _upgrade(GUIWndBuildingApparatusNew.instance.wnd.apparatusReadyUpgradeInfo.upgradeBtn, () => engine.UpgradeTime, () => engine.RefData.AppLv);
