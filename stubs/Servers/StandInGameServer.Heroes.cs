@@ -186,13 +186,7 @@ namespace StandInServers
             GC2GS_008_009_TeamInfoUpdateRes update = new GC2GS_008_009_TeamInfoUpdateRes();
             lock (_account.teams)
             {
-                GC2GS_TeamDetailedInfo team = _account.teams.Find(t => t.getType() == _teamId);
-                if (team == null)
-                {
-                    team = new GC2GS_TeamDetailedInfo();
-                    team.setType(_teamId);
-                    _account.teams.Add(team);
-                }
+                GC2GS_TeamDetailedInfo team = _account.team(_teamId);
                 _change(team.getActorList());
                 update.getTeamList().Add(team);
             }
