@@ -1,6 +1,9 @@
 // Guild, mail, chat, the lord, items: the lord's portrait (MasterIconDoc), the length of the lord's name (General);
 // the guild's name and code lengths and flag parts, the chat's emoji and world-chat limits (General), the colours
-// of a cost that is met or not (WordColorDoc 20, 28).
+// of a cost that is met or not (WordColorDoc 20, 28); the guild's holdings: its city (GrandMapCity,
+// GrandMapCityLevelInfo).
+
+using System.Linq;
 
 namespace DataMaker
 {
@@ -40,6 +43,7 @@ namespace DataMaker
             // a cost met (20) and not met (28)
             _addRows(b => new[] { WordColorDoc.CreateWordColorDoc(b, 20, b.CreateString("<color=#ffffff>")),
                 WordColorDoc.CreateWordColorDoc(b, 28, b.CreateString("<color=#ff0000>")) });
+            _guildHoldings();
         }
 
         /// <summary> a list of one sprite (main id 1, sub id 1), started by _start </summary>
@@ -57,6 +61,32 @@ namespace DataMaker
             MasterIconDoc.AddId(b, StandInStartingCity.ICON_ID);
             MasterIconDoc.AddMasterIcon(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
             return MasterIconDoc.EndMasterIconDoc(b);
+        }
+
+        /// <summary> the guild's holdings (StandInGuild) </summary>
+        private static void _guildHoldings()
+        {
+            // its city, a town holding one science, at levels 1 to CITY_LEVELS; the generated builder stops before
+            // PowerValue (field 13) and CityScience (field 14), which the city row reads
+            _addRows(b =>
+            {
+                StringOffset name = b.CreateString("Guild Town");
+                VectorOffset sprite = _resource(b), miniMap = _resource(b);
+                VectorOffset science = GrandMapCity.CreateGuildGoalsRequireListVector(b, new[] { StandInGuild.CITY_SCIENCE });
+                b.StartObject(18);
+                GrandMapCity.AddMiniMapPrefab(b, miniMap);
+                b.AddOffset(14, science.Value, 0);
+                b.AddInt(13, 100, 0);
+                GrandMapCity.AddSpriteName(b, sprite);
+                GrandMapCity.AddPosY(b, 200);
+                GrandMapCity.AddPosX(b, 200);
+                GrandMapCity.AddName(b, name);
+                GrandMapCity.AddId(b, StandInGuild.CITY_ID);
+                GrandMapCity.AddCityType(b, EnumCityType.Town);
+                return new[] { GrandMapCity.EndGrandMapCity(b) };
+            });
+            _addRows(b => Enumerable.Range(1, StandInGuild.CITY_LEVELS).Select(l => GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b,
+                id: (int)EnumCityType.Town * 100 + l, army: 100 * l, armyPower: 1000 * l)).ToArray());
         }
     }
 }

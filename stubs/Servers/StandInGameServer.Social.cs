@@ -70,6 +70,7 @@ namespace StandInServers
             chat.setContent(StandInSocial.CHAT_LINE);
             chat.setExpressionId(-1);
             chats.Add(chat);
+            _startGuildHoldings();
         }
 
         private GC2GS_GuildBase _otherGuild(string _name, string _code, int _applyMode)
@@ -261,6 +262,7 @@ namespace StandInServers
                     account.blacklist.RemoveAll(p => p.getPlayerUid() == uid);
                 c.send(replyTo(req));
             });
+            _registerGuildHoldings();
         }
 
         /// <summary> a line of the lord in the channel _chatType: kept and pushed (18/2) </summary>
@@ -304,6 +306,113 @@ namespace StandInServers
             member.setGuildJob(_job);
             member.setMember(basic);
             return member;
+        }
+    }
+
+    // ---- the guild's holdings: its city ----
+    // City: the lord's guild holds one (listed by 10/41 while he is in a guild): 10/49 raises its level, 10/42 has it
+    // abandoning (for ABANDON_SEC, then 10/48: gone), 10/64 calls that off; 10/53 lists it under its science.
+
+    /// <summary> the rows of the guild's holdings (datamaker writes them from these) </summary>
+    public static class StandInGuild
+    {
+        /// <summary> GrandMapCity key of the guild's city (a town), the science it holds (CityScienceTypeDoc), its levels (GrandMapCityLevelInfo) </summary>
+        public const int CITY_ID = 2, CITY_SCIENCE = 1, CITY_LEVELS = 3;
+        public const int ABANDON_SEC = 2;
+    }
+
+    public sealed partial class StandInAccount
+    {
+        public readonly List<GC2GS_GuildCityInfo> guildCities = new List<GC2GS_GuildCityInfo>();
+        /// <summary> the end of a city's abandoning, by its sid (called off by 10/64) </summary>
+        public readonly Dictionary<long, DateTime> cityAbandons = new Dictionary<long, DateTime>();
+
+        private void _startGuildHoldings()
+        {
+            GC2GS_GuildCityInfo city = new GC2GS_GuildCityInfo();
+            city.setSid(newUid());
+            city.setServerId(1);
+            city.setCityId(StandInGuild.CITY_ID);
+            city.setLevel(1);
+            guildCities.Add(city);
+        }
+    }
+
+    public sealed partial class StandInGameServer
+    {
+        private void _registerGuildHoldings()
+        {
+            answer(10, 41, (c, req, account) =>
+            {
+                GC2GS_010_041_GuildOwnCityListRes res = (GC2GS_010_041_GuildOwnCityListRes)replyTo(req);
+                if (account.guild != null)
+                    foreach (GC2GS_GuildCityInfo city in account.guildCities)
+                    {
+                        city.setOwnGuildId(account.guild.getGuildId());
+                        res.getCityList().Add(city);
+                    }
+                c.send(res);
+            });
+            answer(10, 42, (c, req, account) =>
+            {
+                GC2GS_GuildCityInfo city = _guildCity(account, req.read<GC2GS_010_042_GuildAbandonOwnCity>().getCitySid(), true);
+                DateTime due = DateTime.Now.AddSeconds(StandInGuild.ABANDON_SEC);
+                account.cityAbandons[city.getSid()] = due;
+                later(StandInGuild.ABANDON_SEC * 1000, () =>
+                {
+                    if (!account.cityAbandons.TryGetValue(city.getSid(), out DateTime end) || end != due)
+                        return;
+                    account.cityAbandons.Remove(city.getSid());
+                    account.guildCities.Remove(city);
+                    GC2GS_010_048_GuildOwnCityDelRes gone = new GC2GS_010_048_GuildOwnCityDelRes();
+                    gone.setCitySid(city.getSid());
+                    gone.setCityId(city.getCityId());
+                    c.send(gone);
+                });
+                GC2GS_010_042_GuildAbandonOwnCityRes res = (GC2GS_010_042_GuildAbandonOwnCityRes)replyTo(req);
+                res.setCity(city);
+                c.send(res);
+            });
+            answer(10, 64, (c, req, account) =>
+            {
+                GC2GS_GuildCityInfo city = _guildCity(account, req.read<GC2GS_010_064_GuildAbandonCancel>().getCitySid(), false);
+                account.cityAbandons.Remove(city.getSid());
+                GC2GS_010_064_GuildAbandonCancelRes res = (GC2GS_010_064_GuildAbandonCancelRes)replyTo(req);
+                res.setCity(city);
+                c.send(res);
+            });
+            answer(10, 49, (c, req, account) =>
+            {
+                GC2GS_GuildCityInfo city = account.guildCities.Find(g => g.getSid() == req.read<GC2GS_010_049_GuildCityLevelUp>().getCitySId());
+                city.setLevel(city.getLevel() + 1);
+                GC2GS_010_049_GuildCityLevelUpRes res = (GC2GS_010_049_GuildCityLevelUpRes)replyTo(req);
+                res.setCity(city);
+                c.send(res);
+            });
+            answer(10, 53, (c, req, account) =>
+            {
+                GC2GS_010_053_GuildCityScienceRes res = (GC2GS_010_053_GuildCityScienceRes)replyTo(req);
+                if (account.guild != null && req.read<GC2GS_010_053_GuildCityScience>().getScienceId() == StandInGuild.CITY_SCIENCE)
+                    foreach (GC2GS_GuildCityInfo city in account.guildCities)
+                    {
+                        GC2GS_CityScience line = new GC2GS_CityScience();
+                        line.setCityId(city.getCityId());
+                        line.setLevel(city.getLevel());
+                        line.setGuildCode(account.guild.getGuildCode());
+                        line.setGuildName(account.guild.getGuildName());
+                        res.getCityList().Add(line);
+                    }
+                c.send(res);
+            });
+        }
+
+        /// <summary> the guild's city _sid, abandoning or not (its state's time left) </summary>
+        private static GC2GS_GuildCityInfo _guildCity(StandInAccount _account, long _sid, bool _abandoning)
+        {
+            GC2GS_GuildCityInfo city = _account.guildCities.Find(g => g.getSid() == _sid);
+            city.setIsAbandon(_abandoning);
+            city.setStateRemain(_abandoning ? StandInGuild.ABANDON_SEC : 0);
+            return city;
         }
     }
 }

@@ -255,5 +255,73 @@ namespace Game.Tests
             _m_start.tickUntil(() => !_guilds.IsGuildMember() && !GUIWndGuild.instance.isShow);
             GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
         }
+
+        // ---- the guild's holdings: its city, donations, daily goal, gifts and chest; another guild's info ----
+
+        // The guild window's city tab lists the guild's city (10/41); the buff tab's row of its science opens the cities
+        // holding it (10/53). As president the city row's popup upgrades it (GUIWndGuildCityUpgrade, 10/49: a level
+        // up), gives it up (10/42: abandoning) and calls that off (10/64: it stays past the time); given up again, it is
+        // gone when the time runs out (10/48).
+        [Fact]
+        public void GuildCities()
+        {
+            int from = _m_start.log.Count;
+            _ownGuildWindow();
+            GUIWndGuild.instance.wnd.togCity.isOn = true;
+            _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 1);
+            GUIMonoSubGuildCity tab = GUIWndGuild.instance.wnd.monoGuildCity;
+            long sid = _guilds.guildWorldCityInfoDic.Values.Single().sid;
+            Assert.Equal(StandInGuild.CITY_ID, _guilds.guildWorldCityInfoDic[sid].cityId);
+
+            tab.togBuff.isOn = true;
+            GameStart.press(_row(tab.monoCityBuffContainer, tab.monoCityBuffContainer.itemTemplate).btnClickBuff);
+            _m_start.tickUntil(() => GUIWndGuildCityBuffInfo.instance.isShow && GUIWndGuildCityBuffInfo.instance.wnd.goParent.transform.childCount == 1);
+            Assert.Contains(_guilds.guildInfo.guildName, GUIWndGuildCityBuffInfo.instance.wnd.goParent.GetComponentInChildren<GUIMonoGuildCityBuffInfoItem>(true).txtGuildName.text);
+            GameStart.press(GUIWndGuildCityBuffInfo.instance.wnd.btnClose);
+            tab.togCity.isOn = true;
+
+            GUIMonoGuildCityItem row = _row(tab.monoGuildCityContainer, tab.monoGuildCityContainer.itemTemplate);
+            GameStart.press(row.btnGoUpgrade);
+            GameStart.press(tab.btnUpgrade);
+            _m_start.tickUntil(() => GUIWndGuildCityUpgrade.instance.isShow);
+            GameStart.press(GUIWndGuildCityUpgrade.instance.wnd.btnUpgrade);
+            _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].level == 2);
+            GameStart.press(GUIWndGuildCityUpgrade.instance.wnd.btnClose);
+
+            // the row's popup button _button (shown as the city's state asks), confirmed
+            void confirmed(UnityEngine.GameObject _button)
+            {
+                GameStart.press(row.btnGoUpgrade);
+                Assert.True(_button.activeSelf);
+                GameStart.press(_button);
+                _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+                GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            }
+            confirmed(tab.btnGiveUp);
+            _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].isAbandoning);
+            confirmed(tab.btnCancelGiveUp);
+            _m_start.tickUntil(() => !_guilds.guildWorldCityInfoDic[sid].isAbandoning);
+            _m_start.ticks(30 * StandInGuild.ABANDON_SEC + 15);
+            Assert.Single(_guilds.guildWorldCityInfoDic);
+            confirmed(tab.btnGiveUp);
+            _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 0);
+            Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("Exception:"));
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+        }
+
+        /// <summary> the guild window of the lord's own guild </summary>
+        private void _ownGuildWindow()
+        {
+            _ownGuild();
+            GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+            _m_start.tickUntil(() => GUIWndGuild.instance.isShow);
+        }
+
+        /// <summary> the one row a list (_list, of item template _template) holds, or shows of the slots a grid holds (null while none) </summary>
+        private static T _row<T>(UnityEngine.Component _list, T _template) where T : UnityEngine.Component
+        {
+            T[] rows = _list.GetComponentsInChildren<T>(true).Where(r => r != _template).ToArray();
+            return rows.Length > 1 ? rows.SingleOrDefault(r => r.gameObject.activeSelf) : rows.SingleOrDefault();
+        }
     }
 }
