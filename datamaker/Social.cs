@@ -1,7 +1,7 @@
 // Guild, mail, chat, the lord, items: the lord's portrait (MasterIconDoc), the length of the lord's name (General);
 // the guild's name and code lengths and flag parts, the chat's emoji and world-chat limits (General), the colours
 // of a cost that is met or not (WordColorDoc 20, 28); the guild's holdings: its city (GrandMapCity,
-// GrandMapCityLevelInfo).
+// GrandMapCityLevelInfo), donations (GuildDonate), daily goal (GuildGoals).
 
 using System.Linq;
 
@@ -87,6 +87,23 @@ namespace DataMaker
             });
             _addRows(b => Enumerable.Range(1, StandInGuild.CITY_LEVELS).Select(l => GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b,
                 id: (int)EnumCityType.Town * 100 + l, army: 100 * l, armyPower: 1000 * l)).ToArray());
+            // the donations, normal for gold and advanced for diamonds; the daily donation goal and its tiers' rewards
+            _addRows(b => new[] { _donate(b, 1, (int)EnumItemType.Gold, 100), _donate(b, 2, (int)EnumItemType.Diamond, 50) });
+            _addRows(b => new[] { GuildGoals.CreateGuildGoals(b, id: StandInGuild.GOAL_ID, guildLevel: 1, guildGoalsType: EnumGuildGoalsType.GuildDonate,
+                guildGoalsNameOffset: b.CreateString("Donations"), guildGoalsIconOffset: _resource(b),
+                guildGoalsRequireListOffset: GuildGoals.CreateGuildGoalsRequireListVector(b, StandInGuild.GOAL_TIERS),
+                guildGoalsPersonalReward1Offset: _rewards(b, 1), guildGoalsPersonalReward2Offset: _rewards(b, 2), guildGoalsPersonalReward3Offset: _rewards(b, 3)) });
+        }
+
+        /// <summary> the GuildDonate row _id (StandInGuild.DONATIONS), costing _cost of the currency item _currency </summary>
+        private static Offset<GuildDonate> _donate(FlatBufferBuilder _b, int _id, int _currency, int _cost)
+        {
+            int[] row = StandInGuild.DONATIONS[_id];
+            _b.StartVector(8, 1, 4);
+            StructRewardItemlList.CreateStructRewardItemlList(_b, _currency, _cost);
+            VectorOffset cost = _b.EndVector();
+            return GuildDonate.CreateGuildDonate(_b, id: _id, donateCostOffset: cost, guildExp: row[0], guildLiveness: row[1],
+                donateRewardOffset: _rewards(_b, row[3]), guildContribution: row[2]);
         }
     }
 }

@@ -13,6 +13,7 @@
 using System;
 using System.Collections.Generic;
 using GC2GS;
+using GC2GS.p007_OtherOp;
 using GC2GS.p010_GuildOp;
 using GC2GS.p018_ChatOp;
 using GC2GS.p100_NoticeOp;
@@ -178,6 +179,7 @@ namespace StandInServers
             {
                 GC2GS_010_015_GuildInfoRes res = (GC2GS_010_015_GuildInfoRes)replyTo(req);
                 res.getGuildinfo().setGuildBase(account.guild ?? new GC2GS_GuildBase());
+                res.getGuildinfo().setGuildExperience(account.guildExp);
                 c.send(res);
             });
             answer(10, 10, (c, req, account) =>
@@ -187,6 +189,7 @@ namespace StandInServers
                     res.getMemberList().Add(_member(account.uid, account.name, account.guildJob));
                 if (account.guild != null && account.guild.getPresidentUid() != account.uid)
                     res.getMemberList().Add(_member(account.guild.getPresidentUid(), account.guild.getPresidentName(), StandInSocial.PRESIDENT));
+                res.getMemberList().Find(m => m.getMember().getUid() == account.uid)?.setDonate(account.guildContribution);
                 c.send(res);
             });
             answer(10, 2, (c, req, account) =>
@@ -309,9 +312,12 @@ namespace StandInServers
         }
     }
 
-    // ---- the guild's holdings: its city ----
+    // ---- the guild's holdings: its city, donations and daily goal ----
     // City: the lord's guild holds one (listed by 10/41 while he is in a guild): 10/49 raises its level, 10/42 has it
     // abandoning (for ABANDON_SEC, then 10/48: gone), 10/64 calls that off; 10/53 lists it under its science.
+    // Donations: 10/54 gives the GuildDonate row's values (the exp, prosperity and contribution kept for 10/15 and
+    // 10/10, the reward items given) and counts the donation (100/24, 7/3); the daily goal (10/61) is those
+    // donations, its tiers taken by 10/62 give their items.
 
     /// <summary> the rows of the guild's holdings (datamaker writes them from these) </summary>
     public static class StandInGuild
@@ -319,6 +325,13 @@ namespace StandInServers
         /// <summary> GrandMapCity key of the guild's city (a town), the science it holds (CityScienceTypeDoc), its levels (GrandMapCityLevelInfo) </summary>
         public const int CITY_ID = 2, CITY_SCIENCE = 1, CITY_LEVELS = 3;
         public const int ABANDON_SEC = 2;
+        /// <summary> GuildDonate by key (1 normal, 2 advanced): guild exp, prosperity, contribution, reward items </summary>
+        public static readonly int[][] DONATIONS = { null, new[] { 10, 5, 20, 2 }, new[] { 50, 25, 100, 10 } };
+        /// <summary> DailyRefreshValueType.GuildDonate </summary>
+        public const int DONATE_COUNTER = 1;
+        /// <summary> GuildGoals key of the donation goal, the donations of its tiers (tier n gives n reward items) </summary>
+        public const int GOAL_ID = 1;
+        public static readonly int[] GOAL_TIERS = { 1, 2, 3 };
     }
 
     public sealed partial class StandInAccount
@@ -326,6 +339,9 @@ namespace StandInServers
         public readonly List<GC2GS_GuildCityInfo> guildCities = new List<GC2GS_GuildCityInfo>();
         /// <summary> the end of a city's abandoning, by its sid (called off by 10/64) </summary>
         public readonly Dictionary<long, DateTime> cityAbandons = new Dictionary<long, DateTime>();
+        public int guildExp, guildContribution, guildDonations;
+        /// <summary> the daily goal's tiers taken (1-based) </summary>
+        public readonly List<int> goalTiersTaken = new List<int>();
 
         private void _startGuildHoldings()
         {
@@ -404,6 +420,49 @@ namespace StandInServers
                     }
                 c.send(res);
             });
+
+            answer(10, 54, (c, req, account) =>
+            {
+                int[] row = StandInGuild.DONATIONS[req.read<GC2GS_010_054_GuildDonate>().getDonateId()];
+                account.guildExp += row[0];
+                account.guild.setGuildProsperity(account.guild.getGuildProsperity() + row[1]);
+                account.guildContribution += row[2];
+                account.guildDonations++;
+                _give(c, account, new[] { StandInAccount.item(StandInShop.REWARD_ITEM, row[3]) });
+                GC2GS_100_024_DailyRecordNoticeRes counted = new GC2GS_100_024_DailyRecordNoticeRes();
+                counted.setRecord(_donations(account));
+                c.send(counted);
+                GC2GS_010_054_GuildDonateRes res = (GC2GS_010_054_GuildDonateRes)replyTo(req);
+                res.setExp(row[0]);
+                res.setProsperity(row[1]);
+                res.setContribution(row[2]);
+                res.setCoin(row[3]);
+                c.send(res);
+            });
+            answer(7, 3, (c, req, account) =>
+            {
+                GC2GS_007_003_DailyReocrdListRes res = (GC2GS_007_003_DailyReocrdListRes)replyTo(req);
+                res.getRecordList().Add(_donations(account));
+                c.send(res);
+            });
+            answer(10, 61, (c, req, account) =>
+            {
+                GC2GS_010_061_GuildGoalInfoRes res = (GC2GS_010_061_GuildGoalInfoRes)replyTo(req);
+                res.getGoalInfos().Add(_goal(account));
+                c.send(res);
+            });
+            answer(10, 62, (c, req, account) =>
+            {
+                GC2GS_010_062_GuildGoalFetchRes res = (GC2GS_010_062_GuildGoalFetchRes)replyTo(req);
+                foreach (int tier in req.read<GC2GS_010_062_GuildGoalFetch>().getIndex())
+                {
+                    account.goalTiersTaken.Add(tier);
+                    res.getItems().Add(StandInAccount.item(StandInShop.REWARD_ITEM, tier));
+                }
+                _give(c, account, res.getItems());
+                res.getGoalInfos().Add(_goal(account));
+                c.send(res);
+            });
         }
 
         /// <summary> the guild's city _sid, abandoning or not (its state's time left) </summary>
@@ -413,6 +472,26 @@ namespace StandInServers
             city.setIsAbandon(_abandoning);
             city.setStateRemain(_abandoning ? StandInGuild.ABANDON_SEC : 0);
             return city;
+        }
+
+        /// <summary> the lord's donations today (DailyRefreshValueType.GuildDonate) </summary>
+        private static GC2GS_CounterInfo _donations(StandInAccount _account)
+        {
+            GC2GS_CounterInfo record = new GC2GS_CounterInfo();
+            record.setCounterType(StandInGuild.DONATE_COUNTER);
+            record.setCount(_account.guildDonations);
+            return record;
+        }
+
+        /// <summary> the donation goal: its progress, each tier's stage (0 closed, 1 open, 2 taken) </summary>
+        private static GC2GS_GuildGoalInfo _goal(StandInAccount _account)
+        {
+            GC2GS_GuildGoalInfo goal = new GC2GS_GuildGoalInfo();
+            goal.setRefId(StandInGuild.GOAL_ID);
+            goal.setTaskValue(_account.guildDonations);
+            for (int i = 0; i < StandInGuild.GOAL_TIERS.Length; i++)
+                goal.getStage().Add(_account.goalTiersTaken.Contains(i + 1) ? 2 : _account.guildDonations >= StandInGuild.GOAL_TIERS[i] ? 1 : 0);
+            return goal;
         }
     }
 }

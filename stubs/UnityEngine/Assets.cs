@@ -123,9 +123,10 @@ namespace UnityEngine
         // {"components": [{"type": "Namespace.Class", "fields": {"field": value}}, ...], "children": [{"name": "Child", "components": [...]}]}.
         // A component's serialized field of a component type the object (or else a child of it, the one of the field's
         // name first) holds refers to it, as the editor sets it; a list of a component type holds the children's
-        // components of that type, in order; an object field, the child of its name; a list of objects, the children of
-        // the child of its name. A toggle group is the group of its children's toggles. A dotted field name ("plain.field")
-        // sets a field of the [Serializable] plain class in field plain (made when empty), whose parts are the child named plain's.
+        // components of that type, in order (those of the child of its name's children, if there is one); an object field,
+        // the child of its name; a list of objects, the children of the child of its name. A toggle group is the group of
+        // its children's toggles. A dotted field name ("plain.field") sets a field of the [Serializable] plain class in
+        // field plain (made when empty), whose parts are the child named plain's.
         internal static GameObject ReadPrefab(string file, string name)
         {
             GameObject go;
@@ -178,9 +179,9 @@ namespace UnityEngine
                         else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) && f.GetValue(comp) == null
                             && typeof(Component).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]))
                         {
-                            // a list of parts: those of the children, in order
+                            // a list of parts: those of the children (of the child of its name, if there is one), in order
                             System.Collections.IList parts = (System.Collections.IList)Activator.CreateInstance(f.FieldType);
-                            foreach (Transform child in go.transform)
+                            foreach (Transform child in go.transform.Find(f.Name) ?? go.transform)
                                 if (child.GetComponent(f.FieldType.GetGenericArguments()[0]) is Component part)
                                     parts.Add(part);
                             f.SetValue(comp, parts);

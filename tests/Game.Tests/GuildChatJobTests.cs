@@ -309,6 +309,42 @@ namespace Game.Tests
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
 
+        // The info tab's donate window: the normal donation (10/54) adds the GuildDonate row's exp and prosperity to the
+        // guild and its contribution to the lord, gives its reward items (100/2) and counts the donation (100/24), after
+        // which a second one is refused ("GuildDonateLimit"). The daily goals window (10/61) shows the donation goal's
+        // first tier open; claiming (10/62) gives its item and marks it taken.
+        [Fact]
+        public void GuildDonateAndDailyGoals()
+        {
+            int thrown = _m_start.log.Count;
+            _ownGuildWindow();
+            int exp = _guilds.guildInfo.guildExperience, prosperity = _guilds.guildInfo.guildProsperity, items = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            int[] normal = StandInGuild.DONATIONS[1];
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildDonate);
+            _m_start.tickUntil(() => GUIWndGuildDonate.instance.isShow);
+            GameStart.press(GUIWndGuildDonate.instance.wnd.btnNormalDonate);
+            _m_start.tickUntil(() => DailyRefreshMgr.instance.GetDailyRefreshValue(DailyRefreshValueType.GuildDonate) == 1);
+            Assert.Equal(new[] { exp + normal[0], prosperity + normal[1], normal[2], items + normal[3] },
+                new[] { _guilds.guildInfo.guildExperience, _guilds.guildInfo.guildProsperity, _guilds.memberInfo.donate, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM) });
+            int from = _m_start.log.Count;
+            GameStart.press(GUIWndGuildDonate.instance.wnd.btnNormalDonate);
+            Assert.True(_m_start.tipShown("GuildDonateLimit", from));
+            GameStart.press(GUIWndGuildDonate.instance.wnd.btnClose);
+
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildTask);
+            _m_start.tickUntil(() => GUIWndGuildDailyGoals.instance.isShow && _guilds.guildTaskDic[StandInGuild.GOAL_ID].rewardState[0] == (int)GoalsStatus.Open);
+            GUIMonoGuildDailyGoalsContainer goals = GUIWndGuildDailyGoals.instance.wnd.GuildDailyGoalsContainerMono;
+            GUIMonoGuildDailyGoalsItem goal = _row(goals, goals.itemTemplate);
+            Assert.True(goal.btnRewardOpen[0].gameObject.activeSelf);
+            GameStart.press(GUIWndGuildDailyGoals.instance.wnd.btnGetRereward);
+            _m_start.tickUntil(() => _guilds.guildTaskDic[StandInGuild.GOAL_ID].rewardState[0] == (int)GoalsStatus.Received);
+            Assert.True(goal.btnRewardOpened[0].gameObject.activeSelf);
+            Assert.Equal(items + normal[3] + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            Assert.DoesNotContain(_m_start.log.Skip(thrown), l => l.Contains("Exception:"));
+            GameStart.press(GUIWndGuildDailyGoals.instance.wnd.btnClose);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+        }
+
         /// <summary> the guild window of the lord's own guild </summary>
         private void _ownGuildWindow()
         {
