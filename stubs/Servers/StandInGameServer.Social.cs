@@ -312,12 +312,14 @@ namespace StandInServers
         }
     }
 
-    // ---- the guild's holdings: its city, donations and daily goal ----
+    // ---- the guild's holdings: its city, donations and daily goal; other guilds' info ----
     // City: the lord's guild holds one (listed by 10/41 while he is in a guild): 10/49 raises its level, 10/42 has it
     // abandoning (for ABANDON_SEC, then 10/48: gone), 10/64 calls that off; 10/53 lists it under its science.
     // Donations: 10/54 gives the GuildDonate row's values (the exp, prosperity and contribution kept for 10/15 and
     // 10/10, the reward items given) and counts the donation (100/24, 7/3); the daily goal (10/61) is those
     // donations, its tiers taken by 10/62 give their items.
+    // Other guilds: 10/69 answers a guild's base (the lord's, or a listed one) and what the lord may do there
+    // (GuildCheckState); the other player's chat line names his guild.
 
     /// <summary> the rows of the guild's holdings (datamaker writes them from these) </summary>
     public static class StandInGuild
@@ -332,6 +334,8 @@ namespace StandInServers
         /// <summary> GuildGoals key of the donation goal, the donations of its tiers (tier n gives n reward items) </summary>
         public const int GOAL_ID = 1;
         public static readonly int[] GOAL_TIERS = { 1, 2, 3 };
+        /// <summary> GuildCheckState: in a guild, free to join, applied to, to apply to </summary>
+        public const int CHECK_HAVE_GUILD = 0, CHECK_FREE = 1, CHECK_CANCEL_APPLY = 3, CHECK_APPLY = 4;
     }
 
     public sealed partial class StandInAccount
@@ -351,6 +355,11 @@ namespace StandInServers
             city.setCityId(StandInGuild.CITY_ID);
             city.setLevel(1);
             guildCities.Add(city);
+            // the other player's chat line names his guild that takes applications
+            GC2GS_PlayerSimpleInfo other = chats[0].getUserInfo();
+            other.setGuildId(listedGuilds[1].getGuildId());
+            other.setGuildCode(listedGuilds[1].getGuildCode());
+            other.setGuildName(listedGuilds[1].getGuildName());
         }
     }
 
@@ -461,6 +470,17 @@ namespace StandInServers
                 }
                 _give(c, account, res.getItems());
                 res.getGoalInfos().Add(_goal(account));
+                c.send(res);
+            });
+
+            answer(10, 69, (c, req, account) =>
+            {
+                long id = req.read<GC2GS_010_069_GuildQueryInfo>().getGuildId();
+                GC2GS_GuildBase g = account.guild != null && account.guild.getGuildId() == id ? account.guild : account.listedGuilds.Find(l => l.getGuildId() == id);
+                GC2GS_010_069_GuildQueryInfoRes res = (GC2GS_010_069_GuildQueryInfoRes)replyTo(req);
+                res.setInfo(g);
+                res.setButtonStatus(account.guild != null ? StandInGuild.CHECK_HAVE_GUILD : g.getApplyMode() == StandInSocial.MODE_FREE ? StandInGuild.CHECK_FREE
+                    : account.appliedGuilds.Contains(id) ? StandInGuild.CHECK_CANCEL_APPLY : StandInGuild.CHECK_APPLY);
                 c.send(res);
             });
         }

@@ -345,6 +345,27 @@ namespace Game.Tests
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
 
+        // The other player's chat line names his guild: his player view's guild button asks its info (10/69); the window
+        // shows "Iron Gate" with its member and, the lord being in no guild, its apply (or cancel, once applied) button.
+        [Fact]
+        public void AnotherGuildsInfo()
+        {
+            _leaveGuild();
+            int from = _m_start.log.Count;
+            GUIWndPlayerInfoView.instance.showWnd(null);
+            GUIWndPlayerInfoView.instance.InitInfo(_chats().Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID).playerInfo);
+            GameStart.press(GUIWndPlayerInfoView.instance.wnd.btnViewBaseInfo);
+            _m_start.tickUntil(() => GUIWndGuildBaseInfo.instance.isShow);
+            GUIMonoGuildBaseInfo info = GUIWndGuildBaseInfo.instance.wnd;
+            Assert.Equal("[IRG]" + StandInSocial.APPLY_GUILD_NAME, info.txtGuildName.text);
+            Assert.StartsWith("1/", info.txtGuildMembers.text);
+            Assert.NotEqual(info.btnApply.activeSelf, info.btnCancelApp.activeSelf);
+            Assert.False(info.btnJoin.activeSelf);
+            Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("Exception:"));
+            GameStart.press(info.btnClose);
+            GUIWndPlayerInfoView.instance.hideWnd();
+        }
+
         /// <summary> the guild window of the lord's own guild </summary>
         private void _ownGuildWindow()
         {
