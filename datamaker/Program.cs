@@ -90,7 +90,10 @@ namespace DataMaker
                 vipMarchSpeedUpTimes: 1,
                 // a campaign level's daily attempts
                 vipLevelTimeMax: 5,
-                vipEliteLevelTimeMax: 3);
+                vipEliteLevelTimeMax: 3,
+                // the guild gifts' one-key take
+                vipNormalGuildGiftOK: true,
+                vipRareGuildGiftOK: true);
             VectorOffset rows = Vip.CreateSortedVectorOfVip(b, new[] { vip0 });
             VipRefData.FinishVipRefDataBuffer(b, VipRefData.CreateVipRefData(b, rows));
             return b.SizedByteArray();

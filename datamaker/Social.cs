@@ -1,7 +1,8 @@
 // Guild, mail, chat, the lord, items: the lord's portrait (MasterIconDoc), the length of the lord's name (General);
 // the guild's name and code lengths and flag parts, the chat's emoji and world-chat limits (General), the colours
 // of a cost that is met or not (WordColorDoc 20, 28); the guild's holdings: its city (GrandMapCity,
-// GrandMapCityLevelInfo), donations (GuildDonate), daily goal (GuildGoals).
+// GrandMapCityLevelInfo), donations (GuildDonate), daily goal (GuildGoals), gift level, chest and gifts' exp
+// (GuildGiftLevel, GuildGift).
 
 using System.Linq;
 
@@ -93,6 +94,11 @@ namespace DataMaker
                 guildGoalsNameOffset: b.CreateString("Donations"), guildGoalsIconOffset: _resource(b),
                 guildGoalsRequireListOffset: GuildGoals.CreateGuildGoalsRequireListVector(b, StandInGuild.GOAL_TIERS),
                 guildGoalsPersonalReward1Offset: _rewards(b, 1), guildGoalsPersonalReward2Offset: _rewards(b, 2), guildGoalsPersonalReward3Offset: _rewards(b, 3)) });
+            // the gift level and its daily chest (and the next level's exp), the exp of a gift of the reward item
+            _addRows(b => new[] { StandInGuild.GIFT_LEVEL, StandInGuild.GIFT_LEVEL + 1 }.Select(l => GuildGiftLevel.CreateGuildGiftLevel(b, id: l,
+                exp: 100 * (l - 1), nomalgiftmember: 10, dailyRewardOffset: _rewards(b, StandInGuild.CHEST_ITEMS), boxiconOffset: _resource(b),
+                boxopeniconOffset: _resource(b), nameOffset: b.CreateString("Chest"))).ToArray());
+            _addRows(b => new[] { GuildGift.CreateGuildGift(b, id: StandInShop.REWARD_ITEM, exp: StandInGuild.GIFT_EXP) });
         }
 
         /// <summary> the GuildDonate row _id (StandInGuild.DONATIONS), costing _cost of the currency item _currency </summary>

@@ -312,12 +312,16 @@ namespace StandInServers
         }
     }
 
-    // ---- the guild's holdings: its city, donations and daily goal; other guilds' info ----
+    // ---- the guild's holdings: its city, donations, daily goal, gifts and gift chest; other guilds' info ----
     // City: the lord's guild holds one (listed by 10/41 while he is in a guild): 10/49 raises its level, 10/42 has it
     // abandoning (for ABANDON_SEC, then 10/48: gone), 10/64 calls that off; 10/53 lists it under its science.
     // Donations: 10/54 gives the GuildDonate row's values (the exp, prosperity and contribution kept for 10/15 and
     // 10/10, the reward items given) and counts the donation (100/24, 7/3); the daily goal (10/61) is those
     // donations, its tiers taken by 10/62 give their items.
+    // Gifts, one rare and one normal (bought by the other player): 10/70 lists the rare ones, with the push 10/77 of
+    // the normal ones; a take (10/71, 10/73, 10/78, 10/80) gives their items and the gift exp, a clear (10/72, 10/74,
+    // 10/79, 10/81) drops the taken ones, 10/75 counts those to take; 10/83 gives the gift level, its exp and chest,
+    // 10/84 the chest's items.
     // Other guilds: 10/69 answers a guild's base (the lord's, or a listed one) and what the lord may do there
     // (GuildCheckState); the other player's chat line names his guild.
 
@@ -334,8 +338,19 @@ namespace StandInServers
         /// <summary> GuildGoals key of the donation goal, the donations of its tiers (tier n gives n reward items) </summary>
         public const int GOAL_ID = 1;
         public static readonly int[] GOAL_TIERS = { 1, 2, 3 };
+        /// <summary> GuildGiftLevel key of the guild's gift level, the exp a gift taken gives (GuildGift), the chest's reward items </summary>
+        public const int GIFT_LEVEL = 1, GIFT_EXP = 10, CHEST_ITEMS = 3;
         /// <summary> GuildCheckState: in a guild, free to join, applied to, to apply to </summary>
         public const int CHECK_HAVE_GUILD = 0, CHECK_FREE = 1, CHECK_CANCEL_APPLY = 3, CHECK_APPLY = 4;
+    }
+
+    /// <summary> a gift of the guild: rare (10/70) or normal (10/77); status 0 to take, 1 taken </summary>
+    public sealed class StandInGuildGift
+    {
+        public long id;
+        public bool rare;
+        public int status;
+        public readonly List<GC2GS_ItemInfo> items = new List<GC2GS_ItemInfo>();
     }
 
     public sealed partial class StandInAccount
@@ -346,6 +361,8 @@ namespace StandInServers
         public int guildExp, guildContribution, guildDonations;
         /// <summary> the daily goal's tiers taken (1-based) </summary>
         public readonly List<int> goalTiersTaken = new List<int>();
+        public readonly List<StandInGuildGift> guildGifts = new List<StandInGuildGift>();
+        public int giftExp, chestTaken;
 
         private void _startGuildHoldings()
         {
@@ -355,6 +372,12 @@ namespace StandInServers
             city.setCityId(StandInGuild.CITY_ID);
             city.setLevel(1);
             guildCities.Add(city);
+            foreach (bool rare in new[] { true, false })
+            {
+                StandInGuildGift gift = new StandInGuildGift { id = newUid(), rare = rare };
+                gift.items.Add(item(StandInShop.REWARD_ITEM, 1));
+                guildGifts.Add(gift);
+            }
             // the other player's chat line names his guild that takes applications
             GC2GS_PlayerSimpleInfo other = chats[0].getUserInfo();
             other.setGuildId(listedGuilds[1].getGuildId());
@@ -483,6 +506,82 @@ namespace StandInServers
                     : account.appliedGuilds.Contains(id) ? StandInGuild.CHECK_CANCEL_APPLY : StandInGuild.CHECK_APPLY);
                 c.send(res);
             });
+
+            answer(10, 70, (c, req, account) =>
+            {
+                GC2GS_010_077_QueryGuildNormalGiftListRes normal = new GC2GS_010_077_QueryGuildNormalGiftListRes();
+                GC2GS_010_070_QueryGuildBuyItemGiftListRes res = (GC2GS_010_070_QueryGuildBuyItemGiftListRes)replyTo(req);
+                foreach (StandInGuildGift gift in account.guildGifts)
+                    if (gift.rare)
+                    {
+                        GuildBuyItemGiftInfo info = new GuildBuyItemGiftInfo();
+                        info.setId(gift.id);
+                        info.setStatus(gift.status);
+                        info.getItemInfos().AddRange(gift.items);
+                        res.getGuildBuyItemGiftInfos().Add(info);
+                    }
+                    else
+                    {
+                        GuildNormalGiftInfo info = new GuildNormalGiftInfo();
+                        info.setId(gift.id);
+                        info.setStatus(gift.status);
+                        info.getItemInfos().AddRange(gift.items);
+                        normal.getGuildNormalGiftInfos().Add(info);
+                    }
+                c.send(normal);
+                c.send(res);
+            });
+            answer(10, 71, (c, req, account) =>
+            {
+                long id = req.read<GC2GS_010_071_GetGuildBuyItemGift>().getId();
+                GC2GS_010_071_GetGuildBuyItemGiftRes res = (GC2GS_010_071_GetGuildBuyItemGiftRes)replyTo(req);
+                res.getReceivedItems().AddRange(_takeGifts(c, account, g => g.rare && g.id == id));
+                c.send(res);
+            });
+            answer(10, 73, (c, req, account) =>
+            {
+                GC2GS_010_073_GetGuildBuyItemGiftOneKeyRes res = (GC2GS_010_073_GetGuildBuyItemGiftOneKeyRes)replyTo(req);
+                res.getReceivedItems().AddRange(_takeGifts(c, account, g => g.rare));
+                c.send(res);
+            });
+            answer(10, 78, (c, req, account) =>
+            {
+                long id = req.read<GC2GS_010_078_GetGuildNormalGift>().getId();
+                GC2GS_010_078_GetGuildNormalGiftRes res = (GC2GS_010_078_GetGuildNormalGiftRes)replyTo(req);
+                res.getReceivedItems().AddRange(_takeGifts(c, account, g => !g.rare && g.id == id));
+                c.send(res);
+            });
+            answer(10, 80, (c, req, account) =>
+            {
+                GC2GS_010_080_GetGuildNormalGiftOneKeyRes res = (GC2GS_010_080_GetGuildNormalGiftOneKeyRes)replyTo(req);
+                res.getReceivedItems().AddRange(_takeGifts(c, account, g => !g.rare));
+                c.send(res);
+            });
+            _clearGifts(72, (req, g) => g.rare && g.id == req.read<GC2GS_010_072_RemoveGuildBuyItemGift>().getId());
+            _clearGifts(74, (req, g) => g.rare);
+            _clearGifts(79, (req, g) => !g.rare && g.id == req.read<GC2GS_010_079_RemoveGuildNormalGift>().getId());
+            _clearGifts(81, (req, g) => !g.rare);
+            answer(10, 75, (c, req, account) =>
+            {
+                GC2GS_010_075_JudgeGuildBuyItemGiftRedPointRes res = (GC2GS_010_075_JudgeGuildBuyItemGiftRedPointRes)replyTo(req);
+                res.setRes(account.guildGifts.FindAll(g => g.rare && g.status == 0).Count);
+                c.send(res);
+            });
+            answer(10, 83, (c, req, account) =>
+            {
+                GC2GS_010_083_QueryGuildGiftInfoRes res = (GC2GS_010_083_QueryGuildGiftInfoRes)replyTo(req);
+                res.setGuildGiftLvl(StandInGuild.GIFT_LEVEL);
+                res.setCurGuildGiftExp(account.giftExp);
+                res.setDailyRewardStatus(account.chestTaken);
+                c.send(res);
+            });
+            answer(10, 84, (c, req, account) =>
+            {
+                account.chestTaken = 1;
+                GC2GS_010_084_GetGuildGiftDailyRewardRes res = (GC2GS_010_084_GetGuildGiftDailyRewardRes)replyTo(req);
+                res.getReceivedItems().AddRange(_give(c, account, new[] { StandInAccount.item(StandInShop.REWARD_ITEM, StandInGuild.CHEST_ITEMS) }));
+                c.send(res);
+            });
         }
 
         /// <summary> the guild's city _sid, abandoning or not (its state's time left) </summary>
@@ -512,6 +611,30 @@ namespace StandInServers
             for (int i = 0; i < StandInGuild.GOAL_TIERS.Length; i++)
                 goal.getStage().Add(_account.goalTiersTaken.Contains(i + 1) ? 2 : _account.guildDonations >= StandInGuild.GOAL_TIERS[i] ? 1 : 0);
             return goal;
+        }
+
+        /// <summary> takes the gifts to take that _which names: their items given, and the gift exp </summary>
+        private static List<GC2GS_ItemInfo> _takeGifts(StandInConnection _c, StandInAccount _account, Predicate<StandInGuildGift> _which)
+        {
+            List<GC2GS_ItemInfo> items = new List<GC2GS_ItemInfo>();
+            foreach (StandInGuildGift gift in _account.guildGifts.FindAll(g => g.status == 0 && _which(g)))
+            {
+                gift.status = 1;
+                items.AddRange(gift.items);
+                _account.giftExp += StandInGuild.GIFT_EXP;
+            }
+            _give(_c, _account, items);
+            return items;
+        }
+
+        /// <summary> 10/_sub clears the taken gifts that _which names </summary>
+        private void _clearGifts(int _sub, Func<StandInRequest, StandInGuildGift, bool> _which)
+        {
+            answer(10, _sub, (c, req, account) =>
+            {
+                account.guildGifts.RemoveAll(g => g.status == 1 && _which(req, g));
+                c.send(replyTo(req));
+            });
         }
     }
 }

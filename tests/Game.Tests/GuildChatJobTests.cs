@@ -366,6 +366,46 @@ namespace Game.Tests
             GUIWndPlayerInfoView.instance.hideWnd();
         }
 
+        // The info tab's gift window (10/83, 10/70 and the push 10/77) at the gift level 1: its chest (10/84) gives the
+        // level's daily items; the rare gift's row takes it (10/71: its item and the gift exp) and clears it (10/72);
+        // the normal tab's one-key take (10/80, the Vip row allowing it) and clear (10/81) do so for the normal gift.
+        // Opened again, the window shows the chest taken, the exp of both gifts and no gift.
+        [Fact]
+        public void GuildGiftsAndChest()
+        {
+            int from = _m_start.log.Count;
+            _ownGuildWindow();
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGift);
+            _m_start.tickUntil(() => GUIWndGuildGift.instance.isShow && _guilds.guildGiftDic.Count == 1 && _guilds.guildGiftNormalDic.Count == 1);
+            GUIMonoGuildGift gifts = GUIWndGuildGift.instance.wnd;
+            Assert.Equal(StandInGuild.GIFT_LEVEL.ToString(), gifts.txtLevel.text);
+            int items = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            GameStart.press(gifts.btnChest);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM) == items + StandInGuild.CHEST_ITEMS);
+
+            gifts.togRare.isOn = true;
+            _m_start.tickUntil(() => _row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate) != null);
+            GameStart.press(_row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate).btnReceive);
+            _m_start.tickUntil(() => _guilds.guildGiftDic.Values.Single().state == GuildGiftState.Recieved && _row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate) != null);
+            GameStart.press(_row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate).btnClear);
+            _m_start.tickUntil(() => _guilds.guildGiftDic.Count == 0);
+            gifts.togNormal.isOn = true;
+            GameStart.press(gifts.btnOneKeyReceive);
+            _m_start.tickUntil(() => _guilds.guildGiftNormalDic.Values.Single().state == GuildGiftState.Recieved);
+            GameStart.press(gifts.btnOneKeyDel);
+            _m_start.tickUntil(() => _guilds.guildGiftNormalDic.Count == 0);
+            Assert.Equal(items + StandInGuild.CHEST_ITEMS + 2, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(gifts.btnClose);
+
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGift);
+            _m_start.tickUntil(() => GUIWndGuildGift.instance.isShow && _guilds.curGuildGiftExp == 2 * StandInGuild.GIFT_EXP);
+            Assert.Equal(1, _guilds.giftDailyRewardStatus);
+            Assert.Empty(_guilds.guildGiftDic);
+            Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("Exception:"));
+            GameStart.press(gifts.btnClose);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+        }
+
         /// <summary> the guild window of the lord's own guild </summary>
         private void _ownGuildWindow()
         {
