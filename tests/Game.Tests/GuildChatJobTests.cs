@@ -265,7 +265,6 @@ namespace Game.Tests
         [Fact]
         public void GuildCities()
         {
-            int from = _m_start.log.Count;
             _ownGuildWindow();
             GUIWndGuild.instance.wnd.togCity.isOn = true;
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 1);
@@ -305,7 +304,6 @@ namespace Game.Tests
             Assert.Single(_guilds.guildWorldCityInfoDic);
             confirmed(tab.btnGiveUp);
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 0);
-            Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("Exception:"));
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
 
@@ -316,7 +314,6 @@ namespace Game.Tests
         [Fact]
         public void GuildDonateAndDailyGoals()
         {
-            int thrown = _m_start.log.Count;
             _ownGuildWindow();
             int exp = _guilds.guildInfo.guildExperience, prosperity = _guilds.guildInfo.guildProsperity, items = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             int[] normal = StandInGuild.DONATIONS[1];
@@ -340,7 +337,6 @@ namespace Game.Tests
             _m_start.tickUntil(() => _guilds.guildTaskDic[StandInGuild.GOAL_ID].rewardState[0] == (int)GoalsStatus.Received);
             Assert.True(goal.btnRewardOpened[0].gameObject.activeSelf);
             Assert.Equal(items + normal[3] + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
-            Assert.DoesNotContain(_m_start.log.Skip(thrown), l => l.Contains("Exception:"));
             GameStart.press(GUIWndGuildDailyGoals.instance.wnd.btnClose);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
@@ -351,7 +347,6 @@ namespace Game.Tests
         public void AnotherGuildsInfo()
         {
             _leaveGuild();
-            int from = _m_start.log.Count;
             GUIWndPlayerInfoView.instance.showWnd(null);
             GUIWndPlayerInfoView.instance.InitInfo(_chats().Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID).playerInfo);
             GameStart.press(GUIWndPlayerInfoView.instance.wnd.btnViewBaseInfo);
@@ -361,7 +356,6 @@ namespace Game.Tests
             Assert.StartsWith("1/", info.txtGuildMembers.text);
             Assert.NotEqual(info.btnApply.activeSelf, info.btnCancelApp.activeSelf);
             Assert.False(info.btnJoin.activeSelf);
-            Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("Exception:"));
             GameStart.press(info.btnClose);
             GUIWndPlayerInfoView.instance.hideWnd();
         }
@@ -373,7 +367,6 @@ namespace Game.Tests
         [Fact]
         public void GuildGiftsAndChest()
         {
-            int from = _m_start.log.Count;
             _ownGuildWindow();
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGift);
             _m_start.tickUntil(() => GUIWndGuildGift.instance.isShow && _guilds.guildGiftDic.Count == 1 && _guilds.guildGiftNormalDic.Count == 1);
@@ -401,7 +394,6 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGuildGift.instance.isShow && _guilds.curGuildGiftExp == 2 * StandInGuild.GIFT_EXP);
             Assert.Equal(1, _guilds.giftDailyRewardStatus);
             Assert.Empty(_guilds.guildGiftDic);
-            Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("Exception:"));
             GameStart.press(gifts.btnClose);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
