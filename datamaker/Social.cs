@@ -1,6 +1,10 @@
 // Guild, mail, chat, the lord, items: the lord's portrait (MasterIconDoc), the length of the lord's name (General);
 // the guild's name and code lengths and flag parts, the chat's emoji and world-chat limits (General), the colours
-// of a cost that is met or not (WordColorDoc 20, 28).
+// of a cost that is met or not (WordColorDoc 20, 28); the guild's holdings: its city (GrandMapCity,
+// GrandMapCityLevelInfo), donations (GuildDonate), daily goal (GuildGoals), gift level, chest and gifts' exp
+// (GuildGiftLevel, GuildGift).
+
+using System.Linq;
 
 namespace DataMaker
 {
@@ -40,6 +44,7 @@ namespace DataMaker
             // a cost met (20) and not met (28)
             _addRows(b => new[] { WordColorDoc.CreateWordColorDoc(b, 20, b.CreateString("<color=#ffffff>")),
                 WordColorDoc.CreateWordColorDoc(b, 28, b.CreateString("<color=#ff0000>")) });
+            _guildHoldings();
         }
 
         /// <summary> a list of one sprite (main id 1, sub id 1), started by _start </summary>
@@ -57,6 +62,54 @@ namespace DataMaker
             MasterIconDoc.AddId(b, StandInStartingCity.ICON_ID);
             MasterIconDoc.AddMasterIcon(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
             return MasterIconDoc.EndMasterIconDoc(b);
+        }
+
+        /// <summary> the guild's holdings (StandInGuild) </summary>
+        private static void _guildHoldings()
+        {
+            // its city, a town holding one science, at levels 1 to CITY_LEVELS; the generated builder stops before
+            // PowerValue (field 13) and CityScience (field 14), which the city row reads
+            _addRows(b =>
+            {
+                StringOffset name = b.CreateString("Guild Town");
+                VectorOffset sprite = _resource(b), miniMap = _resource(b);
+                VectorOffset science = GrandMapCity.CreateGuildGoalsRequireListVector(b, new[] { StandInGuild.CITY_SCIENCE });
+                b.StartObject(18);
+                GrandMapCity.AddMiniMapPrefab(b, miniMap);
+                b.AddOffset(14, science.Value, 0);
+                b.AddInt(13, 100, 0);
+                GrandMapCity.AddSpriteName(b, sprite);
+                GrandMapCity.AddPosY(b, 200);
+                GrandMapCity.AddPosX(b, 200);
+                GrandMapCity.AddName(b, name);
+                GrandMapCity.AddId(b, StandInGuild.CITY_ID);
+                GrandMapCity.AddCityType(b, EnumCityType.Town);
+                return new[] { GrandMapCity.EndGrandMapCity(b) };
+            });
+            _addRows(b => Enumerable.Range(1, StandInGuild.CITY_LEVELS).Select(l => GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b,
+                id: (int)EnumCityType.Town * 100 + l, army: 100 * l, armyPower: 1000 * l)).ToArray());
+            // the donations, normal for gold and advanced for diamonds; the daily donation goal and its tiers' rewards
+            _addRows(b => new[] { _donate(b, 1, (int)EnumItemType.Gold, 100), _donate(b, 2, (int)EnumItemType.Diamond, 50) });
+            _addRows(b => new[] { GuildGoals.CreateGuildGoals(b, id: StandInGuild.GOAL_ID, guildLevel: 1, guildGoalsType: EnumGuildGoalsType.GuildDonate,
+                guildGoalsNameOffset: b.CreateString("Donations"), guildGoalsIconOffset: _resource(b),
+                guildGoalsRequireListOffset: GuildGoals.CreateGuildGoalsRequireListVector(b, StandInGuild.GOAL_TIERS),
+                guildGoalsPersonalReward1Offset: _rewards(b, 1), guildGoalsPersonalReward2Offset: _rewards(b, 2), guildGoalsPersonalReward3Offset: _rewards(b, 3)) });
+            // the gift level and its daily chest (and the next level's exp), the exp of a gift of the reward item
+            _addRows(b => new[] { StandInGuild.GIFT_LEVEL, StandInGuild.GIFT_LEVEL + 1 }.Select(l => GuildGiftLevel.CreateGuildGiftLevel(b, id: l,
+                exp: 100 * (l - 1), nomalgiftmember: 10, dailyRewardOffset: _rewards(b, StandInGuild.CHEST_ITEMS), boxiconOffset: _resource(b),
+                boxopeniconOffset: _resource(b), nameOffset: b.CreateString("Chest"))).ToArray());
+            _addRows(b => new[] { GuildGift.CreateGuildGift(b, id: StandInShop.REWARD_ITEM, exp: StandInGuild.GIFT_EXP) });
+        }
+
+        /// <summary> the GuildDonate row _id (StandInGuild.DONATIONS), costing _cost of the currency item _currency </summary>
+        private static Offset<GuildDonate> _donate(FlatBufferBuilder _b, int _id, int _currency, int _cost)
+        {
+            int[] row = StandInGuild.DONATIONS[_id];
+            _b.StartVector(8, 1, 4);
+            StructRewardItemlList.CreateStructRewardItemlList(_b, _currency, _cost);
+            VectorOffset cost = _b.EndVector();
+            return GuildDonate.CreateGuildDonate(_b, id: _id, donateCostOffset: cost, guildExp: row[0], guildLiveness: row[1],
+                donateRewardOffset: _rewards(_b, row[3]), guildContribution: row[2]);
         }
     }
 }

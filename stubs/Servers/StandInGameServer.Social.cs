@@ -20,6 +20,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GC2GS;
+using GC2GS.p007_OtherOp;
 using GC2GS.p010_GuildOp;
 using GC2GS.p011_InteractionOp;
 using GC2GS.p013_MainCityOp;
@@ -95,6 +96,7 @@ namespace StandInServers
             invite.setGuildBase(listedGuilds[1]);
             invite.setExpiredTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + StandInSocial.INVITE_SECONDS);
             guildInvites.Add(invite);
+            _startGuildHoldings();
         }
 
         /// <summary> the list of the lord's guild in _lists (by guild id) </summary>
@@ -215,6 +217,7 @@ namespace StandInServers
                 res.getGuildinfo().setGuildBase(account.guild ?? new GC2GS_GuildBase());
                 account.guildNotices.TryGetValue(res.getGuildinfo().getGuildBase().getGuildId(), out string notice);
                 res.getGuildinfo().setGuildInternalAnnouce(notice ?? string.Empty);
+                res.getGuildinfo().setGuildExperience(account.guildExp);
                 c.send(res);
             });
             answer(10, 10, (c, req, account) =>
@@ -226,6 +229,7 @@ namespace StandInServers
                     res.getMemberList().Add(_member(account.guild.getPresidentUid(), account.guild.getPresidentName(), StandInSocial.PRESIDENT));
                 if (account.guild != null)
                     res.getMemberList().AddRange(account.ofGuild(account.guildMembers));
+                res.getMemberList().Find(m => m.getMember().getUid() == account.uid)?.setDonate(account.guildContribution);
                 c.send(res);
             });
             answer(10, 2, (c, req, account) =>
@@ -453,6 +457,7 @@ namespace StandInServers
                     account.blacklist.RemoveAll(p => p.getPlayerUid() == uid);
                 c.send(replyTo(req));
             });
+            _registerGuildHoldings();
         }
 
         /// <summary> a line of the lord in the channel _chatType: kept and pushed (18/2) </summary>
@@ -547,6 +552,332 @@ namespace StandInServers
             member.setGuildJob(_job);
             member.setMember(basic);
             return member;
+        }
+    }
+
+    // ---- the guild's holdings: its city, donations, daily goal, gifts and gift chest; other guilds' info ----
+    // City: the lord's guild holds one (listed by 10/41 while he is in a guild): 10/49 raises its level, 10/42 has it
+    // abandoning (for ABANDON_SEC, then 10/48: gone), 10/64 calls that off; 10/53 lists it under its science.
+    // Donations: 10/54 gives the GuildDonate row's values (the exp, prosperity and contribution kept for 10/15 and
+    // 10/10, the reward items given) and counts the donation (100/24, 7/3); the daily goal (10/61) is those
+    // donations, its tiers taken by 10/62 give their items.
+    // Gifts, one rare and one normal (bought by the other player): 10/70 lists the rare ones, with the push 10/77 of
+    // the normal ones; a take (10/71, 10/73, 10/78, 10/80) gives their items and the gift exp, a clear (10/72, 10/74,
+    // 10/79, 10/81) drops the taken ones, 10/75 counts those to take; 10/83 gives the gift level, its exp and chest,
+    // 10/84 the chest's items.
+    // Other guilds: 10/69 answers a guild's base (the lord's, or a listed one) and what the lord may do there
+    // (GuildCheckState); the other player's chat line names his guild.
+
+    /// <summary> the rows of the guild's holdings (datamaker writes them from these) </summary>
+    public static class StandInGuild
+    {
+        /// <summary> GrandMapCity key of the guild's city (a town), the science it holds (CityScienceTypeDoc), its levels (GrandMapCityLevelInfo) </summary>
+        public const int CITY_ID = 2, CITY_SCIENCE = 1, CITY_LEVELS = 3;
+        public const int ABANDON_SEC = 2;
+        /// <summary> GuildDonate by key (1 normal, 2 advanced): guild exp, prosperity, contribution, reward items </summary>
+        public static readonly int[][] DONATIONS = { null, new[] { 10, 5, 20, 2 }, new[] { 50, 25, 100, 10 } };
+        /// <summary> DailyRefreshValueType.GuildDonate </summary>
+        public const int DONATE_COUNTER = 1;
+        /// <summary> GuildGoals key of the donation goal, the donations of its tiers (tier n gives n reward items) </summary>
+        public const int GOAL_ID = 1;
+        public static readonly int[] GOAL_TIERS = { 1, 2, 3 };
+        /// <summary> GuildGiftLevel key of the guild's gift level, the exp a gift taken gives (GuildGift), the chest's reward items </summary>
+        public const int GIFT_LEVEL = 1, GIFT_EXP = 10, CHEST_ITEMS = 3;
+        /// <summary> GuildCheckState: in a guild, free to join, applied to, to apply to </summary>
+        public const int CHECK_HAVE_GUILD = 0, CHECK_FREE = 1, CHECK_CANCEL_APPLY = 3, CHECK_APPLY = 4;
+    }
+
+    /// <summary> a gift of the guild: rare (10/70) or normal (10/77); status 0 to take, 1 taken </summary>
+    public sealed class StandInGuildGift
+    {
+        public long id;
+        public bool rare;
+        public int status;
+        public readonly List<GC2GS_ItemInfo> items = new List<GC2GS_ItemInfo>();
+    }
+
+    public sealed partial class StandInAccount
+    {
+        public readonly List<GC2GS_GuildCityInfo> guildCities = new List<GC2GS_GuildCityInfo>();
+        /// <summary> the end of a city's abandoning, by its sid (called off by 10/64) </summary>
+        public readonly Dictionary<long, DateTime> cityAbandons = new Dictionary<long, DateTime>();
+        public int guildExp, guildContribution, guildDonations;
+        /// <summary> the daily goal's tiers taken (1-based) </summary>
+        public readonly List<int> goalTiersTaken = new List<int>();
+        public readonly List<StandInGuildGift> guildGifts = new List<StandInGuildGift>();
+        public int giftExp, chestTaken;
+
+        private void _startGuildHoldings()
+        {
+            GC2GS_GuildCityInfo city = new GC2GS_GuildCityInfo();
+            city.setSid(newUid());
+            city.setServerId(1);
+            city.setCityId(StandInGuild.CITY_ID);
+            city.setLevel(1);
+            guildCities.Add(city);
+            foreach (bool rare in new[] { true, false })
+            {
+                StandInGuildGift gift = new StandInGuildGift { id = newUid(), rare = rare };
+                gift.items.Add(item(StandInShop.REWARD_ITEM, 1));
+                guildGifts.Add(gift);
+            }
+            // the other player's chat line names his guild that takes applications
+            GC2GS_PlayerSimpleInfo other = chats[0].getUserInfo();
+            other.setGuildId(listedGuilds[1].getGuildId());
+            other.setGuildCode(listedGuilds[1].getGuildCode());
+            other.setGuildName(listedGuilds[1].getGuildName());
+        }
+    }
+
+    public sealed partial class StandInGameServer
+    {
+        private void _registerGuildHoldings()
+        {
+            answer(10, 41, (c, req, account) =>
+            {
+                GC2GS_010_041_GuildOwnCityListRes res = (GC2GS_010_041_GuildOwnCityListRes)replyTo(req);
+                if (account.guild != null)
+                    foreach (GC2GS_GuildCityInfo city in account.guildCities)
+                    {
+                        city.setOwnGuildId(account.guild.getGuildId());
+                        res.getCityList().Add(city);
+                    }
+                c.send(res);
+            });
+            answer(10, 42, (c, req, account) =>
+            {
+                GC2GS_GuildCityInfo city = _guildCity(account, req.read<GC2GS_010_042_GuildAbandonOwnCity>().getCitySid(), true);
+                DateTime due = DateTime.Now.AddSeconds(StandInGuild.ABANDON_SEC);
+                account.cityAbandons[city.getSid()] = due;
+                later(StandInGuild.ABANDON_SEC * 1000, () =>
+                {
+                    if (!account.cityAbandons.TryGetValue(city.getSid(), out DateTime end) || end != due)
+                        return;
+                    account.cityAbandons.Remove(city.getSid());
+                    account.guildCities.Remove(city);
+                    GC2GS_010_048_GuildOwnCityDelRes gone = new GC2GS_010_048_GuildOwnCityDelRes();
+                    gone.setCitySid(city.getSid());
+                    gone.setCityId(city.getCityId());
+                    c.send(gone);
+                });
+                GC2GS_010_042_GuildAbandonOwnCityRes res = (GC2GS_010_042_GuildAbandonOwnCityRes)replyTo(req);
+                res.setCity(city);
+                c.send(res);
+            });
+            answer(10, 64, (c, req, account) =>
+            {
+                GC2GS_GuildCityInfo city = _guildCity(account, req.read<GC2GS_010_064_GuildAbandonCancel>().getCitySid(), false);
+                account.cityAbandons.Remove(city.getSid());
+                GC2GS_010_064_GuildAbandonCancelRes res = (GC2GS_010_064_GuildAbandonCancelRes)replyTo(req);
+                res.setCity(city);
+                c.send(res);
+            });
+            answer(10, 49, (c, req, account) =>
+            {
+                GC2GS_GuildCityInfo city = account.guildCities.Find(g => g.getSid() == req.read<GC2GS_010_049_GuildCityLevelUp>().getCitySId());
+                city.setLevel(city.getLevel() + 1);
+                GC2GS_010_049_GuildCityLevelUpRes res = (GC2GS_010_049_GuildCityLevelUpRes)replyTo(req);
+                res.setCity(city);
+                c.send(res);
+            });
+            answer(10, 53, (c, req, account) =>
+            {
+                GC2GS_010_053_GuildCityScienceRes res = (GC2GS_010_053_GuildCityScienceRes)replyTo(req);
+                if (account.guild != null && req.read<GC2GS_010_053_GuildCityScience>().getScienceId() == StandInGuild.CITY_SCIENCE)
+                    foreach (GC2GS_GuildCityInfo city in account.guildCities)
+                    {
+                        GC2GS_CityScience line = new GC2GS_CityScience();
+                        line.setCityId(city.getCityId());
+                        line.setLevel(city.getLevel());
+                        line.setGuildCode(account.guild.getGuildCode());
+                        line.setGuildName(account.guild.getGuildName());
+                        res.getCityList().Add(line);
+                    }
+                c.send(res);
+            });
+
+            answer(10, 54, (c, req, account) =>
+            {
+                int[] row = StandInGuild.DONATIONS[req.read<GC2GS_010_054_GuildDonate>().getDonateId()];
+                account.guildExp += row[0];
+                account.guild.setGuildProsperity(account.guild.getGuildProsperity() + row[1]);
+                account.guildContribution += row[2];
+                account.guildDonations++;
+                _give(c, account, new[] { StandInAccount.item(StandInShop.REWARD_ITEM, row[3]) });
+                GC2GS_100_024_DailyRecordNoticeRes counted = new GC2GS_100_024_DailyRecordNoticeRes();
+                counted.setRecord(_donations(account));
+                c.send(counted);
+                GC2GS_010_054_GuildDonateRes res = (GC2GS_010_054_GuildDonateRes)replyTo(req);
+                res.setExp(row[0]);
+                res.setProsperity(row[1]);
+                res.setContribution(row[2]);
+                res.setCoin(row[3]);
+                c.send(res);
+            });
+            answer(7, 3, (c, req, account) =>
+            {
+                GC2GS_007_003_DailyReocrdListRes res = (GC2GS_007_003_DailyReocrdListRes)replyTo(req);
+                res.getRecordList().Add(_donations(account));
+                c.send(res);
+            });
+            answer(10, 61, (c, req, account) =>
+            {
+                GC2GS_010_061_GuildGoalInfoRes res = (GC2GS_010_061_GuildGoalInfoRes)replyTo(req);
+                res.getGoalInfos().Add(_goal(account));
+                c.send(res);
+            });
+            answer(10, 62, (c, req, account) =>
+            {
+                GC2GS_010_062_GuildGoalFetchRes res = (GC2GS_010_062_GuildGoalFetchRes)replyTo(req);
+                foreach (int tier in req.read<GC2GS_010_062_GuildGoalFetch>().getIndex())
+                {
+                    account.goalTiersTaken.Add(tier);
+                    res.getItems().Add(StandInAccount.item(StandInShop.REWARD_ITEM, tier));
+                }
+                _give(c, account, res.getItems());
+                res.getGoalInfos().Add(_goal(account));
+                c.send(res);
+            });
+
+            answer(10, 69, (c, req, account) =>
+            {
+                long id = req.read<GC2GS_010_069_GuildQueryInfo>().getGuildId();
+                GC2GS_GuildBase g = account.guild != null && account.guild.getGuildId() == id ? account.guild : account.listedGuilds.Find(l => l.getGuildId() == id);
+                GC2GS_010_069_GuildQueryInfoRes res = (GC2GS_010_069_GuildQueryInfoRes)replyTo(req);
+                res.setInfo(g);
+                res.setButtonStatus(account.guild != null ? StandInGuild.CHECK_HAVE_GUILD : g.getApplyMode() == StandInSocial.MODE_FREE ? StandInGuild.CHECK_FREE
+                    : account.appliedGuilds.Contains(id) ? StandInGuild.CHECK_CANCEL_APPLY : StandInGuild.CHECK_APPLY);
+                c.send(res);
+            });
+
+            answer(10, 70, (c, req, account) =>
+            {
+                GC2GS_010_077_QueryGuildNormalGiftListRes normal = new GC2GS_010_077_QueryGuildNormalGiftListRes();
+                GC2GS_010_070_QueryGuildBuyItemGiftListRes res = (GC2GS_010_070_QueryGuildBuyItemGiftListRes)replyTo(req);
+                foreach (StandInGuildGift gift in account.guildGifts)
+                    if (gift.rare)
+                    {
+                        GuildBuyItemGiftInfo info = new GuildBuyItemGiftInfo();
+                        info.setId(gift.id);
+                        info.setStatus(gift.status);
+                        info.getItemInfos().AddRange(gift.items);
+                        res.getGuildBuyItemGiftInfos().Add(info);
+                    }
+                    else
+                    {
+                        GuildNormalGiftInfo info = new GuildNormalGiftInfo();
+                        info.setId(gift.id);
+                        info.setStatus(gift.status);
+                        info.getItemInfos().AddRange(gift.items);
+                        normal.getGuildNormalGiftInfos().Add(info);
+                    }
+                c.send(normal);
+                c.send(res);
+            });
+            answer(10, 71, (c, req, account) =>
+            {
+                long id = req.read<GC2GS_010_071_GetGuildBuyItemGift>().getId();
+                GC2GS_010_071_GetGuildBuyItemGiftRes res = (GC2GS_010_071_GetGuildBuyItemGiftRes)replyTo(req);
+                res.getReceivedItems().AddRange(_takeGifts(c, account, g => g.rare && g.id == id));
+                c.send(res);
+            });
+            answer(10, 73, (c, req, account) =>
+            {
+                GC2GS_010_073_GetGuildBuyItemGiftOneKeyRes res = (GC2GS_010_073_GetGuildBuyItemGiftOneKeyRes)replyTo(req);
+                res.getReceivedItems().AddRange(_takeGifts(c, account, g => g.rare));
+                c.send(res);
+            });
+            answer(10, 78, (c, req, account) =>
+            {
+                long id = req.read<GC2GS_010_078_GetGuildNormalGift>().getId();
+                GC2GS_010_078_GetGuildNormalGiftRes res = (GC2GS_010_078_GetGuildNormalGiftRes)replyTo(req);
+                res.getReceivedItems().AddRange(_takeGifts(c, account, g => !g.rare && g.id == id));
+                c.send(res);
+            });
+            answer(10, 80, (c, req, account) =>
+            {
+                GC2GS_010_080_GetGuildNormalGiftOneKeyRes res = (GC2GS_010_080_GetGuildNormalGiftOneKeyRes)replyTo(req);
+                res.getReceivedItems().AddRange(_takeGifts(c, account, g => !g.rare));
+                c.send(res);
+            });
+            _clearGifts(72, (req, g) => g.rare && g.id == req.read<GC2GS_010_072_RemoveGuildBuyItemGift>().getId());
+            _clearGifts(74, (req, g) => g.rare);
+            _clearGifts(79, (req, g) => !g.rare && g.id == req.read<GC2GS_010_079_RemoveGuildNormalGift>().getId());
+            _clearGifts(81, (req, g) => !g.rare);
+            answer(10, 75, (c, req, account) =>
+            {
+                GC2GS_010_075_JudgeGuildBuyItemGiftRedPointRes res = (GC2GS_010_075_JudgeGuildBuyItemGiftRedPointRes)replyTo(req);
+                res.setRes(account.guildGifts.FindAll(g => g.rare && g.status == 0).Count);
+                c.send(res);
+            });
+            answer(10, 83, (c, req, account) =>
+            {
+                GC2GS_010_083_QueryGuildGiftInfoRes res = (GC2GS_010_083_QueryGuildGiftInfoRes)replyTo(req);
+                res.setGuildGiftLvl(StandInGuild.GIFT_LEVEL);
+                res.setCurGuildGiftExp(account.giftExp);
+                res.setDailyRewardStatus(account.chestTaken);
+                c.send(res);
+            });
+            answer(10, 84, (c, req, account) =>
+            {
+                account.chestTaken = 1;
+                GC2GS_010_084_GetGuildGiftDailyRewardRes res = (GC2GS_010_084_GetGuildGiftDailyRewardRes)replyTo(req);
+                res.getReceivedItems().AddRange(_give(c, account, new[] { StandInAccount.item(StandInShop.REWARD_ITEM, StandInGuild.CHEST_ITEMS) }));
+                c.send(res);
+            });
+        }
+
+        /// <summary> the guild's city _sid, abandoning or not (its state's time left) </summary>
+        private static GC2GS_GuildCityInfo _guildCity(StandInAccount _account, long _sid, bool _abandoning)
+        {
+            GC2GS_GuildCityInfo city = _account.guildCities.Find(g => g.getSid() == _sid);
+            city.setIsAbandon(_abandoning);
+            city.setStateRemain(_abandoning ? StandInGuild.ABANDON_SEC : 0);
+            return city;
+        }
+
+        /// <summary> the lord's donations today (DailyRefreshValueType.GuildDonate) </summary>
+        private static GC2GS_CounterInfo _donations(StandInAccount _account)
+        {
+            GC2GS_CounterInfo record = new GC2GS_CounterInfo();
+            record.setCounterType(StandInGuild.DONATE_COUNTER);
+            record.setCount(_account.guildDonations);
+            return record;
+        }
+
+        /// <summary> the donation goal: its progress, each tier's stage (0 closed, 1 open, 2 taken) </summary>
+        private static GC2GS_GuildGoalInfo _goal(StandInAccount _account)
+        {
+            GC2GS_GuildGoalInfo goal = new GC2GS_GuildGoalInfo();
+            goal.setRefId(StandInGuild.GOAL_ID);
+            goal.setTaskValue(_account.guildDonations);
+            for (int i = 0; i < StandInGuild.GOAL_TIERS.Length; i++)
+                goal.getStage().Add(_account.goalTiersTaken.Contains(i + 1) ? 2 : _account.guildDonations >= StandInGuild.GOAL_TIERS[i] ? 1 : 0);
+            return goal;
+        }
+
+        /// <summary> takes the gifts to take that _which names: their items given, and the gift exp </summary>
+        private static List<GC2GS_ItemInfo> _takeGifts(StandInConnection _c, StandInAccount _account, Predicate<StandInGuildGift> _which)
+        {
+            List<GC2GS_ItemInfo> items = new List<GC2GS_ItemInfo>();
+            foreach (StandInGuildGift gift in _account.guildGifts.FindAll(g => g.status == 0 && _which(g)))
+            {
+                gift.status = 1;
+                items.AddRange(gift.items);
+                _account.giftExp += StandInGuild.GIFT_EXP;
+            }
+            _give(_c, _account, items);
+            return items;
+        }
+
+        /// <summary> 10/_sub clears the taken gifts that _which names </summary>
+        private void _clearGifts(int _sub, Func<StandInRequest, StandInGuildGift, bool> _which)
+        {
+            answer(10, _sub, (c, req, account) =>
+            {
+                account.guildGifts.RemoveAll(g => g.status == 1 && _which(req, g));
+                c.send(replyTo(req));
+            });
         }
     }
 }

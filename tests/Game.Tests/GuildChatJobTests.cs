@@ -501,5 +501,162 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
         }
+
+        // ---- the guild's holdings: its city, donations, daily goal, gifts and chest; another guild's info ----
+
+        // The guild window's city tab lists the guild's city (10/41); the buff tab's row of its science opens the cities
+        // holding it (10/53). As president the city row's popup upgrades it (GUIWndGuildCityUpgrade, 10/49: a level
+        // up), gives it up (10/42: abandoning) and calls that off (10/64: it stays past the time); given up again, it is
+        // gone when the time runs out (10/48).
+        [Fact]
+        public void GuildCities()
+        {
+            _ownGuildWindow();
+            GUIWndGuild.instance.wnd.togCity.isOn = true;
+            _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 1);
+            GUIMonoSubGuildCity tab = GUIWndGuild.instance.wnd.monoGuildCity;
+            long sid = _guilds.guildWorldCityInfoDic.Values.Single().sid;
+            Assert.Equal(StandInGuild.CITY_ID, _guilds.guildWorldCityInfoDic[sid].cityId);
+
+            tab.togBuff.isOn = true;
+            GameStart.press(_row(tab.monoCityBuffContainer, tab.monoCityBuffContainer.itemTemplate).btnClickBuff);
+            _m_start.tickUntil(() => GUIWndGuildCityBuffInfo.instance.isShow && GUIWndGuildCityBuffInfo.instance.wnd.goParent.transform.childCount == 1);
+            Assert.Contains(_guilds.guildInfo.guildName, GUIWndGuildCityBuffInfo.instance.wnd.goParent.GetComponentInChildren<GUIMonoGuildCityBuffInfoItem>(true).txtGuildName.text);
+            GameStart.press(GUIWndGuildCityBuffInfo.instance.wnd.btnClose);
+            tab.togCity.isOn = true;
+
+            GUIMonoGuildCityItem row = _row(tab.monoGuildCityContainer, tab.monoGuildCityContainer.itemTemplate);
+            GameStart.press(row.btnGoUpgrade);
+            GameStart.press(tab.btnUpgrade);
+            _m_start.tickUntil(() => GUIWndGuildCityUpgrade.instance.isShow);
+            GameStart.press(GUIWndGuildCityUpgrade.instance.wnd.btnUpgrade);
+            _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].level == 2);
+            GameStart.press(GUIWndGuildCityUpgrade.instance.wnd.btnClose);
+
+            // the row's popup button _button (shown as the city's state asks), confirmed
+            void confirmed(UnityEngine.GameObject _button)
+            {
+                GameStart.press(row.btnGoUpgrade);
+                Assert.True(_button.activeSelf);
+                GameStart.press(_button);
+                _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+                GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            }
+            confirmed(tab.btnGiveUp);
+            _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].isAbandoning);
+            confirmed(tab.btnCancelGiveUp);
+            _m_start.tickUntil(() => !_guilds.guildWorldCityInfoDic[sid].isAbandoning);
+            _m_start.ticks(30 * StandInGuild.ABANDON_SEC + 15);
+            Assert.Single(_guilds.guildWorldCityInfoDic);
+            confirmed(tab.btnGiveUp);
+            _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 0);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+        }
+
+        // The info tab's donate window: the normal donation (10/54) adds the GuildDonate row's exp and prosperity to the
+        // guild and its contribution to the lord, gives its reward items (100/2) and counts the donation (100/24), after
+        // which a second one is refused ("GuildDonateLimit"). The daily goals window (10/61) shows the donation goal's
+        // first tier open; claiming (10/62) gives its item and marks it taken.
+        [Fact]
+        public void GuildDonateAndDailyGoals()
+        {
+            _ownGuildWindow();
+            int exp = _guilds.guildInfo.guildExperience, prosperity = _guilds.guildInfo.guildProsperity, items = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            int[] normal = StandInGuild.DONATIONS[1];
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildDonate);
+            _m_start.tickUntil(() => GUIWndGuildDonate.instance.isShow);
+            GameStart.press(GUIWndGuildDonate.instance.wnd.btnNormalDonate);
+            _m_start.tickUntil(() => DailyRefreshMgr.instance.GetDailyRefreshValue(DailyRefreshValueType.GuildDonate) == 1);
+            Assert.Equal(new[] { exp + normal[0], prosperity + normal[1], normal[2], items + normal[3] },
+                new[] { _guilds.guildInfo.guildExperience, _guilds.guildInfo.guildProsperity, _guilds.memberInfo.donate, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM) });
+            int from = _m_start.log.Count;
+            GameStart.press(GUIWndGuildDonate.instance.wnd.btnNormalDonate);
+            Assert.True(_m_start.tipShown("GuildDonateLimit", from));
+            GameStart.press(GUIWndGuildDonate.instance.wnd.btnClose);
+
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildTask);
+            _m_start.tickUntil(() => GUIWndGuildDailyGoals.instance.isShow && _guilds.guildTaskDic[StandInGuild.GOAL_ID].rewardState[0] == (int)GoalsStatus.Open);
+            GUIMonoGuildDailyGoalsContainer goals = GUIWndGuildDailyGoals.instance.wnd.GuildDailyGoalsContainerMono;
+            GUIMonoGuildDailyGoalsItem goal = _row(goals, goals.itemTemplate);
+            Assert.True(goal.btnRewardOpen[0].gameObject.activeSelf);
+            GameStart.press(GUIWndGuildDailyGoals.instance.wnd.btnGetRereward);
+            _m_start.tickUntil(() => _guilds.guildTaskDic[StandInGuild.GOAL_ID].rewardState[0] == (int)GoalsStatus.Received);
+            Assert.True(goal.btnRewardOpened[0].gameObject.activeSelf);
+            Assert.Equal(items + normal[3] + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndGuildDailyGoals.instance.wnd.btnClose);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+        }
+
+        // The other player's chat line names his guild: his player view's guild button asks its info (10/69); the window
+        // shows "Iron Gate" with its member and, the lord being in no guild, its apply (or cancel, once applied) button.
+        [Fact]
+        public void AnotherGuildsInfo()
+        {
+            _leaveGuild();
+            GUIWndPlayerInfoView.instance.showWnd(null);
+            GUIWndPlayerInfoView.instance.InitInfo(_chats().Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID).playerInfo);
+            GameStart.press(GUIWndPlayerInfoView.instance.wnd.btnViewBaseInfo);
+            _m_start.tickUntil(() => GUIWndGuildBaseInfo.instance.isShow);
+            GUIMonoGuildBaseInfo info = GUIWndGuildBaseInfo.instance.wnd;
+            Assert.Equal("[IRG]" + StandInSocial.APPLY_GUILD_NAME, info.txtGuildName.text);
+            Assert.StartsWith("1/", info.txtGuildMembers.text);
+            Assert.NotEqual(info.btnApply.activeSelf, info.btnCancelApp.activeSelf);
+            Assert.False(info.btnJoin.activeSelf);
+            GameStart.press(info.btnClose);
+            GUIWndPlayerInfoView.instance.hideWnd();
+        }
+
+        // The info tab's gift window (10/83, 10/70 and the push 10/77) at the gift level 1: its chest (10/84) gives the
+        // level's daily items; the rare gift's row takes it (10/71: its item and the gift exp) and clears it (10/72);
+        // the normal tab's one-key take (10/80, the Vip row allowing it) and clear (10/81) do so for the normal gift.
+        // Opened again, the window shows the chest taken, the exp of both gifts and no gift.
+        [Fact]
+        public void GuildGiftsAndChest()
+        {
+            _ownGuildWindow();
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGift);
+            _m_start.tickUntil(() => GUIWndGuildGift.instance.isShow && _guilds.guildGiftDic.Count == 1 && _guilds.guildGiftNormalDic.Count == 1);
+            GUIMonoGuildGift gifts = GUIWndGuildGift.instance.wnd;
+            Assert.Equal(StandInGuild.GIFT_LEVEL.ToString(), gifts.txtLevel.text);
+            int items = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            GameStart.press(gifts.btnChest);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM) == items + StandInGuild.CHEST_ITEMS);
+
+            gifts.togRare.isOn = true;
+            _m_start.tickUntil(() => _row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate) != null);
+            GameStart.press(_row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate).btnReceive);
+            _m_start.tickUntil(() => _guilds.guildGiftDic.Values.Single().state == GuildGiftState.Recieved && _row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate) != null);
+            GameStart.press(_row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate).btnClear);
+            _m_start.tickUntil(() => _guilds.guildGiftDic.Count == 0);
+            gifts.togNormal.isOn = true;
+            GameStart.press(gifts.btnOneKeyReceive);
+            _m_start.tickUntil(() => _guilds.guildGiftNormalDic.Values.Single().state == GuildGiftState.Recieved);
+            GameStart.press(gifts.btnOneKeyDel);
+            _m_start.tickUntil(() => _guilds.guildGiftNormalDic.Count == 0);
+            Assert.Equal(items + StandInGuild.CHEST_ITEMS + 2, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(gifts.btnClose);
+
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGift);
+            _m_start.tickUntil(() => GUIWndGuildGift.instance.isShow && _guilds.curGuildGiftExp == 2 * StandInGuild.GIFT_EXP);
+            Assert.Equal(1, _guilds.giftDailyRewardStatus);
+            Assert.Empty(_guilds.guildGiftDic);
+            GameStart.press(gifts.btnClose);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+        }
+
+        /// <summary> the guild window of the lord's own guild </summary>
+        private void _ownGuildWindow()
+        {
+            _ownGuild();
+            GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+            _m_start.tickUntil(() => GUIWndGuild.instance.isShow);
+        }
+
+        /// <summary> the one row a list (_list, of item template _template) holds, or shows of the slots a grid holds (null while none) </summary>
+        private static T _row<T>(UnityEngine.Component _list, T _template) where T : UnityEngine.Component
+        {
+            T[] rows = _list.GetComponentsInChildren<T>(true).Where(r => r != _template).ToArray();
+            return rows.Length > 1 ? rows.SingleOrDefault(r => r.gameObject.activeSelf) : rows.SingleOrDefault();
+        }
     }
 }
