@@ -135,7 +135,10 @@ namespace StandInServers
                 GC2GS_003_005_CancelBldgUpRes res = (GC2GS_003_005_CancelBldgUpRes)replyTo(req);
                 lock (account.buildingTimers)
                     account.buildingTimers.Remove(res.getId());
-                res.setLevel(account.building(res.getId()).getLevel());
+                GC2GS_BldgInfo b = account.building(res.getId());
+                // the client ends an upgrade only through its timer: at 0, before the answer
+                c.send(_upgradeTimer(b, 0));
+                res.setLevel(b.getLevel());
                 c.send(res);
                 c.send(_resources(account));
             });
@@ -178,14 +181,7 @@ namespace StandInServers
         /// <summary> a timed upgrade with _seconds left: the 100/28 timer now, 100/1 (level + 1) when it runs out </summary>
         private void _startUpgrade(StandInConnection _c, StandInAccount _account, GC2GS_BldgInfo _b, int _seconds)
         {
-            GC2GS_TimerInfo timer = new GC2GS_TimerInfo();
-            timer.setTimerType((int)SLGGame.TimerTypeEnum.BLDG_UPGRADE);
-            timer.setObjectId(_b.getId());
-            timer.setRemainSec(_seconds);
-            timer.setTotalTm(StandInCity.upgradeSeconds(_b.getBldgItemId()));
-            GC2GS_100_028_TimerInfoNoticeRes push = new GC2GS_100_028_TimerInfoNoticeRes();
-            push.setTimerInfo(timer);
-            _c.send(push);
+            _c.send(_upgradeTimer(_b, _seconds));
             Action end = () =>
             {
                 _b.setLevel(_b.getLevel() + 1);
@@ -198,6 +194,19 @@ namespace StandInServers
             lock (_account.buildingTimers)
                 _account.buildingTimers[_b.getId()] = (at, end);
             later(_seconds * 1000, () => _endUpgradeNow(_account, _b.getId(), at));
+        }
+
+        /// <summary> 100/28: the building's upgrade timer with _seconds left </summary>
+        private static GC2GS_100_028_TimerInfoNoticeRes _upgradeTimer(GC2GS_BldgInfo _b, int _seconds)
+        {
+            GC2GS_TimerInfo timer = new GC2GS_TimerInfo();
+            timer.setTimerType((int)SLGGame.TimerTypeEnum.BLDG_UPGRADE);
+            timer.setObjectId(_b.getId());
+            timer.setRemainSec(_seconds);
+            timer.setTotalTm(StandInCity.upgradeSeconds(_b.getBldgItemId()));
+            GC2GS_100_028_TimerInfoNoticeRes push = new GC2GS_100_028_TimerInfoNoticeRes();
+            push.setTimerInfo(timer);
+            return push;
         }
 
         /// <summary> ends the building's running upgrade, if it still runs and ends by _due </summary>

@@ -111,7 +111,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", sawmill.BuildingUid));
         }
 
-        // Cancel of a running upgrade in the building list (the main window's building button), its confirm, 3/5.
+        // Cancel of a running upgrade in the building list (the main window's building button), its confirm, 3/5: the
+        // upgrade's timer at 0 ends it in the model.
         [Fact]
         public void CancelStopsTheUpgrade()
         {
@@ -129,6 +130,7 @@ namespace Game.Tests
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             _m_start.tickUntil(() => !CityBuildModel.instance.upgradeQueue.Contains(mine));
             Assert.Equal(1, mine.Level);
+            Assert.False(mine.IsUpgrade);
             GameStart.press(GuiWndBuildingList.instance.wnd.closeBtn);
         }
 
