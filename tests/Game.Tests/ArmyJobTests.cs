@@ -236,7 +236,8 @@ namespace Game.Tests
         }
 
         // the hero's team garrisons the wall, then leaves it: the team's window as the wall's own-defence item opens it, its
-        // garrison button (13/6, then 100/37 the team on the wall), its retreat button (13/7, then 100/37 none)
+        // garrison button (13/6, then 100/37 the team on the wall), its retreat button (13/7, then 100/37 none); the same from the
+        // team window and from the arrange window
         [Fact]
         public void GarrisonTheWall()
         {
@@ -267,6 +268,18 @@ namespace Game.Tests
             _m_start.tickUntil(() => _m_start.tipShown("CancelGarrisonSucceed", from));
             Assert.True(edit.wnd.btnGarrison.activeSelf && !edit.wnd.btnRetreat.activeSelf);
             GameStart.press(edit.wnd.btnClosed);
+
+            // the arrange window (the main window's home button, 5/30 the marches), the first team chosen: garrison and withdraw
+            GameStart.press(GUIWndMain.instance.wnd.btnHome);
+            _m_start.tickUntil(() => GUIWndTeamArrange.instance.isShow);
+            GameStart.press(GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE].btnSelected);
+            from = _m_start.log.Count;
+            GameStart.press(GUIWndTeamArrange.instance.wnd.btnGarrison);
+            _m_start.tickUntil(() => _m_start.tipShown("GarrisonSucceed", from) && BattleTeamMgr.instance.GetGarrisonIndex() == StandInStartingCity.TEAM_TYPE);
+            GameStart.press(GUIWndTeamArrange.instance.wnd.btnWithdrawGarrison);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => _m_start.tipShown("CancelGarrisonSucceed", from) && BattleTeamMgr.instance.GetGarrisonIndex() == -1);
+            GameStart.press(GUIWndTeamArrange.instance.wnd.btnClosed);
         }
 
         // a team with no hero is refused the wall by the garrison's check ("TeamNoHero"), nothing sent
