@@ -1,7 +1,8 @@
 // Mail, the lord and items: the items of the account's bag and mails (Item; the speed-up's SpeedUp row, the bundle's
 // ResBundle row), the diamonds and resources as their types' ids name them (Item 1-6: the move's confirm and other
 // readers count Item 1, a bought bundle shows its resource so), the war report of a won fight with a monster (BattleReport, the kind the report mail names), the lord's second portrait
-// (MasterIconDoc) and the diamonds a rename costs once the first is used (General.RePlayerName).
+// (MasterIconDoc), the diamonds a rename costs once the first is used (General.RePlayerName) and the leaderboard rows'
+// badges and backgrounds (General.RankIcon1-3, RankBg0-4).
 
 namespace DataMaker
 {
@@ -45,6 +46,15 @@ namespace DataMaker
                 // the frame and background of a green item's icon (the items above, the portraits' items)
                 General.AddItemFrameGreen(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
                 General.AddItemBgGreen(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                // the leaderboard rows' badges of the first three and backgrounds (the lord's own, the first three, the rest)
+                General.AddRankIcon1(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                General.AddRankIcon2(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                General.AddRankIcon3(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                General.AddRankBg0(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                General.AddRankBg1(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                General.AddRankBg2(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                General.AddRankBg3(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                General.AddRankBg4(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
             });
         }
 

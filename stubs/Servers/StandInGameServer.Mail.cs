@@ -13,8 +13,10 @@ using GC2GS;
 using GC2GS.p001_BasicOp;
 using GC2GS.p002_FightOp;
 using GC2GS.p006_ItemOp;
+using GC2GS.p007_OtherOp;
 using GC2GS.p011_InteractionOp;
 using GC2GS.p011_MailOp;
+using GC2GS.p013_MainCityOp;
 using GC2GS.p100_NoticeOp;
 using SLGBattle;
 using SLGGame.RefData;
@@ -47,8 +49,68 @@ namespace StandInServers
         public const long BATTLE_SEED = 42;
     }
 
+    /// <summary> the lord's power and the other lords he meets (the Social part's 900001, the world map's 999) </summary>
+    public static class StandInLord
+    {
+        /// <summary> the power of a building's level, of a level of research (a science, siege engine, astrology skill or
+        /// talent), of a soldier, of a hero's level and of an equip </summary>
+        public const int BUILDING_POWER = 100, RESEARCH_POWER = 50, SOLDIER_POWER = 2, HERO_POWER = 200, EQUIP_POWER = 100;
+        /// <summary> the level and power of the other lords (900001 has this power, 999 a fifth of it) </summary>
+        public const int OTHER_LEVEL = 5;
+        public const long OTHER_POWER = 5000;
+        /// <summary> MilitaryRankDoc key of every lord </summary>
+        public const int MILITARY_RANK = 1;
+        /// <summary> RankSystemType of the players' leaderboards: fight power, strength (building and science), military power </summary>
+        public const int RANK_FIGHT_POWER = 1, RANK_STRENGTH = 2, RANK_MILITARY = 3;
+    }
+
     public sealed partial class StandInAccount
     {
+        /// <summary> the lord's portrait and his highest power yet (13/8) </summary>
+        public int icon = StandInStartingCity.ICON_ID;
+        public long maxPower;
+
+        /// <summary> the lord's power of each kind, by StrengthType: 0 the total, then buildings, sciences, siege engines,
+        /// astrology, soldiers, talents, heroes, equips, artifacts </summary>
+        public long[] power()
+        {
+            long[] p = new long[10];
+            lock (buildings)
+                foreach (GC2GS_BldgInfo b in buildings)
+                    p[1] += b.getLevel() * StandInLord.BUILDING_POWER;
+            // a research key's level is its last two digits
+            foreach (int s in sciences)
+                p[2] += s % 100 * StandInLord.RESEARCH_POWER;
+            foreach (int a in apparatuses)
+                p[3] += a % 100 * StandInLord.RESEARCH_POWER;
+            foreach (int a in astrologySkills)
+                p[4] += a % 100 * StandInLord.RESEARCH_POWER;
+            foreach (int n in soldiers.Values)
+                p[5] += n * StandInLord.SOLDIER_POWER;
+            foreach (GC2GS_ActorInfo h in heroes)
+                p[7] += h.getLevel() * StandInLord.HERO_POWER;
+            p[8] = equips.Count * StandInLord.EQUIP_POWER;
+            for (int i = 1; i < p.Length; i++)
+                p[0] += p[i];
+            return p;
+        }
+
+        /// <summary> the lord of _uid as a leaderboard row: this lord or another one, his guild, his power as its value </summary>
+        public GC2GS_PlayerRankInfo lord(long _uid)
+        {
+            GC2GS_PlayerRankInfo l = new GC2GS_PlayerRankInfo();
+            l.setUid(_uid);
+            l.setIcon(_uid == uid ? icon : StandInStartingCity.ICON_ID);
+            l.setName(_uid == uid ? name : _uid == StandInSocial.OTHER_PLAYER_UID ? StandInSocial.OTHER_PLAYER_NAME : "Lord" + _uid);
+            l.setLevel(_uid == uid ? level : StandInLord.OTHER_LEVEL);
+            l.setValue(_uid == uid ? power()[0] : _uid == StandInSocial.OTHER_PLAYER_UID ? StandInLord.OTHER_POWER : StandInLord.OTHER_POWER / 5);
+            GC2GS_GuildBase g = _uid == uid ? guild : listedGuilds.Find(x => x.getPresidentUid() == _uid);
+            l.setGuildId(g == null ? 0 : g.getGuildId());
+            l.setGuildCode(g == null ? string.Empty : g.getGuildCode());
+            l.setGuildName(g == null ? string.Empty : g.getGuildName());
+            return l;
+        }
+
         public readonly List<GC2GS_MailInfo> mails = new List<GC2GS_MailInfo>();
         /// <summary> the report mail's content (11/8) and its battle's id and record (2/3) </summary>
         public byte[] reportContent;
@@ -222,6 +284,79 @@ namespace StandInServers
                 GC2GS_001_012_UserNameRes r = (GC2GS_001_012_UserNameRes)replyTo(req);
                 account.name = r.getNewName();
                 r.setRenameTimes(++account.renameTimes);
+                c.send(r);
+            });
+            answer(13, 8, (c, req, account) =>
+            {
+                GC2GS_013_008_StrengthScoreListRes r = (GC2GS_013_008_StrengthScoreListRes)replyTo(req);
+                long[] power = account.power();
+                account.maxPower = Math.Max(account.maxPower, power[0]);
+                r.setMaxPower(account.maxPower);
+                for (int i = 0; i < power.Length; i++)
+                {
+                    GC2GS_StrengthScoreInfo score = new GC2GS_StrengthScoreInfo();
+                    score.setStrengthType(i);
+                    score.setScore(power[i]);
+                    r.getStrengthScoreInfo().Add(score);
+                }
+                c.send(r);
+            });
+            answer(1, 6, (c, req, account) =>
+            {
+                GC2GS_001_006_GetOtherBaseInfoRes r = (GC2GS_001_006_GetOtherBaseInfoRes)replyTo(req);
+                GC2GS_PlayerRankInfo lord = account.lord(req.read<GC2GS_001_006_GetOtherBaseInfo>().getOtherid());
+                r.setUid(lord.getUid());
+                r.setName(lord.getName());
+                r.setLevel(lord.getLevel());
+                r.setVipLevel(StandInStartingCity.VIP_LEVEL);
+                r.setIcon(lord.getIcon());
+                r.setPower((int)lord.getValue());
+                r.setGuildId(lord.getGuildId());
+                r.setGuildCode(lord.getGuildCode());
+                r.setGuildName(lord.getGuildName());
+                r.setMilitaryRank(StandInLord.MILITARY_RANK);
+                c.send(r);
+            });
+            // the leaderboards: the lord and the other lords by the figure asked; the lord's guild and the listed ones by
+            // their president's power
+            answer(7, 4, (c, req, account) =>
+            {
+                GC2GS_007_004_PlayerRankRes r = (GC2GS_007_004_PlayerRankRes)replyTo(req);
+                long[] power = account.power();
+                List<GC2GS_PlayerRankInfo> rows = new List<GC2GS_PlayerRankInfo>();
+                foreach (long uid in new[] { account.uid, StandInSocial.OTHER_PLAYER_UID, StandInWorldMap.OTHER_UID })
+                    rows.Add(account.lord(uid));
+                rows[0].setValue(r.getRankType() == StandInLord.RANK_STRENGTH ? power[1] + power[2]
+                    : r.getRankType() == StandInLord.RANK_MILITARY ? power[3] + power[4] + power[5] : power[0]);
+                rows.Sort((x, y) => y.getValue().CompareTo(x.getValue()));
+                for (int i = 0; i < rows.Count; i++)
+                    rows[i].setRank(i + 1);
+                r.setOwnerRank(rows.Find(l => l.getUid() == account.uid).getRank());
+                r.getRecordList().AddRange(rows);
+                c.send(r);
+            });
+            answer(7, 5, (c, req, account) =>
+            {
+                GC2GS_007_005_GuildRankRes r = (GC2GS_007_005_GuildRankRes)replyTo(req);
+                List<GC2GS_GuildBase> guilds = new List<GC2GS_GuildBase>(account.listedGuilds);
+                if (account.guild != null && !guilds.Exists(g => g.getGuildId() == account.guild.getGuildId()))
+                    guilds.Add(account.guild);
+                List<GC2GS_GuildRankInfo> rows = guilds.ConvertAll(g =>
+                {
+                    GC2GS_GuildRankInfo row = new GC2GS_GuildRankInfo();
+                    row.setGuildId(g.getGuildId());
+                    row.setGuildCode(g.getGuildCode());
+                    row.setGuildName(g.getGuildName());
+                    row.setFlagInfo(g.getFlagInfo());
+                    row.setLevel(g.getGuildLevel());
+                    row.setValue(account.lord(g.getPresidentUid()).getValue());
+                    return row;
+                });
+                rows.Sort((x, y) => y.getValue().CompareTo(x.getValue()));
+                for (int i = 0; i < rows.Count; i++)
+                    rows[i].setRank(i + 1);
+                r.setOwnerRank(account.guild == null ? 0 : rows.Find(g => g.getGuildId() == account.guild.getGuildId()).getRank());
+                r.getRecordList().AddRange(rows);
                 c.send(r);
             });
             // the used items leave the bag; what they hold is given and listed in the answer

@@ -140,8 +140,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
         }
 
-        // The lord window shows the lord's name, level and exp (PlayerExp); its power window lists the
-        // power of each kind (13/8).
+        // The lord window shows the lord's name, level and exp (PlayerExp) and his power (13/8: the total of the
+        // account's buildings, research, soldiers, heroes, and the top power); its power window lists the power of each kind.
         [Fact]
         public void TheLordsProfileAndPowerShow()
         {
@@ -149,6 +149,11 @@ namespace Game.Tests
             GUIMonoPlayerInfoDetail detail = GUIWndPlayerInfoDetail.instance.wnd;
             Assert.Equal(CharacterMgr.instance.PlayerName, detail.playerInfoItem.nameTxt.text);
             Assert.Equal(CharacterMgr.instance.PlayerLevel.ToString(), detail.playerInfoItem.expLevelTxt.text);
+            _m_start.tickUntil(() => StrengthMgr.instance.GetTotalPoint() > 0);
+            Assert.Equal(StrengthMgr.instance.GetTotalPoint().ToString(), detail.iteriorItem.strengthTxt.text);
+            Assert.Equal(StrengthMgr.instance.GetTotalPoint(), StrengthMgr.instance.GetBuildPoint() + StrengthMgr.instance.GetSciencePoint()
+                + StrengthMgr.instance.GetBattlePoint() + StrengthMgr.instance.GetLordPoint() + StrengthMgr.instance.GetHeroPoint());
+            Assert.True(CharacterMgr.instance.TopPower >= StrengthMgr.instance.GetTotalPoint());
 
             GameStart.press(detail.iteriorItem.strengthBtn);
             _m_start.tickUntil(() => GUIWndPlayerStrengthPoint.instance.isShow);
@@ -156,6 +161,33 @@ namespace Game.Tests
             Assert.NotEmpty(GUIWndPlayerStrengthPoint.instance.wnd.PlayerStrengthPointContainerMono.itemContainer.GetComponentsInChildren<GUIMonoPlayerStrengthPointItem>(true));
             GUIWndPlayerStrengthPoint.instance.hideWnd();
             GameStart.press(detail.closeBtn);
+        }
+
+        // The leaderboards from the lord window's rank button: the players' (7/4) list the lord at his place among the other
+        // lords; a row's view button opens that lord's info (1/6: his name and power); the guilds' tab (7/5) lists the guilds.
+        [Fact]
+        public void TheLeaderboardsListTheLordsAndAnotherLordIsViewed()
+        {
+            _openLord();
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.rankBtn);
+            GUIWndLeaderBoard board = SLGBasicUIWnd<GUIWndLeaderBoard, GUIMonoLeaderBoard>.instance;
+            System.Func<string, GUIMonoLeaderBoardItem> row = _name => System.Array.Find(board.wnd.GetComponentsInChildren<GUIMonoLeaderBoardItem>(true),
+                r => r.txtName.text.Contains(_name));
+            _m_start.tickUntil(() => board.isShow && row(CharacterMgr.instance.PlayerName) != null && row(StandInSocial.OTHER_PLAYER_NAME) != null);
+            // the lord's power is between the other two lords'
+            Assert.Equal(2, board.CurRank);
+
+            GameStart.press(row(StandInSocial.OTHER_PLAYER_NAME).btnView);
+            GUIWndPlayerInfoView view = SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance;
+            _m_start.tickUntil(() => view.isShow);
+            Assert.Contains(StandInSocial.OTHER_PLAYER_NAME, view.wnd.txtPlayerName.text);
+            Assert.Equal(StandInLord.OTHER_POWER.ToString(), view.wnd.txtPower.text);
+            view.hideWnd();
+
+            board.wnd.tgGuild.isOn = true;
+            _m_start.tickUntil(() => row(StandInSocial.FREE_GUILD_NAME) != null && row(StandInSocial.APPLY_GUILD_NAME) != null);
+            board.hideWnd();
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
 
         // From a typed name that passed the check (7/2, LordWindowTests): the account has renamed once, so the
