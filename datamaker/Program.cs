@@ -85,6 +85,7 @@ namespace DataMaker
                 vipBuildingQueueNum: 1,
                 vipScienceQueueNum: 1,
                 vipEnergyLimit: 100,
+                vipWarTokenLimit: StandInLord.WAR_TOKEN_LIMIT,
                 vipMarketRefreshTimes: 3,
                 // a march's speed-ups
                 vipMarchSpeedUpTimes: 1,

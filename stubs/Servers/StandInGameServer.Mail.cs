@@ -60,15 +60,23 @@ namespace StandInServers
         public const long OTHER_POWER = 5000;
         /// <summary> MilitaryRankDoc key of every lord </summary>
         public const int MILITARY_RANK = 1;
+        /// <summary> the war tokens the VIP level holds at most (its Vip row), which a buy fills </summary>
+        public const int WAR_TOKEN_LIMIT = 20;
+        /// <summary> the days of the lord's login streak (the daily login's 7/8) </summary>
+        public const int LOGIN_DAYS = 3;
         /// <summary> RankSystemType of the players' leaderboards: fight power, strength (building and science), military power </summary>
         public const int RANK_FIGHT_POWER = 1, RANK_STRENGTH = 2, RANK_MILITARY = 3;
     }
 
     public sealed partial class StandInAccount
     {
-        /// <summary> the lord's portrait and his highest power yet (13/8) </summary>
+        /// <summary> the lord's portrait (13/5), his highest power yet (13/8) and his tutorial's progress (1/9) </summary>
         public int icon = StandInStartingCity.ICON_ID;
         public long maxPower;
+        public string guideInfo = string.Empty;
+        /// <summary> the lord's war tokens; the daily login's window was shown today (its own 7/8) </summary>
+        public int warTokens;
+        public bool dailyLoginShown;
 
         /// <summary> the lord's power of each kind, by StrengthType: 0 the total, then buildings, sciences, siege engines,
         /// astrology, soldiers, talents, heroes, equips, artifacts </summary>
@@ -286,6 +294,51 @@ namespace StandInServers
                 r.setRenameTimes(++account.renameTimes);
                 c.send(r);
             });
+            // kept for the next 1/2 (and 1/11): the portrait, the tutorial's progress; 1/13 the server of the login
+            answer(13, 5, (c, req, account) =>
+            {
+                GC2GS_013_005_ChangeIconRes r = (GC2GS_013_005_ChangeIconRes)replyTo(req);
+                account.icon = r.getIconId();
+                c.send(r);
+            });
+            answer(1, 9, (c, req, account) =>
+            {
+                account.guideInfo = req.read<GC2GS_001_009_SetGuideInfo>().getInfo();
+                c.send(replyTo(req));
+            });
+            answer(1, 11, (c, req, account) =>
+            {
+                GC2GS_001_011_GetGuideInfoRes r = (GC2GS_001_011_GetGuideInfoRes)replyTo(req);
+                r.setInfo(account.guideInfo);
+                c.send(r);
+            });
+            answer(1, 13, (c, req, account) =>
+            {
+                GC2GS_001_013_GetServerInfoRes r = (GC2GS_001_013_GetServerInfoRes)replyTo(req);
+                r.setServerId(StandInStartingCity.SERVER_ID);
+                c.send(r);
+            });
+            // war tokens bought at once: filled to the VIP limit, the new total pushed before the answer
+            answer(7, 7, (c, req, account) =>
+            {
+                account.warTokens = StandInLord.WAR_TOKEN_LIMIT;
+                GC2GS_100_015_WarTokenNotice push = new GC2GS_100_015_WarTokenNotice();
+                push.setQuanity(account.warTokens);
+                c.send(push);
+                c.send(replyTo(req));
+            });
+            // the daily login: pushed after the user info (which sets the day's hint as given) until the day's window was
+            // shown; the window's own 7/8 marks it shown
+            afterUserInfo((c, account) =>
+            {
+                if (!account.dailyLoginShown)
+                    c.send(_loginDay(false));
+            });
+            answer(7, 8, (c, req, account) =>
+            {
+                account.dailyLoginShown = true;
+                c.send(_loginDay(true));
+            });
             answer(13, 8, (c, req, account) =>
             {
                 GC2GS_013_008_StrengthScoreListRes r = (GC2GS_013_008_StrengthScoreListRes)replyTo(req);
@@ -379,6 +432,15 @@ namespace StandInServers
                 _give(c, account, _contents(bought.getItemId(), bought.getQuanity()));
                 c.send(replyTo(req));
             });
+        }
+
+        /// <summary> 7/8: the day of the lord's login streak, and whether the day's window was shown </summary>
+        private static GC2GS_007_008_ContinueousLoginDayRes _loginDay(bool _shown)
+        {
+            GC2GS_007_008_ContinueousLoginDayRes day = new GC2GS_007_008_ContinueousLoginDayRes();
+            day.setDay(StandInLord.LOGIN_DAYS);
+            day.setIsHintDailyLogIn(_shown);
+            return day;
         }
 
         /// <summary> what _count of item _id hold (StandInMail.CONTENTS; nothing for an item that holds nothing) </summary>

@@ -33,6 +33,8 @@ namespace StandInServers
         public const int ICON_ID = 1;
         /// <summary> Vip key of the starting VIP level (a key of 0 is a default value the table builder leaves unwritten) </summary>
         public const int VIP_LEVEL = 1;
+        /// <summary> the account's server (1/2, 1/13, the PHP login's) </summary>
+        public const int SERVER_ID = 1;
         public const int CITY_POS_X = 100;
         public const int CITY_POS_Y = 100;
         /// <summary> the first area of the city map, unlocked (unlock stage 2) </summary>
@@ -370,7 +372,7 @@ namespace StandInServers
             GC2GS_001_002_GetMyUserInfoRes res = new GC2GS_001_002_GetMyUserInfoRes();
             res.setName(_account.name);
             res.setLevel(_account.level);
-            res.setIconId(StandInStartingCity.ICON_ID);
+            res.setIconId(_account.icon);
             res.setVipLevel(StandInStartingCity.VIP_LEVEL);
             res.setPosX(_account.cityX);
             res.setPosY(_account.cityY);
@@ -380,12 +382,13 @@ namespace StandInServers
             res.setIron(_account.iron);
             res.setGrain(_account.grain);
             res.setEnergy(_account.energy);
+            res.setWarToken(_account.warTokens);
             res.setDiamondBuy(_account.diamonds);
-            res.setServerId(1);
+            res.setServerId(StandInStartingCity.SERVER_ID);
             res.setLastOnlineLv(1);
             res.setLanguageType(0);
             res.setLatestLogoutTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
-            res.setGuideInfo(string.Empty);
+            res.setGuideInfo(_account.guideInfo);
             res.getCityMapList().AddRange(_account.cityAreas);
             res.getBldgList().AddRange(_account.buildings);
             res.getActorList().AddRange(_account.heroes);

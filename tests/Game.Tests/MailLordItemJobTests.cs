@@ -190,6 +190,31 @@ namespace Game.Tests
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
 
+        // War tokens from the top bar's war-token button: the item window's extra item, its buy confirmed (7/7): the
+        // tokens are filled to the VIP limit (100/15).
+        [Fact]
+        public void WarTokensAreBought()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.gUIMonoPlayerInfo.btnAP);
+            _m_start.tickUntil(() => GUIWndItemUse.instance.isShow);
+            GameStart.press(GUIWndItemUse.instance.wnd.monoExtItem.btnBuy);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => CurrencyMgr.instance.WarToken == StandInLord.WAR_TOKEN_LIMIT);
+            GUIWndItemUse.instance.hideWnd();
+        }
+
+        // The daily login: 7/8 pushed after the user info opens its window in the city, whose own 7/8 gives the day
+        // of the streak, the day's window shown.
+        [Fact]
+        public void TheDailyLoginWindowShowsTheDay()
+        {
+            _m_start.tickUntil(() => _m_start.sent("GC2GS_007_008_ContinueousLoginDay").Count > 0 && CharacterMgr.instance.IsHintDailyLogIn);
+            Assert.Equal(StandInLord.LOGIN_DAYS, CharacterMgr.instance.ContinuousLandingNum);
+            if (GUIWndEveryDayLoad.instance.isShow)
+                GameStart.press(GUIWndEveryDayLoad.instance.wnd.btnClose);
+        }
+
         // From a typed name that passed the check (7/2, LordWindowTests): the account has renamed once, so the
         // input shows the cost in diamonds and its confirm asks again; 1/12 names the lord.
         [Fact]
@@ -206,19 +231,39 @@ namespace Game.Tests
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
 
-        // The second portrait is chosen and sent (13/5): the lord's head is it.
+        // The portrait that is not the lord's is chosen and sent (13/5): the lord's head is it (the account keeps it for the
+        // next login: LanguageJobTests).
         [Fact]
         public void TheLordsPortraitIsChanged()
         {
-            _openLord();
+            choosePortrait(_m_start, CharacterMgr.instance.HeadId == StandInMail.SECOND_ICON_ID ? StandInStartingCity.ICON_ID : StandInMail.SECOND_ICON_ID);
+        }
+
+        /// <summary> the portrait _icon chosen in the lord window's portrait window, as the lord's head </summary>
+        internal static void choosePortrait(GameStart _start, int _icon)
+        {
+            GameStart.press(GUIWndMain.instance.wnd.headBtn);
+            _start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.changeIconBtn);
-            _m_start.tickUntil(() => GUIWndPlayerIconSelect.instance.isShow);
+            _start.tickUntil(() => GUIWndPlayerIconSelect.instance.isShow);
             GUIMonoPlayerIconSelectItem[] icons = GUIWndPlayerIconSelect.instance.wnd.GetComponentsInChildren<GUIMonoPlayerIconSelectItem>();
-            // the portraits in the grid's order: the second is not the lord's
-            GameStart.press(icons[1].selBtn);
+            // the portraits in the grid's order, by their keys
+            GameStart.press(icons[_icon - 1].selBtn);
             GameStart.press(GUIWndPlayerIconSelect.instance.wnd.comfirmBtn);
-            _m_start.tickUntil(() => CharacterMgr.instance.HeadId == StandInMail.SECOND_ICON_ID);
+            _start.tickUntil(() => CharacterMgr.instance.HeadId == _icon);
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
+        }
+
+        // The recharge window from the top bar's diamond button asks for the server (1/13): the login's server stays.
+        [Fact]
+        public void TheRechargeWindowKeepsTheLoginsServer()
+        {
+            int answers = _m_start.log.FindAll(l => l.Contains("S -> C: GC2GS_001_013_GetServerInfoRes ")).Count;
+            GameStart.press(GUIWndMain.instance.wnd.gUIMonoPlayerInfo.addDiamondBtn);
+            _m_start.tickUntil(() => GuiWndRechargeGiftBagList.instance.isShow
+                && _m_start.log.FindAll(l => l.Contains("S -> C: GC2GS_001_013_GetServerInfoRes ")).Count > answers);
+            Assert.Equal(StandInStartingCity.SERVER_ID.ToString(), WCGSingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.serverId);
+            GuiWndRechargeGiftBagList.instance.hideWnd();
         }
 
         // The bag shows the account's items; the speed-ups, tapped, are used from its details (6/1) through

@@ -115,10 +115,12 @@ namespace Game.Tests
         public LanguageJobTests(GameStart _start) { _m_start = _start; }
 
         // The settings' language (Chinese, then English again as the start had it): the choice is applied by its
-        // button, sent (1/10), and the game logs in again, reading that language's table, with no exception.
+        // button, sent (1/10), and the game logs in again, reading that language's table, with no exception; the
+        // portrait chosen before (13/5) is the lord's after it.
         [Fact]
         public void ChangingTheLanguageLogsInAgain()
         {
+            MailLordItemJobTests.choosePortrait(_m_start, StandInMail.SECOND_ICON_ID);
             int from = _m_start.log.Count;
             foreach (EWCGLanguage language in new[] { EWCGLanguage.zh_CN, EWCGLanguage.en_US })
             {
@@ -140,6 +142,7 @@ namespace Game.Tests
             }
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("no such table") || l.Contains("[Exception]"));
+            Assert.Equal(StandInMail.SECOND_ICON_ID, CharacterMgr.instance.HeadId);
         }
     }
 }
