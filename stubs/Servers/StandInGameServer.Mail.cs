@@ -12,6 +12,7 @@ using System.Text;
 using GC2GS;
 using GC2GS.p001_BasicOp;
 using GC2GS.p002_FightOp;
+using GC2GS.p003_BldgOp.Extra;
 using GC2GS.p006_ItemOp;
 using GC2GS.p007_OtherOp;
 using GC2GS.p011_InteractionOp;
@@ -64,6 +65,8 @@ namespace StandInServers
         public const int WAR_TOKEN_LIMIT = 20;
         /// <summary> the days of the lord's login streak (the daily login's 7/8) </summary>
         public const int LOGIN_DAYS = 3;
+        /// <summary> the castle's prosperity at the start, its most, and the seconds until it comes back on its own </summary>
+        public const int PROSPERITY = 50, MAX_PROSPERITY = 100, PROSPERITY_SECONDS = 600;
         /// <summary> RankSystemType of the players' leaderboards: fight power, strength (building and science), military power </summary>
         public const int RANK_FIGHT_POWER = 1, RANK_STRENGTH = 2, RANK_MILITARY = 3;
     }
@@ -103,6 +106,17 @@ namespace StandInServers
             return p;
         }
 
+        /// <summary> the castle's feature data: its prosperity of the most, back on its own in _remainTm s </summary>
+        public void castle(int _prosperity, int _remainTm)
+        {
+            GC2GS_Castle_Feature f = new GC2GS_Castle_Feature();
+            f.setProsperity(_prosperity);
+            f.setMaxProsperity(StandInLord.MAX_PROSPERITY);
+            f.setRemainTm(_remainTm);
+            lock (buildings)
+                buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).setFeatureData(f.makePackage());
+        }
+
         /// <summary> the lord of _uid as a leaderboard row: this lord or another one, his guild, his power as its value </summary>
         public GC2GS_PlayerRankInfo lord(long _uid)
         {
@@ -126,6 +140,7 @@ namespace StandInServers
 
         partial void _startMail()
         {
+            castle(StandInLord.PROSPERITY, StandInLord.PROSPERITY_SECONDS);
             diamonds = StandInMail.DIAMONDS;
             items.Add(item(StandInMail.SPEED_UP_ITEM_ID, StandInMail.SPEED_UP_ITEMS));
             items.Add(item(StandInMail.BAG_ITEM_ID, StandInMail.BAG_ITEMS));
@@ -317,6 +332,17 @@ namespace StandInServers
                 GC2GS_001_013_GetServerInfoRes r = (GC2GS_001_013_GetServerInfoRes)replyTo(req);
                 r.setServerId(StandInStartingCity.SERVER_ID);
                 c.send(r);
+            });
+            // prosperity restored: the castle full (kept), pushed (100/20) before the answer
+            answer(13, 1, (c, req, account) =>
+            {
+                account.castle(StandInLord.MAX_PROSPERITY, 0);
+                GC2GS_100_020_ProsperityNoticeRes push = new GC2GS_100_020_ProsperityNoticeRes();
+                push.setProsperity(StandInLord.MAX_PROSPERITY);
+                push.setMaxProsperity(StandInLord.MAX_PROSPERITY);
+                push.setRemainTm(0);
+                c.send(push);
+                c.send(replyTo(req));
             });
             // war tokens bought at once: filled to the VIP limit, the new total pushed before the answer
             answer(7, 7, (c, req, account) =>

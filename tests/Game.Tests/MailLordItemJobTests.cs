@@ -190,6 +190,22 @@ namespace Game.Tests
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
 
+        // Prosperity from the main window's prosperity button: the castle below its most, the buy confirmed (13/1): the
+        // prosperity is full (100/20).
+        [Fact]
+        public void ProsperityIsRestored()
+        {
+            Assert.Equal(StandInLord.MAX_PROSPERITY, ProsperityModel.instance.MaxProsperity);
+            Assert.True(ProsperityModel.instance.CurrentProsperity < StandInLord.MAX_PROSPERITY);
+            GameStart.press(GUIWndMain.instance.wnd.btnProsperity);
+            _m_start.tickUntil(() => GUIWndProsperity.instance.isShow);
+            GameStart.press(GUIWndProsperity.instance.wnd.buyBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => ProsperityModel.instance.CurrentProsperity == StandInLord.MAX_PROSPERITY);
+            GameStart.press(GUIWndProsperity.instance.wnd.closeBtn);
+        }
+
         // War tokens from the top bar's war-token button: the item window's extra item, its buy confirmed (7/7): the
         // tokens are filled to the VIP limit (100/15).
         [Fact]
