@@ -2,7 +2,7 @@
 // ResBundle row), the diamonds and resources as their types' ids name them (Item 1-6: the move's confirm and other
 // readers count Item 1, a bought bundle shows its resource so), the war report of a won fight with a monster (BattleReport, the kind the report mail names), the lord's second portrait
 // (MasterIconDoc), the diamonds a rename costs once the first is used (General.RePlayerName) and the leaderboard rows'
-// badges and backgrounds (General.RankIcon1-3, RankBg0-4).
+// badges and backgrounds (General.RankIcon1-3, RankBg0-4), the lord's talent (MasterSkillDoc, MasterSkillTypeDoc).
 
 namespace DataMaker
 {
@@ -40,6 +40,18 @@ namespace DataMaker
                 MasterIconDoc.AddMasterIcon(b, StructCommonResource.CreateStructCommonResource(b, 1, 2));
                 return new[] { MasterIconDoc.EndMasterIconDoc(b) };
             });
+            // the lord's talent: its levels 0 to its most, no talent before it
+            _addRows(b =>
+            {
+                var rows = new Offset<MasterSkillDoc>[StandInLord.TALENT_MAX_LEVEL + 1];
+                for (int level = 0; level <= StandInLord.TALENT_MAX_LEVEL; level++)
+                    rows[level] = MasterSkillDoc.CreateMasterSkillDoc(b, id: StandInLord.TALENT_ID * 100 + level, scienceId: StandInLord.TALENT_ID,
+                        scienceLv: level, scienceType: EnumMasterSkillType.Talent);
+                return rows;
+            });
+            _addRows(b => new[] { MasterSkillTypeDoc.CreateMasterSkillTypeDoc(b, id: StandInLord.TALENT_ID, scienceNameOffset: b.CreateString("Talent"),
+                scienceLvLimt: StandInLord.TALENT_MAX_LEVEL, ScienceIconOffset: _resource(b), scienceType: EnumMasterSkillType.Talent,
+                scienceIntroduceOffset: b.CreateString("Talent")) });
             _addGeneral(b => g =>
             {
                 General.AddRePlayerName(g, StandInMail.RENAME_DIAMONDS);

@@ -11,7 +11,8 @@ namespace SLGGame
     {
         private WCGGuiWndSprite icon;
         private bool isGray;
-        private List<GUIWndLordItem> winItemList;
+        /// <summary> made before the base constructor runs _onWndInitDone, which fills it </summary>
+        private List<GUIWndLordItem> winItemList = new List<GUIWndLordItem>();
         private int totalLevel;
     }
 }

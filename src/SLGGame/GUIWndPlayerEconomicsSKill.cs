@@ -10,9 +10,6 @@ namespace SLGGame
     {
         public GUIWndPlayerEconomicsSKill(GUIMonoPlayerEconomicsSKill _wnd) : base(_wnd)
         {
-            // Created in the constructor so that discard can always iterate it, even when init
-            // returned early because there was no mono.
-            winItemList = new List<GUIWndLordItem>();
         }
 
         protected override void _onWndInitDone()

@@ -8,7 +8,8 @@ namespace SLGGame
 
     public partial class GUIWndPlayerStrategySKill
     {
-        private List<GUIWndLordItem> winItemList;
+        /// <summary> made before the base constructor runs _onWndInitDone, which fills it </summary>
+        private List<GUIWndLordItem> winItemList = new List<GUIWndLordItem>();
         private bool isGray;
         private WCGGuiWndSprite icon;
         private int totalLevel;

@@ -7,7 +7,6 @@ namespace SLGGame{
     {
         public GUIWndPlayerStrategySKill(GUIMonoPlayerStrategySKill _wnd) : base(_wnd)
         {
-            winItemList = new List<GUIWndLordItem>();
         }
 
         protected override void _onWndInitDone()

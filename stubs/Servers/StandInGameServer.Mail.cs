@@ -67,6 +67,9 @@ namespace StandInServers
         public const int LOGIN_DAYS = 3;
         /// <summary> the castle's prosperity at the start, its most, and the seconds until it comes back on its own </summary>
         public const int PROSPERITY = 50, MAX_PROSPERITY = 100, PROSPERITY_SECONDS = 600;
+        /// <summary> the lord's talent (MasterSkillTypeDoc key; its MasterSkillDoc rows: key · 100 + level, to its most) in the
+        /// economic pool (13/3's type 1), the points of each pool at the start </summary>
+        public const int TALENT_ID = 12, TALENT_MAX_LEVEL = 2, TALENT_POINTS = 5;
         /// <summary> RankSystemType of the players' leaderboards: fight power, strength (building and science), military power </summary>
         public const int RANK_FIGHT_POWER = 1, RANK_STRENGTH = 2, RANK_MILITARY = 3;
     }
@@ -80,6 +83,9 @@ namespace StandInServers
         /// <summary> the lord's war tokens; the daily login's window was shown today (its own 7/8) </summary>
         public int warTokens;
         public bool dailyLoginShown;
+        /// <summary> the talents learned (their MasterSkillDoc keys) → their pool (1 economic, 2 strategy); each pool's points left </summary>
+        public readonly Dictionary<int, int> talents = new Dictionary<int, int>();
+        public readonly int[] talentPoints = { 0, StandInLord.TALENT_POINTS, StandInLord.TALENT_POINTS };
 
         /// <summary> the lord's power of each kind, by StrengthType: 0 the total, then buildings, sciences, siege engines,
         /// astrology, soldiers, talents, heroes, equips, artifacts </summary>
@@ -98,6 +104,8 @@ namespace StandInServers
                 p[4] += a % 100 * StandInLord.RESEARCH_POWER;
             foreach (int n in soldiers.Values)
                 p[5] += n * StandInLord.SOLDIER_POWER;
+            foreach (int t in talents.Keys)
+                p[6] += t % 100 * StandInLord.RESEARCH_POWER;
             foreach (GC2GS_ActorInfo h in heroes)
                 p[7] += h.getLevel() * StandInLord.HERO_POWER;
             p[8] = equips.Count * StandInLord.EQUIP_POWER;
@@ -331,6 +339,30 @@ namespace StandInServers
             {
                 GC2GS_001_013_GetServerInfoRes r = (GC2GS_001_013_GetServerInfoRes)replyTo(req);
                 r.setServerId(StandInStartingCity.SERVER_ID);
+                c.send(r);
+            });
+            // a talent learned: its next level's row and the pool's points left; a pool reset: its talents at level 0, its
+            // points given back
+            answer(13, 3, (c, req, account) =>
+            {
+                GC2GS_013_003_UpTalentRes r = (GC2GS_013_003_UpTalentRes)replyTo(req);
+                account.talents.Remove(r.getId());
+                account.talents[r.getId() + 1] = r.getType();
+                r.getTalents().Add(r.getId() + 1);
+                r.setCount(--account.talentPoints[r.getType()]);
+                c.send(r);
+            });
+            answer(13, 4, (c, req, account) =>
+            {
+                GC2GS_013_004_ResetTalentRes r = (GC2GS_013_004_ResetTalentRes)replyTo(req);
+                foreach (int t in new List<int>(account.talents.Keys))
+                    if (account.talents[t] == r.getType())
+                    {
+                        account.talentPoints[r.getType()] += t % 100;
+                        account.talents.Remove(t);
+                        r.getTalents().Add(t - t % 100);
+                    }
+                r.setCount(account.talentPoints[r.getType()]);
                 c.send(r);
             });
             // prosperity restored: the castle full (kept), pushed (100/20) before the answer

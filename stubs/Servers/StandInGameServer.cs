@@ -383,6 +383,9 @@ namespace StandInServers
             res.setGrain(_account.grain);
             res.setEnergy(_account.energy);
             res.setWarToken(_account.warTokens);
+            res.getTalents().AddRange(_account.talents.Keys);
+            res.setEconomicPoint(_account.talentPoints[1]);
+            res.setStrategyPoint(_account.talentPoints[2]);
             res.setDiamondBuy(_account.diamonds);
             res.setServerId(StandInStartingCity.SERVER_ID);
             res.setLastOnlineLv(1);

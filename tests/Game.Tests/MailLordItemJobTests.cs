@@ -190,6 +190,30 @@ namespace Game.Tests
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
 
+        // Talents from the lord window's talent button: the economic pool's talent, its upgrade window opened as its
+        // item's button opens it, learned (13/3: level 1, a point spent); the pool reset (13/4): level 0, the point back.
+        [Fact]
+        public void ATalentIsLearnedAndItsPoolReset()
+        {
+            _openLord();
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.talentBtn);
+            GUIWndPlayerSKill skills = SLGBasicUIWnd<GUIWndPlayerSKill, GUIMonoPlayerSKill>.instance;
+            _m_start.tickUntil(() => skills.isShow);
+            GameStart.press(skills.wnd.economicsSKill.monoItemlist[0].enterBtn);
+            _m_start.tickUntil(() => GUIWndPlayerTalentUpgrade.instance.isShow);
+            GameStart.press(GUIWndPlayerTalentUpgrade.instance.wnd.upgradeBtn);
+            System.Func<int> level = () => LordModel.instance.GetScienceItemModelBySciencId(StandInLord.TALENT_ID).RefData.ScienceLv;
+            _m_start.tickUntil(() => level() == 1 && LordModel.instance.IteriorNum == StandInLord.TALENT_POINTS - 1);
+            GameStart.press(GUIWndPlayerTalentUpgrade.instance.wnd.closeBtn);
+
+            GameStart.press(skills.wnd.economicsSKill.resetBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => level() == 0 && LordModel.instance.IteriorNum == StandInLord.TALENT_POINTS);
+            GameStart.press(skills.wnd.closeBtn);
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
+        }
+
         // Prosperity from the main window's prosperity button: the castle below its most, the buy confirmed (13/1): the
         // prosperity is full (100/20).
         [Fact]
