@@ -125,7 +125,8 @@ namespace DataMaker
             return b.SizedByteArray();
         }
 
-        /// <summary> the first area of the city map, the one the starting city unlocks (its terrain: terrain/terrain_1) </summary>
+        /// <summary> the first area of the city map, the one the starting city unlocks (its terrain: terrain/terrain_1), and the
+        /// second, locked (the lord's area unlock) </summary>
         private static byte[] _cityMap()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
@@ -136,7 +137,18 @@ namespace DataMaker
                 mainCtiyLevel: 1,
                 mapTagOffset: b.CreateString("city_" + StandInStartingCity.CITY_AREA_ID),
                 fileNameOffset: StructCommonResource.CreateStructCommonResource(b, 1, 1));
-            VectorOffset rows = CityMap.CreateSortedVectorOfCityMap(b, new[] { area });
+            // the second area, still locked (its camera point: where its unlock button stands)
+            StringOffset name = b.CreateString("Outskirts"), tag = b.CreateString("city_" + StandInLord.LOCKED_AREA_ID);
+            CityMap.StartCityMap(b);
+            CityMap.AddId(b, StandInLord.LOCKED_AREA_ID);
+            CityMap.AddPlayerLevel(b, 1);
+            CityMap.AddName(b, name);
+            CityMap.AddCameraPos(b, StructBulletPos.CreateStructBulletPos(b, 0, 0, 0));
+            CityMap.AddMainCtiyLevel(b, 1);
+            CityMap.AddMapTag(b, tag);
+            CityMap.AddFileName(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
+            Offset<CityMap> locked = CityMap.EndCityMap(b);
+            VectorOffset rows = CityMap.CreateSortedVectorOfCityMap(b, new[] { area, locked });
             CityMapRefData.FinishCityMapRefDataBuffer(b, CityMapRefData.CreateCityMapRefData(b, rows));
             return b.SizedByteArray();
         }

@@ -70,6 +70,8 @@ namespace StandInServers
         /// <summary> the lord's talent (MasterSkillTypeDoc key; its MasterSkillDoc rows: key · 100 + level, to its most) in the
         /// economic pool (13/3's type 1), the points of each pool at the start </summary>
         public const int TALENT_ID = 12, TALENT_MAX_LEVEL = 2, TALENT_POINTS = 5;
+        /// <summary> the city's second area (CityMap key), at stage 0 (CityMapUnlockState.None) at the start </summary>
+        public const int LOCKED_AREA_ID = 2;
         /// <summary> RankSystemType of the players' leaderboards: fight power, strength (building and science), military power </summary>
         public const int RANK_FIGHT_POWER = 1, RANK_STRENGTH = 2, RANK_MILITARY = 3;
     }
@@ -149,6 +151,9 @@ namespace StandInServers
         partial void _startMail()
         {
             castle(StandInLord.PROSPERITY, StandInLord.PROSPERITY_SECONDS);
+            GC2GS_CityMapInfo area = new GC2GS_CityMapInfo();
+            area.setId(StandInLord.LOCKED_AREA_ID);
+            cityAreas.Add(area);
             diamonds = StandInMail.DIAMONDS;
             items.Add(item(StandInMail.SPEED_UP_ITEM_ID, StandInMail.SPEED_UP_ITEMS));
             items.Add(item(StandInMail.BAG_ITEM_ID, StandInMail.BAG_ITEMS));
@@ -373,6 +378,17 @@ namespace StandInServers
                 push.setProsperity(StandInLord.MAX_PROSPERITY);
                 push.setMaxProsperity(StandInLord.MAX_PROSPERITY);
                 push.setRemainTm(0);
+                c.send(push);
+                c.send(replyTo(req));
+            });
+            // an area's stage: kept, pushed (100/34, which alone changes it) before the answer
+            answer(13, 11, (c, req, account) =>
+            {
+                GC2GS_013_011_UpdateArea r = req.read<GC2GS_013_011_UpdateArea>();
+                GC2GS_CityMapInfo area = account.cityAreas.Find(a => a.getId() == r.getAreaId());
+                area.setUnlockStage(r.getUnlockStage());
+                GC2GS_100_034_AreaListNoticeRes push = new GC2GS_100_034_AreaListNoticeRes();
+                push.getCityMapList().Add(area);
                 c.send(push);
                 c.send(replyTo(req));
             });

@@ -123,8 +123,8 @@ namespace UnityEngine
         // {"components": [{"type": "Namespace.Class", "fields": {"field": value}}, ...], "children": [{"name": "Child", "components": [...]}]}.
         // A component's serialized field of a component type the object (or else a child of it, the one of the field's
         // name first) holds refers to it, as the editor sets it; a list of a component type holds the children's
-        // components of that type, in order; an object field, the child of its name; a list of objects, the children of
-        // the child of its name. A toggle group is the group of its children's toggles. A dotted field name ("plain.field")
+        // components of that type, in order; an object field, the child of its name; a list or array of objects, the children
+        // of the child of its name. A toggle group is the group of its children's toggles. A dotted field name ("plain.field")
         // sets a field of the [Serializable] plain class in field plain (made when empty), whose parts are the child named plain's.
         internal static GameObject ReadPrefab(string file, string name)
         {
@@ -185,12 +185,12 @@ namespace UnityEngine
                                     parts.Add(part);
                             f.SetValue(comp, parts);
                         }
-                        else if (f.FieldType == typeof(List<GameObject>) && f.GetValue(comp) == null && go.transform.Find(f.Name) is Transform list)
+                        else if ((f.FieldType == typeof(List<GameObject>) || f.FieldType == typeof(GameObject[])) && f.GetValue(comp) == null && go.transform.Find(f.Name) is Transform list)
                         {
                             var objs = new List<GameObject>();
                             foreach (Transform child in list)
                                 objs.Add(child.gameObject);
-                            f.SetValue(comp, objs);
+                            f.SetValue(comp, f.FieldType.IsArray ? (object)objs.ToArray() : objs);
                         }
             if (go.GetComponent<UI.ToggleGroup>() is UI.ToggleGroup group)
                 foreach (Transform child in go.transform)

@@ -214,6 +214,18 @@ namespace Game.Tests
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
 
+        // The city's locked area: the city view shows the unlock window (WCGGUISceneMain, the city shown), its area's button
+        // sends 13/11 for the fog; 100/34 puts the area in it and the window, with no area left, goes.
+        [Fact]
+        public void ALockedAreaIsUnlocked()
+        {
+            GuiWndCityMapUnlock unlock = SLGBasicUIWnd<GuiWndCityMapUnlock, GuiMonoCityMapUnlock>.instance;
+            unlock.showWnd();
+            _m_start.tickUntil(() => unlock.isShow);
+            GameStart.press(unlock.wnd.unlockBtnList[0]);
+            _m_start.tickUntil(() => CityMapModel.instance.GetMapInfoByMapId(StandInLord.LOCKED_AREA_ID).UnLockState == CityMapUnlockState.Fog && !unlock.isShow);
+        }
+
         // Prosperity from the main window's prosperity button: the castle below its most, the buy confirmed (13/1): the
         // prosperity is full (100/20).
         [Fact]
