@@ -381,6 +381,21 @@ namespace StandInServers
                 c.send(push);
                 c.send(replyTo(req));
             });
+            // a fire put out: its timer at 0 and the fire out (100/49, which alone closes the quench window) before the answer
+            answer(13, 12, (c, req, account) =>
+            {
+                GC2GS_TimerInfo timer = new GC2GS_TimerInfo();
+                timer.setTimerType((int)SLGGame.TimerTypeEnum.CastleFire);
+                lock (account.buildings)
+                    timer.setObjectId(account.buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).getId());
+                GC2GS_100_028_TimerInfoNoticeRes end = new GC2GS_100_028_TimerInfoNoticeRes();
+                end.setTimerInfo(timer);
+                c.send(end);
+                GC2GS_100_049_CastleFireNoticeRes fire = new GC2GS_100_049_CastleFireNoticeRes();
+                fire.setType((int)SLGGame.MainCityIsFireType.OUT);
+                c.send(fire);
+                c.send(replyTo(req));
+            });
             // an area's stage: kept, pushed (100/34, which alone changes it) before the answer
             answer(13, 11, (c, req, account) =>
             {
