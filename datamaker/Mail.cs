@@ -59,14 +59,10 @@ namespace DataMaker
                 General.AddItemFrameGreen(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
                 General.AddItemBgGreen(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
                 // the leaderboard rows' badges of the first three and backgrounds (the lord's own, the first three, the rest)
-                General.AddRankIcon1(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
-                General.AddRankIcon2(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
-                General.AddRankIcon3(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
-                General.AddRankBg0(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
-                General.AddRankBg1(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
-                General.AddRankBg2(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
-                General.AddRankBg3(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
-                General.AddRankBg4(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                foreach (System.Action<FlatBufferBuilder, Offset<StructGuildFlag>> add in new System.Action<FlatBufferBuilder, Offset<StructGuildFlag>>[] {
+                    General.AddRankIcon1, General.AddRankIcon2, General.AddRankIcon3,
+                    General.AddRankBg0, General.AddRankBg1, General.AddRankBg2, General.AddRankBg3, General.AddRankBg4 })
+                    add(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
             });
         }
 

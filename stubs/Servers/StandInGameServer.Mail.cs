@@ -332,7 +332,9 @@ namespace StandInServers
             answer(1, 9, (c, req, account) =>
             {
                 account.guideInfo = req.read<GC2GS_001_009_SetGuideInfo>().getInfo();
-                c.send(replyTo(req));
+                GC2GS_001_009_SetGuideInfoRes r = (GC2GS_001_009_SetGuideInfoRes)replyTo(req);
+                c.send(r);
+                log("reply to " + req + ": " + r.GetType().Name);
             });
             answer(1, 11, (c, req, account) =>
             {
@@ -416,13 +418,9 @@ namespace StandInServers
                 c.send(push);
                 c.send(replyTo(req));
             });
-            // the daily login: pushed after the user info (which sets the day's hint as given) until the day's window was
-            // shown; the window's own 7/8 marks it shown
-            afterUserInfo((c, account) =>
-            {
-                if (!account.dailyLoginShown)
-                    c.send(_loginDay(false));
-            });
+            // the daily login: pushed after the user info (which sets the day's hint as given and the streak 0), the hint
+            // not given until the day's window was shown; the window's own 7/8 marks it shown
+            afterUserInfo((c, account) => c.send(_loginDay(account.dailyLoginShown)));
             answer(7, 8, (c, req, account) =>
             {
                 account.dailyLoginShown = true;
