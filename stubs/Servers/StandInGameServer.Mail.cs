@@ -6,6 +6,10 @@
 // channel (18/2); a shared report is the account's mail (11/13).
 // A new name (1/12) is kept; a used item (6/1) leaves the bag (100/6) and gives what it holds (StandInMail.CONTENTS:
 // resources pushed 100/5, items 100/2), as does an item bought and used at once (6/2).
+// The lord (StandInLord): his power (13/8) from the account, the leaderboards (7/4, 7/5) and another lord's info (1/6) with
+// the other lords; the portrait (13/5), the tutorial's progress (1/9, 1/11) and the talents (13/3, 13/4) kept; the castle's
+// prosperity (13/1, 100/20), a locked area (13/11, 100/34), a fire put out (13/12, 100/49); war tokens (7/7, 100/15); the
+// daily login (7/8, pushed after 1/2); the server (1/13).
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -104,8 +108,9 @@ namespace StandInServers
                 p[3] += a % 100 * StandInLord.RESEARCH_POWER;
             foreach (int a in astrologySkills)
                 p[4] += a % 100 * StandInLord.RESEARCH_POWER;
-            foreach (int n in soldiers.Values)
-                p[5] += n * StandInLord.SOLDIER_POWER;
+            lock (soldiers)
+                foreach (int n in soldiers.Values)
+                    p[5] += n * StandInLord.SOLDIER_POWER;
             foreach (int t in talents.Keys)
                 p[6] += t % 100 * StandInLord.RESEARCH_POWER;
             foreach (GC2GS_ActorInfo h in heroes)
