@@ -1,7 +1,8 @@
 // Mail, the lord and items: the items of the account's bag and mails (Item; the speed-up's SpeedUp row, the bundle's
 // ResBundle row), the diamonds and resources as their types' ids name them (Item 1-6: the move's confirm and other
 // readers count Item 1, a bought bundle shows its resource so), the war report of a won fight with a monster (BattleReport, the kind the report mail names), the lord's second portrait
-// (MasterIconDoc) and the diamonds a rename costs once the first is used (General.RePlayerName).
+// (MasterIconDoc), the diamonds a rename costs once the first is used (General.RePlayerName) and the leaderboard rows'
+// badges and backgrounds (General.RankIcon1-3, RankBg0-4), the lord's talent (MasterSkillDoc, MasterSkillTypeDoc).
 
 namespace DataMaker
 {
@@ -39,12 +40,29 @@ namespace DataMaker
                 MasterIconDoc.AddMasterIcon(b, StructCommonResource.CreateStructCommonResource(b, 1, 2));
                 return new[] { MasterIconDoc.EndMasterIconDoc(b) };
             });
+            // the lord's talent: its levels 0 to its most, no talent before it
+            _addRows(b =>
+            {
+                var rows = new Offset<MasterSkillDoc>[StandInLord.TALENT_MAX_LEVEL + 1];
+                for (int level = 0; level <= StandInLord.TALENT_MAX_LEVEL; level++)
+                    rows[level] = MasterSkillDoc.CreateMasterSkillDoc(b, id: StandInLord.TALENT_ID * 100 + level, scienceId: StandInLord.TALENT_ID,
+                        scienceLv: level, scienceType: EnumMasterSkillType.Talent);
+                return rows;
+            });
+            _addRows(b => new[] { MasterSkillTypeDoc.CreateMasterSkillTypeDoc(b, id: StandInLord.TALENT_ID, scienceNameOffset: b.CreateString("Talent"),
+                scienceLvLimt: StandInLord.TALENT_MAX_LEVEL, ScienceIconOffset: _resource(b), scienceType: EnumMasterSkillType.Talent,
+                scienceIntroduceOffset: b.CreateString("Talent")) });
             _addGeneral(b => g =>
             {
                 General.AddRePlayerName(g, StandInMail.RENAME_DIAMONDS);
                 // the frame and background of a green item's icon (the items above, the portraits' items)
                 General.AddItemFrameGreen(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
                 General.AddItemBgGreen(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                // the leaderboard rows' badges of the first three and backgrounds (the lord's own, the first three, the rest)
+                foreach (System.Action<FlatBufferBuilder, Offset<StructGuildFlag>> add in new System.Action<FlatBufferBuilder, Offset<StructGuildFlag>>[] {
+                    General.AddRankIcon1, General.AddRankIcon2, General.AddRankIcon3,
+                    General.AddRankBg0, General.AddRankBg1, General.AddRankBg2, General.AddRankBg3, General.AddRankBg4 })
+                    add(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
             });
         }
 

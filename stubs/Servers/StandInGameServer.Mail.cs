@@ -6,15 +6,22 @@
 // channel (18/2); a shared report is the account's mail (11/13).
 // A new name (1/12) is kept; a used item (6/1) leaves the bag (100/6) and gives what it holds (StandInMail.CONTENTS:
 // resources pushed 100/5, items 100/2), as does an item bought and used at once (6/2).
+// The lord (StandInLord): his power (13/8) from the account, the leaderboards (7/4, 7/5) and another lord's info (1/6) with
+// the other lords; the portrait (13/5), the tutorial's progress (1/9, 1/11) and the talents (13/3, 13/4) kept; the castle's
+// prosperity (13/1, 100/20), a locked area (13/11, 100/34), a fire put out (13/12, 100/49); war tokens (7/7, 100/15); the
+// daily login (7/8, pushed after 1/2); the server (1/13).
 using System;
 using System.Collections.Generic;
 using System.Text;
 using GC2GS;
 using GC2GS.p001_BasicOp;
 using GC2GS.p002_FightOp;
+using GC2GS.p003_BldgOp.Extra;
 using GC2GS.p006_ItemOp;
+using GC2GS.p007_OtherOp;
 using GC2GS.p011_InteractionOp;
 using GC2GS.p011_MailOp;
+using GC2GS.p013_MainCityOp;
 using GC2GS.p100_NoticeOp;
 using SLGBattle;
 using SLGGame.RefData;
@@ -47,8 +54,100 @@ namespace StandInServers
         public const long BATTLE_SEED = 42;
     }
 
+    /// <summary> the lord's power and the other lords he meets (the Social part's 900001, the world map's 999) </summary>
+    public static class StandInLord
+    {
+        /// <summary> the power of a building's level, of a level of research (a science, siege engine, astrology skill or
+        /// talent), of a soldier, of a hero's level and of an equip </summary>
+        public const int BUILDING_POWER = 100, RESEARCH_POWER = 50, SOLDIER_POWER = 2, HERO_POWER = 200, EQUIP_POWER = 100;
+        /// <summary> the level and power of the other lords (900001 has this power, 999 a fifth of it) </summary>
+        public const int OTHER_LEVEL = 5;
+        public const long OTHER_POWER = 5000;
+        /// <summary> MilitaryRankDoc key of every lord </summary>
+        public const int MILITARY_RANK = 1;
+        /// <summary> the war tokens the VIP level holds at most (its Vip row), which a buy fills </summary>
+        public const int WAR_TOKEN_LIMIT = 20;
+        /// <summary> the days of the lord's login streak (the daily login's 7/8) </summary>
+        public const int LOGIN_DAYS = 3;
+        /// <summary> the castle's prosperity at the start, its most, and the seconds until it comes back on its own </summary>
+        public const int PROSPERITY = 50, MAX_PROSPERITY = 100, PROSPERITY_SECONDS = 600;
+        /// <summary> the lord's talent (MasterSkillTypeDoc key; its MasterSkillDoc rows: key · 100 + level, to its most) in the
+        /// economic pool (13/3's type 1), the points of each pool at the start </summary>
+        public const int TALENT_ID = 12, TALENT_MAX_LEVEL = 2, TALENT_POINTS = 5;
+        /// <summary> the city's second area (CityMap key), at stage 0 (CityMapUnlockState.None) at the start </summary>
+        public const int LOCKED_AREA_ID = 2;
+        /// <summary> RankSystemType of the players' leaderboards: fight power, strength (building and science), military power </summary>
+        public const int RANK_FIGHT_POWER = 1, RANK_STRENGTH = 2, RANK_MILITARY = 3;
+    }
+
     public sealed partial class StandInAccount
     {
+        /// <summary> the lord's portrait (13/5), his highest power yet (13/8) and his tutorial's progress (1/9) </summary>
+        public int icon = StandInStartingCity.ICON_ID;
+        public long maxPower;
+        public string guideInfo = string.Empty;
+        /// <summary> the lord's war tokens; the daily login's window was shown today (its own 7/8) </summary>
+        public int warTokens;
+        public bool dailyLoginShown;
+        /// <summary> the talents learned (their MasterSkillDoc keys) → their pool (1 economic, 2 strategy); each pool's points left </summary>
+        public readonly Dictionary<int, int> talents = new Dictionary<int, int>();
+        public readonly int[] talentPoints = { 0, StandInLord.TALENT_POINTS, StandInLord.TALENT_POINTS };
+
+        /// <summary> the lord's power of each kind, by StrengthType: 0 the total, then buildings, sciences, siege engines,
+        /// astrology, soldiers, talents, heroes, equips, artifacts </summary>
+        public long[] power()
+        {
+            long[] p = new long[10];
+            lock (buildings)
+                foreach (GC2GS_BldgInfo b in buildings)
+                    p[1] += b.getLevel() * StandInLord.BUILDING_POWER;
+            // a research key's level is its last two digits
+            foreach (int s in sciences)
+                p[2] += s % 100 * StandInLord.RESEARCH_POWER;
+            foreach (int a in apparatuses)
+                p[3] += a % 100 * StandInLord.RESEARCH_POWER;
+            foreach (int a in astrologySkills)
+                p[4] += a % 100 * StandInLord.RESEARCH_POWER;
+            lock (soldiers)
+                foreach (int n in soldiers.Values)
+                    p[5] += n * StandInLord.SOLDIER_POWER;
+            foreach (int t in talents.Keys)
+                p[6] += t % 100 * StandInLord.RESEARCH_POWER;
+            foreach (GC2GS_ActorInfo h in heroes)
+                p[7] += h.getLevel() * StandInLord.HERO_POWER;
+            p[8] = equips.Count * StandInLord.EQUIP_POWER;
+            for (int i = 1; i < p.Length; i++)
+                p[0] += p[i];
+            return p;
+        }
+
+        /// <summary> the castle's feature data: its prosperity of the most, back on its own in _remainTm s </summary>
+        public void castle(int _prosperity, int _remainTm)
+        {
+            GC2GS_Castle_Feature f = new GC2GS_Castle_Feature();
+            f.setProsperity(_prosperity);
+            f.setMaxProsperity(StandInLord.MAX_PROSPERITY);
+            f.setRemainTm(_remainTm);
+            lock (buildings)
+                buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).setFeatureData(f.makePackage());
+        }
+
+        /// <summary> the lord of _uid as a leaderboard row: this lord or another one, his guild, his power as its value </summary>
+        public GC2GS_PlayerRankInfo lord(long _uid)
+        {
+            GC2GS_PlayerRankInfo l = new GC2GS_PlayerRankInfo();
+            l.setUid(_uid);
+            l.setIcon(_uid == uid ? icon : StandInStartingCity.ICON_ID);
+            l.setName(_uid == uid ? name : _uid == StandInSocial.OTHER_PLAYER_UID ? StandInSocial.OTHER_PLAYER_NAME : "Lord" + _uid);
+            l.setLevel(_uid == uid ? level : StandInLord.OTHER_LEVEL);
+            l.setValue(_uid == uid ? power()[0] : _uid == StandInSocial.OTHER_PLAYER_UID ? StandInLord.OTHER_POWER : StandInLord.OTHER_POWER / 5);
+            GC2GS_GuildBase g = _uid == uid ? guild : listedGuilds.Find(x => x.getPresidentUid() == _uid);
+            l.setGuildId(g == null ? 0 : g.getGuildId());
+            l.setGuildCode(g == null ? string.Empty : g.getGuildCode());
+            l.setGuildName(g == null ? string.Empty : g.getGuildName());
+            return l;
+        }
+
         public readonly List<GC2GS_MailInfo> mails = new List<GC2GS_MailInfo>();
         /// <summary> the report mail's content (11/8) and its battle's id and record (2/3) </summary>
         public byte[] reportContent;
@@ -56,6 +155,10 @@ namespace StandInServers
 
         partial void _startMail()
         {
+            castle(StandInLord.PROSPERITY, StandInLord.PROSPERITY_SECONDS);
+            GC2GS_CityMapInfo area = new GC2GS_CityMapInfo();
+            area.setId(StandInLord.LOCKED_AREA_ID);
+            cityAreas.Add(area);
             diamonds = StandInMail.DIAMONDS;
             items.Add(item(StandInMail.SPEED_UP_ITEM_ID, StandInMail.SPEED_UP_ITEMS));
             items.Add(item(StandInMail.BAG_ITEM_ID, StandInMail.BAG_ITEMS));
@@ -224,6 +327,183 @@ namespace StandInServers
                 r.setRenameTimes(++account.renameTimes);
                 c.send(r);
             });
+            // kept for the next 1/2 (and 1/11): the portrait, the tutorial's progress; 1/13 the server of the login
+            answer(13, 5, (c, req, account) =>
+            {
+                GC2GS_013_005_ChangeIconRes r = (GC2GS_013_005_ChangeIconRes)replyTo(req);
+                account.icon = r.getIconId();
+                c.send(r);
+            });
+            answer(1, 9, (c, req, account) =>
+            {
+                account.guideInfo = req.read<GC2GS_001_009_SetGuideInfo>().getInfo();
+                GC2GS_001_009_SetGuideInfoRes r = (GC2GS_001_009_SetGuideInfoRes)replyTo(req);
+                c.send(r);
+                log("reply to " + req + ": " + r.GetType().Name);
+            });
+            answer(1, 11, (c, req, account) =>
+            {
+                GC2GS_001_011_GetGuideInfoRes r = (GC2GS_001_011_GetGuideInfoRes)replyTo(req);
+                r.setInfo(account.guideInfo);
+                c.send(r);
+            });
+            answer(1, 13, (c, req, account) =>
+            {
+                GC2GS_001_013_GetServerInfoRes r = (GC2GS_001_013_GetServerInfoRes)replyTo(req);
+                r.setServerId(StandInStartingCity.SERVER_ID);
+                c.send(r);
+            });
+            // a talent learned: its next level's row and the pool's points left; a pool reset: its talents at level 0, its
+            // points given back
+            answer(13, 3, (c, req, account) =>
+            {
+                GC2GS_013_003_UpTalentRes r = (GC2GS_013_003_UpTalentRes)replyTo(req);
+                account.talents.Remove(r.getId());
+                account.talents[r.getId() + 1] = r.getType();
+                r.getTalents().Add(r.getId() + 1);
+                r.setCount(--account.talentPoints[r.getType()]);
+                c.send(r);
+            });
+            answer(13, 4, (c, req, account) =>
+            {
+                GC2GS_013_004_ResetTalentRes r = (GC2GS_013_004_ResetTalentRes)replyTo(req);
+                foreach (int t in new List<int>(account.talents.Keys))
+                    if (account.talents[t] == r.getType())
+                    {
+                        account.talentPoints[r.getType()] += t % 100;
+                        account.talents.Remove(t);
+                        r.getTalents().Add(t - t % 100);
+                    }
+                r.setCount(account.talentPoints[r.getType()]);
+                c.send(r);
+            });
+            // prosperity restored: the castle full (kept), pushed (100/20) before the answer
+            answer(13, 1, (c, req, account) =>
+            {
+                account.castle(StandInLord.MAX_PROSPERITY, 0);
+                GC2GS_100_020_ProsperityNoticeRes push = new GC2GS_100_020_ProsperityNoticeRes();
+                push.setProsperity(StandInLord.MAX_PROSPERITY);
+                push.setMaxProsperity(StandInLord.MAX_PROSPERITY);
+                push.setRemainTm(0);
+                c.send(push);
+                c.send(replyTo(req));
+            });
+            // a fire put out: its timer at 0 and the fire out (100/49, which alone closes the quench window) before the answer
+            answer(13, 12, (c, req, account) =>
+            {
+                GC2GS_TimerInfo timer = new GC2GS_TimerInfo();
+                timer.setTimerType((int)SLGGame.TimerTypeEnum.CastleFire);
+                lock (account.buildings)
+                    timer.setObjectId(account.buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).getId());
+                GC2GS_100_028_TimerInfoNoticeRes end = new GC2GS_100_028_TimerInfoNoticeRes();
+                end.setTimerInfo(timer);
+                c.send(end);
+                GC2GS_100_049_CastleFireNoticeRes fire = new GC2GS_100_049_CastleFireNoticeRes();
+                fire.setType((int)SLGGame.MainCityIsFireType.OUT);
+                c.send(fire);
+                c.send(replyTo(req));
+            });
+            // an area's stage: kept, pushed (100/34, which alone changes it) before the answer
+            answer(13, 11, (c, req, account) =>
+            {
+                GC2GS_013_011_UpdateArea r = req.read<GC2GS_013_011_UpdateArea>();
+                GC2GS_CityMapInfo area = account.cityAreas.Find(a => a.getId() == r.getAreaId());
+                area.setUnlockStage(r.getUnlockStage());
+                GC2GS_100_034_AreaListNoticeRes push = new GC2GS_100_034_AreaListNoticeRes();
+                push.getCityMapList().Add(area);
+                c.send(push);
+                c.send(replyTo(req));
+            });
+            // war tokens bought at once: filled to the VIP limit, the new total pushed before the answer
+            answer(7, 7, (c, req, account) =>
+            {
+                account.warTokens = StandInLord.WAR_TOKEN_LIMIT;
+                GC2GS_100_015_WarTokenNotice push = new GC2GS_100_015_WarTokenNotice();
+                push.setQuanity(account.warTokens);
+                c.send(push);
+                c.send(replyTo(req));
+            });
+            // the daily login: pushed after the user info (which sets the day's hint as given and the streak 0), the hint
+            // not given until the day's window was shown; the window's own 7/8 marks it shown
+            afterUserInfo((c, account) => c.send(_loginDay(account.dailyLoginShown)));
+            answer(7, 8, (c, req, account) =>
+            {
+                account.dailyLoginShown = true;
+                c.send(_loginDay(true));
+            });
+            answer(13, 8, (c, req, account) =>
+            {
+                GC2GS_013_008_StrengthScoreListRes r = (GC2GS_013_008_StrengthScoreListRes)replyTo(req);
+                long[] power = account.power();
+                account.maxPower = Math.Max(account.maxPower, power[0]);
+                r.setMaxPower(account.maxPower);
+                for (int i = 0; i < power.Length; i++)
+                {
+                    GC2GS_StrengthScoreInfo score = new GC2GS_StrengthScoreInfo();
+                    score.setStrengthType(i);
+                    score.setScore(power[i]);
+                    r.getStrengthScoreInfo().Add(score);
+                }
+                c.send(r);
+            });
+            answer(1, 6, (c, req, account) =>
+            {
+                GC2GS_001_006_GetOtherBaseInfoRes r = (GC2GS_001_006_GetOtherBaseInfoRes)replyTo(req);
+                GC2GS_PlayerRankInfo lord = account.lord(req.read<GC2GS_001_006_GetOtherBaseInfo>().getOtherid());
+                r.setUid(lord.getUid());
+                r.setName(lord.getName());
+                r.setLevel(lord.getLevel());
+                r.setVipLevel(StandInStartingCity.VIP_LEVEL);
+                r.setIcon(lord.getIcon());
+                r.setPower((int)lord.getValue());
+                r.setGuildId(lord.getGuildId());
+                r.setGuildCode(lord.getGuildCode());
+                r.setGuildName(lord.getGuildName());
+                r.setMilitaryRank(StandInLord.MILITARY_RANK);
+                c.send(r);
+            });
+            // the leaderboards: the lord and the other lords by the figure asked; the lord's guild and the listed ones by
+            // their president's power
+            answer(7, 4, (c, req, account) =>
+            {
+                GC2GS_007_004_PlayerRankRes r = (GC2GS_007_004_PlayerRankRes)replyTo(req);
+                long[] power = account.power();
+                List<GC2GS_PlayerRankInfo> rows = new List<GC2GS_PlayerRankInfo>();
+                foreach (long uid in new[] { account.uid, StandInSocial.OTHER_PLAYER_UID, StandInWorldMap.OTHER_UID })
+                    rows.Add(account.lord(uid));
+                rows[0].setValue(r.getRankType() == StandInLord.RANK_STRENGTH ? power[1] + power[2]
+                    : r.getRankType() == StandInLord.RANK_MILITARY ? power[3] + power[4] + power[5] : power[0]);
+                rows.Sort((x, y) => y.getValue().CompareTo(x.getValue()));
+                for (int i = 0; i < rows.Count; i++)
+                    rows[i].setRank(i + 1);
+                r.setOwnerRank(rows.Find(l => l.getUid() == account.uid).getRank());
+                r.getRecordList().AddRange(rows);
+                c.send(r);
+            });
+            answer(7, 5, (c, req, account) =>
+            {
+                GC2GS_007_005_GuildRankRes r = (GC2GS_007_005_GuildRankRes)replyTo(req);
+                List<GC2GS_GuildBase> guilds = new List<GC2GS_GuildBase>(account.listedGuilds);
+                if (account.guild != null && !guilds.Exists(g => g.getGuildId() == account.guild.getGuildId()))
+                    guilds.Add(account.guild);
+                List<GC2GS_GuildRankInfo> rows = guilds.ConvertAll(g =>
+                {
+                    GC2GS_GuildRankInfo row = new GC2GS_GuildRankInfo();
+                    row.setGuildId(g.getGuildId());
+                    row.setGuildCode(g.getGuildCode());
+                    row.setGuildName(g.getGuildName());
+                    row.setFlagInfo(g.getFlagInfo());
+                    row.setLevel(g.getGuildLevel());
+                    row.setValue(account.lord(g.getPresidentUid()).getValue());
+                    return row;
+                });
+                rows.Sort((x, y) => y.getValue().CompareTo(x.getValue()));
+                for (int i = 0; i < rows.Count; i++)
+                    rows[i].setRank(i + 1);
+                r.setOwnerRank(account.guild == null ? 0 : rows.Find(g => g.getGuildId() == account.guild.getGuildId()).getRank());
+                r.getRecordList().AddRange(rows);
+                c.send(r);
+            });
             // the used items leave the bag; what they hold is given and listed in the answer
             answer(6, 1, (c, req, account) =>
             {
@@ -244,6 +524,15 @@ namespace StandInServers
                 _give(c, account, _contents(bought.getItemId(), bought.getQuanity()));
                 c.send(replyTo(req));
             });
+        }
+
+        /// <summary> 7/8: the day of the lord's login streak, and whether the day's window was shown </summary>
+        private static GC2GS_007_008_ContinueousLoginDayRes _loginDay(bool _shown)
+        {
+            GC2GS_007_008_ContinueousLoginDayRes day = new GC2GS_007_008_ContinueousLoginDayRes();
+            day.setDay(StandInLord.LOGIN_DAYS);
+            day.setIsHintDailyLogIn(_shown);
+            return day;
         }
 
         /// <summary> what _count of item _id hold (StandInMail.CONTENTS; nothing for an item that holds nothing) </summary>

@@ -140,8 +140,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
         }
 
-        // The lord window shows the lord's name, level and exp (PlayerExp); its power window lists the
-        // power of each kind (13/8).
+        // The lord window shows the lord's name, level and exp (PlayerExp) and his power (13/8: the total of the
+        // account's buildings, research, soldiers, heroes, and the top power); its power window lists the power of each kind.
         [Fact]
         public void TheLordsProfileAndPowerShow()
         {
@@ -149,6 +149,11 @@ namespace Game.Tests
             GUIMonoPlayerInfoDetail detail = GUIWndPlayerInfoDetail.instance.wnd;
             Assert.Equal(CharacterMgr.instance.PlayerName, detail.playerInfoItem.nameTxt.text);
             Assert.Equal(CharacterMgr.instance.PlayerLevel.ToString(), detail.playerInfoItem.expLevelTxt.text);
+            _m_start.tickUntil(() => StrengthMgr.instance.GetTotalPoint() > 0);
+            Assert.Equal(StrengthMgr.instance.GetTotalPoint().ToString(), detail.iteriorItem.strengthTxt.text);
+            Assert.Equal(StrengthMgr.instance.GetTotalPoint(), StrengthMgr.instance.GetBuildPoint() + StrengthMgr.instance.GetSciencePoint()
+                + StrengthMgr.instance.GetBattlePoint() + StrengthMgr.instance.GetLordPoint() + StrengthMgr.instance.GetHeroPoint());
+            Assert.True(CharacterMgr.instance.TopPower >= StrengthMgr.instance.GetTotalPoint());
 
             GameStart.press(detail.iteriorItem.strengthBtn);
             _m_start.tickUntil(() => GUIWndPlayerStrengthPoint.instance.isShow);
@@ -156,6 +161,110 @@ namespace Game.Tests
             Assert.NotEmpty(GUIWndPlayerStrengthPoint.instance.wnd.PlayerStrengthPointContainerMono.itemContainer.GetComponentsInChildren<GUIMonoPlayerStrengthPointItem>(true));
             GUIWndPlayerStrengthPoint.instance.hideWnd();
             GameStart.press(detail.closeBtn);
+        }
+
+        // The leaderboards from the lord window's rank button: the players' (7/4) list the lord at his place among the other
+        // lords; a row's view button opens that lord's info (1/6: his name and power); the guilds' tab (7/5) lists the guilds.
+        [Fact]
+        public void TheLeaderboardsListTheLordsAndAnotherLordIsViewed()
+        {
+            _openLord();
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.rankBtn);
+            GUIWndLeaderBoard board = SLGBasicUIWnd<GUIWndLeaderBoard, GUIMonoLeaderBoard>.instance;
+            System.Func<string, GUIMonoLeaderBoardItem> row = _name => System.Array.Find(board.wnd.GetComponentsInChildren<GUIMonoLeaderBoardItem>(true),
+                r => r.txtName.text.Contains(_name));
+            _m_start.tickUntil(() => board.isShow && row(CharacterMgr.instance.PlayerName) != null && row(StandInSocial.OTHER_PLAYER_NAME) != null);
+            // the lord's power is between the other two lords'
+            Assert.Equal(2, board.CurRank);
+
+            GameStart.press(row(StandInSocial.OTHER_PLAYER_NAME).btnView);
+            GUIWndPlayerInfoView view = SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance;
+            _m_start.tickUntil(() => view.isShow);
+            Assert.Contains(StandInSocial.OTHER_PLAYER_NAME, view.wnd.txtPlayerName.text);
+            Assert.Equal(StandInLord.OTHER_POWER.ToString(), view.wnd.txtPower.text);
+            view.hideWnd();
+
+            board.wnd.tgGuild.isOn = true;
+            _m_start.tickUntil(() => row(StandInSocial.FREE_GUILD_NAME) != null && row(StandInSocial.APPLY_GUILD_NAME) != null);
+            board.hideWnd();
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
+        }
+
+        // Talents from the lord window's talent button: the economic pool's talent, its upgrade window opened as its
+        // item's button opens it, learned (13/3: level 1, a point spent); the pool reset (13/4): level 0, the point back.
+        [Fact]
+        public void ATalentIsLearnedAndItsPoolReset()
+        {
+            _openLord();
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.talentBtn);
+            GUIWndPlayerSKill skills = SLGBasicUIWnd<GUIWndPlayerSKill, GUIMonoPlayerSKill>.instance;
+            _m_start.tickUntil(() => skills.isShow);
+            GameStart.press(skills.wnd.economicsSKill.monoItemlist[0].enterBtn);
+            _m_start.tickUntil(() => GUIWndPlayerTalentUpgrade.instance.isShow);
+            GameStart.press(GUIWndPlayerTalentUpgrade.instance.wnd.upgradeBtn);
+            System.Func<int> level = () => LordModel.instance.GetScienceItemModelBySciencId(StandInLord.TALENT_ID).RefData.ScienceLv;
+            _m_start.tickUntil(() => level() == 1 && LordModel.instance.IteriorNum == StandInLord.TALENT_POINTS - 1);
+            GameStart.press(GUIWndPlayerTalentUpgrade.instance.wnd.closeBtn);
+
+            GameStart.press(skills.wnd.economicsSKill.resetBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => level() == 0 && LordModel.instance.IteriorNum == StandInLord.TALENT_POINTS);
+            GameStart.press(skills.wnd.closeBtn);
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
+        }
+
+        // The city's locked area: the city view shows the unlock window (WCGGUISceneMain, the city shown), its area's button
+        // sends 13/11 for the fog; 100/34 puts the area in it and the window, with no area left, goes.
+        [Fact]
+        public void ALockedAreaIsUnlocked()
+        {
+            GuiWndCityMapUnlock unlock = SLGBasicUIWnd<GuiWndCityMapUnlock, GuiMonoCityMapUnlock>.instance;
+            unlock.showWnd();
+            _m_start.tickUntil(() => unlock.isShow);
+            GameStart.press(unlock.wnd.unlockBtnList[0]);
+            _m_start.tickUntil(() => CityMapModel.instance.GetMapInfoByMapId(StandInLord.LOCKED_AREA_ID).UnLockState == CityMapUnlockState.Fog && !unlock.isShow);
+        }
+
+        // Prosperity from the main window's prosperity button: the castle below its most, the buy confirmed (13/1): the
+        // prosperity is full (100/20).
+        [Fact]
+        public void ProsperityIsRestored()
+        {
+            Assert.Equal(StandInLord.MAX_PROSPERITY, ProsperityModel.instance.MaxProsperity);
+            Assert.True(ProsperityModel.instance.CurrentProsperity < StandInLord.MAX_PROSPERITY);
+            GameStart.press(GUIWndMain.instance.wnd.btnProsperity);
+            _m_start.tickUntil(() => GUIWndProsperity.instance.isShow);
+            GameStart.press(GUIWndProsperity.instance.wnd.buyBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => ProsperityModel.instance.CurrentProsperity == StandInLord.MAX_PROSPERITY);
+            GameStart.press(GUIWndProsperity.instance.wnd.closeBtn);
+        }
+
+        // War tokens from the top bar's war-token button: the item window's extra item, its buy confirmed (7/7): the
+        // tokens are filled to the VIP limit (100/15).
+        [Fact]
+        public void WarTokensAreBought()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.gUIMonoPlayerInfo.btnAP);
+            _m_start.tickUntil(() => GUIWndItemUse.instance.isShow);
+            GameStart.press(GUIWndItemUse.instance.wnd.monoExtItem.btnBuy);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => CurrencyMgr.instance.WarToken == StandInLord.WAR_TOKEN_LIMIT);
+            GUIWndItemUse.instance.hideWnd();
+        }
+
+        // The daily login: 7/8 pushed after the user info opens its window in the city, whose own 7/8 gives the day
+        // of the streak, the day's window shown.
+        [Fact]
+        public void TheDailyLoginWindowShowsTheDay()
+        {
+            _m_start.tickUntil(() => _m_start.sent("GC2GS_007_008_ContinueousLoginDay").Count > 0 && CharacterMgr.instance.IsHintDailyLogIn);
+            Assert.Equal(StandInLord.LOGIN_DAYS, CharacterMgr.instance.ContinuousLandingNum);
+            if (GUIWndEveryDayLoad.instance.isShow)
+                GameStart.press(GUIWndEveryDayLoad.instance.wnd.btnClose);
         }
 
         // From a typed name that passed the check (7/2, LordWindowTests): the account has renamed once, so the
@@ -174,19 +283,39 @@ namespace Game.Tests
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
 
-        // The second portrait is chosen and sent (13/5): the lord's head is it.
+        // The portrait that is not the lord's is chosen and sent (13/5): the lord's head is it (the account keeps it for the
+        // next login: LanguageJobTests).
         [Fact]
         public void TheLordsPortraitIsChanged()
         {
-            _openLord();
+            choosePortrait(_m_start, CharacterMgr.instance.HeadId == StandInMail.SECOND_ICON_ID ? StandInStartingCity.ICON_ID : StandInMail.SECOND_ICON_ID);
+        }
+
+        /// <summary> the portrait _icon chosen in the lord window's portrait window, as the lord's head </summary>
+        internal static void choosePortrait(GameStart _start, int _icon)
+        {
+            GameStart.press(GUIWndMain.instance.wnd.headBtn);
+            _start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.changeIconBtn);
-            _m_start.tickUntil(() => GUIWndPlayerIconSelect.instance.isShow);
+            _start.tickUntil(() => GUIWndPlayerIconSelect.instance.isShow);
             GUIMonoPlayerIconSelectItem[] icons = GUIWndPlayerIconSelect.instance.wnd.GetComponentsInChildren<GUIMonoPlayerIconSelectItem>();
-            // the portraits in the grid's order: the second is not the lord's
-            GameStart.press(icons[1].selBtn);
+            // the portraits in the grid's order, by their keys
+            GameStart.press(icons[_icon - 1].selBtn);
             GameStart.press(GUIWndPlayerIconSelect.instance.wnd.comfirmBtn);
-            _m_start.tickUntil(() => CharacterMgr.instance.HeadId == StandInMail.SECOND_ICON_ID);
+            _start.tickUntil(() => CharacterMgr.instance.HeadId == _icon);
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
+        }
+
+        // The recharge window from the top bar's diamond button asks for the server (1/13): the login's server stays.
+        [Fact]
+        public void TheRechargeWindowKeepsTheLoginsServer()
+        {
+            int answers = _m_start.log.FindAll(l => l.Contains("S -> C: GC2GS_001_013_GetServerInfoRes ")).Count;
+            GameStart.press(GUIWndMain.instance.wnd.gUIMonoPlayerInfo.addDiamondBtn);
+            _m_start.tickUntil(() => GuiWndRechargeGiftBagList.instance.isShow
+                && _m_start.log.FindAll(l => l.Contains("S -> C: GC2GS_001_013_GetServerInfoRes ")).Count > answers);
+            Assert.Equal(StandInStartingCity.SERVER_ID.ToString(), WCGSingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.serverId);
+            GuiWndRechargeGiftBagList.instance.hideWnd();
         }
 
         // The bag shows the account's items; the speed-ups, tapped, are used from its details (6/1) through
