@@ -112,6 +112,32 @@ namespace Game.Tests
             tickUntil(() => SLGGame.GUIWndMain.instance.isShow && null != SLGGame.GUIWndMain.instance.wnd && null != SLGGame.GUIWndTipMessage.instance.wnd);
         }
 
+        /// <summary>
+        /// the settings' language (Chinese, then English again as the start had it): the choice applied by its button and
+        /// sent (1/10), and the game logs in again, each time
+        /// </summary>
+        public void changeLanguage()
+        {
+            foreach (EWCGLanguage language in new[] { EWCGLanguage.zh_CN, EWCGLanguage.en_US })
+            {
+                press(SLGGame.GUIWndMain.instance.wnd.headBtn);
+                tickUntil(() => SLGGame.GUIWndPlayerInfoDetail.instance.isShow);
+                press(SLGGame.GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.settingBtn);
+                tickUntil(() => SLGGame.GUIWndSetUp.instance.isShow);
+                SLGGame.GUIMonoSetUp wnd = SLGGame.GUIWndSetUp.instance.wnd;
+                press(wnd.btnLanguage);
+                (language == EWCGLanguage.zh_CN ? wnd.tgChinese : wnd.tgEnglish).isOn = true;
+                int sent = this.sent("GC2GS_001_010_SetLanguageType").Count;
+                press(wnd.btnUpgradeInstantly);
+
+                Assert.Equal(language, SLGGame.SettingMgr.instance.Language);
+                tickUntil(() => this.sent("GC2GS_001_010_SetLanguageType").Count > sent);
+                tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
+                tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
+                ticks(30);
+            }
+        }
+
         /// <summary> a tap on a part: the listeners the window's code put on its Button (ALUGUICommon.combineBtnClick) </summary>
         public static void press(GameObject _part)
         {

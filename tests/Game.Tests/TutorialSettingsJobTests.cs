@@ -114,30 +114,12 @@ namespace Game.Tests
 
         public LanguageJobTests(GameStart _start) { _m_start = _start; }
 
-        // The settings' language (Chinese, then English again as the start had it): the choice is applied by its
-        // button, sent (1/10), and the game logs in again, reading that language's table, with no exception.
+        // The settings' language (GameStart.changeLanguage): the game logs in again, reading that language's table, with no exception.
         [Fact]
         public void ChangingTheLanguageLogsInAgain()
         {
             int from = _m_start.log.Count;
-            foreach (EWCGLanguage language in new[] { EWCGLanguage.zh_CN, EWCGLanguage.en_US })
-            {
-                GameStart.press(GUIWndMain.instance.wnd.headBtn);
-                _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
-                GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.settingBtn);
-                _m_start.tickUntil(() => GUIWndSetUp.instance.isShow);
-                GUIMonoSetUp wnd = GUIWndSetUp.instance.wnd;
-                GameStart.press(wnd.btnLanguage);
-                (language == EWCGLanguage.zh_CN ? wnd.tgChinese : wnd.tgEnglish).isOn = true;
-                int sent = _m_start.sent("GC2GS_001_010_SetLanguageType").Count;
-                GameStart.press(wnd.btnUpgradeInstantly);
-
-                Assert.Equal(language, SettingMgr.instance.Language);
-                _m_start.tickUntil(() => _m_start.sent("GC2GS_001_010_SetLanguageType").Count > sent);
-                _m_start.tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
-                _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
-                _m_start.ticks(30);
-            }
+            _m_start.changeLanguage();
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("no such table") || l.Contains("[Exception]"));
         }
