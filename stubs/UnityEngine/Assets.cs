@@ -122,7 +122,7 @@ namespace UnityEngine
 
         // {"components": [{"type": "Namespace.Class", "fields": {"field": value}}, ...], "children": [{"name": "Child", "components": [...]}]}.
         // A component's serialized field of a component type the object (or else a child of it, the one of the field's
-        // name first) holds refers to it, as the editor sets it; a list of a component type holds the children's
+        // name first) holds refers to it, as the editor sets it; a list (or an array) of a component type holds the children's
         // components of that type, in order; an object field, the child of its name; a list of objects, the children of
         // the child of its name. A toggle group is the group of its children's toggles. A dotted field name ("plain.field")
         // sets a field of the [Serializable] plain class in field plain (made when empty), whose parts are the child named plain's.
@@ -175,15 +175,18 @@ namespace UnityEngine
                             f.SetValue(comp, go.GetComponent(f.FieldType) ?? _childPart(go, f.FieldType, f.Name));
                         else if (f.FieldType == typeof(GameObject) && f.GetValue(comp) == null && go.transform.Find(f.Name) is Transform named)
                             f.SetValue(comp, named.gameObject);
-                        else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) && f.GetValue(comp) == null
-                            && typeof(Component).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]))
+                        else if ((f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)
+                            ? f.FieldType.GetGenericArguments()[0] : null) is Type item && typeof(Component).IsAssignableFrom(item) && f.GetValue(comp) == null)
                         {
-                            // a list of parts: those of the children, in order
-                            System.Collections.IList parts = (System.Collections.IList)Activator.CreateInstance(f.FieldType);
+                            // a list (or an array) of parts: those of the children, in order
+                            var parts = new List<Component>();
                             foreach (Transform child in go.transform)
-                                if (child.GetComponent(f.FieldType.GetGenericArguments()[0]) is Component part)
+                                if (child.GetComponent(item) is Component part)
                                     parts.Add(part);
-                            f.SetValue(comp, parts);
+                            System.Collections.IList list = f.FieldType.IsArray ? Array.CreateInstance(item, parts.Count) : (System.Collections.IList)Activator.CreateInstance(f.FieldType);
+                            for (int i = 0; i < parts.Count; i++)
+                                if (f.FieldType.IsArray) list[i] = parts[i]; else list.Add(parts[i]);
+                            f.SetValue(comp, list);
                         }
                         else if (f.FieldType == typeof(List<GameObject>) && f.GetValue(comp) == null && go.transform.Find(f.Name) is Transform list)
                         {
