@@ -106,6 +106,8 @@ namespace DataMaker
         private const int ALLY_TEAM = 1, ENEMY_TEAM = 2;
         private const int ALLY_MONSTER = 101, ENEMY_MONSTER = 201;
         private const int ALLY_GENERAL = 1001, ENEMY_GENERAL = 1002, ARMY = 3001;
+        /// <summary> what a soldier of the army carries (a team's load when it gathers on the map) </summary>
+        private const float SOLDIER_WEIGHT = 100;
         private const int ATTACK_SKILL = 10001, ARROW = 1, ARROW_EFFECT = 1, ARMOUR_BREAK = 1, AI = 1;
         private const int SFX_SKILL_FLASH = 1, SFX_ARROW = 2, SFX_ARROW_HIT = 3, SFX_ARMOUR_BREAK = 4;
 
@@ -198,7 +200,7 @@ namespace DataMaker
         }
 
         // a hero's active skill by star level (index 0 the monster's, none; a hero's stars 1 to 5 the attack skill)
-        private static Offset<ActorLvl> _actorLvl(FlatBufferBuilder _b, int _id, int _stars = 0)
+        private static Offset<ActorLvl> _actorLvl(FlatBufferBuilder _b, int _id, int _stars = 0, float _weight = 0)
         {
             int[] skills = new int[_stars + 1];
             for (int i = 1; i <= _stars; i++)
@@ -215,12 +217,13 @@ namespace DataMaker
             ActorLvl.AddLevel(_b, 1);
             ActorLvl.AddTroops(_b, 10);
             ActorLvl.AddSoldierHp(_b, 100);
+            ActorLvl.AddSoldierWeight(_b, _weight);
             return ActorLvl.EndActorLvl(_b);
         }
 
         private static void _actorLvlRows()
         {
-            _addRows(b => new[] { _actorLvl(b, ALLY_GENERAL, 5), _actorLvl(b, ENEMY_GENERAL, 5), _actorLvl(b, ARMY) });
+            _addRows(b => new[] { _actorLvl(b, ALLY_GENERAL, 5), _actorLvl(b, ENEMY_GENERAL, 5), _actorLvl(b, ARMY, 0, SOLDIER_WEIGHT) });
         }
 
         private static void _soliderDoc()

@@ -1,8 +1,9 @@
 // World map rows: the guide monster and resource point that the config tables' init places
 // (GrandMapMonster, GrandMapResource: a farmland giving grain), the map objects a lord's city and that
 // farmland stand for (GrandMapObject), the bookmarks' limit and icons (General) and the items: the city-move
-// scroll, the farmland's grain, the march speed-up, the recall token (Item; the diamonds that the move's confirm counts
-// are Mail.cs's); the peace shield (Item, BuffEffect, PlayerBuff of Protection); the insight eye that scouts (BuildingInfo, BuildingScout).
+// scroll, the farmland's grain, the march speed-up, the recall token, the scouting's speed-up (Item; the diamonds that the move's confirm counts
+// are Mail.cs's); the peace shield (Item, BuffEffect, PlayerBuff of Protection); the insight eye that scouts (BuildingInfo, BuildingScout);
+// the hegemony war's areas and their world city (GrandMapHegemonyArea, GrandMapCity).
 
 namespace DataMaker
 {
@@ -32,6 +33,12 @@ namespace DataMaker
                 General.AddBookMarksIconCommon(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
                 General.AddBookMarksIconFriend(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
                 General.AddBookMarksIconEnemy(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                // the icons of the main window's queue rows (a scouting, a march, a cure, training, research, apparatus, astrology;
+                // a building's is Social.cs's)
+                foreach (System.Action<FlatBufferBuilder, Offset<StructGuildFlag>> icon in new System.Action<FlatBufferBuilder, Offset<StructGuildFlag>>[] {
+                    General.AddQueueListIconScout, General.AddQueueListIconMarchAndReturn, General.AddQueueListIconCure, General.AddQueueListIconSoldierPhysics,
+                    General.AddQueueListIconSoldierMagic, General.AddQueueListIconScience, General.AddQueueListIconApparatus, General.AddQueueListIconAstrology })
+                    icon(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
             });
             _addRows(b =>
             {
@@ -45,12 +52,43 @@ namespace DataMaker
                     Item.CreateItem(b, id: StandInWorldMap.MARCH_SPEED_UP_ITEM_ID, itemType: EnumItemType.MarchSpeedUp, iconOffset: speedUpIcon, nameKeyOffset: speedUpName, diamondPrice: 100),
                     _resourceItem(b, StandInWorldMap.SHIELD_ITEM_ID, EnumItemType.BuffEffect, "PeaceShield"),
                     _resourceItem(b, StandInWorldMap.RECALL_TOKEN_ITEM_ID, EnumItemType.RecallToken, "RecallToken"),
+                    _resourceItem(b, StandInWorldMap.SPY_SPEED_UP_ITEM_ID, EnumItemType.None, "ScoutSpeedUp"),
                 };
             });
             // the shield's effect (keyed by its item): Protection for its time
             _addRows(b => new[] { BuffEffect.CreateBuffEffect(b, id: StandInWorldMap.SHIELD_ITEM_ID, nameOffset: b.CreateString("PeaceShield"),
                 playerBuffOffset: BuffEffect.CreatePlayerBuffVector(b, new[] { SHIELD_PLAYER_BUFF_ID }), time: StandInWorldMap.SHIELD_SEC) });
             _addRows(b => new[] { PlayerBuff.CreatePlayerBuff(b, id: SHIELD_PLAYER_BUFF_ID, buffType: EnumPassiveEffectType.Protection, desOffset: b.CreateString("PeaceShield")) });
+            _hegemony();
+        }
+
+        /// <summary>
+        /// The hegemony war's four areas (GrandMapHegemonyArea 1-4, the capital war window's tabs): the border (1) holds the
+        /// world city near the lord's (GrandMapCity WORLD_CITY_ID), the dreamland (4) the Royal City (Shop.cs), the others none
+        /// </summary>
+        private static void _hegemony()
+        {
+            _addRows(b => new[] { GrandMapCity.CreateGrandMapCity(b, id: StandInWorldMap.WORLD_CITY_ID, nameOffset: b.CreateString("#BorderCity"),
+                posX: StandInWorldMap.WORLD_CITY_X, posY: StandInWorldMap.WORLD_CITY_Y, occupy: 3, subCityIdOffset: GrandMapCity.CreateSubCityIdVector(b, StandInWorldMap.WORLD_SUB_CITY_IDS),
+                cityType: EnumCityType.City, spriteNameOffset: _resource(b), miniMapPrefabOffset: _resource(b), defaultLevel: 1) });
+            // its two sub cities, which the window's row of the city shows
+            _addRows(b => System.Array.ConvertAll(StandInWorldMap.WORLD_SUB_CITY_IDS, id => GrandMapCity.CreateGrandMapCity(b, id: id, nameOffset: b.CreateString("#Town" + id),
+                cityType: EnumCityType.Town, spriteNameOffset: _resource(b), miniMapPrefabOffset: _resource(b), defaultLevel: 1)));
+            // its level (GrandMapCityLevelInfo key: the type's by 100 and the level)
+            _addRows(b => new[] { GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.City * 100 + 1, army: StandInWorldMap.WORLD_CITY_ARMY) });
+            int[][] cities = { new[] { StandInWorldMap.WORLD_CITY_ID }, new int[0], new int[0], new[] { StandInWorldMap.ROYAL_CITY_ID } };
+            _addRows(b => System.Array.ConvertAll(new[] { 1, 2, 3, 4 }, area =>
+            {
+                // the generated builder has no adder of ContainCityList (field 2)
+                StringOffset name = b.CreateString("#HegemonyArea" + area);
+                VectorOffset contained = GrandMapCity.CreateSubCityIdVector(b, cities[area - 1]);
+                GrandMapHegemonyArea.StartGrandMapHegemonyArea(b);
+                GrandMapHegemonyArea.AddId(b, area);
+                GrandMapHegemonyArea.AddAreaName(b, name);
+                b.AddOffset(2, contained.Value, 0);
+                GrandMapHegemonyArea.AddOpeningHours(b, StandInWorldMap.HEGEMONY_PHASE_SEC);
+                return GrandMapHegemonyArea.EndGrandMapHegemonyArea(b);
+            }));
         }
 
         /// <summary> the bookmarks a lord may keep </summary>
@@ -63,7 +101,7 @@ namespace DataMaker
         private const int GRAIN_ITEM_ID = StandInCity.GRAIN_ITEM;
         /// <summary> GrandMapObject keys: a lord's city is the key of its element (City), the farmland the next </summary>
         private const int CITY_OBJECT_ID = (int)EnumMapObjectElement.City;
-        private const int FARMLAND_OBJECT_ID = 2;
+        private const int FARMLAND_OBJECT_ID = StandInWorldMap.FARMLAND_OBJECT_ID;
 
         /// <summary> the map objects: a lord's city (2 by 2 tiles) and the farmland of GrandMapResource 1 </summary>
         private static byte[] _grandMapObject()
@@ -71,7 +109,8 @@ namespace DataMaker
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
             Offset<GrandMapObject> city = _mapObject(b, CITY_OBJECT_ID, "#LordCity", 2, EnumMapObjectElement.City, 0);
             Offset<GrandMapObject> farmland = _mapObject(b, FARMLAND_OBJECT_ID, "#Farmland", 1, EnumMapObjectElement.Farmland, 1);
-            VectorOffset rows = GrandMapObject.CreateSortedVectorOfGrandMapObject(b, new[] { city, farmland });
+            Offset<GrandMapObject> goldMine = _mapObject(b, StandInWorldMap.GOLD_MINE_OBJECT_ID, "#GoldMine", 1, EnumMapObjectElement.GoldMine, StandInWorldMap.GOLD_MINE_REF_ID);
+            VectorOffset rows = GrandMapObject.CreateSortedVectorOfGrandMapObject(b, new[] { city, farmland, goldMine });
             GrandMapObjectRefData.FinishGrandMapObjectRefDataBuffer(b, GrandMapObjectRefData.CreateGrandMapObjectRefData(b, rows));
             return b.SizedByteArray();
         }
@@ -101,8 +140,11 @@ namespace DataMaker
         private static byte[] _grandMapResource()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            Offset<GrandMapResource> resource = GrandMapResource.CreateGrandMapResource(b, id: 1, type: EnumMapObjectElement.Farmland, resouceType: GRAIN_ITEM_ID, speed: 1f, level: 1);
-            VectorOffset rows = GrandMapResource.CreateSortedVectorOfGrandMapResource(b, new[] { resource });
+            Offset<GrandMapResource> resource = GrandMapResource.CreateGrandMapResource(b, id: 1, type: EnumMapObjectElement.Farmland, resouceType: GRAIN_ITEM_ID, speed: 1f, level: 1,
+                iconOffset: _resource(b));
+            Offset<GrandMapResource> goldMine = GrandMapResource.CreateGrandMapResource(b, id: StandInWorldMap.GOLD_MINE_REF_ID, type: EnumMapObjectElement.GoldMine,
+                resouceType: StandInCity.GOLD_ITEM, speed: 1f, level: 1, iconOffset: _resource(b));
+            VectorOffset rows = GrandMapResource.CreateSortedVectorOfGrandMapResource(b, new[] { resource, goldMine });
             GrandMapResourceRefData.FinishGrandMapResourceRefDataBuffer(b, GrandMapResourceRefData.CreateGrandMapResourceRefData(b, rows));
             return b.SizedByteArray();
         }

@@ -5,7 +5,7 @@
 // content (11/8) and its battle (2/3) are the account's; a report shared (11/12) is the lord's line in the chosen
 // channel (18/2); a shared report is the account's mail (11/13).
 // A new name (1/12) is kept; a used item (6/1) leaves the bag (100/6) and gives what it holds (StandInMail.CONTENTS:
-// resources pushed 100/5, items 100/2), as does an item bought and used at once (6/2).
+// resources pushed 100/5, items 100/2), as does an item bought and used at once (6/2); the peace shield shields the city (WorldMap).
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -241,6 +241,7 @@ namespace StandInServers
             answer(6, 2, (c, req, account) =>
             {
                 GC2GS_ItemInfo bought = req.read<GC2GS_006_002_ItemBuyToUse>().getItem();
+                _itemUsedOnTheMap(c, account, bought.getItemId());
                 _give(c, account, _contents(bought.getItemId(), bought.getQuanity()));
                 c.send(replyTo(req));
             });

@@ -24,6 +24,8 @@ namespace StandInServers
         public const int RESOURCE_REF_ID = 1;
         public const int RESOURCE_X = 104, RESOURCE_Y = 100;
         public const int RESOURCE_VALUE = 5000;
+        /// <summary> the GrandMapObject key of the farmland (what the map's ground holds on its tile) </summary>
+        public const int FARMLAND_OBJECT_ID = 2;
         /// <summary> a team gathers this much a second </summary>
         public const int GATHER_SPEED = 1;
         public const long OTHER_UID = 999;
@@ -40,8 +42,28 @@ namespace StandInServers
         public const int INSIGHT_EYE_REF_ID = 2301;
         /// <summary> the peace shield (Item and BuffEffect key, the account holds one) and the seconds it shields the city </summary>
         public const int SHIELD_ITEM_ID = 14003, SHIELD_SEC = 28800;
-        /// <summary> the token a recall on the way out takes (ItemConstId.CANCEL_MARCH_TOKEN, the account holds one) </summary>
+        /// <summary> the token the march window's recall asks the lord to hold (ItemConstId.CANCEL_MARCH_TOKEN, the account holds one; the recall takes none) </summary>
         public const int RECALL_TOKEN_ITEM_ID = 37;
+        /// <summary> a scouting's seconds (31/5 tells them, 31/2 starts it); a speed-up (31/4, with the item the account holds) halves the time left </summary>
+        public const int SPY_SEC = 10, SPY_SPEED_UP_ITEM_ID = 29;
+        /// <summary>
+        /// GrandMapCity keys: a main world city near the lord's (its hegemony area 1's; 3 by 3 grids, where its level's Army
+        /// of NPC teams stand) with its two sub cities, and the Royal City (area 4's)
+        /// </summary>
+        public const int WORLD_CITY_ID = 25, ROYAL_CITY_ID = 26;
+        public static readonly int[] WORLD_SUB_CITY_IDS = { 251, 252 };
+        public const int WORLD_CITY_X = 110, WORLD_CITY_Y = 108, WORLD_CITY_ARMY = 3;
+        /// <summary> a gold mine (GrandMapResource GOLD_MINE_REF_ID, the map object GOLD_MINE_OBJECT_ID) near the lord's city </summary>
+        public const int GOLD_MINE_REF_ID = 2, GOLD_MINE_OBJECT_ID = 3;
+        public const int GOLD_MINE_X = 104, GOLD_MINE_Y = 104;
+        /// <summary>
+        /// the hegemony war's calendar (5/53): the phase of each area type 1-4 (CityHegemonyState: Shield 0, Opening 1,
+        /// Scramble 2), each lasting HEGEMONY_PHASE_SEC from the day's start; an area opening holds its gift
+        /// </summary>
+        public static readonly int[] HEGEMONY_STATES = { 1, 0, 2, 0 };
+        public const int HEGEMONY_PHASE_SEC = 86400;
+        /// <summary> the items an area's opening gift (5/54) gives </summary>
+        public const int HEGEMONY_GIFT_ITEM_ID = MARCH_SPEED_UP_ITEM_ID, HEGEMONY_GIFT_ITEMS = 1;
     }
 
     public sealed partial class StandInAccount
@@ -56,6 +78,10 @@ namespace StandInServers
         public readonly Dictionary<GC2GS_WorldCityMarchInfo, int> loads = new Dictionary<GC2GS_WorldCityMarchInfo, int>();
         /// <summary> the end of the lord's peace shield (unix seconds) </summary>
         public long shieldEnd;
+        /// <summary> the lord's scoutings under way (locked when touched from a timed push) </summary>
+        public readonly List<SpyInfo> spies = new List<SpyInfo>();
+        /// <summary> the hegemony areas whose opening gift was taken (5/54) </summary>
+        public readonly HashSet<int> hegemonyGiftsTaken = new HashSet<int>();
 
         partial void _startWorldMap()
         {
@@ -63,6 +89,7 @@ namespace StandInServers
             addItem(StandInWorldMap.MARCH_SPEED_UP_ITEM_ID, 1);
             addItem(StandInWorldMap.SHIELD_ITEM_ID, 1);
             addItem(StandInWorldMap.RECALL_TOKEN_ITEM_ID, 1);
+            addItem(StandInWorldMap.SPY_SPEED_UP_ITEM_ID, 1);
 
             GC2GS_PositionInfo pos = new GC2GS_PositionInfo();
             pos.setServerId(1);
@@ -88,12 +115,51 @@ namespace StandInServers
         partial void _registerWorldMap()
         {
             answer(5, 1, (c, req, account) => c.send(_worldMap(account)));
+            // the shield's time, while it lasts, after each login (the buff window has it from nothing else)
+            afterUserInfo((c, account) =>
+            {
+                if (_now() < account.shieldEnd)
+                    c.send(_shieldTimer(account));
+            });
             answer(5, 30, (c, req, account) =>
             {
                 GC2GS_005_030_GetMyMarchListRes r = (GC2GS_005_030_GetMyMarchListRes)replyTo(req);
                 lock (account.marches)
                     foreach (GC2GS_WorldCityMarchInfo m in account.marches)
                         r.getMarchList().Add(_myMarch(account, m));
+                c.send(r);
+            });
+            // the farmland's info: what it holds, less what the lord's gathering team there has gathered so far, at its speed
+            answer(5, 36, (c, req, account) =>
+            {
+                GC2GS_005_036_GetResouceInfoRes r = (GC2GS_005_036_GetResouceInfoRes)replyTo(req);
+                r.setPosX(StandInWorldMap.RESOURCE_X);
+                r.setPosY(StandInWorldMap.RESOURCE_Y);
+                lock (account.marches)
+                {
+                    GC2GS_WorldCityMarchInfo m = account.marches.Find(x => x.getStageType() == 2);
+                    int own = m == null ? 0 : _gathered(account, m);
+                    r.setRemainValue(account.resourceLeft - own);
+                    r.setCollectSpeed(m == null ? 0 : StandInWorldMap.GATHER_SPEED);
+                    r.setCollectOwn(own);
+                }
+                c.send(r);
+            });
+            // the gold mine's info: its place, what it holds, the lord's teams gathering there (none march to it: the
+            // expedition finds its target on the map's ground)
+            answer(5, 55, (c, req, account) =>
+            {
+                GC2GS_005_055_GetWorldGoldMineInfoRes r = (GC2GS_005_055_GetWorldGoldMineInfoRes)replyTo(req);
+                _goldMine(account, r.setRid, r.setRItemId, r.setPosX, r.setPosY, r.setRemainValue);
+                lock (account.marches)
+                    r.setCollectingUserTeamCount(account.marches.FindAll(m => m.getTargetX() == StandInWorldMap.GOLD_MINE_X && m.getTargetY() == StandInWorldMap.GOLD_MINE_Y).Count);
+                c.send(r);
+            });
+            // a world city's grid: nobody holds it, its NPC teams all stand (the city level's Army)
+            answer(5, 26, (c, req, account) =>
+            {
+                GC2GS_005_026_GetCityGridInfoRes r = (GC2GS_005_026_GetCityGridInfoRes)replyTo(req);
+                r.setNpcRemain(StandInWorldMap.WORLD_CITY_ARMY);
                 c.send(r);
             });
             answer(5, 3, (c, req, account) =>
@@ -163,6 +229,30 @@ namespace StandInServers
                 n.setPosY(account.cityY);
                 c.send(n);
             });
+            // the hegemony war's calendar: each area's phase, the time left in it, its gift while it opens and is not taken
+            answer(5, 53, (c, req, account) =>
+            {
+                GC2GS_005_053_GetCityHegemonyStateRes r = (GC2GS_005_053_GetCityHegemonyStateRes)replyTo(req);
+                for (int area = 1; area <= StandInWorldMap.HEGEMONY_STATES.Length; area++)
+                {
+                    CityHegemonyState state = new CityHegemonyState();
+                    state.setAreaType(area);
+                    state.setCityState(StandInWorldMap.HEGEMONY_STATES[area - 1]);
+                    state.setRemainCD(StandInWorldMap.HEGEMONY_PHASE_SEC - _now() % StandInWorldMap.HEGEMONY_PHASE_SEC);
+                    state.setHasGift(StandInWorldMap.HEGEMONY_STATES[area - 1] == 1 && !account.hegemonyGiftsTaken.Contains(area));
+                    r.getStateList().Add(state);
+                }
+                c.send(r);
+            });
+            // an area's opening gift: given (100/2) and taken
+            answer(5, 54, (c, req, account) =>
+            {
+                GC2GS_005_054_GetArenaOpenGiftRes r = (GC2GS_005_054_GetArenaOpenGiftRes)replyTo(req);
+                r.setAreanId(req.read<GC2GS_005_054_GetArenaOpenGift>().getArenaId());
+                account.hegemonyGiftsTaken.Add(r.getAreanId());
+                r.getItemList().AddRange(_give(c, account, new[] { StandInAccount.item(StandInWorldMap.HEGEMONY_GIFT_ITEM_ID, StandInWorldMap.HEGEMONY_GIFT_ITEMS) }));
+                c.send(r);
+            });
             answer(9, 1, (c, req, account) =>
             {
                 GC2GS_009_001_BookmarkListRes r = (GC2GS_009_001_BookmarkListRes)replyTo(req);
@@ -203,11 +293,48 @@ namespace StandInServers
                 account.garrisons.RemoveAll(g => g.getUid() == q.getUid() && g.getTeamId() == q.getTeamIndex());
                 c.send(replyTo(req));
             });
+            answer(31, 1, (c, req, account) =>
+            {
+                GC2GS_031_001_SpyInfoRes r = (GC2GS_031_001_SpyInfoRes)replyTo(req);
+                lock (account.spies)
+                    r.getSpyInfoList().AddRange(account.spies);
+                c.send(r);
+            });
+            // the scouts go out (31/6), and come back at the scouting's end (31/6 completed)
             answer(31, 2, (c, req, account) =>
             {
                 GC2GS_031_002_DoSpyRes r = (GC2GS_031_002_DoSpyRes)replyTo(req);
                 r.setCode(1);
+                GC2GS_031_002_DoSpy q = req.read<GC2GS_031_002_DoSpy>();
+                SpyInfo spy = new SpyInfo();
+                spy.setId(account.newUid());
+                spy.setX(q.getX());
+                spy.setY(q.getY());
+                spy.setTotalValue(StandInWorldMap.SPY_SEC);
+                spy.setStageStartTime(_now());
+                spy.setStageEndTime(_now() + StandInWorldMap.SPY_SEC);
+                lock (account.spies)
+                    account.spies.Add(spy);
                 c.send(r);
+                c.send(_spyNotice(spy));
+                _spyEnd(c, account, spy);
+            });
+            // a scouting sped up: the time left halves, one speed-up more (31/6 before the answer)
+            answer(31, 4, (c, req, account) =>
+            {
+                GC2GS_031_004_SpeedUpSpyRes r = (GC2GS_031_004_SpeedUpSpyRes)replyTo(req);
+                r.setCode(1);
+                long id = req.read<GC2GS_031_004_SpeedUpSpy>().getId();
+                SpyInfo spy;
+                lock (account.spies)
+                {
+                    spy = account.spies.Find(s => s.getId() == id);
+                    spy.setStageEndTime(_now() + (spy.getStageEndTime() - _now()) / 2);
+                    spy.setSpeedUpTimes(spy.getSpeedUpTimes() + 1);
+                }
+                c.send(_spyNotice(spy));
+                c.send(r);
+                _spyEnd(c, account, spy);
             });
             answer(31, 5, (c, req, account) =>
             {
@@ -215,7 +342,7 @@ namespace StandInServers
                 r.setCode(1);
                 r.setInsightEyeLvl(1);
                 r.setIsShieldOpen(false);
-                r.setSpySpendTimeSec(StandInWorldMap.MARCH_STAGE_MS / 1000);
+                r.setSpySpendTimeSec(StandInWorldMap.SPY_SEC);
                 c.send(r);
             });
         }
@@ -241,6 +368,18 @@ namespace StandInServers
             resource.setPosY(StandInWorldMap.RESOURCE_Y);
             resource.setRemainValue(_account.resourceLeft);
             r.getResourceList().Add(resource);
+            GC2GS_WorldCityGoldMineInfo mine = new GC2GS_WorldCityGoldMineInfo();
+            _goldMine(_account, mine.setRid, mine.setRItemId, mine.setPosX, mine.setPosY, mine.setRemainValue);
+            mine.setGuildCode(string.Empty);
+            mine.setGuildName(string.Empty);
+            mine.setGuildFlag(string.Empty);
+            r.getGoldMineInfoList().Add(mine);
+            GC2GS_WorldCityInfo city = new GC2GS_WorldCityInfo();
+            city.setCityId(StandInWorldMap.WORLD_CITY_ID);
+            city.setLevel(1);
+            city.setGuildCode(string.Empty);
+            city.setGuildName(string.Empty);
+            r.getCityList().Add(city);
             lock (_account.marches)
                 r.getMarchList().AddRange(_account.marches);
             r.setMonsterRemainSec(StandInWorldMap.MONSTER_REMAIN_SEC);
@@ -248,22 +387,58 @@ namespace StandInServers
         }
 
         /// <summary>
-        /// An item used (6/1): the peace shield shields the lord's city for its time, as the buff window
-        /// (100/28 Item_Buff of Protection) and the map (5/21 on the lord's city) read it.
+        /// An item used (6/1), or bought and used (6/2): the peace shield shields the lord's city for its time, added to
+        /// the time left, as the buff window (100/28 Item_Buff of Protection) and the map (5/21 on the lord's city) read it.
         /// </summary>
         private static void _itemUsedOnTheMap(StandInConnection _c, StandInAccount _account, int _itemId)
         {
             if (_itemId != StandInWorldMap.SHIELD_ITEM_ID)
                 return;
-            _account.shieldEnd = _now() + StandInWorldMap.SHIELD_SEC;
-            _c.send(_timer((int)SLGGame.TimerTypeEnum.Item_Buff, (int)SLGGame.RefData.EnumPassiveEffectType.Protection, StandInWorldMap.SHIELD_SEC));
+            _account.shieldEnd = Math.Max(_now(), _account.shieldEnd) + StandInWorldMap.SHIELD_SEC;
+            _c.send(_shieldTimer(_account));
             GC2GS_005_021_ShieldStateChange n = new GC2GS_005_021_ShieldStateChange();
             n.setUid(_account.uid);
             n.setPosX(_account.cityX);
             n.setPosY(_account.cityY);
             n.setShieldState(1);
-            n.setCd(StandInWorldMap.SHIELD_SEC * 1000);
+            n.setCd((int)(_account.shieldEnd - _now()) * 1000);
             _c.send(n);
+        }
+
+        /// <summary> the shield's time left, as the buff window reads it (100/28 Item_Buff of Protection) </summary>
+        private static GC2GS_100_028_TimerInfoNoticeRes _shieldTimer(StandInAccount _account)
+        {
+            return _timer((int)SLGGame.TimerTypeEnum.Item_Buff, (int)SLGGame.RefData.EnumPassiveEffectType.Protection, (int)(_account.shieldEnd - _now()));
+        }
+
+        /// <summary> the gold mine as the map's lists and its info name it: its id, row, place and what it holds (what the account gathered there is gathered from the farmland's store) </summary>
+        private static void _goldMine(StandInAccount _account, Action<long> _rid, Action<int> _rItemId, Action<int> _x, Action<int> _y, Action<int> _remain)
+        {
+            _rid(StandInWorldMap.GOLD_MINE_X * 1000 + StandInWorldMap.GOLD_MINE_Y);
+            _rItemId(StandInWorldMap.GOLD_MINE_REF_ID);
+            _x(StandInWorldMap.GOLD_MINE_X);
+            _y(StandInWorldMap.GOLD_MINE_Y);
+            _remain(StandInWorldMap.RESOURCE_VALUE);
+        }
+
+        private static GC2GS_031_006_SpyInfoNotify _spyNotice(SpyInfo _spy)
+        {
+            GC2GS_031_006_SpyInfoNotify n = new GC2GS_031_006_SpyInfoNotify();
+            n.setSpyInfoList(_spy);
+            return n;
+        }
+
+        /// <summary> at the scouting's end (unless it ended sooner, sped up) the scouts are back: 31/6 with all done </summary>
+        private void _spyEnd(StandInConnection _c, StandInAccount _account, SpyInfo _spy)
+        {
+            later((_spy.getStageEndTime() - _now()) * 1000, () =>
+            {
+                lock (_account.spies)
+                    if (_spy.getStageEndTime() > _now() || !_account.spies.Remove(_spy))
+                        return;
+                _spy.setCompletedValue(_spy.getTotalValue());
+                _c.send(_spyNotice(_spy));
+            });
         }
 
         private static GC2GS_WorldCityUserInfo _city(long _uid, string _name, int _x, int _y)
@@ -386,7 +561,7 @@ namespace StandInServers
                     return false;
                 if (_from == 2)
                 {
-                    _account.loads[_m] = Math.Min(_account.resourceLeft, (_now() - _m.getStageStartTm()) * StandInWorldMap.GATHER_SPEED);
+                    _account.loads[_m] = _gathered(_account, _m);
                     _account.resourceLeft -= _account.loads[_m];
                 }
                 if (_to == 4)
@@ -422,6 +597,12 @@ namespace StandInServers
             if (_to == 4)
                 later(_legMs(_m), () => _legDone(_c, _account, _m, 4));
             return true;
+        }
+
+        /// <summary> what the gathering march _m has gathered so far (locked with the marches) </summary>
+        private static int _gathered(StandInAccount _account, GC2GS_WorldCityMarchInfo _m)
+        {
+            return Math.Min(_account.resourceLeft, (_now() - _m.getStageStartTm()) * StandInWorldMap.GATHER_SPEED);
         }
 
         private static GC2GS_MyWorldMarchInfo _myMarch(StandInAccount _account, GC2GS_WorldCityMarchInfo _m)

@@ -36,6 +36,9 @@ namespace Game.Tests
             Assert.True(WorldMapResource.instance.UserDic.ContainsKey(CharacterMgr.instance.Pos));
             Assert.True(WorldMapResource.instance.ResourceDic.ContainsKey(_g_resource));
             Assert.True(WorldMapResource.instance.MonsterDic.ContainsKey(_g_monster));
+            // the lord's city is shielded in the map's data while the shield lasts (APeaceShieldFromTheBuffWindow)
+            Assert.Equal(CharacterMgr.instance.GetBuffTime((int)EnumPassiveEffectType.Protection) > 0,
+                WorldMapResource.instance.UserDic[CharacterMgr.instance.Pos].getOpenShield());
             _backToCity();
             Assert.Equal(SLGUIViewType.MAINCITY, WCGGUISceneMain.instance.viewType);
         }
@@ -125,17 +128,32 @@ namespace Game.Tests
         }
 
         // another lord's tile menu btnInvestigation: 31/5 (the target can be scouted) → GUIWndMagicInfo
-        // btnSure → 31/2, whose answer says the scouts are out.
+        // btnSure → 31/2, whose answer says the scouts are out (31/6). The scouting's row in the main window's queue: its
+        // speedBtn (the speed-up item held) → confirm → 31/4: it ends sooner, sped up once, and the scouts come back (31/6 done).
         [Fact]
         public void ScoutAnotherLordsCity()
         {
             _enterMap();
             _openTile(_g_otherCity);
+            int from = _m_start.log.Count;
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnInvestigation);
             _m_start.tickUntil(() => GUIWndMagicInfo.instance.isShow);
             GameStart.press(GUIWndMagicInfo.instance.wnd.btnSure);
             _m_start.tickUntil(() => GUIWndTipMessage.instance.wnd.txtContent.text == SLGLanguageSqlite.instance.getLanguage("Scout_Success_SubTitle"));
             Assert.Contains("X: " + StandInWorldMap.OTHER_X, _m_start.sent("GC2GS_031_002_DoSpy").Last());
+
+            _m_start.tickUntil(() => InsightEyeMgr.instance.SpyInfoList.Count == 1);
+            SpyOnInfo spy = InsightEyeMgr.instance.SpyInfoList.Values.First();
+            GuiMonoQueueItem row = GUIWndMain.instance.wnd.queueItemList[0];
+            _m_start.tickUntil(() => row.id == spy.id);
+            int remain = spy.GetRemainTime();
+            GameStart.press(row.speedBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => spy.acceleCount == 1);
+            Assert.True(spy.GetRemainTime() < remain);
+            _m_start.tickUntil(() => InsightEyeMgr.instance.SpyInfoList.Count == 0, StandInWorldMap.SPY_SEC);
+            _noException(from);
             _backToCity();
         }
 
@@ -184,25 +202,6 @@ namespace Game.Tests
             _backToCity();
         }
 
-        // main btnBuffShop: GUIWndPlayerBuff (a placeholder Win_PlayerBuff naming its rows, the peace shield's with
-        // its item); the shield row's btnUse → 6/1: the lord's shield, counted down in the row (100/28) and on the
-        // lord's city in the map's data (5/21). The lord's diamonds read as held (Item 1, as the city's move counts them).
-        [Fact]
-        public void APeaceShieldFromTheBuffWindow()
-        {
-            _enterMap();
-            Assert.Equal(StandInMail.DIAMONDS, ItemMgr.instance.GetItemCount(1));
-            GameStart.press(GUIWndMain.instance.wnd.btnBuffShop);
-            _m_start.tickUntil(() => GUIWndPlayerBuff.instance.isShow);
-            GUIMonoPlayBuffItem shield = GUIWndPlayerBuff.instance.wnd.itemPeaceShield;
-            Assert.Empty(shield.txtTime.text);
-            GameStart.press(shield.btnUse);
-            _m_start.tickUntil(() => WorldMapResource.instance.UserDic[CharacterMgr.instance.Pos].getOpenShield());
-            Assert.NotEmpty(shield.txtTime.text);
-            GUIWndPlayerBuff.instance.hideWnd();
-            _backToCity();
-        }
-
         // main btnMiniMap: 5/39 and 5/56, then the mini map on the map's centre (the city); a point of another
         // area chosen as a tap on the mini map chooses it (MiniWorldMapMgr.RefreshClickPos) shows its coordinates;
         // btnClose leaves it. Its go (btnGoto) stops on the map's camera (README).
@@ -221,6 +220,93 @@ namespace Game.Tests
             GameStart.press(GUIWndMiniMap.instance.wnd.btnClose);
             Assert.False(MiniWorldMapMgr.instance.IsEnter);
             _backToCity();
+        }
+
+        // the farmland's tile menu while team 0 gathers there, with the tile's ground entry (the farmland object, as the
+        // map's ground holds it): 5/36, what the team has gathered of what it carries, and the time left at its speed.
+        [Fact]
+        public void AResourcePointsInfo()
+        {
+            _marchToTheFarmland();
+            _m_start.tickUntil(() => _team() == MarchingStatus.Collection);
+            _m_start.ticks(45);
+            _groundEntry(_g_resource, StandInWorldMap.FARMLAND_OBJECT_ID);
+            int from = _m_start.log.Count;
+            _openTile(_g_resource);
+            GUIMonoWorldMapSelect wnd = GUIWndWorldMapSelect.instance.wnd;
+            _m_start.tickUntil(() => wnd.sldResProgress.value > 0);
+            Assert.InRange(wnd.sldResProgress.value, 0f, 1f);
+            Assert.NotEqual(TimeUtil.ConvertSecondsToFormatStringHMS(0), wnd.txtResTime.text);
+            Assert.NotEmpty(_m_start.sent("GC2GS_005_036_GetResouceInfo"));
+            _noException(from);
+            _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
+            _backToCity();
+        }
+
+        // a world city's tile menu, with the tile's ground entry (the city's map object, its GrandMapCity key + 1000):
+        // btnWorldCityView → 5/26 → GUIWndWorldGridInfo, the grid with all its NPC teams standing. The gold mine's tile
+        // menu, with its ground entry: 5/55, which names the mine's place, so its info is dealt (GET_GOLD_INFO; its teams: none).
+        [Fact]
+        public void AWorldCityAndAGoldMine()
+        {
+            _enterMap();
+            Vector2 city = new Vector2(StandInWorldMap.WORLD_CITY_X, StandInWorldMap.WORLD_CITY_Y);
+            _groundEntry(city, StandInWorldMap.WORLD_CITY_ID + 1000);
+            int from = _m_start.log.Count;
+            _openTile(city, WorldMapMenuResType.WorldCity);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnWorldCityView);
+            _m_start.tickUntil(() => GUIWndWorldGridInfo.instance.isShow);
+            Assert.Equal(StandInWorldMap.WORLD_CITY_ARMY + "/" + StandInWorldMap.WORLD_CITY_ARMY, GUIWndWorldGridInfo.instance.wnd.txtArmyNum.text);
+            GUIWndWorldGridInfo.instance.hideWnd();
+
+            Vector2 mine = new Vector2(StandInWorldMap.GOLD_MINE_X, StandInWorldMap.GOLD_MINE_Y);
+            _groundEntry(mine, StandInWorldMap.GOLD_MINE_OBJECT_ID);
+            int dealt = 0;
+            MsgCallBack count = _o => dealt++;
+            SlgMsgSend.RegisterMsg(SlgMsgType.GET_GOLD_INFO, count);
+            _openTile(mine);
+            _m_start.tickUntil(() => dealt > 0);
+            SlgMsgSend.UnregisterMsg(SlgMsgType.GET_GOLD_INFO, count);
+            _noException(from);
+            _backToCity();
+        }
+
+        // main btnCapital: 5/39 and 5/53, the capital war window (a placeholder Win_CityContentionWar with its four area tabs)
+        // on the border area, which opens with its gift; btnNormalGift → 5/54: the gift's items in the bag, and the window
+        // opened again (the next 5/53) has it taken.
+        [Fact]
+        public void TheCapitalWarWindowsGift()
+        {
+            int from = _m_start.log.Count, held = ItemMgr.instance.GetItemCount(StandInWorldMap.HEGEMONY_GIFT_ITEM_ID);
+            GameStart.press(GUIWndMain.instance.wnd.btnCapital);
+            _m_start.tickUntil(() => GUIWndCityContentionWar.instance.isShow);
+            Assert.True(GUIWndCityContentionWar.instance.wnd.btnNormalGift.activeSelf);
+            GameStart.press(GUIWndCityContentionWar.instance.wnd.btnNormalGift);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInWorldMap.HEGEMONY_GIFT_ITEM_ID) == held + StandInWorldMap.HEGEMONY_GIFT_ITEMS);
+            Assert.Contains("ArenaId: 1", _m_start.sent("GC2GS_005_054_GetArenaOpenGift").Last());
+            GUIWndCityContentionWar.instance.hideWnd();
+
+            int asked = _m_start.sent("GC2GS_005_053_GetCityHegemonyState").Count;
+            GameStart.press(GUIWndMain.instance.wnd.btnCapital);
+            _m_start.tickUntil(() => GUIWndCityContentionWar.instance.isShow);
+            Assert.True(_m_start.sent("GC2GS_005_053_GetCityHegemonyState").Count > asked);
+            Assert.False(GUIWndCityContentionWar.instance.wnd.btnNormalGift.activeSelf);
+            GUIWndCityContentionWar.instance.hideWnd();
+            _noException(from);
+        }
+
+        /// <summary> what the map's ground (a scene's, not shipped) holds on _tile: the map object _objectId </summary>
+        private static void _groundEntry(Vector2 _tile, int _objectId)
+        {
+            var entries = (System.Collections.Generic.Dictionary<Vector2, GroundMapRefObj>)typeof(WorldMapMgr)
+                .GetField("mapObjsRef", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(WorldMapMgr.instance);
+            entries[_tile] = new GroundMapRefObj { posX = (short)_tile.x, posY = (short)_tile.y, topObj = (short)_objectId };
+        }
+
+        private void _noException(int _from)
+        {
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(_from), l => l.Contains("Exception"));
         }
 
         private static MarchingStatus _team()
@@ -283,13 +369,60 @@ namespace Game.Tests
             GUIWndMain.instance.SetWorldMapMenuType(WorldMapMenuType.None);
         }
 
-        /// <summary> the tile's menu as OnClick opens it, with the type GetMenuType finds in the map's data </summary>
-        private void _openTile(Vector2 _tile)
+        /// <summary> the tile's menu as OnClick opens it, with the type GetMenuType finds in the map's data (a world city's, which
+        /// it finds on the map's ground, given) </summary>
+        private void _openTile(Vector2 _tile, WorldMapMenuResType _type = WorldMapMenuResType.None)
         {
             WorldMapResource.instance.curShowDic.TryGetValue(_tile, out WorldMapMenuResType type);
+            type = _type == WorldMapMenuResType.None ? type : _type;
             Exception e = Record.Exception(() => GUIWndMain.instance.SetWorldMapMenuType(WorldMapMenuType.Menu, _tile, type == WorldMapMenuResType.None ? WorldMapMenuResType.Space : type));
             Assert.Contains("GridCanPlace", e.StackTrace);
             Assert.True(GUIWndWorldMapSelect.instance.isShow);
+        }
+    }
+
+    /// <summary> the peace shield, which lasts a new login: with the job that logs in again, before the map's </summary>
+    [Collection("First: GameStart, a new login")]
+    public class PeaceShieldJobTests
+    {
+        private readonly GameStart _m_start;
+
+        public PeaceShieldJobTests(GameStart _start) { _m_start = _start; }
+
+        // main btnBuffShop: GUIWndPlayerBuff (a placeholder Win_PlayerBuff naming its rows, the peace shield's with its
+        // item); the shield row's btnUse → 6/1: the lord's shield, counted down in the row (100/28; 5/21 on the lord's
+        // city). The lord's diamonds read as held (Item 1, as the city's move counts them). With none left, the window
+        // shown again: the row's btnBuy → confirm → 6/2: bought and used, a shield's time more. After a new login (the
+        // language changed) the window shows the time still (100/28 after the login).
+        [Fact]
+        public void APeaceShieldFromTheBuffWindow()
+        {
+            Assert.Equal(StandInMail.DIAMONDS, ItemMgr.instance.GetItemCount(1));
+            GUIMonoPlayBuffItem shield = _openBuffWindow();
+            Assert.Empty(shield.txtTime.text);
+            GameStart.press(shield.btnUse);
+            _m_start.tickUntil(() => CharacterMgr.instance.GetBuffTime((int)EnumPassiveEffectType.Protection) > 0);
+            Assert.NotEmpty(shield.txtTime.text);
+            GUIWndPlayerBuff.instance.hideWnd();
+            shield = _openBuffWindow();
+            Assert.True(shield.btnBuy.activeSelf);
+            GameStart.press(shield.btnBuy);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => CharacterMgr.instance.GetBuffTime((int)EnumPassiveEffectType.Protection) > StandInWorldMap.SHIELD_SEC);
+            GUIWndPlayerBuff.instance.hideWnd();
+
+            _m_start.changeLanguage();
+            Assert.NotEmpty(_openBuffWindow().txtTime.text);
+            GUIWndPlayerBuff.instance.hideWnd();
+        }
+
+        /// <summary> main btnBuffShop: the buff window's peace shield row </summary>
+        private GUIMonoPlayBuffItem _openBuffWindow()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnBuffShop);
+            _m_start.tickUntil(() => GUIWndPlayerBuff.instance.isShow);
+            return GUIWndPlayerBuff.instance.wnd.itemPeaceShield;
         }
     }
 }
