@@ -30,6 +30,8 @@ namespace StandInServers
         public const int GATHER_SPEED = 1;
         public const long OTHER_UID = 999;
         public const int OTHER_X = 96, OTHER_Y = 100;
+        /// <summary> the other lord's prosperity (of its most) and power (13/10, its garrison's) </summary>
+        public const int OTHER_PROSPERITY = 500, OTHER_MAX_PROSPERITY = 1000, OTHER_POWER = 100;
         /// <summary> the seconds until the map's monsters refresh (at 0 the client reloads the map) </summary>
         public const int MONSTER_REMAIN_SEC = 600;
         /// <summary> a stage of a march that stays (gathering is three of them) lasts this long, in ms </summary>
@@ -104,7 +106,7 @@ namespace StandInServers
             GC2GS_GarrisonUserInfo garrison = new GC2GS_GarrisonUserInfo();
             garrison.setUid(StandInWorldMap.OTHER_UID);
             garrison.setName("Lord" + StandInWorldMap.OTHER_UID);
-            garrison.setPower(100);
+            garrison.setPower(StandInWorldMap.OTHER_POWER);
             garrison.setTeamId(0);
             garrisons.Add(garrison);
         }
@@ -142,6 +144,18 @@ namespace StandInServers
                     r.setRemainValue(account.resourceLeft - own);
                     r.setCollectSpeed(m == null ? 0 : StandInWorldMap.GATHER_SPEED);
                     r.setCollectOwn(own);
+                }
+                c.send(r);
+            });
+            // a city's lord's prosperity and power: the other lord's own (the account keeps none of its castle's)
+            answer(13, 10, (c, req, account) =>
+            {
+                GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperityRes r = (GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperityRes)replyTo(req);
+                if (req.read<GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperity>().getUid() == StandInWorldMap.OTHER_UID)
+                {
+                    r.setProsperity(StandInWorldMap.OTHER_PROSPERITY);
+                    r.setMaxProsperity(StandInWorldMap.OTHER_MAX_PROSPERITY);
+                    r.setFightPower(StandInWorldMap.OTHER_POWER);
                 }
                 c.send(r);
             });

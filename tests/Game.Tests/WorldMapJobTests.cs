@@ -246,6 +246,7 @@ namespace Game.Tests
         // a world city's tile menu, with the tile's ground entry (the city's map object, its GrandMapCity key + 1000):
         // btnWorldCityView → 5/26 → GUIWndWorldGridInfo, the grid with all its NPC teams standing. The gold mine's tile
         // menu, with its ground entry: 5/55, which names the mine's place, so its info is dealt (GET_GOLD_INFO; its teams: none).
+        // Another lord's city's menu, with its ground entry (the lord's city object): 13/10, that lord's prosperity and power.
         [Fact]
         public void AWorldCityAndAGoldMine()
         {
@@ -267,6 +268,11 @@ namespace Game.Tests
             _openTile(mine);
             _m_start.tickUntil(() => dealt > 0);
             SlgMsgSend.UnregisterMsg(SlgMsgType.GET_GOLD_INFO, count);
+
+            _groundEntry(_g_otherCity, (int)EnumMapObjectElement.City);
+            _openTile(_g_otherCity);
+            _m_start.tickUntil(() => GUIWndWorldMapSelect.instance.wnd.txtProsperity.text == StandInWorldMap.OTHER_PROSPERITY + "/" + StandInWorldMap.OTHER_MAX_PROSPERITY);
+            Assert.Equal(StandInWorldMap.OTHER_POWER.ToString(), GUIWndWorldMapSelect.instance.wnd.txtPower.text);
             _noException(from);
             _backToCity();
         }
