@@ -407,7 +407,8 @@ namespace Game.Tests
             GUIMonoPlayBuffItem shield = _openBuffWindow();
             Assert.Empty(shield.txtTime.text);
             GameStart.press(shield.btnUse);
-            _m_start.tickUntil(() => CharacterMgr.instance.GetBuffTime((int)EnumPassiveEffectType.Protection) > 0);
+            _m_start.tickUntil(() => CharacterMgr.instance.GetBuffTime((int)EnumPassiveEffectType.Protection) > 0
+                && ItemMgr.instance.GetItemCount(StandInWorldMap.SHIELD_ITEM_ID) == 0);
             Assert.NotEmpty(shield.txtTime.text);
             GUIWndPlayerBuff.instance.hideWnd();
             shield = _openBuffWindow();
