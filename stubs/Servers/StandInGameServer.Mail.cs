@@ -5,7 +5,7 @@
 // content (11/8) and its battle (2/3) are the account's; a report shared (11/12) is the lord's line in the chosen
 // channel (18/2); a shared report is the account's mail (11/13).
 // A new name (1/12) is kept; a used item (6/1) leaves the bag (100/6) and gives what it holds (StandInMail.CONTENTS:
-// resources pushed 100/5, items 100/2), as does an item bought and used at once (6/2).
+// resources pushed 100/5, items 100/2), as does an item bought and used at once (6/2); the peace shield shields the city (WorldMap).
 // The lord (StandInLord): his power (13/8) from the account, the leaderboards (7/4, 7/5) and another lord's info (1/6) with
 // the other lords; the portrait (13/5), the tutorial's progress (1/9, 1/11) and the talents (13/3, 13/4) kept; the castle's
 // prosperity (13/1, 100/20), a locked area (13/11, 100/34), a fire put out (13/12, 100/49); war tokens (7/7, 100/15); the
@@ -521,6 +521,7 @@ namespace StandInServers
             answer(6, 2, (c, req, account) =>
             {
                 GC2GS_ItemInfo bought = req.read<GC2GS_006_002_ItemBuyToUse>().getItem();
+                _itemUsedOnTheMap(c, account, bought.getItemId());
                 _give(c, account, _contents(bought.getItemId(), bought.getQuanity()));
                 c.send(replyTo(req));
             });
