@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using GarvaFen;
 using SLGGame.RefData;
@@ -28,7 +29,7 @@ namespace Game.Tests
         /// <summary> the start, shared by the collections of job tests; stopped when the test process ends </summary>
         private static GameStart _g_start;
         private readonly string _m_root = Path.Combine(Path.GetTempPath(), "game-start-" + Guid.NewGuid().ToString("N"));
-        /// <summary> the game's log since the start </summary>
+        /// <summary> the game's log since the start, with the lines written to standard error ("[stderr] ...") </summary>
         public readonly List<string> log;
         private readonly StandInServerSet _m_servers;
 
@@ -47,6 +48,7 @@ namespace Game.Tests
             File.WriteAllText(setting, File.ReadAllText(setting).Replace("15101", "35101").Replace("18080", "38080")
                 .Replace("\"printProtocol\": false", "\"printProtocol\": true"));
             Application.logMessageReceivedThreaded += (_m, _s, _t) => { lock (log) log.Add(_m); };
+            Console.SetError(new _ErrorLog(Console.Error, log));
 
             Application.Root = _m_root;
             // what earlier tests of this process left: the settings read from another root, the tables inited
@@ -123,6 +125,33 @@ namespace Game.Tests
         {
             lock (log)
                 return log.FindAll(l => l.Contains("C -> S: " + _mes + " "));
+        }
+
+        /// <summary>
+        /// whether an exception was written to standard error in the log since its line _from: the exceptions the engine
+        /// logs ("[Exception] ...") and those thrown while a client deals an answer (_AALBasicClient), which no log
+        /// listener hears
+        /// </summary>
+        public bool thrownSince(int _from)
+        {
+            lock (log)
+                return log.Skip(_from).Any(l => l.StartsWith("[stderr] ") && l.Contains("Exception"));
+        }
+
+        /// <summary> standard error, each line also kept in the log </summary>
+        private sealed class _ErrorLog : TextWriter
+        {
+            private readonly TextWriter _m_to;
+            private readonly List<string> _m_log;
+            public _ErrorLog(TextWriter _to, List<string> _log) { _m_to = _to; _m_log = _log; }
+            public override Encoding Encoding => _m_to.Encoding;
+            public override void Write(char _c) { _m_to.Write(_c); }
+            public override void WriteLine(string _line)
+            {
+                lock (_m_log)
+                    _m_log.Add("[stderr] " + _line);
+                _m_to.WriteLine(_line);
+            }
         }
 
         /// <summary> whether the language text _key was asked (a tip's text) in the log since its line _from </summary>

@@ -45,11 +45,6 @@ namespace Game.Tests
             return CityBuildGuiWndBuildingFuncMenu.instance.wnd;
         }
 
-        private bool _thrownSince(int _from)
-        {
-            return _m_start.log.Skip(_from).Any(l => l.Contains("Exception:"));
-        }
-
         private void _closeHero(GUIWndHeroInfoNEW _info)
         {
             GameStart.press(_info.wnd.btnClose);
@@ -96,7 +91,7 @@ namespace Game.Tests
         }
 
         // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab):
-        // star 2, its second star shown; the third star costs more gold than the lord has: refused.
+        // star 2, its second star shown, no exception; the third star costs more gold than the lord has: refused.
         [Fact]
         public void StarUpThenRefusedForGold()
         {
@@ -107,11 +102,14 @@ namespace Game.Tests
             info = _openHero(StandInHeroes.SECOND_HERO_ID);
             info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
             _m_start.ticks(3);
+            int from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel == 2);
+            _m_start.ticks(3);
             Assert.True(info.wnd.monoHeroPreview.goStars[1].activeSelf);
+            Assert.False(_m_start.thrownSince(from));
 
-            int from = _m_start.log.Count;
+            from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
             _m_start.ticks(10);
             Assert.True(_m_start.tipShown("InsufficientCondition", from));
@@ -154,7 +152,7 @@ namespace Game.Tests
             Assert.True(BattleControllerMono.Instance.CurrentBattle.IsOver);
             Assert.Contains("Star: 3", Assert.Single(_m_start.sent("GC2GS_016_006_LevelCommit")));
             Assert.Equal(3, LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID).evaluate);
-            Assert.False(_thrownSince(from));
+            Assert.False(_m_start.thrownSince(from));
 
             var result = SLGBasicUIWnd<DMGGUIWndBattleResult, DMGGUIMonoBattleResult>.instance;
             _m_start.tickUntil(() => result.isShow);
@@ -293,7 +291,7 @@ namespace Game.Tests
             GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
             _m_start.tickUntil(() => HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head)?.refID == StandInHeroes.EQUIP_ID);
             _m_start.ticks(3);
-            Assert.False(_thrownSince(from));
+            Assert.False(_m_start.thrownSince(from));
 
             from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);

@@ -157,8 +157,7 @@ namespace Game.Tests
             int from = _m_start.log.Count;
             GUIWndKing.instance.showWnd();
             _m_start.tickUntil(() => GUIWndKing.instance.isShow && GUIWndKing.instance.wnd.txtName.text == CharacterMgr.instance.PlayerName);
-            lock (_m_start.log)
-                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("[Exception]"));
+            Assert.False(_m_start.thrownSince(from));
             GameStart.press(GUIWndKing.instance.wnd.btnPersonalTitle);
             _m_start.tickUntil(() => GUIWndKingdomPersonalTitle.instance.isShow && PlayerTitleMgr.instance.IsPlayerKing());
             Assert.Equal(CharacterMgr.instance.PlayerName, PlayerTitleMgr.instance.PlayerKing.name);

@@ -168,10 +168,10 @@ namespace Game.Tests
             {
                 // its content loads (the music 10003 with it; the stage is entered by about frame 95)
                 // and its first tutorial step is shown, with the movement mask of its step (the steps: TutorialSettingsJobTests)
-                string log = _runTheStart(150, "--root", root);
+                string log = _runTheStart(150, out string errors, "--root", root);
                 Assert.Matches(@"\[host\] frame \d+: game stage GStageTutorial", log);
                 Assert.Contains("object: tutorial_movementmask", log);
-                Assert.DoesNotContain("[Exception]", log);
+                Assert.DoesNotContain("Exception", errors);
                 Assert.EndsWith("[host] stopped after 150 frames, game stage GStageTutorial", log.TrimEnd());
             }
             finally
@@ -187,7 +187,7 @@ namespace Game.Tests
         }
 
         // the start's standard output; its errors (standard error) in _errors
-        private static string _runTheStart(int _frames, out string _errors, params string[] _options)
+        internal static string _runTheStart(int _frames, out string _errors, params string[] _options)
         {
             string repo = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(repo, "Game.csproj")))

@@ -26,11 +26,11 @@ namespace Game.Tests
             GameStart.copyDataRoot(root);
             try
             {
-                string log = StartTests._runTheStart(200, "--root", root);
+                string log = StartTests._runTheStart(200, out string errors, "--root", root);
                 int done = log.IndexOf("reply to 1/9: GC2GS_001_009_SetGuideInfoRes");
                 Assert.True(done > 0);
                 Assert.True(log.IndexOf("object: Win_Tutorial_2") > done);
-                Assert.DoesNotContain("[Exception]", log);
+                Assert.DoesNotContain("Exception", errors);
             }
             finally
             {
@@ -138,8 +138,9 @@ namespace Game.Tests
                 _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
                 _m_start.ticks(30);
             }
+            Assert.False(_m_start.thrownSince(from));
             lock (_m_start.log)
-                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("no such table") || l.Contains("[Exception]"));
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("no such table"));
         }
     }
 }
