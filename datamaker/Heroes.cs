@@ -33,9 +33,9 @@ namespace DataMaker
             // the head piece's upgrades (white): a little gold a level
             _addRows(b =>
             {
-                Offset<EquipUp>[] ups = new Offset<EquipUp>[MAX_HERO_LEVEL];
+                Offset<EquipUp>[] ups = new Offset<EquipUp>[StandInHeroes.EQUIP_MAX_LEVEL];
                 for (int i = 0; i < ups.Length; i++)
-                    ups[i] = EquipUp.CreateEquipUp(b, id: i + 1, quality: EnumQuality.white, level: i + 1, costGold: 10 * (i + 1));
+                    ups[i] = EquipUp.CreateEquipUp(b, id: i + 1, quality: EnumQuality.white, level: i + 1, costGold: StandInHeroes.EQUIP_UP_GOLD * (i + 1));
                 return ups;
             });
             _addRows(b => new[] { ArtifactUpDoc.CreateArtifactUpDoc(b, id: StandInHeroes.ARTIFACT_ID, quality: EnumQuality.red, costGold: 10,

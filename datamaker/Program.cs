@@ -90,7 +90,9 @@ namespace DataMaker
                 vipMarchSpeedUpTimes: 1,
                 // a campaign level's daily attempts
                 vipLevelTimeMax: 5,
-                vipEliteLevelTimeMax: 3);
+                vipEliteLevelTimeMax: 3,
+                // the time left that a timed action may be finished free (the forge's free button shows for the last half of a forging)
+                vipFreeSpeedUpTime: StandInHeroes.FORGE_SEC / 2);
             VectorOffset rows = Vip.CreateSortedVectorOfVip(b, new[] { vip0 });
             VipRefData.FinishVipRefDataBuffer(b, VipRefData.CreateVipRefData(b, rows));
             return b.SizedByteArray();

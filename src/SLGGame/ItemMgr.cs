@@ -452,13 +452,13 @@ namespace SLGGame
             return list;
         }
 
-        /// <summary>Equips of one slot, not artifacts, worn or not as asked.</summary>
+        /// <summary>Equips of one slot, not artifacts: with _wear all of them, worn ones too; else those worn by nobody.</summary>
         private List<EquipmentInfo> _getSlotList(EnumEquipSlot _slot, bool _wear)
         {
             List<EquipmentInfo> list = new List<EquipmentInfo>();
             foreach (EquipmentInfo info in equipList.Values)
             {
-                if (!_isArtifact(info) && info.equipInfoRef.Slot == _slot && (info.ownerCardId > 0) == _wear)
+                if (!_isArtifact(info) && info.equipInfoRef.Slot == _slot && (_wear || info.ownerCardId <= 0))
                     list.Add(info);
             }
             return list;
@@ -479,7 +479,7 @@ namespace SLGGame
             List<EquipmentInfo> list = new List<EquipmentInfo>();
             foreach (EquipmentInfo info in equipList.Values)
             {
-                if (_isArtifact(info) && (info.ownerCardId > 0) == _wear)
+                if (_isArtifact(info) && (_wear || info.ownerCardId <= 0))
                     list.Add(info);
             }
             return list;

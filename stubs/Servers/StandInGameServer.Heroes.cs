@@ -6,7 +6,7 @@
 // (4/3), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level won (16/6, with its progress 16/5),
 // the guild pub's tasks (22/1) and one given to heroes (22/2: its timer and the task's 22/4, running, then done). Its account data: the
 // lord at level 3 (a hero levels up to the lord's level), a second hero (1002, in no team, the five runes of its
-// first rune stage activated), both heroes' cards, rune stones, hero exp, altar reels and two head pieces (the
+// first rune stage activated), both heroes' cards, rune stones, hero exp, altar reels and four head pieces (the
 // equipment list 14/15, sent after the 1/2 answer), one pub task to do, the treasure (forge), altar and recycle
 // buildings.
 using System;
@@ -18,6 +18,7 @@ using GC2GS.p008_TeamOp;
 using GC2GS.p014_EquipOp;
 using GC2GS.p016_LevelOp;
 using GC2GS.p022_PubOp;
+using GC2GS.p023_TimerOp;
 using GC2GS.p027_AltarOp;
 using GC2GS.p100_NoticeOp;
 using US2FS;
@@ -41,8 +42,9 @@ namespace StandInServers
         /// <summary> the runes of the first rune stage (HeroRune keys) and the stone each costs (Item) </summary>
         public static readonly int[] RUNES = { 13001, 13002, 13003, 13004, 13005 };
         public const int RUNE_MATERIAL = 13101;
-        /// <summary> a piece of equipment for the head slot (Item and EquipInfo key): two in the account, worn by nobody </summary>
-        public const int EQUIP_ID = 13201;
+        /// <summary> a piece of equipment for the head slot (Item and EquipInfo key): four in the account (for each hero to
+        /// wear one, one to resolve, one more), worn by nobody </summary>
+        public const int EQUIP_ID = 13201, EQUIP_PIECES = 4;
         /// <summary> the rune stones a resolved piece gives back (its EquipInfo.Decomposition) </summary>
         public const int EQUIP_STONES = 2;
         /// <summary> the campaign's first chapter (ChapterDoc) and its level (LevelDoc), for a little energy </summary>
@@ -51,7 +53,7 @@ namespace StandInServers
         public const int PUB_TASK_ID = 13301, PUB_TASK_SEC = 2, TIMER_PUB_TASK = 24;
         /// <summary> the treasure (forge) building (BuildingInfo), the red artifact it forges (Item, EquipInfo, ArtifactUpDoc), the
         /// forging's time in seconds and its timer (TimerTypeEnum.EquipForging) </summary>
-        public const int FORGE_REF_ID = 2201, ARTIFACT_ID = 13401, FORGE_SEC = 2, TIMER_FORGE = 23;
+        public const int FORGE_REF_ID = 2201, ARTIFACT_ID = 13401, FORGE_SEC = 8, TIMER_FORGE = 23;
         /// <summary> the altar and the recycle building (BuildingInfo) </summary>
         public const int ALTAR_REF_ID = 2202, RECYCLE_REF_ID = 2203;
         /// <summary> the exp a hero needs from level L to the next: L * LEVEL_EXP (HeroExp) </summary>
@@ -60,6 +62,8 @@ namespace StandInServers
         /// the account holds for a ten-draw </summary>
         public static readonly int[] ALTAR_CARDS = { StandInStartingCity.HERO_REF_ID };
         public const int ALTAR_REEL_ID = 65, ALTAR_REELS = 10;
+        /// <summary> a piece's strengthen to level L costs L × EQUIP_UP_GOLD (EquipUp), up to its last row EQUIP_MAX_LEVEL </summary>
+        public const int EQUIP_UP_GOLD = 10, EQUIP_MAX_LEVEL = 60;
     }
 
     public sealed partial class StandInAccount
@@ -101,7 +105,7 @@ namespace StandInServers
             task.setTaskSid(newUid());
             task.setTaskRefId(StandInHeroes.PUB_TASK_ID);
             pubTasks.Add(task);
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < StandInHeroes.EQUIP_PIECES; i++)
             {
                 GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
                 equip.setUid(uid);
@@ -115,6 +119,16 @@ namespace StandInServers
         public GC2GS_ActorInfo hero(int _refId)
         {
             return heroes.Find(h => h.getRefId() == _refId);
+        }
+
+        /// <summary> the running timed actions of this part (forging, pub tasks) by timer type and object: their end time and end </summary>
+        public readonly Dictionary<(int, long), (DateTime at, Action end)> heroActions = new Dictionary<(int, long), (DateTime, Action)>();
+
+        /// <summary> the piece of equipment _sid </summary>
+        public GC2GS_EquipInfo equip(long _sid)
+        {
+            lock (equips)
+                return equips.Find(e => e.getEquipSid() == _sid);
         }
     }
 
@@ -310,36 +324,38 @@ namespace StandInServers
                 task.setState(1);
                 task.getActorRef().AddRange(processing.getActorRefId());
                 c.send(replyTo(req));
-                c.send(_timer(StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), StandInHeroes.PUB_TASK_SEC));
-                c.send(_pubTaskUpdate(task));
-                later(StandInHeroes.PUB_TASK_SEC * 1000, () =>
+                _heroAction(c, account, StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), StandInHeroes.PUB_TASK_SEC, () =>
                 {
                     lock (account.pubTasks)
                         account.pubTasks.Remove(task);
                     task.setState(2);
-                    c.send(_timer(StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), 0));
                     c.send(_pubTaskUpdate(task));
                 });
+                c.send(_pubTaskUpdate(task));
             });
-            // an artifact forged: its timer; when the time runs out, the timer ended, the artifact into the bag (100/2)
-            // and the end push 14/14
+            // an artifact forged: its timer; when the time runs out, the timer ended, the artifact a piece of equipment
+            // (100/2) and the end push 14/14
             answer(14, 9, (c, req, account) =>
             {
                 int refId = req.read<GC2GS_014_009_EquipForge>().getRefId();
                 c.send(replyTo(req));
-                c.send(_timer(StandInHeroes.TIMER_FORGE, refId, StandInHeroes.FORGE_SEC));
-                later(StandInHeroes.FORGE_SEC * 1000, () =>
+                _heroAction(c, account, StandInHeroes.TIMER_FORGE, refId, StandInHeroes.FORGE_SEC, () =>
                 {
-                    account.addItem(refId, 1);
-                    c.send(_timer(StandInHeroes.TIMER_FORGE, refId, 0));
+                    GC2GS_EquipInfo artifact = new GC2GS_EquipInfo();
+                    artifact.setUid(account.uid);
+                    artifact.setRefId(refId);
+                    artifact.setEquipSid(account.newUid());
+                    lock (account.equips)
+                        account.equips.Add(artifact);
                     GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
-                    gained.getItemList().Add(StandInAccount.item(refId, 1));
+                    gained.getEquipList().Add(artifact);
                     c.send(gained);
                     GC2GS_014_014_EquipForgeSucRes end = new GC2GS_014_014_EquipForgeSucRes();
                     end.setRefId(refId);
                     c.send(end);
                 });
             });
+            _registerEquipment();
             _answerList<GC2GS_016_001_LevelListRes, GC2GS_LevelInfo>(16, 1, a => a.levels, r => r.getLevelInfos());
             // a level won: its progress (16/5), then the commit's answer with the team's heroes as they stand
             answer(16, 6, (c, req, account) =>
@@ -422,6 +438,154 @@ namespace StandInServers
                     team.getHero().Add(_fightingHero(account.hero(a.getActorId()), a));
                 r.setMyHeros(team);
                 c.send(r);
+            });
+        }
+
+        /// <summary>
+        /// a timed action of this part (a forging, a pub task): its timer pushed, its end (the timer at 0, then _end) kept in the
+        /// account and run when the time runs out, unless a cancel or a speed-up took it first (_takeHeroAction)
+        /// </summary>
+        private void _heroAction(StandInConnection _c, StandInAccount _account, int _timerType, long _objectId, int _sec, Action _end)
+        {
+            Action end = () =>
+            {
+                _c.send(_timer(_timerType, _objectId, 0));
+                _end();
+            };
+            _heroActionAt(_c, _account, _timerType, _objectId, DateTime.Now.AddSeconds(_sec), end);
+        }
+
+        /// <summary> the action's _end kept until _at, its timer pushed </summary>
+        private void _heroActionAt(StandInConnection _c, StandInAccount _account, int _timerType, long _objectId, DateTime _at, Action _end)
+        {
+            lock (_account.heroActions)
+                _account.heroActions[(_timerType, _objectId)] = (_at, _end);
+            int left = (int)Math.Ceiling((_at - DateTime.Now).TotalSeconds);
+            _c.send(_timer(_timerType, _objectId, left));
+            later(left * 1000, () =>
+            {
+                lock (_account.heroActions)
+                    if (!_account.heroActions.TryGetValue((_timerType, _objectId), out var kept) || kept.at != _at)
+                        return;
+                _takeHeroAction(_account, _timerType, _objectId)?.end();
+            });
+        }
+
+        /// <summary> the running action, taken off the account (null when it ended already) </summary>
+        private static (DateTime at, Action end)? _takeHeroAction(StandInAccount _account, int _timerType, long _objectId)
+        {
+            lock (_account.heroActions)
+            {
+                if (!_account.heroActions.TryGetValue((_timerType, _objectId), out var kept))
+                    return null;
+                _account.heroActions.Remove((_timerType, _objectId));
+                return kept;
+            }
+        }
+
+        /// <summary> the piece's level after an auto strengthen as the client prices it: from its next level up while the EquipUp
+        /// rows' gold stays within _gold (less what it took), at most twice the lord's level and the last row </summary>
+        private static int _autoStrengthenLevel(GC2GS_EquipInfo _equip, int _lordLevel, ref int _gold)
+        {
+            int level = _equip.getStrengthenLv();
+            for (; level + 1 <= Math.Min(2 * _lordLevel, StandInHeroes.EQUIP_MAX_LEVEL) && (level + 1) * StandInHeroes.EQUIP_UP_GOLD <= _gold; level++)
+                _gold -= (level + 1) * StandInHeroes.EQUIP_UP_GOLD;
+            return level;
+        }
+
+        /// <summary> the account's piece at _level, then its 14/5 </summary>
+        private static void _equipUpdate(StandInConnection _c, GC2GS_EquipInfo _equip, int _level)
+        {
+            _equip.setStrengthenLv(_level);
+            GC2GS_014_005_EquipInfoUpdateRes update = new GC2GS_014_005_EquipInfoUpdateRes();
+            update.setEquip(_equip);
+            _c.send(update);
+        }
+
+        /// <summary> the equipment's take off and strengthens, the artifact's star, the forging's cancel and free end, and the speed-ups
+        /// of a forging or a pub task (23/x) </summary>
+        private void _registerEquipment()
+        {
+            // pieces taken off: the answer names their wearer, the account's pieces worn by nobody
+            answer(14, 2, (c, req, account) =>
+            {
+                GC2GS_014_002_EquipTakeOffRes r = (GC2GS_014_002_EquipTakeOffRes)replyTo(req);
+                foreach (long sid in r.getEquipSid())
+                {
+                    GC2GS_EquipInfo e = account.equip(sid);
+                    r.setActorId(e.getOwnerActorId());
+                    e.setOwnerActorId(0);
+                }
+                c.send(r);
+            });
+            // a piece one level up (14/5), then the answer
+            answer(14, 3, (c, req, account) =>
+            {
+                GC2GS_EquipInfo e = account.equip(req.read<GC2GS_014_003_EquipStrengthen>().getEquipSid());
+                _equipUpdate(c, e, e.getStrengthenLv() + 1);
+                c.send(replyTo(req));
+            });
+            // a piece up as many levels as the client priced (14/5), then the answer
+            answer(14, 7, (c, req, account) =>
+            {
+                GC2GS_EquipInfo e = account.equip(req.read<GC2GS_014_007_EquipAutoStrengthen>().getEquipSid());
+                int gold = account.gold;
+                _equipUpdate(c, e, _autoStrengthenLevel(e, account.level, ref gold));
+                c.send(replyTo(req));
+            });
+            // each piece the hero wears (not its artifact) up as 14/7 does, the gold shared across them (a 14/5 each), then the answer
+            answer(14, 16, (c, req, account) =>
+            {
+                int hero = req.read<GC2GS_014_016_EquipOneKeyStrengthen>().getRefCardId(), gold = account.gold;
+                List<GC2GS_EquipInfo> worn;
+                lock (account.equips)
+                    worn = account.equips.FindAll(e => e.getOwnerActorId() == hero && e.getRefId() != StandInHeroes.ARTIFACT_ID);
+                foreach (GC2GS_EquipInfo e in worn)
+                    _equipUpdate(c, e, _autoStrengthenLevel(e, account.level, ref gold));
+                c.send(replyTo(req));
+            });
+            // the forging cancelled: its end called off, its timer at 0 before the answer
+            answer(14, 12, (c, req, account) =>
+            {
+                int refId = req.read<GC2GS_014_012_EquipForgeCancel>().getRefId();
+                _takeHeroAction(account, StandInHeroes.TIMER_FORGE, refId);
+                c.send(_timer(StandInHeroes.TIMER_FORGE, refId, 0));
+                c.send(replyTo(req));
+            });
+            // the forging's free end: ended now (its timer at 0, the artifact, 14/14), then the answer
+            answer(14, 13, (c, req, account) =>
+            {
+                _takeHeroAction(account, StandInHeroes.TIMER_FORGE, req.read<GC2GS_014_013_EquipForgeFreeTime>().getRefId())?.end();
+                c.send(replyTo(req));
+            });
+            // a forging or a pub task sped up with gems (23/1) or free (23/2): ended now; with items (23/3): their time × their
+            // count off, the items out of the bag (100/6), ended when no time is left
+            answer(23, 1, (c, req, account) =>
+            {
+                GC2GS_023_001_TimerCrystalSpeedUp up = req.read<GC2GS_023_001_TimerCrystalSpeedUp>();
+                _takeHeroAction(account, up.getTimerType(), up.getObjectId())?.end();
+                c.send(replyTo(req));
+            });
+            answer(23, 2, (c, req, account) =>
+            {
+                GC2GS_023_002_TimerFreeSpeedUp up = req.read<GC2GS_023_002_TimerFreeSpeedUp>();
+                _takeHeroAction(account, up.getTimerType(), up.getObjectId())?.end();
+                c.send(replyTo(req));
+            });
+            answer(23, 3, (c, req, account) =>
+            {
+                GC2GS_023_003_TimerItemSpeedUp up = req.read<GC2GS_023_003_TimerItemSpeedUp>();
+                account.addItem(up.getItemId(), -up.getQuanity());
+                GC2GS_100_006_DeleteItemNotice used = new GC2GS_100_006_DeleteItemNotice();
+                used.getItemList().Add(StandInAccount.item(up.getItemId(), up.getQuanity()));
+                c.send(used);
+                var action = _takeHeroAction(account, up.getTimerType(), up.getObjectId());
+                DateTime at = action.Value.at.AddSeconds(-StandInMail.SPEED_UP_SECONDS * up.getQuanity());
+                if (at > DateTime.Now)
+                    _heroActionAt(c, account, up.getTimerType(), up.getObjectId(), at, action.Value.end);
+                else
+                    action.Value.end();
+                c.send(replyTo(req));
             });
         }
     }

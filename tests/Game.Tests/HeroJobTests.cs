@@ -279,15 +279,17 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // Wearing equipment: the equipment tab's auto-wear puts the account's head piece on the hero (14/1), its answer
-        // dealt with no exception; with nothing better left, the next press is refused ("EquipNoReplace").
+        // Wearing equipment: the equipment tab's auto-wear puts a free head piece on the hero (14/1), its answer
+        // dealt with no exception; with nothing better left, the next press is refused ("EquipNoReplace"). The tab's
+        // one-key strengthen (14/16) raises the worn piece to twice the lord's level (14/5); the head slot opens the
+        // equipment window, whose take off (14/2) leaves the hero's head bare and the piece worn by nobody.
         [Fact]
         public void WearEquipmentThenNoneToReplace()
         {
             GUIWndHeroInfoNEW info = _openHero();
             info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
             _m_start.ticks(3);
-            int from = _m_start.log.Count;
+            int from = _m_start.log.Count, puts = _m_start.sent("GC2GS_014_001_EquipPutOn").Count;
             GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
             _m_start.tickUntil(() => HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head)?.refID == StandInHeroes.EQUIP_ID);
             _m_start.ticks(3);
@@ -297,7 +299,62 @@ namespace Game.Tests
             GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
             _m_start.ticks(10);
             Assert.True(_m_start.tipShown("EquipNoReplace", from));
-            Assert.Single(_m_start.sent("GC2GS_014_001_EquipPutOn"));
+            Assert.Equal(puts + 1, _m_start.sent("GC2GS_014_001_EquipPutOn").Count);
+
+            EquipmentInfo piece = HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head);
+            GameStart.press(info.wnd.monoHeroEquip.btnOneKeyEquip);
+            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL);
+            GUIWndEquipInfo equip = _openEquipInfo(info, i => i.ownerCardId == HERO);
+            GameStart.press(equip.wnd.btnTakeOff);
+            _m_start.tickUntil(() => null == HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head));
+            Assert.Equal(0, piece.ownerCardId);
+            Assert.False(_m_start.thrownSince(from));
+            GameStart.press(equip.wnd.btnClose);
+            _closeHero(info);
+        }
+
+        // the equipment window from the hero details' equipment tab (its head slot), the first of its pieces that _pick
+        // takes chosen
+        private GUIWndEquipInfo _openEquipInfo(GUIWndHeroInfoNEW _info, System.Func<EquipmentInfo, bool> _pick)
+        {
+            GameStart.press(_info.wnd.monoHeroEquip.monoEquipHead.btnClick);
+            GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
+            _m_start.tickUntil(() => equip.isShow);
+            _m_start.ticks(3);
+            GUIWndEquipInfoGrid grid = _part<GUIWndEquipInfoGrid>(equip, "wndEquipGrid");
+            GameStart.press(Enumerable.Range(0, ItemMgr.instance.equipList.Count).Select(grid.getIndexItem)
+                .First(i => null != i?.Info && _pick(i.Info)).wnd.btnSelect);
+            _m_start.ticks(3);
+            return equip;
+        }
+
+        // Strengthening in the equipment window (a placeholder Win_EquipInfo with its attribute rows), from the second
+        // hero's head slot: a free piece chosen and worn (14/1); its strengthen (14/3) raises it one level (14/5), its auto
+        // strengthen (14/7) as many as the lord's gold pays, to twice his level; there the next strengthen is refused
+        // ("EquipTemporarilyMaxLevel").
+        [Fact]
+        public void StrengthenInTheEquipmentWindow()
+        {
+            GUIWndHeroInfoNEW info = _openHero(StandInHeroes.SECOND_HERO_ID);
+            info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
+            _m_start.ticks(3);
+            int from = _m_start.log.Count;
+            GUIWndEquipInfo equip = _openEquipInfo(info, i => i.ownerCardId == 0 && i.level == 0);
+            EquipmentInfo piece = _part<EquipmentInfo>(equip, "selectEquipInfo");
+            GameStart.press(equip.wnd.btnWear);
+            _m_start.tickUntil(() => piece.ownerCardId == StandInHeroes.SECOND_HERO_ID);
+            GameStart.press(equip.wnd.btnCostStrengthen);
+            _m_start.tickUntil(() => piece.level == 1);
+            GameStart.press(equip.wnd.btnCostAutoStrengthen);
+            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL);
+            Assert.False(_m_start.thrownSince(from));
+
+            from = _m_start.log.Count;
+            GameStart.press(equip.wnd.btnCostStrengthen);
+            _m_start.ticks(5);
+            Assert.True(_m_start.tipShown("EquipTemporarilyMaxLevel", from));
+            Assert.Single(_m_start.sent("GC2GS_014_003_EquipStrengthen"));
+            GameStart.press(equip.wnd.btnClose);
             _closeHero(info);
         }
 
@@ -395,33 +452,109 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
-        // Forging: the treasure window (opened as the forge building's menu opens it); its forge button opens the
-        // choice of artifacts (the red tab, its artifact chosen), whose forge opens the forge window; its forge sends
-        // 14/9: the forging's timer runs, and at its end the artifact comes into the bag (100/2) and 14/14 tells it.
-        [Fact]
-        public void ForgeAnArtifact()
+        // the forge window, opened as the forge building's menu opens the treasure window, its forge button the choice of
+        // artifacts (the red tab, its artifact chosen), whose forge opens it
+        private GUIWndBuildingTreasureForge _openForge()
         {
             GUIWndBuildingTreasure.instance.OpenWnd();
             _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow);
             GameStart.press(GUIWndBuildingTreasure.instance.wnd.btnForge);
-            GUIWndBuildingTreasureForgeSelect select = GUIWndBuildingTreasureForgeSelect.instance;
-            _m_start.tickUntil(() => select.isShow);
+            _m_start.tickUntil(() => GUIWndBuildingTreasureForgeSelect.instance.isShow);
             _m_start.ticks(3);
-            GameStart.press(select.wnd.btnForge);
-            GUIWndBuildingTreasureForge forge = GUIWndBuildingTreasureForge.instance;
-            _m_start.tickUntil(() => forge.isShow);
-            int from = _m_start.log.Count;
-            GameStart.press(forge.wnd.btnForge);
-            _m_start.tickUntil(() => ItemMgr.instance.artifactTimerInfo?.getRemainSec() > 0);
-            Assert.Equal(StandInHeroes.ARTIFACT_ID, ItemMgr.instance.artifactTimerInfo.getObjectId());
-            Assert.True(forge.wnd.goForgeTime.activeSelf);
-            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.ARTIFACT_ID) == 1 && _m_start.tipShown("TreasureForgingSuccess", from));
-            Assert.False(forge.wnd.goForgeTime.activeSelf);
-            GameStart.press(forge.wnd.btnClose);
-            GameStart.press(select.wnd.btnClose);
+            GameStart.press(GUIWndBuildingTreasureForgeSelect.instance.wnd.btnForge);
+            _m_start.tickUntil(() => GUIWndBuildingTreasureForge.instance.isShow);
+            return GUIWndBuildingTreasureForge.instance;
+        }
+
+        // the forge window's forge (14/9): the forging's timer runs; the artifacts held as equipment before it
+        private int _forge(GUIWndBuildingTreasureForge _forge)
+        {
+            int held = ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count;
+            GameStart.press(_forge.wnd.btnForge);
+            _m_start.tickUntil(() => ItemMgr.instance.artifactTimerInfo?.getRemainSec() > 0 && _forge.wnd.goForgeTime.activeSelf);
+            return held;
+        }
+
+        private void _closeForge(GUIWndBuildingTreasureForge _forge)
+        {
+            GameStart.press(_forge.wnd.btnClose);
+            GameStart.press(GUIWndBuildingTreasureForgeSelect.instance.wnd.btnClose);
             _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow);
             GameStart.press(GUIWndBuildingTreasure.instance.wnd.btnClose);
             _m_start.ticks(3);
+        }
+
+        // Forging: the forge window's forge sends 14/9: the forging's timer runs, and at its end the artifact comes as a
+        // piece of equipment (100/2) and 14/14 tells it.
+        [Fact]
+        public void ForgeAnArtifact()
+        {
+            GUIWndBuildingTreasureForge forge = _openForge();
+            int from = _m_start.log.Count, held = _forge(forge);
+            Assert.Equal(StandInHeroes.ARTIFACT_ID, ItemMgr.instance.artifactTimerInfo.getObjectId());
+            _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1
+                && _m_start.tipShown("TreasureForgingSuccess", from), StandInHeroes.FORGE_SEC + 5);
+            Assert.False(forge.wnd.goForgeTime.activeSelf);
+            _closeForge(forge);
+        }
+
+        // A forging cancelled (the forge window's cancel, confirmed: 14/12): its timer ends at once (100/28 at 0), the
+        // forge's buttons are back, and no artifact comes when its time would have run out.
+        [Fact]
+        public void ForgeCancelled()
+        {
+            GUIWndBuildingTreasureForge forge = _openForge();
+            int from = _m_start.log.Count, held = _forge(forge);
+            GameStart.press(forge.wnd.btnCancel);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => ItemMgr.instance.artifactTimerInfo.getRemainSec() == 0 && forge.wnd.goBtn.activeSelf, 2);
+            _m_start.ticks(30 * StandInHeroes.FORGE_SEC);
+            Assert.Equal(held, ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count);
+            Assert.False(_m_start.tipShown("TreasureForgingSuccess", from));
+            _closeForge(forge);
+        }
+
+        // A forging finished free: in its last half (the VIP row's free time) the forge window shows its free button
+        // in place of the speed-up; pressed (14/13), the artifact comes at once (100/28 at 0, 100/2, 14/14).
+        [Fact]
+        public void ForgeFinishedFree()
+        {
+            GUIWndBuildingTreasureForge forge = _openForge();
+            int from = _m_start.log.Count, held = _forge(forge);
+            _m_start.tickUntil(() => forge.wnd.btnAccelerate.activeSelf);
+            _m_start.tickUntil(() => forge.wnd.btnFree.activeSelf);
+            GameStart.press(forge.wnd.btnFree);
+            _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1
+                && _m_start.tipShown("TreasureForgingSuccess", from) && forge.wnd.goBtn.activeSelf, 2);
+            Assert.False(_m_start.thrownSince(from));
+            _closeForge(forge);
+        }
+
+        // A forging sped up from the forge window's speed-up (the speed-up window): with a speed-up item (23/3, its
+        // time more than the forging's left), with gems (23/1) and free (23/2), each ends it at once: the artifact comes.
+        [Fact]
+        public void ForgeSpedUp()
+        {
+            GUIWndBuildingTreasureForge forge = _openForge();
+            int from = _m_start.log.Count, items = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
+            foreach (System.Action<GuiWndSpeedUpGird> speedUp in new System.Action<GuiWndSpeedUpGird>[] {
+                g => g._onClickDoneBtn(_part<List<ItemInfo>>(g, "infoList").FindIndex(i => i.itemRef.Id == StandInMail.SPEED_UP_ITEM_ID)),
+                g => g._onClickDiamondSpeedBtn(0), g => g._onClickFreeBtn(0) })
+            {
+                int held = _forge(forge);
+                GameStart.press(forge.wnd.btnAccelerate);
+                _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
+                speedUp(_part<GuiWndSpeedUpGird>(GuiWndSpeedUp.instance, "buildGird"));
+                _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1 && forge.wnd.goBtn.activeSelf, 2);
+                if (GuiWndSpeedUp.instance.isShow)
+                    GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
+            }
+            Assert.Equal(items - 1, ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID));
+            Assert.Equal(new[] { "GC2GS_023_003_TimerItemSpeedUp", "GC2GS_023_001_TimerCrystalSpeedUp", "GC2GS_023_002_TimerFreeSpeedUp" },
+                new[] { "GC2GS_023_003_TimerItemSpeedUp", "GC2GS_023_001_TimerCrystalSpeedUp", "GC2GS_023_002_TimerFreeSpeedUp" }.Where(m => _m_start.sent(m).Count > 0));
+            Assert.False(_m_start.thrownSince(from));
+            _closeForge(forge);
         }
 
         // The altar draw: the altar window opened from the altar building's menu; its window has no draw button, so
