@@ -17,7 +17,8 @@ namespace DataMaker
             _addRows(b => new[] { PlayerExp.CreatePlayerExp(b, id: StandInHeroes.LORD_LEVEL, exp: 200, heroLv: StandInHeroes.LORD_LEVEL) });
             _addRows(b => new[] { _heroItem(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"), _heroItem(b, StandInHeroes.SECOND_HERO_ID, EnumItemType.HeroCard, "Bandit Archer"),
                 _heroItem(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _heroItem(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap"),
-                _heroItem(b, StandInHeroes.ARTIFACT_ID, EnumItemType.Artifact, "Archer Horn", EnumQuality.red) });
+                _heroItem(b, StandInHeroes.ARTIFACT_ID, EnumItemType.Artifact, "Archer Horn", EnumQuality.red),
+                _heroItem(b, StandInHeroes.ARTIFACT_NEXT_ID, EnumItemType.Artifact, "Archer Horn II", EnumQuality.red) });
             // the treasure (forge) building, and what forging the artifact costs: a little gold, a short time
             _addRows(b => new[] { _building(b, StandInHeroes.FORGE_REF_ID, EnumBuildingType.Froge, "Forge"),
                 _building(b, StandInHeroes.ALTAR_REF_ID, EnumBuildingType.Altar, "Altar"), _building(b, StandInHeroes.RECYCLE_REF_ID, EnumBuildingType.RecycleBin, "Recycle") });
@@ -39,7 +40,8 @@ namespace DataMaker
                 return ups;
             });
             _addRows(b => new[] { ArtifactUpDoc.CreateArtifactUpDoc(b, id: StandInHeroes.ARTIFACT_ID, quality: EnumQuality.red, costGold: 10,
-                costTime: StandInHeroes.FORGE_SEC) });
+                costTime: StandInHeroes.FORGE_SEC), ArtifactUpDoc.CreateArtifactUpDoc(b, id: StandInHeroes.ARTIFACT_NEXT_ID, quality: EnumQuality.red,
+                costGold: 10, costTime: StandInHeroes.FORGE_SEC) });
             _write(_dir, "EquipInfo.bytes", _equipInfo());
             _addGeneral(b =>
             {
@@ -106,7 +108,8 @@ namespace DataMaker
             return b.SizedByteArray();
         }
 
-        /// <summary> the account's piece of equipment, a head piece of a little defence, and the artifact to forge (no attributes, no skill) </summary>
+        /// <summary> the account's piece of equipment, a head piece of a little defence, and the artifact to forge (no attributes, no skill)
+        /// with its next tier </summary>
         private static byte[] _equipInfo()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
@@ -123,8 +126,10 @@ namespace DataMaker
             Offset<EquipInfo> equip = EquipInfo.CreateEquipInfo(b, id: StandInHeroes.EQUIP_ID, baseValueOffset: baseValue, upValueOffset: upValue,
                 EquipType: EnumItemType.Equip, Slot: EnumEquipSlot.Head, skillIDOffset: EquipInfo.CreateSkillIDVector(b, new int[0]), decompositionOffset: decomposition);
             Offset<EquipInfo> artifact = EquipInfo.CreateEquipInfo(b, id: StandInHeroes.ARTIFACT_ID, EquipType: EnumItemType.Artifact,
-                skillIDOffset: EquipInfo.CreateSkillIDVector(b, new int[0]));
-            EquipInfoRefData.FinishEquipInfoRefDataBuffer(b, EquipInfoRefData.CreateEquipInfoRefData(b, EquipInfo.CreateSortedVectorOfEquipInfo(b, new[] { equip, artifact })));
+                skillIDOffset: EquipInfo.CreateSkillIDVector(b, new int[0]), promotedId: StandInHeroes.ARTIFACT_NEXT_ID);
+            Offset<EquipInfo> next = EquipInfo.CreateEquipInfo(b, id: StandInHeroes.ARTIFACT_NEXT_ID, EquipType: EnumItemType.Artifact,
+                skillIDOffset: EquipInfo.CreateSkillIDVector(b, new int[0]), degradeId: StandInHeroes.ARTIFACT_ID);
+            EquipInfoRefData.FinishEquipInfoRefDataBuffer(b, EquipInfoRefData.CreateEquipInfoRefData(b, EquipInfo.CreateSortedVectorOfEquipInfo(b, new[] { equip, artifact, next })));
             return b.SizedByteArray();
         }
 

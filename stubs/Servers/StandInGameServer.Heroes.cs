@@ -54,6 +54,8 @@ namespace StandInServers
         /// <summary> the treasure (forge) building (BuildingInfo), the red artifact it forges (Item, EquipInfo, ArtifactUpDoc), the
         /// forging's time in seconds and its timer (TimerTypeEnum.EquipForging) </summary>
         public const int FORGE_REF_ID = 2201, ARTIFACT_ID = 13401, FORGE_SEC = 8, TIMER_FORGE = 23;
+        /// <summary> the artifact's next tier (its EquipInfo.PromotedId, with an ArtifactUpDoc row), the last </summary>
+        public const int ARTIFACT_NEXT_ID = 13402;
         /// <summary> the altar and the recycle building (BuildingInfo) </summary>
         public const int ALTAR_REF_ID = 2202, RECYCLE_REF_ID = 2203;
         /// <summary> the exp a hero needs from level L to the next: L * LEVEL_EXP (HeroExp) </summary>
@@ -543,6 +545,20 @@ namespace StandInServers
                 foreach (GC2GS_EquipInfo e in worn)
                     _equipUpdate(c, e, _autoStrengthenLevel(e, account.level, ref gold));
                 c.send(replyTo(req));
+            });
+            // an artifact one tier up (14/5 of the piece promoted, kept), then the answer naming it; the forge window names no piece
+            // (EquipSid 0: it shows tiers, not pieces): the account's artifact of the tier that has a next one
+            answer(14, 4, (c, req, account) =>
+            {
+                long sid = req.read<GC2GS_014_004_EquipStarLevelUp>().getEquipSid();
+                GC2GS_EquipInfo e;
+                lock (account.equips)
+                    e = account.equips.Find(p => p.getEquipSid() == sid) ?? account.equips.Find(p => p.getRefId() == StandInHeroes.ARTIFACT_ID);
+                e.setRefId(StandInHeroes.ARTIFACT_NEXT_ID);
+                _equipUpdate(c, e, e.getStrengthenLv());
+                GC2GS_014_004_EquipStarLevelUpRes r = (GC2GS_014_004_EquipStarLevelUpRes)replyTo(req);
+                r.getEquipSid().Add(e.getEquipSid());
+                c.send(r);
             });
             // the forging cancelled: its end called off, its timer at 0 before the answer
             answer(14, 12, (c, req, account) =>

@@ -531,6 +531,47 @@ namespace Game.Tests
             _closeForge(forge);
         }
 
+        // a forging sped up from the forge window's speed-up (the speed-up window, its list's action _speedUp): the
+        // artifact comes at once
+        private void _forgeSpedUp(GUIWndBuildingTreasureForge _forge, System.Action<GuiWndSpeedUpGird> _speedUp)
+        {
+            int held = this._forge(_forge);
+            GameStart.press(_forge.wnd.btnAccelerate);
+            _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
+            _speedUp(_part<GuiWndSpeedUpGird>(GuiWndSpeedUp.instance, "buildGird"));
+            _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1 && _forge.wnd.goBtn.activeSelf, 2);
+            if (GuiWndSpeedUp.instance.isShow)
+                GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
+        }
+
+        // An artifact one tier up: an artifact forged (sped up free); the first hero's artifact tab's slot opens the
+        // equipment window on the artifacts, whose ascend opens the forge window on the artifact's tiers; its upgrade
+        // (14/4: the window names no piece) promotes the account's artifact to the next tier (14/5).
+        [Fact]
+        public void ArtifactOneTierUp()
+        {
+            GUIWndBuildingTreasureForge forge = _openForge();
+            _forgeSpedUp(forge, g => g._onClickFreeBtn(0));
+            _closeForge(forge);
+            int from = _m_start.log.Count, promoted = ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_NEXT_ID).Count;
+            GUIWndHeroInfoNEW info = _openHero();
+            info.wnd.togList[(int)HeroInfoTogType.Artifact].togType.isOn = true;
+            _m_start.ticks(3);
+            GameStart.press(info.wnd.monoHeroArtifact.monoEquipArtifact.btnClick);
+            GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
+            _m_start.tickUntil(() => equip.isShow);
+            _m_start.ticks(3);
+            GameStart.press(equip.wnd.btnAscend);
+            _m_start.tickUntil(() => forge.isShow);
+            GameStart.press(forge.wnd.btnUpgrade);
+            _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_NEXT_ID).Count == promoted + 1);
+            Assert.Contains("EquipSid: 0", Assert.Single(_m_start.sent("GC2GS_014_004_EquipStarLevelUp")));
+            Assert.False(_m_start.thrownSince(from));
+            GameStart.press(forge.wnd.btnClose);
+            GameStart.press(equip.wnd.btnClose);
+            _closeHero(info);
+        }
+
         // A forging sped up from the forge window's speed-up (the speed-up window): with a speed-up item (23/3, its
         // time more than the forging's left), with gems (23/1) and free (23/2), each ends it at once: the artifact comes.
         [Fact]
@@ -538,18 +579,9 @@ namespace Game.Tests
         {
             GUIWndBuildingTreasureForge forge = _openForge();
             int from = _m_start.log.Count, items = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
-            foreach (System.Action<GuiWndSpeedUpGird> speedUp in new System.Action<GuiWndSpeedUpGird>[] {
-                g => g._onClickDoneBtn(_part<List<ItemInfo>>(g, "infoList").FindIndex(i => i.itemRef.Id == StandInMail.SPEED_UP_ITEM_ID)),
-                g => g._onClickDiamondSpeedBtn(0), g => g._onClickFreeBtn(0) })
-            {
-                int held = _forge(forge);
-                GameStart.press(forge.wnd.btnAccelerate);
-                _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
-                speedUp(_part<GuiWndSpeedUpGird>(GuiWndSpeedUp.instance, "buildGird"));
-                _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1 && forge.wnd.goBtn.activeSelf, 2);
-                if (GuiWndSpeedUp.instance.isShow)
-                    GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
-            }
+            _forgeSpedUp(forge, g => g._onClickDoneBtn(_part<List<ItemInfo>>(g, "infoList").FindIndex(i => i.itemRef.Id == StandInMail.SPEED_UP_ITEM_ID)));
+            _forgeSpedUp(forge, g => g._onClickDiamondSpeedBtn(0));
+            _forgeSpedUp(forge, g => g._onClickFreeBtn(0));
             Assert.Equal(items - 1, ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID));
             Assert.Equal(new[] { "GC2GS_023_003_TimerItemSpeedUp", "GC2GS_023_001_TimerCrystalSpeedUp", "GC2GS_023_002_TimerFreeSpeedUp" },
                 new[] { "GC2GS_023_003_TimerItemSpeedUp", "GC2GS_023_001_TimerCrystalSpeedUp", "GC2GS_023_002_TimerFreeSpeedUp" }.Where(m => _m_start.sent(m).Count > 0));
