@@ -1,8 +1,10 @@
 // Stand-in for the game server's answers of the Heroes part (heroes, equipment, teams and the campaign):
 // a hero's exp (4/2: the levels it fills) and star (4/8) one step up, a rune activated (4/5), a rune stage up (4/6),
 // an altar draw (27/2: one card or ten, then the altar's state 27/1), equipment worn (14/1) and resolved (14/8, then
-// the stones by 100/2 and the list by 14/15), an artifact forged (14/9: its timer; at its end the artifact by 100/2
-// and 14/14), a hero put in a team's slot or taken out of it (8/3, 8/4, then the team's 8/9), soldiers given to heroes
+// the stones by 100/2 and the list by 14/15), taken off (14/2) and strengthened (14/3, 14/7, 14/16: 14/5), an artifact
+// forged (14/9: its timer; at its end the artifact, a piece of equipment, by 100/2 and 14/14) and one tier up (14/4), a
+// forging cancelled (14/12) or ended free (14/13), a forging or pub task sped up (23/1, 23/2, 23/3), a hero put in a
+// team's slot or taken out of it (8/3, 8/4, then the team's 8/9), soldiers given to heroes
 // (4/3), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level won (16/6, with its progress 16/5),
 // the guild pub's tasks (22/1) and one given to heroes (22/2: its timer and the task's 22/4, running, then done). Its account data: the
 // lord at level 3 (a hero levels up to the lord's level), a second hero (1002, in no team, the five runes of its
