@@ -94,7 +94,9 @@ namespace DataMaker
                 vipEliteLevelTimeMax: 3,
                 // the guild gifts' one-key take
                 vipNormalGuildGiftOK: true,
-                vipRareGuildGiftOK: true);
+                vipRareGuildGiftOK: true,
+                // the time left that a timed action may be finished free (the forge's free button shows for the last half of a forging)
+                vipFreeSpeedUpTime: StandInHeroes.FORGE_SEC / 2);
             VectorOffset rows = Vip.CreateSortedVectorOfVip(b, new[] { vip0 });
             VipRefData.FinishVipRefDataBuffer(b, VipRefData.CreateVipRefData(b, rows));
             return b.SizedByteArray();

@@ -1,12 +1,14 @@
 // Stand-in for the game server's answers of the Heroes part (heroes, equipment, teams and the campaign):
 // a hero's exp (4/2: the levels it fills) and star (4/8) one step up, a rune activated (4/5), a rune stage up (4/6),
 // an altar draw (27/2: one card or ten, then the altar's state 27/1), equipment worn (14/1) and resolved (14/8, then
-// the stones by 100/2 and the list by 14/15), an artifact forged (14/9: its timer; at its end the artifact by 100/2
-// and 14/14), a hero put in a team's slot or taken out of it (8/3, 8/4, then the team's 8/9), soldiers given to heroes
+// the stones by 100/2 and the list by 14/15), taken off (14/2) and strengthened (14/3, 14/7, 14/16: 14/5), an artifact
+// forged (14/9: its timer; at its end the artifact, a piece of equipment, by 100/2 and 14/14) and one tier up (14/4), a
+// forging cancelled (14/12) or ended free (14/13), a forging or pub task sped up (23/1, 23/2, 23/3), a hero put in a
+// team's slot or taken out of it (8/3, 8/4, then the team's 8/9), soldiers given to heroes
 // (4/3), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level won (16/6, with its progress 16/5),
 // the guild pub's tasks (22/1) and one given to heroes (22/2: its timer and the task's 22/4, running, then done). Its account data: the
 // lord at level 3 (a hero levels up to the lord's level), a second hero (1002, in no team, the five runes of its
-// first rune stage activated), both heroes' cards, rune stones, hero exp, altar reels and two head pieces (the
+// first rune stage activated), both heroes' cards, rune stones, hero exp, altar reels and four head pieces (the
 // equipment list 14/15, sent after the 1/2 answer), one pub task to do, the treasure (forge), altar and recycle
 // buildings. The jobs beside those (_registerHeroJobs): the rune one-key (4/7), hero cards decomposed (4/10), a rebirth
 // (4/9), a pub task cancelled (22/3) and the pub refreshed (22/5), the altar chest (27/3), a team's siege engine (8/5,
@@ -22,6 +24,7 @@ using GC2GS.p008_TeamOp;
 using GC2GS.p014_EquipOp;
 using GC2GS.p016_LevelOp;
 using GC2GS.p022_PubOp;
+using GC2GS.p023_TimerOp;
 using GC2GS.p027_AltarOp;
 using GC2GS.p100_NoticeOp;
 using US2FS;
@@ -45,8 +48,9 @@ namespace StandInServers
         /// <summary> the runes of the first rune stage (HeroRune keys) and the stone each costs (Item) </summary>
         public static readonly int[] RUNES = { 13001, 13002, 13003, 13004, 13005 };
         public const int RUNE_MATERIAL = 13101;
-        /// <summary> a piece of equipment for the head slot (Item and EquipInfo key): two in the account, worn by nobody </summary>
-        public const int EQUIP_ID = 13201;
+        /// <summary> a piece of equipment for the head slot (Item and EquipInfo key): four in the account (for each hero to
+        /// wear one, one to resolve, one more), worn by nobody </summary>
+        public const int EQUIP_ID = 13201, EQUIP_PIECES = 4;
         /// <summary> the rune stones a resolved piece gives back (its EquipInfo.Decomposition) </summary>
         public const int EQUIP_STONES = 2;
         /// <summary> the campaign's first chapter (ChapterDoc) and its level (LevelDoc), for a little energy </summary>
@@ -55,7 +59,9 @@ namespace StandInServers
         public const int PUB_TASK_ID = 13301, PUB_TASK_SEC = 2, TIMER_PUB_TASK = 24;
         /// <summary> the treasure (forge) building (BuildingInfo), the red artifact it forges (Item, EquipInfo, ArtifactUpDoc), the
         /// forging's time in seconds and its timer (TimerTypeEnum.EquipForging) </summary>
-        public const int FORGE_REF_ID = 2201, ARTIFACT_ID = 13401, FORGE_SEC = 2, TIMER_FORGE = 23;
+        public const int FORGE_REF_ID = 2201, ARTIFACT_ID = 13401, FORGE_SEC = 8, TIMER_FORGE = 23;
+        /// <summary> the artifact's next tier (its EquipInfo.PromotedId, with an ArtifactUpDoc row), the last </summary>
+        public const int ARTIFACT_NEXT_ID = 13402;
         /// <summary> the altar and the recycle building (BuildingInfo) </summary>
         public const int ALTAR_REF_ID = 2202, RECYCLE_REF_ID = 2203;
         /// <summary> the exp a hero needs from level L to the next: L * LEVEL_EXP (HeroExp) </summary>
@@ -72,6 +78,8 @@ namespace StandInServers
         /// needs </summary>
         public static readonly int[] CHAPTER_BOX_STARS = { 1, 2, 3 };
         public const int CHAPTER_BOX_REWARD = 13501;
+        /// <summary> a piece's strengthen to level L costs L × EQUIP_UP_GOLD (EquipUp), up to its last row EQUIP_MAX_LEVEL </summary>
+        public const int EQUIP_UP_GOLD = 10, EQUIP_MAX_LEVEL = 60;
     }
 
     public sealed partial class StandInAccount
@@ -113,7 +121,7 @@ namespace StandInServers
             task.setTaskSid(newUid());
             task.setTaskRefId(StandInHeroes.PUB_TASK_ID);
             pubTasks.Add(task);
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < StandInHeroes.EQUIP_PIECES; i++)
             {
                 GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
                 equip.setUid(uid);
@@ -127,6 +135,16 @@ namespace StandInServers
         public GC2GS_ActorInfo hero(int _refId)
         {
             return heroes.Find(h => h.getRefId() == _refId);
+        }
+
+        /// <summary> the running timed actions of this part (forging, pub tasks) by timer type and object: their end time and end </summary>
+        public readonly Dictionary<(int, long), (DateTime at, Action end)> heroActions = new Dictionary<(int, long), (DateTime, Action)>();
+
+        /// <summary> the piece of equipment _sid </summary>
+        public GC2GS_EquipInfo equip(long _sid)
+        {
+            lock (equips)
+                return equips.Find(e => e.getEquipSid() == _sid);
         }
     }
 
@@ -314,38 +332,38 @@ namespace StandInServers
                 task.setState(1);
                 task.getActorRef().AddRange(processing.getActorRefId());
                 c.send(replyTo(req));
-                c.send(_timer(StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), StandInHeroes.PUB_TASK_SEC));
+                _heroAction(c, account, StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), StandInHeroes.PUB_TASK_SEC, () =>
+                {
+                    lock (account.pubTasks)
+                        account.pubTasks.Remove(task);
+                    task.setState(2);
+                    c.send(_pubTaskUpdate(task));
+                });
                 c.send(_pubTaskUpdate(task));
-                lock (account.pubTaskEnds)
-                    account.pubTaskEnds[task.getTaskSid()] = () =>
-                    {
-                        lock (account.pubTasks)
-                            account.pubTasks.Remove(task);
-                        task.setState(2);
-                        c.send(_timer(StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), 0));
-                        c.send(_pubTaskUpdate(task));
-                    };
-                later(StandInHeroes.PUB_TASK_SEC * 1000, () => _takePubTaskEnd(account, task.getTaskSid())?.Invoke());
             });
-            // an artifact forged: its timer; when the time runs out, the timer ended, the artifact into the bag (100/2)
-            // and the end push 14/14
+            // an artifact forged: its timer; when the time runs out, the timer ended, the artifact a piece of equipment
+            // (100/2) and the end push 14/14
             answer(14, 9, (c, req, account) =>
             {
                 int refId = req.read<GC2GS_014_009_EquipForge>().getRefId();
                 c.send(replyTo(req));
-                c.send(_timer(StandInHeroes.TIMER_FORGE, refId, StandInHeroes.FORGE_SEC));
-                later(StandInHeroes.FORGE_SEC * 1000, () =>
+                _heroAction(c, account, StandInHeroes.TIMER_FORGE, refId, StandInHeroes.FORGE_SEC, () =>
                 {
-                    account.addItem(refId, 1);
-                    c.send(_timer(StandInHeroes.TIMER_FORGE, refId, 0));
+                    GC2GS_EquipInfo artifact = new GC2GS_EquipInfo();
+                    artifact.setUid(account.uid);
+                    artifact.setRefId(refId);
+                    artifact.setEquipSid(account.newUid());
+                    lock (account.equips)
+                        account.equips.Add(artifact);
                     GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
-                    gained.getItemList().Add(StandInAccount.item(refId, 1));
+                    gained.getEquipList().Add(artifact);
                     c.send(gained);
                     GC2GS_014_014_EquipForgeSucRes end = new GC2GS_014_014_EquipForgeSucRes();
                     end.setRefId(refId);
                     c.send(end);
                 });
             });
+            _registerEquipment();
             // the campaign's levels, and the first chapter's star boxes
             answer(16, 1, (c, req, account) =>
             {
@@ -439,12 +457,172 @@ namespace StandInServers
                 c.send(r);
             });
         }
+
+        /// <summary>
+        /// a timed action of this part (a forging, a pub task): its timer pushed, its end (the timer at 0, then _end) kept in the
+        /// account and run when the time runs out, unless a cancel or a speed-up took it first (_takeHeroAction)
+        /// </summary>
+        private void _heroAction(StandInConnection _c, StandInAccount _account, int _timerType, long _objectId, int _sec, Action _end)
+        {
+            Action end = () =>
+            {
+                _c.send(_timer(_timerType, _objectId, 0));
+                _end();
+            };
+            _heroActionAt(_c, _account, _timerType, _objectId, DateTime.Now.AddSeconds(_sec), end);
+        }
+
+        /// <summary> the action's _end kept until _at, its timer pushed </summary>
+        private void _heroActionAt(StandInConnection _c, StandInAccount _account, int _timerType, long _objectId, DateTime _at, Action _end)
+        {
+            lock (_account.heroActions)
+                _account.heroActions[(_timerType, _objectId)] = (_at, _end);
+            int left = (int)Math.Ceiling((_at - DateTime.Now).TotalSeconds);
+            _c.send(_timer(_timerType, _objectId, left));
+            later(left * 1000, () =>
+            {
+                lock (_account.heroActions)
+                    if (!_account.heroActions.TryGetValue((_timerType, _objectId), out var kept) || kept.at != _at)
+                        return;
+                _takeHeroAction(_account, _timerType, _objectId)?.end();
+            });
+        }
+
+        /// <summary> the running action, taken off the account (null when it ended already) </summary>
+        private static (DateTime at, Action end)? _takeHeroAction(StandInAccount _account, int _timerType, long _objectId)
+        {
+            lock (_account.heroActions)
+            {
+                if (!_account.heroActions.TryGetValue((_timerType, _objectId), out var kept))
+                    return null;
+                _account.heroActions.Remove((_timerType, _objectId));
+                return kept;
+            }
+        }
+
+        /// <summary> the piece's level after an auto strengthen as the client prices it: from its next level up while the EquipUp
+        /// rows' gold stays within _gold (less what it took), at most twice the lord's level and the last row </summary>
+        private static int _autoStrengthenLevel(GC2GS_EquipInfo _equip, int _lordLevel, ref int _gold)
+        {
+            int level = _equip.getStrengthenLv();
+            for (; level + 1 <= Math.Min(2 * _lordLevel, StandInHeroes.EQUIP_MAX_LEVEL) && (level + 1) * StandInHeroes.EQUIP_UP_GOLD <= _gold; level++)
+                _gold -= (level + 1) * StandInHeroes.EQUIP_UP_GOLD;
+            return level;
+        }
+
+        /// <summary> the account's piece at _level, then its 14/5 </summary>
+        private static void _equipUpdate(StandInConnection _c, GC2GS_EquipInfo _equip, int _level)
+        {
+            _equip.setStrengthenLv(_level);
+            GC2GS_014_005_EquipInfoUpdateRes update = new GC2GS_014_005_EquipInfoUpdateRes();
+            update.setEquip(_equip);
+            _c.send(update);
+        }
+
+        /// <summary> the equipment's take off and strengthens, the artifact's star, the forging's cancel and free end, and the speed-ups
+        /// of a forging or a pub task (23/x) </summary>
+        private void _registerEquipment()
+        {
+            // pieces taken off: the answer names their wearer, the account's pieces worn by nobody
+            answer(14, 2, (c, req, account) =>
+            {
+                GC2GS_014_002_EquipTakeOffRes r = (GC2GS_014_002_EquipTakeOffRes)replyTo(req);
+                foreach (long sid in r.getEquipSid())
+                {
+                    GC2GS_EquipInfo e = account.equip(sid);
+                    r.setActorId(e.getOwnerActorId());
+                    e.setOwnerActorId(0);
+                }
+                c.send(r);
+            });
+            // a piece one level up (14/5), then the answer
+            answer(14, 3, (c, req, account) =>
+            {
+                GC2GS_EquipInfo e = account.equip(req.read<GC2GS_014_003_EquipStrengthen>().getEquipSid());
+                _equipUpdate(c, e, e.getStrengthenLv() + 1);
+                c.send(replyTo(req));
+            });
+            // a piece up as many levels as the client priced (14/5), then the answer
+            answer(14, 7, (c, req, account) =>
+            {
+                GC2GS_EquipInfo e = account.equip(req.read<GC2GS_014_007_EquipAutoStrengthen>().getEquipSid());
+                int gold = account.gold;
+                _equipUpdate(c, e, _autoStrengthenLevel(e, account.level, ref gold));
+                c.send(replyTo(req));
+            });
+            // each piece the hero wears (not its artifact) up as 14/7 does, the gold shared across them (a 14/5 each), then the answer
+            answer(14, 16, (c, req, account) =>
+            {
+                int hero = req.read<GC2GS_014_016_EquipOneKeyStrengthen>().getRefCardId(), gold = account.gold;
+                List<GC2GS_EquipInfo> worn;
+                lock (account.equips)
+                    worn = account.equips.FindAll(e => e.getOwnerActorId() == hero && e.getRefId() != StandInHeroes.ARTIFACT_ID);
+                foreach (GC2GS_EquipInfo e in worn)
+                    _equipUpdate(c, e, _autoStrengthenLevel(e, account.level, ref gold));
+                c.send(replyTo(req));
+            });
+            // an artifact one tier up (14/5 of the piece promoted, kept), then the answer naming it; the forge window names no piece
+            // (EquipSid 0: it shows tiers, not pieces): the account's artifact of the tier that has a next one
+            answer(14, 4, (c, req, account) =>
+            {
+                long sid = req.read<GC2GS_014_004_EquipStarLevelUp>().getEquipSid();
+                GC2GS_EquipInfo e;
+                lock (account.equips)
+                    e = account.equips.Find(p => p.getEquipSid() == sid) ?? account.equips.Find(p => p.getRefId() == StandInHeroes.ARTIFACT_ID);
+                e.setRefId(StandInHeroes.ARTIFACT_NEXT_ID);
+                _equipUpdate(c, e, e.getStrengthenLv());
+                GC2GS_014_004_EquipStarLevelUpRes r = (GC2GS_014_004_EquipStarLevelUpRes)replyTo(req);
+                r.getEquipSid().Add(e.getEquipSid());
+                c.send(r);
+            });
+            // the forging cancelled: its end called off, its timer at 0 before the answer
+            answer(14, 12, (c, req, account) =>
+            {
+                int refId = req.read<GC2GS_014_012_EquipForgeCancel>().getRefId();
+                _takeHeroAction(account, StandInHeroes.TIMER_FORGE, refId);
+                c.send(_timer(StandInHeroes.TIMER_FORGE, refId, 0));
+                c.send(replyTo(req));
+            });
+            // the forging's free end: ended now (its timer at 0, the artifact, 14/14), then the answer
+            answer(14, 13, (c, req, account) =>
+            {
+                _takeHeroAction(account, StandInHeroes.TIMER_FORGE, req.read<GC2GS_014_013_EquipForgeFreeTime>().getRefId())?.end();
+                c.send(replyTo(req));
+            });
+            // a forging or a pub task sped up with gems (23/1) or free (23/2): ended now; with items (23/3): their time × their
+            // count off, the items out of the bag (100/6), ended when no time is left
+            answer(23, 1, (c, req, account) =>
+            {
+                GC2GS_023_001_TimerCrystalSpeedUp up = req.read<GC2GS_023_001_TimerCrystalSpeedUp>();
+                _takeHeroAction(account, up.getTimerType(), up.getObjectId())?.end();
+                c.send(replyTo(req));
+            });
+            answer(23, 2, (c, req, account) =>
+            {
+                GC2GS_023_002_TimerFreeSpeedUp up = req.read<GC2GS_023_002_TimerFreeSpeedUp>();
+                _takeHeroAction(account, up.getTimerType(), up.getObjectId())?.end();
+                c.send(replyTo(req));
+            });
+            answer(23, 3, (c, req, account) =>
+            {
+                GC2GS_023_003_TimerItemSpeedUp up = req.read<GC2GS_023_003_TimerItemSpeedUp>();
+                account.addItem(up.getItemId(), -up.getQuanity());
+                GC2GS_100_006_DeleteItemNotice used = new GC2GS_100_006_DeleteItemNotice();
+                used.getItemList().Add(StandInAccount.item(up.getItemId(), up.getQuanity()));
+                c.send(used);
+                var action = _takeHeroAction(account, up.getTimerType(), up.getObjectId());
+                DateTime at = action.Value.at.AddSeconds(-StandInMail.SPEED_UP_SECONDS * up.getQuanity());
+                if (at > DateTime.Now)
+                    _heroActionAt(c, account, up.getTimerType(), up.getObjectId(), at, action.Value.end);
+                else
+                    action.Value.end();
+                c.send(replyTo(req));
+            });
+        }
     }
 
     public sealed partial class StandInAccount
     {
-        /// <summary> the pending ends of the running pub tasks (by task sid), which a cancel calls off </summary>
-        public readonly Dictionary<long, Action> pubTaskEnds = new Dictionary<long, Action>();
         /// <summary> the first chapter's star boxes taken </summary>
         public readonly List<int> chapterBoxesTaken = new List<int>();
         /// <summary> the castle's posts (4/11, 4/12, 4/14), listed in 1/2 </summary>
@@ -510,17 +688,6 @@ namespace StandInServers
                         update.getTeamList().Add(team);
             _c.send(replyTo(_req));
             _c.send(update);
-        }
-
-        /// <summary> the running pub task _sid's pending end, taken off the account (null when it ended already) </summary>
-        private static Action _takePubTaskEnd(StandInAccount _account, long _sid)
-        {
-            lock (_account.pubTaskEnds)
-            {
-                _account.pubTaskEnds.TryGetValue(_sid, out Action end);
-                _account.pubTaskEnds.Remove(_sid);
-                return end;
-            }
         }
 
         /// <summary>
@@ -610,7 +777,7 @@ namespace StandInServers
             answer(22, 3, (c, req, account) =>
             {
                 long sid = req.read<GC2GS_022_003_PubTaskCancel>().getTaskSid();
-                _takePubTaskEnd(account, sid);
+                _takeHeroAction(account, StandInHeroes.TIMER_PUB_TASK, sid);
                 GC2GS_PubTask task;
                 lock (account.pubTasks)
                     task = account.pubTasks.Find(t => t.getTaskSid() == sid);

@@ -140,17 +140,14 @@ namespace Game.Tests
 
             GameStart.press(none.btnClose);
             none = _reopenGuildless();
-            // a dealer's exception goes to the error output only
-            System.IO.TextWriter stderr = System.Console.Error, errors = new System.IO.StringWriter();
-            System.Console.SetError(errors);
+            int from = _m_start.log.Count;
             GameStart.press(_joinRow(none, StandInSocial.APPLY_GUILD_NAME).btnLookInfo);
             _m_start.tickUntil(() => GUIWndGuildBaseInfo.instance.isShow);
             GameStart.press(GUIWndGuildBaseInfo.instance.wnd.btnCancelApp);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             _m_start.tickUntil(() => _guilds.guildApplyList.Count == 0 && _joinRow(none, StandInSocial.APPLY_GUILD_NAME).btnApply.activeSelf);
-            System.Console.SetError(stderr);
-            Assert.DoesNotContain("Exception", errors.ToString());
+            Assert.False(_m_start.thrownSince(from));
             GameStart.press(GUIWndGuildBaseInfo.instance.wnd.btnClose);
             GameStart.press(none.btnClose);
             none = _reopenGuildless();
