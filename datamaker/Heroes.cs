@@ -1,7 +1,8 @@
 // Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, the lord's
 // level 2 in PlayerExp) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
 // task (PubTaskDoc), the forge building and its artifact (BuildingInfo, Item, EquipInfo, ArtifactUpDoc), the altar (BuildingInfo,
-// AltarDoc, AltarLibraryDoc) and the recycle building (BuildingInfo), the head piece's upgrades (EquipUp).
+// AltarDoc, AltarLibraryDoc), the heroes' exp (Item) and the recycle building (BuildingInfo),
+// the head piece's upgrades (EquipUp).
 
 namespace DataMaker
 {
@@ -17,7 +18,8 @@ namespace DataMaker
             _addRows(b => new[] { PlayerExp.CreatePlayerExp(b, id: StandInHeroes.LORD_LEVEL, exp: 200, heroLv: StandInHeroes.LORD_LEVEL) });
             _addRows(b => new[] { _heroItem(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"), _heroItem(b, StandInHeroes.SECOND_HERO_ID, EnumItemType.HeroCard, "Bandit Archer"),
                 _heroItem(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _heroItem(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap"),
-                _heroItem(b, StandInHeroes.ARTIFACT_ID, EnumItemType.Artifact, "Archer Horn", EnumQuality.red) });
+                _heroItem(b, StandInHeroes.ARTIFACT_ID, EnumItemType.Artifact, "Archer Horn", EnumQuality.red),
+                _heroItem(b, StandInHeroes.EXP_STIVE_ITEM, EnumItemType.ExpStive, "Hero Exp") });
             // the treasure (forge) building, and what forging the artifact costs: a little gold, a short time
             _addRows(b => new[] { _building(b, StandInHeroes.FORGE_REF_ID, EnumBuildingType.Froge, "Forge"),
                 _building(b, StandInHeroes.ALTAR_REF_ID, EnumBuildingType.Altar, "Altar"), _building(b, StandInHeroes.RECYCLE_REF_ID, EnumBuildingType.RecycleBin, "Recycle") });

@@ -97,7 +97,6 @@ namespace SLGGame
                         // below, and that slot does not exist.
                         continue;
                     }
-                    _m_lItemWndList.Add(_itemWnd);
                 }
 
                 _itemWnd = _m_lItemWndList[i];
@@ -165,7 +164,6 @@ namespace SLGGame
                     {
                         continue;
                     }
-                    _m_lItemWndList.Add(_itemWnd);
                 }
 
                 _itemWnd = _m_lItemWndList[i];

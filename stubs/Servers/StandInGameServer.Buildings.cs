@@ -213,14 +213,14 @@ namespace StandInServers
             timer.end();
         }
 
-        /// <summary> 100/5: the account's resource totals </summary>
+        /// <summary> 100/5: the account's resource totals and its heroes' exp </summary>
         private static GC2GS_100_005_UserResNotice _resources(StandInAccount _account)
         {
             GC2GS_100_005_UserResNotice push = new GC2GS_100_005_UserResNotice();
             int[][] totals = {
                 new[] { StandInCity.GOLD_ITEM, _account.gold }, new[] { StandInCity.WOOD_ITEM, _account.wood },
                 new[] { StandInCity.STONE_ITEM, _account.stone }, new[] { StandInCity.IRON_ITEM, _account.iron },
-                new[] { StandInCity.GRAIN_ITEM, _account.grain } };
+                new[] { StandInCity.GRAIN_ITEM, _account.grain }, new[] { StandInHeroes.EXP_STIVE_ITEM, _account.expStive } };
             foreach (int[] t in totals)
                 push.getItemList().Add(StandInAccount.item(t[0], t[1]));
             return push;

@@ -5,7 +5,7 @@
 // and 14/14), a hero put in a team's slot or taken out of it (8/3, 8/4, then the team's 8/9), soldiers given to heroes
 // (4/3), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level won (16/6, with its progress 16/5),
 // the guild pub's tasks (22/1) and one given to heroes (22/2: its timer and the task's 22/4, running, then done). Its account data: the
-// lord at level 3 (a hero levels up to the lord's level), a second hero (1002, in no team, the five runes of its
+// lord at level 3 (a hero levels up to the lord's level), a second hero (1002, in no team, 50 exp, the five runes of its
 // first rune stage activated), both heroes' cards, rune stones, hero exp, altar reels and two head pieces (the
 // equipment list 14/15, sent after the 1/2 answer), one pub task to do, the treasure (forge), altar and recycle
 // buildings. The jobs beside those (_registerHeroJobs): the rune one-key (4/7), hero cards decomposed (4/10), a rebirth
@@ -72,6 +72,11 @@ namespace StandInServers
         /// needs </summary>
         public static readonly int[] CHAPTER_BOX_STARS = { 1, 2, 3 };
         public const int CHAPTER_BOX_REWARD = 13501;
+        /// <summary> the Item keys the recycle window's rebirth refund names gold and the heroes' exp by: their types' ids (gold's row
+        /// is the Mail part's, the exp's this part's) </summary>
+        public const int TYPE_GOLD_ITEM = (int)SLGGame.RefData.EnumItemType.Gold, EXP_STIVE_ITEM = (int)SLGGame.RefData.EnumItemType.ExpStive;
+        /// <summary> the second hero's exp into its first level, which a rebirth gives back </summary>
+        public const int SECOND_HERO_EXP = 50;
     }
 
     public sealed partial class StandInAccount
@@ -90,6 +95,7 @@ namespace StandInServers
             second.setUid(newUid());
             second.setRefId(StandInHeroes.SECOND_HERO_ID);
             second.setLevel(1);
+            second.setExp(StandInHeroes.SECOND_HERO_EXP);
             second.setGrade(0);
             second.setStarLevel(StandInStartingCity.HERO_STAR_LEVEL);
             // its first rune stage's five runes activated: the stage may go up (4/6)
@@ -570,11 +576,12 @@ namespace StandInServers
                 c.send(r);
             });
             // a hero reborn: reset (4/13: level 1, exp 0, star 0, stage 0, no runes), its pieces taken off, and what its stars,
-            // levels and runes cost given back (the cards, gold and rune stones the recycle window previews; its exp to spend)
+            // levels and runes cost given back (the cards, gold, exp to spend and rune stones the recycle window previews, by its
+            // Item keys)
             answer(4, 9, (c, req, account) =>
             {
                 GC2GS_ActorInfo hero = account.hero(req.read<GC2GS_004_009_ActorRebirth>().getItemId());
-                int cards = 0, gold = 0, stones = hero.getRuneList().Count + hero.getGrade() * StandInHeroes.RUNES.Length;
+                int cards = 0, gold = 0, exp = hero.getExp(), stones = hero.getRuneList().Count + hero.getGrade() * StandInHeroes.RUNES.Length;
                 for (int star = 2; star <= hero.getStarLevel(); star++)
                 {
                     cards += StandInHeroes.HERO_STAR_CARDS;
@@ -582,8 +589,7 @@ namespace StandInServers
                 }
                 gold += stones * StandInHeroes.RUNE_GOLD + hero.getGrade() * StandInHeroes.RUNE_STAGE_GOLD;
                 for (int level = 1; level < hero.getLevel(); level++)
-                    account.expStive += level * StandInHeroes.LEVEL_EXP;
-                account.expStive += hero.getExp();
+                    exp += level * StandInHeroes.LEVEL_EXP;
                 hero.setLevel(1);
                 hero.setExp(0);
                 hero.setStarLevel(0);
@@ -600,7 +606,8 @@ namespace StandInServers
                     r.getEquipList().Add(e);
                 }
                 List<GC2GS_ItemInfo> refund = new List<GC2GS_ItemInfo>();
-                foreach (int[] item in new[] { new[] { hero.getRefId(), cards }, new[] { StandInCity.GOLD_ITEM, gold }, new[] { StandInHeroes.RUNE_MATERIAL, stones } })
+                foreach (int[] item in new[] { new[] { hero.getRefId(), cards }, new[] { StandInHeroes.TYPE_GOLD_ITEM, gold }, new[] { StandInHeroes.EXP_STIVE_ITEM, exp },
+                    new[] { StandInHeroes.RUNE_MATERIAL, stones } })
                     if (item[1] > 0)
                         refund.Add(StandInAccount.item(item[0], item[1]));
                 r.getItems().AddRange(_give(c, account, refund));

@@ -121,12 +121,14 @@ namespace StandInServers
             }
         }
 
-        /// <summary> adds _count to the resource of Item key _id (StandInCity); false for an item that is no resource </summary>
+        /// <summary> adds _count to the resource of Item key _id (StandInCity; gold and the heroes' exp also by their types' keys,
+        /// StandInHeroes); false for an item that is no resource </summary>
         public bool addResource(int _id, int _count)
         {
             switch (_id)
             {
-                case StandInCity.GOLD_ITEM: gold += _count; return true;
+                case StandInCity.GOLD_ITEM: case StandInHeroes.TYPE_GOLD_ITEM: gold += _count; return true;
+                case StandInHeroes.EXP_STIVE_ITEM: expStive += _count; return true;
                 case StandInCity.WOOD_ITEM: wood += _count; return true;
                 case StandInCity.STONE_ITEM: stone += _count; return true;
                 case StandInCity.IRON_ITEM: iron += _count; return true;

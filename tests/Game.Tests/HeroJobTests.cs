@@ -446,8 +446,9 @@ namespace Game.Tests
         }
 
         // Rebirth at the recycle building (4/9): the second hero, chosen on the rebirth tab, is reset before the answer
-        // (4/13: star 0, stage 0, no runes) and the rune stones of its runes come back (100/2); then it is raised again
-        // as the account had it: its first star (4/8) and its stage's five runes by the rune one-key (4/7).
+        // (4/13: star 0, stage 0, no runes); the answer lists the refund the window previews (gold as Item 2, the hero's exp as
+        // its ExpStive item), and gives it: the rune stones (100/2), gold and exp (100/5); then it is raised again as the
+        // account had it: its first star (4/8) and its stage's five runes by the rune one-key (4/7).
         [Fact]
         public void RebirthThenRaisedAgain()
         {
@@ -459,12 +460,19 @@ namespace Game.Tests
             GameStart.press(heroes.getIndexItem(_part<List<HeroModule.DataHero>>(heroes, "_m_lItemDataList").FindIndex(h => h.hero_id == SECOND)).wnd.btnSelected);
             HeroModule.DataHero hero = HeroModule.BizHero.GetDataHero(SECOND);
             int stones = ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) + hero.RuneInfoList.Count + hero.RundStage * StandInHeroes.RUNES.Length;
+            var preview = _part<List<ItemReward>>(recycle, "decReward").Select(i => (i.refId, i.count)).OrderBy(i => i.refId).ToList();
+            int gold = CurrencyMgr.instance.GetItemValue(EnumItemType.Gold), exp = CurrencyMgr.instance.GetItemValue(EnumItemType.ExpStive);
             int from = _m_start.log.Count;
             GameStart.press(recycle.wnd.btnReborn);
-            _m_start.tickUntil(() => hero.StarLevel == 0 && ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) == stones);
+            _m_start.tickUntil(() => hero.StarLevel == 0 && ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) == stones && GUIWndItemReceive.instance.isShow);
             Assert.Equal(0, hero.RundStage);
             Assert.Empty(hero.RuneInfoList);
+            Assert.Equal(preview, _part<GUIWndItemReceiveGrid>(GUIWndItemReceive.instance, "_m_wRewardGridSingle").ItemWndList.Where(w => w.isShow)
+                .Select(w => (w.ItemRewardData.refId, w.ItemRewardData.count)).OrderBy(i => i.refId));
+            Assert.Equal(gold + preview.Single(i => i.refId == StandInHeroes.TYPE_GOLD_ITEM).count, CurrencyMgr.instance.GetItemValue(EnumItemType.Gold));
+            Assert.Equal(exp + preview.Single(i => i.refId == StandInHeroes.EXP_STIVE_ITEM).count, CurrencyMgr.instance.GetItemValue(EnumItemType.ExpStive));
             Assert.False(_thrownSince(from));
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             _closeRecycle(recycle);
 
             GUIWndHeroInfoNEW info = _openHero();
