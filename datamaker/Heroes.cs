@@ -1,7 +1,7 @@
 // Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, the lord's
 // level 2 in PlayerExp) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
 // task (PubTaskDoc), the forge building and its artifact (BuildingInfo, Item, EquipInfo, ArtifactUpDoc), the altar (BuildingInfo,
-// AltarDoc, AltarLibraryDoc), the heroes' exp (Item) and the recycle building (BuildingInfo),
+// AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes' exp (Item) and the recycle building (BuildingInfo),
 // the head piece's upgrades (EquipUp).
 
 namespace DataMaker
@@ -23,8 +23,11 @@ namespace DataMaker
             // the treasure (forge) building, and what forging the artifact costs: a little gold, a short time
             _addRows(b => new[] { _building(b, StandInHeroes.FORGE_REF_ID, EnumBuildingType.Froge, "Forge"),
                 _building(b, StandInHeroes.ALTAR_REF_ID, EnumBuildingType.Altar, "Altar"), _building(b, StandInHeroes.RECYCLE_REF_ID, EnumBuildingType.RecycleBin, "Recycle") });
-            // the normal altar: its one library of cards, each as likely
-            _addRows(b => new[] { AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Normal, altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 1 })) });
+            // the normal and the senior altar: their one library of cards, each as likely; the senior's row holds the chest's score
+            // and the senior draws' diamond prices (within the account's diamonds)
+            _addRows(b => new[] { AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Normal, altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 1 })),
+                AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Senior, rewardPoint: StandInHeroes.ALTAR_CHEST_SCORE, item2oncePrice: 10, item2tenTimesPrice: 100,
+                    altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 1 })) });
             _addRows(b =>
             {
                 AltarLibraryDoc.StartItemListVector(b, StandInHeroes.ALTAR_CARDS.Length);

@@ -1,6 +1,7 @@
 // Stand-in for the game server's answers of the Heroes part (heroes, equipment, teams and the campaign):
 // a hero's exp (4/2: the levels it fills) and star (4/8) one step up, a rune activated (4/5), a rune stage up (4/6),
-// an altar draw (27/2: one card or ten, then the altar's state 27/1), equipment worn (14/1) and resolved (14/8, then
+// the altar's state (27/1: its score), a draw (27/2: one card or ten, each a point at the senior altar, then its state),
+// equipment worn (14/1) and resolved (14/8, then
 // the stones by 100/2 and the list by 14/15), an artifact forged (14/9: its timer; at its end the artifact by 100/2
 // and 14/14), a hero put in a team's slot or taken out of it (8/3, 8/4, then the team's 8/9), soldiers given to heroes
 // (4/3), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level won (16/6, with its progress 16/5),
@@ -77,6 +78,9 @@ namespace StandInServers
         public const int TYPE_GOLD_ITEM = (int)SLGGame.RefData.EnumItemType.Gold, EXP_STIVE_ITEM = (int)SLGGame.RefData.EnumItemType.ExpStive;
         /// <summary> the second hero's exp into its first level, which a rebirth gives back </summary>
         public const int SECOND_HERO_EXP = 50;
+        /// <summary> the altar's chest: the score it takes (the senior altar's AltarDoc.RewardPoint, which the chest reads), each card
+        /// drawn at the senior altar one point </summary>
+        public const int ALTAR_CHEST_SCORE = 10;
     }
 
     public sealed partial class StandInAccount
@@ -291,22 +295,27 @@ namespace StandInServers
                 list.getEquipList().AddRange(account.equips);
                 c.send(list);
             });
-            // an altar draw: one card or ten (TimesType), each of the altar's cards in turn, into the bag (100/2); then the
-            // altar's state (27/1), which the client asks only at the login
+            // the altar's state (27/1: its score kept); an altar draw: one card or ten (TimesType), each of the altar's cards in
+            // turn, into the bag (100/2), each a point of the score at the senior altar; then the altar's state, which the client
+            // asks only at the login
+            answer(27, 1, (c, req, account) => c.send(_altarInfo(account)));
             answer(27, 2, (c, req, account) =>
             {
+                GC2GS_027_002_AltarHero draw = req.read<GC2GS_027_002_AltarHero>();
                 GC2GS_027_002_AltarHeroRes r = (GC2GS_027_002_AltarHeroRes)replyTo(req);
                 GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
-                for (int i = 0; i < (req.read<GC2GS_027_002_AltarHero>().getTimesType() == 1 ? 10 : 1); i++)
+                for (int i = 0; i < (draw.getTimesType() == 1 ? 10 : 1); i++)
                 {
                     GC2GS_ItemInfo card = StandInAccount.item(StandInHeroes.ALTAR_CARDS[i % StandInHeroes.ALTAR_CARDS.Length], 1);
                     account.addItem(card.getItemId(), 1);
                     r.getCard().Add(card);
                     gained.getItemList().Add(card);
+                    if (draw.getAltarType() == (int)SLGGame.RefData.EnumAltarType.Senior)
+                        account.altarScore++;
                 }
                 c.send(r);
                 c.send(gained);
-                c.send(new GC2GS_027_001_AltarInfoRes());
+                c.send(_altarInfo(account));
             });
             _answerList<GC2GS_022_001_PubTaskListRes, GC2GS_PubTask>(22, 1, a => a.pubTasks, r => r.getTaskList());
             // a pub task given to the heroes of the request: its timer and the task running (22/4); when the time runs
@@ -453,6 +462,8 @@ namespace StandInServers
         public readonly Dictionary<long, Action> pubTaskEnds = new Dictionary<long, Action>();
         /// <summary> the first chapter's star boxes taken </summary>
         public readonly List<int> chapterBoxesTaken = new List<int>();
+        /// <summary> the altar's score (27/1): raised by the senior altar's draws, taken by its chest </summary>
+        public int altarScore;
         /// <summary> the castle's posts (4/11, 4/12, 4/14), listed in 1/2 </summary>
         public readonly List<GC2GS_CastleJobForHeroInfo> castleJobs = new List<GC2GS_CastleJobForHeroInfo>();
 
@@ -497,6 +508,14 @@ namespace StandInServers
             for (int i = 0; i < StandInHeroes.CHAPTER_BOX_STARS.Length; i++)
                 boxes.getFetchState().Add(_account.chapterBoxesTaken.Contains(i) ? 2 : stars >= StandInHeroes.CHAPTER_BOX_STARS[i] ? 1 : 0);
             return boxes;
+        }
+
+        /// <summary> the altar's state (27/1): the account's score, its free draws ready </summary>
+        private static GC2GS_027_001_AltarInfoRes _altarInfo(StandInAccount _account)
+        {
+            GC2GS_027_001_AltarInfoRes info = new GC2GS_027_001_AltarInfoRes();
+            info.setScore(_account.altarScore);
+            return info;
         }
 
         private static GC2GS_016_007_LevelRewardChapterUpdateRes _chapterBoxesUpdate(StandInAccount _account)
@@ -650,13 +669,15 @@ namespace StandInServers
                 c.send(added);
                 c.send(replyTo(req));
             });
-            // the altar's chest: a card of the altar's library given (100/2) and answered, then the altar's state (27/1)
+            // the altar's chest: a card of the altar's library given (100/2) and answered, then the altar's state (27/1) with the
+            // chest's score taken
             answer(27, 3, (c, req, account) =>
             {
                 GC2GS_027_003_AltarFetchRes r = (GC2GS_027_003_AltarFetchRes)replyTo(req);
                 r.getPrize().AddRange(_give(c, account, new[] { StandInAccount.item(StandInHeroes.ALTAR_CARDS[0], 1) }));
+                account.altarScore -= StandInHeroes.ALTAR_CHEST_SCORE;
                 c.send(r);
-                c.send(new GC2GS_027_001_AltarInfoRes());
+                c.send(_altarInfo(account));
             });
             // a siege engine on a team (the team that held it leaves it), or off it
             answer(8, 5, (c, req, account) =>

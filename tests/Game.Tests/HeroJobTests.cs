@@ -669,7 +669,9 @@ namespace Game.Tests
         // The altar draw: the altar window opened from the altar building's menu; its window has no draw button, so
         // the first draw is the call the tree makes (DrawCardMgr.Send_027_002_AltarHero): 27/2 answers the altar's
         // card, the altar's effect plays and the result window shows it, the card in the bag (100/2); the result
-        // window's again button draws once more; a ten-draw gives ten cards; its chest (27/3) one more.
+        // window's again button draws once more; a ten-draw gives ten cards. The chest (27/3) is refused below its score
+        // ("AltarNoIntegral"); a senior ten-draw raises the altar's score to it (27/1), and the chest gives one more card and
+        // takes the score.
         [Fact]
         public void AltarDraw()
         {
@@ -695,10 +697,20 @@ namespace Game.Tests
             Assert.True(DrawCardMgr.instance.Send_027_002_AltarHero(EnumAltarType.Normal, DrawTimesType.Ten));
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 12);
             shown(10);
-            // the result window's chest (27/3): its card into the bag and shown, with no exception
+            // the result window's chest (27/3): refused below its score; after a senior ten-draw, its card into the bag and
+            // shown, the score taken, with no exception
             GameStart.press(GUIWndAltarAcquire.instance.wnd.btnReward);
-            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 13);
+            Assert.True(_m_start.tipShown("AltarNoIntegral", from));
+            Assert.Empty(_m_start.sent("GC2GS_027_003_AltarFetch"));
+            GameStart.press(GUIWndAltarAcquire.instance.wnd.btnClose);
+            _m_start.ticks(5);
+            Assert.True(DrawCardMgr.instance.Send_027_002_AltarHero(EnumAltarType.Senior, DrawTimesType.Ten));
+            _m_start.tickUntil(() => DrawCardMgr.instance.integral == StandInHeroes.ALTAR_CHEST_SCORE);
+            shown(10);
+            GameStart.press(GUIWndAltarAcquire.instance.wnd.btnReward);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 23);
             shown(1);
+            Assert.Equal(0, DrawCardMgr.instance.integral);
             Assert.False(_thrownSince(from));
             GameStart.press(GUIWndAltarAcquire.instance.wnd.btnClose);
             GUIWndAltar.instance.hideWnd();
