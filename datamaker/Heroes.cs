@@ -1,7 +1,8 @@
 // Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, the lord's
 // level 2 in PlayerExp) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
 // task (PubTaskDoc), the forge building and its artifact (BuildingInfo, Item, EquipInfo, ArtifactUpDoc), the altar (BuildingInfo,
-// AltarDoc, AltarLibraryDoc) and the recycle building (BuildingInfo), the head piece's upgrades (EquipUp).
+// AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes' exp (Item) and the recycle building (BuildingInfo),
+// the head piece's upgrades (EquipUp).
 
 namespace DataMaker
 {
@@ -18,12 +19,16 @@ namespace DataMaker
             _addRows(b => new[] { _heroItem(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"), _heroItem(b, StandInHeroes.SECOND_HERO_ID, EnumItemType.HeroCard, "Bandit Archer"),
                 _heroItem(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _heroItem(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap"),
                 _heroItem(b, StandInHeroes.ARTIFACT_ID, EnumItemType.Artifact, "Archer Horn", EnumQuality.red),
-                _heroItem(b, StandInHeroes.ARTIFACT_NEXT_ID, EnumItemType.Artifact, "Archer Horn II", EnumQuality.red) });
+                _heroItem(b, StandInHeroes.ARTIFACT_NEXT_ID, EnumItemType.Artifact, "Archer Horn II", EnumQuality.red),
+                _heroItem(b, StandInHeroes.EXP_STIVE_ITEM, EnumItemType.ExpStive, "Hero Exp") });
             // the treasure (forge) building, and what forging the artifact costs: a little gold, a short time
             _addRows(b => new[] { _building(b, StandInHeroes.FORGE_REF_ID, EnumBuildingType.Froge, "Forge"),
                 _building(b, StandInHeroes.ALTAR_REF_ID, EnumBuildingType.Altar, "Altar"), _building(b, StandInHeroes.RECYCLE_REF_ID, EnumBuildingType.RecycleBin, "Recycle") });
-            // the normal altar: its one library of cards, each as likely
-            _addRows(b => new[] { AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Normal, altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 1 })) });
+            // the normal and the senior altar: their one library of cards, each as likely; the senior's row holds the chest's score
+            // and the senior draws' diamond prices (within the account's diamonds)
+            _addRows(b => new[] { AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Normal, altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 1 })),
+                AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Senior, rewardPoint: StandInHeroes.ALTAR_CHEST_SCORE, item2oncePrice: 10, item2tenTimesPrice: 100,
+                    altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 1 })) });
             _addRows(b =>
             {
                 AltarLibraryDoc.StartItemListVector(b, StandInHeroes.ALTAR_CARDS.Length);

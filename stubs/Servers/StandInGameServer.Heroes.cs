@@ -1,13 +1,14 @@
 // Stand-in for the game server's answers of the Heroes part (heroes, equipment, teams and the campaign):
 // a hero's exp (4/2: the levels it fills) and star (4/8) one step up, a rune activated (4/5), a rune stage up (4/6),
-// an altar draw (27/2: one card or ten, then the altar's state 27/1), equipment worn (14/1) and resolved (14/8, then
+// the altar's state (27/1: its score), a draw (27/2: one card or ten, each a point at the senior altar, then its state),
+// equipment worn (14/1) and resolved (14/8, then
 // the stones by 100/2 and the list by 14/15), taken off (14/2) and strengthened (14/3, 14/7, 14/16: 14/5), an artifact
 // forged (14/9: its timer; at its end the artifact, a piece of equipment, by 100/2 and 14/14) and one tier up (14/4), a
 // forging cancelled (14/12) or ended free (14/13), a forging or pub task sped up (23/1, 23/2, 23/3), a hero put in a
 // team's slot or taken out of it (8/3, 8/4, then the team's 8/9), soldiers given to heroes
 // (4/3), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level won (16/6, with its progress 16/5),
 // the guild pub's tasks (22/1) and one given to heroes (22/2: its timer and the task's 22/4, running, then done). Its account data: the
-// lord at level 3 (a hero levels up to the lord's level), a second hero (1002, in no team, the five runes of its
+// lord at level 3 (a hero levels up to the lord's level), a second hero (1002, in no team, 50 exp, the five runes of its
 // first rune stage activated), both heroes' cards, rune stones, hero exp, altar reels and four head pieces (the
 // equipment list 14/15, sent after the 1/2 answer), one pub task to do, the treasure (forge), altar and recycle
 // buildings. The jobs beside those (_registerHeroJobs): the rune one-key (4/7), hero cards decomposed (4/10), a rebirth
@@ -80,6 +81,14 @@ namespace StandInServers
         public const int CHAPTER_BOX_REWARD = 13501;
         /// <summary> a piece's strengthen to level L costs L × EQUIP_UP_GOLD (EquipUp), up to its last row EQUIP_MAX_LEVEL </summary>
         public const int EQUIP_UP_GOLD = 10, EQUIP_MAX_LEVEL = 60;
+        /// <summary> the Item keys the recycle window's rebirth refund names gold and the heroes' exp by: their types' ids (gold's row
+        /// is the Mail part's, the exp's this part's) </summary>
+        public const int TYPE_GOLD_ITEM = (int)SLGGame.RefData.EnumItemType.Gold, EXP_STIVE_ITEM = (int)SLGGame.RefData.EnumItemType.ExpStive;
+        /// <summary> the second hero's exp into its first level, which a rebirth gives back </summary>
+        public const int SECOND_HERO_EXP = 50;
+        /// <summary> the altar's chest: the score it takes (the senior altar's AltarDoc.RewardPoint, which the chest reads), each card
+        /// drawn at the senior altar one point </summary>
+        public const int ALTAR_CHEST_SCORE = 10;
     }
 
     public sealed partial class StandInAccount
@@ -98,6 +107,7 @@ namespace StandInServers
             second.setUid(newUid());
             second.setRefId(StandInHeroes.SECOND_HERO_ID);
             second.setLevel(1);
+            second.setExp(StandInHeroes.SECOND_HERO_EXP);
             second.setGrade(0);
             second.setStarLevel(StandInStartingCity.HERO_STAR_LEVEL);
             // its first rune stage's five runes activated: the stage may go up (4/6)
@@ -303,22 +313,27 @@ namespace StandInServers
                 list.getEquipList().AddRange(account.equips);
                 c.send(list);
             });
-            // an altar draw: one card or ten (TimesType), each of the altar's cards in turn, into the bag (100/2); then the
-            // altar's state (27/1), which the client asks only at the login
+            // the altar's state (27/1: its score kept); an altar draw: one card or ten (TimesType), each of the altar's cards in
+            // turn, into the bag (100/2), each a point of the score at the senior altar; then the altar's state, which the client
+            // asks only at the login
+            answer(27, 1, (c, req, account) => c.send(_altarInfo(account)));
             answer(27, 2, (c, req, account) =>
             {
+                GC2GS_027_002_AltarHero draw = req.read<GC2GS_027_002_AltarHero>();
                 GC2GS_027_002_AltarHeroRes r = (GC2GS_027_002_AltarHeroRes)replyTo(req);
                 GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
-                for (int i = 0; i < (req.read<GC2GS_027_002_AltarHero>().getTimesType() == 1 ? 10 : 1); i++)
+                for (int i = 0; i < (draw.getTimesType() == 1 ? 10 : 1); i++)
                 {
                     GC2GS_ItemInfo card = StandInAccount.item(StandInHeroes.ALTAR_CARDS[i % StandInHeroes.ALTAR_CARDS.Length], 1);
                     account.addItem(card.getItemId(), 1);
                     r.getCard().Add(card);
                     gained.getItemList().Add(card);
+                    if (draw.getAltarType() == (int)SLGGame.RefData.EnumAltarType.Senior)
+                        account.altarScore++;
                 }
                 c.send(r);
                 c.send(gained);
-                c.send(new GC2GS_027_001_AltarInfoRes());
+                c.send(_altarInfo(account));
             });
             _answerList<GC2GS_022_001_PubTaskListRes, GC2GS_PubTask>(22, 1, a => a.pubTasks, r => r.getTaskList());
             // a pub task given to the heroes of the request: its timer and the task running (22/4); when the time runs
@@ -625,6 +640,8 @@ namespace StandInServers
     {
         /// <summary> the first chapter's star boxes taken </summary>
         public readonly List<int> chapterBoxesTaken = new List<int>();
+        /// <summary> the altar's score (27/1): raised by the senior altar's draws, taken by its chest </summary>
+        public int altarScore;
         /// <summary> the castle's posts (4/11, 4/12, 4/14), listed in 1/2 </summary>
         public readonly List<GC2GS_CastleJobForHeroInfo> castleJobs = new List<GC2GS_CastleJobForHeroInfo>();
 
@@ -669,6 +686,14 @@ namespace StandInServers
             for (int i = 0; i < StandInHeroes.CHAPTER_BOX_STARS.Length; i++)
                 boxes.getFetchState().Add(_account.chapterBoxesTaken.Contains(i) ? 2 : stars >= StandInHeroes.CHAPTER_BOX_STARS[i] ? 1 : 0);
             return boxes;
+        }
+
+        /// <summary> the altar's state (27/1): the account's score, its free draws ready </summary>
+        private static GC2GS_027_001_AltarInfoRes _altarInfo(StandInAccount _account)
+        {
+            GC2GS_027_001_AltarInfoRes info = new GC2GS_027_001_AltarInfoRes();
+            info.setScore(_account.altarScore);
+            return info;
         }
 
         private static GC2GS_016_007_LevelRewardChapterUpdateRes _chapterBoxesUpdate(StandInAccount _account)
@@ -737,11 +762,12 @@ namespace StandInServers
                 c.send(r);
             });
             // a hero reborn: reset (4/13: level 1, exp 0, star 0, stage 0, no runes), its pieces taken off, and what its stars,
-            // levels and runes cost given back (the cards, gold and rune stones the recycle window previews; its exp to spend)
+            // levels and runes cost given back (the cards, gold, exp to spend and rune stones the recycle window previews, by its
+            // Item keys)
             answer(4, 9, (c, req, account) =>
             {
                 GC2GS_ActorInfo hero = account.hero(req.read<GC2GS_004_009_ActorRebirth>().getItemId());
-                int cards = 0, gold = 0, stones = hero.getRuneList().Count + hero.getGrade() * StandInHeroes.RUNES.Length;
+                int cards = 0, gold = 0, exp = hero.getExp(), stones = hero.getRuneList().Count + hero.getGrade() * StandInHeroes.RUNES.Length;
                 for (int star = 2; star <= hero.getStarLevel(); star++)
                 {
                     cards += StandInHeroes.HERO_STAR_CARDS;
@@ -749,8 +775,7 @@ namespace StandInServers
                 }
                 gold += stones * StandInHeroes.RUNE_GOLD + hero.getGrade() * StandInHeroes.RUNE_STAGE_GOLD;
                 for (int level = 1; level < hero.getLevel(); level++)
-                    account.expStive += level * StandInHeroes.LEVEL_EXP;
-                account.expStive += hero.getExp();
+                    exp += level * StandInHeroes.LEVEL_EXP;
                 hero.setLevel(1);
                 hero.setExp(0);
                 hero.setStarLevel(0);
@@ -767,7 +792,8 @@ namespace StandInServers
                     r.getEquipList().Add(e);
                 }
                 List<GC2GS_ItemInfo> refund = new List<GC2GS_ItemInfo>();
-                foreach (int[] item in new[] { new[] { hero.getRefId(), cards }, new[] { StandInCity.GOLD_ITEM, gold }, new[] { StandInHeroes.RUNE_MATERIAL, stones } })
+                foreach (int[] item in new[] { new[] { hero.getRefId(), cards }, new[] { StandInHeroes.TYPE_GOLD_ITEM, gold }, new[] { StandInHeroes.EXP_STIVE_ITEM, exp },
+                    new[] { StandInHeroes.RUNE_MATERIAL, stones } })
                     if (item[1] > 0)
                         refund.Add(StandInAccount.item(item[0], item[1]));
                 r.getItems().AddRange(_give(c, account, refund));
@@ -810,13 +836,15 @@ namespace StandInServers
                 c.send(added);
                 c.send(replyTo(req));
             });
-            // the altar's chest: a card of the altar's library given (100/2) and answered, then the altar's state (27/1)
+            // the altar's chest: a card of the altar's library given (100/2) and answered, then the altar's state (27/1) with the
+            // chest's score taken
             answer(27, 3, (c, req, account) =>
             {
                 GC2GS_027_003_AltarFetchRes r = (GC2GS_027_003_AltarFetchRes)replyTo(req);
                 r.getPrize().AddRange(_give(c, account, new[] { StandInAccount.item(StandInHeroes.ALTAR_CARDS[0], 1) }));
+                account.altarScore -= StandInHeroes.ALTAR_CHEST_SCORE;
                 c.send(r);
-                c.send(new GC2GS_027_001_AltarInfoRes());
+                c.send(_altarInfo(account));
             });
             // a siege engine on a team (the team that held it leaves it), or off it
             answer(8, 5, (c, req, account) =>

@@ -444,8 +444,9 @@ namespace Game.Tests
         }
 
         // Rebirth at the recycle building (4/9): the second hero, chosen on the rebirth tab, is reset before the answer
-        // (4/13: star 0, stage 0, no runes) and the rune stones of its runes come back (100/2); then it is raised again
-        // as the account had it: its first star (4/8) and its stage's five runes by the rune one-key (4/7).
+        // (4/13: star 0, stage 0, no runes); the answer lists the refund the window previews (gold as Item 2, the hero's exp as
+        // its ExpStive item), and gives it: the rune stones (100/2), gold and exp (100/5); then it is raised again as the
+        // account had it: its first star (4/8) and its stage's five runes by the rune one-key (4/7).
         [Fact]
         public void RebirthThenRaisedAgain()
         {
@@ -457,12 +458,19 @@ namespace Game.Tests
             GameStart.press(heroes.getIndexItem(_part<List<HeroModule.DataHero>>(heroes, "_m_lItemDataList").FindIndex(h => h.hero_id == SECOND)).wnd.btnSelected);
             HeroModule.DataHero hero = HeroModule.BizHero.GetDataHero(SECOND);
             int stones = ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) + hero.RuneInfoList.Count + hero.RundStage * StandInHeroes.RUNES.Length;
+            var preview = _part<List<ItemReward>>(recycle, "decReward").Select(i => (i.refId, i.count)).OrderBy(i => i.refId).ToList();
+            int gold = CurrencyMgr.instance.GetItemValue(EnumItemType.Gold), exp = CurrencyMgr.instance.GetItemValue(EnumItemType.ExpStive);
             int from = _m_start.log.Count;
             GameStart.press(recycle.wnd.btnReborn);
-            _m_start.tickUntil(() => hero.StarLevel == 0 && ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) == stones);
+            _m_start.tickUntil(() => hero.StarLevel == 0 && ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) == stones && GUIWndItemReceive.instance.isShow);
             Assert.Equal(0, hero.RundStage);
             Assert.Empty(hero.RuneInfoList);
+            Assert.Equal(preview, _part<GUIWndItemReceiveGrid>(GUIWndItemReceive.instance, "_m_wRewardGridSingle").ItemWndList.Where(w => w.isShow)
+                .Select(w => (w.ItemRewardData.refId, w.ItemRewardData.count)).OrderBy(i => i.refId));
+            Assert.Equal(gold + preview.Single(i => i.refId == StandInHeroes.TYPE_GOLD_ITEM).count, CurrencyMgr.instance.GetItemValue(EnumItemType.Gold));
+            Assert.Equal(exp + preview.Single(i => i.refId == StandInHeroes.EXP_STIVE_ITEM).count, CurrencyMgr.instance.GetItemValue(EnumItemType.ExpStive));
             Assert.False(_m_start.thrownSince(from));
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             _closeRecycle(recycle);
 
             GUIWndHeroInfoNEW info = _openHero();
@@ -824,7 +832,9 @@ namespace Game.Tests
         // The altar draw: the altar window opened from the altar building's menu; its window has no draw button, so
         // the first draw is the call the tree makes (DrawCardMgr.Send_027_002_AltarHero): 27/2 answers the altar's
         // card, the altar's effect plays and the result window shows it, the card in the bag (100/2); the result
-        // window's again button draws once more; a ten-draw gives ten cards; its chest (27/3) one more.
+        // window's again button draws once more; a ten-draw gives ten cards. The chest (27/3) is refused below its score
+        // ("AltarNoIntegral"); a senior ten-draw raises the altar's score to it (27/1), and the chest gives one more card and
+        // takes the score.
         [Fact]
         public void AltarDraw()
         {
@@ -850,10 +860,20 @@ namespace Game.Tests
             Assert.True(DrawCardMgr.instance.Send_027_002_AltarHero(EnumAltarType.Normal, DrawTimesType.Ten));
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 12);
             shown(10);
-            // the result window's chest (27/3): its card into the bag and shown, with no exception
+            // the result window's chest (27/3): refused below its score; after a senior ten-draw, its card into the bag and
+            // shown, the score taken, with no exception
             GameStart.press(GUIWndAltarAcquire.instance.wnd.btnReward);
-            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 13);
+            Assert.True(_m_start.tipShown("AltarNoIntegral", from));
+            Assert.Empty(_m_start.sent("GC2GS_027_003_AltarFetch"));
+            GameStart.press(GUIWndAltarAcquire.instance.wnd.btnClose);
+            _m_start.ticks(5);
+            Assert.True(DrawCardMgr.instance.Send_027_002_AltarHero(EnumAltarType.Senior, DrawTimesType.Ten));
+            _m_start.tickUntil(() => DrawCardMgr.instance.integral == StandInHeroes.ALTAR_CHEST_SCORE);
+            shown(10);
+            GameStart.press(GUIWndAltarAcquire.instance.wnd.btnReward);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 23);
             shown(1);
+            Assert.Equal(0, DrawCardMgr.instance.integral);
             Assert.False(_m_start.thrownSince(from));
             GameStart.press(GUIWndAltarAcquire.instance.wnd.btnClose);
             GUIWndAltar.instance.hideWnd();
