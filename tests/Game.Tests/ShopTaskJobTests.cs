@@ -192,7 +192,7 @@ namespace Game.Tests
         // joins team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges) a fight lists the
         // opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage), whose quit
         // reopens the bronze arena; with the battle skipped (26/3) the next fight is won at once and uses the last
-        // challenge: a further fight is refused (Arena1NoChallenges), no list asked.
+        // challenge, and its reward is in the bag: a further fight is refused (Arena1NoChallenges), no list asked.
         [Fact]
         public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
@@ -218,9 +218,11 @@ namespace Game.Tests
             GameStart.press(GUIWndBattlePause.instance.wnd.btnQuit);
             _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is WCGGStageMain && GUIWndArenaBronze.instance.isShow, 30);
 
+            int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             _fight(true);
             _m_start.tickUntil(() => GUIWndArenaSettlement.instance.isShow);
             Assert.True(ArenaMgr.instance.IsWin);
+            Assert.Equal(held + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             Assert.Equal(0, ArenaMgr.instance.RemainChallenge);
 
             int asked = _m_start.sent("GC2GS_026_001_GetOpponentList").Count;
