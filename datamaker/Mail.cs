@@ -1,5 +1,5 @@
 // Mail, the lord and items: the items of the account's bag and mails (Item; the speed-up's SpeedUp row, the bundle's
-// ResBundle row), the diamonds and resources as their types' ids name them (Item 1-6: the move's confirm and other
+// ResBundle row, the gifts' GiftBundle and Reward rows), the diamonds and resources as their types' ids name them (Item 1-6: the move's confirm and other
 // readers count Item 1, a bought bundle shows its resource so), the war report of a won fight with a monster (BattleReport, the kind the report mail names), the lord's second portrait
 // (MasterIconDoc) and the diamonds a rename costs once the first is used (General.RePlayerName).
 
@@ -16,6 +16,16 @@ namespace DataMaker
                 _item(b, StandInMail.BUNDLE_ITEM_ID, EnumItemType.ResBundle, "WoodBundle") });
             _addRows(b => System.Array.ConvertAll(new[] { EnumItemType.Diamond, EnumItemType.Gold, EnumItemType.Wood, EnumItemType.Stone, EnumItemType.Iron, EnumItemType.Grain },
                 t => _resourceItem(b, (int)t, t, t.ToString())));
+            // the gifts of the bag and the mail: each its GiftBundle row and the Reward row of what it holds (StandInMail.CONTENTS)
+            int[] gifts = { StandInMail.BAG_ITEM_ID, StandInMail.MAIL_ITEM_ID };
+            _addRows(b => System.Array.ConvertAll(gifts, g => GiftBundle.CreateGiftBundle(b, id: g, useLimit: StandInMail.GIFT_USE_LIMIT, rewardId: g)));
+            _addRows(b => System.Array.ConvertAll(gifts, g =>
+            {
+                int[] held = StandInMail.CONTENTS[g];
+                b.StartVector(16, 1, 4);
+                StructRewardItem.CreateStructRewardItem(b, held[0], held[1], held[1], 1);
+                return Reward.CreateReward(b, id: g, rewardItemOffset: b.EndVector());
+            }));
             _addRows(b => new[] { SpeedUp.CreateSpeedUp(b, id: StandInMail.SPEED_UP_ITEM_ID, speedUpType: EnumSpeedUpType.General, time: StandInMail.SPEED_UP_SECONDS) });
             _addRows(b => new[] { ResBundle.CreateResBundle(b, id: StandInMail.BUNDLE_ITEM_ID, itemType: EnumItemType.Wood, quantity: StandInMail.BUNDLE_WOOD,
                 resIconOffset: _resource(b)) });

@@ -32,11 +32,14 @@ namespace StandInServers
         public const int MAIL_ITEM_ID = 16003;
         public const int BUNDLE_ITEM_ID = 16004;
         public const int SPEED_UP_ITEMS = 5, BAG_ITEMS = 1, MAIL_ITEMS = 2;
-        /// <summary> the wood in the bundle (its ResBundle row), the speed-ups in the bag's gift </summary>
-        public const int BUNDLE_WOOD = 100, GIFT_SPEED_UPS = 2;
-        /// <summary> what one item gives when used: Item key → the Item key and count it gives </summary>
+        /// <summary> the wood in the bundle (its ResBundle row), the speed-ups in the bag's gift and in the mail's </summary>
+        public const int BUNDLE_WOOD = 100, GIFT_SPEED_UPS = 2, MAIL_GIFT_SPEED_UPS = 3;
+        /// <summary> the gifts used at once at most (their GiftBundle rows' UseLimit) </summary>
+        public const int GIFT_USE_LIMIT = 10;
+        /// <summary> what one item gives when used: Item key → the Item key and count it gives (the gifts' Reward rows) </summary>
         public static readonly Dictionary<int, int[]> CONTENTS = new Dictionary<int, int[]> {
-            { BUNDLE_ITEM_ID, new[] { StandInCity.WOOD_ITEM, BUNDLE_WOOD } }, { BAG_ITEM_ID, new[] { SPEED_UP_ITEM_ID, GIFT_SPEED_UPS } } };
+            { BUNDLE_ITEM_ID, new[] { StandInCity.WOOD_ITEM, BUNDLE_WOOD } }, { BAG_ITEM_ID, new[] { SPEED_UP_ITEM_ID, GIFT_SPEED_UPS } },
+            { MAIL_ITEM_ID, new[] { SPEED_UP_ITEM_ID, MAIL_GIFT_SPEED_UPS } } };
         /// <summary> MasterIconDoc key of the second portrait </summary>
         public const int SECOND_ICON_ID = 2;
         /// <summary> diamonds a rename costs after the first (General.RePlayerName), and the account's diamonds </summary>

@@ -52,7 +52,8 @@ namespace Game.Tests
             _closeMail();
         }
 
-        // A mail's items are taken (11/1) into the bag; a mail is kept (11/5); a mail is deleted (11/4).
+        // A mail's items are taken (11/1) into the bag, and its gifts, used together from the bag's batch window (6/1, the
+        // gift's GiftBundle row), give their speed-ups; a mail is kept (11/5); a mail is deleted (11/4).
         [Fact]
         public void AMailsItemsAreTakenAMailKeptAndOneDeleted()
         {
@@ -63,6 +64,22 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow);
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             _closeMail();
+
+            int from = _m_start.log.Count, speedUps = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
+            GameStart.press(GUIWndMain.instance.wnd.btnBackpack);
+            _m_start.tickUntil(() => GUIWndBackpackView.instance.isShow);
+            _selectInBag(GUIWndBackpackView.instance.wnd.itemBundleTog, StandInMail.MAIL_ITEM_ID);
+            GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
+            _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
+            GameStart.press(GUIWndBatchUse.instance.wnd.btnAdd);
+            GameStart.press(GUIWndBatchUse.instance.wnd.btnUse);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.MAIL_ITEM_ID) == held
+                && ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == speedUps + StandInMail.MAIL_ITEMS * StandInMail.MAIL_GIFT_SPEED_UPS);
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("礼品表不存在") || l.Contains("[Exception]"));
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow);
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            GUIWndBackpackView.instance.hideWnd();
 
             MailInfo keep = _openMail(StandInMail.KEEP_MAIL);
             GameStart.press(GUIWndSystemMail.instance.wnd.btnCollect);
@@ -197,29 +214,33 @@ namespace Game.Tests
             GameStart.press(GUIWndMain.instance.wnd.btnBackpack);
             _m_start.tickUntil(() => GUIWndBackpackView.instance.isShow);
             int held = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
-            // a tab of the items tapped: the one on before goes off, as in its tab group (a blank view's tabs have none);
-            // the grid lays out its items the frame after (a blank view's grid lays out two)
-            UnityEngine.UI.Toggle on = GUIWndBackpackView.instance.wnd.itemAllTog;
-            void tap(UnityEngine.UI.Toggle _tab, int _item)
-            {
-                on.isOn = false;
-                (on = _tab).isOn = true;
-                _m_start.tickUntil(() => null != GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == _item));
-            }
-            tap(GUIWndBackpackView.instance.wnd.itemSpeedUpTog, StandInMail.SPEED_UP_ITEM_ID);
-            GameStart.press(GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.SPEED_UP_ITEM_ID).wnd.btnSelect);
+            _selectInBag(GUIWndBackpackView.instance.wnd.itemSpeedUpTog, StandInMail.SPEED_UP_ITEM_ID);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
             GameStart.press(GUIWndBatchUse.instance.wnd.btnUse);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1);
 
-            tap(GUIWndBackpackView.instance.wnd.itemBundleTog, StandInMail.BAG_ITEM_ID);
-            GameStart.press(GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == StandInMail.BAG_ITEM_ID).wnd.btnSelect);
+            _selectInBag(GUIWndBackpackView.instance.wnd.itemBundleTog, StandInMail.BAG_ITEM_ID);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.BAG_ITEM_ID) == 0
                 && ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1 + StandInMail.GIFT_SPEED_UPS);
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             GUIWndBackpackView.instance.hideWnd();
+        }
+
+        /// <summary>
+        /// the bag's tab _tab tapped (the items' other tabs go off, as in their tab group: a blank view's tabs have none), and
+        /// the item _item selected once its grid lays it out the frame after (a blank view's grid lays out two)
+        /// </summary>
+        private void _selectInBag(UnityEngine.UI.Toggle _tab, int _item)
+        {
+            GUIMonoBackpackView bag = GUIWndBackpackView.instance.wnd;
+            foreach (UnityEngine.UI.Toggle tab in new[] { bag.itemAllTog, bag.itemResourceTog, bag.itemBuffTog, bag.itemBundleTog, bag.itemSpeedUpTog, bag.itemOtherTog })
+                tab.isOn = false;
+            _tab.isOn = true;
+            _m_start.ticks(2);
+            _m_start.tickUntil(() => null != GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == _item));
+            GameStart.press(GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == _item).wnd.btnSelect);
         }
 
         // A wood bundle not held is bought and used at once (6/2) from the wood window of the main window:
