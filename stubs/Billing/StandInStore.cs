@@ -4,7 +4,8 @@
 // BuyInAppSku answers unpaid (ConsumeFinished, result 1: nothing bought) unless a test's own call set
 // `paid`: then the purchase is paid, its token posted with the order id to the verify address the
 // buy names (as the library hands a purchase to the game's pay server), and the answer is result 0
-// with the token. The pay server stand-in asks `isPaid` of a token it is sent. Any other call fails,
+// with the token. The pay server stand-in asks `isPaid` of a token and order it is sent: a token pays for the
+// order it was bought for, once. Any other call fails,
 // as with no Java object. Answers reach the game's callback object on the next frame.
 using System;
 using System.Collections.Generic;
@@ -19,7 +20,8 @@ namespace StandInBilling
     {
         /// <summary> a purchase is paid: only a test's own call sets it, and sets it back </summary>
         public static bool paid;
-        private static readonly HashSet<string> _g_paidTokens = new HashSet<string>();
+        /// <summary> the paid purchases not yet handed on: token → the order it pays </summary>
+        private static readonly Dictionary<string, string> _g_paidTokens = new Dictionary<string, string>();
         private static string _g_callbackObject;
 
         [RuntimeInitializeOnLoadMethod(RuntimeInitializeLoadType.BeforeSceneLoad)]
@@ -28,11 +30,11 @@ namespace StandInBilling
             AndroidJavaStandIns.classes[SDKUtils.sdk_classname] = _answer;
         }
 
-        /// <summary> whether _token is of a purchase this store took paid </summary>
-        public static bool isPaid(string _token)
+        /// <summary> whether _token is of a purchase this store took paid for the order _orderId; the token is then used </summary>
+        public static bool isPaid(string _token, string _orderId)
         {
             lock (_g_paidTokens)
-                return _token != null && _g_paidTokens.Contains(_token);
+                return _token != null && _g_paidTokens.TryGetValue(_token, out string order) && order == _orderId && _g_paidTokens.Remove(_token);
         }
 
         private static object _answer(string _method, object[] _args)
@@ -64,7 +66,7 @@ namespace StandInBilling
             }
             string token = Guid.NewGuid().ToString("N");
             lock (_g_paidTokens)
-                _g_paidTokens.Add(token);
+                _g_paidTokens.Add(token, _purchase["gameOrderId"].ToString());
             Dictionary<string, string> form = new Dictionary<string, string>
             {
                 { "gameOrderId", _purchase["gameOrderId"].ToString() },

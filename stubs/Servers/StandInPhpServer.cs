@@ -212,12 +212,12 @@ namespace StandInServers
             return res.ToJson();
         }
 
-        /// <summary> a purchase of order _orderId handed on with the store's _token: granted once if the store took it paid </summary>
+        /// <summary> a purchase of order _orderId handed on with the store's _token: granted once if the store took it paid for that order </summary>
         public string verify(string _orderId, string _token)
         {
             long[] order = null;
             lock (_m_orders)
-                if (StandInBilling.StandInStore.isPaid(_token) && _orderId != null && _m_orders.TryGetValue(_orderId, out order))
+                if (StandInBilling.StandInStore.isPaid(_token, _orderId) && _m_orders.TryGetValue(_orderId, out order))
                     _m_orders.Remove(_orderId);
             if (order != null)
                 orderPaid(order[0], (int)order[1]);

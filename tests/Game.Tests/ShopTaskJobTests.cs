@@ -1,5 +1,9 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Net.Http;
+using System.Text.RegularExpressions;
 using GarvaFen;
+using LitJson;
 using SLGGame;
 using SLGGame.RefData;
 using StandInBilling;
@@ -82,7 +86,8 @@ namespace Game.Tests
         // The month cards pushed after the login (100/56) show as not bought. The hero card's buy button buys through the
         // pay manager (an order of the pay server, then the store): the store answers unpaid, and the card stays unbought.
         // Set paid by this test, the purchase is handed to the pay server, whose grant the game server pushes (100/55:
-        // bought); the card's claim then takes its daily reward (30/4), shown and in the bag, and the card is taken for today.
+        // bought); its token pays for no other order; the card's claim then takes its daily reward (30/4), shown and in the
+        // bag, and the card is taken for today.
         [Fact]
         public void ABoughtMonthCardsDailyRewardIsTaken()
         {
@@ -106,6 +111,22 @@ namespace Game.Tests
             StandInStore.paid = false;
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);   // a paid guest is asked to bind the account
             GUIWndGeneralConfirm.instance.hideWnd();
+
+            // the paid purchase's token handed on again with an order of the king card: not granted, one token one order
+            string token;
+            lock (_m_start.log)
+                token = Regex.Match(string.Join("\n", _m_start.log), "\"result\":0,\"token\":\"(\\w+)\"").Groups[1].Value;
+            string pay = ALSOGlobalSetting.Instance.platInfo.phpUrlForLoginList[0];
+            using (HttpClient http = new HttpClient())
+            {
+                string post(string _path, params string[] _form) => http.PostAsync(pay + _path, new FormUrlEncodedContent(
+                    new Dictionary<string, string> { { _form[0], _form[1] }, { _form[2], _form[3] } })).Result.Content.ReadAsStringAsync().Result;
+                string order = JsonMapper.ToObject(post(StandInPay.ORDER, "cid", CharacterMgr.instance.PlayerId.ToString(), "productid",
+                    StandInShop.KING_MONTH_CARD.ToString()))["cporderid"].ToString();
+                Assert.Equal(0, (int)JsonMapper.ToObject(post(StandInPay.VERIFY + "b", "gameOrderId", order, "token", token))["state"]);
+            }
+            _m_start.ticks(10);
+            Assert.Equal(0, RechargeGiftMgr.instance.GetMonthlyCardStage(StandInShop.KING_MONTH_CARD));
 
             int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             GameStart.press(card.heroMonthlyCardRewardBtn);
