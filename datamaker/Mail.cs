@@ -14,6 +14,26 @@ namespace DataMaker
                 _item(b, StandInMail.BAG_ITEM_ID, EnumItemType.GiftBundle, "Gift"),
                 _item(b, StandInMail.MAIL_ITEM_ID, EnumItemType.GiftBundle, "MailGift"),
                 _item(b, StandInMail.BUNDLE_ITEM_ID, EnumItemType.ResBundle, "WoodBundle") });
+            // the equipment pieces: merged (their EquipChip row) or sold from the bag's details
+            // the generated builder stops before ItemButton (field 11): the row written field by field
+            _addRows(b =>
+            {
+                VectorOffset icon = _resource(b), buttons = Item.CreateItemButtonVector(b, new[] { EnumItemButton.Compound, EnumItemButton.Sell });
+                StringOffset name = b.CreateString("Chip");
+                Item.StartItem(b);
+                Item.AddId(b, StandInMail.CHIP_ITEM_ID);
+                Item.AddItemType(b, EnumItemType.EquipChip);
+                Item.AddIcon(b, icon);
+                Item.AddQuality(b, EnumQuality.green);
+                Item.AddNameKey(b, name);
+                Item.AddDes(b, name);
+                Item.AddItemName(b, name);
+                Item.AddPrice(b, StandInMail.ITEM_PRICE);
+                Item.AddItemButton(b, buttons);
+                return new[] { Item.EndItem(b) };
+            });
+            _addRows(b => new[] { EquipChip.CreateEquipChip(b, id: StandInMail.CHIP_ITEM_ID, chipCount: StandInMail.CHIPS_A_PIECE,
+                needShard: StandInMail.CHIPS_A_PIECE, equipId: StandInHeroes.EQUIP_ID) });
             _addRows(b => System.Array.ConvertAll(new[] { EnumItemType.Diamond, EnumItemType.Gold, EnumItemType.Wood, EnumItemType.Stone, EnumItemType.Iron, EnumItemType.Grain },
                 t => _resourceItem(b, (int)t, t, t.ToString())));
             // the gifts of the bag and the mail: each its GiftBundle row and the Reward row of what it holds (StandInMail.CONTENTS)
@@ -62,7 +82,7 @@ namespace DataMaker
         private static Offset<Item> _item(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name)
         {
             return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: _resource(_b), quality: EnumQuality.green,
-                nameKeyOffset: _b.CreateString(_name), diamondPrice: 10, desOffset: _b.CreateString(_name), itemNameOffset: _b.CreateString(_name), price: 10);
+                nameKeyOffset: _b.CreateString(_name), diamondPrice: 10, desOffset: _b.CreateString(_name), itemNameOffset: _b.CreateString(_name), price: StandInMail.ITEM_PRICE);
         }
     }
 }

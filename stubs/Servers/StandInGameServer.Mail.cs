@@ -48,6 +48,9 @@ namespace StandInServers
         /// <summary> titles of the system mails: with an item, to keep, to delete </summary>
         public const string GIFT_MAIL = "Gift", KEEP_MAIL = "Keep", OLD_MAIL = "Old";
         public const long BATTLE_SEED = 42;
+        /// <summary> the bag's equipment pieces (Item 16005, EquipChip row: CHIPS_A_PIECE make the heroes' equipment
+        /// StandInHeroes.EQUIP_ID), and what an item of this part sells for in gold (Item.Price) </summary>
+        public const int CHIP_ITEM_ID = 16005, CHIPS = 3, CHIPS_A_PIECE = 2, ITEM_PRICE = 10;
     }
 
     public sealed partial class StandInAccount
@@ -62,6 +65,7 @@ namespace StandInServers
             diamonds = StandInMail.DIAMONDS;
             items.Add(item(StandInMail.SPEED_UP_ITEM_ID, StandInMail.SPEED_UP_ITEMS));
             items.Add(item(StandInMail.BAG_ITEM_ID, StandInMail.BAG_ITEMS));
+            items.Add(item(StandInMail.CHIP_ITEM_ID, StandInMail.CHIPS));
             GC2GS_MailInfo gift = _mail(MailMainTypeSystem, StandInMail.GIFT_MAIL);
             gift.getInfos().Add(item(StandInMail.MAIL_ITEM_ID, StandInMail.MAIL_ITEMS));
             mails.Add(gift);
@@ -227,6 +231,36 @@ namespace StandInServers
                 r.setRenameTimes(++account.renameTimes);
                 c.send(r);
             });
+            // a merge of equipment pieces (6/3): the pieces leave the bag (100/6), the equipment made joins the account's
+            // (100/2) and is listed in the answer; a sale (6/5): the sold items leave the bag, their gold (Item.Price × count)
+            // is given and listed
+            answer(6, 3, (c, req, account) =>
+            {
+                GC2GS_006_003_ItemSynthesis merge = req.read<GC2GS_006_003_ItemSynthesis>();
+                _spend(c, account, merge.getItemId(), StandInMail.CHIPS_A_PIECE * merge.getQuanity(), new GC2GS_ItemInfo[0]);
+                GC2GS_100_002_GainNewItemNotice made = new GC2GS_100_002_GainNewItemNotice();
+                for (int i = 0; i < merge.getQuanity(); i++)
+                {
+                    GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
+                    equip.setUid(account.uid);
+                    equip.setRefId(StandInHeroes.EQUIP_ID);
+                    equip.setEquipSid(account.newUid());
+                    lock (account.equips)
+                        account.equips.Add(equip);
+                    made.getEquipList().Add(equip);
+                }
+                c.send(made);
+                GC2GS_006_003_ItemSynthesisRes r = (GC2GS_006_003_ItemSynthesisRes)replyTo(req);
+                r.addItem(StandInAccount.item(StandInHeroes.EQUIP_ID, merge.getQuanity()));
+                c.send(r);
+            });
+            answer(6, 5, (c, req, account) =>
+            {
+                GC2GS_006_005_ItemSell sale = req.read<GC2GS_006_005_ItemSell>();
+                GC2GS_006_005_ItemSellRes r = (GC2GS_006_005_ItemSellRes)replyTo(req);
+                r.setItem(_spend(c, account, sale.getItemId(), sale.getQuanity(), new[] { StandInAccount.item(StandInCity.GOLD_ITEM, StandInMail.ITEM_PRICE * sale.getQuanity()) })[0]);
+                c.send(r);
+            });
             // the used items leave the bag; what they hold is given and listed in the answer
             answer(6, 1, (c, req, account) =>
             {
@@ -247,6 +281,16 @@ namespace StandInServers
                 _give(c, account, _contents(bought.getItemId(), bought.getQuanity()));
                 c.send(replyTo(req));
             });
+        }
+
+        /// <summary> _count of item _id leave the account's bag (100/6) and _given is given in their place; returns _given </summary>
+        private static IList<GC2GS_ItemInfo> _spend(StandInConnection _c, StandInAccount _account, int _id, int _count, IList<GC2GS_ItemInfo> _given)
+        {
+            _account.addItem(_id, -_count);
+            GC2GS_100_006_DeleteItemNotice del = new GC2GS_100_006_DeleteItemNotice();
+            del.getItemList().Add(StandInAccount.item(_id, _count));
+            _c.send(del);
+            return _give(_c, _account, _given);
         }
 
         /// <summary> what _count of item _id hold (StandInMail.CONTENTS; nothing for an item that holds nothing) </summary>

@@ -68,7 +68,7 @@ namespace Game.Tests
             int from = _m_start.log.Count, speedUps = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
             GameStart.press(GUIWndMain.instance.wnd.btnBackpack);
             _m_start.tickUntil(() => GUIWndBackpackView.instance.isShow);
-            _selectInBag(GUIWndBackpackView.instance.wnd.itemBundleTog, StandInMail.MAIL_ITEM_ID);
+            _selectInBag(StandInMail.MAIL_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemBundleTog);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
             GameStart.press(GUIWndBatchUse.instance.wnd.btnAdd);
@@ -214,13 +214,13 @@ namespace Game.Tests
             GameStart.press(GUIWndMain.instance.wnd.btnBackpack);
             _m_start.tickUntil(() => GUIWndBackpackView.instance.isShow);
             int held = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
-            _selectInBag(GUIWndBackpackView.instance.wnd.itemSpeedUpTog, StandInMail.SPEED_UP_ITEM_ID);
+            _selectInBag(StandInMail.SPEED_UP_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemSpeedUpTog);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
             GameStart.press(GUIWndBatchUse.instance.wnd.btnUse);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1);
 
-            _selectInBag(GUIWndBackpackView.instance.wnd.itemBundleTog, StandInMail.BAG_ITEM_ID);
+            _selectInBag(StandInMail.BAG_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemBundleTog);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.BAG_ITEM_ID) == 0
                 && ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1 + StandInMail.GIFT_SPEED_UPS);
@@ -229,18 +229,48 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// the bag's tab _tab tapped (the items' other tabs go off, as in their tab group: a blank view's tabs have none), and
-        /// the item _item selected once its grid lays it out the frame after (a blank view's grid lays out two)
+        /// the bag's tabs _tabs tapped, a tab and its sub-tab (the others go off, as in their tab groups: a blank view's tabs
+        /// have none), and the item _item selected once its grid lays it out the frame after (a blank view's grid lays out two)
         /// </summary>
-        private void _selectInBag(UnityEngine.UI.Toggle _tab, int _item)
+        private void _selectInBag(int _item, params UnityEngine.UI.Toggle[] _tabs)
         {
             GUIMonoBackpackView bag = GUIWndBackpackView.instance.wnd;
-            foreach (UnityEngine.UI.Toggle tab in new[] { bag.itemAllTog, bag.itemResourceTog, bag.itemBuffTog, bag.itemBundleTog, bag.itemSpeedUpTog, bag.itemOtherTog })
+            foreach (UnityEngine.UI.Toggle tab in new[] { bag.itemTog, bag.equipTog, bag.itemAllTog, bag.itemResourceTog, bag.itemBuffTog, bag.itemBundleTog,
+                bag.itemSpeedUpTog, bag.itemOtherTog, bag.equipFragmentTog })
                 tab.isOn = false;
-            _tab.isOn = true;
+            foreach (UnityEngine.UI.Toggle tab in _tabs)
+                tab.isOn = true;
             _m_start.ticks(2);
             _m_start.tickUntil(() => null != GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == _item));
             GameStart.press(GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == _item).wnd.btnSelect);
+        }
+
+        // The equipment pieces (three held): one is sold from the bag's details through the sale window (6/5), its price in
+        // gold (100/5) shown; the two left make one piece of equipment, merged at once from the details (6/3): it joins the
+        // lord's equipment (100/2) and is shown, the pieces are gone (100/6).
+        [Fact]
+        public void APieceIsSoldAndTheOthersMerged()
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnBackpack);
+            _m_start.tickUntil(() => GUIWndBackpackView.instance.isShow);
+            GUIMonoBackpackView bag = GUIWndBackpackView.instance.wnd;
+            int from = _m_start.log.Count;
+            _selectInBag(StandInMail.CHIP_ITEM_ID, bag.equipTog, bag.equipFragmentTog);
+            int gold = CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Gold), equipment = ItemMgr.instance.equipList.Count;
+            GameStart.press(bag.itemDetails.btnSell);
+            _m_start.tickUntil(() => GUIWndResBundleBatchSell.instance.isShow);
+            GameStart.press(GUIWndResBundleBatchSell.instance.wnd.btnSell);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.CHIP_ITEM_ID) == StandInMail.CHIPS - 1
+                && CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Gold) == gold + StandInMail.ITEM_PRICE);
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+
+            GameStart.press(bag.itemDetails.btnCompound);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.CHIP_ITEM_ID) == 0
+                && ItemMgr.instance.equipList.Count == equipment + 1);
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("[Exception]"));
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            GUIWndBackpackView.instance.hideWnd();
         }
 
         // A wood bundle not held is bought and used at once (6/2) from the wood window of the main window:
