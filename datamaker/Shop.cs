@@ -2,7 +2,8 @@
 // the gold currency and the reward item (Item), the shops (Shop: each type the code names, paid in gold) and the hero
 // shop's goods (Goods), the sale gift (GiftDoc), the trigger gift (TriggerGiftDoc), the two month cards (MonthGift),
 // the daily free gift (General), the seven-day sign-in (SevendaySign, its days' rewards in NormalReward), the main-line
-// tasks (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the king's and a minister's titles (GrandMapTitle), the king's city
+// tasks (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the task activity's box (TaskActivityBoxRewardDoc), the guide's chapter
+// and the next (TutorialChapterTask), the king's and a minister's titles (GrandMapTitle), the king's city
 // (GrandMapCity: the world city the king's window shows) and the running activity (ActivityTypeDoc).
 
 using System.Linq;
@@ -94,6 +95,12 @@ namespace DataMaker
             _addRows(b => new[] { TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.HeroShopBuy, taskType: EnumTaskType.HeroShopBuy,
                 taskNameOffset: b.CreateString("Buy"), taskDesOffset: b.CreateString("Buy"), taskIconOffset: _resource(b)) });
             _addRows(b => new[] { TaskRecommendDoc.CreateTaskRecommendDoc(b, id: 1, taskId: StandInShop.TASK_NEXT, taskMainType: EnumTagType.MainLine) });
+            _addRows(b => new[] { TaskActivityBoxRewardDoc.CreateTaskActivityBoxRewardDoc(b, id: StandInShop.TASK_BOX, needActivity: StandInShop.TASK_ACTIVITY,
+                rewardItemOffset: _rewards(b, StandInShop.TASK_BOX_ITEMS)) });
+            // the guide's chapter whose reward is reached, and the next (its reward window names it)
+            _addRows(b => new[] { StandInShop.CHAPTER, StandInShop.CHAPTER + 1 }.Select(id => TutorialChapterTask.CreateTutorialChapterTask(b, id: id,
+                tutorialTaskListOffset: TutorialChapterTask.CreateTutorialTaskListVector(b, new int[0]), tutorialChapterNameOffset: b.CreateString("Chapter"),
+                tutorialChapterDesOffset: b.CreateString("Chapter"), tutorialChapterRewardItemOffset: _rewards(b, StandInShop.CHAPTER_ITEMS))).ToArray());
         }
 
         /// <summary> a building of level 1 with the castle's model and no bubbles </summary>

@@ -170,6 +170,40 @@ namespace Game.Tests
             Assert.Equal(StandInShop.TASK_NEXT, TaskNewMgr.instance.recommendTask.refId);
         }
 
+        // The task list (24/1) shows the task activity's box reached; the box opens its rewards, whose receive button takes
+        // them (24/3): in the bag, and the box taken (100/31). The guide's chapter, its reward reached (24/1), opens as the
+        // task bar's press has it opened once the tutorial it asks ends (tutorials off: the test runs that end's action);
+        // its receive button takes the reward (24/4): in the bag, and the next chapter (100/39) shows the reward window, whose
+        // close begins it.
+        [Fact]
+        public void TheTaskBoxAndTheChaptersRewardAreTaken()
+        {
+            int from = _m_start.log.Count;
+            GameStart.press(GUIWndMain.instance.wnd.btnTask);
+            _m_start.tickUntil(() => GUIWndTaskListNew.instance.isShow);
+            GUIMonoTaskBoxItem box = GUIWndTaskListNew.instance.wnd.monoRewardItemList.Single();
+            Assert.True(box.goOpenedBox.activeSelf);
+            GameStart.press(box.btnClick);
+            _m_start.tickUntil(() => GUIWndRewardBagInfo.instance.isShow && GUIWndRewardBagInfo.instance.wnd.btnCanReceive.activeSelf);
+            int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            GameStart.press(GUIWndRewardBagInfo.instance.wnd.btnCanReceive);
+            _m_start.tickUntil(() => box.goAchieve.activeSelf && GUIWndItemReceive.instance.isShow);
+            Assert.Equal(held + StandInShop.TASK_BOX_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            GameStart.press(GUIWndTaskListNew.instance.wnd.btnClose);
+
+            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            TutorialMgr.instance.chapterAction();
+            _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow && GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
+            GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnRec);
+            _m_start.tickUntil(() => GUIWndNoviceGuideChapterReward.instance.isShow);
+            Assert.Equal(held + StandInShop.TASK_BOX_ITEMS + StandInShop.CHAPTER_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndNoviceGuideChapterReward.instance.wnd.btnClose);
+            Assert.Equal(StandInShop.CHAPTER + 1, TaskNewMgr.instance.curGuideTaskChapter);
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("[Exception]"));
+        }
+
         // The titles (25/1 at the login): the lord holds the king's title; the king's window shows the king in the
         // king's city, and the personal titles window shows the title.
         [Fact]
