@@ -3,7 +3,7 @@
 // shop's goods (Goods), the sale gift (GiftDoc), the trigger gift (TriggerGiftDoc), the two month cards (MonthGift),
 // the daily free gift (General), the seven-day sign-in (SevendaySign, its days' rewards in NormalReward), the main-line
 // tasks (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the task activity's box (TaskActivityBoxRewardDoc), the guide's chapter
-// and the next (TutorialChapterTask), the king's and a minister's titles (GrandMapTitle), the king's city
+// and the next (TutorialChapterTask), the king's, a minister's and a guild's titles (GrandMapTitle), the king's city
 // (GrandMapCity: the world city the king's window shows) and the running activity (ActivityTypeDoc).
 
 using System.Linq;
@@ -40,8 +40,10 @@ namespace DataMaker
             _addRows(b => new[] {
                 GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE, type: EnumGrandMapTitleType.Personal, iconOffset: _resource(b),
                     nameKeyOffset: b.CreateString("King"), titleBuffIdListOffset: _titleBuff(b)),
-                GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE + 1, type: EnumGrandMapTitleType.Personal, iconOffset: _resource(b),
-                    nameKeyOffset: b.CreateString("Minister"), titleBuffIdListOffset: _titleBuff(b)) });
+                GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.MINISTER_TITLE, type: EnumGrandMapTitleType.Personal, iconOffset: _resource(b),
+                    nameKeyOffset: b.CreateString("Minister"), titleBuffIdListOffset: _titleBuff(b)),
+                GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.GUILD_TITLE, type: EnumGrandMapTitleType.Guild, iconOffset: _resource(b),
+                    nameKeyOffset: b.CreateString("Vanguard"), titleBuffIdListOffset: _titleBuff(b)) });
             _addRows(b => new[] { GrandMapCity.CreateGrandMapCity(b, id: (int)SLGGame.EWorldCityType.WORLDRANK_CITY, nameOffset: b.CreateString("Royal City"),
                 cityType: EnumCityType.Capital, spriteNameOffset: _resource(b), miniMapPrefabOffset: _resource(b)) });
             _addRows(b => new[] { ActivityTypeDoc.CreateActivityTypeDoc(b, id: StandInShop.ACTIVITY_ID, activityType: EnumActivityType.Resource,

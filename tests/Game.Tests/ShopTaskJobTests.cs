@@ -221,6 +221,74 @@ namespace Game.Tests
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
         }
 
+        // The king's window: the announcement edited (25/2); the minister's title chosen (as an empty title's slot chooses it)
+        // and given from its select window, whose search of the other players (25/4) finds the arena's guard, as a found
+        // row's select gives it (25/5); the guild title given from its select window, whose search (10/2) finds the guilds,
+        // as a found row's select gives it (25/6). Reopened (25/1), the window shows them kept; the minister's title,
+        // cancelled and confirmed (25/3), stays gone when reopened.
+        [Fact]
+        public void TitlesAreGrantedAndKept()
+        {
+            GUIWndKing.instance.showWnd();
+            _m_start.tickUntil(() => GUIWndKing.instance.isShow && PlayerTitleMgr.instance.IsPlayerKing());
+            GameStart.press(GUIWndKing.instance.wnd.btnAnnounce);
+            GUIMonoKingdomAnnouncement announce = null;
+            _m_start.tickUntil(() => GUIWndKingdomAnnouncement.instance.isShow && null != (announce = GUIWndKingdomAnnouncement.instance.wnd));
+            GameStart.press(announce.btnEdit);
+            announce.inputAnnouceConfirm.text = "Hear ye";
+            GameStart.press(announce.btnOK);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.Annouce == "Hear ye");
+            GameStart.press(announce.btnClose);
+
+            PlayerTitleMgr.instance.selectTitleID = StandInShop.MINISTER_TITLE;
+            GUIWndKingdomPersonalTitleSelect.instance.OpenWindow(false);
+            _m_start.tickUntil(() => GUIWndKingdomPersonalTitleSelect.instance.isShow);
+            GUIWndKingdomPersonalTitleSelect.instance.wnd.togSearchOther.isOn = true;
+            GUIWndKingdomPersonalTitleSelect.instance.wnd.inputGuildName.text = "Guard";
+            GameStart.press(GUIWndKingdomPersonalTitleSelect.instance.wnd.btnSearch);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.SelectPlayerList.Count == 1);
+            PlayerTitleMgr.instance.ReqPlayerTitle(PlayerTitleMgr.instance.SelectPlayerList[0].uid, PlayerTitleMgr.instance.selectTitleID);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID) == StandInShop.MINISTER_TITLE);
+            GameStart.press(GUIWndKingdomPersonalTitleSelect.instance.wnd.btnClose);
+
+            PlayerTitleMgr.instance.selectTitleID = StandInShop.GUILD_TITLE;
+            GUIWndKingdomGuildTitleSelect.instance.showWnd();
+            _m_start.tickUntil(() => GUIWndKingdomGuildTitleSelect.instance.isShow);
+            GameStart.press(GUIWndKingdomGuildTitleSelect.instance.wnd.btnSearch);
+            _m_start.tickUntil(() => Singleton<SLG.Guild.GuildMgr>.instance.guildJoinList.Count > 0);
+            long guild = Singleton<SLG.Guild.GuildMgr>.instance.guildJoinList[0].guildSid;
+            PlayerTitleMgr.instance.ReqGuildTitle(guild, PlayerTitleMgr.instance.selectTitleID);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetGuildTitle(guild) == StandInShop.GUILD_TITLE);
+            GameStart.press(GUIWndKingdomGuildTitleSelect.instance.wnd.btnClose);
+
+            void reopen()
+            {
+                GameStart.press(GUIWndKing.instance.wnd.btnClose);
+                int answered = _answers("GC2GS_025_001_TitleInfoRes");
+                GUIWndKing.instance.showWnd();
+                _m_start.tickUntil(() => GUIWndKing.instance.isShow && _answers("GC2GS_025_001_TitleInfoRes") > answered);
+                Assert.Equal("Hear ye", PlayerTitleMgr.instance.Annouce);
+            }
+            reopen();
+            Assert.Equal(StandInShop.MINISTER_TITLE, PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID));
+            Assert.Equal(StandInShop.GUILD_TITLE, PlayerTitleMgr.instance.GetGuildTitle(guild));
+
+            GUIWndGeneralConfirm.instance.OpenShowInfoWnd("", () => PlayerTitleMgr.instance.ReqCancleTitle(StandInShop.MINISTER_TITLE), null, true);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID) == -1);
+            reopen();
+            Assert.Equal(-1, PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID));
+            GameStart.press(GUIWndKing.instance.wnd.btnClose);
+        }
+
+        /// <summary> the game server's answers of class _mes the game has dealt </summary>
+        private int _answers(string _mes)
+        {
+            lock (_m_start.log)
+                return _m_start.log.Count(l => l.Contains("S -> C: " + _mes + " "));
+        }
+
         // On a resume the main window asks for the activities (28/1); the activity window lists them.
         [Fact]
         public void TheRunningActivityIsListed()
