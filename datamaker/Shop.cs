@@ -37,6 +37,10 @@ namespace DataMaker
             _gifts();
             _signIn();
             _tasks();
+            // the arena: its challenges a reset gives, the reset's price in diamonds; the medals (Item keyed by their type's id)
+            _addGeneral(b => g => { General.AddArena1ChallengeNum(g, StandInShop.ARENA_CHALLENGES); General.AddArena1Price(g, 10); });
+            _addRows(b => new[] { Item.CreateItem(b, id: StandInShop.MEDAL_ITEM, itemType: EnumItemType.Medal, iconOffset: _resource(b),
+                nameKeyOffset: b.CreateString("Medal")) });
             _addRows(b => new[] {
                 GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE, type: EnumGrandMapTitleType.Personal, iconOffset: _resource(b),
                     nameKeyOffset: b.CreateString("King"), titleBuffIdListOffset: _titleBuff(b)),

@@ -312,10 +312,12 @@ namespace Game.Tests
         }
     
         // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the hero
-        // joins team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges) a fight lists the
-        // opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage), whose quit
+        // joins team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) a fight
+        // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage), whose quit
         // reopens the bronze arena; with the battle skipped (26/3) the next fight is won at once and uses the last
-        // challenge, and its reward is in the bag: a further fight is refused (Arena1NoChallenges), no list asked.
+        // challenge, and its reward is in the bag; its details show the fight's outline (26/10). The reset refills the
+        // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
+        // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2).
         [Fact]
         public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
@@ -348,12 +350,40 @@ namespace Game.Tests
             Assert.Equal(held + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             Assert.Equal(0, ArenaMgr.instance.RemainChallenge);
 
-            int asked = _m_start.sent("GC2GS_026_001_GetOpponentList").Count;
-            GameStart.press(GUIWndArenaBronze.instance.wnd.fightBtn);
-            _m_start.ticks(10);
-            Assert.Equal(asked, _m_start.sent("GC2GS_026_001_GetOpponentList").Count);
-            Assert.False(GUIWndArenaChoice.instance.isShow);
+            int windows = _m_start.log.Count;
+            GameStart.press(GUIWndArenaSettlement.instance.wnd.detailsBtn);
+            _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow);
+            Assert.Equal(StandInStartingCity.HERO_REF_ID, ArenaMgr.instance.MailDataRecordInfo.EnemyTeamData.HeroList.Single().HeroId);
+            GUIWndArenaDetails.instance.hideWnd();
             GUIWndArenaSettlement.instance.hideWnd();
+
+            GUIMonoArenaBronze bronze = GUIWndArenaBronze.instance.wnd;
+            Assert.True(bronze.reSetNumBtn.activeSelf);
+            GameStart.press(bronze.reSetNumBtn);
+            GameStart.press(bronze.resetUseBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => ArenaMgr.instance.RemainChallenge == StandInShop.ARENA_CHALLENGES && bronze.fightBtn.activeSelf);
+            int resets = _m_start.sent("GC2GS_026_006_ResetChallengeTimes").Count, from = _m_start.log.Count;
+            GameStart.press(bronze.resetUseBtn);
+            _m_start.ticks(10);
+            Assert.True(_m_start.tipShown("Arena1NoChallenges", from));
+            Assert.Equal(resets, _m_start.sent("GC2GS_026_006_ResetChallengeTimes").Count);
+
+            GameStart.press(bronze.getRewardBtn);
+            _m_start.tickUntil(() => CurrencyMgr.instance.Medal == StandInShop.ARENA_MEDALS && ArenaMgr.instance.Reward == 0 && bronze.getRewardBtnGray.activeSelf);
+
+            GameStart.press(bronze.recordBtn);
+            _m_start.tickUntil(() => GUIWndArenaRecord.instance.isShow && ArenaMgr.instance.RecordList.Count == 2);
+            // the record rows are a blank list: a row's player button asks this
+            WCGGSClientListener.instance.sendMesByLog(Writer_026_Arena.make_002_QueryDefineTeam(ArenaMgr.instance.RecordList[0].getEUid()));
+            _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow);
+            Assert.Equal(StandInShop.ARENA_OPPONENT, ArenaMgr.instance.DefineTeamInfo.getName());
+            Assert.Equal(StandInStartingCity.HERO_REF_ID, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Single().getHeroId());
+            GUIWndArenaDefense.instance.hideWnd();
+            GUIWndArenaRecord.instance.hideWnd();
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(windows), l => l.Contains("[Exception]") || l.Contains("unreadable package"));
             GameStart.press(GUIWndArenaBronze.instance.wnd.closeBtn);
             _m_start.mainSceneInitedAgain();
         }
