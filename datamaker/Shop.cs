@@ -1,6 +1,6 @@
 // Shop, gifts, tasks, titles, arena, activities: the market and the arena (BuildingInfo), the rows of the game server stand-in's account (StandInShop):
 // the gold currency and the reward item (Item), the shops (Shop: each type the code names, paid in gold) and the hero
-// shop's goods (Goods), the sale gift (GiftDoc), the trigger gift (TriggerGiftDoc), the two month cards (MonthGift),
+// shop's and the merchant's goods (Goods), the sale gift (GiftDoc), the trigger gift (TriggerGiftDoc), the two month cards (MonthGift),
 // the daily free gift (General), the seven-day sign-in (SevendaySign, its days' rewards in NormalReward), the main-line
 // tasks (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the task activity's box (TaskActivityBoxRewardDoc), the guide's chapter
 // and the next (TutorialChapterTask), the king's, a minister's and a guild's titles (GrandMapTitle), the king's city
@@ -23,8 +23,9 @@ namespace DataMaker
             _addRows(b => System.Array.ConvertAll((EnumShopType[])System.Enum.GetValues(typeof(EnumShopType)), t => Shop.CreateShop(b,
                 id: (int)t, refreshPriceOffset: Shop.CreateRefreshPriceVector(b, new[] { 10, 20 }), currencyId: StandInShop.GOLD_ITEM,
                 nameOffset: b.CreateString("Shop " + t), shopType: (int)t, refreshTimeOffset: Shop.CreateRefreshTimeVector(b, new[] { 8 }), manuallyRefreshable: 1)));
-            _addRows(b => new[] { Goods.CreateGoods(b, id: StandInShop.GOODS_ID, item: StandInShop.REWARD_ITEM, itemCost: 1, currency: StandInShop.GOLD_ITEM,
-                currencyCostOffset: Goods.CreateCurrencyCostVector(b, new[] { StandInShop.GOODS_PRICE }), limitTimes: 5, goodsType: EnumGoodsType.Other) });
+            _addRows(b => new[] { StandInShop.GOODS_ID, StandInShop.MERCHANT_GOODS_ID }.Select(id => Goods.CreateGoods(b, id: id, item: StandInShop.REWARD_ITEM,
+                itemCost: 1, currency: StandInShop.GOLD_ITEM, currencyCostOffset: Goods.CreateCurrencyCostVector(b, new[] { StandInShop.GOODS_PRICE }), limitTimes: 5,
+                goodsType: EnumGoodsType.Other)).ToArray());
             // the frame and background of an item icon, by quality (a reward's item window shows them)
             _addGeneral(b => g =>
             {

@@ -22,7 +22,8 @@ namespace Game.Tests
 
         // The market's menu opens the hero shop, which loads its goods (21/1); a refresh (21/2) uses
         // one free refresh, and buying the goods (21/3) through the buy window counts the purchase and
-        // puts its item in the bag (100/2).
+        // puts its item in the bag (100/2). The merchant's goods (21/1), locked (21/4), stay locked on a refresh (21/2),
+        // and unlocked (21/5) stay so.
         [Fact]
         public void TheHeroShopSellsItsGoods()
         {
@@ -42,6 +43,20 @@ namespace Game.Tests
             _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop)[0].purchaseTimes == bought + 1);
             Assert.Equal(held + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             Assert.Equal(StandInShop.GOODS_ID, goods.goodsId);
+
+            GUIWndShop.instance.wnd.tgMerchantman.isOn = true;
+            _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan).Count == 1);
+            foreach (bool locked in new[] { true, false })
+            {
+                // the merchant's rows are a blank list: its goods' lock button asks this
+                if (locked)
+                    ShopMgr.instance.LockGoods(StandInShop.MERCHANT_GOODS_ID);
+                else
+                    ShopMgr.instance.UnlockGoods(StandInShop.MERCHANT_GOODS_ID);
+                _m_start.tickUntil(() => _answers(locked ? "GC2GS_021_004_LockGoodsRes" : "GC2GS_021_005_UnlockGoodsRes") == 1);
+                GameStart.press(GUIWndShop.instance.wnd.btnRefresh);
+                _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan)[0].isLock == locked);
+            }
 
             GameStart.press(GUIWndShop.instance.wnd.btnClose);
             CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
