@@ -4,7 +4,8 @@
 // the daily free gift (General), the seven-day sign-in (SevendaySign, its days' rewards in NormalReward), the main-line
 // tasks (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the task activity's box (TaskActivityBoxRewardDoc), the guide's chapter
 // and the next (TutorialChapterTask), the king's, a minister's and a guild's titles (GrandMapTitle), the king's city
-// (GrandMapCity: the world city the king's window shows) and the running activity (ActivityTypeDoc).
+// (GrandMapCity: the world city the king's window shows), the running activity (ActivityTypeDoc, its design
+// ActivityCycleDoc and rewards ActivityRewardDoc) and the online reward (NormalReward, General).
 
 using System.Linq;
 
@@ -51,9 +52,16 @@ namespace DataMaker
                     nameKeyOffset: b.CreateString("Vanguard"), titleBuffIdListOffset: _titleBuff(b)) });
             _addRows(b => new[] { GrandMapCity.CreateGrandMapCity(b, id: (int)SLGGame.EWorldCityType.WORLDRANK_CITY, nameOffset: b.CreateString("Royal City"),
                 cityType: EnumCityType.Capital, spriteNameOffset: _resource(b), miniMapPrefabOffset: _resource(b)) });
-            _addRows(b => new[] { ActivityTypeDoc.CreateActivityTypeDoc(b, id: StandInShop.ACTIVITY_ID, activityType: EnumActivityType.Resource,
+            _addRows(b => new[] { ActivityTypeDoc.CreateActivityTypeDoc(b, id: StandInShop.ACTIVITY_ID, activityType: StandInShop.ACTIVITY_TYPES[StandInShop.ACTIVITY_ID],
                 nameOffset: b.CreateString("Gathering"), iconOffset: _resource(b), tipsOffset: b.CreateString("Gathering"), activityTime: 7, sortWeight: 1,
                 MailRewardTitleOffset: b.CreateString("Gathering"), activitySfxOffset: _resource(b)) });
+            // the activity's design (its panel's title and type) and rewards; the online reward's one stage
+            _addRows(b => new[] { ActivityCycleDoc.CreateActivityCycleDoc(b, id: StandInShop.ACTIVITY_REF_ID, nameOffset: b.CreateString("Gathering"),
+                iconOffset: _resource(b), activityType: StandInShop.ACTIVITY_TYPES[StandInShop.ACTIVITY_ID], tipsOffset: b.CreateString("Gathering"),
+                type: StandInShop.ACTIVITY_TYPES[StandInShop.ACTIVITY_ID], explainOffset: b.CreateString("Gathering")) });
+            _addRows(b => new[] { ActivityRewardDoc.CreateActivityRewardDoc(b, id: StandInShop.ACTIVITY_REWARD) });
+            _addRows(b => new[] { NormalReward.CreateNormalReward(b, id: StandInShop.ONLINE_REWARD, rewardOffset: _rewards(b, StandInShop.ONLINE_REWARD_ITEMS)) });
+            _addGeneral(b => { VectorOffset online = General.CreateOnlineRewardNormalRewardIDVector(b, new[] { StandInShop.ONLINE_REWARD }); return g => General.AddOnlineRewardNormalRewardID(g, online); });
         }
 
         private static void _gifts()

@@ -304,17 +304,39 @@ namespace Game.Tests
                 return _m_start.log.Count(l => l.Contains("S -> C: " + _mes + " "));
         }
 
-        // On a resume the main window asks for the activities (28/1); the activity window lists them.
+        // On a resume the main window asks for the activities (28/1); the activity window lists them. The activity's row
+        // opens its panel (28/14: the lord's score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the
+        // panel's rank button shows the ranking (28/8: the lord). The main window's online reward takes its stage (28/12):
+        // its reward items in the bag.
         [Fact]
-        public void TheRunningActivityIsListed()
+        public void TheRunningActivityIsListedAndOpened()
         {
             EngineLoop.SendApplicationPause(true);
             EngineLoop.SendApplicationPause(false);
             _m_start.tickUntil(() => ActivityMgr.instance.activityDic.Count == 1);
             GameStart.press(GUIWndMain.instance.wnd.btnActivity);
             _m_start.tickUntil(() => GUIWndActivity.instance.isShow);
-            Assert.Equal(StandInShop.ACTIVITY_ID, ActivityMgr.instance.activityDic.Values.Single().refActivityId);
+            ActivityGroup activity = ActivityMgr.instance.activityDic.Values.Single();
+            Assert.Equal(StandInShop.ACTIVITY_ID, activity.refActivityId);
+            GameStart.press(GUIWndActivity.instance.wnd.GetComponentsInChildren<GUIMonoActivityItem>(true).First().btnActivity);
+            _m_start.tickUntil(() => GUIWndActivityGeneralCycle.instance.isShow && activity.isClicked
+                && ActivityMgr.instance.activityCycleDic.ContainsKey(StandInShop.ACTIVITY_REF_ID));
+            Assert.Equal(StandInShop.ACTIVITY_SCORE, ActivityMgr.instance.activityCycleDic[StandInShop.ACTIVITY_REF_ID].score);
+            GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnRank);
+            _m_start.tickUntil(() => GUIWndActivityRanking.instance.isShow && _answers("GC2GS_028_008_ActicityRankRes") == 1);
+            lock (_m_start.log)
+                Assert.Contains(_m_start.log, l => l.Contains("S -> C: GC2GS_028_008_ActicityRankRes ") && l.Contains(CharacterMgr.instance.PlayerName));
+            GUIWndActivityRanking.instance.hideWnd();
+            GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
             GameStart.press(GUIWndActivity.instance.wnd.btnClose);
+
+            int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            GameStart.press(GUIWndMain.instance.wnd.onlineRewardBtn);
+            _m_start.tickUntil(() => GUIWndOnlineGift.instance.isShow);
+            GameStart.press(GUIWndOnlineGift.instance.wnd.btnReach);
+            _m_start.tickUntil(() => RechargeGiftMgr.instance.GetOnlineRewardState() == 1 && GUIWndItemReceive.instance.isShow);
+            Assert.Equal(held + StandInShop.ONLINE_REWARD_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
         }
 
         // The spy lists (31/1 at the login): no spy out and none on the lord.
