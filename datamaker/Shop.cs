@@ -4,8 +4,9 @@
 // the daily free gift (General), the seven-day sign-in (SevendaySign, its days' rewards in NormalReward), the main-line
 // tasks (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the task activity's box (TaskActivityBoxRewardDoc), the guide's chapter
 // and the next (TutorialChapterTask), the king's, a minister's and a guild's titles (GrandMapTitle), the king's city
-// (GrandMapCity: the world city the king's window shows), the running activity (ActivityTypeDoc, its design
-// ActivityCycleDoc and rewards ActivityRewardDoc) and the online reward (NormalReward, General).
+// (GrandMapCity: the world city the king's window shows), the running activities (ActivityTypeDoc; the gathering's and
+// the city occupation's designs ActivityCycleDoc and rewards ActivityRewardDoc; the festival shop's ActivityFestivalShopDoc,
+// FestivalShopDoc and coin) and the online reward (NormalReward, General).
 
 using System.Linq;
 
@@ -52,13 +53,24 @@ namespace DataMaker
                     nameKeyOffset: b.CreateString("Vanguard"), titleBuffIdListOffset: _titleBuff(b)) });
             _addRows(b => new[] { GrandMapCity.CreateGrandMapCity(b, id: (int)SLGGame.EWorldCityType.WORLDRANK_CITY, nameOffset: b.CreateString("Royal City"),
                 cityType: EnumCityType.Capital, spriteNameOffset: _resource(b), miniMapPrefabOffset: _resource(b)) });
-            _addRows(b => new[] { ActivityTypeDoc.CreateActivityTypeDoc(b, id: StandInShop.ACTIVITY_ID, activityType: StandInShop.ACTIVITY_TYPES[StandInShop.ACTIVITY_ID],
-                nameOffset: b.CreateString("Gathering"), iconOffset: _resource(b), tipsOffset: b.CreateString("Gathering"), activityTime: 7, sortWeight: 1,
-                MailRewardTitleOffset: b.CreateString("Gathering"), activitySfxOffset: _resource(b)) });
+            // the running activities, in the order of their keys (sortWeight)
+            _addRows(b => StandInShop.ACTIVITY_TYPES.Select(a => ActivityTypeDoc.CreateActivityTypeDoc(b, id: a.Key, activityType: a.Value,
+                nameOffset: b.CreateString(a.Value.ToString()), iconOffset: _resource(b), tipsOffset: b.CreateString(a.Value.ToString()), activityTime: 7,
+                sortWeight: a.Key - StandInShop.ACTIVITY_ID + 1, MailRewardTitleOffset: b.CreateString(a.Value.ToString()), activitySfxOffset: _resource(b))).ToArray());
             // the activity's design (its panel's title and type) and rewards; the online reward's one stage
-            _addRows(b => new[] { ActivityCycleDoc.CreateActivityCycleDoc(b, id: StandInShop.ACTIVITY_REF_ID, nameOffset: b.CreateString("Gathering"),
-                iconOffset: _resource(b), activityType: StandInShop.ACTIVITY_TYPES[StandInShop.ACTIVITY_ID], tipsOffset: b.CreateString("Gathering"),
-                type: StandInShop.ACTIVITY_TYPES[StandInShop.ACTIVITY_ID], explainOffset: b.CreateString("Gathering")) });
+            _addRows(b => new[] { new[] { StandInShop.ACTIVITY_REF_ID, StandInShop.ACTIVITY_ID }, new[] { StandInShop.CITY_OCCUPY_REF_ID, StandInShop.CITY_OCCUPY_ID } }
+                .Select(a => ActivityCycleDoc.CreateActivityCycleDoc(b, id: a[0], nameOffset: b.CreateString(StandInShop.ACTIVITY_TYPES[a[1]].ToString()),
+                iconOffset: _resource(b), activityType: StandInShop.ACTIVITY_TYPES[a[1]], tipsOffset: b.CreateString("Cycle"), type: StandInShop.ACTIVITY_TYPES[a[1]],
+                explainOffset: b.CreateString("Cycle"))).ToArray());
+            // the festival shop: its design (the coin, the one goods), the goods, the coin's Item row
+            _addRows(b => new[] { ActivityFestivalShopDoc.CreateActivityFestivalShopDoc(b, id: StandInShop.FESTIVAL_SHOP, activityId: StandInShop.FESTIVAL_SHOP_ID,
+                type: EnumActivityType.FestivalShop, nameOffset: b.CreateString(EnumActivityType.FestivalShop.ToString()), BackgroundOffset: _resource(b), tipsOffset: b.CreateString("Festival"),
+                explainOffset: b.CreateString("Festival"), coinId: StandInShop.FESTIVAL_COIN,
+                goodsIdOffset: ActivityFestivalShopDoc.CreateGoodsIdVector(b, new[] { StandInShop.FESTIVAL_GOODS })) });
+            _addRows(b => new[] { FestivalShopDoc.CreateFestivalShopDoc(b, id: StandInShop.FESTIVAL_GOODS, goodsOffset: _rewards(b, StandInShop.FESTIVAL_GOODS_ITEMS),
+                price: StandInShop.FESTIVAL_PRICE, times: StandInShop.FESTIVAL_TIMES) });
+            _addRows(b => new[] { Item.CreateItem(b, id: StandInShop.FESTIVAL_COIN, itemType: EnumItemType.FestivalCoin, iconOffset: _resource(b),
+                nameKeyOffset: b.CreateString("Festival Coin")) });
             _addRows(b => new[] { ActivityRewardDoc.CreateActivityRewardDoc(b, id: StandInShop.ACTIVITY_REWARD) });
             _addRows(b => new[] { NormalReward.CreateNormalReward(b, id: StandInShop.ONLINE_REWARD, rewardOffset: _rewards(b, StandInShop.ONLINE_REWARD_ITEMS)) });
             _addGeneral(b => { VectorOffset online = General.CreateOnlineRewardNormalRewardIDVector(b, new[] { StandInShop.ONLINE_REWARD }); return g => General.AddOnlineRewardNormalRewardID(g, online); });

@@ -304,21 +304,31 @@ namespace Game.Tests
                 return _m_start.log.Count(l => l.Contains("S -> C: " + _mes + " "));
         }
 
-        // On a resume the main window asks for the activities (28/1); the activity window lists them. The activity's row
-        // opens its panel (28/14: the lord's score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the
-        // panel's rank button shows the ranking (28/8: the lord). The main window's online reward takes its stage (28/12):
-        // its reward items in the bag.
+        // On a resume the main window asks for the activities (28/1); the activity window lists them. The gathering opens
+        // its panel (28/14: the lord's score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the
+        // panel's rank button shows the ranking (28/8: the lord). The festival shop opens the shop (28/20 came with
+        // 28/1), whose goods is bought (28/21): its items in the bag for its coins, its count up. The city occupation's
+        // panel ranks the guilds (28/24). The main window's online reward takes its stage (28/12): its items in the bag.
         [Fact]
         public void TheRunningActivityIsListedAndOpened()
         {
             EngineLoop.SendApplicationPause(true);
             EngineLoop.SendApplicationPause(false);
-            _m_start.tickUntil(() => ActivityMgr.instance.activityDic.Count == 1);
+            _m_start.tickUntil(() => ActivityMgr.instance.activityDic.Count == StandInShop.ACTIVITY_TYPES.Count);
             GameStart.press(GUIWndMain.instance.wnd.btnActivity);
             _m_start.tickUntil(() => GUIWndActivity.instance.isShow);
-            ActivityGroup activity = ActivityMgr.instance.activityDic.Values.Single();
+            ActivityGroup activity = ActivityMgr.instance.activityDic[(int)EnumActivityType.Resource];
             Assert.Equal(StandInShop.ACTIVITY_ID, activity.refActivityId);
-            GameStart.press(GUIWndActivity.instance.wnd.GetComponentsInChildren<GUIMonoActivityItem>(true).First().btnActivity);
+            // the blank view's rows share one button: an activity is opened and clicked as its row's press does
+            void open(ActivityGroup _activity)
+            {
+                if (_activity.activityType == EnumActivityType.FestivalShop)
+                    GUIWndActivityShop.instance.OpenWnd(_activity);
+                else
+                    GUIWndActivityGeneralCycle.instance.OpenWnd(_activity);
+                WCGGSClientListener.instance.sendMesByLog(GCWriter_028_006_ActicityClick.make_028_006_ActicityClick(_activity.refActivityId));
+            }
+            open(activity);
             _m_start.tickUntil(() => GUIWndActivityGeneralCycle.instance.isShow && activity.isClicked
                 && ActivityMgr.instance.activityCycleDic.ContainsKey(StandInShop.ACTIVITY_REF_ID));
             Assert.Equal(StandInShop.ACTIVITY_SCORE, ActivityMgr.instance.activityCycleDic[StandInShop.ACTIVITY_REF_ID].score);
@@ -328,9 +338,28 @@ namespace Game.Tests
                 Assert.Contains(_m_start.log, l => l.Contains("S -> C: GC2GS_028_008_ActicityRankRes ") && l.Contains(CharacterMgr.instance.PlayerName));
             GUIWndActivityRanking.instance.hideWnd();
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
-            GameStart.press(GUIWndActivity.instance.wnd.btnClose);
 
             int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            open(ActivityMgr.instance.activityDic[(int)EnumActivityType.FestivalShop]);
+            _m_start.tickUntil(() => GUIWndActivityShop.instance.isShow);
+            GameStart.press(GUIWndActivityShop.instance.wnd.GetComponentsInChildren<GUIMonoActivityShopItem>(true).First().btnBuy);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ActivityMgr.instance.shopBuyTimesList[0] == 1
+                && ItemMgr.instance.GetItemCount(StandInShop.FESTIVAL_COIN) == StandInShop.FESTIVAL_COINS - StandInShop.FESTIVAL_PRICE);
+            Assert.Equal(held + StandInShop.FESTIVAL_GOODS_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            GUIWndActivityShop.instance.hideWnd();
+
+            open(ActivityMgr.instance.activityDic[(int)EnumActivityType.CityOccupy]);
+            _m_start.tickUntil(() => GUIWndActivityGeneralCycle.instance.isShow && ActivityMgr.instance.activityCycleDic.ContainsKey(StandInShop.CITY_OCCUPY_REF_ID));
+            GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnRank);
+            _m_start.tickUntil(() => GUIWndActivityGuildRanking.instance.isShow && _answers("GC2GS_028_024_ActicityGuildRankRes") == 1);
+            lock (_m_start.log)
+                Assert.Contains(_m_start.log, l => l.Contains("S -> C: GC2GS_028_024_ActicityGuildRankRes ") && l.Contains(StandInSocial.FREE_GUILD_NAME));
+            GUIWndActivityGuildRanking.instance.hideWnd();
+            GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
+            GameStart.press(GUIWndActivity.instance.wnd.btnClose);
+
+            held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             GameStart.press(GUIWndMain.instance.wnd.onlineRewardBtn);
             _m_start.tickUntil(() => GUIWndOnlineGift.instance.isShow);
             GameStart.press(GUIWndOnlineGift.instance.wnd.btnReach);
