@@ -6,7 +6,7 @@
 // and the next (TutorialChapterTask), the king's, a minister's and a guild's titles (GrandMapTitle), the king's city
 // (GrandMapCity: the world city the king's window shows), the running activities (ActivityTypeDoc; the gathering's and
 // the city occupation's designs ActivityCycleDoc and rewards ActivityRewardDoc; the festival shop's ActivityFestivalShopDoc,
-// FestivalShopDoc and coin) and the online reward (NormalReward, General).
+// FestivalShopDoc and coin; the altar's ActivityAltarDoc, rewards and stage reward) and the online reward (NormalReward, General).
 
 using System.Linq;
 
@@ -71,7 +71,28 @@ namespace DataMaker
                 price: StandInShop.FESTIVAL_PRICE, times: StandInShop.FESTIVAL_TIMES) });
             _addRows(b => new[] { Item.CreateItem(b, id: StandInShop.FESTIVAL_COIN, itemType: EnumItemType.FestivalCoin, iconOffset: _resource(b),
                 nameKeyOffset: b.CreateString("Festival Coin")) });
-            _addRows(b => new[] { ActivityRewardDoc.CreateActivityRewardDoc(b, id: StandInShop.ACTIVITY_REWARD) });
+            _addRows(b => new[] { ActivityRewardDoc.CreateActivityRewardDoc(b, id: StandInShop.ACTIVITY_REWARD), _altarReward(b) });
+            // the altar activity: its altar (the History door) and its stage's reward
+            _addRows(b =>
+            {
+                StringOffset name = b.CreateString("Altar");
+                VectorOffset icon = _resource(b), background = _resource(b), rewards = ActivityAltarDoc.CreateRewardIdVector(b, new[] { StandInShop.ALTAR_REWARD });
+                ActivityAltarDoc.StartActivityAltarDoc(b);
+                ActivityAltarDoc.AddId(b, StandInShop.ALTAR_ACTIVITY);
+                ActivityAltarDoc.AddActivityId(b, StandInShop.ALTAR_ACTIVITY_ID);
+                ActivityAltarDoc.AddType(b, EnumActivityType.Altar);
+                ActivityAltarDoc.AddRewardId(b, rewards);
+                ActivityAltarDoc.AddName(b, name);
+                ActivityAltarDoc.AddIcon(b, icon);
+                ActivityAltarDoc.AddBackground(b, background);
+                ActivityAltarDoc.AddTips(b, name);
+                ActivityAltarDoc.AddExplain(b, name);
+                ActivityAltarDoc.AddAltarId(b, (int)EnumAltarType.Normal);
+                ActivityAltarDoc.AddDisplayHeroId(b, StandInStartingCity.HERO_REF_ID);
+                ActivityAltarDoc.AddAltarType(b, (EnumActivityAltarType)StandInShop.ALTAR_DOOR);
+                return new[] { ActivityAltarDoc.EndActivityAltarDoc(b) };
+            });
+            _addRows(b => new[] { NormalReward.CreateNormalReward(b, id: StandInShop.ALTAR_STAGE_REWARD, rewardOffset: _rewards(b, StandInShop.ALTAR_STAGE_ITEMS)) });
             _addRows(b => new[] { NormalReward.CreateNormalReward(b, id: StandInShop.ONLINE_REWARD, rewardOffset: _rewards(b, StandInShop.ONLINE_REWARD_ITEMS)) });
             _addGeneral(b => { VectorOffset online = General.CreateOnlineRewardNormalRewardIDVector(b, new[] { StandInShop.ONLINE_REWARD }); return g => General.AddOnlineRewardNormalRewardID(g, online); });
         }
@@ -135,6 +156,14 @@ namespace DataMaker
         {
             return BuildingInfo.CreateBuildingInfo(_b, id: _id, buildingType: _type, buildingNameOffset: _b.CreateString(_name), maxLevel: 1,
                 sizeX: 2, sizeY: 2, modelOffset: _resource(_b), mainBubbleOffset: _noBubble(_b), subBubbleOffset: _noBubble(_b), flyBubbleOffset: _noBubble(_b));
+        }
+
+        /// <summary> the altar activity's rewards: one stage, its points and reward </summary>
+        private static Offset<ActivityRewardDoc> _altarReward(FlatBufferBuilder _b)
+        {
+            ActivityRewardDoc.StartRewardListVector(_b, 1);
+            StructPointRewardList.CreateStructPointRewardList(_b, StandInShop.ALTAR_STAGE_POINT, StandInShop.ALTAR_STAGE_REWARD);
+            return ActivityRewardDoc.CreateActivityRewardDoc(_b, id: StandInShop.ALTAR_REWARD, rewardListOffset: _b.EndVector());
         }
 
         /// <summary> a reward list of _count reward items </summary>

@@ -308,10 +308,12 @@ namespace Game.Tests
         // its panel (28/14: the lord's score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the
         // panel's rank button shows the ranking (28/8: the lord). The festival shop opens the shop (28/20 came with
         // 28/1), whose goods is bought (28/21): its items in the bag for its coins, its count up. The city occupation's
-        // panel ranks the guilds (28/24). The main window's online reward takes its stage (28/12): its items in the bag.
+        // panel ranks the guilds (28/24). The altar's draw (28/15) puts its card in the bag and raises the score (28/23), and
+        // its reward window takes the stage reached (28/22). The main window's online reward takes its stage (28/12).
         [Fact]
         public void TheRunningActivityIsListedAndOpened()
         {
+            int from = _m_start.log.Count;
             EngineLoop.SendApplicationPause(true);
             EngineLoop.SendApplicationPause(false);
             _m_start.tickUntil(() => ActivityMgr.instance.activityDic.Count == StandInShop.ACTIVITY_TYPES.Count);
@@ -324,6 +326,8 @@ namespace Game.Tests
             {
                 if (_activity.activityType == EnumActivityType.FestivalShop)
                     GUIWndActivityShop.instance.OpenWnd(_activity);
+                else if (_activity.activityType == EnumActivityType.Altar)
+                    GUIWndActivityAltar.instance.OpenWnd(_activity);
                 else
                     GUIWndActivityGeneralCycle.instance.OpenWnd(_activity);
                 WCGGSClientListener.instance.sendMesByLog(GCWriter_028_006_ActicityClick.make_028_006_ActicityClick(_activity.refActivityId));
@@ -357,6 +361,23 @@ namespace Game.Tests
                 Assert.Contains(_m_start.log, l => l.Contains("S -> C: GC2GS_028_024_ActicityGuildRankRes ") && l.Contains(StandInSocial.FREE_GUILD_NAME));
             GUIWndActivityGuildRanking.instance.hideWnd();
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
+
+            int cards = ItemMgr.instance.GetItemCount(StandInHeroes.ALTAR_CARDS[0]);
+            open(ActivityMgr.instance.activityDic[(int)EnumActivityType.Altar]);
+            _m_start.tickUntil(() => GUIWndActivityAltar.instance.isShow);
+            GameStart.press(GUIWndActivityAltar.instance.wnd.btnOnceDraw);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.ALTAR_CARDS[0]) == cards + 1
+                && ActivityMgr.instance.activityAltarScore == StandInShop.ALTAR_STAGE_POINT + StandInShop.ALTAR_DRAW_POINTS);
+            _m_start.tickUntil(() => DrawCardMgr.instance.canContinueClick, 20);
+            held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            GameStart.press(GUIWndActivityAltar.instance.wnd.btnReward);
+            _m_start.tickUntil(() => GUIWndActivityAltarReward.instance.isShow && GUIWndActivityAltarReward.instance.wnd.btnFetch.activeSelf);
+            GameStart.press(GUIWndActivityAltarReward.instance.wnd.btnFetch);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ActivityMgr.instance.activityAltarStateList[0] == 2);
+            Assert.Equal(held + StandInShop.ALTAR_STAGE_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            GUIWndActivityAltarReward.instance.hideWnd();
+            GUIWndActivityAltar.instance.hideWnd();
             GameStart.press(GUIWndActivity.instance.wnd.btnClose);
 
             held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
@@ -366,6 +387,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => RechargeGiftMgr.instance.GetOnlineRewardState() == 1 && GUIWndItemReceive.instance.isShow);
             Assert.Equal(held + StandInShop.ONLINE_REWARD_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("[Exception]"));
         }
 
         // The spy lists (31/1 at the login): no spy out and none on the lord.
