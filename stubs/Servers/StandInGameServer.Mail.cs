@@ -6,6 +6,7 @@
 // channel (18/2); a shared report is the account's mail (11/13).
 // A new name (1/12) is kept; a used item (6/1) leaves the bag (100/6) and gives what it holds (StandInMail.CONTENTS:
 // resources pushed 100/5, items 100/2), as does an item bought and used at once (6/2).
+// Equipment pieces merged (6/3) leave the bag and make the equipment (100/2); an item sold (6/5) leaves it for its gold.
 using System;
 using System.Collections.Generic;
 using System.Text;
