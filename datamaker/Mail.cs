@@ -1,5 +1,5 @@
 // Mail, the lord and items: the items of the account's bag and mails (Item; the speed-up's SpeedUp row, the bundle's
-// ResBundle row), the diamonds and resources as their types' ids name them (Item 1-6: the move's confirm and other
+// ResBundle row, the gifts' GiftBundle and Reward rows), the diamonds and resources as their types' ids name them (Item 1-6: the move's confirm and other
 // readers count Item 1, a bought bundle shows its resource so), the war report of a won fight with a monster (BattleReport, the kind the report mail names), the lord's second portrait
 // (MasterIconDoc), the diamonds a rename costs once the first is used (General.RePlayerName) and the leaderboard rows'
 // badges and backgrounds (General.RankIcon1-3, RankBg0-4), the lord's talent (MasterSkillDoc, MasterSkillTypeDoc).
@@ -15,8 +15,38 @@ namespace DataMaker
                 _item(b, StandInMail.BAG_ITEM_ID, EnumItemType.GiftBundle, "Gift"),
                 _item(b, StandInMail.MAIL_ITEM_ID, EnumItemType.GiftBundle, "MailGift"),
                 _item(b, StandInMail.BUNDLE_ITEM_ID, EnumItemType.ResBundle, "WoodBundle") });
+            // the equipment pieces: merged (their EquipChip row) or sold from the bag's details
+            // the generated builder stops before ItemButton (field 11): the row written field by field
+            _addRows(b =>
+            {
+                VectorOffset icon = _resource(b), buttons = Item.CreateItemButtonVector(b, new[] { EnumItemButton.Compound, EnumItemButton.Sell });
+                StringOffset name = b.CreateString("Chip");
+                Item.StartItem(b);
+                Item.AddId(b, StandInMail.CHIP_ITEM_ID);
+                Item.AddItemType(b, EnumItemType.EquipChip);
+                Item.AddIcon(b, icon);
+                Item.AddQuality(b, EnumQuality.green);
+                Item.AddNameKey(b, name);
+                Item.AddDes(b, name);
+                Item.AddItemName(b, name);
+                Item.AddPrice(b, StandInMail.ITEM_PRICE);
+                Item.AddItemButton(b, buttons);
+                return new[] { Item.EndItem(b) };
+            });
+            _addRows(b => new[] { EquipChip.CreateEquipChip(b, id: StandInMail.CHIP_ITEM_ID, chipCount: StandInMail.CHIPS_A_PIECE,
+                needShard: StandInMail.CHIPS_A_PIECE, equipId: StandInHeroes.EQUIP_ID) });
             _addRows(b => System.Array.ConvertAll(new[] { EnumItemType.Diamond, EnumItemType.Gold, EnumItemType.Wood, EnumItemType.Stone, EnumItemType.Iron, EnumItemType.Grain },
                 t => _resourceItem(b, (int)t, t, t.ToString())));
+            // the gifts of the bag and the mail: each its GiftBundle row and the Reward row of what it holds (StandInMail.CONTENTS)
+            int[] gifts = { StandInMail.BAG_ITEM_ID, StandInMail.MAIL_ITEM_ID };
+            _addRows(b => System.Array.ConvertAll(gifts, g => GiftBundle.CreateGiftBundle(b, id: g, useLimit: StandInMail.GIFT_USE_LIMIT, rewardId: g)));
+            _addRows(b => System.Array.ConvertAll(gifts, g =>
+            {
+                int[] held = StandInMail.CONTENTS[g];
+                b.StartVector(16, 1, 4);
+                StructRewardItem.CreateStructRewardItem(b, held[0], held[1], held[1], 1);
+                return Reward.CreateReward(b, id: g, rewardItemOffset: b.EndVector());
+            }));
             _addRows(b => new[] { SpeedUp.CreateSpeedUp(b, id: StandInMail.SPEED_UP_ITEM_ID, speedUpType: EnumSpeedUpType.General, time: StandInMail.SPEED_UP_SECONDS) });
             _addRows(b => new[] { ResBundle.CreateResBundle(b, id: StandInMail.BUNDLE_ITEM_ID, itemType: EnumItemType.Wood, quantity: StandInMail.BUNDLE_WOOD,
                 resIconOffset: _resource(b)) });
@@ -70,7 +100,7 @@ namespace DataMaker
         private static Offset<Item> _item(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name)
         {
             return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: _resource(_b), quality: EnumQuality.green,
-                nameKeyOffset: _b.CreateString(_name), diamondPrice: 10, desOffset: _b.CreateString(_name), itemNameOffset: _b.CreateString(_name), price: 10);
+                nameKeyOffset: _b.CreateString(_name), diamondPrice: 10, desOffset: _b.CreateString(_name), itemNameOffset: _b.CreateString(_name), price: StandInMail.ITEM_PRICE);
         }
     }
 }

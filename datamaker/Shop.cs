@@ -1,9 +1,12 @@
 // Shop, gifts, tasks, titles, arena, activities: the market and the arena (BuildingInfo), the rows of the game server stand-in's account (StandInShop):
 // the gold currency and the reward item (Item), the shops (Shop: each type the code names, paid in gold) and the hero
-// shop's goods (Goods), the sale gift (GiftDoc), the trigger gift (TriggerGiftDoc), the two month cards (MonthGift),
+// shop's and the merchant's goods (Goods), the sale gift (GiftDoc), the trigger gift (TriggerGiftDoc), the two month cards (MonthGift),
 // the daily free gift (General), the seven-day sign-in (SevendaySign, its days' rewards in NormalReward), the main-line
-// tasks (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the king's and a minister's titles (GrandMapTitle), the king's city
-// (GrandMapCity: the world city the king's window shows) and the running activity (ActivityTypeDoc).
+// tasks (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the task activity's box (TaskActivityBoxRewardDoc), the guide's chapter
+// and the next (TutorialChapterTask), the king's, a minister's and a guild's titles (GrandMapTitle), the king's city
+// (GrandMapCity: the world city the king's window shows), the running activities (ActivityTypeDoc; the gathering's and
+// the city occupation's designs ActivityCycleDoc and rewards ActivityRewardDoc; the festival shop's ActivityFestivalShopDoc,
+// FestivalShopDoc and coin; the altar's ActivityAltarDoc, rewards and stage reward) and the online reward (NormalReward, General).
 
 using System.Linq;
 
@@ -22,8 +25,9 @@ namespace DataMaker
             _addRows(b => System.Array.ConvertAll((EnumShopType[])System.Enum.GetValues(typeof(EnumShopType)), t => Shop.CreateShop(b,
                 id: (int)t, refreshPriceOffset: Shop.CreateRefreshPriceVector(b, new[] { 10, 20 }), currencyId: StandInShop.GOLD_ITEM,
                 nameOffset: b.CreateString("Shop " + t), shopType: (int)t, refreshTimeOffset: Shop.CreateRefreshTimeVector(b, new[] { 8 }), manuallyRefreshable: 1)));
-            _addRows(b => new[] { Goods.CreateGoods(b, id: StandInShop.GOODS_ID, item: StandInShop.REWARD_ITEM, itemCost: 1, currency: StandInShop.GOLD_ITEM,
-                currencyCostOffset: Goods.CreateCurrencyCostVector(b, new[] { StandInShop.GOODS_PRICE }), limitTimes: 5, goodsType: EnumGoodsType.Other) });
+            _addRows(b => new[] { StandInShop.GOODS_ID, StandInShop.MERCHANT_GOODS_ID }.Select(id => Goods.CreateGoods(b, id: id, item: StandInShop.REWARD_ITEM,
+                itemCost: 1, currency: StandInShop.GOLD_ITEM, currencyCostOffset: Goods.CreateCurrencyCostVector(b, new[] { StandInShop.GOODS_PRICE }), limitTimes: 5,
+                goodsType: EnumGoodsType.Other)).ToArray());
             // the frame and background of an item icon, by quality (a reward's item window shows them)
             _addGeneral(b => g =>
             {
@@ -36,16 +40,61 @@ namespace DataMaker
             _gifts();
             _signIn();
             _tasks();
+            // the arena: its challenges a reset gives, the reset's price in diamonds; the medals (Item keyed by their type's id)
+            _addGeneral(b => g => { General.AddArena1ChallengeNum(g, StandInShop.ARENA_CHALLENGES); General.AddArena1Price(g, 10); });
+            _addRows(b => new[] { Item.CreateItem(b, id: StandInShop.MEDAL_ITEM, itemType: EnumItemType.Medal, iconOffset: _resource(b),
+                nameKeyOffset: b.CreateString("Medal")) });
             _addRows(b => new[] {
                 GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE, type: EnumGrandMapTitleType.Personal, iconOffset: _resource(b),
                     nameKeyOffset: b.CreateString("King"), titleBuffIdListOffset: _titleBuff(b)),
-                GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE + 1, type: EnumGrandMapTitleType.Personal, iconOffset: _resource(b),
-                    nameKeyOffset: b.CreateString("Minister"), titleBuffIdListOffset: _titleBuff(b)) });
+                GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.MINISTER_TITLE, type: EnumGrandMapTitleType.Personal, iconOffset: _resource(b),
+                    nameKeyOffset: b.CreateString("Minister"), titleBuffIdListOffset: _titleBuff(b)),
+                GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.GUILD_TITLE, type: EnumGrandMapTitleType.Guild, iconOffset: _resource(b),
+                    nameKeyOffset: b.CreateString("Vanguard"), titleBuffIdListOffset: _titleBuff(b)) });
             _addRows(b => new[] { GrandMapCity.CreateGrandMapCity(b, id: (int)SLGGame.EWorldCityType.WORLDRANK_CITY, nameOffset: b.CreateString("Royal City"),
                 cityType: EnumCityType.Capital, spriteNameOffset: _resource(b), miniMapPrefabOffset: _resource(b)) });
-            _addRows(b => new[] { ActivityTypeDoc.CreateActivityTypeDoc(b, id: StandInShop.ACTIVITY_ID, activityType: EnumActivityType.Resource,
-                nameOffset: b.CreateString("Gathering"), iconOffset: _resource(b), tipsOffset: b.CreateString("Gathering"), activityTime: 7, sortWeight: 1,
-                MailRewardTitleOffset: b.CreateString("Gathering"), activitySfxOffset: _resource(b)) });
+            // the running activities, in the order of their keys (sortWeight)
+            _addRows(b => StandInShop.ACTIVITY_TYPES.Select(a => ActivityTypeDoc.CreateActivityTypeDoc(b, id: a.Key, activityType: a.Value,
+                nameOffset: b.CreateString(a.Value.ToString()), iconOffset: _resource(b), tipsOffset: b.CreateString(a.Value.ToString()), activityTime: 7,
+                sortWeight: a.Key - StandInShop.ACTIVITY_ID + 1, MailRewardTitleOffset: b.CreateString(a.Value.ToString()), activitySfxOffset: _resource(b))).ToArray());
+            // the activity's design (its panel's title and type) and rewards; the online reward's one stage
+            _addRows(b => new[] { new[] { StandInShop.ACTIVITY_REF_ID, StandInShop.ACTIVITY_ID }, new[] { StandInShop.CITY_OCCUPY_REF_ID, StandInShop.CITY_OCCUPY_ID } }
+                .Select(a => ActivityCycleDoc.CreateActivityCycleDoc(b, id: a[0], nameOffset: b.CreateString(StandInShop.ACTIVITY_TYPES[a[1]].ToString()),
+                iconOffset: _resource(b), activityType: StandInShop.ACTIVITY_TYPES[a[1]], tipsOffset: b.CreateString("Cycle"), type: StandInShop.ACTIVITY_TYPES[a[1]],
+                explainOffset: b.CreateString("Cycle"))).ToArray());
+            // the festival shop: its design (the coin, the one goods), the goods, the coin's Item row
+            _addRows(b => new[] { ActivityFestivalShopDoc.CreateActivityFestivalShopDoc(b, id: StandInShop.FESTIVAL_SHOP, activityId: StandInShop.FESTIVAL_SHOP_ID,
+                type: EnumActivityType.FestivalShop, nameOffset: b.CreateString(EnumActivityType.FestivalShop.ToString()), BackgroundOffset: _resource(b), tipsOffset: b.CreateString("Festival"),
+                explainOffset: b.CreateString("Festival"), coinId: StandInShop.FESTIVAL_COIN,
+                goodsIdOffset: ActivityFestivalShopDoc.CreateGoodsIdVector(b, new[] { StandInShop.FESTIVAL_GOODS })) });
+            _addRows(b => new[] { FestivalShopDoc.CreateFestivalShopDoc(b, id: StandInShop.FESTIVAL_GOODS, goodsOffset: _rewards(b, StandInShop.FESTIVAL_GOODS_ITEMS),
+                price: StandInShop.FESTIVAL_PRICE, times: StandInShop.FESTIVAL_TIMES) });
+            _addRows(b => new[] { Item.CreateItem(b, id: StandInShop.FESTIVAL_COIN, itemType: EnumItemType.FestivalCoin, iconOffset: _resource(b),
+                nameKeyOffset: b.CreateString("Festival Coin")) });
+            _addRows(b => new[] { ActivityRewardDoc.CreateActivityRewardDoc(b, id: StandInShop.ACTIVITY_REWARD), _altarReward(b) });
+            // the altar activity: its altar (the History door) and its stage's reward
+            _addRows(b =>
+            {
+                StringOffset name = b.CreateString("Altar");
+                VectorOffset icon = _resource(b), background = _resource(b), rewards = ActivityAltarDoc.CreateRewardIdVector(b, new[] { StandInShop.ALTAR_REWARD });
+                ActivityAltarDoc.StartActivityAltarDoc(b);
+                ActivityAltarDoc.AddId(b, StandInShop.ALTAR_ACTIVITY);
+                ActivityAltarDoc.AddActivityId(b, StandInShop.ALTAR_ACTIVITY_ID);
+                ActivityAltarDoc.AddType(b, EnumActivityType.Altar);
+                ActivityAltarDoc.AddRewardId(b, rewards);
+                ActivityAltarDoc.AddName(b, name);
+                ActivityAltarDoc.AddIcon(b, icon);
+                ActivityAltarDoc.AddBackground(b, background);
+                ActivityAltarDoc.AddTips(b, name);
+                ActivityAltarDoc.AddExplain(b, name);
+                ActivityAltarDoc.AddAltarId(b, (int)EnumAltarType.Normal);
+                ActivityAltarDoc.AddDisplayHeroId(b, StandInStartingCity.HERO_REF_ID);
+                ActivityAltarDoc.AddAltarType(b, (EnumActivityAltarType)StandInShop.ALTAR_DOOR);
+                return new[] { ActivityAltarDoc.EndActivityAltarDoc(b) };
+            });
+            _addRows(b => new[] { NormalReward.CreateNormalReward(b, id: StandInShop.ALTAR_STAGE_REWARD, rewardOffset: _rewards(b, StandInShop.ALTAR_STAGE_ITEMS)) });
+            _addRows(b => new[] { NormalReward.CreateNormalReward(b, id: StandInShop.ONLINE_REWARD, rewardOffset: _rewards(b, StandInShop.ONLINE_REWARD_ITEMS)) });
+            _addGeneral(b => { VectorOffset online = General.CreateOnlineRewardNormalRewardIDVector(b, new[] { StandInShop.ONLINE_REWARD }); return g => General.AddOnlineRewardNormalRewardID(g, online); });
         }
 
         private static void _gifts()
@@ -94,6 +143,12 @@ namespace DataMaker
             _addRows(b => new[] { TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.HeroShopBuy, taskType: EnumTaskType.HeroShopBuy,
                 taskNameOffset: b.CreateString("Buy"), taskDesOffset: b.CreateString("Buy"), taskIconOffset: _resource(b)) });
             _addRows(b => new[] { TaskRecommendDoc.CreateTaskRecommendDoc(b, id: 1, taskId: StandInShop.TASK_NEXT, taskMainType: EnumTagType.MainLine) });
+            _addRows(b => new[] { TaskActivityBoxRewardDoc.CreateTaskActivityBoxRewardDoc(b, id: StandInShop.TASK_BOX, needActivity: StandInShop.TASK_ACTIVITY,
+                rewardItemOffset: _rewards(b, StandInShop.TASK_BOX_ITEMS)) });
+            // the guide's chapter whose reward is reached, and the next (its reward window names it)
+            _addRows(b => new[] { StandInShop.CHAPTER, StandInShop.CHAPTER + 1 }.Select(id => TutorialChapterTask.CreateTutorialChapterTask(b, id: id,
+                tutorialTaskListOffset: TutorialChapterTask.CreateTutorialTaskListVector(b, new int[0]), tutorialChapterNameOffset: b.CreateString("Chapter"),
+                tutorialChapterDesOffset: b.CreateString("Chapter"), tutorialChapterRewardItemOffset: _rewards(b, StandInShop.CHAPTER_ITEMS))).ToArray());
         }
 
         /// <summary> a building of level 1 with the castle's model and no bubbles </summary>
@@ -101,6 +156,14 @@ namespace DataMaker
         {
             return BuildingInfo.CreateBuildingInfo(_b, id: _id, buildingType: _type, buildingNameOffset: _b.CreateString(_name), maxLevel: 1,
                 sizeX: 2, sizeY: 2, modelOffset: _resource(_b), mainBubbleOffset: _noBubble(_b), subBubbleOffset: _noBubble(_b), flyBubbleOffset: _noBubble(_b));
+        }
+
+        /// <summary> the altar activity's rewards: one stage, its points and reward </summary>
+        private static Offset<ActivityRewardDoc> _altarReward(FlatBufferBuilder _b)
+        {
+            ActivityRewardDoc.StartRewardListVector(_b, 1);
+            StructPointRewardList.CreateStructPointRewardList(_b, StandInShop.ALTAR_STAGE_POINT, StandInShop.ALTAR_STAGE_REWARD);
+            return ActivityRewardDoc.CreateActivityRewardDoc(_b, id: StandInShop.ALTAR_REWARD, rewardListOffset: _b.EndVector());
         }
 
         /// <summary> a reward list of _count reward items </summary>

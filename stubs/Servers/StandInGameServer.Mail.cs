@@ -10,6 +10,7 @@
 // the other lords; the portrait (13/5), the tutorial's progress (1/9, 1/11) and the talents (13/3, 13/4) kept; the castle's
 // prosperity (13/1, 100/20), a locked area (13/11, 100/34), a fire put out (13/12, 100/49); war tokens (7/7, 100/15); the
 // daily login (7/8, pushed after 1/2); the server (1/13).
+// Equipment pieces merged (6/3) leave the bag and make the equipment (100/2); an item sold (6/5) leaves it for its gold.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -39,11 +40,14 @@ namespace StandInServers
         public const int MAIL_ITEM_ID = 16003;
         public const int BUNDLE_ITEM_ID = 16004;
         public const int SPEED_UP_ITEMS = 5, BAG_ITEMS = 1, MAIL_ITEMS = 2;
-        /// <summary> the wood in the bundle (its ResBundle row), the speed-ups in the bag's gift </summary>
-        public const int BUNDLE_WOOD = 100, GIFT_SPEED_UPS = 2;
-        /// <summary> what one item gives when used: Item key → the Item key and count it gives </summary>
+        /// <summary> the wood in the bundle (its ResBundle row), the speed-ups in the bag's gift and in the mail's </summary>
+        public const int BUNDLE_WOOD = 100, GIFT_SPEED_UPS = 2, MAIL_GIFT_SPEED_UPS = 3;
+        /// <summary> the gifts used at once at most (their GiftBundle rows' UseLimit) </summary>
+        public const int GIFT_USE_LIMIT = 10;
+        /// <summary> what one item gives when used: Item key → the Item key and count it gives (the gifts' Reward rows) </summary>
         public static readonly Dictionary<int, int[]> CONTENTS = new Dictionary<int, int[]> {
-            { BUNDLE_ITEM_ID, new[] { StandInCity.WOOD_ITEM, BUNDLE_WOOD } }, { BAG_ITEM_ID, new[] { SPEED_UP_ITEM_ID, GIFT_SPEED_UPS } } };
+            { BUNDLE_ITEM_ID, new[] { StandInCity.WOOD_ITEM, BUNDLE_WOOD } }, { BAG_ITEM_ID, new[] { SPEED_UP_ITEM_ID, GIFT_SPEED_UPS } },
+            { MAIL_ITEM_ID, new[] { SPEED_UP_ITEM_ID, MAIL_GIFT_SPEED_UPS } } };
         /// <summary> MasterIconDoc key of the second portrait </summary>
         public const int SECOND_ICON_ID = 2;
         /// <summary> diamonds a rename costs after the first (General.RePlayerName), and the account's diamonds </summary>
@@ -52,6 +56,9 @@ namespace StandInServers
         /// <summary> titles of the system mails: with an item, to keep, to delete </summary>
         public const string GIFT_MAIL = "Gift", KEEP_MAIL = "Keep", OLD_MAIL = "Old";
         public const long BATTLE_SEED = 42;
+        /// <summary> the bag's equipment pieces (Item 16005, EquipChip row: CHIPS_A_PIECE make the heroes' equipment
+        /// StandInHeroes.EQUIP_ID), and what an item of this part sells for in gold (Item.Price) </summary>
+        public const int CHIP_ITEM_ID = 16005, CHIPS = 3, CHIPS_A_PIECE = 2, ITEM_PRICE = 10;
     }
 
     /// <summary> the lord's power and the other lords he meets (the Social part's 900001, the world map's 999) </summary>
@@ -162,6 +169,7 @@ namespace StandInServers
             diamonds = StandInMail.DIAMONDS;
             items.Add(item(StandInMail.SPEED_UP_ITEM_ID, StandInMail.SPEED_UP_ITEMS));
             items.Add(item(StandInMail.BAG_ITEM_ID, StandInMail.BAG_ITEMS));
+            items.Add(item(StandInMail.CHIP_ITEM_ID, StandInMail.CHIPS));
             GC2GS_MailInfo gift = _mail(MailMainTypeSystem, StandInMail.GIFT_MAIL);
             gift.getInfos().Add(item(StandInMail.MAIL_ITEM_ID, StandInMail.MAIL_ITEMS));
             mails.Add(gift);
@@ -506,6 +514,36 @@ namespace StandInServers
                 r.getRecordList().AddRange(rows);
                 c.send(r);
             });
+            // a merge of equipment pieces (6/3): the pieces leave the bag (100/6), the equipment made joins the account's
+            // (100/2) and is listed in the answer; a sale (6/5): the sold items leave the bag, their gold (Item.Price × count)
+            // is given and listed
+            answer(6, 3, (c, req, account) =>
+            {
+                GC2GS_006_003_ItemSynthesis merge = req.read<GC2GS_006_003_ItemSynthesis>();
+                _spend(c, account, merge.getItemId(), StandInMail.CHIPS_A_PIECE * merge.getQuanity(), new GC2GS_ItemInfo[0]);
+                GC2GS_100_002_GainNewItemNotice made = new GC2GS_100_002_GainNewItemNotice();
+                for (int i = 0; i < merge.getQuanity(); i++)
+                {
+                    GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
+                    equip.setUid(account.uid);
+                    equip.setRefId(StandInHeroes.EQUIP_ID);
+                    equip.setEquipSid(account.newUid());
+                    lock (account.equips)
+                        account.equips.Add(equip);
+                    made.getEquipList().Add(equip);
+                }
+                c.send(made);
+                GC2GS_006_003_ItemSynthesisRes r = (GC2GS_006_003_ItemSynthesisRes)replyTo(req);
+                r.addItem(StandInAccount.item(StandInHeroes.EQUIP_ID, merge.getQuanity()));
+                c.send(r);
+            });
+            answer(6, 5, (c, req, account) =>
+            {
+                GC2GS_006_005_ItemSell sale = req.read<GC2GS_006_005_ItemSell>();
+                GC2GS_006_005_ItemSellRes r = (GC2GS_006_005_ItemSellRes)replyTo(req);
+                r.setItem(_spend(c, account, sale.getItemId(), sale.getQuanity(), new[] { StandInAccount.item(StandInCity.GOLD_ITEM, StandInMail.ITEM_PRICE * sale.getQuanity()) })[0]);
+                c.send(r);
+            });
             // the used items leave the bag; what they hold is given and listed in the answer
             answer(6, 1, (c, req, account) =>
             {
@@ -536,6 +574,16 @@ namespace StandInServers
             day.setDay(StandInLord.LOGIN_DAYS);
             day.setIsHintDailyLogIn(_shown);
             return day;
+        }
+
+        /// <summary> _count of item _id leave the account's bag (100/6) and _given is given in their place; returns _given </summary>
+        private static IList<GC2GS_ItemInfo> _spend(StandInConnection _c, StandInAccount _account, int _id, int _count, IList<GC2GS_ItemInfo> _given)
+        {
+            _account.addItem(_id, -_count);
+            GC2GS_100_006_DeleteItemNotice del = new GC2GS_100_006_DeleteItemNotice();
+            del.getItemList().Add(StandInAccount.item(_id, _count));
+            _c.send(del);
+            return _give(_c, _account, _given);
         }
 
         /// <summary> what _count of item _id hold (StandInMail.CONTENTS; nothing for an item that holds nothing) </summary>

@@ -1,5 +1,9 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Net.Http;
+using System.Text.RegularExpressions;
 using GarvaFen;
+using LitJson;
 using SLGGame;
 using SLGGame.RefData;
 using StandInBilling;
@@ -18,7 +22,8 @@ namespace Game.Tests
 
         // The market's menu opens the hero shop, which loads its goods (21/1); a refresh (21/2) uses
         // one free refresh, and buying the goods (21/3) through the buy window counts the purchase and
-        // puts its item in the bag (100/2).
+        // puts its item in the bag (100/2). The merchant's goods (21/1), locked (21/4), stay locked on a refresh (21/2),
+        // and unlocked (21/5) stay so.
         [Fact]
         public void TheHeroShopSellsItsGoods()
         {
@@ -38,6 +43,20 @@ namespace Game.Tests
             _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop)[0].purchaseTimes == bought + 1);
             Assert.Equal(held + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             Assert.Equal(StandInShop.GOODS_ID, goods.goodsId);
+
+            GUIWndShop.instance.wnd.tgMerchantman.isOn = true;
+            _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan).Count == 1);
+            foreach (bool locked in new[] { true, false })
+            {
+                // the merchant's rows are a blank list: its goods' lock button asks this
+                if (locked)
+                    ShopMgr.instance.LockGoods(StandInShop.MERCHANT_GOODS_ID);
+                else
+                    ShopMgr.instance.UnlockGoods(StandInShop.MERCHANT_GOODS_ID);
+                _m_start.tickUntil(() => _answers(locked ? "GC2GS_021_004_LockGoodsRes" : "GC2GS_021_005_UnlockGoodsRes") == 1);
+                GameStart.press(GUIWndShop.instance.wnd.btnRefresh);
+                _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan)[0].isLock == locked);
+            }
 
             GameStart.press(GUIWndShop.instance.wnd.btnClose);
             CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
@@ -82,7 +101,8 @@ namespace Game.Tests
         // The month cards pushed after the login (100/56) show as not bought. The hero card's buy button buys through the
         // pay manager (an order of the pay server, then the store): the store answers unpaid, and the card stays unbought.
         // Set paid by this test, the purchase is handed to the pay server, whose grant the game server pushes (100/55:
-        // bought); the card's claim then takes its daily reward (30/4), shown and in the bag, and the card is taken for today.
+        // bought); its token pays for no other order; the card's claim then takes its daily reward (30/4), shown and in the
+        // bag, and the card is taken for today.
         [Fact]
         public void ABoughtMonthCardsDailyRewardIsTaken()
         {
@@ -106,6 +126,22 @@ namespace Game.Tests
             StandInStore.paid = false;
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);   // a paid guest is asked to bind the account
             GUIWndGeneralConfirm.instance.hideWnd();
+
+            // the paid purchase's token handed on again with an order of the king card: not granted, one token one order
+            string token;
+            lock (_m_start.log)
+                token = Regex.Match(string.Join("\n", _m_start.log), "\"result\":0,\"token\":\"(\\w+)\"").Groups[1].Value;
+            string pay = ALSOGlobalSetting.Instance.platInfo.phpUrlForLoginList[0];
+            using (HttpClient http = new HttpClient())
+            {
+                string post(string _path, params string[] _form) => http.PostAsync(pay + _path, new FormUrlEncodedContent(
+                    new Dictionary<string, string> { { _form[0], _form[1] }, { _form[2], _form[3] } })).Result.Content.ReadAsStringAsync().Result;
+                string order = JsonMapper.ToObject(post(StandInPay.ORDER, "cid", CharacterMgr.instance.PlayerId.ToString(), "productid",
+                    StandInShop.KING_MONTH_CARD.ToString()))["cporderid"].ToString();
+                Assert.Equal(0, (int)JsonMapper.ToObject(post(StandInPay.VERIFY + "b", "gameOrderId", order, "token", token))["state"]);
+            }
+            _m_start.ticks(10);
+            Assert.Equal(0, RechargeGiftMgr.instance.GetMonthlyCardStage(StandInShop.KING_MONTH_CARD));
 
             int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             GameStart.press(card.heroMonthlyCardRewardBtn);
@@ -149,6 +185,40 @@ namespace Game.Tests
             Assert.Equal(StandInShop.TASK_NEXT, TaskNewMgr.instance.recommendTask.refId);
         }
 
+        // The task list (24/1) shows the task activity's box reached; the box opens its rewards, whose receive button takes
+        // them (24/3): in the bag, and the box taken (100/31). The guide's chapter, its reward reached (24/1), opens as the
+        // task bar's press has it opened once the tutorial it asks ends (tutorials off: the test runs that end's action);
+        // its receive button takes the reward (24/4): in the bag, and the next chapter (100/39) shows the reward window, whose
+        // close begins it.
+        [Fact]
+        public void TheTaskBoxAndTheChaptersRewardAreTaken()
+        {
+            int from = _m_start.log.Count;
+            GameStart.press(GUIWndMain.instance.wnd.btnTask);
+            _m_start.tickUntil(() => GUIWndTaskListNew.instance.isShow);
+            GUIMonoTaskBoxItem box = GUIWndTaskListNew.instance.wnd.monoRewardItemList.Single();
+            Assert.True(box.goOpenedBox.activeSelf);
+            GameStart.press(box.btnClick);
+            _m_start.tickUntil(() => GUIWndRewardBagInfo.instance.isShow && GUIWndRewardBagInfo.instance.wnd.btnCanReceive.activeSelf);
+            int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            GameStart.press(GUIWndRewardBagInfo.instance.wnd.btnCanReceive);
+            _m_start.tickUntil(() => box.goAchieve.activeSelf && GUIWndItemReceive.instance.isShow);
+            Assert.Equal(held + StandInShop.TASK_BOX_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            GameStart.press(GUIWndTaskListNew.instance.wnd.btnClose);
+
+            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            TutorialMgr.instance.chapterAction();
+            _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow && GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
+            GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnRec);
+            _m_start.tickUntil(() => GUIWndNoviceGuideChapterReward.instance.isShow);
+            Assert.Equal(held + StandInShop.TASK_BOX_ITEMS + StandInShop.CHAPTER_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndNoviceGuideChapterReward.instance.wnd.btnClose);
+            Assert.Equal(StandInShop.CHAPTER + 1, TaskNewMgr.instance.curGuideTaskChapter);
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("[Exception]"));
+        }
+
         // The titles (25/1 at the login): the lord holds the king's title; the king's window shows the king in the
         // king's city, and the personal titles window shows the title.
         [Fact]
@@ -165,17 +235,159 @@ namespace Game.Tests
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
         }
 
-        // On a resume the main window asks for the activities (28/1); the activity window lists them.
+        // The king's window: the announcement edited (25/2); the minister's title chosen (as an empty title's slot chooses it)
+        // and given from its select window, whose search of the other players (25/4) finds the arena's guard, as a found
+        // row's select gives it (25/5); the guild title given from its select window, whose search (10/2) finds the guilds,
+        // as a found row's select gives it (25/6). Reopened (25/1), the window shows them kept; the minister's title,
+        // cancelled and confirmed (25/3), stays gone when reopened.
         [Fact]
-        public void TheRunningActivityIsListed()
+        public void TitlesAreGrantedAndKept()
         {
+            GUIWndKing.instance.showWnd();
+            _m_start.tickUntil(() => GUIWndKing.instance.isShow && PlayerTitleMgr.instance.IsPlayerKing());
+            GameStart.press(GUIWndKing.instance.wnd.btnAnnounce);
+            GUIMonoKingdomAnnouncement announce = null;
+            _m_start.tickUntil(() => GUIWndKingdomAnnouncement.instance.isShow && null != (announce = GUIWndKingdomAnnouncement.instance.wnd));
+            GameStart.press(announce.btnEdit);
+            announce.inputAnnouceConfirm.text = "Hear ye";
+            GameStart.press(announce.btnOK);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.Annouce == "Hear ye");
+            GameStart.press(announce.btnClose);
+
+            PlayerTitleMgr.instance.selectTitleID = StandInShop.MINISTER_TITLE;
+            GUIWndKingdomPersonalTitleSelect.instance.OpenWindow(false);
+            _m_start.tickUntil(() => GUIWndKingdomPersonalTitleSelect.instance.isShow);
+            GUIWndKingdomPersonalTitleSelect.instance.wnd.togSearchOther.isOn = true;
+            GUIWndKingdomPersonalTitleSelect.instance.wnd.inputGuildName.text = "Guard";
+            GameStart.press(GUIWndKingdomPersonalTitleSelect.instance.wnd.btnSearch);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.SelectPlayerList.Count == 1);
+            PlayerTitleMgr.instance.ReqPlayerTitle(PlayerTitleMgr.instance.SelectPlayerList[0].uid, PlayerTitleMgr.instance.selectTitleID);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID) == StandInShop.MINISTER_TITLE);
+            GameStart.press(GUIWndKingdomPersonalTitleSelect.instance.wnd.btnClose);
+
+            PlayerTitleMgr.instance.selectTitleID = StandInShop.GUILD_TITLE;
+            GUIWndKingdomGuildTitleSelect.instance.showWnd();
+            _m_start.tickUntil(() => GUIWndKingdomGuildTitleSelect.instance.isShow);
+            GameStart.press(GUIWndKingdomGuildTitleSelect.instance.wnd.btnSearch);
+            _m_start.tickUntil(() => Singleton<SLG.Guild.GuildMgr>.instance.guildJoinList.Count > 0);
+            long guild = Singleton<SLG.Guild.GuildMgr>.instance.guildJoinList[0].guildSid;
+            PlayerTitleMgr.instance.ReqGuildTitle(guild, PlayerTitleMgr.instance.selectTitleID);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetGuildTitle(guild) == StandInShop.GUILD_TITLE);
+            GameStart.press(GUIWndKingdomGuildTitleSelect.instance.wnd.btnClose);
+
+            void reopen()
+            {
+                GameStart.press(GUIWndKing.instance.wnd.btnClose);
+                int answered = _answers("GC2GS_025_001_TitleInfoRes");
+                GUIWndKing.instance.showWnd();
+                _m_start.tickUntil(() => GUIWndKing.instance.isShow && _answers("GC2GS_025_001_TitleInfoRes") > answered);
+                Assert.Equal("Hear ye", PlayerTitleMgr.instance.Annouce);
+            }
+            reopen();
+            Assert.Equal(StandInShop.MINISTER_TITLE, PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID));
+            Assert.Equal(StandInShop.GUILD_TITLE, PlayerTitleMgr.instance.GetGuildTitle(guild));
+
+            GUIWndGeneralConfirm.instance.OpenShowInfoWnd("", () => PlayerTitleMgr.instance.ReqCancleTitle(StandInShop.MINISTER_TITLE), null, true);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID) == -1);
+            reopen();
+            Assert.Equal(-1, PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID));
+            GameStart.press(GUIWndKing.instance.wnd.btnClose);
+        }
+
+        /// <summary> the game server's answers of class _mes the game has dealt </summary>
+        private int _answers(string _mes)
+        {
+            lock (_m_start.log)
+                return _m_start.log.Count(l => l.Contains("S -> C: " + _mes + " "));
+        }
+
+        // On a resume the main window asks for the activities (28/1); the activity window lists them. The gathering opens
+        // its panel (28/14: the lord's score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the
+        // panel's rank button shows the ranking (28/8: the lord). The festival shop opens the shop (28/20 came with
+        // 28/1), whose goods is bought (28/21): its items in the bag for its coins, its count up. The city occupation's
+        // panel ranks the guilds (28/24). The altar's draw (28/15) puts its card in the bag and raises the score (28/23), and
+        // its reward window takes the stage reached (28/22). The main window's online reward takes its stage (28/12).
+        [Fact]
+        public void TheRunningActivityIsListedAndOpened()
+        {
+            int from = _m_start.log.Count;
             EngineLoop.SendApplicationPause(true);
             EngineLoop.SendApplicationPause(false);
-            _m_start.tickUntil(() => ActivityMgr.instance.activityDic.Count == 1);
+            _m_start.tickUntil(() => ActivityMgr.instance.activityDic.Count == StandInShop.ACTIVITY_TYPES.Count);
             GameStart.press(GUIWndMain.instance.wnd.btnActivity);
             _m_start.tickUntil(() => GUIWndActivity.instance.isShow);
-            Assert.Equal(StandInShop.ACTIVITY_ID, ActivityMgr.instance.activityDic.Values.Single().refActivityId);
+            ActivityGroup activity = ActivityMgr.instance.activityDic[(int)EnumActivityType.Resource];
+            Assert.Equal(StandInShop.ACTIVITY_ID, activity.refActivityId);
+            // the blank view's rows share one button: an activity is opened and clicked as its row's press does
+            void open(ActivityGroup _activity)
+            {
+                if (_activity.activityType == EnumActivityType.FestivalShop)
+                    GUIWndActivityShop.instance.OpenWnd(_activity);
+                else if (_activity.activityType == EnumActivityType.Altar)
+                    GUIWndActivityAltar.instance.OpenWnd(_activity);
+                else
+                    GUIWndActivityGeneralCycle.instance.OpenWnd(_activity);
+                WCGGSClientListener.instance.sendMesByLog(GCWriter_028_006_ActicityClick.make_028_006_ActicityClick(_activity.refActivityId));
+            }
+            open(activity);
+            _m_start.tickUntil(() => GUIWndActivityGeneralCycle.instance.isShow && activity.isClicked
+                && ActivityMgr.instance.activityCycleDic.ContainsKey(StandInShop.ACTIVITY_REF_ID));
+            Assert.Equal(StandInShop.ACTIVITY_SCORE, ActivityMgr.instance.activityCycleDic[StandInShop.ACTIVITY_REF_ID].score);
+            GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnRank);
+            _m_start.tickUntil(() => GUIWndActivityRanking.instance.isShow && _answers("GC2GS_028_008_ActicityRankRes") == 1);
+            lock (_m_start.log)
+                Assert.Contains(_m_start.log, l => l.Contains("S -> C: GC2GS_028_008_ActicityRankRes ") && l.Contains(CharacterMgr.instance.PlayerName));
+            GUIWndActivityRanking.instance.hideWnd();
+            GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
+
+            int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            open(ActivityMgr.instance.activityDic[(int)EnumActivityType.FestivalShop]);
+            _m_start.tickUntil(() => GUIWndActivityShop.instance.isShow);
+            GameStart.press(GUIWndActivityShop.instance.wnd.GetComponentsInChildren<GUIMonoActivityShopItem>(true).First().btnBuy);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ActivityMgr.instance.shopBuyTimesList[0] == 1
+                && ItemMgr.instance.GetItemCount(StandInShop.FESTIVAL_COIN) == StandInShop.FESTIVAL_COINS - StandInShop.FESTIVAL_PRICE);
+            Assert.Equal(held + StandInShop.FESTIVAL_GOODS_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            GUIWndActivityShop.instance.hideWnd();
+
+            open(ActivityMgr.instance.activityDic[(int)EnumActivityType.CityOccupy]);
+            _m_start.tickUntil(() => GUIWndActivityGeneralCycle.instance.isShow && ActivityMgr.instance.activityCycleDic.ContainsKey(StandInShop.CITY_OCCUPY_REF_ID));
+            GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnRank);
+            _m_start.tickUntil(() => GUIWndActivityGuildRanking.instance.isShow && _answers("GC2GS_028_024_ActicityGuildRankRes") == 1);
+            lock (_m_start.log)
+                Assert.Contains(_m_start.log, l => l.Contains("S -> C: GC2GS_028_024_ActicityGuildRankRes ") && l.Contains(StandInSocial.FREE_GUILD_NAME));
+            GUIWndActivityGuildRanking.instance.hideWnd();
+            GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
+
+            int cards = ItemMgr.instance.GetItemCount(StandInHeroes.ALTAR_CARDS[0]);
+            open(ActivityMgr.instance.activityDic[(int)EnumActivityType.Altar]);
+            _m_start.tickUntil(() => GUIWndActivityAltar.instance.isShow);
+            GameStart.press(GUIWndActivityAltar.instance.wnd.btnOnceDraw);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.ALTAR_CARDS[0]) == cards + 1
+                && ActivityMgr.instance.activityAltarScore == StandInShop.ALTAR_STAGE_POINT + StandInShop.ALTAR_DRAW_POINTS);
+            _m_start.tickUntil(() => DrawCardMgr.instance.canContinueClick, 20);
+            held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            GameStart.press(GUIWndActivityAltar.instance.wnd.btnReward);
+            _m_start.tickUntil(() => GUIWndActivityAltarReward.instance.isShow && GUIWndActivityAltarReward.instance.wnd.btnFetch.activeSelf);
+            GameStart.press(GUIWndActivityAltarReward.instance.wnd.btnFetch);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ActivityMgr.instance.activityAltarStateList[0] == 2);
+            Assert.Equal(held + StandInShop.ALTAR_STAGE_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            GUIWndActivityAltarReward.instance.hideWnd();
+            GUIWndActivityAltar.instance.hideWnd();
             GameStart.press(GUIWndActivity.instance.wnd.btnClose);
+
+            held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            GameStart.press(GUIWndMain.instance.wnd.onlineRewardBtn);
+            _m_start.tickUntil(() => GUIWndOnlineGift.instance.isShow);
+            GameStart.press(GUIWndOnlineGift.instance.wnd.btnReach);
+            _m_start.tickUntil(() => RechargeGiftMgr.instance.GetOnlineRewardState() == 1 && GUIWndItemReceive.instance.isShow);
+            Assert.Equal(held + StandInShop.ONLINE_REWARD_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("[Exception]"));
         }
 
         // The spy lists (31/1 at the login): no spy out and none on the lord.
@@ -188,10 +400,12 @@ namespace Game.Tests
         }
     
         // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the hero
-        // joins team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges) a fight lists the
-        // opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage), whose quit
+        // joins team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) a fight
+        // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage), whose quit
         // reopens the bronze arena; with the battle skipped (26/3) the next fight is won at once and uses the last
-        // challenge: a further fight is refused (Arena1NoChallenges), no list asked.
+        // challenge, and its reward is in the bag; its details show the fight's outline (26/10). The reset refills the
+        // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
+        // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2).
         [Fact]
         public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
@@ -217,17 +431,47 @@ namespace Game.Tests
             GameStart.press(GUIWndBattlePause.instance.wnd.btnQuit);
             _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is WCGGStageMain && GUIWndArenaBronze.instance.isShow, 30);
 
+            int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             _fight(true);
             _m_start.tickUntil(() => GUIWndArenaSettlement.instance.isShow);
             Assert.True(ArenaMgr.instance.IsWin);
+            Assert.Equal(held + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             Assert.Equal(0, ArenaMgr.instance.RemainChallenge);
 
-            int asked = _m_start.sent("GC2GS_026_001_GetOpponentList").Count;
-            GameStart.press(GUIWndArenaBronze.instance.wnd.fightBtn);
-            _m_start.ticks(10);
-            Assert.Equal(asked, _m_start.sent("GC2GS_026_001_GetOpponentList").Count);
-            Assert.False(GUIWndArenaChoice.instance.isShow);
+            int windows = _m_start.log.Count;
+            GameStart.press(GUIWndArenaSettlement.instance.wnd.detailsBtn);
+            _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow);
+            Assert.Equal(StandInStartingCity.HERO_REF_ID, ArenaMgr.instance.MailDataRecordInfo.EnemyTeamData.HeroList.Single().HeroId);
+            GUIWndArenaDetails.instance.hideWnd();
             GUIWndArenaSettlement.instance.hideWnd();
+
+            GUIMonoArenaBronze bronze = GUIWndArenaBronze.instance.wnd;
+            Assert.True(bronze.reSetNumBtn.activeSelf);
+            GameStart.press(bronze.reSetNumBtn);
+            GameStart.press(bronze.resetUseBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => ArenaMgr.instance.RemainChallenge == StandInShop.ARENA_CHALLENGES && bronze.fightBtn.activeSelf);
+            int resets = _m_start.sent("GC2GS_026_006_ResetChallengeTimes").Count, from = _m_start.log.Count;
+            GameStart.press(bronze.resetUseBtn);
+            _m_start.ticks(10);
+            Assert.True(_m_start.tipShown("Arena1NoChallenges", from));
+            Assert.Equal(resets, _m_start.sent("GC2GS_026_006_ResetChallengeTimes").Count);
+
+            GameStart.press(bronze.getRewardBtn);
+            _m_start.tickUntil(() => CurrencyMgr.instance.Medal == StandInShop.ARENA_MEDALS && ArenaMgr.instance.Reward == 0 && bronze.getRewardBtnGray.activeSelf);
+
+            GameStart.press(bronze.recordBtn);
+            _m_start.tickUntil(() => GUIWndArenaRecord.instance.isShow && ArenaMgr.instance.RecordList.Count == 2);
+            // the record rows are a blank list: a row's player button asks this
+            WCGGSClientListener.instance.sendMesByLog(Writer_026_Arena.make_002_QueryDefineTeam(ArenaMgr.instance.RecordList[0].getEUid()));
+            _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow);
+            Assert.Equal(StandInShop.ARENA_OPPONENT, ArenaMgr.instance.DefineTeamInfo.getName());
+            Assert.Equal(StandInStartingCity.HERO_REF_ID, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Single().getHeroId());
+            GUIWndArenaDefense.instance.hideWnd();
+            GUIWndArenaRecord.instance.hideWnd();
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(windows), l => l.Contains("[Exception]") || l.Contains("unreadable package"));
             GameStart.press(GUIWndArenaBronze.instance.wnd.closeBtn);
             _m_start.mainSceneInitedAgain();
         }
