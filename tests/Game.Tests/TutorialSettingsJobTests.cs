@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -115,17 +116,21 @@ namespace Game.Tests
         public LanguageJobTests(GameStart _start) { _m_start = _start; }
 
         // The settings' language (GameStart.changeLanguage): the game logs in again, reading that language's table, with no
-        // exception; the portrait chosen before (13/5) is the lord's after it.
+        // exception; the portrait chosen before (13/5) is the lord's after it, and so is the tutorial's progress: the first
+        // step marked done as its effect marks it (TUTORIAL_DONE), saved with 1/9, is read back from 1/11.
         [Fact]
         public void ChangingTheLanguageLogsInAgain()
         {
             MailLordItemJobTests.choosePortrait(_m_start, StandInMail.SECOND_ICON_ID);
+            SlgMsgSend.SendMsg(SlgMsgType.SET_TUTORIAL_DONE, new SlgMsgListLong(new List<long> { 1 }));
+            _m_start.tickUntil(() => _m_start.sent("GC2GS_001_009_SetGuideInfo").Count > 0);
             int from = _m_start.log.Count;
             _m_start.changeLanguage();
             Assert.False(_m_start.thrownSince(from));
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("no such table"));
             Assert.Equal(StandInMail.SECOND_ICON_ID, CharacterMgr.instance.HeadId);
+            Assert.True(TutorialMgr.instance.GetTutorialInfo(1));
         }
     }
 }
