@@ -59,8 +59,8 @@ namespace GarvaFen
         /// The parts a prefab would hold: each serialized field of the view left empty gets a blank child
         /// (an object, or one holding the component the field names; a game behaviour waits inactive),
         /// an empty array or list, or a new [Serializable] game class; a blank game behaviour or class gets
-        /// its parts the same way, _depth levels down. An engine control gets the rects and graphics it holds
-        /// (an InputField's text).
+        /// its parts the same way, _depth levels down, and so do the rows of a list a placeholder gives. An
+        /// engine control gets the rects and graphics it holds (an InputField's text).
         /// </summary>
         private static void _fillBlankParts(object _view, Transform _root, int _depth, bool _engine = false)
         {
@@ -70,7 +70,14 @@ namespace GarvaFen
             {
                 foreach (System.Reflection.FieldInfo f in t.GetFields(flags))
                 {
-                    if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsNotSerialized || f.IsInitOnly || null != f.GetValue(_view))
+                    if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsNotSerialized || f.IsInitOnly)
+                        continue;
+                    // the rows a placeholder lists (of a [Serializable] class, as a ranking's top three) get their parts as a plain field's
+                    if (f.GetValue(_view) is System.Collections.IList rows && _depth > 1)
+                        foreach (object row in rows)
+                            if (!(row is Object) && null != row && row.GetType().IsClass && row.GetType().IsDefined(typeof(System.SerializableAttribute), false))
+                                _fillBlankParts(row, _root, _depth - 1);
+                    if (null != f.GetValue(_view))
                         continue;
                     System.Type ft = f.FieldType;
                     bool game = null == ft.Namespace || !ft.Namespace.StartsWith("UnityEngine");
