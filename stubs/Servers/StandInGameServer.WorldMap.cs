@@ -147,15 +147,25 @@ namespace StandInServers
                 }
                 c.send(r);
             });
-            // a city's lord's prosperity and power: the other lord's own (the account keeps none of its castle's)
+            // a city's lord's prosperity and power: the other lord's own, or the lord's (his castle's kept prosperity, the 13/8 total)
             answer(13, 10, (c, req, account) =>
             {
                 GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperityRes r = (GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperityRes)replyTo(req);
-                if (req.read<GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperity>().getUid() == StandInWorldMap.OTHER_UID)
+                long uid = req.read<GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperity>().getUid();
+                if (uid == StandInWorldMap.OTHER_UID)
                 {
                     r.setProsperity(StandInWorldMap.OTHER_PROSPERITY);
                     r.setMaxProsperity(StandInWorldMap.OTHER_MAX_PROSPERITY);
                     r.setFightPower(StandInWorldMap.OTHER_POWER);
+                }
+                else if (uid == account.uid)
+                {
+                    GC2GS.p003_BldgOp.Extra.GC2GS_Castle_Feature castle = new GC2GS.p003_BldgOp.Extra.GC2GS_Castle_Feature();
+                    lock (account.buildings)
+                        castle.readPackage(account.buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).getFeatureData());
+                    r.setProsperity(castle.getProsperity());
+                    r.setMaxProsperity(castle.getMaxProsperity());
+                    r.setFightPower(account.power()[0]);
                 }
                 c.send(r);
             });

@@ -246,7 +246,8 @@ namespace Game.Tests
         // a world city's tile menu, with the tile's ground entry (the city's map object, its GrandMapCity key + 1000):
         // btnWorldCityView → 5/26 → GUIWndWorldGridInfo, the grid with all its NPC teams standing. The gold mine's tile
         // menu, with its ground entry: 5/55, which names the mine's place, so its info is dealt (GET_GOLD_INFO; its teams: none).
-        // Another lord's city's menu, with its ground entry (the lord's city object): 13/10, that lord's prosperity and power.
+        // Another lord's city's menu, with its ground entry (the lord's city object): 13/10, that lord's prosperity and power;
+        // the lord's own city's: his castle's.
         [Fact]
         public void AWorldCityAndAGoldMine()
         {
@@ -273,6 +274,11 @@ namespace Game.Tests
             _openTile(_g_otherCity);
             _m_start.tickUntil(() => GUIWndWorldMapSelect.instance.wnd.txtProsperity.text == StandInWorldMap.OTHER_PROSPERITY + "/" + StandInWorldMap.OTHER_MAX_PROSPERITY);
             Assert.Equal(StandInWorldMap.OTHER_POWER.ToString(), GUIWndWorldMapSelect.instance.wnd.txtPower.text);
+            // the lord's own city: his castle's prosperity (13/1) and his power
+            _groundEntry(CharacterMgr.instance.Pos, (int)EnumMapObjectElement.City);
+            _openTile(CharacterMgr.instance.Pos);
+            _m_start.tickUntil(() => GUIWndWorldMapSelect.instance.wnd.txtProsperity.text.EndsWith("/" + ProsperityModel.instance.MaxProsperity));
+            Assert.InRange(GUIWndWorldMapSelect.instance.wnd.sldProsperity.value, 0.01f, 1f);
             _noException(from);
             _backToCity();
         }
