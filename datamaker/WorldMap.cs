@@ -76,6 +76,13 @@ namespace DataMaker
                 cityType: EnumCityType.Town, spriteNameOffset: _resource(b), miniMapPrefabOffset: _resource(b), defaultLevel: 1)));
             // its level (GrandMapCityLevelInfo key: the type's by 100 and the level)
             _addRows(b => new[] { GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.City * 100 + 1, army: StandInWorldMap.WORLD_CITY_ARMY) });
+            // the awards a city's holder hands out: one tier, of the mail's gift
+            _addGeneral(b =>
+            {
+                VectorOffset awards = General.CreateCityRewardNumVector(b, new[] { StandInWorldMap.CITY_AWARDS });
+                VectorOffset rewards = General.CreateCityRewardIdVector(b, new[] { StandInMail.MAIL_ITEM_ID });
+                return g => { General.AddCityRewardNum(g, awards); General.AddCityRewardId(g, rewards); };
+            });
             int[][] cities = { new[] { StandInWorldMap.WORLD_CITY_ID }, new int[0], new int[0], new[] { StandInWorldMap.ROYAL_CITY_ID } };
             _addRows(b => System.Array.ConvertAll(new[] { 1, 2, 3, 4 }, area =>
             {

@@ -70,9 +70,17 @@ namespace GarvaFen
             {
                 foreach (System.Reflection.FieldInfo f in t.GetFields(flags))
                 {
-                    if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsNotSerialized || f.IsInitOnly || null != f.GetValue(_view))
+                    if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsNotSerialized || f.IsInitOnly)
                         continue;
                     System.Type ft = f.FieldType;
+                    // a placeholder's rows (a list of [Serializable] game classes) get their parts as such a class does
+                    System.Type row = ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null;
+                    if (_depth > 1 && null != row && row.IsClass && row.IsDefined(typeof(System.SerializableAttribute), false)
+                        && !typeof(Object).IsAssignableFrom(row) && null != row.GetConstructor(System.Type.EmptyTypes) && f.GetValue(_view) is System.Collections.IList rows)
+                        foreach (object item in rows)
+                            _fillBlankParts(item, _root, _depth - 1);
+                    if (null != f.GetValue(_view))
+                        continue;
                     bool game = null == ft.Namespace || !ft.Namespace.StartsWith("UnityEngine");
                     // an engine component of an abstract kind (a LayoutGroup) is blank as its first concrete kind
                     if (!game && ft.IsAbstract && typeof(Component).IsAssignableFrom(ft))

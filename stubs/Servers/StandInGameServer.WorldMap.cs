@@ -58,6 +58,8 @@ namespace StandInServers
         /// <summary> a gold mine (GrandMapResource GOLD_MINE_REF_ID, the map object GOLD_MINE_OBJECT_ID) near the lord's city </summary>
         public const int GOLD_MINE_REF_ID = 2, GOLD_MINE_OBJECT_ID = 3;
         public const int GOLD_MINE_X = 104, GOLD_MINE_Y = 104;
+        /// <summary> the awards the world city's holder hands out (General CityRewardNum: one tier of them) </summary>
+        public const int CITY_AWARDS = 2;
         /// <summary>
         /// the hegemony war's calendar (5/53): the phase of each area type 1-4 (CityHegemonyState: Shield 0, Opening 1,
         /// Scramble 2), each lasting HEGEMONY_PHASE_SEC from the day's start; an area opening holds its gift
@@ -84,6 +86,9 @@ namespace StandInServers
         public readonly List<SpyInfo> spies = new List<SpyInfo>();
         /// <summary> the hegemony areas whose opening gift was taken (5/54) </summary>
         public readonly HashSet<int> hegemonyGiftsTaken = new HashSet<int>();
+        /// <summary> the world city's awards given (5/43), and the visits the lord sent there (5/46) </summary>
+        public readonly List<GC2GS_WorldCityAward> cityAwards = new List<GC2GS_WorldCityAward>();
+        public int cityVisits;
 
         partial void _startWorldMap()
         {
@@ -168,6 +173,79 @@ namespace StandInServers
                     r.setFightPower(account.power()[0]);
                 }
                 c.send(r);
+            });
+            // the world cities held: the world city, by its holder
+            answer(5, 39, (c, req, account) =>
+            {
+                GC2GS_005_039_GetCityInfoListRes r = (GC2GS_005_039_GetCityInfoListRes)replyTo(req);
+                GC2GS_WorldCityBriefInfo city = new GC2GS_WorldCityBriefInfo();
+                city.setCityId(StandInWorldMap.WORLD_CITY_ID);
+                city.setLevel(1);
+                GC2GS_GuildBase holder = _cityHolder(account);
+                city.setGuildId(holder.getGuildId());
+                city.setGuildCode(holder.getGuildCode());
+                city.setGuildName(holder.getGuildName());
+                city.setFlagInfo(holder.getFlagInfo());
+                r.getCityList().Add(city);
+                c.send(r);
+            });
+            // the world city's awards given (kept), listed again by the next 5/42
+            answer(5, 42, (c, req, account) =>
+            {
+                GC2GS_005_042_WorldCityAwardInfoRes r = (GC2GS_005_042_WorldCityAwardInfoRes)replyTo(req);
+                r.getInfoList().AddRange(account.cityAwards);
+                c.send(r);
+            });
+            // an award of the asked tier to each member asked (the lord's guild's members in the account)
+            answer(5, 43, (c, req, account) =>
+            {
+                GC2GS_005_043_WorldCityGiveAward q = req.read<GC2GS_005_043_WorldCityGiveAward>();
+                GC2GS_005_043_WorldCityGiveAwardRes r = (GC2GS_005_043_WorldCityGiveAwardRes)replyTo(req);
+                foreach (long uid in q.getToUid())
+                {
+                    GC2GS_WorldCityAward award = new GC2GS_WorldCityAward();
+                    award.setAwardIndex(q.getAwardIndex());
+                    award.setUid(uid);
+                    award.setPlayerName(uid == account.uid ? account.name
+                        : account.ofGuild(account.guildMembers).Find(m => m.getMember().getUid() == uid).getMember().getName());
+                    award.setGuildCode(account.guild.getGuildCode());
+                    account.cityAwards.Add(award);
+                    r.getInfoList().Add(award);
+                }
+                c.send(r);
+            });
+            // the lord's visits to the world city: those sent, and his teams on their way there or visiting
+            answer(5, 44, (c, req, account) =>
+            {
+                GC2GS_005_044_GetCityVisitInfoRes r = (GC2GS_005_044_GetCityVisitInfoRes)replyTo(req);
+                r.setSelfGuildVisit(account.cityVisits);
+                r.setMaxVisitSec(StandInWorldMap.MARCH_STAGE_MS * 3 / 1000);
+                r.setMyVisitCount(account.cityVisits);
+                r.setMyCurVisitTeamCount(_visits(account).Count);
+                c.send(r);
+            });
+            answer(5, 45, (c, req, account) =>
+            {
+                GC2GS_005_045_GetCityVisitListRes r = (GC2GS_005_045_GetCityVisitListRes)replyTo(req);
+                foreach (GC2GS_WorldCityMarchInfo m in _visits(account))
+                {
+                    GC2GS_WorldCityVisitTeamInfo team = new GC2GS_WorldCityVisitTeamInfo();
+                    team.setTeamId(m.getTeamId());
+                    int had = m.getStageType() == 3 ? _now() - m.getStageStartTm() : 0;
+                    team.setHadVisitSec(had);
+                    team.setCurProgress(had * 100 * 1000 / (StandInWorldMap.MARCH_STAGE_MS * 3));
+                    team.setExpectProgress(100);
+                    r.getVisitTeams().Add(team);
+                }
+                c.send(r);
+            });
+            // a visit: the team marches to the world city, visits (5/12 Visiting 3) and comes home
+            answer(5, 46, (c, req, account) =>
+            {
+                GC2GS_005_046_MarchCityVisit q = req.read<GC2GS_005_046_MarchCityVisit>();
+                account.cityVisits++;
+                c.send(replyTo(req));
+                _march(c, account, q.getTeamId(), StandInWorldMap.WORLD_CITY_X, StandInWorldMap.WORLD_CITY_Y, 7);
             });
             // the gold mine's info: its place, what it holds, the lord's teams gathering there (none march to it: the
             // expedition finds its target on the map's ground)
@@ -401,8 +479,9 @@ namespace StandInServers
             GC2GS_WorldCityInfo city = new GC2GS_WorldCityInfo();
             city.setCityId(StandInWorldMap.WORLD_CITY_ID);
             city.setLevel(1);
-            city.setGuildCode(string.Empty);
-            city.setGuildName(string.Empty);
+            city.setOwnGuildId(_cityHolder(_account).getGuildId());
+            city.setGuildCode(_cityHolder(_account).getGuildCode());
+            city.setGuildName(_cityHolder(_account).getGuildName());
             r.getCityList().Add(city);
             lock (_account.marches)
                 r.getMarchList().AddRange(_account.marches);
@@ -433,6 +512,19 @@ namespace StandInServers
         private static GC2GS_100_028_TimerInfoNoticeRes _shieldTimer(StandInAccount _account)
         {
             return _timer((int)SLGGame.TimerTypeEnum.Item_Buff, (int)SLGGame.RefData.EnumPassiveEffectType.Protection, (int)(_account.shieldEnd - _now()));
+        }
+
+        /// <summary> the world city's holder: the lord's guild while he is in one, else the listed guild that takes applications </summary>
+        private static GC2GS_GuildBase _cityHolder(StandInAccount _account)
+        {
+            return _account.guild ?? _account.listedGuilds[1];
+        }
+
+        /// <summary> the lord's visits under way: his marches to the world city </summary>
+        private static List<GC2GS_WorldCityMarchInfo> _visits(StandInAccount _account)
+        {
+            lock (_account.marches)
+                return _account.marches.FindAll(m => m.getMarchType() == 7);
         }
 
         /// <summary> the gold mine as the map's lists and its info name it: its id, row, place and what it holds (what the account gathered there is gathered from the farmland's store) </summary>
@@ -494,8 +586,8 @@ namespace StandInServers
 
         /// <summary>
         /// A team marches from the city to (_x, _y): 5/15 at once, then at the end of its leg out
-        /// (its length over its speed) 5/12 Collection 2 (a gathering, for three stages' time) or
-        /// Fighting 9 (with 5/16, a won fight), then 5/12 BackCity 4 and, at the end of the leg home,
+        /// (its length over its speed) 5/12 Collection 2 (a gathering, for three stages' time), Visiting 3
+        /// (a visit, as long) or Fighting 9 (with 5/16, a won fight), then 5/12 BackCity 4 and, at the end of the leg home,
         /// ArrivedHome 8; a step is skipped when the march has changed stage in between (a recall, a
         /// leg sped up and ended sooner).
         /// </summary>
@@ -530,12 +622,12 @@ namespace StandInServers
                 _stage(_c, _account, _m, 4, 8, _m.getFightResult());
                 return;
             }
-            int arrived = _m.getMarchType() == 1 ? 2 : 9;
+            int arrived = _m.getMarchType() == 1 ? 2 : _m.getMarchType() == 7 ? 3 : 9;
             if (!_stage(_c, _account, _m, 1, arrived, 0))
                 return;
-            if (arrived == 2)
+            if (arrived != 9)
             {
-                later(StandInWorldMap.MARCH_STAGE_MS * 3, () => _stage(_c, _account, _m, 2, 4, 0));
+                later(StandInWorldMap.MARCH_STAGE_MS * 3, () => _stage(_c, _account, _m, arrived, 4, 0));
                 return;
             }
             GC2GS_005_016_NoticeMarchFightResult f = new GC2GS_005_016_NoticeMarchFightResult();

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using SLGGame;
+using SLG.Guild;
 using SLGGame.RefData;
 using StandInServers;
 using UnityEngine;
@@ -281,6 +282,83 @@ namespace Game.Tests
             Assert.InRange(GUIWndWorldMapSelect.instance.wnd.sldProsperity.value, 0.01f, 1f);
             _noException(from);
             _backToCity();
+        }
+
+        // the world city, held by the lord's guild (10/1 as the guild window's create sends it, if he presides none; the holder
+        // on the next 5/39, main btnMiniMap's): its menu's btnWorldCityAward → 5/42 → GUIWndBestow (a placeholder Win_Bestow with
+        // its tier's row); the row's btnArrange → 10/10, the lord picked, btnArrange → 5/43: he is awarded, and listed so by the
+        // next 5/42. The menu's visitBtn → GuiWndVisitCity (5/44); its visitBtn → 5/30 → GuiWndVisitTeamArrange, whose visitBtn
+        // → 5/46: team 0 marches to the city; the visit window again counts it (5/44) and its checkBtn lists it (5/45); it
+        // visits and comes home.
+        [Fact]
+        public void AWorldCitysAwardAndVisit()
+        {
+            if (!Singleton<GuildMgr>.instance.IsPresident())
+                Singleton<GuildMgr>.instance.Send_GCWriter_010_001_GuildCreate("Tester Guild", "TST", "0:0;0:0;0:0", "GuildLanguage_0", string.Empty, 0);
+            _m_start.tickUntil(() => Singleton<GuildMgr>.instance.IsPresident());
+            _enterMap();
+            GameStart.press(GUIWndMain.instance.wnd.btnMiniMap);
+            _m_start.tickUntil(() => _worldCity().ownGuildId == CharacterMgr.instance.GuildId);
+            GameStart.press(GUIWndMiniMap.instance.wnd.btnClose);
+            int from = _m_start.log.Count;
+            _openWorldCity();
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnWorldCityAward);
+            _m_start.tickUntil(() => GUIWndBestow.instance.isShow);
+            GameStart.press(GUIWndBestow.instance.wnd.itemList[0].btnArrange);
+            GUIMonoBestow bestow = GUIWndBestow.instance.wnd;
+            System.Func<GUIMonoBestowItem> lord = () => bestow.monoBestowGrid.gridAreaUIObj.GetComponentsInChildren<GUIMonoBestowItem>(true)
+                .FirstOrDefault(i => i.txtName.text == CharacterMgr.instance.PlayerName);
+            _m_start.tickUntil(() => bestow.goPlayer.activeSelf && null != lord());
+            GameStart.press(lord().btnSelect);
+            GameStart.press(bestow.btnArrange);
+            _m_start.tickUntil(() => _awarded().Contains(CharacterMgr.instance.PlayerId));
+            GUIWndBestow.instance.hideWnd();
+            _openWorldCity();
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnWorldCityAward);
+            _m_start.tickUntil(() => GUIWndBestow.instance.isShow);
+            Assert.Contains(CharacterMgr.instance.PlayerId, _awarded());
+            Assert.Equal(StandInWorldMap.CITY_AWARDS - 1, WorldMapCityMgr.instance.awardList[StandInWorldMap.WORLD_CITY_ID][0].remainTimes);
+            GUIWndBestow.instance.hideWnd();
+
+            _openWorldCity();
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.visitBtn);
+            _m_start.tickUntil(() => GuiWndVisitCity.instance.isShow);
+            GameStart.press(GuiWndVisitCity.instance.wnd.visitBtn);
+            _m_start.tickUntil(() => GuiWndVisitTeamArrange.instance.isShow);
+            GameStart.press(GuiWndVisitTeamArrange.instance.wnd.visitBtn);
+            _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
+            GuiWndVisitTeamArrange.instance.hideWnd();
+            GuiWndVisitCity.instance.hideWnd();
+            _openWorldCity();
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.visitBtn);
+            _m_start.tickUntil(() => GuiWndVisitCity.instance.wnd.teamNumTxt.text == "1");
+            GameStart.press(GuiWndVisitCity.instance.wnd.checkBtn);
+            _m_start.tickUntil(() => GuiWndVisitTeam.instance.isShow);
+            _m_start.tickUntil(() => _team() == MarchingStatus.Visiting, 20);
+            _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
+            _noException(from);
+            GuiWndVisitTeam.instance.hideWnd();
+            GuiWndVisitCity.instance.hideWnd();
+            _backToCity();
+        }
+
+        private static WorldCityInfo _worldCity()
+        {
+            return WorldMapCityMgr.instance.WorldCityDic[StandInWorldMap.WORLD_CITY_ID];
+        }
+
+        /// <summary> the lords awarded the world city's first tier, as the client keeps them </summary>
+        private static System.Collections.Generic.List<long> _awarded()
+        {
+            return WorldMapCityMgr.instance.awardList[StandInWorldMap.WORLD_CITY_ID][0].arrangeList;
+        }
+
+        /// <summary> the world city's tile menu, with the tile's ground entry (the city's map object, its GrandMapCity key + 1000) </summary>
+        private void _openWorldCity()
+        {
+            Vector2 city = new Vector2(StandInWorldMap.WORLD_CITY_X, StandInWorldMap.WORLD_CITY_Y);
+            _groundEntry(city, StandInWorldMap.WORLD_CITY_ID + 1000);
+            _openTile(city, WorldMapMenuResType.WorldCity);
         }
 
         // main btnCapital: 5/39 and 5/53, the capital war window (a placeholder Win_CityContentionWar with its four area tabs)
