@@ -1,8 +1,8 @@
 // Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, the lord's
 // level 2 in PlayerExp) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
-// task (PubTaskDoc), the forge building and its artifact (BuildingInfo, Item, EquipInfo, ArtifactUpDoc), the altar (BuildingInfo,
-// AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes' exp (Item) and the recycle building (BuildingInfo),
-// the head piece's upgrades (EquipUp).
+// task (PubTaskDoc), the forge building, its artifact and materials (BuildingInfo, Item, EquipInfo, ArtifactUpDoc,
+// TreasureStuffDoc), the altar (BuildingInfo, AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes'
+// exp (Item) and the recycle building (BuildingInfo), the head piece's upgrades (EquipUp).
 
 namespace DataMaker
 {
@@ -44,9 +44,21 @@ namespace DataMaker
                     ups[i] = EquipUp.CreateEquipUp(b, id: i + 1, quality: EnumQuality.white, level: i + 1, costGold: StandInHeroes.EQUIP_UP_GOLD * (i + 1));
                 return ups;
             });
-            _addRows(b => new[] { ArtifactUpDoc.CreateArtifactUpDoc(b, id: StandInHeroes.ARTIFACT_ID, quality: EnumQuality.red, costGold: 10,
-                costTime: StandInHeroes.FORGE_SEC), ArtifactUpDoc.CreateArtifactUpDoc(b, id: StandInHeroes.ARTIFACT_NEXT_ID, quality: EnumQuality.red,
-                costGold: 10, costTime: StandInHeroes.FORGE_SEC) });
+            // the artifact's forging asks one of the forge's first material, which its slot shows; the materials' merge and split
+            _addRows(b =>
+            {
+                ArtifactUpDoc.StartCostStuffVector(b, 1);
+                StructCostMaterialList.CreateStructCostMaterialList(b, StandInMail.MATERIAL_ID, 1);
+                VectorOffset stuff = b.EndVector();
+                return new[] { ArtifactUpDoc.CreateArtifactUpDoc(b, id: StandInHeroes.ARTIFACT_ID, quality: EnumQuality.red, costGold: 10,
+                costStuffOffset: stuff, costTime: StandInHeroes.FORGE_SEC), ArtifactUpDoc.CreateArtifactUpDoc(b, id: StandInHeroes.ARTIFACT_NEXT_ID, quality: EnumQuality.red,
+                costGold: 10, costTime: StandInHeroes.FORGE_SEC) };
+            });
+            _addRows(b => new[] { _item(b, StandInMail.MATERIAL_ID, EnumItemType.ArtifactChip, "Horn Shard"),
+                _item(b, StandInMail.MATERIAL_NEXT_ID, EnumItemType.ArtifactChip, "Horn Core") });
+            _addRows(b => new[] { TreasureStuffDoc.CreateTreasureStuffDoc(b, id: StandInMail.MATERIAL_ID, synthesisNum: StandInMail.MATERIALS_A_MERGE,
+                synthesis: StandInMail.MATERIAL_NEXT_ID), TreasureStuffDoc.CreateTreasureStuffDoc(b, id: StandInMail.MATERIAL_NEXT_ID,
+                synthesisNum: StandInMail.MATERIALS_A_MERGE, reduction: StandInMail.MATERIAL_ID) });
             _write(_dir, "EquipInfo.bytes", _equipInfo());
             _addGeneral(b =>
             {

@@ -11,6 +11,7 @@
 // prosperity (13/1, 100/20), a locked area (13/11, 100/34), a fire put out (13/12, 100/49); war tokens (7/7, 100/15); the
 // daily login (7/8, pushed after 1/2); the server (1/13).
 // Equipment pieces merged (6/3) leave the bag and make the equipment (100/2); an item sold (6/5) leaves it for its gold.
+// The forge's material merged (6/3) leaves the bag for the next one; that one split (6/4) for its parts.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -59,6 +60,10 @@ namespace StandInServers
         /// <summary> the bag's equipment pieces (Item 16005, EquipChip row: CHIPS_A_PIECE make the heroes' equipment
         /// StandInHeroes.EQUIP_ID), and what an item of this part sells for in gold (Item.Price) </summary>
         public const int CHIP_ITEM_ID = 16005, CHIPS = 3, CHIPS_A_PIECE = 2, ITEM_PRICE = 10;
+        /// <summary> the forge's materials (Item 16006 and 16007, their TreasureStuffDoc rows): MATERIALS_A_MERGE of the first
+        /// merge into one of the second, which splits back into as many; the bag holds MATERIALS of the first, and the
+        /// artifact's forging (its ArtifactUpDoc row) asks one </summary>
+        public const int MATERIAL_ID = 16006, MATERIAL_NEXT_ID = 16007, MATERIALS = 6, MATERIALS_A_MERGE = 3;
     }
 
     /// <summary> the lord's power and the other lords he meets (the Social part's 900001, the world map's 999) </summary>
@@ -170,6 +175,7 @@ namespace StandInServers
             items.Add(item(StandInMail.SPEED_UP_ITEM_ID, StandInMail.SPEED_UP_ITEMS));
             items.Add(item(StandInMail.BAG_ITEM_ID, StandInMail.BAG_ITEMS));
             items.Add(item(StandInMail.CHIP_ITEM_ID, StandInMail.CHIPS));
+            items.Add(item(StandInMail.MATERIAL_ID, StandInMail.MATERIALS));
             GC2GS_MailInfo gift = _mail(MailMainTypeSystem, StandInMail.GIFT_MAIL);
             gift.getInfos().Add(item(StandInMail.MAIL_ITEM_ID, StandInMail.MAIL_ITEMS));
             mails.Add(gift);
@@ -520,6 +526,14 @@ namespace StandInServers
             answer(6, 3, (c, req, account) =>
             {
                 GC2GS_006_003_ItemSynthesis merge = req.read<GC2GS_006_003_ItemSynthesis>();
+                if (merge.getItemId() == StandInMail.MATERIAL_ID)
+                {
+                    GC2GS_006_003_ItemSynthesisRes next = (GC2GS_006_003_ItemSynthesisRes)replyTo(req);
+                    next.getItem().AddRange(_spend(c, account, StandInMail.MATERIAL_ID, StandInMail.MATERIALS_A_MERGE * merge.getQuanity(),
+                        new[] { StandInAccount.item(StandInMail.MATERIAL_NEXT_ID, merge.getQuanity()) }));
+                    c.send(next);
+                    return;
+                }
                 _spend(c, account, merge.getItemId(), StandInMail.CHIPS_A_PIECE * merge.getQuanity(), new GC2GS_ItemInfo[0]);
                 GC2GS_100_002_GainNewItemNotice made = new GC2GS_100_002_GainNewItemNotice();
                 for (int i = 0; i < merge.getQuanity(); i++)
@@ -542,6 +556,16 @@ namespace StandInServers
                 GC2GS_006_005_ItemSell sale = req.read<GC2GS_006_005_ItemSell>();
                 GC2GS_006_005_ItemSellRes r = (GC2GS_006_005_ItemSellRes)replyTo(req);
                 r.setItem(_spend(c, account, sale.getItemId(), sale.getQuanity(), new[] { StandInAccount.item(StandInCity.GOLD_ITEM, StandInMail.ITEM_PRICE * sale.getQuanity()) })[0]);
+                c.send(r);
+            });
+            // a split of the forge's higher material (6/4): the split ones leave the bag, their parts (MATERIALS_A_MERGE
+            // each of the lower one) are given and answered
+            answer(6, 4, (c, req, account) =>
+            {
+                GC2GS_006_004_ItemReduction split = req.read<GC2GS_006_004_ItemReduction>();
+                GC2GS_006_004_ItemReductionRes r = (GC2GS_006_004_ItemReductionRes)replyTo(req);
+                r.setItem(_spend(c, account, split.getItemId(), split.getQuanity(), new[] { StandInAccount.item(StandInMail.MATERIAL_ID,
+                    StandInMail.MATERIALS_A_MERGE * split.getQuanity()) })[0]);
                 c.send(r);
             });
             // the used items leave the bag; what they hold is given and listed in the answer

@@ -829,6 +829,31 @@ namespace Game.Tests
             _closeForge(forge);
         }
 
+        // The forge's materials: the forge window's material slot (the artifact's forging asks one) opens the material window
+        // on its chain (the material and the next); its merge (6/3) makes one of the next of three (100/6, 100/2), and on
+        // its split tab the split (6/4) turns that one back into three. The bag shows each, and the rewards window.
+        [Fact]
+        public void ForgeMaterialMergedAndSplit()
+        {
+            GUIWndBuildingTreasureForge forge = _openForge();
+            int from = _m_start.log.Count, held = ItemMgr.instance.GetItemCount(StandInMail.MATERIAL_ID);
+            GameStart.press(forge.wnd.monoMaterialItemList[0].btnSelect);
+            GUIWndMaterialSynthesis materials = GUIWndMaterialSynthesis.instance;
+            _m_start.tickUntil(() => materials.isShow);
+            foreach (UnityEngine.GameObject press in new[] { materials.wnd.btnSynthesis, materials.wnd.btnDecompose })
+            {
+                materials.wnd.togDecompose.isOn = press == materials.wnd.btnDecompose;
+                GameStart.press(press);
+                int merged = press == materials.wnd.btnSynthesis ? 1 : 0;
+                _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.MATERIAL_NEXT_ID) == merged
+                    && ItemMgr.instance.GetItemCount(StandInMail.MATERIAL_ID) == held - merged * StandInMail.MATERIALS_A_MERGE);
+                GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            }
+            Assert.False(_m_start.thrownSince(from));
+            GameStart.press(materials.wnd.btnClose);
+            _closeForge(forge);
+        }
+
         // The altar draw: the altar window opened from the altar building's menu; its window has no draw button, so
         // the first draw is the call the tree makes (DrawCardMgr.Send_027_002_AltarHero): 27/2 answers the altar's
         // card, the altar's effect plays and the result window shows it, the card in the bag (100/2); the result
