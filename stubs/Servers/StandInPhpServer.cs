@@ -2,7 +2,7 @@
 // version's config txt (GET /<major>_<minor>_<revision>_<build>_android.txt, the JSON keys that
 // WCGPHPConfigMgr reads, pointing the client at the login server stand-in), and the POST
 // /Source/index/type/<n> services the start asks: 906 platform maintenance (no), 501 notices before
-// the game (one, whose time is over: StandInNotice), 403 store goods (the hero month card: StandInPay), 103 game function
+// the game (one, whose time is over: StandInNotice), 403 store goods (the hero and the king month card: StandInPay), 103 game function
 // switches (none), 702 guest bind state (bound to nothing); the version set of the
 // resources to download (GET /res/.../version.json: none); and the guest sign-in
 // (POST /Login/UidRegDm: the device's UID of the form's login_data gets a stable account id and a
@@ -25,8 +25,8 @@ namespace StandInServers
     public static class StandInPay
     {
         public const string ORDER = "/Recharge/order", VERIFY = "/Recharge/verify";
-        /// <summary> the store's id of the hero month card's goods (the game's goods id is the card's) </summary>
-        public const string HERO_MONTH_CARD_SKU = "month.card.hero";
+        /// <summary> the store's ids of the hero and the king month card's goods (the game's goods id is the card's) </summary>
+        public const string HERO_MONTH_CARD_SKU = "month.card.hero", KING_MONTH_CARD_SKU = "month.card.king";
     }
 
     public sealed class StandInPhpServer
@@ -175,22 +175,25 @@ namespace StandInServers
             return res.ToJson();
         }
 
-        /// <summary> 403: the store's goods, the hero month card </summary>
+        /// <summary> 403: the store's goods, the hero and the king month card </summary>
         public string goods()
         {
-            string id = StandInShop.HERO_MONTH_CARD.ToString();
-            JsonData app = new JsonData();
-            app["AppGoodID"] = StandInPay.HERO_MONTH_CARD_SKU;
-            app["GameGoodID"] = id;
-            app["RechargePrice"] = "0.99";
-            JsonData game = new JsonData();
-            game["GameGoodID"] = id;
-            game["showPrice"] = "0.99";
-            game["gemCount"] = "300";
             JsonData list = new JsonData();
-            list.Add(app);
             JsonData games = new JsonData();
-            games[id] = game;
+            foreach (int card in new[] { StandInShop.HERO_MONTH_CARD, StandInShop.KING_MONTH_CARD })
+            {
+                string id = card.ToString();
+                JsonData app = new JsonData();
+                app["AppGoodID"] = card == StandInShop.HERO_MONTH_CARD ? StandInPay.HERO_MONTH_CARD_SKU : StandInPay.KING_MONTH_CARD_SKU;
+                app["GameGoodID"] = id;
+                app["RechargePrice"] = "0.99";
+                JsonData game = new JsonData();
+                game["GameGoodID"] = id;
+                game["showPrice"] = "0.99";
+                game["gemCount"] = "300";
+                list.Add(app);
+                games[id] = game;
+            }
             JsonData res = new JsonData();
             res.Add(list);
             res.Add(games);

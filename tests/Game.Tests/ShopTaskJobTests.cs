@@ -102,7 +102,8 @@ namespace Game.Tests
         // pay manager (an order of the pay server, then the store): the store answers unpaid, and the card stays unbought.
         // Set paid by this test, the purchase is handed to the pay server, whose grant the game server pushes (100/55:
         // bought); its token pays for no other order; the card's claim then takes its daily reward (30/4), shown and in the
-        // bag, and the card is taken for today.
+        // bag, and the card is taken for today. The king card, bought paid too, lets its hero card pick a hero of the
+        // picker's (30/3): the card shows it, and after a new login the month cards pushed (100/56) still name it.
         [Fact]
         public void ABoughtMonthCardsDailyRewardIsTaken()
         {
@@ -149,8 +150,33 @@ namespace Game.Tests
                 && ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM) == held + StandInShop.HERO_CARD_DAILY_ITEMS);
             Assert.Single(_m_start.sent("GC2GS_030_004_GainMonthGiftItems"));
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+
+            int from = _m_start.log.Count;
+            StandInStore.paid = true;
+            _m_start.ticks(100);
+            GameStart.press(card.kingMonthlyCardBuyBtn);
+            _m_start.tickUntil(() => RechargeGiftMgr.instance.GetMonthlyCardStage(StandInShop.KING_MONTH_CARD) == 1);
+            StandInStore.paid = false;
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GUIWndGeneralConfirm.instance.hideWnd();
+            GameStart.press(card.heroCardNullGo);
+            var heroes = (GUIWndMonthlyCardHeroSelectGrid)typeof(GuiWndMonthlyCard).GetField("heroSelectGrid",
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(GuiWndMonthlyCard.instance);
+            GameStart.press(heroes.getIndexItem(0).wnd.gameObject);
+            int hero = heroes.selectActorId;
+            Assert.Contains(hero, new[] { StandInStartingCity.HERO_REF_ID, StandInHeroes.SECOND_HERO_ID });
+            GameStart.press(card.selectHeroBtn);
+            _m_start.tickUntil(() => RechargeGiftMgr.instance.MonthlyCardHeroCardId == hero && card.heroCardBtn.activeSelf);
             GameStart.press(card.closeBtn);
             GameStart.press(GUIWndActivity.instance.wnd.btnClose);
+            Assert.False(_m_start.thrownSince(from));
+            from = _m_start.log.Count;
+            Singleton<WCGGame>.instance.Login(null);
+            _m_start.tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
+            _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
+            _m_start.ticks(30);
+            lock (_m_start.log)
+                Assert.Contains("HeroCard: " + hero, _m_start.log.Skip(from).First(l => l.Contains("S -> C: GC2GS_100_056_MonthGiftListNoticeRes ")));
         }
 
         // The seven-day sign-in (28/11 after the login) gives the first day's reward (28/13) into the
