@@ -127,6 +127,9 @@ namespace SLGGame
 
         protected override void _onDiscard()
         {
+            // the slots' wrappers go with the view: a view made again after a discard gets its own
+            wndMaterialItemList.Clear();
+            wndArtifactList.Clear();
         }
 
         void OnClickClose(GameObject _go)

@@ -95,6 +95,8 @@ namespace SLGGame
 
         protected override void _onDiscard()
         {
+            // the slots' wrappers go with the view: a view made again after a discard gets its own
+            wndMaterialList.Clear();
         }
 
         #region Button
