@@ -140,6 +140,15 @@ namespace Game.Tests
             }
         }
 
+        /// <summary> the game logs in again (WCGGame.Login, as a language change makes it), back in the main city </summary>
+        public void logInAgain()
+        {
+            SLGGame.Singleton<SLGGame.WCGGame>.instance.Login(null);
+            tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
+            tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
+            ticks(30);
+        }
+
         /// <summary> a tap on a part: the listeners the window's code put on its Button (ALUGUICommon.combineBtnClick) </summary>
         public static void press(GameObject _part)
         {

@@ -956,10 +956,7 @@ namespace Game.Tests
             _autoSupply(true);
 
             int from = _m_start.log.Count;
-            Singleton<WCGGame>.instance.Login(null);
-            _m_start.tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
-            _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
-            _m_start.ticks(30);
+            _m_start.logInAgain();
             lock (_m_start.log)
                 Assert.Contains("HeroId: " + SECOND, _m_start.log.Skip(from).First(l => l.Contains("S -> C: GC2GS_001_002_GetMyUserInfoRes ")));
             Assert.True(BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).IsAutoBattleArmy);

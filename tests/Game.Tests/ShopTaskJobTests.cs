@@ -171,10 +171,7 @@ namespace Game.Tests
             GameStart.press(GUIWndActivity.instance.wnd.btnClose);
             Assert.False(_m_start.thrownSince(from));
             from = _m_start.log.Count;
-            Singleton<WCGGame>.instance.Login(null);
-            _m_start.tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
-            _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
-            _m_start.ticks(30);
+            _m_start.logInAgain();
             lock (_m_start.log)
                 Assert.Contains("HeroCard: " + hero, _m_start.log.Skip(from).First(l => l.Contains("S -> C: GC2GS_100_056_MonthGiftListNoticeRes ")));
         }
