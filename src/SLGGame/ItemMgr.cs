@@ -497,7 +497,7 @@ namespace SLGGame
 
         public List<EquipmentInfo> GetWearedArtifactList()
         {
-            return _getArtifactList(true);
+            return _getArtifactList(true).FindAll(info => info.ownerCardId > 0);
         }
 
         /// <summary>The equip a hero wears in a slot; null if the slot is empty.</summary>
