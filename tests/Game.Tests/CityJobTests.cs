@@ -42,17 +42,10 @@ namespace Game.Tests
             GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
         }
 
-        /// <summary> the messages _mes from the server that the game logged </summary>
-        private System.Collections.Generic.List<string> _received(string _mes)
-        {
-            lock (_m_start.log)
-                return _m_start.log.FindAll(l => l.Contains("S -> C: " + _mes + " "));
-        }
-
         /// <summary> the game logged a message _mes from the server about _uid </summary>
         private bool _received(string _mes, long _uid)
         {
-            return _received(_mes).Exists(l => l.Contains(_uid.ToString()));
+            return _m_start.received(_mes).Exists(l => l.Contains(_uid.ToString()));
         }
 
         [Fact]
@@ -155,9 +148,9 @@ namespace Game.Tests
             Assert.Equal(StandInCity.RESERVES, mine.chargeNum);
 
             // the emptied mine's second collect gives nothing more
-            int answers = _received("GC2GS_003_011_GainRsRes").Count;
+            int answers = _m_start.received("GC2GS_003_011_GainRsRes").Count;
             GameStart.press(_menu(mine).resourceCollectBtn.gameObject);
-            _m_start.tickUntil(() => _received("GC2GS_003_011_GainRsRes").Count > answers);
+            _m_start.tickUntil(() => _m_start.received("GC2GS_003_011_GainRsRes").Count > answers);
             Assert.Equal(0, mine.chargeNum);
             Assert.Equal(gold + StandInCity.RESERVES, CurrencyMgr.instance.GetItemValue(EnumItemType.Gold));
         }
@@ -195,9 +188,9 @@ namespace Game.Tests
         [Fact]
         public void BuildIsAnsweredWithANewBuilding()
         {
-            int answers = _received("GC2GS_003_001_AddNewBldgRes").Count;
+            int answers = _m_start.received("GC2GS_003_001_AddNewBldgRes").Count;
             WCGGSClientListener.instance.sendMesByLog(Writer_003_CityBuild.make_001_CreateBuilding(StandInCity.FARM_REF_ID, new DLMapPos(0, 3), StandInStartingCity.CITY_AREA_ID));
-            _m_start.tickUntil(() => _received("GC2GS_003_001_AddNewBldgRes").Count > answers);
+            _m_start.tickUntil(() => _m_start.received("GC2GS_003_001_AddNewBldgRes").Count > answers);
         }
 
         [Fact]

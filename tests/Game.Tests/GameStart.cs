@@ -162,6 +162,13 @@ namespace Game.Tests
                 return log.FindAll(l => l.Contains("C -> S: " + _mes + " "));
         }
 
+        /// <summary> the game's protocol log lines of the messages of class _mes it received from the server </summary>
+        public List<string> received(string _mes)
+        {
+            lock (log)
+                return log.FindAll(l => l.Contains("S -> C: " + _mes + " "));
+        }
+
         /// <summary>
         /// whether an exception was written to standard error in the log since its line _from: the exceptions the engine
         /// logs ("[Exception] ...") and those thrown while a client deals an answer (_AALBasicClient), which no log

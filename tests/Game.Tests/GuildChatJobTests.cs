@@ -447,19 +447,12 @@ namespace Game.Tests
             _tab.isOn = true;
         }
 
-        /// <summary> the number of the answers _res the game logged </summary>
-        private int _answered(string _res)
-        {
-            lock (_m_start.log)
-                return _m_start.log.Count(l => l.Contains("S -> C: " + _res + " "));
-        }
-
         /// <summary> the guild-less window's join tab, once its lists (10/2; applications 10/4, invitations 10/6) are answered </summary>
         private GUIMonoGuildNoneBehavior _reopenGuildless()
         {
-            int answered = _answered("GC2GS_010_006_GuildMemberInviteListRes");
+            int answered = _m_start.received("GC2GS_010_006_GuildMemberInviteListRes").Count;
             GUIMonoGuildNoneBehavior none = _openGuildless(false);
-            _m_start.tickUntil(() => _answered("GC2GS_010_006_GuildMemberInviteListRes") > answered && _guilds.guildJoinList.Count == 2);
+            _m_start.tickUntil(() => _m_start.received("GC2GS_010_006_GuildMemberInviteListRes").Count > answered && _guilds.guildJoinList.Count == 2);
             _m_start.ticks(5);
             return none;
         }
@@ -473,17 +466,17 @@ namespace Game.Tests
         /// <summary> the guild window, opened from the main window, once its guild (10/15) is answered </summary>
         private void _openGuild()
         {
-            int answered = _answered("GC2GS_010_015_GuildInfoRes");
+            int answered = _m_start.received("GC2GS_010_015_GuildInfoRes").Count;
             GameStart.press(GUIWndMain.instance.wnd.btnGuild);
-            _m_start.tickUntil(() => GUIWndGuild.instance.isShow && _answered("GC2GS_010_015_GuildInfoRes") > answered);
+            _m_start.tickUntil(() => GUIWndGuild.instance.isShow && _m_start.received("GC2GS_010_015_GuildInfoRes").Count > answered);
         }
 
         /// <summary> the member tab (10/10)'s row of the member _uid tapped: his view </summary>
         private GUIMonoSubGuildViewInfo _viewMember(long _uid)
         {
-            int answered = _answered("GC2GS_010_010_GuildMemberInfoListRes");
+            int answered = _m_start.received("GC2GS_010_010_GuildMemberInfoListRes").Count;
             _tab(GUIWndGuild.instance.wnd.togMember);
-            _m_start.tickUntil(() => _answered("GC2GS_010_010_GuildMemberInfoListRes") > answered);
+            _m_start.tickUntil(() => _m_start.received("GC2GS_010_010_GuildMemberInfoListRes").Count > answered);
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildMember.monoMemberGrid.GetComponentsInChildren<GUIMonoGuildMemberItem>()
                 .First(r => r.txtName.text == _guilds.memberList[_uid].name).btnLookOver);
             return GUIWndGuild.instance.wnd.monoViewInfo;
@@ -508,7 +501,8 @@ namespace Game.Tests
         [Fact]
         public void GuildCities()
         {
-            _ownGuildWindow();
+            _ownGuild();
+            _openGuild();
             GUIWndGuild.instance.wnd.togCity.isOn = true;
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 1);
             GUIMonoSubGuildCity tab = GUIWndGuild.instance.wnd.monoGuildCity;
@@ -557,7 +551,8 @@ namespace Game.Tests
         [Fact]
         public void GuildDonateAndDailyGoals()
         {
-            _ownGuildWindow();
+            _ownGuild();
+            _openGuild();
             int exp = _guilds.guildInfo.guildExperience, prosperity = _guilds.guildInfo.guildProsperity, items = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             int[] normal = StandInGuild.DONATIONS[1];
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildDonate);
@@ -610,7 +605,8 @@ namespace Game.Tests
         [Fact]
         public void GuildGiftsAndChest()
         {
-            _ownGuildWindow();
+            _ownGuild();
+            _openGuild();
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGift);
             _m_start.tickUntil(() => GUIWndGuildGift.instance.isShow && _guilds.guildGiftDic.Count == 1 && _guilds.guildGiftNormalDic.Count == 1);
             GUIMonoGuildGift gifts = GUIWndGuildGift.instance.wnd;
@@ -639,14 +635,6 @@ namespace Game.Tests
             Assert.Empty(_guilds.guildGiftDic);
             GameStart.press(gifts.btnClose);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
-        }
-
-        /// <summary> the guild window of the lord's own guild </summary>
-        private void _ownGuildWindow()
-        {
-            _ownGuild();
-            GameStart.press(GUIWndMain.instance.wnd.btnGuild);
-            _m_start.tickUntil(() => GUIWndGuild.instance.isShow);
         }
 
         /// <summary> the one row a list (_list, of item template _template) holds, or shows of the slots a grid holds (null while none) </summary>

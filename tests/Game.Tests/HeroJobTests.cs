@@ -129,7 +129,7 @@ namespace Game.Tests
         [Fact]
         public void CampaignLevelAndItsBattle()
         {
-            GUIWndTeamEdit edit = _openTeamEdit();
+            GUIWndTeamEdit edit = _openTeamEdit(_m_start);
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
             GameStart.press(_heroInSlotList(edit, 1, StandInHeroes.SECOND_HERO_ID).btnSelect);
             _m_start.tickUntil(() => team.HeroList[1].HeroID == StandInHeroes.SECOND_HERO_ID);
@@ -184,7 +184,7 @@ namespace Game.Tests
             GameStart.press(GUIWndChapter.instance.wnd.btnClose);
             _m_start.ticks(3);
 
-            edit = _openTeamEdit();
+            edit = _openTeamEdit(_m_start);
             GameStart.press(_heroInSlotList(edit, 1, StandInHeroes.SECOND_HERO_ID).btnDischarge);
             _m_start.tickUntil(() => team.HeroList[1].HeroID == 0);
             GameStart.press(edit.wnd.btnClosed);
@@ -227,12 +227,12 @@ namespace Game.Tests
         }
 
         // the team window, from the main window's team button
-        private GUIWndTeamEdit _openTeamEdit()
+        internal static GUIWndTeamEdit _openTeamEdit(GameStart _start)
         {
             GameStart.press(GUIWndMain.instance.wnd.btnBattleTeam);
             GUIWndTeamEdit edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
-            _m_start.tickUntil(() => edit.isShow);
-            _m_start.ticks(3);
+            _start.tickUntil(() => edit.isShow);
+            _start.ticks(3);
             return edit;
         }
 
@@ -258,7 +258,7 @@ namespace Game.Tests
         [Fact]
         public void ArrangeATeam()
         {
-            GUIWndTeamEdit edit = _openTeamEdit();
+            GUIWndTeamEdit edit = _openTeamEdit(_m_start);
             _putInTheFirstSlot(edit, StandInHeroes.SECOND_HERO_ID);
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
             Assert.Equal(StandInStartingCity.TEAM_SOLDIERS, team.HeroList[0].ArmyQuanity);
@@ -276,7 +276,7 @@ namespace Game.Tests
         [Fact]
         public void SwapTwoSlots()
         {
-            GUIWndTeamEdit edit = _openTeamEdit();
+            GUIWndTeamEdit edit = _openTeamEdit(_m_start);
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
             int soldiers = team.HeroList[0].ArmyQuanity;
             foreach (int[] move in new[] { new[] { 0, 1 }, new[] { 1, 0 } })
@@ -308,7 +308,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => engine.RefData.AppLv == level + 1 && engine.UpgradeTime == 0);
             GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
 
-            GUIWndTeamEdit edit = _openTeamEdit();
+            GUIWndTeamEdit edit = _openTeamEdit(_m_start);
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
             GameStart.press(edit.wnd.teamDetailSiegeItem.btnAdd);
             _m_start.ticks(3);
@@ -340,7 +340,7 @@ namespace Game.Tests
             GameStart.press(GUIWndAstrologyResearch.instance.wnd.closeBtn);
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
 
-            GUIWndTeamEdit edit = _openTeamEdit();
+            GUIWndTeamEdit edit = _openTeamEdit(_m_start);
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
             var select = SLGBasicUIWnd<GUIWndAstrologySelect, GUIMonoAstrologySelect>.instance;
             GameStart.press(edit.wnd.btnTeamSkill1);
@@ -929,9 +929,7 @@ namespace Game.Tests
         // the team window's auto supply pressed (8/8): the first team's mark as _auto
         private void _autoSupply(bool _auto)
         {
-            GameStart.press(GUIWndMain.instance.wnd.btnBattleTeam);
-            GUIWndTeamEdit edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
-            _m_start.tickUntil(() => edit.isShow);
+            GUIWndTeamEdit edit = HeroJobTests._openTeamEdit(_m_start);
             GameStart.press(edit.wnd.btnAutoSupply);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).IsAutoBattleArmy == _auto);
             GameStart.press(edit.wnd.btnClosed);

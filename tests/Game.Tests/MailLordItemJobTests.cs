@@ -76,7 +76,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.MAIL_ITEM_ID) == held
                 && ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == speedUps + StandInMail.MAIL_ITEMS * StandInMail.MAIL_GIFT_SPEED_UPS);
             lock (_m_start.log)
-                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("礼品表不存在") || l.Contains("[Exception]"));
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("礼品表不存在"));
+            Assert.False(_m_start.thrownSince(from));
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow);
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             GUIWndBackpackView.instance.hideWnd();
@@ -327,10 +328,10 @@ namespace Game.Tests
         [Fact]
         public void TheRechargeWindowKeepsTheLoginsServer()
         {
-            int answers = _m_start.log.FindAll(l => l.Contains("S -> C: GC2GS_001_013_GetServerInfoRes ")).Count;
+            int answers = _m_start.received("GC2GS_001_013_GetServerInfoRes").Count;
             GameStart.press(GUIWndMain.instance.wnd.gUIMonoPlayerInfo.addDiamondBtn);
             _m_start.tickUntil(() => GuiWndRechargeGiftBagList.instance.isShow
-                && _m_start.log.FindAll(l => l.Contains("S -> C: GC2GS_001_013_GetServerInfoRes ")).Count > answers);
+                && _m_start.received("GC2GS_001_013_GetServerInfoRes").Count > answers);
             Assert.Equal(StandInStartingCity.SERVER_ID.ToString(), WCGSingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.serverId);
             GuiWndRechargeGiftBagList.instance.hideWnd();
         }
@@ -396,8 +397,7 @@ namespace Game.Tests
             GameStart.press(bag.itemDetails.btnCompound);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.CHIP_ITEM_ID) == 0
                 && ItemMgr.instance.equipList.Count == equipment + 1);
-            lock (_m_start.log)
-                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("[Exception]"));
+            Assert.False(_m_start.thrownSince(from));
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             GUIWndBackpackView.instance.hideWnd();
         }

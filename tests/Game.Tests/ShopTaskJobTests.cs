@@ -53,7 +53,7 @@ namespace Game.Tests
                     ShopMgr.instance.LockGoods(StandInShop.MERCHANT_GOODS_ID);
                 else
                     ShopMgr.instance.UnlockGoods(StandInShop.MERCHANT_GOODS_ID);
-                _m_start.tickUntil(() => _answers(locked ? "GC2GS_021_004_LockGoodsRes" : "GC2GS_021_005_UnlockGoodsRes") == 1);
+                _m_start.tickUntil(() => _m_start.received(locked ? "GC2GS_021_004_LockGoodsRes" : "GC2GS_021_005_UnlockGoodsRes").Count == 1);
                 GameStart.press(GUIWndShop.instance.wnd.btnRefresh);
                 _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan)[0].isLock == locked);
             }
@@ -238,8 +238,7 @@ namespace Game.Tests
             Assert.Equal(held + StandInShop.TASK_BOX_ITEMS + StandInShop.CHAPTER_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             GameStart.press(GUIWndNoviceGuideChapterReward.instance.wnd.btnClose);
             Assert.Equal(StandInShop.CHAPTER + 1, TaskNewMgr.instance.curGuideTaskChapter);
-            lock (_m_start.log)
-                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("[Exception]"));
+            Assert.False(_m_start.thrownSince(from));
         }
 
         // The titles (25/1 at the login): the lord holds the king's title; the king's window shows the king in the
@@ -301,9 +300,9 @@ namespace Game.Tests
             void reopen()
             {
                 GameStart.press(GUIWndKing.instance.wnd.btnClose);
-                int answered = _answers("GC2GS_025_001_TitleInfoRes");
+                int answered = _m_start.received("GC2GS_025_001_TitleInfoRes").Count;
                 GUIWndKing.instance.showWnd();
-                _m_start.tickUntil(() => GUIWndKing.instance.isShow && _answers("GC2GS_025_001_TitleInfoRes") > answered);
+                _m_start.tickUntil(() => GUIWndKing.instance.isShow && _m_start.received("GC2GS_025_001_TitleInfoRes").Count > answered);
                 Assert.Equal("Hear ye", PlayerTitleMgr.instance.Annouce);
             }
             reopen();
@@ -317,13 +316,6 @@ namespace Game.Tests
             reopen();
             Assert.Equal(-1, PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID));
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
-        }
-
-        /// <summary> the game server's answers of class _mes the game has dealt </summary>
-        private int _answers(string _mes)
-        {
-            lock (_m_start.log)
-                return _m_start.log.Count(l => l.Contains("S -> C: " + _mes + " "));
         }
 
         // On a resume the main window asks for the activities (28/1); the activity window lists them. The gathering opens
@@ -359,9 +351,8 @@ namespace Game.Tests
                 && ActivityMgr.instance.activityCycleDic.ContainsKey(StandInShop.ACTIVITY_REF_ID));
             Assert.Equal(StandInShop.ACTIVITY_SCORE, ActivityMgr.instance.activityCycleDic[StandInShop.ACTIVITY_REF_ID].score);
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnRank);
-            _m_start.tickUntil(() => GUIWndActivityRanking.instance.isShow && _answers("GC2GS_028_008_ActicityRankRes") == 1);
-            lock (_m_start.log)
-                Assert.Contains(_m_start.log, l => l.Contains("S -> C: GC2GS_028_008_ActicityRankRes ") && l.Contains(CharacterMgr.instance.PlayerName));
+            _m_start.tickUntil(() => GUIWndActivityRanking.instance.isShow && _m_start.received("GC2GS_028_008_ActicityRankRes").Count == 1);
+            Assert.Contains(_m_start.received("GC2GS_028_008_ActicityRankRes"), l => l.Contains(CharacterMgr.instance.PlayerName));
             GUIWndActivityRanking.instance.hideWnd();
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
 
@@ -378,9 +369,8 @@ namespace Game.Tests
             open(ActivityMgr.instance.activityDic[(int)EnumActivityType.CityOccupy]);
             _m_start.tickUntil(() => GUIWndActivityGeneralCycle.instance.isShow && ActivityMgr.instance.activityCycleDic.ContainsKey(StandInShop.CITY_OCCUPY_REF_ID));
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnRank);
-            _m_start.tickUntil(() => GUIWndActivityGuildRanking.instance.isShow && _answers("GC2GS_028_024_ActicityGuildRankRes") == 1);
-            lock (_m_start.log)
-                Assert.Contains(_m_start.log, l => l.Contains("S -> C: GC2GS_028_024_ActicityGuildRankRes ") && l.Contains(StandInSocial.FREE_GUILD_NAME));
+            _m_start.tickUntil(() => GUIWndActivityGuildRanking.instance.isShow && _m_start.received("GC2GS_028_024_ActicityGuildRankRes").Count == 1);
+            Assert.Contains(_m_start.received("GC2GS_028_024_ActicityGuildRankRes"), l => l.Contains(StandInSocial.FREE_GUILD_NAME));
             GUIWndActivityGuildRanking.instance.hideWnd();
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
 
@@ -409,15 +399,14 @@ namespace Game.Tests
             _m_start.tickUntil(() => RechargeGiftMgr.instance.GetOnlineRewardState() == 1 && GUIWndItemReceive.instance.isShow);
             Assert.Equal(held + StandInShop.ONLINE_REWARD_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
-            lock (_m_start.log)
-                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("[Exception]"));
+            Assert.False(_m_start.thrownSince(from));
         }
 
         // The spy lists (31/1 at the login): no spy out and none on the lord.
         [Fact]
         public void TheSpyListsAreLoaded()
         {
-            _m_start.tickUntil(() => { lock (_m_start.log) return _m_start.log.Any(l => l.Contains("S -> C: GC2GS_031_001_SpyInfoRes ")); });
+            _m_start.tickUntil(() => _m_start.received("GC2GS_031_001_SpyInfoRes").Count > 0);
             Assert.Empty(InsightEyeMgr.instance.SpyInfoList);
             Assert.Empty(InsightEyeMgr.instance.SpiedInfoList);
         }
@@ -494,7 +483,8 @@ namespace Game.Tests
             GUIWndArenaDefense.instance.hideWnd();
             GUIWndArenaRecord.instance.hideWnd();
             lock (_m_start.log)
-                Assert.DoesNotContain(_m_start.log.Skip(windows), l => l.Contains("[Exception]") || l.Contains("unreadable package"));
+                Assert.DoesNotContain(_m_start.log.Skip(windows), l => l.Contains("unreadable package"));
+            Assert.False(_m_start.thrownSince(windows));
             GameStart.press(GUIWndArenaBronze.instance.wnd.closeBtn);
             _m_start.mainSceneInitedAgain();
         }

@@ -154,7 +154,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => spy.acceleCount == 1);
             Assert.True(spy.GetRemainTime() < remain);
             _m_start.tickUntil(() => InsightEyeMgr.instance.SpyInfoList.Count == 0, StandInWorldMap.SPY_SEC);
-            _noException(from);
+            Assert.False(_m_start.thrownSince(from));
             _backToCity();
         }
 
@@ -239,7 +239,7 @@ namespace Game.Tests
             Assert.InRange(wnd.sldResProgress.value, 0f, 1f);
             Assert.NotEqual(TimeUtil.ConvertSecondsToFormatStringHMS(0), wnd.txtResTime.text);
             Assert.NotEmpty(_m_start.sent("GC2GS_005_036_GetResouceInfo"));
-            _noException(from);
+            Assert.False(_m_start.thrownSince(from));
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             _backToCity();
         }
@@ -253,10 +253,8 @@ namespace Game.Tests
         public void AWorldCityAndAGoldMine()
         {
             _enterMap();
-            Vector2 city = new Vector2(StandInWorldMap.WORLD_CITY_X, StandInWorldMap.WORLD_CITY_Y);
-            _groundEntry(city, StandInWorldMap.WORLD_CITY_ID + 1000);
             int from = _m_start.log.Count;
-            _openTile(city, WorldMapMenuResType.WorldCity);
+            _openWorldCity();
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnWorldCityView);
             _m_start.tickUntil(() => GUIWndWorldGridInfo.instance.isShow);
             Assert.Equal(StandInWorldMap.WORLD_CITY_ARMY + "/" + StandInWorldMap.WORLD_CITY_ARMY, GUIWndWorldGridInfo.instance.wnd.txtArmyNum.text);
@@ -280,7 +278,7 @@ namespace Game.Tests
             _openTile(CharacterMgr.instance.Pos);
             _m_start.tickUntil(() => GUIWndWorldMapSelect.instance.wnd.txtProsperity.text.EndsWith("/" + ProsperityModel.instance.MaxProsperity));
             Assert.InRange(GUIWndWorldMapSelect.instance.wnd.sldProsperity.value, 0.01f, 1f);
-            _noException(from);
+            Assert.False(_m_start.thrownSince(from));
             _backToCity();
         }
 
@@ -336,7 +334,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GuiWndVisitTeam.instance.isShow);
             _m_start.tickUntil(() => _team() == MarchingStatus.Visiting, 20);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
-            _noException(from);
+            Assert.False(_m_start.thrownSince(from));
             GuiWndVisitTeam.instance.hideWnd();
             GuiWndVisitCity.instance.hideWnd();
             _backToCity();
@@ -382,7 +380,7 @@ namespace Game.Tests
             Assert.True(_m_start.sent("GC2GS_005_053_GetCityHegemonyState").Count > asked);
             Assert.False(GUIWndCityContentionWar.instance.wnd.btnNormalGift.activeSelf);
             GUIWndCityContentionWar.instance.hideWnd();
-            _noException(from);
+            Assert.False(_m_start.thrownSince(from));
         }
 
         /// <summary> what the map's ground (a scene's, not shipped) holds on _tile: the map object _objectId </summary>
@@ -391,12 +389,6 @@ namespace Game.Tests
             var entries = (System.Collections.Generic.Dictionary<Vector2, GroundMapRefObj>)typeof(WorldMapMgr)
                 .GetField("mapObjsRef", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(WorldMapMgr.instance);
             entries[_tile] = new GroundMapRefObj { posX = (short)_tile.x, posY = (short)_tile.y, topObj = (short)_objectId };
-        }
-
-        private void _noException(int _from)
-        {
-            lock (_m_start.log)
-                Assert.DoesNotContain(_m_start.log.Skip(_from), l => l.Contains("Exception"));
         }
 
         private static MarchingStatus _team()
@@ -482,8 +474,8 @@ namespace Game.Tests
         // main btnBuffShop: GUIWndPlayerBuff (a placeholder Win_PlayerBuff naming its rows, the peace shield's with its
         // item); the shield row's btnUse → 6/1: the lord's shield, counted down in the row (100/28; 5/21 on the lord's
         // city). The lord's diamonds read as held (Item 1, as the city's move counts them). With none left, the window
-        // shown again: the row's btnBuy → confirm → 6/2: bought and used, a shield's time more. After a new login (the
-        // language changed) the window shows the time still (100/28 after the login).
+        // shown again: the row's btnBuy → confirm → 6/2: bought and used, a shield's time more. After a new login
+        // (GameStart.logInAgain) the window shows the time still (100/28 after the login).
         [Fact]
         public void APeaceShieldFromTheBuffWindow()
         {
@@ -503,7 +495,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => CharacterMgr.instance.GetBuffTime((int)EnumPassiveEffectType.Protection) > StandInWorldMap.SHIELD_SEC);
             GUIWndPlayerBuff.instance.hideWnd();
 
-            _m_start.changeLanguage();
+            _m_start.logInAgain();
             Assert.NotEmpty(_openBuffWindow().txtTime.text);
             GUIWndPlayerBuff.instance.hideWnd();
         }
