@@ -87,9 +87,6 @@ namespace GarvaFen
                     object part = null;
                     if (_engine && !(typeof(Transform).IsAssignableFrom(ft) || typeof(UnityEngine.UI.Graphic).IsAssignableFrom(ft)))
                         continue;
-                    // an abstract engine component (a LayoutGroup) is blank as the first kind of it the engine has
-                    if (!game && ft.IsAbstract && typeof(Component).IsAssignableFrom(ft))
-                        ft = System.Array.Find(ft.Assembly.GetTypes(), t => ft.IsAssignableFrom(t) && !t.IsAbstract) ?? ft;
                     if (ft == typeof(GameObject) || ft == typeof(Transform) || ft == typeof(RectTransform)
                         || (typeof(Component).IsAssignableFrom(ft) && !ft.IsAbstract))
                     {

@@ -20,13 +20,6 @@ namespace Game.Tests
 
         public ArmyJobTests(GameStart _start) { _m_start = _start; }
 
-        /// <summary> the menu of the building of _type, as CityBuildMgr opens it for a tapped building </summary>
-        private static CityBuildGuiMonoBuildingFuncMenu _menu(EnumBuildingType _type)
-        {
-            CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(_type), null);
-            return CityBuildGuiWndBuildingFuncMenu.instance.wnd;
-        }
-
         private static ArmyBuildingModel _building(EnumBuildingType _type)
         {
             return (ArmyBuildingModel)CityBuildModel.instance.GetBuildingInfoByBuildingType(_type);
@@ -80,7 +73,7 @@ namespace Game.Tests
 
         private GUIMonoBarracks _barracks()
         {
-            GameStart.press(_menu(EnumBuildingType.Barracks).recruitBtn.gameObject);
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.Barracks).recruitBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBarracks.instance.isShow);
             return GUIWndBarracks.instance.wnd;
         }
@@ -153,7 +146,7 @@ namespace Game.Tests
             ArmyBuildingModel barracks = _building(EnumBuildingType.Barracks);
             int wounded = hospital.GetWoundedAllNum(), had = barracks.GetArmyAllNum();
             Assert.True(wounded > 0);
-            GameStart.press(_menu(EnumBuildingType.Hospital).cureBtn.gameObject);
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.Hospital).cureBtn.gameObject);
             _m_start.tickUntil(() => GUIWndHospital.instance.isShow);
             GUIMonoHospital wnd = GUIWndHospital.instance.wnd;
             GameStart.press(wnd.readyManageFunction.doneBtn);
@@ -173,7 +166,7 @@ namespace Game.Tests
         [Fact]
         public void UpgradeTheSiegeEngine()
         {
-            GameStart.press(_menu(EnumBuildingType.Ordnance).ordnanceBtn.gameObject);
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.Ordnance).ordnanceBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
             // the account's one engine, at the level it has (the team job of HeroJobTests raises it too)
             ApparatusItemModel engine = ApparatusModel.instance.apparatusList[0];
@@ -188,7 +181,7 @@ namespace Game.Tests
         [Fact]
         public void ResearchAScience()
         {
-            GameStart.press(_menu(EnumBuildingType.Institute).scienceBtn.gameObject);
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.Institute).scienceBtn.gameObject);
             _m_start.tickUntil(() => GUIWndScience.instance.isShow);
             ScienceItemModel science = ScienceModel.instance.GetScienceItemModelBySciencId(StandInArmy.SCIENCE_TYPE_ID);
             GUIWndScienceResearch.instance.OpenWnd(StandInArmy.SCIENCE_TYPE_ID);
@@ -203,7 +196,7 @@ namespace Game.Tests
         [Fact]
         public void LearnAnAstrologySkill()
         {
-            GameStart.press(_menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
             _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
             AstrologyItemModel skill = AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID);
             GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
@@ -221,7 +214,7 @@ namespace Game.Tests
         {
             WallBuidlingModel wall = (WallBuidlingModel)CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.CityWall);
             Assert.True(wall.IsRecover);
-            GameStart.press(_menu(EnumBuildingType.CityWall).guardBtn.gameObject);
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.CityWall).guardBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
             GUIWndWallHp.instance.showWnd();
             _m_start.tickUntil(() => GUIWndWallHp.instance.isShow);
@@ -242,7 +235,7 @@ namespace Game.Tests
         [Fact]
         public void GarrisonTheWall()
         {
-            GameStart.press(_menu(EnumBuildingType.CityWall).guardBtn.gameObject);
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.CityWall).guardBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
             GUIWndTeamExpedition.instance.showWnd();
             GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE);
@@ -258,9 +251,7 @@ namespace Game.Tests
             GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
 
             // the team window (the main window's team button) offers the retreat right after its garrison, and the garrison after the retreat
-            GameStart.press(GUIWndMain.instance.wnd.btnBattleTeam);
-            GUIWndTeamEdit edit = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
-            _m_start.tickUntil(() => edit.isShow);
+            GUIWndTeamEdit edit = HeroJobTests._openTeamEdit(_m_start);
             int from = _m_start.log.Count;
             GameStart.press(edit.wnd.btnGarrison);
             _m_start.tickUntil(() => _m_start.tipShown("GarrisonSucceed", from));
