@@ -301,14 +301,10 @@ namespace StandInServers
             {
                 List<long> sids = req.read<GC2GS_014_008_EquipResolve>().getEquipSid();
                 int resolved = account.equips.RemoveAll(e => sids.Contains(e.getEquipSid()));
-                GC2GS_ItemInfo stones = StandInAccount.item(StandInHeroes.RUNE_MATERIAL, resolved * StandInHeroes.EQUIP_STONES);
-                account.addItem(StandInHeroes.RUNE_MATERIAL, stones.getQuanity());
                 GC2GS_014_008_EquipResolveRes r = (GC2GS_014_008_EquipResolveRes)replyTo(req);
-                r.getItems().Add(stones);
+                r.getItems().Add(StandInAccount.item(StandInHeroes.RUNE_MATERIAL, resolved * StandInHeroes.EQUIP_STONES));
                 c.send(r);
-                GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
-                gained.getItemList().Add(stones);
-                c.send(gained);
+                _give(c, account, r.getItems());
                 GC2GS_014_015_EquipListRes list = new GC2GS_014_015_EquipListRes();
                 list.getEquipList().AddRange(account.equips);
                 c.send(list);
@@ -321,18 +317,11 @@ namespace StandInServers
             {
                 GC2GS_027_002_AltarHero draw = req.read<GC2GS_027_002_AltarHero>();
                 GC2GS_027_002_AltarHeroRes r = (GC2GS_027_002_AltarHeroRes)replyTo(req);
-                GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
-                for (int i = 0; i < (draw.getTimesType() == 1 ? 10 : 1); i++)
-                {
-                    GC2GS_ItemInfo card = StandInAccount.item(StandInHeroes.ALTAR_CARDS[i % StandInHeroes.ALTAR_CARDS.Length], 1);
-                    account.addItem(card.getItemId(), 1);
-                    r.getCard().Add(card);
-                    gained.getItemList().Add(card);
-                    if (draw.getAltarType() == (int)SLGGame.RefData.EnumAltarType.Senior)
-                        account.altarScore++;
-                }
+                r.getCard().AddRange(_altarCards(draw.getTimesType()));
+                if (draw.getAltarType() == (int)SLGGame.RefData.EnumAltarType.Senior)
+                    account.altarScore += r.getCard().Count;
                 c.send(r);
-                c.send(gained);
+                _give(c, account, r.getCard());
                 c.send(_altarInfo(account));
             });
             _answerList<GC2GS_022_001_PubTaskListRes, GC2GS_PubTask>(22, 1, a => a.pubTasks, r => r.getTaskList());
@@ -621,10 +610,7 @@ namespace StandInServers
             answer(23, 3, (c, req, account) =>
             {
                 GC2GS_023_003_TimerItemSpeedUp up = req.read<GC2GS_023_003_TimerItemSpeedUp>();
-                account.addItem(up.getItemId(), -up.getQuanity());
-                GC2GS_100_006_DeleteItemNotice used = new GC2GS_100_006_DeleteItemNotice();
-                used.getItemList().Add(StandInAccount.item(up.getItemId(), up.getQuanity()));
-                c.send(used);
+                _take(c, account, new[] { StandInAccount.item(up.getItemId(), up.getQuanity()) });
                 var action = _takeHeroAction(account, up.getTimerType(), up.getObjectId());
                 DateTime at = action.Value.at.AddSeconds(-StandInMail.SPEED_UP_SECONDS * up.getQuanity());
                 if (at > DateTime.Now)
@@ -696,6 +682,16 @@ namespace StandInServers
             return info;
         }
 
+        /// <summary> an altar draw's cards (the altar's 27/2, the altar activity's 28/15): one, or ten (_timesType 1), each of the
+        /// altar's cards in turn </summary>
+        private static List<GC2GS_ItemInfo> _altarCards(int _timesType)
+        {
+            List<GC2GS_ItemInfo> cards = new List<GC2GS_ItemInfo>();
+            for (int i = 0; i < (_timesType == 1 ? 10 : 1); i++)
+                cards.Add(StandInAccount.item(StandInHeroes.ALTAR_CARDS[i % StandInHeroes.ALTAR_CARDS.Length], 1));
+            return cards;
+        }
+
         private static GC2GS_016_007_LevelRewardChapterUpdateRes _chapterBoxesUpdate(StandInAccount _account)
         {
             GC2GS_016_007_LevelRewardChapterUpdateRes update = new GC2GS_016_007_LevelRewardChapterUpdateRes();
@@ -748,17 +744,9 @@ namespace StandInServers
             answer(4, 10, (c, req, account) =>
             {
                 List<GC2GS_ItemInfo> cards = req.read<GC2GS_004_010_ActorResolve>().getItems();
-                GC2GS_100_006_DeleteItemNotice taken = new GC2GS_100_006_DeleteItemNotice();
-                int tokens = 0;
-                foreach (GC2GS_ItemInfo card in cards)
-                {
-                    account.addItem(card.getItemId(), -card.getQuanity());
-                    taken.getItemList().Add(card);
-                    tokens += card.getQuanity() * StandInHeroes.CARD_TOKENS;
-                }
-                c.send(taken);
+                _take(c, account, cards);
                 GC2GS_004_010_ActorResolveRes r = new GC2GS_004_010_ActorResolveRes();
-                r.getItems().AddRange(_give(c, account, new[] { StandInAccount.item(StandInHeroes.TOKEN_ID, tokens) }));
+                r.getItems().AddRange(_give(c, account, new[] { StandInAccount.item(StandInHeroes.TOKEN_ID, cards.Sum(card => card.getQuanity()) * StandInHeroes.CARD_TOKENS) }));
                 c.send(r);
             });
             // a hero reborn: reset (4/13: level 1, exp 0, star 0, stage 0, no runes), its pieces taken off, and what its stars,

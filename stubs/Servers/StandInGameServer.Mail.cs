@@ -534,7 +534,7 @@ namespace StandInServers
                     c.send(next);
                     return;
                 }
-                _spend(c, account, merge.getItemId(), StandInMail.CHIPS_A_PIECE * merge.getQuanity(), new GC2GS_ItemInfo[0]);
+                _take(c, account, new[] { StandInAccount.item(merge.getItemId(), StandInMail.CHIPS_A_PIECE * merge.getQuanity()) });
                 GC2GS_100_002_GainNewItemNotice made = new GC2GS_100_002_GainNewItemNotice();
                 for (int i = 0; i < merge.getQuanity(); i++)
                 {
@@ -603,11 +603,20 @@ namespace StandInServers
         /// <summary> _count of item _id leave the account's bag (100/6) and _given is given in their place; returns _given </summary>
         private static IList<GC2GS_ItemInfo> _spend(StandInConnection _c, StandInAccount _account, int _id, int _count, IList<GC2GS_ItemInfo> _given)
         {
-            _account.addItem(_id, -_count);
-            GC2GS_100_006_DeleteItemNotice del = new GC2GS_100_006_DeleteItemNotice();
-            del.getItemList().Add(StandInAccount.item(_id, _count));
-            _c.send(del);
+            _take(_c, _account, new[] { StandInAccount.item(_id, _count) });
             return _give(_c, _account, _given);
+        }
+
+        /// <summary> _items leave the account's bag, pushed as one 100/6 </summary>
+        private static void _take(StandInConnection _c, StandInAccount _account, IList<GC2GS_ItemInfo> _items)
+        {
+            GC2GS_100_006_DeleteItemNotice del = new GC2GS_100_006_DeleteItemNotice();
+            foreach (GC2GS_ItemInfo item in _items)
+            {
+                _account.addItem(item.getItemId(), -item.getQuanity());
+                del.getItemList().Add(item);
+            }
+            _c.send(del);
         }
 
         /// <summary> what _count of item _id hold (StandInMail.CONTENTS; nothing for an item that holds nothing) </summary>
