@@ -132,13 +132,7 @@ namespace StandInServers
             task.setTaskRefId(StandInHeroes.PUB_TASK_ID);
             pubTasks.Add(task);
             for (int i = 0; i < StandInHeroes.EQUIP_PIECES; i++)
-            {
-                GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
-                equip.setUid(uid);
-                equip.setRefId(StandInHeroes.EQUIP_ID);
-                equip.setEquipSid(newUid());
-                equips.Add(equip);
-            }
+                addEquip(StandInHeroes.EQUIP_ID);
         }
 
         /// <summary> the hero of ref id _refId </summary>
@@ -155,6 +149,18 @@ namespace StandInServers
         {
             lock (equips)
                 return equips.Find(e => e.getEquipSid() == _sid);
+        }
+
+        /// <summary> a new piece of equipment _refId (EquipInfo key) in the account, worn by nobody </summary>
+        public GC2GS_EquipInfo addEquip(int _refId)
+        {
+            GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
+            equip.setUid(uid);
+            equip.setRefId(_refId);
+            equip.setEquipSid(newUid());
+            lock (equips)
+                equips.Add(equip);
+            return equip;
         }
     }
 
@@ -353,14 +359,8 @@ namespace StandInServers
                 c.send(replyTo(req));
                 _heroAction(c, account, StandInHeroes.TIMER_FORGE, refId, StandInHeroes.FORGE_SEC, () =>
                 {
-                    GC2GS_EquipInfo artifact = new GC2GS_EquipInfo();
-                    artifact.setUid(account.uid);
-                    artifact.setRefId(refId);
-                    artifact.setEquipSid(account.newUid());
-                    lock (account.equips)
-                        account.equips.Add(artifact);
                     GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
-                    gained.getEquipList().Add(artifact);
+                    gained.getEquipList().Add(account.addEquip(refId));
                     c.send(gained);
                     GC2GS_014_014_EquipForgeSucRes end = new GC2GS_014_014_EquipForgeSucRes();
                     end.setRefId(refId);

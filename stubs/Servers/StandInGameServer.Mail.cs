@@ -537,15 +537,7 @@ namespace StandInServers
                 _take(c, account, new[] { StandInAccount.item(merge.getItemId(), StandInMail.CHIPS_A_PIECE * merge.getQuanity()) });
                 GC2GS_100_002_GainNewItemNotice made = new GC2GS_100_002_GainNewItemNotice();
                 for (int i = 0; i < merge.getQuanity(); i++)
-                {
-                    GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
-                    equip.setUid(account.uid);
-                    equip.setRefId(StandInHeroes.EQUIP_ID);
-                    equip.setEquipSid(account.newUid());
-                    lock (account.equips)
-                        account.equips.Add(equip);
-                    made.getEquipList().Add(equip);
-                }
+                    made.getEquipList().Add(account.addEquip(StandInHeroes.EQUIP_ID));
                 c.send(made);
                 GC2GS_006_003_ItemSynthesisRes r = (GC2GS_006_003_ItemSynthesisRes)replyTo(req);
                 r.addItem(StandInAccount.item(StandInHeroes.EQUIP_ID, merge.getQuanity()));
