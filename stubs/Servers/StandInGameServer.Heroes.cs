@@ -217,15 +217,13 @@ namespace StandInServers
         /// <summary> the account's team _teamId (made when it has none) changed in its actors, then the reply and the team's 8/9 </summary>
         private static void _teamChanged(StandInConnection _c, StandInRequest _req, StandInAccount _account, int _teamId, Action<List<GC2GS_TeamActorInfo>> _change)
         {
-            GC2GS_008_009_TeamInfoUpdateRes update = new GC2GS_008_009_TeamInfoUpdateRes();
-            lock (_account.teams)
+            GC2GS_TeamDetailedInfo team = _account.team(_teamId);
+            _teamsChanged(_c, _req, _account, t =>
             {
-                GC2GS_TeamDetailedInfo team = _account.team(_teamId);
-                _change(team.getActorList());
-                update.getTeamList().Add(team);
-            }
-            _c.send(replyTo(_req));
-            _c.send(update);
+                if (t == team)
+                    _change(t.getActorList());
+                return t == team;
+            });
         }
 
         private static GC2GS_022_004_PubTaskUpdateRes _pubTaskUpdate(GC2GS_PubTask _task)
