@@ -387,11 +387,7 @@ namespace StandInServers
             // another player's city: the buildings, areas and heroes of his account (a new account's at first)
             answer(13, 9, (c, req, account) =>
             {
-                long uid = req.read<GC2GS_013_009_LookOverOtherCity>().getUid();
-                StandInAccount other;
-                lock (_m_accounts)
-                    if (!_m_accounts.TryGetValue(uid, out other))
-                        _m_accounts[uid] = other = new StandInAccount(uid);
+                StandInAccount other = _accountOf(req.read<GC2GS_013_009_LookOverOtherCity>().getUid());
                 GC2GS_013_009_LookOverOtherCityRes res = (GC2GS_013_009_LookOverOtherCityRes)replyTo(req);
                 lock (other.buildings)
                     res.getBldgList().AddRange(other.buildings);

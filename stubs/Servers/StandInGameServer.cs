@@ -234,11 +234,7 @@ namespace StandInServers
             }
             StandInAccount account;
             lock (_m_accounts)
-            {
-                if (!_m_accounts.TryGetValue(uid, out account))
-                    _m_accounts[uid] = account = new StandInAccount(uid);
-                _m_connAccounts[_c] = account;
-            }
+                _m_connAccounts[_c] = account = _accountOf(uid);
             _c.answerHandshake(true, string.Empty);
             log("uid " + uid + " logged in");
 
@@ -250,6 +246,17 @@ namespace StandInServers
             foreach (Action<StandInConnection, StandInAccount> push in _m_loginPushes)
                 push(_c, account);
             return true;
+        }
+
+        /// <summary> the account of _uid, made at its first use (a login, another player's city looked over) </summary>
+        private StandInAccount _accountOf(long _uid)
+        {
+            lock (_m_accounts)
+            {
+                if (!_m_accounts.TryGetValue(_uid, out StandInAccount account))
+                    _m_accounts[_uid] = account = new StandInAccount(_uid);
+                return account;
+            }
         }
 
         protected override void onRequest(StandInConnection _c, StandInRequest _req)
