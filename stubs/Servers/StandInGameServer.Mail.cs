@@ -534,18 +534,10 @@ namespace StandInServers
                     c.send(next);
                     return;
                 }
-                _spend(c, account, merge.getItemId(), StandInMail.CHIPS_A_PIECE * merge.getQuanity(), new GC2GS_ItemInfo[0]);
+                _take(c, account, new[] { StandInAccount.item(merge.getItemId(), StandInMail.CHIPS_A_PIECE * merge.getQuanity()) });
                 GC2GS_100_002_GainNewItemNotice made = new GC2GS_100_002_GainNewItemNotice();
                 for (int i = 0; i < merge.getQuanity(); i++)
-                {
-                    GC2GS_EquipInfo equip = new GC2GS_EquipInfo();
-                    equip.setUid(account.uid);
-                    equip.setRefId(StandInHeroes.EQUIP_ID);
-                    equip.setEquipSid(account.newUid());
-                    lock (account.equips)
-                        account.equips.Add(equip);
-                    made.getEquipList().Add(equip);
-                }
+                    made.getEquipList().Add(account.addEquip(StandInHeroes.EQUIP_ID));
                 c.send(made);
                 GC2GS_006_003_ItemSynthesisRes r = (GC2GS_006_003_ItemSynthesisRes)replyTo(req);
                 r.addItem(StandInAccount.item(StandInHeroes.EQUIP_ID, merge.getQuanity()));
@@ -603,11 +595,20 @@ namespace StandInServers
         /// <summary> _count of item _id leave the account's bag (100/6) and _given is given in their place; returns _given </summary>
         private static IList<GC2GS_ItemInfo> _spend(StandInConnection _c, StandInAccount _account, int _id, int _count, IList<GC2GS_ItemInfo> _given)
         {
-            _account.addItem(_id, -_count);
-            GC2GS_100_006_DeleteItemNotice del = new GC2GS_100_006_DeleteItemNotice();
-            del.getItemList().Add(StandInAccount.item(_id, _count));
-            _c.send(del);
+            _take(_c, _account, new[] { StandInAccount.item(_id, _count) });
             return _give(_c, _account, _given);
+        }
+
+        /// <summary> _items leave the account's bag, pushed as one 100/6 </summary>
+        private static void _take(StandInConnection _c, StandInAccount _account, IList<GC2GS_ItemInfo> _items)
+        {
+            GC2GS_100_006_DeleteItemNotice del = new GC2GS_100_006_DeleteItemNotice();
+            foreach (GC2GS_ItemInfo item in _items)
+            {
+                _account.addItem(item.getItemId(), -item.getQuanity());
+                del.getItemList().Add(item);
+            }
+            _c.send(del);
         }
 
         /// <summary> what _count of item _id hold (StandInMail.CONTENTS; nothing for an item that holds nothing) </summary>
