@@ -15,6 +15,8 @@ namespace SLGGame
     [Hotfix]
     public class GUIWndTaskListNewContainer : _ATALUGUISubWndBasicContainer<GUIMonoTaskListNewItem, GUIMonoTaskListNewContainer, GUIWndTaskListNewItem>
     {
+        // the container's own rows (addItemWnd keeps each row in the base's list as well)
+        private List<GUIWndTaskListNewItem> _m_lItemWndList;
         public GUIWndTaskListNewContainer(GUIMonoTaskListNewContainer _containerMono) : base(_containerMono)
         {
             // The list is created in the constructor because SetItemList and the lookups read it

@@ -9,6 +9,8 @@ namespace SLGGame
     /// </summary>
     public class GUIWndActivityContainer : _ATALUGUISubWndBasicContainer<GUIMonoActivityItem, GUIMonoActivityContainer, GUIWndActivityItem>
     {
+        // the container's own rows (addItemWnd keeps each row in the base's list as well)
+        private List<GUIWndActivityItem> _m_lItemWndList;
         public GUIWndActivityContainer(GUIMonoActivityContainer _containerMono) : base(_containerMono)
         {
         }

@@ -7,6 +7,8 @@ namespace SLGGame
     [Hotfix]
     public partial class GUIWndActivityRoadToConquestContainer : GarvaFen._ATALUGUISubWndBasicContainer<GUIMonoActivityRoadToConquestItem, GUIMonoActivityRoadToConquestContainer, GUIWndActivityRoadToConquestItem>
     {
+        // the container's own rows (addItemWnd keeps each row in the base's list as well)
+        private List<GUIWndActivityRoadToConquestItem> _m_lItemWndList;
         public GUIWndActivityRoadToConquestContainer(GUIMonoActivityRoadToConquestContainer _containerMono) : base(_containerMono)
         {
         }

@@ -7,6 +7,8 @@ namespace SLGGame {
     using XLua;
     [Hotfix]
     public partial class GUIWndActivityShopContainer : _ATALUGUISubWndBasicContainer<GUIMonoActivityShopItem, GUIMonoActivityShopContainer, GUIWndActivityShopItem> {
+        // the container's own rows (addItemWnd keeps each row in the base's list as well)
+        private List<GUIWndActivityShopItem> _m_lItemWndList;
         public GUIWndActivityShopContainer(GUIMonoActivityShopContainer _containerMono) : base(_containerMono) {
         }
 

@@ -9,6 +9,8 @@ namespace SLGGame
 {
     public partial class GUIWndBookmarksViewGrid : _ATALUGUISubWndBasicContainer<GUIMonoBookmarksViewObj, GUIMonoBookmarksViewGrid, GUIWndBookmarksViewObj>
     {
+        // the grid's own rows (addItemWnd keeps each row in the container's list as well)
+        private List<GUIWndBookmarksViewObj> _m_lItemWndList;
         public GUIWndBookmarksViewGrid(GUIMonoBookmarksViewGrid _containerMono)
             : base(_containerMono)
         {

@@ -10,6 +10,8 @@ namespace SLGGame
 {
     public class GUIWndCityBuffContainer : _ATALUGUISubWndBasicContainer<GUIMonoCityBuffItem,GUIMonoCityBuffContainer,GUIWndCityBuffItem>
     {
+        // the container's own rows (addItemWnd keeps each row in the base's list as well)
+        private List<GUIWndCityBuffItem> _m_lItemWndList;
         public GUIWndCityBuffContainer(GUIMonoCityBuffContainer _containerMono):base(_containerMono)
         {
 

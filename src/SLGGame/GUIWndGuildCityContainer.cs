@@ -8,6 +8,8 @@ namespace SLGGame
     /// </summary>
     public class GUIWndGuildCityContainer : GarvaFen._ATALUGUISubWndBasicContainer<GUIMonoGuildCityItem, GUIMonoGuildCityContainer, GUIWndGuildCityItem>
     {
+        // the container's own rows (addItemWnd keeps each row in the base's list as well)
+        private List<GUIWndGuildCityItem> _m_lItemWndList;
         public GUIWndGuildCityContainer(GUIMonoGuildCityContainer _containerMono)
             : base(_containerMono)
         {

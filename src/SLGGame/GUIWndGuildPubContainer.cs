@@ -15,6 +15,8 @@ namespace SLGGame
     /// </summary>
     public class GUIWndGuildPubContainer : _ATALUGUISubWndBasicContainer<GUIMonoGuildPubItem, GUIMonoGuildPubContainer, GUIWndGuildPubItem>
     {
+        // the container's own rows (addItemWnd keeps each row in the base's list as well)
+        private List<GUIWndGuildPubItem> _m_lItemWndList;
         private List<PubTask> pubTaskList;
 
         public GUIWndGuildPubContainer(GUIMonoGuildPubContainer _containerMono)

@@ -12,6 +12,8 @@ namespace SLGGame
         : _ATALUGUISubWndBasicContainer<GUIMonoHeroUpgradeItem,
             GUIMonoHeroUpgradeGrid, GUIWndHeroUpgradeItem>
     {
+        // the grid's own rows (addItemWnd keeps each row in the container's list as well)
+        private List<GUIWndHeroUpgradeItem> _m_lItemWndList;
         public GUIWndHeroUpgradeGrid(GUIMonoHeroUpgradeGrid _containerMono)
             : base(_containerMono)
         {

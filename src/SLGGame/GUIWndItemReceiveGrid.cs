@@ -10,6 +10,8 @@ namespace SLGGame
     /// </summary>
     public class GUIWndItemReceiveGrid : GarvaFen._ATALUGUISubWndBasicContainer<GUIMonoBackpackItem, GUIMonoItemReceiveGrid,GUIWndBackpackItem>
     {
+        // the grid's own rows (addItemWnd keeps each row in the container's list as well)
+        private List<GUIWndBackpackItem> _m_lItemWndList;
         public GUIWndItemReceiveGrid(GUIMonoItemReceiveGrid _containerMono) : base(_containerMono)
         {
             needShowHeroIdList = new List<int>();
@@ -97,6 +99,7 @@ namespace SLGGame
                         // below, and that slot does not exist.
                         continue;
                     }
+                    _m_lItemWndList.Add(_itemWnd);
                 }
 
                 _itemWnd = _m_lItemWndList[i];
@@ -164,6 +167,7 @@ namespace SLGGame
                     {
                         continue;
                     }
+                    _m_lItemWndList.Add(_itemWnd);
                 }
 
                 _itemWnd = _m_lItemWndList[i];

@@ -6,6 +6,8 @@ namespace SLGGame
     public class GUIWndLevelRewardGrid : _ATALUGUISubWndBasicContainer<GUIMonoLevelRewardItem,
             GUIMonoLevelRewardGrid, GUIWndLevelRewardItem>
     {
+        // the grid's own rows (addItemWnd keeps each row in the container's list as well)
+        private List<GUIWndLevelRewardItem> _m_lItemWndList;
         public GUIWndLevelRewardGrid(GUIMonoLevelRewardGrid _containerMono)
             : base(_containerMono)
         {
