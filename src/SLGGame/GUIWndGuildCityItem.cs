@@ -77,12 +77,12 @@ namespace SLGGame
                 // Stores the clicked city on the guild window so the popup's buttons act on this
                 // row's city.
                 SLGBasicUIWnd<GUIWndGuild, GUIMonoGuild>.instance.WndSubGuildCity.clickCityInfo = info;
-                Singleton<ItemToolTips>.instance.ShowPopupWnd(SLGBasicUIWnd<GUIWndGuild, GUIMonoGuild>.instance.goUpgradeOrGiveUp.GetComponentInChildren<Image>(true).GetComponent<RectTransform>(), wnd.transform.GetComponent<RectTransform>(), UGUISide.Bottom, false);
+                Singleton<ItemToolTips>.instance.ShowPopupWnd(SLGBasicUIWnd<GUIWndGuild, GUIMonoGuild>.instance.goUpgradeOrGiveUp.GetComponentInChildren<Image>().GetComponent<RectTransform>(), wnd.transform.GetComponent<RectTransform>(), UGUISide.Bottom, false);
                 // The action handed to GuildMgr lets the raycast restriction be removed later.
                 // Until then only the popup image accepts input.
                 Singleton<GuildMgr>.instance.cityRaycastAction = DelSLGGraphicRaycaster;
                 List<GameObject> _allowActivateGOList = new List<GameObject>();
-                _allowActivateGOList.Add(SLGBasicUIWnd<GUIWndGuild, GUIMonoGuild>.instance.goUpgradeOrGiveUp.GetComponentInChildren<Image>(true).gameObject);
+                _allowActivateGOList.Add(SLGBasicUIWnd<GUIWndGuild, GUIMonoGuild>.instance.goUpgradeOrGiveUp.GetComponentInChildren<Image>().gameObject);
                 SetSLGGraphicRaycaster(_allowActivateGOList, SLGBasicUIWnd<GUIWndGuild, GUIMonoGuild>.instance.goUpgradeOrGiveUp);
                 // Give-up and cancel-give-up are mutually exclusive, depending on whether the city
                 // is already being abandoning.

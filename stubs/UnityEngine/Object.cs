@@ -251,13 +251,14 @@ namespace UnityEngine
             return l.ToArray();
         }
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
+        // As the engine: the object itself is searched whatever its state; inactive children only when asked.
         public T GetComponentInChildren<T>(bool includeInactive)
         {
-            if (!includeInactive && !activeInHierarchy) return default(T);
             T t = GetComponent<T>();
             if (t != null) return t;
             foreach (Transform ch in m_transform.m_children)
             {
+                if (!includeInactive && !ch.m_gameObject.activeInHierarchy) continue;
                 t = ch.m_gameObject.GetComponentInChildren<T>(includeInactive);
                 if (t != null) return t;
             }
@@ -266,6 +267,8 @@ namespace UnityEngine
         public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
         public Component GetComponentInChildren(Type type, bool includeInactive)
         {
+            Component own = GetComponent(type);
+            if (own != null) return own;
             foreach (Component c in GetComponentsInChildren(type, includeInactive)) return c;
             return null;
         }
