@@ -512,7 +512,7 @@ namespace Game.Tests
             tab.togBuff.isOn = true;
             GameStart.press(_row(tab.monoCityBuffContainer, tab.monoCityBuffContainer.itemTemplate).btnClickBuff);
             _m_start.tickUntil(() => GUIWndGuildCityBuffInfo.instance.isShow && GUIWndGuildCityBuffInfo.instance.wnd.goParent.transform.childCount == 1);
-            Assert.Contains(_guilds.guildInfo.guildName, GUIWndGuildCityBuffInfo.instance.wnd.goParent.GetComponentInChildren<GUIMonoGuildCityBuffInfoItem>(true).txtGuildName.text);
+            Assert.Contains(_guilds.guildInfo.guildName, GUIWndGuildCityBuffInfo.instance.wnd.goParent.GetComponentInChildren<GUIMonoGuildCityBuffInfoItem>().txtGuildName.text);
             GameStart.press(GUIWndGuildCityBuffInfo.instance.wnd.btnClose);
             tab.togCity.isOn = true;
 
@@ -637,11 +637,10 @@ namespace Game.Tests
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
 
-        /// <summary> the one row a list (_list, of item template _template) holds, or shows of the slots a grid holds (null while none) </summary>
+        /// <summary> the one row a list (_list, of item template _template) shows (null while none is shown) </summary>
         private static T _row<T>(UnityEngine.Component _list, T _template) where T : UnityEngine.Component
         {
-            T[] rows = _list.GetComponentsInChildren<T>(true).Where(r => r != _template).ToArray();
-            return rows.Length > 1 ? rows.SingleOrDefault(r => r.gameObject.activeSelf) : rows.SingleOrDefault();
+            return _list.GetComponentsInChildren<T>().SingleOrDefault(r => r != _template);
         }
     }
 }

@@ -629,8 +629,8 @@ namespace Game.Tests
             GUIWndGuildPub pub = SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance;
             _m_start.tickUntil(() => pub.isShow);
             GUIWndGuildPubContainer tasks = _part<GUIWndGuildPubContainer>(pub, "wndContainer");
-            // the row of the pub's one task
-            GUIMonoGuildPubItem row() => _part<List<GUIWndGuildPubItem>>(tasks, "_m_lItemWndList").First(r => r.task?.taskSid == pubTasks.pubTaskDic.Keys.Single()).wnd;
+            // the shown row of the pub's one task
+            GUIMonoGuildPubItem row() => _part<List<GUIWndGuildPubItem>>(tasks, "_m_lItemWndList").First(r => r.wnd.gameObject.activeInHierarchy && r.task?.taskSid == pubTasks.pubTaskDic.Keys.Single()).wnd;
             void start()
             {
                 GameStart.press(row().btnSelect);
