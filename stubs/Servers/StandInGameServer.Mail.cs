@@ -113,16 +113,17 @@ namespace StandInServers
             lock (buildings)
                 foreach (GC2GS_BldgInfo b in buildings)
                     p[1] += b.getLevel() * StandInLord.BUILDING_POWER;
-            // a research key's level is its last two digits
+            // a research key's level is its distance from its level 0 key (StandInArmy's: level 1 at the next key)
             foreach (int s in sciences)
-                p[2] += s % 100 * StandInLord.RESEARCH_POWER;
+                p[2] += (s - StandInArmy.SCIENCE_ID) * StandInLord.RESEARCH_POWER;
             foreach (int a in apparatuses)
-                p[3] += a % 100 * StandInLord.RESEARCH_POWER;
+                p[3] += (a - StandInArmy.APPARATUS_ID) * StandInLord.RESEARCH_POWER;
             foreach (int a in astrologySkills)
-                p[4] += a % 100 * StandInLord.RESEARCH_POWER;
+                p[4] += (a - StandInArmy.ASTROLOGY_ID) * StandInLord.RESEARCH_POWER;
             lock (soldiers)
                 foreach (int n in soldiers.Values)
                     p[5] += n * StandInLord.SOLDIER_POWER;
+            // a talent's level is its key's last two digits (MasterSkillDoc: key · 100 + level)
             foreach (int t in talents.Keys)
                 p[6] += t % 100 * StandInLord.RESEARCH_POWER;
             foreach (GC2GS_ActorInfo h in heroes)

@@ -181,6 +181,22 @@ namespace Game.Tests
             GameStart.press(detail.closeBtn);
         }
 
+        // Research in the lord's power (13/8, asked by the lord window) counts at its level: a science, siege engine or
+        // astrology skill at level 0 adds nothing.
+        [Fact]
+        public void ResearchCountsAtItsLevel()
+        {
+            int answers = _m_start.received("GC2GS_013_008_StrengthScoreListRes").Count;
+            _openLord();
+            _m_start.tickUntil(() => _m_start.received("GC2GS_013_008_StrengthScoreListRes").Count > answers);
+            Assert.Equal(ScienceModel.instance.GetScienceItemModelBySciencId(StandInArmy.SCIENCE_TYPE_ID).RefData.ScienceLv * StandInLord.RESEARCH_POWER,
+                StrengthMgr.instance.GetSciencePoint());
+            Assert.Equal(ApparatusModel.instance.apparatusList[0].RefData.AppLv * StandInLord.RESEARCH_POWER, StrengthMgr.instance.GetArmyApparatusPoint());
+            Assert.Equal(AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID).RefData.SkillLv * StandInLord.RESEARCH_POWER,
+                StrengthMgr.instance.GetArmySkillPoint());
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
+        }
+
         // The leaderboards from the lord window's rank button: the players' (7/4) list the lord at his place among the other
         // lords; a row's view button opens that lord's info (1/6: his name and power); the guilds' tab (7/5) lists the guilds.
         [Fact]
