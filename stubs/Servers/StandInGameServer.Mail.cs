@@ -72,7 +72,7 @@ namespace StandInServers
         /// <summary> the power of a building's level, of a level of research (a science, siege engine, astrology skill or
         /// talent), of a soldier, of a hero's level and of an equip </summary>
         public const int BUILDING_POWER = 100, RESEARCH_POWER = 50, SOLDIER_POWER = 2, HERO_POWER = 200, EQUIP_POWER = 100;
-        /// <summary> the level and power of the other lords (900001 has this power, 999 a fifth of it) </summary>
+        /// <summary> the level of the other lords, and 900001's power (999's is the world map's, StandInWorldMap.OTHER_POWER) </summary>
         public const int OTHER_LEVEL = 5;
         public const long OTHER_POWER = 5000;
         /// <summary> MilitaryRankDoc key of every lord </summary>
@@ -145,7 +145,8 @@ namespace StandInServers
                 buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).setFeatureData(f.makePackage());
         }
 
-        /// <summary> the lord of _uid as a leaderboard row: this lord or another one, his guild, his power as its value </summary>
+        /// <summary> the lord of _uid as a leaderboard row: this lord or another one, his guild, his power as its value; the
+        /// one place of another lord's level and power, which 1/6, 7/4 and 13/10 read </summary>
         public GC2GS_PlayerRankInfo lord(long _uid)
         {
             GC2GS_PlayerRankInfo l = new GC2GS_PlayerRankInfo();
@@ -153,7 +154,7 @@ namespace StandInServers
             l.setIcon(_uid == uid ? icon : StandInStartingCity.ICON_ID);
             l.setName(_uid == uid ? name : _uid == StandInSocial.OTHER_PLAYER_UID ? StandInSocial.OTHER_PLAYER_NAME : "Lord" + _uid);
             l.setLevel(_uid == uid ? level : StandInLord.OTHER_LEVEL);
-            l.setValue(_uid == uid ? power()[0] : _uid == StandInSocial.OTHER_PLAYER_UID ? StandInLord.OTHER_POWER : StandInLord.OTHER_POWER / 5);
+            l.setValue(_uid == uid ? power()[0] : _uid == StandInSocial.OTHER_PLAYER_UID ? StandInLord.OTHER_POWER : StandInWorldMap.OTHER_POWER);
             GC2GS_GuildBase g = _uid == uid ? guild : listedGuilds.Find(x => x.getPresidentUid() == _uid);
             l.setGuildId(g == null ? 0 : g.getGuildId());
             l.setGuildCode(g == null ? string.Empty : g.getGuildCode());

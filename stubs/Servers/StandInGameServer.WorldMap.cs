@@ -30,7 +30,7 @@ namespace StandInServers
         public const int GATHER_SPEED = 1;
         public const long OTHER_UID = 999;
         public const int OTHER_X = 96, OTHER_Y = 100;
-        /// <summary> the other lord's prosperity (of its most) and power (13/10, its garrison's) </summary>
+        /// <summary> the other lord's prosperity (of its most) and power (StandInAccount.lord's, as 13/10, 1/6 and 7/4 give it; its garrison's) </summary>
         public const int OTHER_PROSPERITY = 500, OTHER_MAX_PROSPERITY = 1000, OTHER_POWER = 100;
         /// <summary> the seconds until the map's monsters refresh (at 0 the client reloads the map) </summary>
         public const int MONSTER_REMAIN_SEC = 600;
@@ -152,7 +152,8 @@ namespace StandInServers
                 }
                 c.send(r);
             });
-            // a city's lord's prosperity and power: the other lord's own, or the lord's (his castle's kept prosperity, the 13/8 total)
+            // a city's lord's prosperity and power: the other lord's own prosperity and his power as 1/6 gives it, or the lord's (his
+            // castle's kept prosperity, the 13/8 total)
             answer(13, 10, (c, req, account) =>
             {
                 GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperityRes r = (GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperityRes)replyTo(req);
@@ -161,7 +162,7 @@ namespace StandInServers
                 {
                     r.setProsperity(StandInWorldMap.OTHER_PROSPERITY);
                     r.setMaxProsperity(StandInWorldMap.OTHER_MAX_PROSPERITY);
-                    r.setFightPower(StandInWorldMap.OTHER_POWER);
+                    r.setFightPower(account.lord(uid).getValue());
                 }
                 else if (uid == account.uid)
                 {

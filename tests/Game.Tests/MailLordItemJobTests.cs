@@ -210,6 +210,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => board.isShow && row(CharacterMgr.instance.PlayerName) != null && row(StandInSocial.OTHER_PLAYER_NAME) != null);
             // the lord's power is between the other two lords'
             Assert.Equal(2, board.CurRank);
+            // the world map's lord at the power his city's menu gives (13/10)
+            Assert.Equal(StandInWorldMap.OTHER_POWER.ToString(), row("Lord" + StandInWorldMap.OTHER_UID).txtTip.text);
 
             GameStart.press(row(StandInSocial.OTHER_PLAYER_NAME).btnView);
             GUIWndPlayerInfoView view = SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance;
