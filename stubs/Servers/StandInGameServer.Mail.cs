@@ -8,7 +8,8 @@
 // resources pushed 100/5, items 100/2), as does an item bought and used at once (6/2); the peace shield shields the city (WorldMap).
 // The lord (StandInLord): his power (13/8) from the account, the leaderboards (7/4, 7/5) and another lord's info (1/6) with
 // the other lords; the portrait (13/5), the tutorial's progress (1/9, 1/11) and the talents (13/3, 13/4) kept; the castle's
-// prosperity (13/1, 100/20), a locked area (13/11, 100/34), a fire put out (13/12, 100/49); war tokens (7/7, 100/15); the
+// prosperity (13/1, 100/20), a locked area (13/11, 100/34), a fire (burn, as another lord's attack lights it) put out (13/12,
+// and 13/1 while the city burns: 100/28, 100/49); war tokens (7/7, 100/15); the
 // daily login (7/8, pushed after 1/2); the server (1/13).
 // Equipment pieces merged (6/3) leave the bag and make the equipment (100/2); an item sold (6/5) leaves it for its gold.
 // The forge's material merged (6/3) leaves the bag for the next one; that one split (6/4) for its parts.
@@ -101,6 +102,8 @@ namespace StandInServers
         /// <summary> the lord's war tokens; the daily login's window was shown today (its own 7/8) </summary>
         public int warTokens;
         public bool dailyLoginShown;
+        /// <summary> the end of the city's fire (unix seconds), which another lord's attack lights (StandInGameServer.burn) </summary>
+        public long fireEnd;
         /// <summary> the talents learned (their MasterSkillDoc keys) → their pool (1 economic, 2 strategy); each pool's points left </summary>
         public readonly Dictionary<int, int> talents = new Dictionary<int, int>();
         public readonly int[] talentPoints = { 0, StandInLord.TALENT_POINTS, StandInLord.TALENT_POINTS };
@@ -395,9 +398,12 @@ namespace StandInServers
                 r.setCount(account.talentPoints[r.getType()]);
                 c.send(r);
             });
-            // prosperity restored: the castle full (kept), pushed (100/20) before the answer
+            // prosperity restored: the fire put out while the city burns (as 13/12), the castle full (kept), pushed (100/20)
+            // before the answer
             answer(13, 1, (c, req, account) =>
             {
+                if (_now() < account.fireEnd)
+                    _fire(c, account, 0);
                 account.castle(StandInLord.MAX_PROSPERITY, 0);
                 GC2GS_100_020_ProsperityNoticeRes push = new GC2GS_100_020_ProsperityNoticeRes();
                 push.setProsperity(StandInLord.MAX_PROSPERITY);
@@ -406,19 +412,10 @@ namespace StandInServers
                 c.send(push);
                 c.send(replyTo(req));
             });
-            // a fire put out: its timer at 0 and the fire out (100/49, which alone closes the quench window) before the answer
+            // a fire put out before the answer
             answer(13, 12, (c, req, account) =>
             {
-                GC2GS_TimerInfo timer = new GC2GS_TimerInfo();
-                timer.setTimerType((int)SLGGame.TimerTypeEnum.CastleFire);
-                lock (account.buildings)
-                    timer.setObjectId(account.buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).getId());
-                GC2GS_100_028_TimerInfoNoticeRes end = new GC2GS_100_028_TimerInfoNoticeRes();
-                end.setTimerInfo(timer);
-                c.send(end);
-                GC2GS_100_049_CastleFireNoticeRes fire = new GC2GS_100_049_CastleFireNoticeRes();
-                fire.setType((int)SLGGame.MainCityIsFireType.OUT);
-                c.send(fire);
+                _fire(c, account, 0);
                 c.send(replyTo(req));
             });
             // an area's stage: kept, pushed (100/34, which alone changes it) before the answer
@@ -583,6 +580,37 @@ namespace StandInServers
                 _give(c, account, _contents(bought.getItemId(), bought.getQuanity()));
                 c.send(replyTo(req));
             });
+        }
+
+        /// <summary>
+        /// Another lord's attack sets the city of _uid on fire for _sec s, as a game server pushes it after the attack (the
+        /// stand-in makes no attack: a test calls this): the fire is kept and its timer pushed to the account's connections.
+        /// </summary>
+        public void burn(long _uid, int _sec)
+        {
+            StandInAccount account = _accountOf(_uid);
+            log("uid " + _uid + ": the city burns for " + _sec + " s");
+            foreach (StandInConnection c in _connectionsOf(account))
+            {
+                try { _fire(c, account, _sec); }
+                catch (Exception) { }   // an earlier login's connection, closed
+            }
+        }
+
+        /// <summary> the city's fire with _sec s left, kept, and its CastleFire timer (100/28); put out (0), also 100/49 OUT,
+        /// which alone closes the quench window </summary>
+        private static void _fire(StandInConnection _c, StandInAccount _account, int _sec)
+        {
+            _account.fireEnd = _now() + _sec;
+            long castle;
+            lock (_account.buildings)
+                castle = _account.buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).getId();
+            _c.send(_timer((int)SLGGame.TimerTypeEnum.CastleFire, castle, _sec, _sec));
+            if (_sec > 0)
+                return;
+            GC2GS_100_049_CastleFireNoticeRes fire = new GC2GS_100_049_CastleFireNoticeRes();
+            fire.setType((int)SLGGame.MainCityIsFireType.OUT);
+            _c.send(fire);
         }
 
         /// <summary> 7/8: the day of the lord's login streak, and whether the day's window was shown </summary>

@@ -259,6 +259,17 @@ namespace StandInServers
             }
         }
 
+        /// <summary> the connections of _account's logins (an earlier login's is closed) </summary>
+        private List<StandInConnection> _connectionsOf(StandInAccount _account)
+        {
+            List<StandInConnection> connections = new List<StandInConnection>();
+            lock (_m_accounts)
+                foreach (KeyValuePair<StandInConnection, StandInAccount> kv in _m_connAccounts)
+                    if (kv.Value == _account)
+                        connections.Add(kv.Key);
+            return connections;
+        }
+
         protected override void onRequest(StandInConnection _c, StandInRequest _req)
         {
             StandInAccount account;

@@ -32,6 +32,8 @@ namespace Game.Tests
         /// <summary> the game's log since the start, with the lines written to standard error ("[stderr] ...") </summary>
         public readonly List<string> log;
         private readonly StandInServerSet _m_servers;
+        /// <summary> the shared start's game server stand-in (for what a game server pushes unasked, as another lord's attack) </summary>
+        public StandInGameServer gameServer { get { return _g_start._m_servers.gameServer; } }
 
         public GameStart()
         {

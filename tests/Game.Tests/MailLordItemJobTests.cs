@@ -262,19 +262,38 @@ namespace Game.Tests
             _m_start.tickUntil(() => CityMapModel.instance.GetMapInfoByMapId(StandInLord.LOCKED_AREA_ID).UnLockState == CityMapUnlockState.Fog && !unlock.isShow);
         }
 
-        // Prosperity from the main window's prosperity button: the castle below its most, the buy confirmed (13/1): the
-        // prosperity is full (100/20).
+        // The city set on fire (a CastleFire timer with time left, as a game server pushes it after another lord's attack) is
+        // put out from the city wall's menu: its fire button opens the quench window, whose sure sends 13/12: the window
+        // closes, the city burns no more. Set on fire again, prosperity from the main window's prosperity button: the castle
+        // below its most, the buy confirmed (13/1, asked with the fire's text): the fire is out and the prosperity full (100/20).
         [Fact]
-        public void ProsperityIsRestored()
+        public void AFireIsPutOutAndProsperityRestored()
         {
+            int from = _m_start.log.Count;
+            _m_start.gameServer.burn(CharacterMgr.instance.PlayerId, 60);
+            _m_start.tickUntil(() => MainCityModel.instance.Fire);
+            CityBuildGuiMonoBuildingFuncMenu menu = HeroJobTests._menu(SLGGame.RefData.EnumBuildingType.CityWall);
+            Assert.True(menu.fireBtn.activeSelf);
+            GameStart.press(menu.fireBtn);
+            _m_start.tickUntil(() => GUIWndQuench.instance.isShow);
+            GameStart.press(GUIWndQuench.instance.wnd.btnSure);
+            _m_start.tickUntil(() => !GUIWndQuench.instance.isShow);
+            Assert.False(MainCityModel.instance.Fire);
+            Assert.False(menu.fireBtn.activeSelf);
+            CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
+
+            _m_start.gameServer.burn(CharacterMgr.instance.PlayerId, 60);
+            _m_start.tickUntil(() => MainCityModel.instance.Fire);
             Assert.Equal(StandInLord.MAX_PROSPERITY, ProsperityModel.instance.MaxProsperity);
             Assert.True(ProsperityModel.instance.CurrentProsperity < StandInLord.MAX_PROSPERITY);
             GameStart.press(GUIWndMain.instance.wnd.btnProsperity);
             _m_start.tickUntil(() => GUIWndProsperity.instance.isShow);
             GameStart.press(GUIWndProsperity.instance.wnd.buyBtn);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            Assert.True(_m_start.tipShown("FireExtinguishingTips1", from));
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
-            _m_start.tickUntil(() => ProsperityModel.instance.CurrentProsperity == StandInLord.MAX_PROSPERITY);
+            _m_start.tickUntil(() => ProsperityModel.instance.CurrentProsperity == StandInLord.MAX_PROSPERITY && !MainCityModel.instance.Fire);
+            Assert.False(_m_start.thrownSince(from));
             GameStart.press(GUIWndProsperity.instance.wnd.closeBtn);
         }
 
