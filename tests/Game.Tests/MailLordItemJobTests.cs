@@ -181,6 +181,22 @@ namespace Game.Tests
             GameStart.press(detail.closeBtn);
         }
 
+        // Research in the lord's power (13/8, asked by the lord window) counts at its level: a science, siege engine or
+        // astrology skill at level 0 adds nothing.
+        [Fact]
+        public void ResearchCountsAtItsLevel()
+        {
+            int answers = _m_start.received("GC2GS_013_008_StrengthScoreListRes").Count;
+            _openLord();
+            _m_start.tickUntil(() => _m_start.received("GC2GS_013_008_StrengthScoreListRes").Count > answers);
+            Assert.Equal(ScienceModel.instance.GetScienceItemModelBySciencId(StandInArmy.SCIENCE_TYPE_ID).RefData.ScienceLv * StandInLord.RESEARCH_POWER,
+                StrengthMgr.instance.GetSciencePoint());
+            Assert.Equal(ApparatusModel.instance.apparatusList[0].RefData.AppLv * StandInLord.RESEARCH_POWER, StrengthMgr.instance.GetArmyApparatusPoint());
+            Assert.Equal(AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID).RefData.SkillLv * StandInLord.RESEARCH_POWER,
+                StrengthMgr.instance.GetArmySkillPoint());
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
+        }
+
         // The leaderboards from the lord window's rank button: the players' (7/4) list the lord at his place among the other
         // lords; a row's view button opens that lord's info (1/6: his name and power); the guilds' tab (7/5) lists the guilds.
         [Fact]
@@ -194,6 +210,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => board.isShow && row(CharacterMgr.instance.PlayerName) != null && row(StandInSocial.OTHER_PLAYER_NAME) != null);
             // the lord's power is between the other two lords'
             Assert.Equal(2, board.CurRank);
+            // the world map's lord at the power his city's menu gives (13/10)
+            Assert.Equal(StandInWorldMap.OTHER_POWER.ToString(), row("Lord" + StandInWorldMap.OTHER_UID).txtTip.text);
 
             GameStart.press(row(StandInSocial.OTHER_PLAYER_NAME).btnView);
             GUIWndPlayerInfoView view = SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance;
@@ -244,19 +262,38 @@ namespace Game.Tests
             _m_start.tickUntil(() => CityMapModel.instance.GetMapInfoByMapId(StandInLord.LOCKED_AREA_ID).UnLockState == CityMapUnlockState.Fog && !unlock.isShow);
         }
 
-        // Prosperity from the main window's prosperity button: the castle below its most, the buy confirmed (13/1): the
-        // prosperity is full (100/20).
+        // The city set on fire (a CastleFire timer with time left, as a game server pushes it after another lord's attack) is
+        // put out from the city wall's menu: its fire button opens the quench window, whose sure sends 13/12: the window
+        // closes, the city burns no more. Set on fire again, prosperity from the main window's prosperity button: the castle
+        // below its most, the buy confirmed (13/1, asked with the fire's text): the fire is out and the prosperity full (100/20).
         [Fact]
-        public void ProsperityIsRestored()
+        public void AFireIsPutOutAndProsperityRestored()
         {
+            int from = _m_start.log.Count;
+            _m_start.gameServer.burn(CharacterMgr.instance.PlayerId, 60);
+            _m_start.tickUntil(() => MainCityModel.instance.Fire);
+            CityBuildGuiMonoBuildingFuncMenu menu = HeroJobTests._menu(SLGGame.RefData.EnumBuildingType.CityWall);
+            Assert.True(menu.fireBtn.activeSelf);
+            GameStart.press(menu.fireBtn);
+            _m_start.tickUntil(() => GUIWndQuench.instance.isShow);
+            GameStart.press(GUIWndQuench.instance.wnd.btnSure);
+            _m_start.tickUntil(() => !GUIWndQuench.instance.isShow);
+            Assert.False(MainCityModel.instance.Fire);
+            Assert.False(menu.fireBtn.activeSelf);
+            CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
+
+            _m_start.gameServer.burn(CharacterMgr.instance.PlayerId, 60);
+            _m_start.tickUntil(() => MainCityModel.instance.Fire);
             Assert.Equal(StandInLord.MAX_PROSPERITY, ProsperityModel.instance.MaxProsperity);
             Assert.True(ProsperityModel.instance.CurrentProsperity < StandInLord.MAX_PROSPERITY);
             GameStart.press(GUIWndMain.instance.wnd.btnProsperity);
             _m_start.tickUntil(() => GUIWndProsperity.instance.isShow);
             GameStart.press(GUIWndProsperity.instance.wnd.buyBtn);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            Assert.True(_m_start.tipShown("FireExtinguishingTips1", from));
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
-            _m_start.tickUntil(() => ProsperityModel.instance.CurrentProsperity == StandInLord.MAX_PROSPERITY);
+            _m_start.tickUntil(() => ProsperityModel.instance.CurrentProsperity == StandInLord.MAX_PROSPERITY && !MainCityModel.instance.Fire);
+            Assert.False(_m_start.thrownSince(from));
             GameStart.press(GUIWndProsperity.instance.wnd.closeBtn);
         }
 
