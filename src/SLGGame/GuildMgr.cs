@@ -980,11 +980,12 @@ namespace SLG.Guild
                 GetWorldCityInfoCallBack(guildWorldCityInfoDic);
         }
 
+        /// <summary>The city's info, updated in place where it is known (an open upgrade window reads it again).</summary>
         private GuildCityInfo _setCity(GC2GS_GuildCityInfo _data)
         {
-            GuildCityInfo info = new GuildCityInfo();
+            if (!guildWorldCityInfoDic.TryGetValue(_data.getSid(), out GuildCityInfo info))
+                guildWorldCityInfoDic[_data.getSid()] = info = new GuildCityInfo();
             info.SetData(_data);
-            guildWorldCityInfoDic[info.sid] = info;
             return info;
         }
 
@@ -1068,10 +1069,9 @@ namespace SLG.Guild
         {
             guildTaskDic.Clear();
             Recv_010_062_GuildGoalInfoRes(_msg.getGoalInfos());
-            SlgMsgSend.SendMsg(SlgMsgType.GUILD_UPDATE_DAILYTASK, null);
         }
 
-        /// <summary>Goals whose progress or claims changed; each goal's window hears of its own.</summary>
+        /// <summary>Goals whose progress or claims changed; each goal's window hears of its own, the goals' window of them all.</summary>
         public void Recv_010_062_GuildGoalInfoRes(List<GC2GS_GuildGoalInfo> _goals)
         {
             for (int i = 0; i < _goals.Count; i++)
@@ -1080,6 +1080,7 @@ namespace SLG.Guild
                 guildTaskDic[task.refID] = task;
                 SlgMsgSend.SendMsg(SlgMsgType.GUILD_UPDATE_DAILYTASKREC, new SlgMsgInt(task.refID));
             }
+            SlgMsgSend.SendMsg(SlgMsgType.GUILD_UPDATE_DAILYTASK, null);
         }
 
         #endregion
