@@ -1,5 +1,6 @@
-// Guild, mail, chat, the lord, items: the lord's portrait (MasterIconDoc), the length of the lord's name (General);
-// the guild's name and code lengths and flag parts, the chat's emoji and world-chat limits (General), the colours
+// Guild, mail, chat, the lord, items: the lord's portrait (MasterIconDoc), the length of the lord's name and of a letter
+// (General); the guild's name and code lengths, flag parts and languages, the chat's emoji and world-chat limits
+// (General), a guild's level and its members' limit (GuildLevel), the colours
 // of a cost that is met or not (WordColorDoc 20, 28); the guild's holdings: its city (GrandMapCity,
 // GrandMapCityLevelInfo), donations (GuildDonate), daily goal (GuildGoals), gift level, chest and gifts' exp
 // (GuildGiftLevel, GuildGift).
@@ -13,10 +14,11 @@ namespace DataMaker
         private static void _social(string _dir)
         {
             _addRows(b => new[] { _masterIconDoc(b) });
-            // the lord's name: 2 to 16 characters
+            // the lord's name: 2 to 16 characters; a letter's text: 500 characters in 20 rows at most
             _addGeneral(b => g => { General.AddMasterNameMin(g, 2); General.AddMasterNameMax(g, 16); });
+            _addGeneral(b => g => { General.AddMailCharacterLimit(g, 500); General.AddMailRowLimit(g, 20); });
             // a guild's name 3 to 16 characters, its code 3 to 4; one frame, colour and emblem of its flag; one emoji;
-            // the world chat open from level 1, a message every 5 s
+            // the world chat open from level 1, a message every 5 s; the languages a guild may choose
             _addGeneral(b =>
             {
                 VectorOffset frame = _guildFlags(b, General.StartGuildFlagFrameVector);
@@ -35,6 +37,7 @@ namespace DataMaker
                     General.AddEmojiIcon(g, emoji);
                     General.AddWorldChatLevel(g, 1);
                     General.AddWorldChatTime(g, 5);
+                    General.AddGuildLanguageCount(g, StandInSocial.GUILD_LANGUAGES);
                     // the frame of a chat sender's portrait (MasterIconDoc's item, of the first quality)
                     General.AddItemFrameWhite(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
                     // the icon of a building's help request in the guild help list
@@ -96,9 +99,11 @@ namespace DataMaker
                 guildGoalsPersonalReward1Offset: _rewards(b, 1), guildGoalsPersonalReward2Offset: _rewards(b, 2), guildGoalsPersonalReward3Offset: _rewards(b, 3)) });
             // the gift level and its daily chest (and the next level's exp), the exp of a gift of the reward item
             _addRows(b => new[] { StandInGuild.GIFT_LEVEL, StandInGuild.GIFT_LEVEL + 1 }.Select(l => GuildGiftLevel.CreateGuildGiftLevel(b, id: l,
-                exp: 100 * (l - 1), nomalgiftmember: 10, dailyRewardOffset: _rewards(b, StandInGuild.CHEST_ITEMS), boxiconOffset: _resource(b),
+                exp: StandInGuild.GIFT_LEVEL_EXP * (l - StandInGuild.GIFT_LEVEL), nomalgiftmember: 10, dailyRewardOffset: _rewards(b, StandInGuild.CHEST_ITEMS), boxiconOffset: _resource(b),
                 boxopeniconOffset: _resource(b), nameOffset: b.CreateString("Chest"))).ToArray());
             _addRows(b => new[] { GuildGift.CreateGuildGift(b, id: StandInShop.REWARD_ITEM, exp: StandInGuild.GIFT_EXP) });
+            // a guild's first level and its members' limit
+            _addRows(b => new[] { GuildLevel.CreateGuildLevel(b, id: 1, member: StandInGuild.MEMBER_LIMIT) });
         }
 
         /// <summary> the GuildDonate row _id (StandInGuild.DONATIONS), costing _cost of the currency item _currency </summary>

@@ -3,12 +3,13 @@
 // to find and join (another player's two guilds: one free to enter, one taking applications), the help requests
 // of that player, the chat lines (pushed as the chat cache after the 1/2 answer, one line of that player's at
 // the start) and the players blocked (pushed as the blacklist after the login).
-// Guild: 10/1 makes the guild of the request with the lord as its president, 10/8 joins a listed guild as a
+// Guild: 10/1 makes the guild of the request with the lord as its president, 10/8 joins a listed (or inviting) guild as a
 // member, 10/14 leaves (the reply names the lord); each is followed by the push 100/16 of the lord's guild id.
 // 10/15 and 10/10 answer the guild and its members, 10/2 the listed guilds whose name or code holds the search
 // (free: join; else apply, or applied once 10/3 asked), 10/19 keeps the flag, 10/33 lists the guild's help
 // requests, 10/34 helps one, 10/35 helps them all.
-// The lord's applications (10/4 lists them, 10/5 cancels one), an invitation of a listed guild (10/6; 10/7 drops it),
+// The lord's applications (10/4 lists them, 10/5 cancels one), invitations of a listed guild and of a third one of that
+// player's (10/6; 10/7 drops one, 10/8 joins its guild and uses it up),
 // the applicants to his own guild (made with it; 10/11 lists them, 10/12 and 10/30 admit them as members, pushed 10/25;
 // 10/13 and 10/31 drop them), the guild's edits kept (10/16-10/26; a name or code pushes 100/16), a member's job
 // (10/22; handing over the presidency makes the lord a member), a kick (10/32), his help requests (10/38: pushed 10/36,
@@ -36,6 +37,8 @@ namespace StandInServers
         public const string OTHER_PLAYER_NAME = "Lord900001";
         public const string FREE_GUILD_NAME = "Free Riders";
         public const string APPLY_GUILD_NAME = "Iron Gate";
+        /// <summary> a third guild of his, which is not listed to find but invites the lord </summary>
+        public const string INVITE_GUILD_NAME = "Red Banner";
         public const string CHAT_LINE = "Well met, neighbour";
         /// <summary> GuildJob of a president and of a member </summary>
         public const int PRESIDENT = 0, MEMBER = 4;
@@ -50,6 +53,8 @@ namespace StandInServers
         public const int APPLICANTS = 3;
         /// <summary> how long the invitation holds, in s </summary>
         public const int INVITE_SECONDS = 86400;
+        /// <summary> the languages a guild may choose (General.GuildLanguageCount: GuildLanguage_1 on) </summary>
+        public const int GUILD_LANGUAGES = 3;
     }
 
     public sealed partial class StandInAccount
@@ -92,10 +97,13 @@ namespace StandInServers
             chat.setContent(StandInSocial.CHAT_LINE);
             chat.setExpressionId(-1);
             chats.Add(chat);
-            GC2GS_GuildInvite invite = new GC2GS_GuildInvite();
-            invite.setGuildBase(listedGuilds[1]);
-            invite.setExpiredTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + StandInSocial.INVITE_SECONDS);
-            guildInvites.Add(invite);
+            foreach (GC2GS_GuildBase g in new[] { listedGuilds[1], _otherGuild(StandInSocial.INVITE_GUILD_NAME, "RDB", StandInSocial.MODE_APPLY) })
+            {
+                GC2GS_GuildInvite invite = new GC2GS_GuildInvite();
+                invite.setGuildBase(g);
+                invite.setExpiredTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() + StandInSocial.INVITE_SECONDS);
+                guildInvites.Add(invite);
+            }
             _startGuildHoldings();
         }
 
@@ -198,8 +206,9 @@ namespace StandInServers
             answer(10, 8, (c, req, account) =>
             {
                 long id = req.read<GC2GS_010_008_GuildMemberJoin>().getGuildId();
-                account.guild = account.listedGuilds.Find(g => g.getGuildId() == id);
+                account.guild = account.listedGuilds.Concat(account.guildInvites.Select(i => i.getGuildBase())).First(g => g.getGuildId() == id);
                 account.guildJob = StandInSocial.MEMBER;
+                account.guildInvites.RemoveAll(i => i.getGuildBase().getGuildId() == id);
                 c.send(replyTo(req));
                 c.send(_guildIdChange(account));
             });
@@ -348,7 +357,7 @@ namespace StandInServers
                 GC2GS_010_038_GuildRequestHelp r = req.read<GC2GS_010_038_GuildRequestHelp>();
                 GC2GS_GuildHelp help = new GC2GS_GuildHelp();
                 help.setUid(account.uid);
-                help.setIcon(StandInStartingCity.ICON_ID);
+                help.setIcon(account.icon);
                 help.setPlayerName(account.name);
                 help.setType(r.getType());
                 help.setRefId(r.getRefId());
@@ -363,13 +372,15 @@ namespace StandInServers
                 c.send(replyTo(req));
                 _helpUntilDone(c, account, help);
             });
-            // a letter of the lord (to the first receiver): kept in his mails and pushed (100/17)
+            // a letter of the lord (to the first receiver; of the request's type: to one player, or to all the guild's members):
+            // kept in his mails and pushed (100/17)
             answer(11, 2, (c, req, account) =>
             {
                 GC2GS_011_002_SendMail send = req.read<GC2GS_011_002_SendMail>();
                 GC2GS_MailInfo letter = new GC2GS_MailInfo();
                 letter.setId(account.newUid());
                 letter.setMainType((int)SLGGame.MailMainType.Letter);
+                letter.setSpecType(send.getType());
                 letter.setSendId(account.uid);
                 letter.setReceiverId(send.getRIds()[0]);
                 letter.setTitle(System.Text.Encoding.UTF8.GetBytes(send.getTitle()));
@@ -553,13 +564,13 @@ namespace StandInServers
 
     // ---- the guild's holdings: its city, donations, daily goal, gifts and gift chest; other guilds' info ----
     // City: the lord's guild holds one (listed by 10/41 while he is in a guild): 10/49 raises its level, 10/42 has it
-    // abandoning (for ABANDON_SEC, then 10/48: gone), 10/64 calls that off; 10/53 lists it under its science.
+    // abandoning (for ABANDON_SEC, listed with the time left, then 10/48: gone), 10/64 calls that off; 10/53 lists it under its science.
     // Donations: 10/54 gives the GuildDonate row's values (the exp, prosperity and contribution kept for 10/15 and
     // 10/10, the reward items given) and counts the donation (100/24, 7/3); the daily goal (10/61) is those
     // donations, its tiers taken by 10/62 give their items.
     // Gifts, one rare and one normal (bought by the other player): 10/70 lists the rare ones, with the push 10/77 of
     // the normal ones; a take (10/71, 10/73, 10/78, 10/80) gives their items and the gift exp, a clear (10/72, 10/74,
-    // 10/79, 10/81) drops the taken ones, 10/75 counts those to take; 10/83 gives the gift level, its exp and chest,
+    // 10/79, 10/81) drops the taken ones, 10/75 counts those to take; 10/83 gives the gift level that its exp reaches, the exp and chest,
     // 10/84 the chest's items.
     // Other guilds: 10/69 answers a guild's base (the lord's, or a listed one) and what the lord may do there
     // (GuildCheckState); the other player's chat line names his guild.
@@ -569,7 +580,9 @@ namespace StandInServers
     {
         /// <summary> GrandMapCity key of the guild's city (a town), the science it holds (CityScienceTypeDoc), its levels (GrandMapCityLevelInfo) </summary>
         public const int CITY_ID = 2, CITY_SCIENCE = 1, CITY_LEVELS = 3;
-        public const int ABANDON_SEC = 2;
+        /// <summary> the members a guild of level 1 holds at most (GuildLevel) </summary>
+        public const int MEMBER_LIMIT = 30;
+        public const int ABANDON_SEC = 3;
         /// <summary> GuildDonate by key (1 normal, 2 advanced): guild exp, prosperity, contribution, reward items </summary>
         public static readonly int[][] DONATIONS = { null, new[] { 10, 5, 20, 2 }, new[] { 50, 25, 100, 10 } };
         /// <summary> DailyRefreshValueType.GuildDonate </summary>
@@ -577,8 +590,9 @@ namespace StandInServers
         /// <summary> GuildGoals key of the donation goal, the donations of its tiers (tier n gives n reward items) </summary>
         public const int GOAL_ID = 1;
         public static readonly int[] GOAL_TIERS = { 1, 2, 3 };
-        /// <summary> GuildGiftLevel key of the guild's gift level, the exp a gift taken gives (GuildGift), the chest's reward items </summary>
-        public const int GIFT_LEVEL = 1, GIFT_EXP = 10, CHEST_ITEMS = 3;
+        /// <summary> GuildGiftLevel key of the guild's first gift level (the next one is reached at GIFT_LEVEL_EXP), the exp a
+        /// gift taken gives (GuildGift), the chest's reward items </summary>
+        public const int GIFT_LEVEL = 1, GIFT_LEVEL_EXP = 100, GIFT_EXP = 50, CHEST_ITEMS = 3;
         /// <summary> GuildCheckState: in a guild, free to join, applied to, to apply to </summary>
         public const int CHECK_HAVE_GUILD = 0, CHECK_FREE = 1, CHECK_CANCEL_APPLY = 3, CHECK_APPLY = 4;
     }
@@ -636,6 +650,8 @@ namespace StandInServers
                     foreach (GC2GS_GuildCityInfo city in account.guildCities)
                     {
                         city.setOwnGuildId(account.guild.getGuildId());
+                        if (account.cityAbandons.TryGetValue(city.getSid(), out DateTime end))
+                            city.setStateRemain((int)(end - DateTime.Now).TotalSeconds);
                         res.getCityList().Add(city);
                     }
                 c.send(res);
@@ -809,7 +825,7 @@ namespace StandInServers
             answer(10, 83, (c, req, account) =>
             {
                 GC2GS_010_083_QueryGuildGiftInfoRes res = (GC2GS_010_083_QueryGuildGiftInfoRes)replyTo(req);
-                res.setGuildGiftLvl(StandInGuild.GIFT_LEVEL);
+                res.setGuildGiftLvl(Math.Min(StandInGuild.GIFT_LEVEL + 1, StandInGuild.GIFT_LEVEL + account.giftExp / StandInGuild.GIFT_LEVEL_EXP));
                 res.setCurGuildGiftExp(account.giftExp);
                 res.setDailyRewardStatus(account.chestTaken);
                 c.send(res);

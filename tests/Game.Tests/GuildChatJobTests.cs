@@ -155,8 +155,9 @@ namespace Game.Tests
             GameStart.press(none.btnClose);
         }
 
-        // The invitation of the guild that takes applications (10/6) is in the invitation tab: accepted (10/8), the lord
-        // is its member; out again, refused (10/7), it goes, and the next opening lists none.
+        // The invitations of two of the other player's guilds (10/6) are in the invitation tab: the one of the guild that
+        // takes applications accepted (10/8), the lord is its member; out again, it is used up, and the other one, refused
+        // (10/7), goes: the next opening lists none.
         [Fact]
         public void InvitationAcceptedAndRefused()
         {
@@ -165,8 +166,9 @@ namespace Game.Tests
             {
                 GUIMonoGuildNoneBehavior none = _reopenGuildless();
                 _tab(none.togInvitation);
-                GUIMonoGuildListItem row = none.subMonoInv.monoInviteGrid.GetComponentsInChildren<GUIMonoGuildListItem>().Single();
-                Assert.Contains(StandInSocial.APPLY_GUILD_NAME, row.txtGuildName.text);
+                GUIMonoGuildListItem row = none.subMonoInv.monoInviteGrid.GetComponentsInChildren<GUIMonoGuildListItem>()
+                    .Single(r => r.txtGuildName.text.Contains(accept ? StandInSocial.APPLY_GUILD_NAME : StandInSocial.INVITE_GUILD_NAME));
+                Assert.Equal(accept ? 2 : 1, _guilds.guildInvitList.Count);
                 GameStart.press(accept ? row.btnAccept : row.btnReject);
                 _m_start.tickUntil(() => accept ? _guilds.guildInfo.guildName == StandInSocial.APPLY_GUILD_NAME : _guilds.guildInvitList.Count == 0);
                 if (accept)
@@ -224,8 +226,8 @@ namespace Game.Tests
         }
 
         // The president's edits from the manage window: the apply mode (10/16), the name (typed, confirmed: 10/17; 100/16,
-        // the lord's guild name follows) and, from the info tab, the internal notice (10/21) are kept: the next opening
-        // of the guild window (10/15) shows them.
+        // the lord's guild name follows), the language (chosen among General's count: 10/26) and, from the info tab, the
+        // internal notice (10/21) are kept: the next opening of the guild window (10/15) shows them.
         [Fact]
         public void GuildEditsAreKept()
         {
@@ -238,6 +240,15 @@ namespace Game.Tests
             GuildApplyMode mode = manage.tgMode.isOn ? GuildApplyMode.Free : GuildApplyMode.Apply;
             _type(manage.btnChangeName, "Renamed Guild", true);
             _m_start.tickUntil(() => Singleton<CharacterMgr>.instance.GuildName == "Renamed Guild" && _guilds.guildInfo.applyMode == mode);
+            GameStart.press(manage.btnChangeLanguage);
+            string language = "GuildLanguage_" + StandInSocial.GUILD_LANGUAGES;
+            // the selection's row of that language, the last one it lists (null until the grid has its rows)
+            GUIMonoGuildLanguageSelectionItem row() => GUIWndGuildLanguageSelection.instance.wnd.GetComponentsInChildren<GUIMonoGuildLanguageSelectionItem>()
+                .SingleOrDefault(r => r.txtLanguage.text == SLGLanguageSqlite.instance.GetLanguage(language));
+            _m_start.tickUntil(() => GUIWndGuildLanguageSelection.instance.isShow && row() != null);
+            GameStart.press(row().tgSelect.gameObject);
+            GameStart.press(GUIWndGuildLanguageSelection.instance.wnd.btnSure);
+            _m_start.tickUntil(() => _guilds.guildInfo.guildLang == language);
             GameStart.press(manage.btnClose);
             GUIMonoSubGuildInfo info = GUIWndGuild.instance.wnd.monoGuildInfo;
             GameStart.press(info.btnEdit);
@@ -250,15 +261,18 @@ namespace Game.Tests
             Assert.Equal("Renamed Guild", _guilds.guildInfo.guildName);
             Assert.Equal(mode, _guilds.guildInfo.applyMode);
             Assert.Equal("Hold the ford", _guilds.guildInfo.guildInternalAnnouce);
+            Assert.Equal(language, _guilds.guildInfo.guildLang);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
 
         // In a guild, the upgrade window of a running upgrade (the gold mine's) asks the guild for help (10/38): the
-        // request is the lord's (10/36), the guild window's list (10/33) still holds it, and it goes when the upgrade
-        // ends (here cancelled, 3/5: 10/37).
+        // request is the lord's (10/36, with the portrait he chose, 13/5), the guild window's list (10/33) still holds it,
+        // and it goes when the upgrade ends (here cancelled, 3/5: 10/37).
         [Fact]
         public void HelpRequestUntilTheUpgradeEnds()
         {
+            if (Singleton<CharacterMgr>.instance.HeadId != StandInMail.SECOND_ICON_ID)
+                MailLordItemJobTests.choosePortrait(_m_start, StandInMail.SECOND_ICON_ID);
             _ownGuild();
             BaseBuildingModel mine = CityBuildModel.instance.GetSameTypeBuilding(StandInCity.GOLD_MINE_REF_ID)[0];
             CityBuildGuiWndBuildingFuncMenu.instance.openWnd(mine, null);
@@ -269,6 +283,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => mine.IsUpgrade && running.helpBtn.activeSelf);
             GameStart.press(running.helpBtn);
             _m_start.tickUntil(() => _guilds.guildHelpMyAcce.ContainsKey(mine.BuildingUid));
+            Assert.Equal(StandInMail.SECOND_ICON_ID, _guilds.guildHelpMyAcce[mine.BuildingUid].getIcon());
             _openGuild();
             Assert.True(_guilds.guildHelpMyAcce.ContainsKey(mine.BuildingUid));
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
@@ -280,7 +295,8 @@ namespace Game.Tests
         }
 
         // A member's view (the president of the guild joined): its mail button opens the letter window, whose send (11/2)
-        // puts the lord's letter among his mails (100/17).
+        // puts the lord's letter, its title and text, among his mails (100/17). The info tab's mail to all the members
+        // (11/2 of the guild's type) is a guild letter.
         [Fact]
         public void MemberMail()
         {
@@ -297,6 +313,17 @@ namespace Game.Tests
             GameStart.press(GUIWndEditMail.instance.wnd.btnSend);
             _m_start.tickUntil(() => MailMgr.instance.mailInfoDic.Values.Any(m => m.title == "Muster" && m.mailMainType == MailMainType.Letter
                 && m.senderId == Singleton<CharacterMgr>.instance.PlayerId));
+            Assert.Equal("At dawn", MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Muster").content);
+            Assert.Equal(MailSpecType.None, MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Muster").mailSpecType);
+
+            _tab(GUIWndGuild.instance.wnd.togInfo);
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnSendMail);
+            _m_start.tickUntil(() => GUIWndEditMail.instance.isShow);
+            GUIWndEditMail.instance.wnd.txtTitle.text = "Rally";
+            GUIWndEditMail.instance.wnd.inputContent.text = "All to the ford";
+            GameStart.press(GUIWndEditMail.instance.wnd.btnSend);
+            _m_start.tickUntil(() => MailMgr.instance.mailInfoDic.Values.Any(m => m.title == "Rally"));
+            Assert.Equal(MailSpecType.GuildGroup, MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Rally").mailSpecType);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
 
@@ -496,8 +523,8 @@ namespace Game.Tests
 
         // The guild window's city tab lists the guild's city (10/41); the buff tab's row of its science opens the cities
         // holding it (10/53). As president the city row's popup upgrades it (GUIWndGuildCityUpgrade, 10/49: a level
-        // up), gives it up (10/42: abandoning) and calls that off (10/64: it stays past the time); given up again, it is
-        // gone when the time runs out (10/48).
+        // up, which the open window shows), gives it up (10/42: abandoning) and calls that off (10/64: it stays past the
+        // time); given up again, it is listed again (10/41) with its time left, and gone when the time runs out (10/48).
         [Fact]
         public void GuildCities()
         {
@@ -522,6 +549,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGuildCityUpgrade.instance.isShow);
             GameStart.press(GUIWndGuildCityUpgrade.instance.wnd.btnUpgrade);
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].level == 2);
+            Assert.Equal(new[] { "2", "3" }, new[] { GUIWndGuildCityUpgrade.instance.wnd.txtCityLevel.text, GUIWndGuildCityUpgrade.instance.wnd.txtCityNextLevel.text });
             GameStart.press(GUIWndGuildCityUpgrade.instance.wnd.btnClose);
 
             // the row's popup button _button (shown as the city's state asks), confirmed
@@ -540,6 +568,12 @@ namespace Game.Tests
             _m_start.ticks(30 * StandInGuild.ABANDON_SEC + 15);
             Assert.Single(_guilds.guildWorldCityInfoDic);
             confirmed(tab.btnGiveUp);
+            _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].isAbandoning);
+            _m_start.ticks(40);
+            int listed = _m_start.received("GC2GS_010_041_GuildOwnCityListRes").Count;
+            _tab(GUIWndGuild.instance.wnd.togCity);
+            _m_start.tickUntil(() => _m_start.received("GC2GS_010_041_GuildOwnCityListRes").Count > listed);
+            Assert.InRange(_guilds.guildWorldCityInfoDic[sid].stateRemain, 0, StandInGuild.ABANDON_SEC - 2);
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 0);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
@@ -547,7 +581,7 @@ namespace Game.Tests
         // The info tab's donate window: the normal donation (10/54) adds the GuildDonate row's exp and prosperity to the
         // guild and its contribution to the lord, gives its reward items (100/2) and counts the donation (100/24), after
         // which a second one is refused ("GuildDonateLimit"). The daily goals window (10/61) shows the donation goal's
-        // first tier open; claiming (10/62) gives its item and marks it taken.
+        // first tier open; claiming all (10/62) gives its item and marks it taken: nothing is left to claim.
         [Fact]
         public void GuildDonateAndDailyGoals()
         {
@@ -571,16 +605,18 @@ namespace Game.Tests
             GUIMonoGuildDailyGoalsContainer goals = GUIWndGuildDailyGoals.instance.wnd.GuildDailyGoalsContainerMono;
             GUIMonoGuildDailyGoalsItem goal = _row(goals, goals.itemTemplate);
             Assert.True(goal.btnRewardOpen[0].gameObject.activeSelf);
+            Assert.True(GUIWndGuildDailyGoals.instance.wnd.btnGetRereward.GetComponent<Button>().interactable);
             GameStart.press(GUIWndGuildDailyGoals.instance.wnd.btnGetRereward);
             _m_start.tickUntil(() => _guilds.guildTaskDic[StandInGuild.GOAL_ID].rewardState[0] == (int)GoalsStatus.Received);
             Assert.True(goal.btnRewardOpened[0].gameObject.activeSelf);
+            Assert.False(GUIWndGuildDailyGoals.instance.wnd.btnGetRereward.GetComponent<Button>().interactable);
             Assert.Equal(items + normal[3] + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             GameStart.press(GUIWndGuildDailyGoals.instance.wnd.btnClose);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
 
         // The other player's chat line names his guild: his player view's guild button asks its info (10/69); the window
-        // shows "Iron Gate" with its member and, the lord being in no guild, its apply (or cancel, once applied) button.
+        // shows "Iron Gate" with its member of the level's limit and, the lord being in no guild, its apply (or cancel, once applied) button.
         [Fact]
         public void AnotherGuildsInfo()
         {
@@ -591,7 +627,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGuildBaseInfo.instance.isShow);
             GUIMonoGuildBaseInfo info = GUIWndGuildBaseInfo.instance.wnd;
             Assert.Equal("[IRG]" + StandInSocial.APPLY_GUILD_NAME, info.txtGuildName.text);
-            Assert.StartsWith("1/", info.txtGuildMembers.text);
+            Assert.Equal("1/" + StandInGuild.MEMBER_LIMIT, info.txtGuildMembers.text);
             Assert.NotEqual(info.btnApply.activeSelf, info.btnCancelApp.activeSelf);
             Assert.False(info.btnJoin.activeSelf);
             GameStart.press(info.btnClose);
@@ -599,9 +635,10 @@ namespace Game.Tests
         }
 
         // The info tab's gift window (10/83, 10/70 and the push 10/77) at the gift level 1: its chest (10/84) gives the
-        // level's daily items; the rare gift's row takes it (10/71: its item and the gift exp) and clears it (10/72);
-        // the normal tab's one-key take (10/80, the Vip row allowing it) and clear (10/81) do so for the normal gift.
-        // Opened again, the window shows the chest taken, the exp of both gifts and no gift.
+        // level's daily items; on the rare tab (the tabs in one group) the one-key take (10/73, the Vip row allowing it:
+        // its item and the gift exp) takes the rare gift, and its row clears it (10/72); the normal tab's one-key take
+        // (10/80) and clear (10/81) do so for the normal gift. Opened again, the window shows the chest taken, the exp of
+        // both gifts and the level it reaches (the next), and no gift.
         [Fact]
         public void GuildGiftsAndChest()
         {
@@ -616,9 +653,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM) == items + StandInGuild.CHEST_ITEMS);
 
             gifts.togRare.isOn = true;
+            Assert.False(gifts.togNormal.isOn);
             _m_start.tickUntil(() => _row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate) != null);
-            GameStart.press(_row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate).btnReceive);
+            int normalTakes = _m_start.sent("GC2GS_010_080_GetGuildNormalGiftOneKey").Count;
+            GameStart.press(gifts.btnOneKeyReceive);
             _m_start.tickUntil(() => _guilds.guildGiftDic.Values.Single().state == GuildGiftState.Recieved && _row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate) != null);
+            Assert.Equal(normalTakes, _m_start.sent("GC2GS_010_080_GetGuildNormalGiftOneKey").Count);
             GameStart.press(_row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate).btnClear);
             _m_start.tickUntil(() => _guilds.guildGiftDic.Count == 0);
             gifts.togNormal.isOn = true;
@@ -632,6 +672,7 @@ namespace Game.Tests
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGift);
             _m_start.tickUntil(() => GUIWndGuildGift.instance.isShow && _guilds.curGuildGiftExp == 2 * StandInGuild.GIFT_EXP);
             Assert.Equal(1, _guilds.giftDailyRewardStatus);
+            Assert.Equal((StandInGuild.GIFT_LEVEL + 1).ToString(), gifts.txtLevel.text);
             Assert.Empty(_guilds.guildGiftDic);
             GameStart.press(gifts.btnClose);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
