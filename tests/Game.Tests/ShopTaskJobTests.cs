@@ -421,9 +421,10 @@ namespace Game.Tests
         // joins team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) a fight
         // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage), whose quit
         // reopens the bronze arena; with the battle skipped (26/3) the next fight is won at once and uses the last
-        // challenge, and its reward is in the bag; its details show the fight's outline (26/10). The reset refills the
+        // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
         // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
-        // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2).
+        // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2), as the lord's own
+        // row shows team 4.
         [Fact]
         public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
@@ -434,7 +435,7 @@ namespace Game.Tests
             GameStart.press(GUIWndArena.instance.wnd.bronzeArenaBtn);
             _m_start.tickUntil(() => GUIWndArenaTeamEdit.instance.isShow);
             // the edit's slots and hero list are blank lists: the hero item's button sends this
-            BattleTeamMgr.instance.RequestTeamIntoBattle(StandInShop.ARENA_TEAM, 0, StandInStartingCity.HERO_REF_ID, null);
+            BattleTeamMgr.instance.RequestTeamIntoBattle(StandInShop.ARENA_TEAM, 0, StandInHeroes.SECOND_HERO_ID, null);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == 1);
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnBack);
             _m_start.tickUntil(() => GUIWndArenaBronze.instance.isShow);
@@ -460,6 +461,9 @@ namespace Game.Tests
             GameStart.press(GUIWndArenaSettlement.instance.wnd.detailsBtn);
             _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow);
             Assert.Equal(StandInStartingCity.HERO_REF_ID, ArenaMgr.instance.MailDataRecordInfo.EnemyTeamData.HeroList.Single().HeroId);
+            SLGBattle.HeroServerData mine = ArenaMgr.instance.MailDataRecordInfo.MyTeamData.HeroList.Single();
+            Assert.Equal(StandInHeroes.SECOND_HERO_ID, mine.HeroId);
+            Assert.Equal(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel, mine.StarLevel);
             GUIWndArenaDetails.instance.hideWnd();
             GUIWndArenaSettlement.instance.hideWnd();
 
@@ -486,6 +490,10 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow);
             Assert.Equal(StandInShop.ARENA_OPPONENT, ArenaMgr.instance.DefineTeamInfo.getName());
             Assert.Equal(StandInStartingCity.HERO_REF_ID, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Single().getHeroId());
+            GUIWndArenaDefense.instance.hideWnd();
+            WCGGSClientListener.instance.sendMesByLog(Writer_026_Arena.make_002_QueryDefineTeam(CharacterMgr.instance.PlayerId));
+            _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow && ArenaMgr.instance.DefineTeamInfo.getUid() == CharacterMgr.instance.PlayerId);
+            Assert.Equal(StandInHeroes.SECOND_HERO_ID, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Single().getHeroId());
             GUIWndArenaDefense.instance.hideWnd();
             GUIWndArenaRecord.instance.hideWnd();
             lock (_m_start.log)
