@@ -2,7 +2,7 @@
 // the gold currency and the reward item (Item), the shops (Shop: each type the code names, paid in gold) and the hero
 // shop's and the merchant's goods (Goods), the sale gift (GiftDoc), the trigger gift (TriggerGiftDoc), the two month cards (MonthGift),
 // the daily free gift (General), the seven-day sign-in (SevendaySign, its days' rewards in NormalReward), the main-line
-// tasks (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the task activity's box (TaskActivityBoxRewardDoc), the guide's chapter
+// tasks and the guide's (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the task activity's box (TaskActivityBoxRewardDoc), the guide's chapter
 // and the next (TutorialChapterTask), the king's, a minister's and a guild's titles (GrandMapTitle), the king's city
 // (GrandMapCity: the world city the king's window shows), the running activities (ActivityTypeDoc; the gathering's and
 // the city occupation's designs ActivityCycleDoc and rewards ActivityRewardDoc; the festival shop's ActivityFestivalShopDoc,
@@ -134,20 +134,24 @@ namespace DataMaker
             _addRows(b => System.Array.ConvertAll(days, d => NormalReward.CreateNormalReward(b, id: d, rewardOffset: _rewards(b, d - StandInShop.SIGN_IN_REWARD + 1))));
         }
 
-        /// <summary> two main-line tasks of one step (a buy in the hero shop), the second recommended </summary>
+        /// <summary> two main-line tasks of one step (a buy in the hero shop), the second recommended; each chapter's guide task (a buy
+        /// too) </summary>
         private static void _tasks()
         {
             _addRows(b => new[] { StandInShop.TASK_DONE, StandInShop.TASK_NEXT }.Select(id => TaskListDoc.CreateTaskListDoc(b, id: id,
                 taskMainType: EnumTagType.MainLine, taskType: EnumTaskType.HeroShopBuy, requireListOffset: TaskListDoc.CreateRequireListVector(b, new[] { (int)EnumShopType.HeroShop, 1 }),
+                mainTaskType: EnumMainTaskType.GrowUp, rewardItemOffset: _rewards(b, 2))).ToArray());
+            _addRows(b => new[] { StandInShop.CHAPTER, StandInShop.CHAPTER + 1 }.Select(c => TaskListDoc.CreateTaskListDoc(b, id: StandInShop.guideTask(c),
+                taskMainType: EnumTagType.Tutorial, taskType: EnumTaskType.HeroShopBuy, requireListOffset: TaskListDoc.CreateRequireListVector(b, new[] { (int)EnumShopType.HeroShop, 1 }),
                 mainTaskType: EnumMainTaskType.GrowUp, rewardItemOffset: _rewards(b, 2))).ToArray());
             _addRows(b => new[] { TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.HeroShopBuy, taskType: EnumTaskType.HeroShopBuy,
                 taskNameOffset: b.CreateString("Buy"), taskDesOffset: b.CreateString("Buy"), taskIconOffset: _resource(b)) });
             _addRows(b => new[] { TaskRecommendDoc.CreateTaskRecommendDoc(b, id: 1, taskId: StandInShop.TASK_NEXT, taskMainType: EnumTagType.MainLine) });
             _addRows(b => new[] { TaskActivityBoxRewardDoc.CreateTaskActivityBoxRewardDoc(b, id: StandInShop.TASK_BOX, needActivity: StandInShop.TASK_ACTIVITY,
                 rewardItemOffset: _rewards(b, StandInShop.TASK_BOX_ITEMS)) });
-            // the guide's chapter whose reward is reached, and the next (its reward window names it)
+            // the guide's chapter whose reward is reached, and the next (its reward window names it), each with its guide task
             _addRows(b => new[] { StandInShop.CHAPTER, StandInShop.CHAPTER + 1 }.Select(id => TutorialChapterTask.CreateTutorialChapterTask(b, id: id,
-                tutorialTaskListOffset: TutorialChapterTask.CreateTutorialTaskListVector(b, new int[0]), tutorialChapterNameOffset: b.CreateString("Chapter"),
+                tutorialTaskListOffset: TutorialChapterTask.CreateTutorialTaskListVector(b, new[] { StandInShop.guideTask(id) }), tutorialChapterNameOffset: b.CreateString("Chapter"),
                 tutorialChapterDesOffset: b.CreateString("Chapter"), tutorialChapterRewardItemOffset: _rewards(b, StandInShop.CHAPTER_ITEMS))).ToArray());
         }
 

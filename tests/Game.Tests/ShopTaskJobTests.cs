@@ -212,7 +212,8 @@ namespace Game.Tests
         // them (24/3): in the bag, and the box taken (100/31). The guide's chapter, its reward reached (24/1), opens as the
         // task bar's press has it opened once the tutorial it asks ends (tutorials off: the test runs that end's action);
         // its receive button takes the reward (24/4): in the bag, and the next chapter (100/39) shows the reward window, whose
-        // close begins it.
+        // close begins it. The window reads the chapter's guide tasks (24/1) and shows the reward's state: after a new login the
+        // next chapter's task and reward are not reached, so its receive button is hidden.
         [Fact]
         public void TheTaskBoxAndTheChaptersRewardAreTaken()
         {
@@ -233,12 +234,24 @@ namespace Game.Tests
             GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
             TutorialMgr.instance.chapterAction();
             _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow && GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
+            Assert.False(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
             GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnRec);
             _m_start.tickUntil(() => GUIWndNoviceGuideChapterReward.instance.isShow);
             Assert.Equal(held + StandInShop.TASK_BOX_ITEMS + StandInShop.CHAPTER_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             GameStart.press(GUIWndNoviceGuideChapterReward.instance.wnd.btnClose);
             Assert.Equal(StandInShop.CHAPTER + 1, TaskNewMgr.instance.curGuideTaskChapter);
             Assert.False(_m_start.thrownSince(from));
+
+            _m_start.logInAgain();
+            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            TutorialMgr.instance.chapterAction();
+            _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
+            Assert.Equal(StandInShop.guideTask(StandInShop.CHAPTER + 1), TaskNewMgr.instance.guideTaskList.Single().refId);
+            Assert.True(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
+            Assert.False(GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
+            GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("新手任务未初始化"));
         }
 
         // The titles (25/1 at the login): the lord holds the king's title; the king's window shows the king in the
