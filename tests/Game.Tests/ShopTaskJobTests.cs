@@ -430,8 +430,8 @@ namespace Game.Tests
             Assert.Empty(InsightEyeMgr.instance.SpiedInfoList);
         }
     
-        // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the hero
-        // joins team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) a fight
+        // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the two
+        // heroes join team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) a fight
         // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage), whose quit
         // reopens the bronze arena; with the battle skipped (26/3) the next fight is won at once and uses the last
         // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
@@ -447,9 +447,13 @@ namespace Game.Tests
             CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
             GameStart.press(GUIWndArena.instance.wnd.bronzeArenaBtn);
             _m_start.tickUntil(() => GUIWndArenaTeamEdit.instance.isShow);
-            // the edit's slots and hero list are blank lists: the hero item's button sends this
-            BattleTeamMgr.instance.RequestTeamIntoBattle(StandInShop.ARENA_TEAM, 0, StandInHeroes.SECOND_HERO_ID, null);
-            _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == 1);
+            // the edit's slots and hero list are blank lists: the hero items' buttons send this
+            int[] arena = { StandInStartingCity.HERO_REF_ID, StandInHeroes.SECOND_HERO_ID };
+            for (int slot = 0; slot < arena.Length; slot++)
+            {
+                BattleTeamMgr.instance.RequestTeamIntoBattle(StandInShop.ARENA_TEAM, slot, arena[slot], null);
+                _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == slot + 1);
+            }
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnBack);
             _m_start.tickUntil(() => GUIWndArenaBronze.instance.isShow);
             Assert.Equal(StandInShop.ARENA_RANK, ArenaMgr.instance.Rank);
@@ -474,9 +478,9 @@ namespace Game.Tests
             GameStart.press(GUIWndArenaSettlement.instance.wnd.detailsBtn);
             _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow);
             Assert.Equal(StandInStartingCity.HERO_REF_ID, ArenaMgr.instance.MailDataRecordInfo.EnemyTeamData.HeroList.Single().HeroId);
-            SLGBattle.HeroServerData mine = ArenaMgr.instance.MailDataRecordInfo.MyTeamData.HeroList.Single();
-            Assert.Equal(StandInHeroes.SECOND_HERO_ID, mine.HeroId);
-            Assert.Equal(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel, mine.StarLevel);
+            List<SLGBattle.HeroServerData> mine = ArenaMgr.instance.MailDataRecordInfo.MyTeamData.HeroList;
+            Assert.Equal(arena, mine.Select(h => h.HeroId));
+            Assert.Equal(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel, mine[1].StarLevel);
             GUIWndArenaDetails.instance.hideWnd();
             GUIWndArenaSettlement.instance.hideWnd();
 
@@ -506,7 +510,7 @@ namespace Game.Tests
             GUIWndArenaDefense.instance.hideWnd();
             WCGGSClientListener.instance.sendMesByLog(Writer_026_Arena.make_002_QueryDefineTeam(CharacterMgr.instance.PlayerId));
             _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow && ArenaMgr.instance.DefineTeamInfo.getUid() == CharacterMgr.instance.PlayerId);
-            Assert.Equal(StandInHeroes.SECOND_HERO_ID, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Single().getHeroId());
+            Assert.Equal(arena, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Select(h => h.getHeroId()));
             GUIWndArenaDefense.instance.hideWnd();
             GUIWndArenaRecord.instance.hideWnd();
             lock (_m_start.log)
