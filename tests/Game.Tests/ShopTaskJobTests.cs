@@ -212,7 +212,8 @@ namespace Game.Tests
         // them (24/3): in the bag, and the box taken (100/31). The guide's chapter, its reward reached (24/1), opens as the
         // task bar's press has it opened once the tutorial it asks ends (tutorials off: the test runs that end's action);
         // its receive button takes the reward (24/4): in the bag, and the next chapter (100/39) shows the reward window, whose
-        // close begins it.
+        // close begins it. The window reads the chapter's guide tasks (24/1) and shows the reward's state: after a new login the
+        // next chapter's task and reward are not reached, so its receive button is hidden.
         [Fact]
         public void TheTaskBoxAndTheChaptersRewardAreTaken()
         {
@@ -233,12 +234,24 @@ namespace Game.Tests
             GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
             TutorialMgr.instance.chapterAction();
             _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow && GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
+            Assert.False(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
             GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnRec);
             _m_start.tickUntil(() => GUIWndNoviceGuideChapterReward.instance.isShow);
             Assert.Equal(held + StandInShop.TASK_BOX_ITEMS + StandInShop.CHAPTER_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             GameStart.press(GUIWndNoviceGuideChapterReward.instance.wnd.btnClose);
             Assert.Equal(StandInShop.CHAPTER + 1, TaskNewMgr.instance.curGuideTaskChapter);
             Assert.False(_m_start.thrownSince(from));
+
+            _m_start.logInAgain();
+            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            TutorialMgr.instance.chapterAction();
+            _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
+            Assert.Equal(StandInShop.guideTask(StandInShop.CHAPTER + 1), TaskNewMgr.instance.guideTaskList.Single().refId);
+            Assert.True(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
+            Assert.False(GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
+            GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("新手任务未初始化"));
         }
 
         // The titles (25/1 at the login): the lord holds the king's title; the king's window shows the king in the
@@ -261,7 +274,8 @@ namespace Game.Tests
         // and given from its select window, whose search of the other players (25/4) finds the arena's guard, as a found
         // row's select gives it (25/5); the guild title given from its select window, whose search (10/2) finds the guilds,
         // as a found row's select gives it (25/6). Reopened (25/1), the window shows them kept; the minister's title,
-        // cancelled and confirmed (25/3), stays gone when reopened.
+        // cancelled and confirmed (25/3), stays gone when reopened. Given to a member of the lord's guild (as the select
+        // window's guild-member row gives it, 25/5), it names him as the other lists name him, again when reopened (25/1).
         [Fact]
         public void TitlesAreGrantedAndKept()
         {
@@ -315,6 +329,11 @@ namespace Game.Tests
             _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID) == -1);
             reopen();
             Assert.Equal(-1, PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID));
+
+            PlayerTitleMgr.instance.ReqPlayerTitle(StandInSocial.APPLICANT_UID, StandInShop.MINISTER_TITLE);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInSocial.APPLICANT_UID) == StandInShop.MINISTER_TITLE);
+            reopen();
+            Assert.Equal("Lord" + StandInSocial.APPLICANT_UID, PlayerTitleMgr.instance.GetOwnTitlePlayer(StandInShop.MINISTER_TITLE).name);
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
         }
 
@@ -411,13 +430,14 @@ namespace Game.Tests
             Assert.Empty(InsightEyeMgr.instance.SpiedInfoList);
         }
     
-        // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the hero
-        // joins team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) a fight
+        // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the two
+        // heroes join team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) a fight
         // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage), whose quit
         // reopens the bronze arena; with the battle skipped (26/3) the next fight is won at once and uses the last
-        // challenge, and its reward is in the bag; its details show the fight's outline (26/10). The reset refills the
+        // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
         // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
-        // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2).
+        // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2), as the lord's own
+        // row shows team 4.
         [Fact]
         public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
@@ -427,9 +447,13 @@ namespace Game.Tests
             CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
             GameStart.press(GUIWndArena.instance.wnd.bronzeArenaBtn);
             _m_start.tickUntil(() => GUIWndArenaTeamEdit.instance.isShow);
-            // the edit's slots and hero list are blank lists: the hero item's button sends this
-            BattleTeamMgr.instance.RequestTeamIntoBattle(StandInShop.ARENA_TEAM, 0, StandInStartingCity.HERO_REF_ID, null);
-            _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == 1);
+            // the edit's slots and hero list are blank lists: the hero items' buttons send this
+            int[] arena = { StandInStartingCity.HERO_REF_ID, StandInHeroes.SECOND_HERO_ID };
+            for (int slot = 0; slot < arena.Length; slot++)
+            {
+                BattleTeamMgr.instance.RequestTeamIntoBattle(StandInShop.ARENA_TEAM, slot, arena[slot], null);
+                _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == slot + 1);
+            }
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnBack);
             _m_start.tickUntil(() => GUIWndArenaBronze.instance.isShow);
             Assert.Equal(StandInShop.ARENA_RANK, ArenaMgr.instance.Rank);
@@ -454,6 +478,9 @@ namespace Game.Tests
             GameStart.press(GUIWndArenaSettlement.instance.wnd.detailsBtn);
             _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow);
             Assert.Equal(StandInStartingCity.HERO_REF_ID, ArenaMgr.instance.MailDataRecordInfo.EnemyTeamData.HeroList.Single().HeroId);
+            List<SLGBattle.HeroServerData> mine = ArenaMgr.instance.MailDataRecordInfo.MyTeamData.HeroList;
+            Assert.Equal(arena, mine.Select(h => h.HeroId));
+            Assert.Equal(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel, mine[1].StarLevel);
             GUIWndArenaDetails.instance.hideWnd();
             GUIWndArenaSettlement.instance.hideWnd();
 
@@ -480,6 +507,10 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow);
             Assert.Equal(StandInShop.ARENA_OPPONENT, ArenaMgr.instance.DefineTeamInfo.getName());
             Assert.Equal(StandInStartingCity.HERO_REF_ID, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Single().getHeroId());
+            GUIWndArenaDefense.instance.hideWnd();
+            WCGGSClientListener.instance.sendMesByLog(Writer_026_Arena.make_002_QueryDefineTeam(CharacterMgr.instance.PlayerId));
+            _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow && ArenaMgr.instance.DefineTeamInfo.getUid() == CharacterMgr.instance.PlayerId);
+            Assert.Equal(arena, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Select(h => h.getHeroId()));
             GUIWndArenaDefense.instance.hideWnd();
             GUIWndArenaRecord.instance.hideWnd();
             lock (_m_start.log)
