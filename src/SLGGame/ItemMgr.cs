@@ -528,20 +528,21 @@ namespace SLGGame
         /// </summary>
         public static void SortList(int _type, ref List<EquipmentInfo> _list)
         {
-            _list.Sort((a, b) => -ComparerEquipInfo(a, b));
+            _list.Sort((a, b) => ComparerEquipInfo(a, b));
         }
 
-        /// <summary>1 if _a is better than _b, -1 if worse, 0 if equal; a missing one is the worse.</summary>
+        /// <summary>1 if _b is better than _a (the callers' worn piece _a, which a better _b replaces), -1 if worse, 0 if equal;
+        /// a missing one is the worse. Sorting by it puts the best first.</summary>
         public static int ComparerEquipInfo(EquipmentInfo _a, EquipmentInfo _b)
         {
             if (_a == null || _b == null)
-                return _a == _b ? 0 : (_a == null ? -1 : 1);
+                return _a == _b ? 0 : (_a == null ? 1 : -1);
             int c = ((int)_a.itemRef.Quality).CompareTo((int)_b.itemRef.Quality);
             if (c == 0)
                 c = _a.level.CompareTo(_b.level);
             if (c == 0)
                 c = _a.refID.CompareTo(_b.refID);
-            return Math.Sign(c);
+            return -Math.Sign(c);
         }
 
         /// <summary>
