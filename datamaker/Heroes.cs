@@ -2,7 +2,7 @@
 // level 2 in PlayerExp) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
 // task (PubTaskDoc), the forge building, its artifact and materials (BuildingInfo, Item, EquipInfo, ArtifactUpDoc,
 // TreasureStuffDoc), the altar (BuildingInfo, AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes'
-// exp (Item) and the recycle building (BuildingInfo), the head piece's upgrades (EquipUp).
+// exp (Item) and the recycle building (BuildingInfo), the head piece's upgrades (EquipUp), the hero list's handbook (FunctionOpenDoc).
 
 namespace DataMaker
 {
@@ -106,6 +106,10 @@ namespace DataMaker
             // the guild pub's task: one hero of any power, for a short time, no requirement and no reward
             _addRows(b => new[] { PubTaskDoc.CreatePubTaskDoc(b, id: StandInHeroes.PUB_TASK_ID, pubTaskNameOffset: b.CreateString("Pub Task"),
                 pubTaskTime: StandInHeroes.PUB_TASK_SEC, pubTaskNeedPowers: 0) });
+            // the hero list's handbook (the code the client names it by), open from the lord's first level: the login records it
+            // shown, so the hero list's first opening plays no unlock display
+            _addRows(b => new[] { FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.HeroList, state: 2, functionType: EnumFunctionType.HeroList,
+                limitType: EnumLimitType.Player, limitLevel: 1) });
         }
 
         /// <summary> the first chapter of the campaign: its one level, normal and elite, fought on the field scene 4/2; its star boxes </summary>
