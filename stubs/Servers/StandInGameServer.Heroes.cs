@@ -9,8 +9,8 @@
 // (4/3), the team's fighting heroes (8/13), the campaign's levels (16/1) and a level won (16/6, with its progress 16/5),
 // the guild pub's tasks (22/1) and one given to heroes (22/2: its timer and the task's 22/4, running, then done). Its account data: the
 // lord at level 3 (a hero levels up to the lord's level), a second hero (1002, in no team, 50 exp, the five runes of its
-// first rune stage activated), both heroes' cards, rune stones, hero exp, altar reels and four head pieces (the
-// equipment list 14/15, sent after the 1/2 answer), one pub task to do, the treasure (forge), altar and recycle
+// first rune stage activated), both heroes' cards, rune stones, hero exp, altar reels and five head pieces (the
+// equipment list 14/15, sent before the 1/2 answer, whose heroes name the pieces they wear), one pub task to do, the treasure (forge), altar and recycle
 // buildings. The jobs beside those (_registerHeroJobs): the rune one-key (4/7), hero cards decomposed (4/10), a rebirth
 // (4/9), a pub task cancelled (22/3) and the pub refreshed (22/5), the altar chest (27/3), a team's siege engine (8/5,
 // 8/6), slots (8/7) and pet skills (8/10, 8/11), a sweep (16/2), the chapter's star boxes (16/1, 16/7, 16/3), and what a
@@ -49,9 +49,9 @@ namespace StandInServers
         /// <summary> the runes of the first rune stage (HeroRune keys) and the stone each costs (Item) </summary>
         public static readonly int[] RUNES = { 13001, 13002, 13003, 13004, 13005 };
         public const int RUNE_MATERIAL = 13101;
-        /// <summary> a piece of equipment for the head slot (Item and EquipInfo key): four in the account (for each hero to
-        /// wear one, one to resolve, one more), worn by nobody </summary>
-        public const int EQUIP_ID = 13201, EQUIP_PIECES = 4;
+        /// <summary> a piece of equipment for the head slot (Item and EquipInfo key): five in the account (for each hero to
+        /// wear one, one to resolve, one to swap in, one beside the artifact), worn by nobody </summary>
+        public const int EQUIP_ID = 13201, EQUIP_PIECES = 5;
         /// <summary> the rune stones a resolved piece gives back (its EquipInfo.Decomposition) </summary>
         public const int EQUIP_STONES = 2;
         /// <summary> the campaign's first chapter (ChapterDoc) and its level (LevelDoc), for a little energy </summary>
@@ -63,6 +63,8 @@ namespace StandInServers
         public const int FORGE_REF_ID = 2201, ARTIFACT_ID = 13401, FORGE_SEC = 8, TIMER_FORGE = 23;
         /// <summary> the artifact's next tier (its EquipInfo.PromotedId, with an ArtifactUpDoc row), the last </summary>
         public const int ARTIFACT_NEXT_ID = 13402;
+        /// <summary> the artifact's tiers in order: each one's next is its PromotedId </summary>
+        public static readonly int[] ARTIFACT_TIERS = { ARTIFACT_ID, ARTIFACT_NEXT_ID };
         /// <summary> the altar and the recycle building (BuildingInfo) </summary>
         public const int ALTAR_REF_ID = 2202, RECYCLE_REF_ID = 2203;
         /// <summary> the exp a hero needs from level L to the next: L * LEVEL_EXP (HeroExp) </summary>
@@ -285,19 +287,26 @@ namespace StandInServers
                 r.setGrade(hero.getGrade());
                 c.send(r);
             });
-            afterUserInfo((c, account) =>
+            beforeUserInfo((c, account) =>
             {
                 GC2GS_014_015_EquipListRes list = new GC2GS_014_015_EquipListRes();
                 list.getEquipList().AddRange(account.equips);
                 c.send(list);
             });
-            // equipment put on a hero
+            // equipment put on a hero: each piece taken off the hero who wore it, and the hero's piece of its slot taken off
+            // (a 14/2 each, as the equipment window waits for on a swap), then the answer
             answer(14, 1, (c, req, account) =>
             {
                 GC2GS_014_001_EquipPutOn on = req.read<GC2GS_014_001_EquipPutOn>();
-                foreach (GC2GS_EquipInfo e in account.equips)
-                    if (on.getEquipSid().Contains(e.getEquipSid()))
-                        e.setOwnerActorId(on.getActorId());
+                List<GC2GS_EquipInfo> pieces;
+                lock (account.equips)
+                    pieces = account.equips.FindAll(e => on.getEquipSid().Contains(e.getEquipSid()));
+                foreach (GC2GS_EquipInfo e in pieces)
+                {
+                    _takeOff(c, account, e.getOwnerActorId(), p => p == e);
+                    _takeOff(c, account, on.getActorId(), p => _isArtifact(p) == _isArtifact(e));
+                    e.setOwnerActorId(on.getActorId());
+                }
                 c.send(replyTo(req));
             });
             // equipment resolved into its stones: the answer, the stones into the bag (100/2) and the list left (14/15)
@@ -512,6 +521,35 @@ namespace StandInServers
             return level;
         }
 
+        /// <summary> the piece is an artifact (of the artifact's slot; the account's other pieces are head pieces) </summary>
+        private static bool _isArtifact(GC2GS_EquipInfo _equip)
+        {
+            return StandInHeroes.ARTIFACT_TIERS.Contains(_equip.getRefId());
+        }
+
+        /// <summary> the artifact's next tier (its PromotedId): 0 for the last tier or a piece that is no artifact </summary>
+        private static int _promotedId(GC2GS_EquipInfo _equip)
+        {
+            int tier = Array.IndexOf(StandInHeroes.ARTIFACT_TIERS, _equip.getRefId());
+            return tier >= 0 && tier + 1 < StandInHeroes.ARTIFACT_TIERS.Length ? StandInHeroes.ARTIFACT_TIERS[tier + 1] : 0;
+        }
+
+        /// <summary> the pieces that hero _actorId wears and _which picks, worn by nobody in the account, then a 14/2 with them (none
+        /// picked: nothing sent) </summary>
+        private static void _takeOff(StandInConnection _c, StandInAccount _account, int _actorId, Predicate<GC2GS_EquipInfo> _which)
+        {
+            GC2GS_014_002_EquipTakeOffRes off = new GC2GS_014_002_EquipTakeOffRes();
+            off.setActorId(_actorId);
+            lock (_account.equips)
+                foreach (GC2GS_EquipInfo e in _account.equips.FindAll(e => _actorId != 0 && e.getOwnerActorId() == _actorId && _which(e)))
+                {
+                    e.setOwnerActorId(0);
+                    off.getEquipSid().Add(e.getEquipSid());
+                }
+            if (off.getEquipSid().Count > 0)
+                _c.send(off);
+        }
+
         /// <summary> the account's piece at _level, then its 14/5 </summary>
         private static void _equipUpdate(StandInConnection _c, GC2GS_EquipInfo _equip, int _level)
         {
@@ -558,20 +596,20 @@ namespace StandInServers
                 int hero = req.read<GC2GS_014_016_EquipOneKeyStrengthen>().getRefCardId(), gold = account.gold;
                 List<GC2GS_EquipInfo> worn;
                 lock (account.equips)
-                    worn = account.equips.FindAll(e => e.getOwnerActorId() == hero && e.getRefId() != StandInHeroes.ARTIFACT_ID);
+                    worn = account.equips.FindAll(e => e.getOwnerActorId() == hero && !_isArtifact(e));
                 foreach (GC2GS_EquipInfo e in worn)
                     _equipUpdate(c, e, _autoStrengthenLevel(e, account.level, ref gold));
                 c.send(replyTo(req));
             });
-            // an artifact one tier up (14/5 of the piece promoted, kept), then the answer naming it; the forge window names no piece
-            // (EquipSid 0: it shows tiers, not pieces): the account's artifact of the tier that has a next one
+            // an artifact one tier up (its next tier: 14/5 of the piece promoted, kept), then the answer naming it; the forge window
+            // names no piece (EquipSid 0: it shows tiers, not pieces): the account's artifact of a tier that has a next one
             answer(14, 4, (c, req, account) =>
             {
                 long sid = req.read<GC2GS_014_004_EquipStarLevelUp>().getEquipSid();
                 GC2GS_EquipInfo e;
                 lock (account.equips)
-                    e = account.equips.Find(p => p.getEquipSid() == sid) ?? account.equips.Find(p => p.getRefId() == StandInHeroes.ARTIFACT_ID);
-                e.setRefId(StandInHeroes.ARTIFACT_NEXT_ID);
+                    e = account.equips.Find(p => p.getEquipSid() == sid) ?? account.equips.Find(p => _promotedId(p) != 0);
+                e.setRefId(_promotedId(e));
                 _equipUpdate(c, e, e.getStrengthenLv());
                 GC2GS_014_004_EquipStarLevelUpRes r = (GC2GS_014_004_EquipStarLevelUpRes)replyTo(req);
                 r.getEquipSid().Add(e.getEquipSid());
@@ -747,7 +785,7 @@ namespace StandInServers
                 r.getItems().AddRange(_give(c, account, new[] { StandInAccount.item(StandInHeroes.TOKEN_ID, cards.Sum(card => card.getQuanity()) * StandInHeroes.CARD_TOKENS) }));
                 c.send(r);
             });
-            // a hero reborn: reset (4/13: level 1, exp 0, star 0, stage 0, no runes), its pieces taken off, and what its stars,
+            // a hero reborn: reset (4/13: level 1, exp 0, star 0, stage 0, no runes), its pieces taken off (14/2), and what its stars,
             // levels and runes cost given back (the cards, gold, exp to spend and rune stones the recycle window previews, by its
             // Item keys)
             answer(4, 9, (c, req, account) =>
@@ -772,11 +810,9 @@ namespace StandInServers
                 reset.setLevel(1);
                 c.send(reset);
                 GC2GS_004_009_ActorRebirthRes r = (GC2GS_004_009_ActorRebirthRes)replyTo(req);
-                foreach (GC2GS_EquipInfo e in account.equips.FindAll(e => e.getOwnerActorId() == hero.getRefId()))
-                {
-                    e.setOwnerActorId(0);
-                    r.getEquipList().Add(e);
-                }
+                lock (account.equips)
+                    r.getEquipList().AddRange(account.equips.FindAll(e => e.getOwnerActorId() == hero.getRefId()));
+                _takeOff(c, account, hero.getRefId(), e => true);
                 List<GC2GS_ItemInfo> refund = new List<GC2GS_ItemInfo>();
                 foreach (int[] item in new[] { new[] { hero.getRefId(), cards }, new[] { StandInHeroes.TYPE_GOLD_ITEM, gold }, new[] { StandInHeroes.EXP_STIVE_ITEM, exp },
                     new[] { StandInHeroes.RUNE_MATERIAL, stones } })

@@ -159,12 +159,15 @@ namespace StandInServers
         private readonly Dictionary<int, StandInAnswer> _m_answers = new Dictionary<int, StandInAnswer>();
         private readonly List<Action<StandInConnection, StandInAccount>> _m_loginPushes = new List<Action<StandInConnection, StandInAccount>>();
         private readonly List<Action<StandInConnection, StandInAccount>> _m_userInfoPushes = new List<Action<StandInConnection, StandInAccount>>();
+        private readonly List<Action<StandInConnection, StandInAccount>> _m_userInfoFirst = new List<Action<StandInConnection, StandInAccount>>();
 
         public StandInGameServer(int _port) : base("game server", _port)
         {
             answer(1, 5, (c, req, account) => c.send(_serverTime()));
             answer(1, 2, (c, req, account) =>
             {
+                foreach (Action<StandInConnection, StandInAccount> push in _m_userInfoFirst)
+                    push(c, account);
                 c.send(_userInfo(account));
                 foreach (Action<StandInConnection, StandInAccount> push in _m_userInfoPushes)
                     push(c, account);
@@ -205,6 +208,12 @@ namespace StandInServers
         private void afterUserInfo(Action<StandInConnection, StandInAccount> _push)
         {
             _m_userInfoPushes.Add(_push);
+        }
+
+        /// <summary> a push sent before each 1/2 answer: what the client looks up while it reads 1/2 (the pieces its heroes wear) </summary>
+        private void beforeUserInfo(Action<StandInConnection, StandInAccount> _push)
+        {
+            _m_userInfoFirst.Add(_push);
         }
 
         /// <summary> runs _act after _ms ms, on its own (a timed action's end: change the account, push) </summary>
@@ -401,6 +410,13 @@ namespace StandInServers
             res.setGuideInfo(_account.guideInfo);
             res.getCityMapList().AddRange(_account.cityAreas);
             res.getBldgList().AddRange(_account.buildings);
+            // each hero with the pieces it wears (the account's equipment, 14/15 before this answer)
+            lock (_account.equips)
+                foreach (GC2GS_ActorInfo hero in _account.heroes)
+                {
+                    hero.getEquipSid().Clear();
+                    hero.getEquipSid().AddRange(_account.equips.FindAll(e => e.getOwnerActorId() == hero.getRefId()).ConvertAll(e => e.getEquipSid()));
+                }
             res.getActorList().AddRange(_account.heroes);
             res.getTeamList().AddRange(_account.teams);
             res.getCounterList().AddRange(_account.counters);

@@ -24,7 +24,7 @@ namespace Game.Tests
         }
 
         // the hero list from the main window's hero button, a hero's icon tapped (the first hero's by default): its details
-        private GUIWndHeroInfoNEW _openHero(int _hero = HERO)
+        internal GUIWndHeroInfoNEW _openHero(int _hero = HERO)
         {
             GameStart.press(GUIWndMain.instance.wnd.btnHeroInfo);
             _m_start.tickUntil(() => GUIWndHeroListNew.instance.isShow);
@@ -45,7 +45,7 @@ namespace Game.Tests
             return CityBuildGuiWndBuildingFuncMenu.instance.wnd;
         }
 
-        private void _closeHero(GUIWndHeroInfoNEW _info)
+        internal void _closeHero(GUIWndHeroInfoNEW _info)
         {
             GameStart.press(_info.wnd.btnClose);
             GameStart.press(GUIWndHeroListNew.instance.wnd.btnClose);
@@ -443,14 +443,23 @@ namespace Game.Tests
             _closeRecycle(recycle);
         }
 
-        // Rebirth at the recycle building (4/9): the second hero, chosen on the rebirth tab, is reset before the answer
-        // (4/13: star 0, stage 0, no runes); the answer lists the refund the window previews (gold as Item 2, the hero's exp as
+        // Rebirth at the recycle building (4/9): the second hero, wearing a head piece (its equipment tab's auto-wear), chosen
+        // on the rebirth tab, is reset before the answer (4/13: star 0, stage 0, no runes) and its piece taken off (14/2); the
+        // answer lists the refund the window previews (gold as Item 2, the hero's exp as
         // its ExpStive item), and gives it: the rune stones (100/2), gold and exp (100/5); then it is raised again as the
         // account had it: its first star (4/8) and its stage's five runes by the rune one-key (4/7).
         [Fact]
         public void RebirthThenRaisedAgain()
         {
             const int SECOND = StandInHeroes.SECOND_HERO_ID;
+            GUIWndHeroInfoNEW info = _openHero(SECOND);
+            info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
+            _m_start.ticks(3);
+            GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
+            _m_start.tickUntil(() => null != HeroModule.BizHero.GetHeroEquipmentInfo(SECOND, EnumEquipSlot.Head));
+            _m_start.ticks(10);
+            EquipmentInfo piece = HeroModule.BizHero.GetHeroEquipmentInfo(SECOND, EnumEquipSlot.Head);
+            _closeHero(info);
             GUIWndBuildingRecycle recycle = _openRecycle(w => w.togHeroRebirth);
             GameStart.press(recycle.wnd.monoHeroSlot.btnClick);
             _m_start.ticks(3);
@@ -463,6 +472,8 @@ namespace Game.Tests
             int from = _m_start.log.Count;
             GameStart.press(recycle.wnd.btnReborn);
             _m_start.tickUntil(() => hero.StarLevel == 0 && ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) == stones && GUIWndItemReceive.instance.isShow);
+            Assert.Null(HeroModule.BizHero.GetHeroEquipmentInfo(SECOND, EnumEquipSlot.Head));
+            Assert.Equal(0, piece.ownerCardId);
             Assert.Equal(0, hero.RundStage);
             Assert.Empty(hero.RuneInfoList);
             Assert.Equal(preview, _part<GUIWndItemReceiveGrid>(GUIWndItemReceive.instance, "_m_wRewardGridSingle").ItemWndList.Where(w => w.isShow)
@@ -473,7 +484,7 @@ namespace Game.Tests
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             _closeRecycle(recycle);
 
-            GUIWndHeroInfoNEW info = _openHero();
+            info = _openHero();
             info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
             _m_start.ticks(3);
             _closeHero(info);
@@ -525,23 +536,29 @@ namespace Game.Tests
 
         // the equipment window from the hero details' equipment tab (its head slot), the first of its pieces that _pick
         // takes chosen
-        private GUIWndEquipInfo _openEquipInfo(GUIWndHeroInfoNEW _info, System.Func<EquipmentInfo, bool> _pick)
+        internal GUIWndEquipInfo _openEquipInfo(GUIWndHeroInfoNEW _info, System.Func<EquipmentInfo, bool> _pick)
         {
             GameStart.press(_info.wnd.monoHeroEquip.monoEquipHead.btnClick);
             GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
             _m_start.tickUntil(() => equip.isShow);
             _m_start.ticks(3);
-            GUIWndEquipInfoGrid grid = _part<GUIWndEquipInfoGrid>(equip, "wndEquipGrid");
+            return _pickEquip(equip, _pick);
+        }
+
+        // the first of the equipment window's pieces that _pick takes chosen in its grid
+        private GUIWndEquipInfo _pickEquip(GUIWndEquipInfo _equip, System.Func<EquipmentInfo, bool> _pick)
+        {
+            GUIWndEquipInfoGrid grid = _part<GUIWndEquipInfoGrid>(_equip, "wndEquipGrid");
             GameStart.press(Enumerable.Range(0, ItemMgr.instance.equipList.Count).Select(grid.getIndexItem)
                 .First(i => null != i?.Info && _pick(i.Info)).wnd.btnSelect);
             _m_start.ticks(3);
-            return equip;
+            return _equip;
         }
 
         // Strengthening in the equipment window (a placeholder Win_EquipInfo with its attribute rows), from the second
         // hero's head slot: a free piece chosen and worn (14/1); its strengthen (14/3) raises it one level (14/5), its auto
         // strengthen (14/7) as many as the lord's gold pays, to twice his level; there the next strengthen is refused
-        // ("EquipTemporarilyMaxLevel").
+        // ("EquipTemporarilyMaxLevel"). Another free piece worn in its slot (14/1) takes the first off (14/2).
         [Fact]
         public void StrengthenInTheEquipmentWindow()
         {
@@ -564,6 +581,12 @@ namespace Game.Tests
             _m_start.ticks(5);
             Assert.True(_m_start.tipShown("EquipTemporarilyMaxLevel", from));
             Assert.Single(_m_start.sent("GC2GS_014_003_EquipStrengthen"));
+
+            EquipmentInfo next = _part<EquipmentInfo>(_pickEquip(equip, i => i.ownerCardId == 0), "selectEquipInfo");
+            GameStart.press(equip.wnd.btnWear);
+            _m_start.tickUntil(() => next.ownerCardId == StandInHeroes.SECOND_HERO_ID && 0 == piece.ownerCardId
+                && next == HeroModule.BizHero.GetHeroEquipmentInfo(StandInHeroes.SECOND_HERO_ID, EnumEquipSlot.Head));
+            Assert.False(_m_start.thrownSince(from));
             GameStart.press(equip.wnd.btnClose);
             _closeHero(info);
         }
@@ -735,6 +758,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1
                 && _m_start.tipShown("TreasureForgingSuccess", from), StandInHeroes.FORGE_SEC + 5);
             Assert.False(forge.wnd.goForgeTime.activeSelf);
+            Assert.False(_m_start.thrownSince(from));
             _closeForge(forge);
         }
 
@@ -752,18 +776,19 @@ namespace Game.Tests
             _m_start.ticks(30 * StandInHeroes.FORGE_SEC);
             Assert.Equal(held, ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count);
             Assert.False(_m_start.tipShown("TreasureForgingSuccess", from));
+            Assert.False(_m_start.thrownSince(from));
             _closeForge(forge);
         }
 
-        // A forging finished free: in its last half (the VIP row's free time) the forge window shows its free button
-        // in place of the speed-up; pressed (14/13), the artifact comes at once (100/28 at 0, 100/2, 14/14).
+        // A forging finished free: the forge window's refresh shows its speed-up, and in the forging's last half (the VIP row's
+        // free time) its free button in its place; pressed (14/13), the artifact comes at once (100/28 at 0, 100/2, 14/14).
         [Fact]
         public void ForgeFinishedFree()
         {
             GUIWndBuildingTreasureForge forge = _openForge();
             int from = _m_start.log.Count, held = _forge(forge);
-            _m_start.tickUntil(() => forge.wnd.btnAccelerate.activeSelf);
-            _m_start.tickUntil(() => forge.wnd.btnFree.activeSelf);
+            _m_start.tickUntil(() => forge.wnd.btnAccelerate.activeSelf && !forge.wnd.btnFree.activeSelf);
+            _m_start.tickUntil(() => forge.wnd.btnFree.activeSelf && !forge.wnd.btnAccelerate.activeSelf);
             GameStart.press(forge.wnd.btnFree);
             _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1
                 && _m_start.tipShown("TreasureForgingSuccess", from) && forge.wnd.goBtn.activeSelf, 2);
@@ -786,7 +811,9 @@ namespace Game.Tests
 
         // An artifact one tier up: an artifact forged (sped up free); the first hero's artifact tab's slot opens the
         // equipment window on the artifacts, whose ascend opens the forge window on the artifact's tiers; its upgrade
-        // (14/4: the window names no piece) promotes the account's artifact to the next tier (14/5).
+        // (14/4: the window names no piece) promotes the account's artifact to the next tier (14/5). The promoted piece's
+        // ascend opens the forge window on its tier, the second; worn by the hero with a head piece, the one-key strengthen
+        // (14/16) raises the head piece and leaves the artifact as it is (no 14/5 of it).
         [Fact]
         public void ArtifactOneTierUp()
         {
@@ -806,8 +833,34 @@ namespace Game.Tests
             GameStart.press(forge.wnd.btnUpgrade);
             _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_NEXT_ID).Count == promoted + 1);
             Assert.Contains("EquipSid: 0", Assert.Single(_m_start.sent("GC2GS_014_004_EquipStarLevelUp")));
+            GameStart.press(forge.wnd.btnClose);
+            _m_start.tickUntil(() => !forge.isShow);
+            EquipmentInfo artifact = _part<EquipmentInfo>(_pickEquip(equip, i => i.refID == StandInHeroes.ARTIFACT_NEXT_ID && i.ownerCardId == 0), "selectEquipInfo");
+            GameStart.press(equip.wnd.btnAscend);
+            _m_start.tickUntil(() => forge.isShow);
+            Assert.Equal(StandInHeroes.ARTIFACT_NEXT_ID, _part<EquipmentInfo>(forge, "selectEquipInfo").refID);
             Assert.False(_m_start.thrownSince(from));
             GameStart.press(forge.wnd.btnClose);
+            _m_start.tickUntil(() => !forge.isShow);
+            GameStart.press(equip.wnd.btnWear);
+            _m_start.tickUntil(() => artifact == HeroModule.BizHero.GetHeroArtifactInfo(HERO));
+            GameStart.press(equip.wnd.btnClose);
+
+            info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
+            _m_start.ticks(3);
+            equip = _openEquipInfo(info, i => i.ownerCardId == 0 && i.level == 0);
+            EquipmentInfo piece = _part<EquipmentInfo>(equip, "selectEquipInfo");
+            GameStart.press(equip.wnd.btnWear);
+            _m_start.tickUntil(() => piece.ownerCardId == HERO);
+            GameStart.press(equip.wnd.btnClose);
+            int updates = _m_start.received("GC2GS_014_005_EquipInfoUpdateRes").Count;
+            GameStart.press(info.wnd.monoHeroEquip.btnOneKeyEquip);
+            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL);
+            Assert.DoesNotContain(_m_start.received("GC2GS_014_005_EquipInfoUpdateRes").Skip(updates), l => l.Contains("EquipSid: " + artifact.sid + ","));
+            Assert.False(_m_start.thrownSince(from));
+            equip = _openEquipInfo(info, i => i.ownerCardId == HERO);
+            GameStart.press(equip.wnd.btnTakeOff);
+            _m_start.tickUntil(() => null == HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head));
             GameStart.press(equip.wnd.btnClose);
             _closeHero(info);
         }
@@ -936,11 +989,13 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
-        // Kept for a new login (4/11, 8/8): the second hero posted to the castle's first post (the post window from the
-        // castle menu, the post's select, the hero choice) and the first team's auto supply switched on (the team window);
-        // the game logs in again as a language change makes it (WCGGame.Login): the new login's 1/2 lists the post and the
-        // team comes back on auto supply. Both are undone after: the post's select takes the hero out (4/12), the team's
-        // button switches it off.
+        // Kept for a new login (4/11, 8/8, 14/1): the second hero posted to the castle's first post (the post window from the
+        // castle menu, the post's select, the hero choice), the first team's auto supply switched on (the team window) and a
+        // head piece worn by the first hero (its equipment tab's auto-wear); the game logs in again as a language change makes
+        // it (WCGGame.Login), with no exception (the hero windows left no unlock display running): the new login's 1/2 lists
+        // the post, the team comes back on auto supply and the hero wears the piece that the equipment list (14/15, before
+        // 1/2) gave. All are undone after: the post's select takes the hero out (4/12), the team's button switches it off,
+        // the head slot's take off (14/2).
         [Fact]
         public void CastlePostAndAutoSupplyKeptForANewLogin()
         {
@@ -952,17 +1007,36 @@ namespace Game.Tests
             _m_start.tickUntil(() => BuildingSetJobMgr.instance.GetSetJob(0) == SECOND);
             GameStart.press(GUIWndBuildingSetJob.instance.wnd.btnClose);
             _autoSupply(true);
+            const int HERO = StandInStartingCity.HERO_REF_ID;
+            HeroJobTests jobs = new HeroJobTests(_m_start, null);
+            GUIWndHeroInfoNEW info = jobs._openHero();
+            info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
+            _m_start.ticks(3);
+            GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
+            _m_start.tickUntil(() => null != HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head));
+            long worn = HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head).sid;
+            jobs._closeHero(info);
 
             int from = _m_start.log.Count;
             _m_start.logInAgain();
             lock (_m_start.log)
                 Assert.Contains("HeroId: " + SECOND, _m_start.log.Skip(from).First(l => l.Contains("S -> C: GC2GS_001_002_GetMyUserInfoRes ")));
             Assert.True(BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).IsAutoBattleArmy);
+            Assert.Same(ItemMgr.instance.equipList[worn], HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head));
+            Assert.False(_m_start.thrownSince(from));
 
             _pressFirstPost();
             _m_start.tickUntil(() => BuildingSetJobMgr.instance.GetSetJob(0) == -1);
             GameStart.press(GUIWndBuildingSetJob.instance.wnd.btnClose);
             _autoSupply(false);
+            info = jobs._openHero();
+            info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
+            _m_start.ticks(3);
+            GUIWndEquipInfo equip = jobs._openEquipInfo(info, i => i.ownerCardId == HERO);
+            GameStart.press(equip.wnd.btnTakeOff);
+            _m_start.tickUntil(() => null == HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head));
+            GameStart.press(equip.wnd.btnClose);
+            jobs._closeHero(info);
         }
     }
 }
