@@ -1,9 +1,11 @@
 // World map rows: the guide monster and resource point that the config tables' init places
 // (GrandMapMonster, GrandMapResource: a farmland giving grain), the map objects a lord's city and that
-// farmland stand for (GrandMapObject), the bookmarks' limit and icons (General) and the items: the city-move
+// farmland stand for (GrandMapObject), the bookmarks' limit and icons, the visits' and the gold mine's limits (General) and the items: the city-move
 // scroll, the farmland's grain, the march speed-up, the recall token, the scouting's speed-up (Item; the diamonds that the move's confirm counts
 // are Mail.cs's); the peace shield (Item, BuffEffect, PlayerBuff of Protection); the insight eye that scouts (BuildingInfo, BuildingScout);
 // the hegemony war's areas and their world city (GrandMapHegemonyArea, GrandMapCity).
+
+using System.Linq;
 
 namespace DataMaker
 {
@@ -69,10 +71,10 @@ namespace DataMaker
         private static void _hegemony()
         {
             _addRows(b => new[] { GrandMapCity.CreateGrandMapCity(b, id: StandInWorldMap.WORLD_CITY_ID, nameOffset: b.CreateString("#BorderCity"),
-                posX: StandInWorldMap.WORLD_CITY_X, posY: StandInWorldMap.WORLD_CITY_Y, occupy: 3, subCityIdOffset: GrandMapCity.CreateSubCityIdVector(b, StandInWorldMap.WORLD_SUB_CITY_IDS),
+                posX: StandInWorldMap.WORLD_CITY_X, posY: StandInWorldMap.WORLD_CITY_Y, occupy: StandInWorldMap.WORLD_CITY_OCCUPY, subCityIdOffset: GrandMapCity.CreateSubCityIdVector(b, StandInWorldMap.WORLD_SUB_CITY_IDS),
                 cityType: EnumCityType.City, spriteNameOffset: _resource(b), miniMapPrefabOffset: _resource(b), defaultLevel: 1) });
-            // its two sub cities, which the window's row of the city shows
-            _addRows(b => System.Array.ConvertAll(StandInWorldMap.WORLD_SUB_CITY_IDS, id => GrandMapCity.CreateGrandMapCity(b, id: id, nameOffset: b.CreateString("#Town" + id),
+            // its two sub cities and the Royal City's, which the window's row of the city shows
+            _addRows(b => System.Array.ConvertAll(StandInWorldMap.WORLD_SUB_CITY_IDS.Concat(StandInWorldMap.ROYAL_SUB_CITY_IDS).ToArray(), id => GrandMapCity.CreateGrandMapCity(b, id: id, nameOffset: b.CreateString("#Town" + id),
                 cityType: EnumCityType.Town, spriteNameOffset: _resource(b), miniMapPrefabOffset: _resource(b), defaultLevel: 1)));
             // its level (GrandMapCityLevelInfo key: the type's by 100 and the level)
             _addRows(b => new[] { GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.City * 100 + 1, army: StandInWorldMap.WORLD_CITY_ARMY) });
@@ -83,6 +85,9 @@ namespace DataMaker
                 VectorOffset rewards = General.CreateCityRewardIdVector(b, new[] { StandInMail.MAIL_ITEM_ID });
                 return g => { General.AddCityRewardNum(g, awards); General.AddCityRewardId(g, rewards); };
             });
+            // the visits a lord makes a day and a guild's visits to a city (the visit windows), the teams a gold mine takes
+            _addGeneral(b => g => { General.AddVisitDailyTime(g, VISIT_DAILY_TIMES); General.AddVisitNormalGroupLimit(g, VISIT_GUILD_LIMIT);
+                General.AddGoldMineTeamsLimit(g, GOLD_MINE_TEAMS); });
             int[][] cities = { new[] { StandInWorldMap.WORLD_CITY_ID }, new int[0], new int[0], new[] { StandInWorldMap.ROYAL_CITY_ID } };
             _addRows(b => System.Array.ConvertAll(new[] { 1, 2, 3, 4 }, area =>
             {
@@ -98,6 +103,8 @@ namespace DataMaker
             }));
         }
 
+        /// <summary> the visits a lord makes a day, a guild's visits to a city, the teams gathering at a gold mine at most </summary>
+        private const int VISIT_DAILY_TIMES = 5, VISIT_GUILD_LIMIT = 10, GOLD_MINE_TEAMS = 5;
         /// <summary> the bookmarks a lord may keep </summary>
         private const int BOOKMARKS_LIMIT = 50;
         /// <summary> the scroll that moves the city (its diamond price is asked when the lord has none) </summary>

@@ -4,6 +4,7 @@
 // StandInAccount._startWorldMap: its account data. Requests no part answers get the generic reply.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using GC2GS;
 using GC2GS.p005_WorldCityOp;
 using GC2GS.p009_BookmarkOp;
@@ -50,11 +51,11 @@ namespace StandInServers
         public const int SPY_SEC = 10, SPY_SPEED_UP_ITEM_ID = 29;
         /// <summary>
         /// GrandMapCity keys: a main world city near the lord's (its hegemony area 1's; 3 by 3 grids, where its level's Army
-        /// of NPC teams stand) with its two sub cities, and the Royal City (area 4's)
+        /// of NPC teams stand) with its two sub cities, and the Royal City (area 4's) with its two
         /// </summary>
         public const int WORLD_CITY_ID = 25, ROYAL_CITY_ID = 26;
-        public static readonly int[] WORLD_SUB_CITY_IDS = { 251, 252 };
-        public const int WORLD_CITY_X = 110, WORLD_CITY_Y = 108, WORLD_CITY_ARMY = 3;
+        public static readonly int[] WORLD_SUB_CITY_IDS = { 251, 252 }, ROYAL_SUB_CITY_IDS = { 261, 262 };
+        public const int WORLD_CITY_X = 110, WORLD_CITY_Y = 108, WORLD_CITY_ARMY = 3, WORLD_CITY_OCCUPY = 3;
         /// <summary> a gold mine (GrandMapResource GOLD_MINE_REF_ID, the map object GOLD_MINE_OBJECT_ID) near the lord's city </summary>
         public const int GOLD_MINE_REF_ID = 2, GOLD_MINE_OBJECT_ID = 3;
         public const int GOLD_MINE_X = 104, GOLD_MINE_Y = 104;
@@ -77,8 +78,8 @@ namespace StandInServers
         public readonly List<GC2GS_BookmarkInfo> bookmarks = new List<GC2GS_BookmarkInfo>();
         /// <summary> the other lords' teams garrisoned in this city </summary>
         public readonly List<GC2GS_GarrisonUserInfo> garrisons = new List<GC2GS_GarrisonUserInfo>();
-        /// <summary> what the farmland still holds, and what each gathering march carries home (locked with the marches) </summary>
-        public int resourceLeft = StandInWorldMap.RESOURCE_VALUE;
+        /// <summary> what the farmland and the gold mine still hold, and what each gathering march carries home (locked with the marches) </summary>
+        public int resourceLeft = StandInWorldMap.RESOURCE_VALUE, goldMineLeft = StandInWorldMap.RESOURCE_VALUE;
         public readonly Dictionary<GC2GS_WorldCityMarchInfo, int> loads = new Dictionary<GC2GS_WorldCityMarchInfo, int>();
         /// <summary> the end of the lord's peace shield (unix seconds) </summary>
         public long shieldEnd;
@@ -144,7 +145,7 @@ namespace StandInServers
                 r.setPosY(StandInWorldMap.RESOURCE_Y);
                 lock (account.marches)
                 {
-                    GC2GS_WorldCityMarchInfo m = account.marches.Find(x => x.getStageType() == 2);
+                    GC2GS_WorldCityMarchInfo m = account.marches.Find(x => x.getStageType() == 2 && !_atMine(x));
                     int own = m == null ? 0 : _gathered(account, m);
                     r.setRemainValue(account.resourceLeft - own);
                     r.setCollectSpeed(m == null ? 0 : StandInWorldMap.GATHER_SPEED);
@@ -247,20 +248,36 @@ namespace StandInServers
                 c.send(replyTo(req));
                 _march(c, account, q.getTeamId(), StandInWorldMap.WORLD_CITY_X, StandInWorldMap.WORLD_CITY_Y, 7);
             });
-            // the gold mine's info: its place, what it holds, the lord's teams gathering there (none march to it: the
-            // expedition finds its target on the map's ground)
+            // the gold mine's info: its place, what it holds, the lord's teams gathering there (what each has gathered, at its
+            // speed, of what it gathers in its stay of three stages)
             answer(5, 55, (c, req, account) =>
             {
                 GC2GS_005_055_GetWorldGoldMineInfoRes r = (GC2GS_005_055_GetWorldGoldMineInfoRes)replyTo(req);
                 _goldMine(account, r.setRid, r.setRItemId, r.setPosX, r.setPosY, r.setRemainValue);
                 lock (account.marches)
-                    r.setCollectingUserTeamCount(account.marches.FindAll(m => m.getTargetX() == StandInWorldMap.GOLD_MINE_X && m.getTargetY() == StandInWorldMap.GOLD_MINE_Y).Count);
+                    foreach (GC2GS_WorldCityMarchInfo m in account.marches.FindAll(x => x.getStageType() == 2 && _atMine(x)))
+                    {
+                        GC2GS_WorldGoldMineInfoCollectingTeamInfo team = new GC2GS_WorldGoldMineInfoCollectingTeamInfo();
+                        team.setUid(account.uid);
+                        team.setName(account.name);
+                        team.setIcon(account.icon);
+                        team.setTeamId(m.getTeamId());
+                        team.setCollectValue(_gathered(account, m));
+                        team.setCollectSpeed(StandInWorldMap.GATHER_SPEED);
+                        team.setCollectCapacity(StandInWorldMap.GATHER_SPEED * (StandInWorldMap.MARCH_STAGE_MS * 3 + 999) / 1000);
+                        r.getCollectingUserTeamInfos().Add(team);
+                    }
+                r.setCollectingUserTeamCount(r.getCollectingUserTeamInfos().Count);
                 c.send(r);
             });
-            // a world city's grid: nobody holds it, its NPC teams all stand (the city level's Army)
+            // a world city's grid: held by the city's holder, its NPC teams all stand (the city level's Army)
             answer(5, 26, (c, req, account) =>
             {
                 GC2GS_005_026_GetCityGridInfoRes r = (GC2GS_005_026_GetCityGridInfoRes)replyTo(req);
+                GC2GS_GuildBase holder = _cityHolder(account);
+                r.setGuildId(holder.getGuildId());
+                r.setGuildCode(holder.getGuildCode());
+                r.setGuildName(holder.getGuildName());
                 r.setNpcRemain(StandInWorldMap.WORLD_CITY_ARMY);
                 c.send(r);
             });
@@ -482,6 +499,14 @@ namespace StandInServers
             city.setOwnGuildId(_cityHolder(_account).getGuildId());
             city.setGuildCode(_cityHolder(_account).getGuildCode());
             city.setGuildName(_cityHolder(_account).getGuildName());
+            // its grids, held by the city's holder
+            for (int grid = 1; grid <= StandInWorldMap.WORLD_CITY_OCCUPY * StandInWorldMap.WORLD_CITY_OCCUPY; grid++)
+            {
+                CG2GS_WorldCityGridGuildId held = new CG2GS_WorldCityGridGuildId();
+                held.setGridIndex(grid);
+                held.setGuildId(_cityHolder(_account).getGuildId());
+                city.getGridInfoList().Add(held);
+            }
             r.getCityList().Add(city);
             lock (_account.marches)
                 r.getMarchList().AddRange(_account.marches);
@@ -527,14 +552,29 @@ namespace StandInServers
                 return _account.marches.FindAll(m => m.getMarchType() == 7);
         }
 
-        /// <summary> the gold mine as the map's lists and its info name it: its id, row, place and what it holds (what the account gathered there is gathered from the farmland's store) </summary>
+        /// <summary> the gold mine as the map's lists and its info name it: its id, row, place and what it holds (less what the teams there have gathered so far) </summary>
         private static void _goldMine(StandInAccount _account, Action<long> _rid, Action<int> _rItemId, Action<int> _x, Action<int> _y, Action<int> _remain)
         {
             _rid(StandInWorldMap.GOLD_MINE_X * 1000 + StandInWorldMap.GOLD_MINE_Y);
             _rItemId(StandInWorldMap.GOLD_MINE_REF_ID);
             _x(StandInWorldMap.GOLD_MINE_X);
             _y(StandInWorldMap.GOLD_MINE_Y);
-            _remain(StandInWorldMap.RESOURCE_VALUE);
+            lock (_account.marches)
+                _remain(_account.goldMineLeft - _account.marches.FindAll(m => m.getStageType() == 2 && _atMine(m)).Sum(m => _gathered(_account, m)));
+        }
+
+        /// <summary> whether the march _m is bound for the gold mine (a gathering elsewhere is at the farmland) </summary>
+        private static bool _atMine(GC2GS_WorldCityMarchInfo _m)
+        {
+            return _m.getTargetX() == StandInWorldMap.GOLD_MINE_X && _m.getTargetY() == StandInWorldMap.GOLD_MINE_Y;
+        }
+
+        /// <summary> what the point of the march _m still holds: the gold mine's store, else the farmland's (locked with the marches) </summary>
+        private static ref int _store(StandInAccount _account, GC2GS_WorldCityMarchInfo _m)
+        {
+            if (_atMine(_m))
+                return ref _account.goldMineLeft;
+            return ref _account.resourceLeft;
         }
 
         private static GC2GS_031_006_SpyInfoNotify _spyNotice(SpyInfo _spy)
@@ -665,8 +705,8 @@ namespace StandInServers
         /// <summary>
         /// The march _m goes from stage _from to _to (5/12); BackCity 4 (from the target, or from the point
         /// reached on the way out) is followed by ArrivedHome 8 at the end of the leg home, which ends the
-        /// march. A gathering (2) takes what it gathered from the point, which comes home with the march
-        /// (100/5). False when the march is no longer at _from.
+        /// march. A gathering (2) takes what it gathered from the point, which comes home with the march (gold from the gold mine, grain from the farmland:
+        /// 100/5). False when the march is no longer at _from.
         /// </summary>
         private bool _stage(StandInConnection _c, StandInAccount _account, GC2GS_WorldCityMarchInfo _m, int _from, int _to, int _fightResult)
         {
@@ -678,7 +718,7 @@ namespace StandInServers
                 if (_from == 2)
                 {
                     _account.loads[_m] = _gathered(_account, _m);
-                    _account.resourceLeft -= _account.loads[_m];
+                    _store(_account, _m) -= _account.loads[_m];
                 }
                 if (_to == 4)
                 {
@@ -695,7 +735,10 @@ namespace StandInServers
                 {
                     _account.marches.Remove(_m);
                     _account.loads.Remove(_m, out load);
-                    _account.grain += load;
+                    if (_atMine(_m))
+                        _account.gold += load;
+                    else
+                        _account.grain += load;
                 }
             }
             if (load > 0)
@@ -718,7 +761,7 @@ namespace StandInServers
         /// <summary> what the gathering march _m has gathered so far (locked with the marches) </summary>
         private static int _gathered(StandInAccount _account, GC2GS_WorldCityMarchInfo _m)
         {
-            return Math.Min(_account.resourceLeft, (_now() - _m.getStageStartTm()) * StandInWorldMap.GATHER_SPEED);
+            return Math.Min(_store(_account, _m), (_now() - _m.getStageStartTm()) * StandInWorldMap.GATHER_SPEED);
         }
 
         private static GC2GS_MyWorldMarchInfo _myMarch(StandInAccount _account, GC2GS_WorldCityMarchInfo _m)
@@ -737,8 +780,8 @@ namespace StandInServers
             i.setStageStartX(_m.getStageStartX());
             i.setStageStartY(_m.getStageStartY());
             i.setAcceleCount(_m.getAcceleCount());
-            i.setTargetTypeId(_m.getMarchType() == 1 ? StandInWorldMap.RESOURCE_REF_ID : _m.getMarchType() == 3 ? StandInWorldMap.MONSTER_REF_ID : 0);
-            i.setExtraData2(StandInWorldMap.GATHER_SPEED + ";" + _account.resourceLeft);
+            i.setTargetTypeId(_m.getMarchType() == 1 ? (_atMine(_m) ? StandInWorldMap.GOLD_MINE_REF_ID : StandInWorldMap.RESOURCE_REF_ID) : _m.getMarchType() == 3 ? StandInWorldMap.MONSTER_REF_ID : 0);
+            i.setExtraData2(StandInWorldMap.GATHER_SPEED + ";" + _store(_account, _m));
             i.setName(_account.name);
             i.setGuildName(string.Empty);
             i.setGuildCode(string.Empty);

@@ -246,7 +246,9 @@ namespace Game.Tests
 
         // a world city's tile menu, with the tile's ground entry (the city's map object, its GrandMapCity key + 1000):
         // btnWorldCityView → 5/26 → GUIWndWorldGridInfo, the grid with all its NPC teams standing. The gold mine's tile
-        // menu, with its ground entry: 5/55, which names the mine's place, so its info is dealt (GET_GOLD_INFO; its teams: none).
+        // menu, with its ground entry: btnGather → the expedition's btnBattle → 5/3, team 0 gathers there; the menu again: 5/55
+        // names the mine's place and the team gathering (GET_GOLD_INFO: the mine's speed, less held, "1/" the mine's team limit),
+        // while the farmland's 5/36 has nobody gathering; the team comes home with gold, not grain.
         // Another lord's city's menu, with its ground entry (the lord's city object): 13/10, that lord's prosperity and power;
         // the lord's own city's: his castle's.
         [Fact]
@@ -261,13 +263,37 @@ namespace Game.Tests
             GUIWndWorldGridInfo.instance.hideWnd();
 
             Vector2 mine = new Vector2(StandInWorldMap.GOLD_MINE_X, StandInWorldMap.GOLD_MINE_Y);
+            int gold = CurrencyMgr.instance.GetItemValue(EnumItemType.Gold), grain = CurrencyMgr.instance.GetItemValue(EnumItemType.Grain);
             _groundEntry(mine, StandInWorldMap.GOLD_MINE_OBJECT_ID);
+            _openTile(mine);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGather);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
+            _m_start.tickUntil(() => _team() == MarchingStatus.Collection, 20);
+            _m_start.ticks(45);
             int dealt = 0;
             MsgCallBack count = _o => dealt++;
             SlgMsgSend.RegisterMsg(SlgMsgType.GET_GOLD_INFO, count);
             _openTile(mine);
             _m_start.tickUntil(() => dealt > 0);
             SlgMsgSend.UnregisterMsg(SlgMsgType.GET_GOLD_INFO, count);
+            Assert.Equal(StandInWorldMap.GATHER_SPEED, WorldMapResource.instance.goldSpeed);
+            Assert.True(WorldMapResource.instance.ResourceDic[mine].Store < StandInWorldMap.RESOURCE_VALUE);
+            string[] teams = GUIWndWorldMapSelect.instance.wnd.txtResGoldTeamNum.text.Split('/');
+            Assert.Equal("1", teams[0]);
+            Assert.InRange(1, 1, int.Parse(teams[1]));
+            SlgMsgResInfo farmland = null;
+            MsgCallBack info = _o => farmland = (SlgMsgResInfo)_o;
+            SlgMsgSend.RegisterMsg(SlgMsgType.GET_RES_INFO, info);
+            _groundEntry(_g_resource, StandInWorldMap.FARMLAND_OBJECT_ID);
+            _openTile(_g_resource);
+            _m_start.tickUntil(() => farmland != null);
+            SlgMsgSend.UnregisterMsg(SlgMsgType.GET_RES_INFO, info);
+            Assert.Equal(0, farmland.collectSpeed);
+            Assert.Equal(0, farmland.collectOwn);
+            _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
+            Assert.True(CurrencyMgr.instance.GetItemValue(EnumItemType.Gold) > gold);
+            Assert.Equal(grain, CurrencyMgr.instance.GetItemValue(EnumItemType.Grain));
 
             _groundEntry(_g_otherCity, (int)EnumMapObjectElement.City);
             _openTile(_g_otherCity);
@@ -283,10 +309,12 @@ namespace Game.Tests
         }
 
         // the world city, held by the lord's guild (10/1 as the guild window's create sends it, if he presides none; the holder
-        // on the next 5/39, main btnMiniMap's): its menu's btnWorldCityAward → 5/42 → GUIWndBestow (a placeholder Win_Bestow with
+        // on the next 5/39, main btnMiniMap's, and its grids' on the next 5/1, main btnRadar's): its menu offers Garrison, not
+        // Attack, and its btnWorldCityView's grid (5/26) reads the guild. Its btnWorldCityAward → 5/42 → GUIWndBestow (a placeholder Win_Bestow with
         // its tier's row); the row's btnArrange → 10/10, the lord picked, btnArrange → 5/43: he is awarded, and listed so by the
         // next 5/42. The menu's visitBtn → GuiWndVisitCity (5/44); its visitBtn → 5/30 → GuiWndVisitTeamArrange, whose visitBtn
-        // → 5/46: team 0 marches to the city; the visit window again counts it (5/44) and its checkBtn lists it (5/45); it
+        // → 5/46: team 0 (chosen by a tap on its item) marches to the city, the arrange window left open through the march's
+        // stages; the visit window again counts it (5/44, of the General's limits) and its checkBtn lists it (5/45); it
         // visits and comes home.
         [Fact]
         public void AWorldCitysAwardAndVisit()
@@ -299,6 +327,16 @@ namespace Game.Tests
             _m_start.tickUntil(() => _worldCity().ownGuildId == CharacterMgr.instance.GuildId);
             GameStart.press(GUIWndMiniMap.instance.wnd.btnClose);
             int from = _m_start.log.Count;
+            GameStart.press(GUIWndMain.instance.wnd.btnRadar);
+            _m_start.tickUntil(() => _worldCity().gridInfoList[0].ownGuildId == CharacterMgr.instance.GuildId);
+            GUIWndRadar.instance.hideWnd();
+            _openWorldCity();
+            Assert.True(GUIWndWorldMapSelect.instance.wnd.btnWorldCityGarrison.activeSelf);
+            Assert.False(GUIWndWorldMapSelect.instance.wnd.btnWorldCityAttack.activeSelf);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnWorldCityView);
+            _m_start.tickUntil(() => GUIWndWorldGridInfo.instance.isShow);
+            Assert.Equal("[" + _worldCity().guildCode + "]" + _worldCity().guildName, GUIWndWorldGridInfo.instance.wnd.txtGuildName.text);
+            GUIWndWorldGridInfo.instance.hideWnd();
             _openWorldCity();
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnWorldCityAward);
             _m_start.tickUntil(() => GUIWndBestow.instance.isShow);
@@ -323,20 +361,28 @@ namespace Game.Tests
             _m_start.tickUntil(() => GuiWndVisitCity.instance.isShow);
             GameStart.press(GuiWndVisitCity.instance.wnd.visitBtn);
             _m_start.tickUntil(() => GuiWndVisitTeamArrange.instance.isShow);
+            GUIMonoArrangeTeamItem team = GuiWndVisitTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE];
+            GameStart.press(team.btnSelected);
+            Assert.True(team.goSelected.activeSelf);
             GameStart.press(GuiWndVisitTeamArrange.instance.wnd.visitBtn);
             _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
-            GuiWndVisitTeamArrange.instance.hideWnd();
             GuiWndVisitCity.instance.hideWnd();
             _openWorldCity();
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.visitBtn);
             _m_start.tickUntil(() => GuiWndVisitCity.instance.wnd.teamNumTxt.text == "1");
+            string[] today = GuiWndVisitCity.instance.wnd.myToDayTimesTxt.text.Split('/'), guild = GuiWndVisitCity.instance.wnd.countTxt.text.Split('/');
+            Assert.InRange(int.Parse(today[0]), 0, int.Parse(today[1]) - 1);
+            Assert.InRange(int.Parse(guild[0]), 1, int.Parse(guild[1]));
             GameStart.press(GuiWndVisitCity.instance.wnd.checkBtn);
             _m_start.tickUntil(() => GuiWndVisitTeam.instance.isShow);
             _m_start.tickUntil(() => _team() == MarchingStatus.Visiting, 20);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
+            // the arrange window, left open, offers the visit again once the team is home (its 5/30 dealt)
+            _m_start.tickUntil(() => GuiWndVisitTeamArrange.instance.wnd.visitBtn.activeSelf);
             Assert.False(_m_start.thrownSince(from));
             GuiWndVisitTeam.instance.hideWnd();
             GuiWndVisitCity.instance.hideWnd();
+            GuiWndVisitTeamArrange.instance.hideWnd();
             _backToCity();
         }
 
@@ -360,8 +406,8 @@ namespace Game.Tests
         }
 
         // main btnCapital: 5/39 and 5/53, the capital war window (a placeholder Win_CityContentionWar with its four area tabs)
-        // on the border area, which opens with its gift; btnNormalGift → 5/54: the gift's items in the bag, and the window
-        // opened again (the next 5/53) has it taken.
+        // on the border area, which opens with its gift; btnNormalGift → 5/54: the gift's items in the bag. The dreamland's tab
+        // shows the Royal City's row with its sub cities. The window opened again (the next 5/53) has the gift taken.
         [Fact]
         public void TheCapitalWarWindowsGift()
         {
@@ -372,6 +418,11 @@ namespace Game.Tests
             GameStart.press(GUIWndCityContentionWar.instance.wnd.btnNormalGift);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInWorldMap.HEGEMONY_GIFT_ITEM_ID) == held + StandInWorldMap.HEGEMONY_GIFT_ITEMS);
             Assert.Contains("ArenaId: 1", _m_start.sent("GC2GS_005_054_GetArenaOpenGift").Last());
+            GUIMonoCityContentionWar wnd = GUIWndCityContentionWar.instance.wnd;
+            GameStart.press(wnd.areaTabList.First(t => t.areaType == EnumHegemonyAreaType.Dreamland).goBtn);
+            Assert.True(wnd.goDreamland.activeSelf);
+            string town = SLGLanguageSqlite.instance.GetLanguage(GrandMapCityTable.GrandMapCitysByKey(StandInWorldMap.ROYAL_SUB_CITY_IDS[1]).Name);
+            Assert.Contains(wnd.monoCityContentionDreamlandGrid.GetComponentsInChildren<GUIMonoSubCityHegemonyInfo>(true), c => c.txtCityName.text == town);
             GUIWndCityContentionWar.instance.hideWnd();
 
             int asked = _m_start.sent("GC2GS_005_053_GetCityHegemonyState").Count;
