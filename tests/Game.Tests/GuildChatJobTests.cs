@@ -182,7 +182,8 @@ namespace Game.Tests
 
         // The lord's new guild has applicants (its apply tab, 10/11): one accepted (10/12) joins as a member (10/25), one
         // refused (10/13) goes, accept-all (10/30) takes the last. Reopened, the guild counts three members (10/15) and no
-        // applicant. From a member's view, one is made an elite (10/22; the member list, 10/10, keeps it), then kicked out
+        // applicant; the info tab's mail to all the members (the president's button; 11/2 of the guild's type) is a guild
+        // letter. From a member's view, one is made an elite (10/22; the member list, 10/10, keeps it), then kicked out
         // (10/32); the other is handed the presidency (10/22 for him and the lord): the lord is a member, the guild counts two.
         [Fact]
         public void ApplicantsAndMemberJobs()
@@ -207,6 +208,15 @@ namespace Game.Tests
             _m_start.ticks(10);
             Assert.Empty(_guilds.guildApplyMemberList);
             Assert.Equal(3, _guilds.guildInfo.guildMember);
+            _tab(GUIWndGuild.instance.wnd.togInfo);
+            Assert.True(GUIWndGuild.instance.wnd.monoGuildInfo.btnSendMail.activeSelf);
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnSendMail);
+            _m_start.tickUntil(() => GUIWndEditMail.instance.isShow);
+            GUIWndEditMail.instance.wnd.txtTitle.text = "Rally";
+            GUIWndEditMail.instance.wnd.inputContent.text = "All to the ford";
+            GameStart.press(GUIWndEditMail.instance.wnd.btnSend);
+            _m_start.tickUntil(() => MailMgr.instance.mailInfoDic.Values.Any(m => m.title == "Rally"));
+            Assert.Equal(MailSpecType.GuildGroup, MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Rally").mailSpecType);
 
             long[] others = _guilds.memberList.Keys.Where(k => !_guilds.IsMyself(k)).ToArray();
             _setJob(others[0], GuildJob.Elite);
@@ -295,8 +305,7 @@ namespace Game.Tests
         }
 
         // A member's view (the president of the guild joined): its mail button opens the letter window, whose send (11/2)
-        // puts the lord's letter, its title and text, among his mails (100/17). The info tab's mail to all the members
-        // (11/2 of the guild's type) is a guild letter.
+        // puts the lord's letter, its title and text, among his mails (100/17).
         [Fact]
         public void MemberMail()
         {
@@ -315,15 +324,6 @@ namespace Game.Tests
                 && m.senderId == Singleton<CharacterMgr>.instance.PlayerId));
             Assert.Equal("At dawn", MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Muster").content);
             Assert.Equal(MailSpecType.None, MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Muster").mailSpecType);
-
-            _tab(GUIWndGuild.instance.wnd.togInfo);
-            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnSendMail);
-            _m_start.tickUntil(() => GUIWndEditMail.instance.isShow);
-            GUIWndEditMail.instance.wnd.txtTitle.text = "Rally";
-            GUIWndEditMail.instance.wnd.inputContent.text = "All to the ford";
-            GameStart.press(GUIWndEditMail.instance.wnd.btnSend);
-            _m_start.tickUntil(() => MailMgr.instance.mailInfoDic.Values.Any(m => m.title == "Rally"));
-            Assert.Equal(MailSpecType.GuildGroup, MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Rally").mailSpecType);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
 
