@@ -437,7 +437,7 @@ namespace Game.Tests
         // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
         // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
         // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2), as the lord's own
-        // row shows team 4.
+        // row shows team 4, at his level.
         [Fact]
         public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
@@ -511,6 +511,7 @@ namespace Game.Tests
             WCGGSClientListener.instance.sendMesByLog(Writer_026_Arena.make_002_QueryDefineTeam(CharacterMgr.instance.PlayerId));
             _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow && ArenaMgr.instance.DefineTeamInfo.getUid() == CharacterMgr.instance.PlayerId);
             Assert.Equal(arena, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Select(h => h.getHeroId()));
+            Assert.Equal(CharacterMgr.instance.PlayerLevel.ToString(), GUIWndArenaDefense.instance.wnd.levelTxt.text);
             GUIWndArenaDefense.instance.hideWnd();
             GUIWndArenaRecord.instance.hideWnd();
             lock (_m_start.log)
