@@ -412,6 +412,12 @@ namespace StandInServers
                 c.send(push);
                 c.send(replyTo(req));
             });
+            // a fire that burns still at a login: its timer with the time left, as burn pushed it
+            afterUserInfo((c, account) =>
+            {
+                if (_now() < account.fireEnd)
+                    _fire(c, account, (int)(account.fireEnd - _now()));
+            });
             // a fire put out before the answer
             answer(13, 12, (c, req, account) =>
             {

@@ -264,8 +264,9 @@ namespace Game.Tests
 
         // The city set on fire (a CastleFire timer with time left, as a game server pushes it after another lord's attack) is
         // put out from the city wall's menu: its fire button opens the quench window, whose sure sends 13/12: the window
-        // closes, the city burns no more. Set on fire again, prosperity from the main window's prosperity button: the castle
-        // below its most, the buy confirmed (13/1, asked with the fire's text): the fire is out and the prosperity full (100/20).
+        // closes, the city burns no more. Set on fire again, it burns after a new login (its timer after 1/2); prosperity
+        // from the main window's prosperity button: the castle below its most, the buy confirmed (13/1, asked with the fire's
+        // text): the fire is out and the prosperity full (100/20).
         [Fact]
         public void AFireIsPutOutAndProsperityRestored()
         {
@@ -283,6 +284,7 @@ namespace Game.Tests
             CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
 
             _m_start.gameServer.burn(CharacterMgr.instance.PlayerId, 60);
+            _m_start.logInAgain();
             _m_start.tickUntil(() => MainCityModel.instance.Fire);
             Assert.Equal(StandInLord.MAX_PROSPERITY, ProsperityModel.instance.MaxProsperity);
             Assert.True(ProsperityModel.instance.CurrentProsperity < StandInLord.MAX_PROSPERITY);
