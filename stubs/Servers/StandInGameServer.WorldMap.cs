@@ -471,9 +471,9 @@ namespace StandInServers
         private static GC2GS_005_001_LoadWorldCityRes _worldMap(StandInAccount _account)
         {
             GC2GS_005_001_LoadWorldCityRes r = new GC2GS_005_001_LoadWorldCityRes();
-            r.getUserList().Add(_city(_account.uid, _account.name, _account.cityX, _account.cityY));
+            r.getUserList().Add(_city(_account.lord(_account.uid), _account.cityX, _account.cityY));
             r.getUserList()[0].setOpenShield(_now() < _account.shieldEnd);
-            r.getUserList().Add(_city(StandInWorldMap.OTHER_UID, "Lord" + StandInWorldMap.OTHER_UID, StandInWorldMap.OTHER_X, StandInWorldMap.OTHER_Y));
+            r.getUserList().Add(_city(_account.lord(StandInWorldMap.OTHER_UID), StandInWorldMap.OTHER_X, StandInWorldMap.OTHER_Y));
             GC2GS_WorldCityMonsterInfo monster = new GC2GS_WorldCityMonsterInfo();
             monster.setMid(StandInWorldMap.MONSTER_X * 1000 + StandInWorldMap.MONSTER_Y);
             monster.setMItemId(StandInWorldMap.MONSTER_REF_ID);
@@ -598,12 +598,13 @@ namespace StandInServers
             });
         }
 
-        private static GC2GS_WorldCityUserInfo _city(long _uid, string _name, int _x, int _y)
+        /// <summary> the city of _lord (his name and level as his other answers give them) </summary>
+        private static GC2GS_WorldCityUserInfo _city(GC2GS_PlayerRankInfo _lord, int _x, int _y)
         {
             GC2GS_WorldCityUserInfo u = new GC2GS_WorldCityUserInfo();
-            u.setUid(_uid);
-            u.setName(_name);
-            u.setLevel(1);
+            u.setUid(_lord.getUid());
+            u.setName(_lord.getName());
+            u.setLevel(_lord.getLevel());
             u.setPosX(_x);
             u.setPosY(_y);
             u.setCastleLevel(1);

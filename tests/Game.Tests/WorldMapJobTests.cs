@@ -249,8 +249,8 @@ namespace Game.Tests
         // menu, with its ground entry: btnGather → the expedition's btnBattle → 5/3, team 0 gathers there; the menu again: 5/55
         // names the mine's place and the team gathering (GET_GOLD_INFO: the mine's speed, less held, "1/" the mine's team limit),
         // while the farmland's 5/36 has nobody gathering; the team comes home with gold, not grain.
-        // Another lord's city's menu, with its ground entry (the lord's city object): 13/10, that lord's prosperity and power;
-        // the lord's own city's: his castle's.
+        // Another lord's city's menu, with its ground entry (the lord's city object): 13/10, that lord's prosperity and power
+        // (5/1 at his level, as 1/6); the lord's own city's: his castle's.
         [Fact]
         public void AWorldCityAndAGoldMine()
         {
@@ -299,6 +299,7 @@ namespace Game.Tests
             _openTile(_g_otherCity);
             _m_start.tickUntil(() => GUIWndWorldMapSelect.instance.wnd.txtProsperity.text == StandInWorldMap.OTHER_PROSPERITY + "/" + StandInWorldMap.OTHER_MAX_PROSPERITY);
             Assert.Equal(StandInWorldMap.OTHER_POWER.ToString(), GUIWndWorldMapSelect.instance.wnd.txtPower.text);
+            Assert.Equal(StandInLord.OTHER_LEVEL, WorldMapResource.instance.UserDic[_g_otherCity].getLevel());
             // the lord's own city: his castle's prosperity (13/1) and his power
             _groundEntry(CharacterMgr.instance.Pos, (int)EnumMapObjectElement.City);
             _openTile(CharacterMgr.instance.Pos);
