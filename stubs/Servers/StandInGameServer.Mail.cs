@@ -590,11 +590,7 @@ namespace StandInServers
         {
             StandInAccount account = _accountOf(_uid);
             log("uid " + _uid + ": the city burns for " + _sec + " s");
-            foreach (StandInConnection c in _connectionsOf(account))
-            {
-                try { _fire(c, account, _sec); }
-                catch (Exception) { }   // an earlier login's connection, closed
-            }
+            _pushToConnectionsOf(account, c => _fire(c, account, _sec));
         }
 
         /// <summary> the city's fire with _sec s left, kept, and its CastleFire timer (100/28); put out (0), also 100/49 OUT,

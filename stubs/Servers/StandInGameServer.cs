@@ -268,15 +268,19 @@ namespace StandInServers
             }
         }
 
-        /// <summary> the connections of _account's logins (an earlier login's is closed) </summary>
-        private List<StandInConnection> _connectionsOf(StandInAccount _account)
+        /// <summary> _push sent on each connection of _account's logins (an earlier login's is closed, and passed over) </summary>
+        private void _pushToConnectionsOf(StandInAccount _account, Action<StandInConnection> _push)
         {
             List<StandInConnection> connections = new List<StandInConnection>();
             lock (_m_accounts)
                 foreach (KeyValuePair<StandInConnection, StandInAccount> kv in _m_connAccounts)
                     if (kv.Value == _account)
                         connections.Add(kv.Key);
-            return connections;
+            foreach (StandInConnection c in connections)
+            {
+                try { _push(c); }
+                catch (Exception) { }   // an earlier login's connection, closed
+            }
         }
 
         protected override void onRequest(StandInConnection _c, StandInRequest _req)
