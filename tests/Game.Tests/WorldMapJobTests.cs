@@ -265,10 +265,7 @@ namespace Game.Tests
             Vector2 mine = new Vector2(StandInWorldMap.GOLD_MINE_X, StandInWorldMap.GOLD_MINE_Y);
             int gold = CurrencyMgr.instance.GetItemValue(EnumItemType.Gold), grain = CurrencyMgr.instance.GetItemValue(EnumItemType.Grain);
             _groundEntry(mine, StandInWorldMap.GOLD_MINE_OBJECT_ID);
-            _openTile(mine);
-            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGather);
-            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
-            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
+            _marchToTheFarmland(mine);
             _m_start.tickUntil(() => _team() == MarchingStatus.Collection, 20);
             _m_start.ticks(45);
             int dealt = 0;
@@ -422,7 +419,8 @@ namespace Game.Tests
             GameStart.press(wnd.areaTabList.First(t => t.areaType == EnumHegemonyAreaType.Dreamland).goBtn);
             Assert.True(wnd.goDreamland.activeSelf);
             string town = SLGLanguageSqlite.instance.GetLanguage(GrandMapCityTable.GrandMapCitysByKey(StandInWorldMap.ROYAL_SUB_CITY_IDS[1]).Name);
-            Assert.Contains(wnd.monoCityContentionDreamlandGrid.GetComponentsInChildren<GUIMonoSubCityHegemonyInfo>(true), c => c.txtCityName.text == town);
+            // its grid shows the row in the next frame (the row's city views, blank game parts, wait inactive)
+            _m_start.tickUntil(() => wnd.monoCityContentionDreamlandGrid.GetComponentsInChildren<GUIMonoCityContentionWarItem>().Any(r => r.monoSubCityTwo.txtCityName.text == town));
             GUIWndCityContentionWar.instance.hideWnd();
 
             int asked = _m_start.sent("GC2GS_005_053_GetCityHegemonyState").Count;
@@ -462,11 +460,11 @@ namespace Game.Tests
             return GUIWndBookmarksView.instance.wnd.itemGrid.itemContainer.GetComponentsInChildren<GUIMonoBookmarksViewObj>(true).First();
         }
 
-        /// <summary> the farmland's tile menu btnGather → the expedition's btnBattle: team 0 marches out (5/3) </summary>
-        private void _marchToTheFarmland()
+        /// <summary> the farmland's (or _point's) tile menu btnGather → the expedition's btnBattle: team 0 marches out (5/3) </summary>
+        private void _marchToTheFarmland(Vector2? _point = null)
         {
             _enterMap();
-            _openTile(_g_resource);
+            _openTile(_point ?? _g_resource);
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGather);
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
@@ -482,11 +480,15 @@ namespace Game.Tests
             return march;
         }
 
-        /// <summary> main btnMap, unless the map is shown; the first change of view stops on the scene's absent roots </summary>
+        /// <summary> main btnMap, unless the map is shown; the first change of view stops on the scene's absent roots, and so does
+        /// the map's first load (WorldMapMgr.LoadMainStageContent, a coroutine that goes on in the next frame, logging it) </summary>
         private void _enterMap()
         {
             if (WCGGUISceneMain.instance.viewType != SLGUIViewType.WORLDMAP)
+            {
                 Record.Exception(() => GameStart.press(GUIWndMain.instance.wnd.btnMap));
+                _m_start.ticks(1);
+            }
             _m_start.tickUntil(() => WorldMapResource.instance.MonsterDic.ContainsKey(_g_monster));
         }
 
