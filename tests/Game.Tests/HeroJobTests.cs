@@ -453,12 +453,7 @@ namespace Game.Tests
         {
             const int SECOND = StandInHeroes.SECOND_HERO_ID;
             GUIWndHeroInfoNEW info = _openHero(SECOND);
-            info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
-            _m_start.ticks(3);
-            GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
-            _m_start.tickUntil(() => null != HeroModule.BizHero.GetHeroEquipmentInfo(SECOND, EnumEquipSlot.Head));
-            _m_start.ticks(10);
-            EquipmentInfo piece = HeroModule.BizHero.GetHeroEquipmentInfo(SECOND, EnumEquipSlot.Head);
+            EquipmentInfo piece = _autoWearHead(info, SECOND);
             _closeHero(info);
             GUIWndBuildingRecycle recycle = _openRecycle(w => w.togHeroRebirth);
             GameStart.press(recycle.wnd.monoHeroSlot.btnClick);
@@ -534,9 +529,31 @@ namespace Game.Tests
             _closeHero(info);
         }
 
+        // the hero details' equipment tab's auto-wear (14/1, answered): the head piece the hero _hero then wears
+        internal EquipmentInfo _autoWearHead(GUIWndHeroInfoNEW _info, int _hero)
+        {
+            _info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
+            _m_start.ticks(3);
+            GameStart.press(_info.wnd.monoHeroEquip.btnAutoWear);
+            _m_start.tickUntil(() => null != HeroModule.BizHero.GetHeroEquipmentInfo(_hero, EnumEquipSlot.Head)
+                && _m_start.received("GC2GS_014_001_EquipPutOnRes").Count == _m_start.sent("GC2GS_014_001_EquipPutOn").Count);
+            return HeroModule.BizHero.GetHeroEquipmentInfo(_hero, EnumEquipSlot.Head);
+        }
+
+        // the head piece of the hero _hero taken off from the equipment tab's head slot (the equipment window's take off, 14/2)
+        internal void _takeOffHead(GUIWndHeroInfoNEW _info, int _hero)
+        {
+            _info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
+            _m_start.ticks(3);
+            GUIWndEquipInfo equip = _openEquipInfo(_info, i => i.ownerCardId == _hero);
+            GameStart.press(equip.wnd.btnTakeOff);
+            _m_start.tickUntil(() => null == HeroModule.BizHero.GetHeroEquipmentInfo(_hero, EnumEquipSlot.Head));
+            GameStart.press(equip.wnd.btnClose);
+        }
+
         // the equipment window from the hero details' equipment tab (its head slot), the first of its pieces that _pick
         // takes chosen
-        internal GUIWndEquipInfo _openEquipInfo(GUIWndHeroInfoNEW _info, System.Func<EquipmentInfo, bool> _pick)
+        private GUIWndEquipInfo _openEquipInfo(GUIWndHeroInfoNEW _info, System.Func<EquipmentInfo, bool> _pick)
         {
             GameStart.press(_info.wnd.monoHeroEquip.monoEquipHead.btnClick);
             GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
@@ -853,15 +870,12 @@ namespace Game.Tests
             GameStart.press(equip.wnd.btnWear);
             _m_start.tickUntil(() => piece.ownerCardId == HERO);
             GameStart.press(equip.wnd.btnClose);
-            int updates = _m_start.received("GC2GS_014_005_EquipInfoUpdateRes").Count;
+            int updates = _m_start.received("GC2GS_014_005_EquipInfoUpdateRes").Count, answered = _m_start.received("GC2GS_014_016_EquipOneKeyStrengthenRes").Count;
             GameStart.press(info.wnd.monoHeroEquip.btnOneKeyEquip);
-            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL);
+            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL && _m_start.received("GC2GS_014_016_EquipOneKeyStrengthenRes").Count > answered);
             Assert.DoesNotContain(_m_start.received("GC2GS_014_005_EquipInfoUpdateRes").Skip(updates), l => l.Contains("EquipSid: " + artifact.sid + ","));
             Assert.False(_m_start.thrownSince(from));
-            equip = _openEquipInfo(info, i => i.ownerCardId == HERO);
-            GameStart.press(equip.wnd.btnTakeOff);
-            _m_start.tickUntil(() => null == HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head));
-            GameStart.press(equip.wnd.btnClose);
+            _takeOffHead(info, HERO);
             _closeHero(info);
         }
 
@@ -1010,11 +1024,7 @@ namespace Game.Tests
             const int HERO = StandInStartingCity.HERO_REF_ID;
             HeroJobTests jobs = new HeroJobTests(_m_start, null);
             GUIWndHeroInfoNEW info = jobs._openHero();
-            info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
-            _m_start.ticks(3);
-            GameStart.press(info.wnd.monoHeroEquip.btnAutoWear);
-            _m_start.tickUntil(() => null != HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head));
-            long worn = HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head).sid;
+            long worn = jobs._autoWearHead(info, HERO).sid;
             jobs._closeHero(info);
 
             int from = _m_start.log.Count;
@@ -1030,12 +1040,7 @@ namespace Game.Tests
             GameStart.press(GUIWndBuildingSetJob.instance.wnd.btnClose);
             _autoSupply(false);
             info = jobs._openHero();
-            info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
-            _m_start.ticks(3);
-            GUIWndEquipInfo equip = jobs._openEquipInfo(info, i => i.ownerCardId == HERO);
-            GameStart.press(equip.wnd.btnTakeOff);
-            _m_start.tickUntil(() => null == HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head));
-            GameStart.press(equip.wnd.btnClose);
+            jobs._takeOffHead(info, HERO);
             jobs._closeHero(info);
         }
     }
