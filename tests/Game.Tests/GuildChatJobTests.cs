@@ -569,7 +569,8 @@ namespace Game.Tests
             Assert.Single(_guilds.guildWorldCityInfoDic);
             confirmed(tab.btnGiveUp);
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].isAbandoning);
-            _m_start.ticks(40);
+            // a second of it gone, as the row counts it down (its first count is at once)
+            _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].stateRemain < StandInGuild.ABANDON_SEC - 1);
             int listed = _m_start.received("GC2GS_010_041_GuildOwnCityListRes").Count;
             _tab(GUIWndGuild.instance.wnd.togCity);
             _m_start.tickUntil(() => _m_start.received("GC2GS_010_041_GuildOwnCityListRes").Count > listed);

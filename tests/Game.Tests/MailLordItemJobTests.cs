@@ -205,7 +205,7 @@ namespace Game.Tests
             _openLord();
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.rankBtn);
             GUIWndLeaderBoard board = SLGBasicUIWnd<GUIWndLeaderBoard, GUIMonoLeaderBoard>.instance;
-            System.Func<string, GUIMonoLeaderBoardItem> row = _name => System.Array.Find(board.wnd.GetComponentsInChildren<GUIMonoLeaderBoardItem>(true),
+            System.Func<string, GUIMonoLeaderBoardItem> row = _name => System.Array.Find(board.wnd.GetComponentsInChildren<GUIMonoLeaderBoardItem>(),
                 r => r.txtName.text.Contains(_name));
             _m_start.tickUntil(() => board.isShow && row(CharacterMgr.instance.PlayerName) != null && row(StandInSocial.OTHER_PLAYER_NAME) != null);
             // the lord's power is between the other two lords'

@@ -252,6 +252,7 @@ namespace Game.Tests
             GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("新手任务未初始化"));
+            Assert.False(_m_start.thrownSince(from));
         }
 
         // The titles (25/1 at the login): the lord holds the king's title; the king's window shows the king in the
