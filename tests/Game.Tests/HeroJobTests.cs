@@ -567,7 +567,7 @@ namespace Game.Tests
         {
             GUIWndEquipInfoGrid grid = _part<GUIWndEquipInfoGrid>(_equip, "wndEquipGrid");
             GameStart.press(Enumerable.Range(0, ItemMgr.instance.equipList.Count).Select(grid.getIndexItem)
-                .First(i => null != i?.Info && _pick(i.Info)).wnd.btnSelect);
+                .First(i => null != i?.Info && i.isShow && _pick(i.Info)).wnd.btnSelect);
             _m_start.ticks(3);
             return _equip;
         }

@@ -339,7 +339,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndBestow.instance.isShow);
             GameStart.press(GUIWndBestow.instance.wnd.itemList[0].btnArrange);
             GUIMonoBestow bestow = GUIWndBestow.instance.wnd;
-            System.Func<GUIMonoBestowItem> lord = () => bestow.monoBestowGrid.gridAreaUIObj.GetComponentsInChildren<GUIMonoBestowItem>(true)
+            System.Func<GUIMonoBestowItem> lord = () => bestow.monoBestowGrid.gridAreaUIObj.GetComponentsInChildren<GUIMonoBestowItem>()
                 .FirstOrDefault(i => i.txtName.text == CharacterMgr.instance.PlayerName);
             _m_start.tickUntil(() => bestow.goPlayer.activeSelf && null != lord());
             GameStart.press(lord().btnSelect);
