@@ -157,7 +157,7 @@ namespace Game.Tests
             Assert.False(_m_start.thrownSince(from));
 
             var result = SLGBasicUIWnd<DMGGUIWndBattleResult, DMGGUIMonoBattleResult>.instance;
-            _m_start.tickUntil(() => result.isShow);
+            _m_start.tickUntil(() => result.isShow && result.wnd.goScrollItem.activeSelf);
             GameStart.press(result.wnd.battleQuitBtn);
             _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain" && GUIWndChapter.instance.isShow, 20);
 
