@@ -86,7 +86,7 @@ namespace DataMaker
                 vipScienceQueueNum: 1,
                 vipEnergyLimit: 100,
                 vipWarTokenLimit: StandInLord.WAR_TOKEN_LIMIT,
-                vipMarketRefreshTimes: 3,
+                vipMarketRefreshTimes: StandInShop.FREE_REFRESHES,
                 // a march's speed-ups
                 vipMarchSpeedUpTimes: 1,
                 // a campaign level's daily attempts

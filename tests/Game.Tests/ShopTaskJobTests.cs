@@ -22,8 +22,8 @@ namespace Game.Tests
 
         // The market's menu opens the hero shop, which loads its goods (21/1); a refresh (21/2) uses
         // one free refresh, and buying the goods (21/3) through the buy window counts the purchase and
-        // puts its item in the bag (100/2). The merchant's goods (21/1), locked (21/4), stay locked on a refresh (21/2),
-        // and unlocked (21/5) stay so.
+        // puts its item in the bag (100/2); with the free refreshes used, a refresh is a paid one. The merchant's goods (21/1),
+        // locked (21/4), stay locked on a refresh (21/2), and unlocked (21/5) stay so.
         [Fact]
         public void TheHeroShopSellsItsGoods()
         {
@@ -43,6 +43,15 @@ namespace Game.Tests
             _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop)[0].purchaseTimes == bought + 1);
             Assert.Equal(held + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             Assert.Equal(StandInShop.GOODS_ID, goods.goodsId);
+            // the free refreshes used up, the next one is paid: none free is left, and the paid one is counted
+            for (int used = ShopMgr.instance.GetRefreshTimes(EnumShopType.HeroShop); used <= StandInShop.FREE_REFRESHES; used++)
+            {
+                int answers = _m_start.received("GC2GS_021_002_HandRefShopInfoRes").Count;
+                GameStart.press(GUIWndShop.instance.wnd.btnRefresh);
+                _m_start.tickUntil(() => _m_start.received("GC2GS_021_002_HandRefShopInfoRes").Count == answers + 1);
+            }
+            Assert.Equal("0/" + StandInShop.FREE_REFRESHES, GUIWndShop.instance.wnd.txtTimes.text);
+            Assert.Equal(1, ShopMgr.instance.GetRefreshDiaTimes(EnumShopType.HeroShop));
 
             GUIWndShop.instance.wnd.tgMerchantman.isOn = true;
             _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan).Count == 1);
