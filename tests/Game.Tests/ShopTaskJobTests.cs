@@ -21,9 +21,10 @@ namespace Game.Tests
         public ShopTaskJobTests(GameStart _start) { _m_start = _start; }
 
         // The market's menu opens the hero shop, which loads its goods (21/1); a refresh (21/2) uses
-        // one free refresh, and buying the goods (21/3) through the buy window counts the purchase and
-        // puts its item in the bag (100/2); with the free refreshes used, a refresh is a paid one. The merchant's goods (21/1),
-        // locked (21/4), stay locked on a refresh (21/2), and unlocked (21/5) stay so.
+        // one free refresh, and buying the goods (21/3) through the buy window counts the purchase,
+        // puts its item in the bag (100/2) and reaches the hero-shop buy task (100/30); with the free refreshes used, a
+        // refresh is a paid one. The merchant's goods (21/1), locked (21/4), stay locked on a refresh (21/2), and unlocked
+        // (21/5) stay so.
         [Fact]
         public void TheHeroShopSellsItsGoods()
         {
@@ -43,6 +44,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop)[0].purchaseTimes == bought + 1);
             Assert.Equal(held + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             Assert.Equal(StandInShop.GOODS_ID, goods.goodsId);
+            _m_start.tickUntil(() => TaskNewMgr.instance.mainLineTaskDic[StandInShop.TASK_NEXT].state == TaskStatusType.Reach);
             // the free refreshes used up, the next one is paid: none free is left, and the paid one is counted
             for (int used = ShopMgr.instance.GetRefreshTimes(EnumShopType.HeroShop); used <= StandInShop.FREE_REFRESHES; used++)
             {
