@@ -95,9 +95,11 @@ namespace StandInServers
                 if (r.getType() != 2)
                     b.setLevel(b.getLevel() + 1);
                 res.setLevel(b.getLevel());
-                c.send(res);
+                // the timer before the answer: its dealer queues the building only with time left, and the windows it calls
+                // back see the upgrade started
                 if (r.getType() == 2)
                     _startUpgrade(c, account, b, StandInCity.upgradeSeconds(b.getBldgItemId()));
+                c.send(res);
             });
             answer(3, 3, (c, req, account) =>
             {

@@ -30,7 +30,7 @@ namespace Game.Tests
         }
 
         /// <summary> the upgrade window opened from the building's menu (its condition list: the free queue row, then the
-        /// upgrade's cost), its upgrade button pressed, the window closed </summary>
+        /// upgrade's cost), its upgrade button pressed (the window closes itself once the upgrade starts) </summary>
         private void _pressUpgrade(BaseBuildingModel _b)
         {
             GameStart.press(_menu(_b).updateBtn.gameObject);
@@ -39,7 +39,6 @@ namespace Game.Tests
             Assert.Equal(2, rows.Length);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("FreeQueue"), rows[0].conditionItem.upgradeDes.text);
             GameStart.press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
-            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
         }
 
         /// <summary> the game logged a message _mes from the server about _uid </summary>
@@ -65,7 +64,7 @@ namespace Game.Tests
         {
             BaseBuildingModel castle = _building(StandInStartingCity.CASTLE_REF_ID);
             _pressUpgrade(castle);
-            _m_start.tickUntil(() => castle.IsUpgrade);
+            _m_start.tickUntil(() => castle.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
             Assert.Contains(castle, CityBuildModel.instance.upgradeQueue);
             Assert.Equal(StandInCity.UPGRADE_SECONDS, castle.UpgradeTotalTime);
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", castle.BuildingUid));
@@ -88,7 +87,7 @@ namespace Game.Tests
         {
             BaseBuildingModel sawmill = _building(StandInCity.SAWMILL_REF_ID);
             _pressUpgrade(sawmill);
-            _m_start.tickUntil(() => sawmill.IsUpgrade);
+            _m_start.tickUntil(() => sawmill.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
             GameStart.press(_menu(sawmill).speedBtn.gameObject);
             GameStart.press(_speedUpItem(i => i.continuityBtn.activeSelf && !i.diamondSpeedBtn.activeSelf).continuityBtn);
             _m_start.tickUntil(() => GuiWndSpeedUpItemUse.instance.isShow);
@@ -111,7 +110,7 @@ namespace Game.Tests
         {
             BaseBuildingModel mine = _building(StandInCity.GOLD_MINE_REF_ID);
             _pressUpgrade(mine);
-            _m_start.tickUntil(() => mine.IsUpgrade);
+            _m_start.tickUntil(() => mine.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
             GameStart.press(GUIWndMain.instance.wnd.btnBuidling);
             string name = SLGLanguageSqlite.instance.GetLanguage(mine.RefData.BuildingName);
             GuiMonoBuildingListItem item = null;
@@ -136,6 +135,7 @@ namespace Game.Tests
             Assert.DoesNotContain(_m_start.sent("GC2GS_003_002_UpgradeBldg"), l => l.Contains(warehouse.BuildingUid.ToString()));
             Assert.False(warehouse.IsUpgrade);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ConditionLack"), GUIWndTipMessage.instance.wnd.txtContent.text);
+            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
         }
 
         [Fact]
