@@ -120,11 +120,15 @@ namespace StandInServers
             {
                 GC2GS_003_004_SpeedUpBldg r = req.read<GC2GS_003_004_SpeedUpBldg>();
                 GC2GS_003_004_SpeedUpBldgRes res = (GC2GS_003_004_SpeedUpBldgRes)replyTo(req);
-                // items (type 2) take off their time × their count; the free and gold speed-ups (type 1) end it
+                // items (type 2) take off their time × their count and leave the bag (100/6, before the answer, whose window
+                // lists them again); the free and gold speed-ups (type 1) end it
                 int left = 0;
                 if (r.getType() == 2)
+                {
+                    _take(c, account, new[] { r.getItems() });
                     lock (account.buildingTimers)
                         left = (int)(account.buildingTimers[r.getId()].at - DateTime.Now).TotalSeconds - StandInMail.SPEED_UP_SECONDS * r.getItems().getQuanity();
+                }
                 if (left > 0)
                     _startUpgrade(c, account, account.building(r.getId()), left);
                 res.setRemainTm(Math.Max(left, 0));

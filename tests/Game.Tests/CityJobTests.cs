@@ -79,8 +79,8 @@ namespace Game.Tests
             return item;
         }
 
-        // Speed-up of a running upgrade (the sawmill's, an hour) from the menu's speed button: the speed-up items (the
-        // item's use window, 3/4 type 2) take off their time and the upgrade runs on with the time left (100/28); the gold
+        // Speed-up of a running upgrade (the sawmill's, an hour) from the menu's speed button: a speed-up item (the
+        // item's use window, 3/4 type 2) takes off its time, leaves the bag, and the upgrade runs on with the time left (100/28); the gold
         // speed-up costs nothing (no price rows), its answer (3/4, no time left) closes the window, and the end (100/1) follows.
         [Fact]
         public void SpeedUpEndsTheUpgrade()
@@ -91,12 +91,17 @@ namespace Game.Tests
             GameStart.press(_menu(sawmill).speedBtn.gameObject);
             GameStart.press(_speedUpItem(i => i.continuityBtn.activeSelf && !i.diamondSpeedBtn.activeSelf).continuityBtn);
             _m_start.tickUntil(() => GuiWndSpeedUpItemUse.instance.isShow);
-            float left = sawmill.UpgradeTime - int.Parse(GuiWndSpeedUpItemUse.instance.wnd.currentNum.text) * SpeedUpTable.SpeedUpsByKey(StandInMail.SPEED_UP_ITEM_ID).Time;
+            // one of the items held (the window offers them all), which leaves the bag
+            while (GuiWndSpeedUpItemUse.instance.wnd.currentNum.text != "1")
+                GameStart.press(GuiWndSpeedUpItemUse.instance.wnd.minusBtn);
+            int held = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
+            float left = sawmill.UpgradeTime - SpeedUpTable.SpeedUpsByKey(StandInMail.SPEED_UP_ITEM_ID).Time;
             GameStart.press(GuiWndSpeedUpItemUse.instance.wnd.speedBtn);
             // the game's clock goes by frames, some seconds behind the stand-in's
             _m_start.tickUntil(() => sawmill.UpgradeTime <= left);
             Assert.True(sawmill.IsUpgrade);
             Assert.InRange(sawmill.UpgradeTime, left - 30, left);
+            Assert.Equal(held - 1, ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID));
             GameStart.press(_speedUpItem(i => i.diamondSpeedBtn.activeSelf && !i.freeBtn.activeSelf).diamondSpeedBtn);
             _m_start.tickUntil(() => !GuiWndSpeedUp.instance.isShow);
             Assert.Contains(_m_start.sent("GC2GS_003_004_SpeedUpBldg"), l => l.Contains(sawmill.BuildingUid.ToString()));
