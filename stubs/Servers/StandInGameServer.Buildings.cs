@@ -78,6 +78,13 @@ namespace StandInServers
     {
         partial void _registerBuildings()
         {
+            // the running upgrades' timers after each 1/2, which lists none (a new login shows them still)
+            afterUserInfo((c, account) =>
+            {
+                lock (account.buildingTimers)
+                    foreach (KeyValuePair<long, (DateTime at, Action end)> t in account.buildingTimers)
+                        c.send(_upgradeTimer(account.building(t.Key), (int)(t.Value.at - DateTime.Now).TotalSeconds));
+            });
             answer(3, 1, (c, req, account) =>
             {
                 GC2GS_003_001_AddNewBldg r = req.read<GC2GS_003_001_AddNewBldg>();
@@ -184,7 +191,7 @@ namespace StandInServers
             });
         }
 
-        /// <summary> a timed upgrade with _seconds left: the 100/28 timer now, 100/1 (level + 1) when it runs out </summary>
+        /// <summary> a timed upgrade with _seconds left: the 100/28 timer now, 100/1 (level + 1) when it runs out (to the login then) </summary>
         private void _startUpgrade(StandInConnection _c, StandInAccount _account, GC2GS_BldgInfo _b, int _seconds)
         {
             _c.send(_upgradeTimer(_b, _seconds));
@@ -194,7 +201,7 @@ namespace StandInServers
                 GC2GS_100_001_BldgUpSucNotice done = new GC2GS_100_001_BldgUpSucNotice();
                 done.setId(_b.getId());
                 done.setLevel(_b.getLevel());
-                _c.send(done);
+                _pushToConnectionsOf(_account, c => c.send(done));
             };
             DateTime at = DateTime.Now.AddSeconds(_seconds);
             lock (_account.buildingTimers)

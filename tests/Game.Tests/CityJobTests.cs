@@ -81,7 +81,8 @@ namespace Game.Tests
 
         // Speed-up of a running upgrade (the sawmill's, an hour) from the menu's speed button: a speed-up item (the
         // item's use window, 3/4 type 2) takes off its time, leaves the bag, and the upgrade runs on with the time left (100/28); the gold
-        // speed-up costs nothing (no price rows), its answer (3/4, no time left) closes the window, and the end (100/1) follows.
+        // speed-up, after a new login, costs nothing (no price rows), its answer (3/4, no time left) closes the window, and the end
+        // (100/1) follows.
         [Fact]
         public void SpeedUpEndsTheUpgrade()
         {
@@ -102,6 +103,11 @@ namespace Game.Tests
             Assert.True(sawmill.IsUpgrade);
             Assert.InRange(sawmill.UpgradeTime, left - 30, left);
             Assert.Equal(held - 1, ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID));
+            // a new login shows the upgrade running on (its timer after 1/2), and its end comes to that login
+            _m_start.logInAgain();
+            sawmill = _building(StandInCity.SAWMILL_REF_ID);
+            Assert.True(sawmill.IsUpgrade);
+            GameStart.press(_menu(sawmill).speedBtn.gameObject);
             GameStart.press(_speedUpItem(i => i.diamondSpeedBtn.activeSelf && !i.freeBtn.activeSelf).diamondSpeedBtn);
             _m_start.tickUntil(() => !GuiWndSpeedUp.instance.isShow);
             Assert.Contains(_m_start.sent("GC2GS_003_004_SpeedUpBldg"), l => l.Contains(sawmill.BuildingUid.ToString()));
