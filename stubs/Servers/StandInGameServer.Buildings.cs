@@ -78,6 +78,13 @@ namespace StandInServers
     {
         partial void _registerBuildings()
         {
+            // the running upgrades' timers after each 1/2, which lists none (a new login shows them still)
+            afterUserInfo((c, account) =>
+            {
+                lock (account.buildingTimers)
+                    foreach (KeyValuePair<long, (DateTime at, Action end)> t in account.buildingTimers)
+                        c.send(_upgradeTimer(account.building(t.Key), (int)(t.Value.at - DateTime.Now).TotalSeconds));
+            });
             answer(3, 1, (c, req, account) =>
             {
                 GC2GS_003_001_AddNewBldg r = req.read<GC2GS_003_001_AddNewBldg>();
@@ -95,9 +102,11 @@ namespace StandInServers
                 if (r.getType() != 2)
                     b.setLevel(b.getLevel() + 1);
                 res.setLevel(b.getLevel());
-                c.send(res);
+                // the timer before the answer: its dealer queues the building only with time left, and the windows it calls
+                // back see the upgrade started
                 if (r.getType() == 2)
                     _startUpgrade(c, account, b, StandInCity.upgradeSeconds(b.getBldgItemId()));
+                c.send(res);
             });
             answer(3, 3, (c, req, account) =>
             {
@@ -118,11 +127,15 @@ namespace StandInServers
             {
                 GC2GS_003_004_SpeedUpBldg r = req.read<GC2GS_003_004_SpeedUpBldg>();
                 GC2GS_003_004_SpeedUpBldgRes res = (GC2GS_003_004_SpeedUpBldgRes)replyTo(req);
-                // items (type 2) take off their time × their count; the free and gold speed-ups (type 1) end it
+                // items (type 2) take off their time × their count and leave the bag (100/6, before the answer, whose window
+                // lists them again); the free and gold speed-ups (type 1) end it
                 int left = 0;
                 if (r.getType() == 2)
+                {
+                    _take(c, account, new[] { r.getItems() });
                     lock (account.buildingTimers)
                         left = (int)(account.buildingTimers[r.getId()].at - DateTime.Now).TotalSeconds - StandInMail.SPEED_UP_SECONDS * r.getItems().getQuanity();
+                }
                 if (left > 0)
                     _startUpgrade(c, account, account.building(r.getId()), left);
                 res.setRemainTm(Math.Max(left, 0));
@@ -178,7 +191,7 @@ namespace StandInServers
             });
         }
 
-        /// <summary> a timed upgrade with _seconds left: the 100/28 timer now, 100/1 (level + 1) when it runs out </summary>
+        /// <summary> a timed upgrade with _seconds left: the 100/28 timer now, 100/1 (level + 1) when it runs out (to the login then) </summary>
         private void _startUpgrade(StandInConnection _c, StandInAccount _account, GC2GS_BldgInfo _b, int _seconds)
         {
             _c.send(_upgradeTimer(_b, _seconds));
@@ -188,7 +201,7 @@ namespace StandInServers
                 GC2GS_100_001_BldgUpSucNotice done = new GC2GS_100_001_BldgUpSucNotice();
                 done.setId(_b.getId());
                 done.setLevel(_b.getLevel());
-                _c.send(done);
+                _pushToConnectionsOf(_account, c => c.send(done));
             };
             DateTime at = DateTime.Now.AddSeconds(_seconds);
             lock (_account.buildingTimers)

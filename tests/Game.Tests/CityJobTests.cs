@@ -30,7 +30,7 @@ namespace Game.Tests
         }
 
         /// <summary> the upgrade window opened from the building's menu (its condition list: the free queue row, then the
-        /// upgrade's cost), its upgrade button pressed, the window closed </summary>
+        /// upgrade's cost), its upgrade button pressed (the window closes itself once the upgrade starts) </summary>
         private void _pressUpgrade(BaseBuildingModel _b)
         {
             GameStart.press(_menu(_b).updateBtn.gameObject);
@@ -39,7 +39,6 @@ namespace Game.Tests
             Assert.Equal(2, rows.Length);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("FreeQueue"), rows[0].conditionItem.upgradeDes.text);
             GameStart.press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
-            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
         }
 
         /// <summary> the game logged a message _mes from the server about _uid </summary>
@@ -65,7 +64,7 @@ namespace Game.Tests
         {
             BaseBuildingModel castle = _building(StandInStartingCity.CASTLE_REF_ID);
             _pressUpgrade(castle);
-            _m_start.tickUntil(() => castle.IsUpgrade);
+            _m_start.tickUntil(() => castle.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
             Assert.Contains(castle, CityBuildModel.instance.upgradeQueue);
             Assert.Equal(StandInCity.UPGRADE_SECONDS, castle.UpgradeTotalTime);
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", castle.BuildingUid));
@@ -80,24 +79,35 @@ namespace Game.Tests
             return item;
         }
 
-        // Speed-up of a running upgrade (the sawmill's, an hour) from the menu's speed button: the speed-up items (the
-        // item's use window, 3/4 type 2) take off their time and the upgrade runs on with the time left (100/28); the gold
-        // speed-up costs nothing (no price rows), its answer (3/4, no time left) closes the window, and the end (100/1) follows.
+        // Speed-up of a running upgrade (the sawmill's, an hour) from the menu's speed button: a speed-up item (the
+        // item's use window, 3/4 type 2) takes off its time, leaves the bag, and the upgrade runs on with the time left (100/28); the gold
+        // speed-up, after a new login, costs nothing (no price rows), its answer (3/4, no time left) closes the window, and the end
+        // (100/1) follows.
         [Fact]
         public void SpeedUpEndsTheUpgrade()
         {
             BaseBuildingModel sawmill = _building(StandInCity.SAWMILL_REF_ID);
             _pressUpgrade(sawmill);
-            _m_start.tickUntil(() => sawmill.IsUpgrade);
+            _m_start.tickUntil(() => sawmill.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
             GameStart.press(_menu(sawmill).speedBtn.gameObject);
             GameStart.press(_speedUpItem(i => i.continuityBtn.activeSelf && !i.diamondSpeedBtn.activeSelf).continuityBtn);
             _m_start.tickUntil(() => GuiWndSpeedUpItemUse.instance.isShow);
-            float left = sawmill.UpgradeTime - int.Parse(GuiWndSpeedUpItemUse.instance.wnd.currentNum.text) * SpeedUpTable.SpeedUpsByKey(StandInMail.SPEED_UP_ITEM_ID).Time;
+            // one of the items held (the window offers them all), which leaves the bag
+            while (GuiWndSpeedUpItemUse.instance.wnd.currentNum.text != "1")
+                GameStart.press(GuiWndSpeedUpItemUse.instance.wnd.minusBtn);
+            int held = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
+            float left = sawmill.UpgradeTime - SpeedUpTable.SpeedUpsByKey(StandInMail.SPEED_UP_ITEM_ID).Time;
             GameStart.press(GuiWndSpeedUpItemUse.instance.wnd.speedBtn);
             // the game's clock goes by frames, some seconds behind the stand-in's
             _m_start.tickUntil(() => sawmill.UpgradeTime <= left);
             Assert.True(sawmill.IsUpgrade);
             Assert.InRange(sawmill.UpgradeTime, left - 30, left);
+            Assert.Equal(held - 1, ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID));
+            // a new login shows the upgrade running on (its timer after 1/2), and its end comes to that login
+            _m_start.logInAgain();
+            sawmill = _building(StandInCity.SAWMILL_REF_ID);
+            Assert.True(sawmill.IsUpgrade);
+            GameStart.press(_menu(sawmill).speedBtn.gameObject);
             GameStart.press(_speedUpItem(i => i.diamondSpeedBtn.activeSelf && !i.freeBtn.activeSelf).diamondSpeedBtn);
             _m_start.tickUntil(() => !GuiWndSpeedUp.instance.isShow);
             Assert.Contains(_m_start.sent("GC2GS_003_004_SpeedUpBldg"), l => l.Contains(sawmill.BuildingUid.ToString()));
@@ -111,7 +121,7 @@ namespace Game.Tests
         {
             BaseBuildingModel mine = _building(StandInCity.GOLD_MINE_REF_ID);
             _pressUpgrade(mine);
-            _m_start.tickUntil(() => mine.IsUpgrade);
+            _m_start.tickUntil(() => mine.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
             GameStart.press(GUIWndMain.instance.wnd.btnBuidling);
             string name = SLGLanguageSqlite.instance.GetLanguage(mine.RefData.BuildingName);
             GuiMonoBuildingListItem item = null;
@@ -136,6 +146,7 @@ namespace Game.Tests
             Assert.DoesNotContain(_m_start.sent("GC2GS_003_002_UpgradeBldg"), l => l.Contains(warehouse.BuildingUid.ToString()));
             Assert.False(warehouse.IsUpgrade);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ConditionLack"), GUIWndTipMessage.instance.wnd.txtContent.text);
+            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
         }
 
         [Fact]
