@@ -133,15 +133,19 @@ namespace StandInServers
             return g;
         }
 
-        /// <summary> a player as chat and the blacklist show him (the lord, from his account) </summary>
+        /// <summary> a player as chat and the blacklist show him (the lord, from his account; his portrait, level and power, and
+        /// another lord's, as 1/6 gives them: lord) </summary>
         public GC2GS_PlayerSimpleInfo simpleInfo(long _uid, string _name)
         {
+            GC2GS_PlayerRankInfo l = lord(_uid);
             GC2GS_PlayerSimpleInfo p = new GC2GS_PlayerSimpleInfo();
             p.setPlayerUid(_uid);
             p.setPlayerName(_name);
-            p.setIcon(StandInStartingCity.ICON_ID);
+            p.setIcon(l.getIcon());
             p.setServer(1);
-            p.setLevel(level);
+            p.setLevel(l.getLevel());
+            p.setFightPower((int)l.getValue());
+            p.setMilitaryRank(StandInLord.MILITARY_RANK);
             p.setVipLevel(StandInStartingCity.VIP_LEVEL);
             p.setPosX(StandInStartingCity.CITY_POS_X);
             p.setPosY(StandInStartingCity.CITY_POS_Y);

@@ -358,6 +358,8 @@ namespace Game.Tests
             {
                 GUIWndPlayerInfoView.instance.showWnd(null);
                 GUIWndPlayerInfoView.instance.InitInfo(line.playerInfo);
+                // the sender's power, as his info (1/6) gives it
+                Assert.Equal(StandInLord.OTHER_POWER.ToString(), GUIWndPlayerInfoView.instance.wnd.txtPower.text);
                 GameStart.press(GUIWndPlayerInfoView.instance.wnd.btnBlock);
                 _m_start.tickUntil(() => Singleton<ChatMgr>.instance.IsBlockPlayer(line.senderId) == blocked);
                 Assert.False(GUIWndPlayerInfoView.instance.isShow);
