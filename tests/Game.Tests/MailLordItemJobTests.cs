@@ -175,8 +175,8 @@ namespace Game.Tests
 
             GameStart.press(detail.iteriorItem.strengthBtn);
             _m_start.tickUntil(() => GUIWndPlayerStrengthPoint.instance.isShow);
-            // a row for each kind of power
-            Assert.NotEmpty(GUIWndPlayerStrengthPoint.instance.wnd.PlayerStrengthPointContainerMono.itemContainer.GetComponentsInChildren<GUIMonoPlayerStrengthPointItem>(true));
+            // a row for each kind of power, shown
+            Assert.NotEmpty(GUIWndPlayerStrengthPoint.instance.wnd.PlayerStrengthPointContainerMono.itemContainer.GetComponentsInChildren<GUIMonoPlayerStrengthPointItem>());
             GUIWndPlayerStrengthPoint.instance.hideWnd();
             GameStart.press(detail.closeBtn);
         }
@@ -448,7 +448,7 @@ namespace Game.Tests
         {
             GameStart.press(GUIWndMain.instance.wnd.btnWood);
             _m_start.tickUntil(() => GUIWndResBundleUse.instance.isShow);
-            GUIMonoResBundleUseItem bundle = GUIWndResBundleUse.instance.wnd.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>(true).First();
+            GUIMonoResBundleUseItem bundle = GUIWndResBundleUse.instance.wnd.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().First();
             int wood = CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood);
             GameStart.press(bundle.btnBuy);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood) == wood + StandInMail.BUNDLE_WOOD);
