@@ -590,13 +590,16 @@ namespace StandInServers
 
         /// <summary>
         /// Another lord's attack sets the city of _uid on fire for _sec s, as a game server pushes it after the attack (the
-        /// stand-in makes no attack: a test calls this): the fire is kept and its timer pushed to the account's connections.
+        /// stand-in makes no attack: a test calls this): the fire is kept and its timer pushed to the account's connections;
+        /// at its end, unless put out or lit again since, it goes out (pushed as a fire put out).
         /// </summary>
         public void burn(long _uid, int _sec)
         {
             StandInAccount account = _accountOf(_uid);
             log("uid " + _uid + ": the city burns for " + _sec + " s");
             _pushToConnectionsOf(account, c => _fire(c, account, _sec));
+            long end = account.fireEnd;
+            later(_sec * 1000, () => { if (account.fireEnd == end) _pushToConnectionsOf(account, c => _fire(c, account, 0)); });
         }
 
         /// <summary> the city's fire with _sec s left, kept, and its CastleFire timer (100/28); put out (0), also 100/49 OUT,

@@ -266,7 +266,7 @@ namespace Game.Tests
         // put out from the city wall's menu: its fire button opens the quench window, whose sure sends 13/12: the window
         // closes, the city burns no more. Set on fire again, it burns after a new login (its timer after 1/2); prosperity
         // from the main window's prosperity button: the castle below its most, the buy confirmed (13/1, asked with the fire's
-        // text): the fire is out and the prosperity full (100/20).
+        // text): the fire is out and the prosperity full (100/20). A fire left to burn goes out at its end.
         [Fact]
         public void AFireIsPutOutAndProsperityRestored()
         {
@@ -297,6 +297,11 @@ namespace Game.Tests
             _m_start.tickUntil(() => ProsperityModel.instance.CurrentProsperity == StandInLord.MAX_PROSPERITY && !MainCityModel.instance.Fire);
             Assert.False(_m_start.thrownSince(from));
             GameStart.press(GUIWndProsperity.instance.wnd.closeBtn);
+
+            // a fire left to burn goes out at its end
+            _m_start.gameServer.burn(CharacterMgr.instance.PlayerId, 2);
+            _m_start.tickUntil(() => MainCityModel.instance.Fire);
+            _m_start.tickUntil(() => !MainCityModel.instance.Fire);
         }
 
         // War tokens from the top bar's war-token button: the item window's extra item, its buy confirmed (7/7): the
