@@ -3,7 +3,7 @@
 // monster) are pushed (100/17) when the client, in the game, asks for the list (11/6); its bag goes out in 1/2 (the core). Mails are read (11/3),
 // their items taken (11/1, the items pushed as gained 100/2), kept (11/5) and deleted (11/4); a report's
 // content (11/8) and its battle (2/3) are the account's; a report shared (11/12) is the lord's line in the chosen
-// channel (18/2); a shared report is the account's mail (11/13).
+// channel (18/2); a shared report is the mail the account shared, kept (11/13).
 // A new name (1/12) is kept; a used item (6/1) leaves the bag (100/6) and gives what it holds (StandInMail.CONTENTS:
 // resources pushed 100/5, items 100/2), as does an item bought and used at once (6/2); the peace shield shields the city (WorldMap).
 // The lord (StandInLord): his power (13/8) from the account, the leaderboards (7/4, 7/5) and another lord's info (1/6) with
@@ -166,6 +166,8 @@ namespace StandInServers
         }
 
         public readonly List<GC2GS_MailInfo> mails = new List<GC2GS_MailInfo>();
+        /// <summary> the reports the lord shared (11/12) by their mail's id, kept whatever becomes of his mail (11/13) </summary>
+        public readonly Dictionary<long, GC2GS_MailInfo> sharedReports = new Dictionary<long, GC2GS_MailInfo>();
         /// <summary> the report mail's content (11/8) and its battle's id and record (2/3) </summary>
         public byte[] reportContent;
         public long battleId;
@@ -315,6 +317,7 @@ namespace StandInServers
             answer(11, 12, (c, req, account) =>
             {
                 GC2GS_011_012_ShareWarReport share = req.read<GC2GS_011_012_ShareWarReport>();
+                account.sharedReports[share.getId()] = account.mail(share.getId());
                 c.send(replyTo(req));
                 _chatLine(c, account, share.getChatType(), SLGGame.DmConstant.StrReportSign + string.Join(",", 1, account.mail(share.getId()).getSubType(),
                     account.uid, share.getId(), (int)SLGGame.ReportAttackType.Hunt, 1, account.name, StandInWorldMap.MONSTER_REF_ID, share.getExtraMsg()), -1);
@@ -328,7 +331,7 @@ namespace StandInServers
             answer(11, 13, (c, req, account) =>
             {
                 GC2GS_011_013_GetShareWarReportRes r = (GC2GS_011_013_GetShareWarReportRes)replyTo(req);
-                r.setInfo(account.mail(req.read<GC2GS_011_013_GetShareWarReport>().getId2()));
+                r.setInfo(account.sharedReports[req.read<GC2GS_011_013_GetShareWarReport>().getId2()]);
                 c.send(r);
             });
             answer(2, 3, (c, req, account) =>
