@@ -41,6 +41,18 @@ namespace SLGGame
         protected override void _onShowWnd()
         {
             RefreshMailList();
+            // the mail manager tells of each change of its mails (taken, kept, deleted)
+            SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_MAIL_MAINTYPE, _onMailsChanged);
+        }
+
+        protected override void _onHideWnd()
+        {
+            SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_MAIL_MAINTYPE, _onMailsChanged);
+        }
+
+        private void _onMailsChanged(object _obj)
+        {
+            RefreshMailList();
         }
 
         /// <summary> opens on the tab it showed last </summary>

@@ -53,7 +53,7 @@ namespace Game.Tests
         }
 
         // A mail's items are taken (11/1) into the bag, and its gifts, used together from the bag's batch window (6/1, the
-        // gift's GiftBundle row), give their speed-ups; a mail is kept (11/5); a mail is deleted (11/4).
+        // gift's GiftBundle row), give their speed-ups; a mail is kept (11/5); a mail is deleted (11/4), and leaves the list.
         [Fact]
         public void AMailsItemsAreTakenAMailKeptAndOneDeleted()
         {
@@ -90,6 +90,8 @@ namespace Game.Tests
             _openMail(StandInMail.OLD_MAIL);
             GameStart.press(GUIWndSystemMail.instance.wnd.btnDel);
             _m_start.tickUntil(() => !MailMgr.instance.mailInfoDic.Values.Any(m => m.title == StandInMail.OLD_MAIL));
+            // the list shown again follows the answer
+            Assert.DoesNotContain(GUIWndMailList.instance.mailList, m => m.title == StandInMail.OLD_MAIL);
             _closeMail();
         }
 
