@@ -53,7 +53,7 @@ namespace Game.Tests
         }
 
         // A mail's items are taken (11/1) into the bag, and its gifts, used together from the bag's batch window (6/1, the
-        // gift's GiftBundle row), give their speed-ups; a mail is kept (11/5); a mail is deleted (11/4).
+        // gift's GiftBundle row), give their speed-ups; a mail is kept (11/5); a mail is deleted (11/4), and leaves the list.
         [Fact]
         public void AMailsItemsAreTakenAMailKeptAndOneDeleted()
         {
@@ -90,6 +90,8 @@ namespace Game.Tests
             _openMail(StandInMail.OLD_MAIL);
             GameStart.press(GUIWndSystemMail.instance.wnd.btnDel);
             _m_start.tickUntil(() => !MailMgr.instance.mailInfoDic.Values.Any(m => m.title == StandInMail.OLD_MAIL));
+            // the list shown again follows the answer
+            Assert.DoesNotContain(GUIWndMailList.instance.mailList, m => m.title == StandInMail.OLD_MAIL);
             _closeMail();
         }
 
@@ -175,8 +177,8 @@ namespace Game.Tests
 
             GameStart.press(detail.iteriorItem.strengthBtn);
             _m_start.tickUntil(() => GUIWndPlayerStrengthPoint.instance.isShow);
-            // a row for each kind of power
-            Assert.NotEmpty(GUIWndPlayerStrengthPoint.instance.wnd.PlayerStrengthPointContainerMono.itemContainer.GetComponentsInChildren<GUIMonoPlayerStrengthPointItem>(true));
+            // a row for each kind of power, shown
+            Assert.NotEmpty(GUIWndPlayerStrengthPoint.instance.wnd.PlayerStrengthPointContainerMono.itemContainer.GetComponentsInChildren<GUIMonoPlayerStrengthPointItem>());
             GUIWndPlayerStrengthPoint.instance.hideWnd();
             GameStart.press(detail.closeBtn);
         }
@@ -266,7 +268,7 @@ namespace Game.Tests
         // put out from the city wall's menu: its fire button opens the quench window, whose sure sends 13/12: the window
         // closes, the city burns no more. Set on fire again, it burns after a new login (its timer after 1/2); prosperity
         // from the main window's prosperity button: the castle below its most, the buy confirmed (13/1, asked with the fire's
-        // text): the fire is out and the prosperity full (100/20).
+        // text): the fire is out and the prosperity full (100/20). A fire left to burn goes out at its end.
         [Fact]
         public void AFireIsPutOutAndProsperityRestored()
         {
@@ -297,6 +299,11 @@ namespace Game.Tests
             _m_start.tickUntil(() => ProsperityModel.instance.CurrentProsperity == StandInLord.MAX_PROSPERITY && !MainCityModel.instance.Fire);
             Assert.False(_m_start.thrownSince(from));
             GameStart.press(GUIWndProsperity.instance.wnd.closeBtn);
+
+            // a fire left to burn goes out at its end
+            _m_start.gameServer.burn(CharacterMgr.instance.PlayerId, 2);
+            _m_start.tickUntil(() => MainCityModel.instance.Fire);
+            _m_start.tickUntil(() => !MainCityModel.instance.Fire);
         }
 
         // War tokens from the top bar's war-token button: the item window's extra item, its buy confirmed (7/7): the
@@ -448,7 +455,7 @@ namespace Game.Tests
         {
             GameStart.press(GUIWndMain.instance.wnd.btnWood);
             _m_start.tickUntil(() => GUIWndResBundleUse.instance.isShow);
-            GUIMonoResBundleUseItem bundle = GUIWndResBundleUse.instance.wnd.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>(true).First();
+            GUIMonoResBundleUseItem bundle = GUIWndResBundleUse.instance.wnd.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().First();
             int wood = CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood);
             GameStart.press(bundle.btnBuy);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood) == wood + StandInMail.BUNDLE_WOOD);
