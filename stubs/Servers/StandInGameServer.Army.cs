@@ -36,6 +36,8 @@ namespace StandInServers
         public const int WALL_TOWER_ID = 1, WALL_MAX_BLOOD = 1000, WALL_BLOOD = 500, WALL_REPAIR_SEC = 3600;
         /// <summary> TimerTypeEnum: BARRACKS_RECRUIT, HOSPITAL_CURE, Ordnance_ApparatusUp, Institute_Study, PetSchool_AstologyUp, CityWall_WallMHPStore </summary>
         public const int TIMER_RECRUIT = 2, TIMER_CURE = 3, TIMER_APPARATUS = 15, TIMER_SCIENCE = 17, TIMER_ASTROLOGY = 18, TIMER_WALL = 20;
+        /// <summary> a team's status (MarchingStatus.Garrison) on the wall, as 1/2 lists it </summary>
+        public const int GARRISON_STATUS = 7;
         /// <summary> the time of a training, a healing or a research: short, yet long enough for a cancel or speed-up to reach it </summary>
         public const int ACTION_MS = 2000;
     }
@@ -135,11 +137,12 @@ namespace StandInServers
             {
                 GC2GS_003_006_Recruit recruit = req.read<GC2GS_003_006_Recruit>();
                 GC2GS_SoldierInfo trained = recruit.getSoliderInfo();
-                c.send(replyTo(req));
                 GC2GS_100_003_RecruitSucNotice done = new GC2GS_100_003_RecruitSucNotice();
                 done.setId(recruit.getBldgUid());
                 _armyAction(c, account, recruit.getType() == 1, StandInArmy.TIMER_RECRUIT, recruit.getBldgUid(),
                     () => _addSoldiers(account, account.soldiers, trained.getType(), trained.getQuanity()), done);
+                // after the timer (or the soldiers): the barracks' window, called back by the reply, shows the training by its time left
+                c.send(replyTo(req));
             });
             answer(3, 7, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_RECRUIT, account.barracksUid, false));
             answer(3, 8, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_RECRUIT, account.barracksUid, true));
@@ -203,6 +206,11 @@ namespace StandInServers
         private static void _garrison(StandInConnection _c, StandInRequest _req, StandInAccount _account, int _team)
         {
             _account.garrisonTeam = _team;
+            // the teams' status as 1/2 lists them at a new login (MarchingStatus: 7 on the wall)
+            lock (_account.teams)
+                foreach (GC2GS_TeamDetailedInfo t in _account.teams)
+                    if (t.getType() == _team || t.getEventId() == StandInArmy.GARRISON_STATUS)
+                        t.setEventId(t.getType() == _team ? StandInArmy.GARRISON_STATUS : 0);
             GC2GS_100_037_GarrisonInfoNoticeRes garrison = new GC2GS_100_037_GarrisonInfoNoticeRes();
             garrison.setTeamId(_team);
             _c.send(garrison);

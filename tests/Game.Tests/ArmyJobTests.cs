@@ -78,7 +78,7 @@ namespace Game.Tests
             return GUIWndBarracks.instance.wnd;
         }
 
-        // 5 archers trained in the barracks (3/6 type 2): the timer 100/28, then the end 100/3 and the soldiers 100/27
+        // 5 archers trained in the barracks (3/6 type 2): the timer 100/28 (the window shows the training), then the end 100/3 and the soldiers 100/27
         [Fact]
         public void TrainSoldiers()
         {
@@ -88,6 +88,7 @@ namespace Game.Tests
             _type(wnd.readyManageInfo.inputField, 5);
             GameStart.press(wnd.readyManageInfo.doneBtn);
             _m_start.tickUntil(() => barracks.recruiting != null && barracks.ManageTime > 0);
+            Assert.True(wnd.managingInfo.parentGo.activeSelf);
             _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 5);
             Assert.Equal(ArmyBuildingState.None, barracks.BuildingState);
             GameStart.press(wnd.closeBtn);
@@ -230,7 +231,7 @@ namespace Game.Tests
         }
 
         // the hero's team garrisons the wall, then leaves it: the team's window as the wall's own-defence item opens it, its
-        // garrison button (13/6, then 100/37 the team on the wall), its retreat button (13/7, then 100/37 none); the same from the
+        // garrison button (13/6, then 100/37 the team on the wall; so after a new login), its retreat button (13/7, then 100/37 none); the same from the
         // team window and from the arrange window
         [Fact]
         public void GarrisonTheWall()
@@ -243,6 +244,11 @@ namespace Game.Tests
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallGarrision);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetGarrisonIndex() == StandInStartingCity.TEAM_TYPE && !GUIWndTeamExpedition.instance.isShow);
             Assert.Equal(MarchingStatus.Garrison, BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).MarchingStatu);
+            // a new login finds the team on the wall (1/2's teams); the wall's window opened again
+            _m_start.logInAgain();
+            Assert.Equal(MarchingStatus.Garrison, BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).MarchingStatu);
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.CityWall).guardBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
 
             GUIWndTeamExpedition.instance.showWnd();
             GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE);
