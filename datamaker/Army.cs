@@ -46,7 +46,8 @@ namespace DataMaker
 
         /// <summary>
         /// The siege engine (ArmyApparatus), the science (ScienceTypeDoc, ScienceDoc) and the astrology skill (AstrologyTypeDoc,
-        /// AstrologyDoc) the account holds at level 0, each with its level 1 at the next key (the client's "Id + 1").
+        /// AstrologyDoc) the account holds at level 0, each with its level 1 at the next key (the client's "Id + 1"); the science's and
+        /// the skill's top level is their last row (level 2; the skill's is made with the team jobs'), the skill's text at each level's key.
         /// </summary>
         private static void _research()
         {
@@ -57,17 +58,20 @@ namespace DataMaker
             {
                 StringOffset name = b.CreateString("Archery");
                 VectorOffset icon = _resource(b);
-                return new[] { ScienceTypeDoc.CreateScienceTypeDoc(b, id: StandInArmy.SCIENCE_TYPE_ID, scienceLvLimt: 10, scienceIconOffset: icon, scienceNameOffset: name) };
+                return new[] { ScienceTypeDoc.CreateScienceTypeDoc(b, id: StandInArmy.SCIENCE_TYPE_ID, scienceLvLimt: 2, scienceIconOffset: icon, scienceNameOffset: name) };
             });
-            _addRows(b => new[] { _science(b, StandInArmy.SCIENCE_ID, 0), _science(b, StandInArmy.SCIENCE_ID + 1, 1) });
+            _addRows(b => new[] { _science(b, StandInArmy.SCIENCE_ID, 0), _science(b, StandInArmy.SCIENCE_ID + 1, 1), _science(b, StandInArmy.SCIENCE_ID + 2, 2) });
             _addRows(b =>
             {
                 StringOffset name = b.CreateString("Stargazing");
                 VectorOffset icon = _resource(b);
                 return new[] { AstrologyTypeDoc.CreateAstrologyTypeDoc(b, id: StandInArmy.ASTROLOGY_TYPE_ID, astrologyIconOffset: icon, astrologyNameOffset: name,
-                    skillLvMax: 10, scienceLvLimt: 10) };
+                    skillLvMax: 2, scienceLvLimt: 10) };
             });
             _addRows(b => new[] { _astrology(b, StandInArmy.ASTROLOGY_ID, 0), _astrology(b, StandInArmy.ASTROLOGY_ID + 1, 1) });
+            // the skill's text at levels 1 and 2, as its research window reads it (SkillLevel at the AstrologyDoc key)
+            _addRows(b => System.Array.ConvertAll(new[] { 1, 2 }, level => SkillLevel.CreateSkillLevel(b, id: StandInArmy.ASTROLOGY_ID + level,
+                descOffset: b.CreateString("Stargazing"), nameOffset: b.CreateString("Stargazing"), level: level)));
         }
 
         private static Offset<ScienceDoc> _science(FlatBufferBuilder _b, int _id, int _level)

@@ -177,8 +177,8 @@ namespace Game.Tests
             GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
         }
 
-        // a science researched: the institute's window, the science's window as its tree item opens it, its research
-        // (15/1 type 2: the timer 100/28, then 100/21)
+        // a science researched twice: the institute's window, the science's window as its tree item opens it, its research
+        // (15/1 type 2: the timer 100/28, then 100/21), to its top level (2)
         [Fact]
         public void ResearchAScience()
         {
@@ -188,11 +188,13 @@ namespace Game.Tests
             GUIWndScienceResearch.instance.OpenWnd(StandInArmy.SCIENCE_TYPE_ID);
             _m_start.tickUntil(() => GUIWndScienceResearch.instance.isShow);
             _upgrade(GUIWndScienceResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => science.UpgradeTime, () => science.RefData.ScienceLv);
+            _upgrade(GUIWndScienceResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => science.UpgradeTime, () => science.RefData.ScienceLv);
+            _m_start.tickUntil(() => GUIWndScienceResearch.instance.wnd.maxGo.activeSelf);
             GameStart.press(GUIWndScienceResearch.instance.wnd.closeBtn);
             GameStart.press(GUIWndScience.instance.wnd.closeBtn);
         }
 
-        // an astrology skill learnt: the pet school's window, the skill's window as its tree item opens it, its research
+        // an astrology skill learnt: the pet school's window, the skill's window as its tree item opens it (the skill's text), its research
         // (17/1 type 2: the timer 100/28, then 100/23)
         [Fact]
         public void LearnAnAstrologySkill()
@@ -202,6 +204,7 @@ namespace Game.Tests
             AstrologyItemModel skill = AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID);
             GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
             _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Stargazing"), GUIWndAstrologyResearch.instance.wnd.desc.initiativeDescTxt.text);
             _upgrade(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => skill.UpgradeTime, () => skill.RefData.SkillLv);
             GameStart.press(GUIWndAstrologyResearch.instance.wnd.closeBtn);
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
