@@ -149,7 +149,6 @@ namespace StandInServers
             answer(3, 16, (c, req, account) =>
             {
                 GC2GS_003_016_Cure cure = req.read<GC2GS_003_016_Cure>();
-                c.send(replyTo(req));
                 GC2GS_100_004_CureSucNotice done = new GC2GS_100_004_CureSucNotice();
                 done.setId(account.hospitalUid);
                 _armyAction(c, account, cure.getType() == 1, StandInArmy.TIMER_CURE, account.hospitalUid, () =>
@@ -160,6 +159,8 @@ namespace StandInServers
                         _addSoldiers(account, account.soldiers, healed.getType(), healed.getQuanity());
                     }
                 }, done);
+                // after the timer (or the soldiers): the hospital's window, called back by the reply, shows the wounded left
+                c.send(replyTo(req));
             });
             answer(3, 17, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, false));
             answer(3, 18, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, true));
