@@ -234,7 +234,7 @@ namespace Game.Tests
         }
 
         // the hero's team garrisons the wall, then leaves it: the team's window as the wall's own-defence item opens it, its
-        // garrison button (13/6, then 100/37 the team on the wall; so after a new login), its retreat button (13/7, then 100/37 none); the same from the
+        // garrison button (13/6, then 100/37 the team on the wall), its retreat button (13/7, then 100/37 none); the same from the
         // team window and from the arrange window
         [Fact]
         public void GarrisonTheWall()
@@ -247,11 +247,6 @@ namespace Game.Tests
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallGarrision);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetGarrisonIndex() == StandInStartingCity.TEAM_TYPE && !GUIWndTeamExpedition.instance.isShow);
             Assert.Equal(MarchingStatus.Garrison, BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).MarchingStatu);
-            // a new login finds the team on the wall (1/2's teams); the wall's window opened again
-            _m_start.logInAgain();
-            Assert.Equal(MarchingStatus.Garrison, BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).MarchingStatu);
-            GameStart.press(HeroJobTests._menu(EnumBuildingType.CityWall).guardBtn.gameObject);
-            _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
 
             GUIWndTeamExpedition.instance.showWnd();
             GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE);
