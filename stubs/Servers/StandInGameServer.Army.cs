@@ -121,6 +121,7 @@ namespace StandInServers
             answer(19, 2, (c, req, account) =>
             {
                 GC2GS_019_002_SpeedRestoreWall r = req.read<GC2GS_019_002_SpeedRestoreWall>();
+                _takeSpeedUpItems(c, account, r);
                 account.wallRepairEnd = r.getType() == 2 ? account.wallRepairEnd.AddSeconds(-StandInMail.SPEED_UP_SECONDS * r.getItems().getQuanity()) : DateTime.Now;
                 GC2GS_019_002_SpeedRestoreWallRes res = (GC2GS_019_002_SpeedRestoreWallRes)replyTo(req);
                 res.setRemainTm(account.wallRepairSec());
@@ -308,10 +309,12 @@ namespace StandInServers
             }
         }
 
-        /// <summary> a cancel (the action dropped) or a speed-up (the action ended now: remaining time 0) of a running action </summary>
+        /// <summary> a cancel (the action dropped) or a speed-up (its items out of the bag, 100/6, before the answer; the action ended now: remaining time 0) of a running action </summary>
         private void _endArmyAction(StandInConnection _c, StandInRequest _req, StandInAccount _account, int _timerType, long _objectId, bool _speedUp)
         {
             Action end = _takeArmyAction(_account, _timerType, _objectId);
+            if (_speedUp)
+                _takeSpeedUpItems(_c, _account, _req.read(_messages()[_req.mainOrder << 8 | _req.subOrder][0]));
             _c.send(replyTo(_req));
             if (_speedUp)
                 end?.Invoke();

@@ -130,12 +130,10 @@ namespace StandInServers
                 // items (type 2) take off their time × their count and leave the bag (100/6, before the answer, whose window
                 // lists them again); the free and gold speed-ups (type 1) end it
                 int left = 0;
+                _takeSpeedUpItems(c, account, r);
                 if (r.getType() == 2)
-                {
-                    _take(c, account, new[] { r.getItems() });
                     lock (account.buildingTimers)
                         left = (int)(account.buildingTimers[r.getId()].at - DateTime.Now).TotalSeconds - StandInMail.SPEED_UP_SECONDS * r.getItems().getQuanity();
-                }
                 if (left > 0)
                     _startUpgrade(c, account, account.building(r.getId()), left);
                 res.setRemainTm(Math.Max(left, 0));
@@ -189,6 +187,13 @@ namespace StandInServers
                     res.setResultCode(1);
                 c.send(res);
             });
+        }
+
+        /// <summary> a speed-up request's items (type 2, its getItems) leave the bag (100/6); the free and gold ones (type 1) take none </summary>
+        private static void _takeSpeedUpItems(StandInConnection _c, StandInAccount _account, dynamic _r)
+        {
+            if (_r.getType() == 2)
+                _take(_c, _account, new[] { (GC2GS_ItemInfo)_r.getItems() });
         }
 
         /// <summary> a timed upgrade with _seconds left: the 100/28 timer now, 100/1 (level + 1) when it runs out (to the login then) </summary>

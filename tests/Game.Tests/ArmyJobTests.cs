@@ -49,14 +49,16 @@ namespace Game.Tests
             _speedUpGrid()._onClickFreeBtn(0);
         }
 
-        /// <summary> the speed-up window's item: its use window (as a listed item's use button opens it) and its speed
-        /// button; the time the count it offers takes off </summary>
+        /// <summary> the speed-up window's item: its use window (as a listed item's use button opens it), one item (its minus
+        /// button: the wall's repair would take all held, which later tests use) and its speed button; the time it takes off </summary>
         private int _itemSpeedUp()
         {
             GuiWndSpeedUpGird grid = _speedUpGrid();
             List<ItemInfo> items = (List<ItemInfo>)typeof(GuiWndSpeedUpGird).GetField("infoList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
             grid._onClickContinuityBtn(items.FindIndex(i => i.itemRef.Id == StandInMail.SPEED_UP_ITEM_ID));
             _m_start.tickUntil(() => GuiWndSpeedUpItemUse.instance.isShow);
+            while (GuiWndSpeedUpItemUse.instance.wnd.currentNum.text != "1")
+                GameStart.press(GuiWndSpeedUpItemUse.instance.wnd.minusBtn);
             int time = int.Parse(GuiWndSpeedUpItemUse.instance.wnd.currentNum.text) * SpeedUpTable.SpeedUpsByKey(StandInMail.SPEED_UP_ITEM_ID).Time;
             GameStart.press(GuiWndSpeedUpItemUse.instance.wnd.speedBtn);
             return time;
@@ -120,19 +122,20 @@ namespace Game.Tests
         }
 
         // the speed-up window's item: its use window (as a listed item's use button opens it) sends 3/8 with the
-        // speed-up item for the training, which ends at once
+        // speed-up item for the training, which ends at once, the item out of the bag (100/6)
         [Fact]
         public void SpeedUpTrainingWithAnItem()
         {
             ArmyBuildingModel barracks = _building(EnumBuildingType.Barracks);
             GUIMonoBarracks wnd = _barracks();
-            int had = barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum;
+            int had = barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum, held = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
             _type(wnd.readyManageInfo.inputField, 1);
             GameStart.press(wnd.readyManageInfo.doneBtn);
             _m_start.tickUntil(() => barracks.ManageTime > 0);
             GameStart.press(wnd.managingInfo.speedBtn);
             _itemSpeedUp();
             _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1);
+            Assert.Equal(held - 1, ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID));
             Assert.Contains(_m_start.sent("GC2GS_003_008_SpeedRecruit"), l => l.Contains(StandInMail.SPEED_UP_ITEM_ID.ToString()));
             GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
             GameStart.press(wnd.closeBtn);
@@ -211,7 +214,7 @@ namespace Game.Tests
         }
 
         // the wall's repair sped up: the wall's window, its durability window as its item opens it, its speed-up window's
-        // items (19/2 type 2 with the wall's uid: their time off, the repair runs on), then its free item (19/2 type 1: the
+        // item (19/2 type 2 with the wall's uid: its time off, the repair runs on), then its free item (19/2 type 1: the
         // repair's time 0, then 100/26 the durability full)
         [Fact]
         public void SpeedUpTheWallsRepair()
