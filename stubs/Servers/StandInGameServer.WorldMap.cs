@@ -497,15 +497,16 @@ namespace StandInServers
             GC2GS_WorldCityInfo city = new GC2GS_WorldCityInfo();
             city.setCityId(StandInWorldMap.WORLD_CITY_ID);
             city.setLevel(1);
-            city.setOwnGuildId(_cityHolder(_account).getGuildId());
-            city.setGuildCode(_cityHolder(_account).getGuildCode());
-            city.setGuildName(_cityHolder(_account).getGuildName());
+            GC2GS_GuildBase holder = _cityHolder(_account);
+            city.setOwnGuildId(holder.getGuildId());
+            city.setGuildCode(holder.getGuildCode());
+            city.setGuildName(holder.getGuildName());
             // its grids, held by the city's holder
             for (int grid = 1; grid <= StandInWorldMap.WORLD_CITY_OCCUPY * StandInWorldMap.WORLD_CITY_OCCUPY; grid++)
             {
                 CG2GS_WorldCityGridGuildId held = new CG2GS_WorldCityGridGuildId();
                 held.setGridIndex(grid);
-                held.setGuildId(_cityHolder(_account).getGuildId());
+                held.setGuildId(holder.getGuildId());
                 city.getGridInfoList().Add(held);
             }
             r.getCityList().Add(city);
