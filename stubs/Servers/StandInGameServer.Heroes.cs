@@ -602,17 +602,21 @@ namespace StandInServers
                 c.send(replyTo(req));
             });
             // an artifact one tier up (its next tier: 14/5 of the piece promoted, kept), then the answer naming it; the forge window
-            // names no piece (EquipSid 0: it shows tiers, not pieces): the account's artifact of a tier that has a next one
+            // names no piece (EquipSid 0: it shows tiers, not pieces): the account's artifact of a tier that has a next one (none
+            // held: the answer names none)
             answer(14, 4, (c, req, account) =>
             {
                 long sid = req.read<GC2GS_014_004_EquipStarLevelUp>().getEquipSid();
                 GC2GS_EquipInfo e;
                 lock (account.equips)
                     e = account.equips.Find(p => p.getEquipSid() == sid) ?? account.equips.Find(p => _promotedId(p) != 0);
-                e.setRefId(_promotedId(e));
-                _equipUpdate(c, e, e.getStrengthenLv());
                 GC2GS_014_004_EquipStarLevelUpRes r = (GC2GS_014_004_EquipStarLevelUpRes)replyTo(req);
-                r.getEquipSid().Add(e.getEquipSid());
+                if (e != null)
+                {
+                    e.setRefId(_promotedId(e));
+                    _equipUpdate(c, e, e.getStrengthenLv());
+                    r.getEquipSid().Add(e.getEquipSid());
+                }
                 c.send(r);
             });
             // the forging cancelled: its end called off, its timer at 0 before the answer

@@ -828,7 +828,8 @@ namespace Game.Tests
 
         // An artifact one tier up: an artifact forged (sped up free); the first hero's artifact tab's slot opens the
         // equipment window on the artifacts, whose ascend opens the forge window on the artifact's tiers; its upgrade
-        // (14/4: the window names no piece) promotes the account's artifact to the next tier (14/5). The promoted piece's
+        // (14/4: the window names no piece) promotes the account's artifact to the next tier (14/5); pressed until none of the
+        // first tier is held and once more, it is answered with nothing promoted (the connection kept). The promoted piece's
         // ascend opens the forge window on its tier, the second; worn by the hero with a head piece, the one-key strengthen
         // (14/16) raises the head piece and leaves the artifact as it is (no 14/5 of it).
         [Fact]
@@ -850,6 +851,14 @@ namespace Game.Tests
             GameStart.press(forge.wnd.btnUpgrade);
             _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_NEXT_ID).Count == promoted + 1);
             Assert.Contains("EquipSid: 0", Assert.Single(_m_start.sent("GC2GS_014_004_EquipStarLevelUp")));
+            // upgraded until no artifact of the first tier is held, and once more: answered with nothing promoted
+            for (int left = ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count; left >= 0; left--)
+            {
+                int ups = _m_start.received("GC2GS_014_004_EquipStarLevelUpRes").Count;
+                GameStart.press(forge.wnd.btnUpgrade);
+                _m_start.tickUntil(() => _m_start.received("GC2GS_014_004_EquipStarLevelUpRes").Count > ups);
+            }
+            Assert.Empty(ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID));
             GameStart.press(forge.wnd.btnClose);
             _m_start.tickUntil(() => !forge.isShow);
             EquipmentInfo artifact = _part<EquipmentInfo>(_pickEquip(equip, i => i.refID == StandInHeroes.ARTIFACT_NEXT_ID && i.ownerCardId == 0), "selectEquipInfo");
