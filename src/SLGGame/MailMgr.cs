@@ -234,14 +234,16 @@ namespace SLGGame
             WCGGSClientListener.instance.sendMesByLog(mes);
         }
 
-        /// <summary>A shared war report arrived: it is kept and its report window opens.</summary>
+        /// <summary>A shared war report arrived: it is kept and its report window opens as a shared report (Self for the
+        /// lord's own mail, else Other), with no share, delete or collect.</summary>
         public void GetShareReport(GC2GS_MailInfo _info)
         {
             if (_info == null)
                 return;
             MailInfo mail = new MailInfo(_info);
             shareReportDic[mail.sId] = mail;
-            GUIWndMailBattleRecord.instance.GetRecordInfoOpenWnd(mail);
+            ShareReportSourceType type = _info.getReceiverId() == Singleton<CharacterMgr>.instance.PlayerId ? ShareReportSourceType.Self : ShareReportSourceType.Other;
+            mail.GetMailDetails(_mail => GUIWndMailBattleRecord.instance.OpenWnd(_mail, type));
         }
 
         #endregion

@@ -292,7 +292,7 @@ namespace StandInServers
             answer(11, 5, (c, req, account) =>
             {
                 GC2GS_011_005_CollectMailRes r = (GC2GS_011_005_CollectMailRes)replyTo(req);
-                account.mail(r.getId()).setCollectState(1);
+                account.mail(r.getId())?.setCollectState(1);
                 c.send(r);
             });
             answer(11, 4, (c, req, account) =>

@@ -133,7 +133,8 @@ namespace Game.Tests
         }
 
         // A report is shared to the world chat (11/12): the lord's line in that channel carries it; the shared report
-        // opens as that chat row opens it (GUIWndChatInfoItem: 11/13 gives the mail, its window opens).
+        // opens as that chat row opens it (GUIWndChatInfoItem: 11/13 gives the mail, its window opens as a shared report, the
+        // lord's own: no share, delete or collect, its mail maybe deleted; its close goes back to the chat).
         [Fact]
         public void AWarReportIsShared()
         {
@@ -150,7 +151,11 @@ namespace Game.Tests
 
             MailMgr.instance.GetShareReport(line.userRepID, line.mailRepID);
             _m_start.tickUntil(() => MailMgr.instance.shareReportDic.ContainsKey(report.sId) && GUIWndMailBattleRecord.instance.isShow);
-            GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnClose);
+            GUIMonoMailBattleRecord shared = GUIWndMailBattleRecord.instance.wnd;
+            Assert.False(shared.btnShare.activeInHierarchy || shared.btnDel.activeInHierarchy || shared.btnCollect.activeInHierarchy);
+            GameStart.press(shared.btnClose);
+            _m_start.tickUntil(() => GUIWndChat.instance.isShow);
+            GUIWndChat.instance.hideWnd();
             GUIWndMailList.instance.hideWnd();
         }
 
