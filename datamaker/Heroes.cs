@@ -107,9 +107,10 @@ namespace DataMaker
             _addRows(b => new[] { PubTaskDoc.CreatePubTaskDoc(b, id: StandInHeroes.PUB_TASK_ID, pubTaskNameOffset: b.CreateString("Pub Task"),
                 pubTaskTime: StandInHeroes.PUB_TASK_SEC, pubTaskNeedPowers: 0) });
             // the hero list's handbook (the code the client names it by), open from the lord's first level: the login records it
-            // shown, so the hero list's first opening plays no unlock display
-            _addRows(b => new[] { FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.HeroList, state: 2, functionType: EnumFunctionType.HeroList,
-                limitType: EnumLimitType.Player, limitLevel: 1) });
+            // shown, so the hero list's first opening plays no unlock display. The table's only row, it is the one the unlock
+            // window reads for a function with no row (the chapter's GuideTask): its icon and text
+            _addRows(b => new[] { FunctionOpenDoc.CreateFunctionOpenDoc(b, id: (int)EnumFunctionType.HeroList, descOffset: b.CreateString("Hero List"),
+                iconOffset: _resource(b), state: 2, functionType: EnumFunctionType.HeroList, limitType: EnumLimitType.Player, limitLevel: 1) });
         }
 
         /// <summary> the first chapter of the campaign: its one level, normal and elite, fought on the field scene 4/2; its star boxes </summary>

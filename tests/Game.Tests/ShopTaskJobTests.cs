@@ -223,7 +223,8 @@ namespace Game.Tests
         // them (24/3): in the bag, and the box taken (100/31). The guide's chapter, its reward reached (24/1), opens as the
         // task bar's press has it opened once the tutorial it asks ends (tutorials off: the test runs that end's action);
         // its receive button takes the reward (24/4): in the bag, and the next chapter (100/39) shows the reward window, whose
-        // close begins it. The window reads the chapter's guide tasks (24/1) and shows the reward's state: after a new login the
+        // close begins it: the task bar's unlock display plays to its end (the unlock window shown, the GuideTask row's icon
+        // and text). The window reads the chapter's guide tasks (24/1) and shows the reward's state: after a new login the
         // next chapter's task and reward are not reached, so its receive button is hidden.
         [Fact]
         public void TheTaskBoxAndTheChaptersRewardAreTaken()
@@ -251,6 +252,8 @@ namespace Game.Tests
             Assert.Equal(held + StandInShop.TASK_BOX_ITEMS + StandInShop.CHAPTER_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             GameStart.press(GUIWndNoviceGuideChapterReward.instance.wnd.btnClose);
             Assert.Equal(StandInShop.CHAPTER + 1, TaskNewMgr.instance.curGuideTaskChapter);
+            _m_start.tickUntil(() => GUIWndBtnUnLock.instance.isShow);
+            _m_start.tickUntil(() => !GUIWndBtnUnLock.instance.isShow && !UnlockFunctionMgr.instance.isUnlocking);
             Assert.False(_m_start.thrownSince(from));
 
             _m_start.logInAgain();
