@@ -1,6 +1,7 @@
 // Army and research rows: the barracks, hospital, ordnance, institute, pet school and city wall at level 1
 // (BuildingInfo, BuildingSoldiers), the grain that training and healing cost (Item), the archers of army 3001 in
 // the barracks' rank list and their icons (General; their SoliderDoc row is the start's, in Program.cs).
+using System.Linq;
 
 namespace DataMaker
 {
@@ -46,14 +47,15 @@ namespace DataMaker
 
         /// <summary>
         /// The siege engine (ArmyApparatus), the science (ScienceTypeDoc, ScienceDoc) and the astrology skill (AstrologyTypeDoc,
-        /// AstrologyDoc) the account holds at level 0, each with its level 1 at the next key (the client's "Id + 1"); the science's and
-        /// the skill's top level is their last row (level 2; the skill's is made with the team jobs'), the skill's text at each level's key.
+        /// AstrologyDoc) the account holds at level 0, each with its level 1 at the next key (the client's "Id + 1"); the engine's rows
+        /// go on to its top level; the science's and the skill's top level is their last row (level 2; the skill's is made with the
+        /// team jobs'), the skill's text at each level's key.
         /// </summary>
         private static void _research()
         {
-            _addRows(b => new[] {
-                ArmyApparatus.CreateArmyApparatus(b, id: StandInArmy.APPARATUS_ID, actorId: StandInStartingCity.SOLDIER_ID, appLv: 0, appType: EnumAppType.MagicGun),
-                ArmyApparatus.CreateArmyApparatus(b, id: StandInArmy.APPARATUS_ID + 1, actorId: StandInStartingCity.SOLDIER_ID, appLv: 1, appType: EnumAppType.MagicGun, score: 10) });
+            // the siege engine's level L at APPARATUS_ID + L, each up to its top level (the client reads the next level's row)
+            _addRows(b => Enumerable.Range(0, StandInArmy.APPARATUS_TOP_LEVEL + 1).Select(level => ArmyApparatus.CreateArmyApparatus(b,
+                id: StandInArmy.APPARATUS_ID + level, actorId: StandInStartingCity.SOLDIER_ID, appLv: level, appType: EnumAppType.MagicGun, score: 10 * level)).ToArray());
             _addRows(b =>
             {
                 StringOffset name = b.CreateString("Archery");

@@ -83,9 +83,7 @@ namespace DataMaker
             _addGeneral(b => g => General.AddBGMPvE(g, 10003));
             _write(_dir, "HeroRuneStage.bytes", _heroRuneStage());
             _write(_dir, "HeroRune.bytes", _heroRune());
-            // the siege engine's and the astrology skill's level 2: the team jobs raise them as the army's jobs do, either first
-            _addRows(b => new[] { ArmyApparatus.CreateArmyApparatus(b, id: StandInArmy.APPARATUS_ID + 2, actorId: StandInStartingCity.SOLDIER_ID, appLv: 2,
-                appType: EnumAppType.MagicGun, score: 20) });
+            // the astrology skill's level 2: the team jobs raise it as the army's jobs do, either first
             _addRows(b => new[] { _astrology(b, StandInArmy.ASTROLOGY_ID + 2, 2) });
             // the astrology skill's levels (SkillLevel key: its type * 100 + its level), whose text the team's pet skill window shows
             _addRows(b => System.Array.ConvertAll(new[] { 1, 2 }, level => SkillLevel.CreateSkillLevel(b, id: StandInArmy.ASTROLOGY_TYPE_ID * 100 + level, descOffset: b.CreateString("Stargazing"),

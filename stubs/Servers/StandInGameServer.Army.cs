@@ -30,6 +30,8 @@ namespace StandInServers
         public const int SOLDIER_GRAIN = 10;
         /// <summary> ArmyApparatus, ScienceDoc and AstrologyDoc keys the account holds (level 0, its level 1 the next key) </summary>
         public const int APPARATUS_ID = 12101, SCIENCE_ID = 12201, ASTROLOGY_ID = 12301;
+        /// <summary> the siege engine's top level (the client's, GUIWndBuildingApparatusNew): a row a level from APPARATUS_ID up to it </summary>
+        public const int APPARATUS_TOP_LEVEL = 30;
         /// <summary> ScienceTypeDoc key of the science, AstrologyTypeDoc key (AstrologyDoc.PassiveType) of the astrology skill </summary>
         public const int SCIENCE_TYPE_ID = 12200, ASTROLOGY_TYPE_ID = 12300;
         /// <summary> the city wall's tower, its full durability and the durability it starts with (under repair: its timer pushed after 1/2) </summary>

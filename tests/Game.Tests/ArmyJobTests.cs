@@ -166,7 +166,8 @@ namespace Game.Tests
         }
 
         // the siege engine's level raised: the ordnance's window, the engine's window as its item opens it (the blank view has no
-        // items), its upgrade (3/12 type 2: the timer 100/28, then 100/18)
+        // items), its upgrade (3/12 type 2: the timer 100/28, then 100/18); then its instant upgrade (no cost: 3/12 type 3) level
+        // by level to its top level, which the window shows as the top
         [Fact]
         public void UpgradeTheSiegeEngine()
         {
@@ -176,7 +177,15 @@ namespace Game.Tests
             ApparatusItemModel engine = ApparatusModel.instance.apparatusList[0];
             GUIWndBuildingApparatusNew.instance.OpenWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance), engine);
             _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
-            _upgrade(GUIWndBuildingApparatusNew.instance.wnd.apparatusReadyUpgradeInfo.upgradeBtn, () => engine.UpgradeTime, () => engine.RefData.AppLv);
+            GUIMonoBuildingApparatusNew wnd = GUIWndBuildingApparatusNew.instance.wnd;
+            _upgrade(wnd.apparatusReadyUpgradeInfo.upgradeBtn, () => engine.UpgradeTime, () => engine.RefData.AppLv);
+            for (int level = engine.RefData.AppLv; level < StandInArmy.APPARATUS_TOP_LEVEL; level++)
+            {
+                Assert.True(wnd.apparatusReadyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy && !wnd.maxGo.activeInHierarchy);
+                GameStart.press(wnd.apparatusReadyUpgradeInfo.gradeInstantlyBtn);
+                _m_start.tickUntil(() => engine.RefData.AppLv == level + 1);
+            }
+            _m_start.tickUntil(() => wnd.maxGo.activeInHierarchy);
             GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
         }
 

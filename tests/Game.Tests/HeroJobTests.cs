@@ -292,8 +292,8 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
-        // The siege engine on the first team and off again (8/5, 8/6): the engine raised one level first (its buttons show
-        // above level 0: the ordnance's engine window, 3/12); the team window's engine slot opens the engines, whose
+        // The siege engine on the first team and off again (8/5, 8/6): the engine raised one level first if at level 0 (its
+        // buttons show above level 0: the ordnance's engine window, 3/12); the team window's engine slot opens the engines, whose
         // equip puts it on the team (8/9) and whose discharge takes it off (8/9).
         [Fact]
         public void SiegeEngineOnATeamAndOff()
@@ -304,8 +304,11 @@ namespace Game.Tests
             int level = engine.RefData.AppLv;
             GUIWndBuildingApparatusNew.instance.OpenWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance), engine);
             _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
-            GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.apparatusReadyUpgradeInfo.upgradeBtn);
-            _m_start.tickUntil(() => engine.RefData.AppLv == level + 1 && engine.UpgradeTime == 0);
+            if (level == 0)
+            {
+                GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.apparatusReadyUpgradeInfo.upgradeBtn);
+                _m_start.tickUntil(() => engine.RefData.AppLv == level + 1 && engine.UpgradeTime == 0);
+            }
             GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
 
             GUIWndTeamEdit edit = _openTeamEdit(_m_start);
