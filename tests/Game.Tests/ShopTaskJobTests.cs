@@ -253,7 +253,7 @@ namespace Game.Tests
             GameStart.press(GUIWndNoviceGuideChapterReward.instance.wnd.btnClose);
             Assert.Equal(StandInShop.CHAPTER + 1, TaskNewMgr.instance.curGuideTaskChapter);
             _m_start.tickUntil(() => GUIWndBtnUnLock.instance.isShow);
-            _m_start.tickUntil(() => !GUIWndBtnUnLock.instance.isShow && !UnlockFunctionMgr.instance.isUnlocking);
+            _m_start.tickUntil(() => !GUIWndBtnUnLock.instance.isShow && !UnlockFunctionMgr.instance.isUnlocking, 30);
             Assert.False(_m_start.thrownSince(from));
 
             _m_start.logInAgain();
