@@ -57,8 +57,8 @@ namespace GarvaFen
 
         /// <summary>
         /// The parts a prefab would hold: each serialized field of the view left empty gets a blank child
-        /// (an object, or one holding the component the field names; a game behaviour waits inactive),
-        /// an empty array or list, or a new [Serializable] game class; a blank game behaviour or class gets
+        /// (an object, or one holding the component the field names; a game behaviour waits inactive, a list's
+        /// container stands shown), an empty array or list, or a new [Serializable] game class; a blank game behaviour or class gets
         /// its parts the same way, _depth levels down, and so do the rows of a list a placeholder gives. An
         /// engine control gets the rects and graphics it holds (an InputField's text).
         /// </summary>
@@ -99,7 +99,8 @@ namespace GarvaFen
                         else
                         {
                             bool behaviour = game && typeof(MonoBehaviour).IsAssignableFrom(ft);
-                            if (behaviour)
+                            // a list's container stands shown, as in a prefab: its code shows only the rows it adds
+                            if (behaviour && !_isContainer(ft))
                                 child.SetActive(false);
                             part = child.AddComponent(ft);
                             // a list's item template (copied for each item) gets the parts of a view
@@ -123,6 +124,15 @@ namespace GarvaFen
                         f.SetValue(_view, part);
                 }
             }
+        }
+
+        /// <summary> a container view (_TALUGUIMonoContainerWnd), whose rows addItemWnd shows </summary>
+        private static bool _isContainer(System.Type _type)
+        {
+            for (System.Type t = _type; t != null; t = t.BaseType)
+                if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(_TALUGUIMonoContainerWnd<>))
+                    return true;
+            return false;
         }
     }
 }

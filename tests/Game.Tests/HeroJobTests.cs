@@ -158,6 +158,8 @@ namespace Game.Tests
 
             var result = SLGBasicUIWnd<DMGGUIWndBattleResult, DMGGUIMonoBattleResult>.instance;
             _m_start.tickUntil(() => result.isShow && result.wnd.goScrollItem.activeSelf);
+            // a shown row for each hero's exp
+            Assert.Equal(LevelMgr.instance.GetActorExpList().Count, result.wnd.monoHeroUpgradeGrid.itemContainer.GetComponentsInChildren<GUIMonoHeroUpgradeItem>().Length);
             GameStart.press(result.wnd.battleQuitBtn);
             _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain" && GUIWndChapter.instance.isShow, 20);
 

@@ -278,6 +278,7 @@ namespace Game.Tests
             GameStart.press(GUIWndKing.instance.wnd.btnPersonalTitle);
             _m_start.tickUntil(() => GUIWndKingdomPersonalTitle.instance.isShow && PlayerTitleMgr.instance.IsPlayerKing());
             Assert.Equal(CharacterMgr.instance.PlayerName, PlayerTitleMgr.instance.PlayerKing.name);
+            Assert.NotEmpty(GUIWndKingdomPersonalTitle.instance.wnd.KingdomPersonalTitleContainerMono.itemContainer.GetComponentsInChildren<GUIMonoKingdomPersonalTitleItem>());
             GameStart.press(GUIWndKingdomPersonalTitle.instance.wnd.btnClose);
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
         }
@@ -366,16 +367,11 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndActivity.instance.isShow);
             ActivityGroup activity = ActivityMgr.instance.activityDic[(int)EnumActivityType.Resource];
             Assert.Equal(StandInShop.ACTIVITY_ID, activity.refActivityId);
-            // the blank view's rows share one button: an activity is opened and clicked as its row's press does
+            // the activity's shown row pressed: its window opens, and it is marked clicked (28/6)
             void open(ActivityGroup _activity)
             {
-                if (_activity.activityType == EnumActivityType.FestivalShop)
-                    GUIWndActivityShop.instance.OpenWnd(_activity);
-                else if (_activity.activityType == EnumActivityType.Altar)
-                    GUIWndActivityAltar.instance.OpenWnd(_activity);
-                else
-                    GUIWndActivityGeneralCycle.instance.OpenWnd(_activity);
-                WCGGSClientListener.instance.sendMesByLog(GCWriter_028_006_ActicityClick.make_028_006_ActicityClick(_activity.refActivityId));
+                GameStart.press(HeroJobTests._part<GUIWndActivityContainer>(GUIWndActivity.instance, "_m_wGUIWndActivityContainer").ItemWndList
+                    .Single(r => r.wnd.gameObject.activeInHierarchy && HeroJobTests._part<ActivityGroup>(r, "data") == _activity).wnd.btnActivity);
             }
             open(activity);
             _m_start.tickUntil(() => GUIWndActivityGeneralCycle.instance.isShow && activity.isClicked
@@ -390,7 +386,7 @@ namespace Game.Tests
             int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             open(ActivityMgr.instance.activityDic[(int)EnumActivityType.FestivalShop]);
             _m_start.tickUntil(() => GUIWndActivityShop.instance.isShow);
-            GameStart.press(GUIWndActivityShop.instance.wnd.GetComponentsInChildren<GUIMonoActivityShopItem>(true).First().btnBuy);
+            GameStart.press(GUIWndActivityShop.instance.wnd.GetComponentsInChildren<GUIMonoActivityShopItem>().First().btnBuy);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ActivityMgr.instance.shopBuyTimesList[0] == 1
                 && ItemMgr.instance.GetItemCount(StandInShop.FESTIVAL_COIN) == StandInShop.FESTIVAL_COINS - StandInShop.FESTIVAL_PRICE);
             Assert.Equal(held + StandInShop.FESTIVAL_GOODS_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));

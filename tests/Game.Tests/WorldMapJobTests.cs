@@ -174,7 +174,7 @@ namespace Game.Tests
             int needTime = march.GetNeetTime();
             GameStart.press(GUIWndMarchInformation.instance.wnd.btnSpeedUp);
             _m_start.tickUntil(() => GUIWndItemUse.instance.isShow);
-            GameStart.press(GUIWndItemUse.instance.wnd.ItemUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoItemUseItem>(true).First().btnUse);
+            GameStart.press(GUIWndItemUse.instance.wnd.ItemUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoItemUseItem>().First().btnUse);
             _m_start.tickUntil(() => march.acceleCount == 1);
             Assert.Equal(speed * 2, march.stageSpeed);
             Assert.True(march.GetNeetTime() < needTime);
@@ -458,7 +458,7 @@ namespace Game.Tests
 
         private static GUIMonoBookmarksViewObj _bookmarkItem()
         {
-            return GUIWndBookmarksView.instance.wnd.itemGrid.itemContainer.GetComponentsInChildren<GUIMonoBookmarksViewObj>(true).First();
+            return GUIWndBookmarksView.instance.wnd.itemGrid.itemContainer.GetComponentsInChildren<GUIMonoBookmarksViewObj>().First();
         }
 
         /// <summary> the farmland's (or _point's) tile menu btnGather → the expedition's btnBattle: team 0 marches out (5/3) </summary>
