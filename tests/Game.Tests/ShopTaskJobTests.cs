@@ -489,6 +489,9 @@ namespace Game.Tests
             List<SLGBattle.HeroServerData> mine = ArenaMgr.instance.MailDataRecordInfo.MyTeamData.HeroList;
             Assert.Equal(arena, mine.Select(h => h.HeroId));
             Assert.Equal(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel, mine[1].StarLevel);
+            // a shown row for each hero of each side
+            Assert.Equal(new[] { mine.Count, 1 }, new[] { GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem, GUIWndArenaDetails.instance.wnd.EnemyArenaHeroDetailsItem }
+                .Select(side => side.Count(row => row.gameObject.activeInHierarchy)));
             GUIWndArenaDetails.instance.hideWnd();
             GUIWndArenaSettlement.instance.hideWnd();
 
@@ -515,10 +518,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow);
             Assert.Equal(StandInShop.ARENA_OPPONENT, ArenaMgr.instance.DefineTeamInfo.getName());
             Assert.Equal(StandInStartingCity.HERO_REF_ID, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Single().getHeroId());
+            Assert.Single(GUIWndArenaDefense.instance.wnd.GetComponentsInChildren<GUIMonoArenaDefenseGridItem>());
             GUIWndArenaDefense.instance.hideWnd();
             WCGGSClientListener.instance.sendMesByLog(Writer_026_Arena.make_002_QueryDefineTeam(CharacterMgr.instance.PlayerId));
             _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow && ArenaMgr.instance.DefineTeamInfo.getUid() == CharacterMgr.instance.PlayerId);
             Assert.Equal(arena, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Select(h => h.getHeroId()));
+            Assert.Equal(arena.Length, GUIWndArenaDefense.instance.wnd.GetComponentsInChildren<GUIMonoArenaDefenseGridItem>().Length);
             Assert.Equal(CharacterMgr.instance.PlayerLevel.ToString(), GUIWndArenaDefense.instance.wnd.levelTxt.text);
             GUIWndArenaDefense.instance.hideWnd();
             GUIWndArenaRecord.instance.hideWnd();
