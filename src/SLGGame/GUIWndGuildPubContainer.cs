@@ -149,8 +149,8 @@ namespace SLGGame
         float t = 0;
         /// <summary>
         /// Lerp clamps t to 1, so the container always reaches exactly zero. At 60 frames per
-        /// second that takes about one second, then the new item is scaled up and input is
-        /// re-enabled.
+        /// second that takes about one second, then the new items (each drawn at zero scale, as many
+        /// as a 22/6 brings) are scaled up and input is re-enabled.
         /// </summary>
         void OnUpdate(object _obj)
         {
@@ -159,7 +159,7 @@ namespace SLGGame
             if (wnd.itemContainer.GetComponent<RectTransform>().anchoredPosition == Vector2.zero)
             {
                 t = 0;
-                _m_lItemWndList[0].wnd.transform.localScale = Vector3.one;
+                _m_lItemWndList.ForEach(r => r.wnd.transform.localScale = Vector3.one);
                 SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance.isCanClickReel = true;
                 SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE, OnUpdate);
             }

@@ -56,8 +56,9 @@ namespace StandInServers
         public const int EQUIP_STONES = 2;
         /// <summary> the campaign's first chapter (ChapterDoc) and its level (LevelDoc), for a little energy </summary>
         public const int CHAPTER_ID = 1, LEVEL_ID = 101, LEVEL_ENERGY = 5;
-        /// <summary> the guild pub's task (PubTaskDoc key) for one hero, its time in seconds, and its timer (TimerTypeEnum.PubTask) </summary>
-        public const int PUB_TASK_ID = 13301, PUB_TASK_SEC = 2, TIMER_PUB_TASK = 24;
+        /// <summary> the guild pub's task (PubTaskDoc key) for one hero, its time in seconds, and its timer (TimerTypeEnum.PubTask);
+        /// the pub's tasks at the start, each of that task </summary>
+        public const int PUB_TASK_ID = 13301, PUB_TASK_SEC = 2, TIMER_PUB_TASK = 24, PUB_TASKS = 2;
         /// <summary> the treasure (forge) building (BuildingInfo), the red artifact it forges (Item, EquipInfo, ArtifactUpDoc), the
         /// forging's time in seconds and its timer (TimerTypeEnum.EquipForging) </summary>
         public const int FORGE_REF_ID = 2201, ARTIFACT_ID = 13401, FORGE_SEC = 8, TIMER_FORGE = 23;
@@ -129,10 +130,13 @@ namespace StandInServers
             addBuilding(StandInHeroes.ALTAR_REF_ID, 0, 0, new byte[0]);
             addBuilding(StandInHeroes.RECYCLE_REF_ID, 0, 0, new byte[0]);
             items.Add(item(StandInHeroes.ALTAR_REEL_ID, StandInHeroes.ALTAR_REELS));
-            GC2GS_PubTask task = new GC2GS_PubTask();
-            task.setTaskSid(newUid());
-            task.setTaskRefId(StandInHeroes.PUB_TASK_ID);
-            pubTasks.Add(task);
+            for (int i = 0; i < StandInHeroes.PUB_TASKS; i++)
+            {
+                GC2GS_PubTask task = new GC2GS_PubTask();
+                task.setTaskSid(newUid());
+                task.setTaskRefId(StandInHeroes.PUB_TASK_ID);
+                pubTasks.Add(task);
+            }
             for (int i = 0; i < StandInHeroes.EQUIP_PIECES; i++)
                 addEquip(StandInHeroes.EQUIP_ID);
         }

@@ -641,11 +641,11 @@ namespace Game.Tests
         }
 
         // Guild pub tasks: in a guild (the lord joins the free guild from the guild-less window if he is in none), the
-        // guild window lists the pub's task (22/1); the pub window's task opens its conditions, whose slot opens the
+        // guild window lists the pub's tasks (22/1); the pub window's task opens its conditions, whose slot opens the
         // hero choice: the first hero chosen and started (22/2), the task runs (its timer, 22/4). Its row's cancel
         // (22/3) frees the hero and leaves the task undone, its end called off; the pub's refresh (22/5) replaces the
-        // undone task by a new one (22/4, 22/6), which, started, runs and ends (22/4), the hero free again. With no task
-        // left to do, the refresh is refused ("PubTaskNotEnough").
+        // undone tasks by as many new ones (22/4, 22/6), each row slid in and shown at its size, which, started, run and
+        // end (22/4), the hero free again. With no task left to do, the refresh is refused ("PubTaskNotEnough").
         [Fact]
         public void GuildPubTask()
         {
@@ -664,16 +664,16 @@ namespace Game.Tests
                 GameStart.press(GUIWndMain.instance.wnd.btnGuild);
             }
             GuildPubMgr pubTasks = Singleton<GuildPubMgr>.instance;
-            _m_start.tickUntil(() => GUIWndGuild.instance.isShow && pubTasks.pubTaskDic.Count == 1);
+            _m_start.tickUntil(() => GUIWndGuild.instance.isShow && pubTasks.pubTaskDic.Count == StandInHeroes.PUB_TASKS);
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildPub);
             GUIWndGuildPub pub = SLGBasicUIWnd<GUIWndGuildPub, GUIMonoGuildPub>.instance;
             _m_start.tickUntil(() => pub.isShow);
             GUIWndGuildPubContainer tasks = _part<GUIWndGuildPubContainer>(pub, "wndContainer");
-            // the shown row of the pub's one task
-            GUIMonoGuildPubItem row() => _part<List<GUIWndGuildPubItem>>(tasks, "_m_lItemWndList").First(r => r.wnd.gameObject.activeInHierarchy && r.task?.taskSid == pubTasks.pubTaskDic.Keys.Single()).wnd;
-            void start()
+            // the shown row of the pub's task _sid
+            GUIMonoGuildPubItem row(long _sid) => _part<List<GUIWndGuildPubItem>>(tasks, "_m_lItemWndList").First(r => r.wnd.gameObject.activeInHierarchy && r.task?.taskSid == _sid).wnd;
+            void start(long _sid)
             {
-                GameStart.press(row().btnSelect);
+                GameStart.press(row(_sid).btnSelect);
                 GUIWndPubTaskConditions conditions = GUIWndPubTaskConditions.instance;
                 _m_start.tickUntil(() => conditions.isShow);
                 // the slot opens the hero choice (a choice left open by the last task closes at the first tap)
@@ -693,22 +693,30 @@ namespace Game.Tests
                 _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
                 GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             }
-            start();
+            long cancelled = pubTasks.pubTaskDic.Keys.First();
+            start(cancelled);
             Assert.Contains("ActorRefId:[size:1[" + HERO + "]]", Assert.Single(_m_start.sent("GC2GS_022_002_PubTaskProcessing")));
 
             // cancelled from its row (22/3): the hero free, the task undone again, and its end does not come
-            GameStart.press(row().btnCancel);
+            GameStart.press(row(cancelled).btnCancel);
             confirm();
             _m_start.tickUntil(() => !pubTasks.inActionHeroList.Contains(HERO));
             _m_start.ticks(StandInHeroes.PUB_TASK_SEC * 40);
-            long cancelled = pubTasks.pubTaskDic.Keys.Single();
             Assert.Equal(PubTaskStatusType.Undone, pubTasks.pubTaskDic[cancelled].taskStatus);
-            // refreshed (22/5): the undone task leaves, a new one takes its place; that one is done as the first was begun
+            // refreshed (22/5): the undone tasks leave, as many new ones take their places, each row slid in to its size; each
+            // is done as the first was begun
+            List<long> refreshed = pubTasks.pubTaskDic.Keys.ToList();
             GameStart.press(pub.wnd.btnRefresh);
             confirm();
-            _m_start.tickUntil(() => pubTasks.pubTaskDic.Count == 1 && !pubTasks.pubTaskDic.ContainsKey(cancelled));
-            start();
-            _m_start.tickUntil(() => pubTasks.pubTaskDic.Count == 0 && !pubTasks.inActionHeroList.Contains(HERO));
+            _m_start.tickUntil(() => pubTasks.pubTaskDic.Count == StandInHeroes.PUB_TASKS && !refreshed.Exists(pubTasks.pubTaskDic.ContainsKey));
+            List<long> added = pubTasks.pubTaskDic.Keys.ToList();
+            _m_start.tickUntil(() => added.Exists(sid => row(sid).transform.localScale == UnityEngine.Vector3.one));
+            Assert.All(added, sid => Assert.Equal(UnityEngine.Vector3.one, row(sid).transform.localScale));
+            foreach (long sid in added)
+            {
+                start(sid);
+                _m_start.tickUntil(() => !pubTasks.pubTaskDic.ContainsKey(sid) && !pubTasks.inActionHeroList.Contains(HERO));
+            }
 
             int from = _m_start.log.Count;
             GameStart.press(pub.wnd.btnRefresh);
