@@ -24,7 +24,8 @@ namespace Game.Tests
 
         // The main window's guild button opens the guild-less window; its create tab refuses a guild with no
         // name, then takes a typed name and code (each checked by 7/2) and sends 10/1: the lord enters his
-        // new guild (100/16, 10/15, 10/10) as its president; he leaves it again.
+        // new guild (100/16, 10/15, 10/10) as its president, the king's window (25/1) naming him with his guild and portrait;
+        // he leaves it again.
         [Fact]
         public void CreateAGuild()
         {
@@ -41,6 +42,12 @@ namespace Game.Tests
             Assert.Equal("Tester Guild", _guilds.guildInfo.guildName);
             Assert.Equal("TST", Singleton<CharacterMgr>.instance.GuildCode);
             Assert.False(GUIWndGuildNoneBehavior.instance.isShow);
+            int answered = _m_start.received("GC2GS_025_001_TitleInfoRes").Count;
+            GUIWndKing.instance.showWnd();
+            _m_start.tickUntil(() => GUIWndKing.instance.isShow && _m_start.received("GC2GS_025_001_TitleInfoRes").Count > answered);
+            Assert.Equal("[TST] Tester Guild", GUIWndKing.instance.wnd.txtGuild.text);
+            Assert.Equal(Singleton<CharacterMgr>.instance.HeadId, Singleton<PlayerTitleMgr>.instance.PlayerKing.icon);
+            GameStart.press(GUIWndKing.instance.wnd.btnClose);
             _leaveGuild();
         }
 

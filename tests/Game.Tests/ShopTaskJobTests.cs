@@ -224,7 +224,8 @@ namespace Game.Tests
         // task bar's press has it opened once the tutorial it asks ends (tutorials off: the test runs that end's action);
         // its receive button takes the reward (24/4): in the bag, and the next chapter (100/39) shows the reward window, whose
         // close begins it. The window reads the chapter's guide tasks (24/1) and shows the reward's state: after a new login the
-        // next chapter's task and reward are not reached, so its receive button is hidden.
+        // next chapter's task and reward are not reached, so its receive button is hidden. That task is a hero-shop buy: the
+        // market's goods bought reaches it (100/30), and its row in the chapter's window takes its reward (24/2).
         [Fact]
         public void TheTaskBoxAndTheChaptersRewardAreTaken()
         {
@@ -260,6 +261,25 @@ namespace Game.Tests
             Assert.Equal(StandInShop.guideTask(StandInShop.CHAPTER + 1), TaskNewMgr.instance.guideTaskList.Single().refId);
             Assert.True(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
             Assert.False(GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
+            GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
+
+            CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Market), null);
+            GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.marketBtn);
+            _m_start.tickUntil(() => GUIWndShop.instance.isShow && ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop).Count == 1);
+            GameStart.press(GUIWndShop.instance.ShopContainer.ItemList[0].wnd.btnBuy);
+            _m_start.tickUntil(() => GUIWndRechargeShopItemUse.instance.isShow);
+            GameStart.press(GUIWndRechargeShopItemUse.instance.wnd.btnBuy);
+            _m_start.tickUntil(() => TaskNewMgr.instance.guideTaskList.Single().state == TaskStatusType.Reach);
+            GameStart.press(GUIWndShop.instance.wnd.btnClose);
+            CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
+            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            TutorialMgr.instance.chapterAction();
+            _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
+            held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            GameStart.press(HeroJobTests._part<GUIWndTaskListNewContainer>(GUIWndNoviceGuideChapter.instance, "_m_wGUIWndTaskContainer").taskItemList
+                .Single(r => r.wnd.btnReceive.activeInHierarchy).wnd.btnReceive);
+            _m_start.tickUntil(() => TaskNewMgr.instance.guideTaskList.Single().state == TaskStatusType.Recieved);
+            Assert.Equal(held + 2, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("新手任务未初始化"));
@@ -449,7 +469,7 @@ namespace Game.Tests
         // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
         // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
         // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2), as the lord's own
-        // row shows team 4, at his level.
+        // row shows team 4, at his level. With team 4 changed since, the first fight's outline (26/10) shows the team it fought.
         [Fact]
         public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
@@ -525,6 +545,13 @@ namespace Game.Tests
             Assert.Equal(arena, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Select(h => h.getHeroId()));
             Assert.Equal(CharacterMgr.instance.PlayerLevel.ToString(), GUIWndArenaDefense.instance.wnd.levelTxt.text);
             GUIWndArenaDefense.instance.hideWnd();
+            BattleTeamMgr.instance.RequestTeamOutBattle(StandInShop.ARENA_TEAM, 1, null);
+            _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == 1);
+            // the record rows are a blank list: a row's statistics button asks this
+            int outlines = _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count;
+            ArenaMgr.instance.GetBattleOutline(ArenaMgr.instance.RecordList[0].getId(), null);
+            _m_start.tickUntil(() => _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count > outlines);
+            Assert.Equal(arena, ArenaMgr.instance.MailDataRecordInfo.MyTeamData.HeroList.Select(h => h.HeroId));
             GUIWndArenaRecord.instance.hideWnd();
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(windows), l => l.Contains("unreadable package"));
