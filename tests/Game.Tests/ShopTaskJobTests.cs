@@ -225,7 +225,8 @@ namespace Game.Tests
         // its receive button takes the reward (24/4): in the bag, and the next chapter (100/39) shows the reward window, whose
         // close begins it: the task bar's unlock display plays to its end (the unlock window shown, the GuideTask row's icon
         // and text). The window reads the chapter's guide tasks (24/1) and shows the reward's state: after a new login the
-        // next chapter's task and reward are not reached, so its receive button is hidden.
+        // next chapter's task and reward are not reached, so its receive button is hidden. That task is a hero-shop buy: the
+        // market's goods bought reaches it (100/30), and its row in the chapter's window takes its reward (24/2).
         [Fact]
         public void TheTaskBoxAndTheChaptersRewardAreTaken()
         {
@@ -264,6 +265,25 @@ namespace Game.Tests
             Assert.True(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
             Assert.False(GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
             GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
+
+            CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Market), null);
+            GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.marketBtn);
+            _m_start.tickUntil(() => GUIWndShop.instance.isShow && ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop).Count == 1);
+            GameStart.press(GUIWndShop.instance.ShopContainer.ItemList[0].wnd.btnBuy);
+            _m_start.tickUntil(() => GUIWndRechargeShopItemUse.instance.isShow);
+            GameStart.press(GUIWndRechargeShopItemUse.instance.wnd.btnBuy);
+            _m_start.tickUntil(() => TaskNewMgr.instance.guideTaskList.Single().state == TaskStatusType.Reach);
+            GameStart.press(GUIWndShop.instance.wnd.btnClose);
+            CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
+            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            TutorialMgr.instance.chapterAction();
+            _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
+            held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            GameStart.press(HeroJobTests._part<GUIWndTaskListNewContainer>(GUIWndNoviceGuideChapter.instance, "_m_wGUIWndTaskContainer").taskItemList
+                .Single(r => r.wnd.btnReceive.activeInHierarchy).wnd.btnReceive);
+            _m_start.tickUntil(() => TaskNewMgr.instance.guideTaskList.Single().state == TaskStatusType.Recieved);
+            Assert.Equal(held + 2, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("新手任务未初始化"));
             Assert.False(_m_start.thrownSince(from));
@@ -281,6 +301,7 @@ namespace Game.Tests
             GameStart.press(GUIWndKing.instance.wnd.btnPersonalTitle);
             _m_start.tickUntil(() => GUIWndKingdomPersonalTitle.instance.isShow && PlayerTitleMgr.instance.IsPlayerKing());
             Assert.Equal(CharacterMgr.instance.PlayerName, PlayerTitleMgr.instance.PlayerKing.name);
+            Assert.NotEmpty(GUIWndKingdomPersonalTitle.instance.wnd.KingdomPersonalTitleContainerMono.itemContainer.GetComponentsInChildren<GUIMonoKingdomPersonalTitleItem>());
             GameStart.press(GUIWndKingdomPersonalTitle.instance.wnd.btnClose);
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
         }
@@ -369,16 +390,11 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndActivity.instance.isShow);
             ActivityGroup activity = ActivityMgr.instance.activityDic[(int)EnumActivityType.Resource];
             Assert.Equal(StandInShop.ACTIVITY_ID, activity.refActivityId);
-            // the blank view's rows share one button: an activity is opened and clicked as its row's press does
+            // the activity's shown row pressed: its window opens, and it is marked clicked (28/6)
             void open(ActivityGroup _activity)
             {
-                if (_activity.activityType == EnumActivityType.FestivalShop)
-                    GUIWndActivityShop.instance.OpenWnd(_activity);
-                else if (_activity.activityType == EnumActivityType.Altar)
-                    GUIWndActivityAltar.instance.OpenWnd(_activity);
-                else
-                    GUIWndActivityGeneralCycle.instance.OpenWnd(_activity);
-                WCGGSClientListener.instance.sendMesByLog(GCWriter_028_006_ActicityClick.make_028_006_ActicityClick(_activity.refActivityId));
+                GameStart.press(HeroJobTests._part<GUIWndActivityContainer>(GUIWndActivity.instance, "_m_wGUIWndActivityContainer").ItemWndList
+                    .Single(r => r.wnd.gameObject.activeInHierarchy && HeroJobTests._part<ActivityGroup>(r, "data") == _activity).wnd.btnActivity);
             }
             open(activity);
             _m_start.tickUntil(() => GUIWndActivityGeneralCycle.instance.isShow && activity.isClicked
@@ -393,7 +409,7 @@ namespace Game.Tests
             int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             open(ActivityMgr.instance.activityDic[(int)EnumActivityType.FestivalShop]);
             _m_start.tickUntil(() => GUIWndActivityShop.instance.isShow);
-            GameStart.press(GUIWndActivityShop.instance.wnd.GetComponentsInChildren<GUIMonoActivityShopItem>(true).First().btnBuy);
+            GameStart.press(GUIWndActivityShop.instance.wnd.GetComponentsInChildren<GUIMonoActivityShopItem>().First().btnBuy);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ActivityMgr.instance.shopBuyTimesList[0] == 1
                 && ItemMgr.instance.GetItemCount(StandInShop.FESTIVAL_COIN) == StandInShop.FESTIVAL_COINS - StandInShop.FESTIVAL_PRICE);
             Assert.Equal(held + StandInShop.FESTIVAL_GOODS_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
@@ -452,7 +468,7 @@ namespace Game.Tests
         // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
         // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
         // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2), as the lord's own
-        // row shows team 4, at his level.
+        // row shows team 4, at his level. With team 4 changed since, the first fight's outline (26/10) shows the team it fought.
         [Fact]
         public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
@@ -496,6 +512,9 @@ namespace Game.Tests
             List<SLGBattle.HeroServerData> mine = ArenaMgr.instance.MailDataRecordInfo.MyTeamData.HeroList;
             Assert.Equal(arena, mine.Select(h => h.HeroId));
             Assert.Equal(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel, mine[1].StarLevel);
+            // a shown row for each hero of each side
+            Assert.Equal(new[] { mine.Count, 1 }, new[] { GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem, GUIWndArenaDetails.instance.wnd.EnemyArenaHeroDetailsItem }
+                .Select(side => side.Count(row => row.gameObject.activeInHierarchy)));
             GUIWndArenaDetails.instance.hideWnd();
             GUIWndArenaSettlement.instance.hideWnd();
 
@@ -522,12 +541,21 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow);
             Assert.Equal(StandInShop.ARENA_OPPONENT, ArenaMgr.instance.DefineTeamInfo.getName());
             Assert.Equal(StandInStartingCity.HERO_REF_ID, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Single().getHeroId());
+            Assert.Single(GUIWndArenaDefense.instance.wnd.GetComponentsInChildren<GUIMonoArenaDefenseGridItem>());
             GUIWndArenaDefense.instance.hideWnd();
             WCGGSClientListener.instance.sendMesByLog(Writer_026_Arena.make_002_QueryDefineTeam(CharacterMgr.instance.PlayerId));
             _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow && ArenaMgr.instance.DefineTeamInfo.getUid() == CharacterMgr.instance.PlayerId);
             Assert.Equal(arena, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Select(h => h.getHeroId()));
+            Assert.Equal(arena.Length, GUIWndArenaDefense.instance.wnd.GetComponentsInChildren<GUIMonoArenaDefenseGridItem>().Length);
             Assert.Equal(CharacterMgr.instance.PlayerLevel.ToString(), GUIWndArenaDefense.instance.wnd.levelTxt.text);
             GUIWndArenaDefense.instance.hideWnd();
+            BattleTeamMgr.instance.RequestTeamOutBattle(StandInShop.ARENA_TEAM, 1, null);
+            _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == 1);
+            // the record rows are a blank list: a row's statistics button asks this
+            int outlines = _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count;
+            ArenaMgr.instance.GetBattleOutline(ArenaMgr.instance.RecordList[0].getId(), null);
+            _m_start.tickUntil(() => _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count > outlines);
+            Assert.Equal(arena, ArenaMgr.instance.MailDataRecordInfo.MyTeamData.HeroList.Select(h => h.HeroId));
             GUIWndArenaRecord.instance.hideWnd();
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(windows), l => l.Contains("unreadable package"));
