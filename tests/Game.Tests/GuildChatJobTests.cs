@@ -305,7 +305,8 @@ namespace Game.Tests
         }
 
         // A member's view (the president of the guild joined): its mail button opens the letter window, whose send (11/2)
-        // puts the lord's letter, its title and text, among his mails (100/17).
+        // puts the lord's letter, its title and text, among his mails (100/17). Its text keeps its lines, up to the letter's
+        // characters (General MailCharacterLimit); one row more than its rows (MailRowLimit) is refused with a tip.
         [Fact]
         public void MemberMail()
         {
@@ -318,11 +319,18 @@ namespace Game.Tests
             GameStart.press(_viewMember(StandInSocial.OTHER_PLAYER_UID).btnSendMail);
             _m_start.tickUntil(() => GUIWndEditMail.instance.isShow);
             GUIWndEditMail.instance.wnd.txtTitle.text = "Muster";
-            GUIWndEditMail.instance.wnd.inputContent.text = "At dawn";
+            string head = "At dawn\nBy the gate\n", letter = head + new string('x', SLGGame.RefData.GeneralTable.Instance.MailCharacterLimit - head.Length);
+            InputField content = GUIWndEditMail.instance.wnd.inputContent;
+            content.text = letter;
+            Assert.Equal(letter, content.text);
+            int from = _m_start.log.Count;
+            content.text = string.Join("\n", Enumerable.Repeat("x", SLGGame.RefData.GeneralTable.Instance.MailRowLimit + 1));
+            Assert.True(_m_start.tipShown("SendRowExceed", from));
+            Assert.Equal(letter, content.text);
             GameStart.press(GUIWndEditMail.instance.wnd.btnSend);
             _m_start.tickUntil(() => MailMgr.instance.mailInfoDic.Values.Any(m => m.title == "Muster" && m.mailMainType == MailMainType.Letter
                 && m.senderId == Singleton<CharacterMgr>.instance.PlayerId));
-            Assert.Equal("At dawn", MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Muster").content);
+            Assert.Equal(letter, MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Muster").content);
             Assert.Equal(MailSpecType.None, MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Muster").mailSpecType);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
