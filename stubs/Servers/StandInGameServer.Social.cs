@@ -4,8 +4,8 @@
 // of that player, the chat lines (pushed as the chat cache after the 1/2 answer, one line of that player's at
 // the start) and the players blocked (pushed as the blacklist after the login).
 // Guild: 10/1 makes the guild of the request with the lord as its president, 10/8 joins a listed (or inviting) guild as a
-// member, 10/14 leaves (the reply names the lord); each is followed by the push 100/16 of the lord's guild id.
-// 10/15 and 10/10 answer the guild and its members, 10/2 the listed guilds whose name or code holds the search
+// member, 10/14 leaves (the reply names the lord), each counted in the guild's members; each is followed by the push 100/16
+// of the lord's guild id. 10/15 and 10/10 answer the guild and its members (as 1/6 gives them), 10/2 the listed guilds whose name or code holds the search
 // (free: join; else apply, or applied once 10/3 asked), 10/19 keeps the flag, 10/33 lists the guild's help
 // requests, 10/34 helps one, 10/35 helps them all.
 // The lord's applications (10/4 lists them, 10/5 cancels one), invitations of a listed guild and of a third one of that
@@ -203,7 +203,7 @@ namespace StandInServers
                 account.guild = g;
                 account.guildJob = StandInSocial.PRESIDENT;
                 for (long uid = StandInSocial.APPLICANT_UID; uid < StandInSocial.APPLICANT_UID + StandInSocial.APPLICANTS; uid++)
-                    account.ofGuild(account.guildApplicants).Add(_member(uid, "Lord" + uid, StandInSocial.MEMBER).getMember());
+                    account.ofGuild(account.guildApplicants).Add(_member(account, uid, StandInSocial.MEMBER).getMember());
                 c.send(replyTo(req));
                 c.send(_guildIdChange(account));
             });
@@ -211,6 +211,7 @@ namespace StandInServers
             {
                 long id = req.read<GC2GS_010_008_GuildMemberJoin>().getGuildId();
                 account.guild = account.listedGuilds.Concat(account.guildInvites.Select(i => i.getGuildBase())).First(g => g.getGuildId() == id);
+                account.guild.setGuildMember(account.guild.getGuildMember() + 1);
                 account.guildJob = StandInSocial.MEMBER;
                 account.guildInvites.RemoveAll(i => i.getGuildBase().getGuildId() == id);
                 c.send(replyTo(req));
@@ -218,6 +219,7 @@ namespace StandInServers
             });
             answer(10, 14, (c, req, account) =>
             {
+                account.guild.setGuildMember(account.guild.getGuildMember() - 1);
                 account.guild = null;
                 GC2GS_010_014_GuildMemberLeaveRes res = (GC2GS_010_014_GuildMemberLeaveRes)replyTo(req);
                 res.setUid(account.uid);
@@ -237,9 +239,9 @@ namespace StandInServers
             {
                 GC2GS_010_010_GuildMemberInfoListRes res = (GC2GS_010_010_GuildMemberInfoListRes)replyTo(req);
                 if (account.guild != null)
-                    res.getMemberList().Add(_member(account.uid, account.name, account.guildJob));
+                    res.getMemberList().Add(_member(account, account.uid, account.guildJob));
                 if (account.guild != null && account.guild.getPresidentUid() != account.uid)
-                    res.getMemberList().Add(_member(account.guild.getPresidentUid(), account.guild.getPresidentName(), StandInSocial.PRESIDENT));
+                    res.getMemberList().Add(_member(account, account.guild.getPresidentUid(), StandInSocial.PRESIDENT));
                 if (account.guild != null)
                     res.getMemberList().AddRange(account.ofGuild(account.guildMembers));
                 res.getMemberList().Find(m => m.getMember().getUid() == account.uid)?.setDonate(account.guildContribution);
@@ -345,7 +347,7 @@ namespace StandInServers
                 account.guildJob = StandInSocial.MEMBER;
                 GC2GS_010_022_GuildMemberInfoUpdateRes own = (GC2GS_010_022_GuildMemberInfoUpdateRes)replyTo(req);
                 own.setUid(account.uid);
-                own.setMember(_member(account.uid, account.name, account.guildJob));
+                own.setMember(_member(account, account.uid, account.guildJob));
                 own.setIsJobChange(true);
                 c.send(own);
             });
@@ -520,7 +522,7 @@ namespace StandInServers
             List<GC2GS_MemberBasicInfo> applicants = _account.ofGuild(_account.guildApplicants);
             foreach (GC2GS_MemberBasicInfo a in applicants.FindAll(_which))
             {
-                GC2GS_GuildMemberInfo member = _member(a.getUid(), a.getName(), StandInSocial.MEMBER);
+                GC2GS_GuildMemberInfo member = _member(_account, a.getUid(), StandInSocial.MEMBER);
                 _account.ofGuild(_account.guildMembers).Add(member);
                 push.getMemberList().Add(member);
             }
@@ -550,14 +552,18 @@ namespace StandInServers
             _c.send(del);
         }
 
-        private static GC2GS_GuildMemberInfo _member(long _uid, string _name, int _job)
+        /// <summary> the member _uid with the job _job: his name, level, portrait and power as 1/6 gives them (StandInAccount.lord) </summary>
+        private static GC2GS_GuildMemberInfo _member(StandInAccount _account, long _uid, int _job)
         {
+            GC2GS_PlayerRankInfo l = _account.lord(_uid);
             GC2GS_MemberBasicInfo basic = new GC2GS_MemberBasicInfo();
             basic.setUid(_uid);
-            basic.setName(_name);
-            basic.setLevel(1);
+            basic.setName(l.getName());
+            basic.setLevel(l.getLevel());
             basic.setServerId(1);
-            basic.setIcon(StandInStartingCity.ICON_ID);
+            basic.setIcon(l.getIcon());
+            basic.setForce(l.getValue());
+            basic.setFightPower(l.getValue());
             basic.setMainCityLevel(1);
             GC2GS_GuildMemberInfo member = new GC2GS_GuildMemberInfo();
             member.setGuildJob(_job);
@@ -567,7 +573,7 @@ namespace StandInServers
     }
 
     // ---- the guild's holdings: its city, donations, daily goal, gifts and gift chest; other guilds' info ----
-    // City: the lord's guild holds one (listed by 10/41 while he is in a guild): 10/49 raises its level, 10/42 has it
+    // City: the lord's guild holds one (listed by 10/41 while he is in a guild, with the lord's visits sent, 5/46): 10/49 raises its level, 10/42 has it
     // abandoning (for ABANDON_SEC, listed with the time left, then 10/48: gone), 10/64 calls that off; 10/53 lists it under its science.
     // Donations: 10/54 gives the GuildDonate row's values (the exp, prosperity and contribution kept for 10/15 and
     // 10/10, the reward items given) and counts the donation (100/24, 7/3); the daily goal (10/61) is those
@@ -658,6 +664,7 @@ namespace StandInServers
                             city.setStateRemain((int)(end - DateTime.Now).TotalSeconds);
                         res.getCityList().Add(city);
                     }
+                res.setMyVisitCount(account.cityVisits);
                 c.send(res);
             });
             answer(10, 42, (c, req, account) =>

@@ -76,7 +76,8 @@ namespace Game.Tests
         }
 
         // The join tab lists the other player's guilds (10/2), a search only the one whose name holds it: one takes
-        // applications (10/3 marks it applied), the other is free to enter (10/8: the lord is its member).
+        // applications (10/3 marks it applied), the other is free to enter (10/8: the lord is its member, counted in; its
+        // president's row as 1/6 gives him). Out again (10/14), he is counted out: the join tab lists it with one member.
         [Fact]
         public void FindAndJoinAGuild()
         {
@@ -93,7 +94,13 @@ namespace Game.Tests
             Assert.Equal(StandInSocial.FREE_GUILD_NAME, _guilds.guildInfo.guildName);
             Assert.Equal(GuildJob.Member, _guilds.memberInfo.guildJob);
             Assert.Equal(2, _guilds.memberList.Count);
+            Assert.Equal(2, _guilds.guildInfo.guildMember);
+            GuildMemberInfo president = _guilds.memberList[StandInSocial.OTHER_PLAYER_UID];
+            Assert.Equal(new[] { StandInLord.OTHER_LEVEL, StandInLord.OTHER_POWER }, new[] { president.level, president.force });
             _leaveGuild();
+            GUIMonoGuildNoneBehavior none = _reopenGuildless();
+            Assert.Equal(1, _guilds.guildJoinList.Single(g => g.guildName == StandInSocial.FREE_GUILD_NAME).guildMember);
+            GameStart.press(none.btnClose);
         }
 
         // In the other player's guild, the guild window's help button lists his requests (10/33); a row's help (10/34)
