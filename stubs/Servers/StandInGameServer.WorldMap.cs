@@ -55,7 +55,7 @@ namespace StandInServers
         /// </summary>
         public const int WORLD_CITY_ID = 25, ROYAL_CITY_ID = 26;
         public static readonly int[] WORLD_SUB_CITY_IDS = { 251, 252 }, ROYAL_SUB_CITY_IDS = { 261, 262 };
-        public const int WORLD_CITY_X = 110, WORLD_CITY_Y = 108, WORLD_CITY_ARMY = 3, WORLD_CITY_OCCUPY = 3;
+        public const int WORLD_CITY_X = 110, WORLD_CITY_Y = 108, WORLD_CITY_ARMY = 3, WORLD_CITY_OCCUPY = 3, WORLD_CITY_LEVEL = 1;
         /// <summary> a gold mine (GrandMapResource GOLD_MINE_REF_ID, the map object GOLD_MINE_OBJECT_ID) near the lord's city </summary>
         public const int GOLD_MINE_REF_ID = 2, GOLD_MINE_OBJECT_ID = 3;
         public const int GOLD_MINE_X = 104, GOLD_MINE_Y = 104;
@@ -182,7 +182,7 @@ namespace StandInServers
                 GC2GS_005_039_GetCityInfoListRes r = (GC2GS_005_039_GetCityInfoListRes)replyTo(req);
                 GC2GS_WorldCityBriefInfo city = new GC2GS_WorldCityBriefInfo();
                 city.setCityId(StandInWorldMap.WORLD_CITY_ID);
-                city.setLevel(1);
+                city.setLevel(StandInWorldMap.WORLD_CITY_LEVEL);
                 GC2GS_GuildBase holder = _cityHolder(account);
                 city.setGuildId(holder.getGuildId());
                 city.setGuildCode(holder.getGuildCode());
@@ -496,7 +496,7 @@ namespace StandInServers
             r.getGoldMineInfoList().Add(mine);
             GC2GS_WorldCityInfo city = new GC2GS_WorldCityInfo();
             city.setCityId(StandInWorldMap.WORLD_CITY_ID);
-            city.setLevel(1);
+            city.setLevel(StandInWorldMap.WORLD_CITY_LEVEL);
             GC2GS_GuildBase holder = _cityHolder(_account);
             city.setOwnGuildId(holder.getGuildId());
             city.setGuildCode(holder.getGuildCode());
@@ -599,7 +599,7 @@ namespace StandInServers
             });
         }
 
-        /// <summary> the city of _lord (his name and level as his other answers give them) </summary>
+        /// <summary> the city of _lord (his name, level and portrait as his other answers give them) </summary>
         private static GC2GS_WorldCityUserInfo _city(GC2GS_PlayerRankInfo _lord, int _x, int _y)
         {
             GC2GS_WorldCityUserInfo u = new GC2GS_WorldCityUserInfo();
@@ -609,7 +609,7 @@ namespace StandInServers
             u.setPosX(_x);
             u.setPosY(_y);
             u.setCastleLevel(1);
-            u.setIcon(StandInStartingCity.ICON_ID);
+            u.setIcon(_lord.getIcon());
             u.setGuildCode(string.Empty);
             u.setGuildName(string.Empty);
             u.setGuildFlag(string.Empty);
@@ -785,6 +785,9 @@ namespace StandInServers
             i.setAcceleCount(_m.getAcceleCount());
             i.setTargetTypeId(_m.getMarchType() == 1 ? (_atMine(_m) ? StandInWorldMap.GOLD_MINE_REF_ID : StandInWorldMap.RESOURCE_REF_ID) : _m.getMarchType() == 3 ? StandInWorldMap.MONSTER_REF_ID : 0);
             i.setExtraData2(StandInWorldMap.GATHER_SPEED + ";" + _store(_account, _m));
+            // a visit names the world city and its level
+            i.setTargetId(_m.getMarchType() == 7 ? StandInWorldMap.WORLD_CITY_ID : 0);
+            i.setExtraData(_m.getMarchType() == 7 ? StandInWorldMap.WORLD_CITY_LEVEL : 0);
             i.setName(_account.name);
             i.setGuildName(string.Empty);
             i.setGuildCode(string.Empty);

@@ -27,14 +27,22 @@ namespace Game.Tests
         public WorldMapJobTests(GameStart _start) { _m_start = _start; }
 
         // main btnMap: the view changes to the world map (stopping on the scene's absent roots,
-        // WCGGUISceneMain.cs:173) and the map around the city comes in 5/1; the own city's btnHome goes back.
+        // WCGGUISceneMain.cs:173) and the map around the city comes in 5/1, the lord's city with his portrait (the second,
+        // chosen in the lord window: 13/5; the map asked again by main btnRadar); the own city's btnHome goes back.
         [Fact]
         public void EnterTheMapAndGoBack()
         {
+            if (CharacterMgr.instance.HeadId != StandInMail.SECOND_ICON_ID)
+                MailLordItemJobTests.choosePortrait(_m_start, StandInMail.SECOND_ICON_ID);
+            int loaded = _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count;
             _enterMap();
+            // the map's data asked again since (main btnRadar's 5/1)
+            GameStart.press(GUIWndMain.instance.wnd.btnRadar);
+            _m_start.tickUntil(() => _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count > loaded);
+            GUIWndRadar.instance.hideWnd();
             Assert.Equal(SLGUIViewType.WORLDMAP, WCGGUISceneMain.instance.viewType);
             Assert.True(WorldMapResource.instance.UserDic.ContainsKey(_g_otherCity));
-            Assert.True(WorldMapResource.instance.UserDic.ContainsKey(CharacterMgr.instance.Pos));
+            Assert.Equal(StandInMail.SECOND_ICON_ID, WorldMapResource.instance.UserDic[CharacterMgr.instance.Pos].getIcon());
             Assert.True(WorldMapResource.instance.ResourceDic.ContainsKey(_g_resource));
             Assert.True(WorldMapResource.instance.MonsterDic.ContainsKey(_g_monster));
             // the lord's city is shielded in the map's data while the shield lasts (APeaceShieldFromTheBuffWindow)
@@ -313,7 +321,8 @@ namespace Game.Tests
         // next 5/42. The menu's visitBtn → GuiWndVisitCity (5/44); its visitBtn → 5/30 → GuiWndVisitTeamArrange, whose visitBtn
         // → 5/46: team 0 (chosen by a tap on its item) marches to the city, the arrange window left open through the march's
         // stages; the visit window again counts it (5/44, of the General's limits) and its checkBtn lists it (5/45); it
-        // visits and comes home.
+        // visits (its item naming the city, counting the visit's time) and comes home. The guild window's city tab (10/41)
+        // counts the visits left as the visit window does.
         [Fact]
         public void AWorldCitysAwardAndVisit()
         {
@@ -374,6 +383,12 @@ namespace Game.Tests
             GameStart.press(GuiWndVisitCity.instance.wnd.checkBtn);
             _m_start.tickUntil(() => GuiWndVisitTeam.instance.isShow);
             _m_start.tickUntil(() => _team() == MarchingStatus.Visiting, 20);
+            // the visiting team's item, once it shows the visit (its 5/30 dealt), names the world city (the march's TargetId) and
+            // counts down the visit's time (General)
+            _m_start.tickUntil(() => team.txtStatus.text == BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).GetMarchingStatusString());
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(_worldCity().refData.Name), team.txtTargetName.text);
+            Assert.True(team.txtTime.gameObject.activeInHierarchy);
+            Assert.InRange(TimeSpan.Parse(team.txtTime.text).TotalSeconds, 1, GeneralTable.Instance.VisitTotalTime);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             // the arrange window, left open, offers the visit again once the team is home (its 5/30 dealt)
             _m_start.tickUntil(() => GuiWndVisitTeamArrange.instance.wnd.visitBtn.activeSelf);
@@ -381,6 +396,16 @@ namespace Game.Tests
             GuiWndVisitTeam.instance.hideWnd();
             GuiWndVisitCity.instance.hideWnd();
             GuiWndVisitTeamArrange.instance.hideWnd();
+            // the guild window's city tab (10/41) counts the day's visits left as the visit window does
+            int listed = _m_start.received("GC2GS_010_041_GuildOwnCityListRes").Count;
+            GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+            _m_start.tickUntil(() => GUIWndGuild.instance.isShow);
+            GUIWndGuild.instance.wnd.togCity.isOn = false;
+            GUIWndGuild.instance.wnd.togCity.isOn = true;
+            _m_start.tickUntil(() => _m_start.received("GC2GS_010_041_GuildOwnCityListRes").Count > listed);
+            Assert.True(GUIWndGuild.instance.wnd.monoGuildCity.txtCityVisitTimes.gameObject.activeInHierarchy);
+            Assert.Equal(string.Join("/", today), GUIWndGuild.instance.wnd.monoGuildCity.txtCityVisitTimes.text);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
             _backToCity();
         }
 
