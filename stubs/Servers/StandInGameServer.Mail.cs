@@ -8,7 +8,8 @@
 // resources pushed 100/5, items 100/2), as does an item bought and used at once (6/2); the peace shield shields the city (WorldMap).
 // The lord (StandInLord): his power (13/8) from the account, the leaderboards (7/4, 7/5) and another lord's info (1/6) with
 // the other lords; the portrait (13/5), the tutorial's progress (1/9, 1/11) and the talents (13/3, 13/4) kept; the castle's
-// prosperity (13/1, 100/20), a locked area (13/11, 100/34), a fire (burn, as another lord's attack lights it) put out (13/12,
+// prosperity (grown as the client grows it, none while the city burns, as 1/2 gives it; 13/1, 100/20), a locked area
+// (13/11, 100/34), a fire (burn, as another lord's attack lights it, the prosperity the start's again) put out (13/12,
 // and 13/1 while the city burns: 100/28, 100/49); war tokens (7/7, 100/15); the
 // daily login (7/8, pushed after 1/2); the server (1/13).
 // Equipment pieces merged (6/3) leave the bag and make the equipment (100/2); an item sold (6/5) leaves it for its gold.
@@ -137,7 +138,7 @@ namespace StandInServers
             return p;
         }
 
-        /// <summary> the castle's feature data: its prosperity of the most, back on its own in _remainTm s </summary>
+        /// <summary> the castle's feature data: its prosperity of the most, back on its own in _remainTm s; kept now </summary>
         public void castle(int _prosperity, int _remainTm)
         {
             GC2GS_Castle_Feature f = new GC2GS_Castle_Feature();
@@ -146,6 +147,21 @@ namespace StandInServers
             f.setRemainTm(_remainTm);
             lock (buildings)
                 buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).setFeatureData(f.makePackage());
+            prosperityKept = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        }
+
+        /// <summary> when the castle's prosperity was kept (unix seconds) </summary>
+        public long prosperityKept;
+
+        /// <summary> the castle's prosperity grown since it was kept, as the client grows it (ProsperityModel: a point a second
+        /// while time is left to come back, none while the city burns, to its most), kept with the time left </summary>
+        public void castleGrown()
+        {
+            GC2GS_Castle_Feature f = new GC2GS_Castle_Feature();
+            lock (buildings)
+                f.readPackage(buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).getFeatureData());
+            int grown = (int)Math.Min(f.getRemainTm(), Math.Max(0, DateTimeOffset.UtcNow.ToUnixTimeSeconds() - Math.Max(prosperityKept, fireEnd)));
+            castle((int)Math.Min(StandInLord.MAX_PROSPERITY, f.getProsperity() + grown), f.getRemainTm() - grown);
         }
 
         /// <summary> the lord of _uid as a leaderboard row: this lord or another one, his guild, his power as its value; the
@@ -593,13 +609,20 @@ namespace StandInServers
 
         /// <summary>
         /// Another lord's attack sets the city of _uid on fire for _sec s, as a game server pushes it after the attack (the
-        /// stand-in makes no attack: a test calls this): the fire is kept and its timer pushed to the account's connections;
+        /// stand-in makes no attack: a test calls this): the castle's prosperity is the start's again, to come back in its
+        /// time (kept, 100/20); the fire is kept and its timer pushed to the account's connections;
         /// at its end, unless put out or lit again since, it goes out (pushed as a fire put out).
         /// </summary>
         public void burn(long _uid, int _sec)
         {
             StandInAccount account = _accountOf(_uid);
             log("uid " + _uid + ": the city burns for " + _sec + " s");
+            account.castle(StandInLord.PROSPERITY, StandInLord.PROSPERITY_SECONDS);
+            GC2GS_100_020_ProsperityNoticeRes lost = new GC2GS_100_020_ProsperityNoticeRes();
+            lost.setProsperity(StandInLord.PROSPERITY);
+            lost.setMaxProsperity(StandInLord.MAX_PROSPERITY);
+            lost.setRemainTm(StandInLord.PROSPERITY_SECONDS);
+            _pushToConnectionsOf(account, c => c.send(lost));
             _pushToConnectionsOf(account, c => _fire(c, account, _sec));
             long end = account.fireEnd;
             later(_sec * 1000, () => { if (account.fireEnd == end) _pushToConnectionsOf(account, c => _fire(c, account, 0)); });
@@ -609,6 +632,7 @@ namespace StandInServers
         /// which alone closes the quench window </summary>
         private static void _fire(StandInConnection _c, StandInAccount _account, int _sec)
         {
+            _account.castleGrown();
             _account.fireEnd = _now() + _sec;
             long castle;
             lock (_account.buildings)

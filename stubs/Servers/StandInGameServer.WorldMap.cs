@@ -154,7 +154,7 @@ namespace StandInServers
                 c.send(r);
             });
             // a city's lord's prosperity and power: the other lord's own prosperity and his power as 1/6 gives it, or the lord's (his
-            // castle's kept prosperity, the 13/8 total)
+            // castle's prosperity as it stands, the 13/8 total)
             answer(13, 10, (c, req, account) =>
             {
                 GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperityRes r = (GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperityRes)replyTo(req);
@@ -168,6 +168,7 @@ namespace StandInServers
                 else if (uid == account.uid)
                 {
                     GC2GS.p003_BldgOp.Extra.GC2GS_Castle_Feature castle = new GC2GS.p003_BldgOp.Extra.GC2GS_Castle_Feature();
+                    account.castleGrown();
                     lock (account.buildings)
                         castle.readPackage(account.buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).getFeatureData());
                     r.setProsperity(castle.getProsperity());

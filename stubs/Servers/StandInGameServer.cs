@@ -424,6 +424,8 @@ namespace StandInServers
             res.setLatestLogoutTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
             res.setGuideInfo(_account.guideInfo);
             res.getCityMapList().AddRange(_account.cityAreas);
+            // the castle's prosperity as it stands at the login (grown since it was kept)
+            _account.castleGrown();
             res.getBldgList().AddRange(_account.buildings);
             // each hero with the pieces it wears (the account's equipment, 14/15 before this answer)
             lock (_account.equips)

@@ -264,11 +264,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => CityMapModel.instance.GetMapInfoByMapId(StandInLord.LOCKED_AREA_ID).UnLockState == CityMapUnlockState.Fog && !unlock.isShow);
         }
 
-        // The city set on fire (a CastleFire timer with time left, as a game server pushes it after another lord's attack) is
-        // put out from the city wall's menu: its fire button opens the quench window, whose sure sends 13/12: the window
-        // closes, the city burns no more. Set on fire again, it burns after a new login (its timer after 1/2); prosperity
+        // The city set on fire (a CastleFire timer with time left, as a game server pushes it after another lord's attack, which
+        // took its prosperity) is put out from the city wall's menu: its fire button opens the quench window, whose sure sends
+        // 13/12: the window closes, the city burns no more. Set on fire again, it burns after a new login (its timer after 1/2); prosperity
         // from the main window's prosperity button: the castle below its most, the buy confirmed (13/1, asked with the fire's
-        // text): the fire is out and the prosperity full (100/20). A fire left to burn goes out at its end.
+        // text): the fire is out and the prosperity full (100/20). A fire left to burn goes out at its end; the prosperity
+        // grows back, and a new login (1/2) gives it as grown.
         [Fact]
         public void AFireIsPutOutAndProsperityRestored()
         {
@@ -304,6 +305,10 @@ namespace Game.Tests
             _m_start.gameServer.burn(CharacterMgr.instance.PlayerId, 2);
             _m_start.tickUntil(() => MainCityModel.instance.Fire);
             _m_start.tickUntil(() => !MainCityModel.instance.Fire);
+            _m_start.tickUntil(() => ProsperityModel.instance.CurrentProsperity >= StandInLord.PROSPERITY + 5, 15);
+            float grown = ProsperityModel.instance.CurrentProsperity;
+            _m_start.logInAgain();
+            Assert.InRange(ProsperityModel.instance.CurrentProsperity, grown, StandInLord.MAX_PROSPERITY);
         }
 
         // War tokens from the top bar's war-token button: the item window's extra item, its buy confirmed (7/7): the
