@@ -83,7 +83,8 @@ namespace Game.Tests
         }
 
         // The join tab lists the other player's guilds (10/2), a search only the one whose name holds it: one takes
-        // applications (10/3 marks it applied), the other is free to enter (10/8: the lord is its member).
+        // applications (10/3 marks it applied), the other is free to enter (10/8: the lord is its member, counted in; its
+        // president's row as 1/6 gives him). Out again (10/14), he is counted out: the join tab lists it with one member.
         [Fact]
         public void FindAndJoinAGuild()
         {
@@ -100,7 +101,13 @@ namespace Game.Tests
             Assert.Equal(StandInSocial.FREE_GUILD_NAME, _guilds.guildInfo.guildName);
             Assert.Equal(GuildJob.Member, _guilds.memberInfo.guildJob);
             Assert.Equal(2, _guilds.memberList.Count);
+            Assert.Equal(2, _guilds.guildInfo.guildMember);
+            GuildMemberInfo president = _guilds.memberList[StandInSocial.OTHER_PLAYER_UID];
+            Assert.Equal(new[] { StandInLord.OTHER_LEVEL, StandInLord.OTHER_POWER }, new[] { president.level, president.force });
             _leaveGuild();
+            GUIMonoGuildNoneBehavior none = _reopenGuildless();
+            Assert.Equal(1, _guilds.guildJoinList.Single(g => g.guildName == StandInSocial.FREE_GUILD_NAME).guildMember);
+            GameStart.press(none.btnClose);
         }
 
         // In the other player's guild, the guild window's help button lists his requests (10/33); a row's help (10/34)
@@ -312,7 +319,8 @@ namespace Game.Tests
         }
 
         // A member's view (the president of the guild joined): its mail button opens the letter window, whose send (11/2)
-        // puts the lord's letter, its title and text, among his mails (100/17).
+        // puts the lord's letter, its title and text, among his mails (100/17). Its text keeps its lines, up to the letter's
+        // characters (General MailCharacterLimit); one row more than its rows (MailRowLimit) is refused with a tip.
         [Fact]
         public void MemberMail()
         {
@@ -325,11 +333,18 @@ namespace Game.Tests
             GameStart.press(_viewMember(StandInSocial.OTHER_PLAYER_UID).btnSendMail);
             _m_start.tickUntil(() => GUIWndEditMail.instance.isShow);
             GUIWndEditMail.instance.wnd.txtTitle.text = "Muster";
-            GUIWndEditMail.instance.wnd.inputContent.text = "At dawn";
+            string head = "At dawn\nBy the gate\n", letter = head + new string('x', SLGGame.RefData.GeneralTable.Instance.MailCharacterLimit - head.Length);
+            InputField content = GUIWndEditMail.instance.wnd.inputContent;
+            content.text = letter;
+            Assert.Equal(letter, content.text);
+            int from = _m_start.log.Count;
+            content.text = string.Join("\n", Enumerable.Repeat("x", SLGGame.RefData.GeneralTable.Instance.MailRowLimit + 1));
+            Assert.True(_m_start.tipShown("SendRowExceed", from));
+            Assert.Equal(letter, content.text);
             GameStart.press(GUIWndEditMail.instance.wnd.btnSend);
             _m_start.tickUntil(() => MailMgr.instance.mailInfoDic.Values.Any(m => m.title == "Muster" && m.mailMainType == MailMainType.Letter
                 && m.senderId == Singleton<CharacterMgr>.instance.PlayerId));
-            Assert.Equal("At dawn", MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Muster").content);
+            Assert.Equal(letter, MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Muster").content);
             Assert.Equal(MailSpecType.None, MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Muster").mailSpecType);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
