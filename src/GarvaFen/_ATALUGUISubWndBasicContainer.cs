@@ -31,6 +31,19 @@ namespace GarvaFen {
         }
 
         /*
+         * 隐藏界面
+         */
+        public override void hideWnd()
+        {
+            // A container that its window's code never shows stands as its view has it, as a window
+            // never shown does (_ATALBasicUIWnd.hideWnd): hidden on closing, it would list its rows
+            // hidden on every later opening.
+            if (this.isShow) {
+                base.hideWnd();
+            }
+        }
+
+        /*
          * 销毁界面
          */ 
         public void discard()

@@ -29,13 +29,13 @@ namespace Game.Tests
             return CityBuildGuiWndBuildingFuncMenu.instance.wnd;
         }
 
-        /// <summary> the upgrade window opened from the building's menu (its condition list: the free queue row, then the
+        /// <summary> the upgrade window opened from the building's menu (its condition list, shown: the free queue row, then the
         /// upgrade's cost), its upgrade button pressed (the window closes itself once the upgrade starts) </summary>
         private void _pressUpgrade(BaseBuildingModel _b)
         {
             GameStart.press(_menu(_b).updateBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingUpLevel.instance.isShow);
-            GuiMonoBuildingUpgradeItem[] rows = GUIWndBuildingUpLevel.instance.wnd.upgradeGird.itemContainer.GetComponentsInChildren<GuiMonoBuildingUpgradeItem>(true);
+            GuiMonoBuildingUpgradeItem[] rows = GUIWndBuildingUpLevel.instance.wnd.upgradeGird.itemContainer.GetComponentsInChildren<GuiMonoBuildingUpgradeItem>();
             Assert.Equal(2, rows.Length);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("FreeQueue"), rows[0].conditionItem.upgradeDes.text);
             GameStart.press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
@@ -146,6 +146,9 @@ namespace Game.Tests
             Assert.DoesNotContain(_m_start.sent("GC2GS_003_002_UpgradeBldg"), l => l.Contains(warehouse.BuildingUid.ToString()));
             Assert.False(warehouse.IsUpgrade);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ConditionLack"), GUIWndTipMessage.instance.wnd.txtContent.text);
+            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
+            // opened again, the window shows its conditions again (it hides their list on closing)
+            _pressUpgrade(warehouse);
             GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
         }
 
