@@ -126,8 +126,8 @@ namespace UnityEngine
         // components of that type, in order (those of the child of its name's children, if there is one); an object field,
         // the child of its name; a list or array of objects, the children of the child of its name. A toggle group is the
         // group of its children's toggles. A dotted field name ("plain.field") sets a field of the [Serializable] plain class
-        // in field plain (made when empty), whose parts are the child named plain's. A name that is no field sets the property
-        // (of a component type: the component of the child it names).
+        // in field plain (made when empty), whose parts are the child named plain's. A field may be a private serialized one
+        // (m_LineType); one of a component type is the component of the child it names.
         internal static GameObject ReadPrefab(string file, string name)
         {
             GameObject go;
@@ -166,16 +166,10 @@ namespace UnityEngine
                                     if (typeof(Component).IsAssignableFrom(p.FieldType) && go.transform.Find(path[0])?.GetComponent(p.FieldType) is Component part)
                                         p.SetValue(target, part);
                             }
-                            System.Reflection.FieldInfo f = target.GetType().GetField(path[path.Length - 1]);
-                            if (f != null)
-                                f.SetValue(target, System.Text.Json.JsonSerializer.Deserialize(v.Value.GetRawText(), f.FieldType));
-                            else
-                            {
-                                // a property the placeholder names (an input's lineType, a rect's sizeDelta); one of a component type, the named child's
-                                System.Reflection.PropertyInfo p = target.GetType().GetProperty(path[path.Length - 1]);
-                                p.SetValue(target, typeof(Component).IsAssignableFrom(p.PropertyType) ? go.transform.Find(v.Value.GetString()).GetComponent(p.PropertyType)
-                                    : JsonUtility.FromJson(v.Value.GetRawText(), p.PropertyType));
-                            }
+                            // a serialized field, as the engine sets it (an input's m_LineType, a rect's m_sizeDelta); one of a component type, the named child's
+                            System.Reflection.FieldInfo f = target.GetType().GetField(path[path.Length - 1], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+                            f.SetValue(target, typeof(Component).IsAssignableFrom(f.FieldType) ? go.transform.Find(v.Value.GetString()).GetComponent(f.FieldType)
+                                : JsonUtility.FromJson(v.Value.GetRawText(), f.FieldType));
                         }
                 }
             foreach (Component comp in go.m_components)
