@@ -224,9 +224,9 @@ namespace Game.Tests
         // task bar's press has it opened once the tutorial it asks ends (tutorials off: the test runs that end's action);
         // its receive button takes the reward (24/4): in the bag, and the next chapter (100/39) shows the reward window, whose
         // close begins it: the task bar's unlock display plays to its end (the unlock window shown, the GuideTask row's icon
-        // and text). The window reads the chapter's guide tasks (24/1) and shows the reward's state: after a new login the
-        // next chapter's task and reward are not reached, so its receive button is hidden. That task is a hero-shop buy: the
-        // market's goods bought reaches it (100/30), and its row in the chapter's window takes its reward (24/2).
+        // and text), and its guide task is pushed (100/40). That task is a hero-shop buy: the market's goods bought reaches it
+        // (100/30), and its row in the chapter's window takes its reward (24/2). The window reads the chapter's guide tasks (24/1)
+        // and shows the reward's state: after a new login the task is taken, the reward not reached (no receive button).
         [Fact]
         public void TheTaskBoxAndTheChaptersRewardAreTaken()
         {
@@ -257,15 +257,6 @@ namespace Game.Tests
             _m_start.tickUntil(() => !GUIWndBtnUnLock.instance.isShow && !UnlockFunctionMgr.instance.isUnlocking, 30);
             Assert.False(_m_start.thrownSince(from));
 
-            _m_start.logInAgain();
-            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
-            TutorialMgr.instance.chapterAction();
-            _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
-            Assert.Equal(StandInShop.guideTask(StandInShop.CHAPTER + 1), TaskNewMgr.instance.guideTaskList.Single().refId);
-            Assert.True(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
-            Assert.False(GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
-            GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
-
             CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Market), null);
             GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.marketBtn);
             _m_start.tickUntil(() => GUIWndShop.instance.isShow && ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop).Count == 1);
@@ -283,6 +274,16 @@ namespace Game.Tests
                 .Single(r => r.wnd.btnReceive.activeInHierarchy).wnd.btnReceive);
             _m_start.tickUntil(() => TaskNewMgr.instance.guideTaskList.Single().state == TaskStatusType.Recieved);
             Assert.Equal(held + 2, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
+
+            _m_start.logInAgain();
+            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            TutorialMgr.instance.chapterAction();
+            _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
+            Assert.Equal(StandInShop.guideTask(StandInShop.CHAPTER + 1), TaskNewMgr.instance.guideTaskList.Single().refId);
+            Assert.Equal(TaskStatusType.Recieved, TaskNewMgr.instance.guideTaskList.Single().state);
+            Assert.True(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
+            Assert.False(GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
             GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("新手任务未初始化"));
