@@ -469,7 +469,7 @@ namespace Game.Tests
         // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
         // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
         // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2), as the lord's own
-        // row shows team 4, at his level. With team 4 changed since, the first fight's outline (26/10) shows the team it fought.
+        // row shows team 4, at his level. With team 4 changed since, the first fight's row's statistics (26/10) show the team it fought.
         [Fact]
         public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
@@ -537,8 +537,11 @@ namespace Game.Tests
 
             GameStart.press(bronze.recordBtn);
             _m_start.tickUntil(() => GUIWndArenaRecord.instance.isShow && ArenaMgr.instance.RecordList.Count == 2);
-            // the record rows are a blank list: a row's player button asks this
-            WCGGSClientListener.instance.sendMesByLog(Writer_026_Arena.make_002_QueryDefineTeam(ArenaMgr.instance.RecordList[0].getEUid()));
+            // the shown row of the first fight
+            GUIWndArenaRecordGrid records = HeroJobTests._part<GUIWndArenaRecordGrid>(GUIWndArenaRecord.instance, "recordGrid");
+            GUIMonoArenaRecordGridItem first() => Enumerable.Range(0, ArenaMgr.instance.RecordList.Count).Select(records.getIndexItem)
+                .Single(r => r.wnd.gameObject.activeInHierarchy && HeroJobTests._part<GC2GS.GC2GS_ArenaBattleRecordInfo>(r, "_m_RecordInfo") == ArenaMgr.instance.RecordList[0]).wnd;
+            GameStart.press(first().playerBtn);
             _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow);
             Assert.Equal(StandInShop.ARENA_OPPONENT, ArenaMgr.instance.DefineTeamInfo.getName());
             Assert.Equal(StandInStartingCity.HERO_REF_ID, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Single().getHeroId());
@@ -552,11 +555,11 @@ namespace Game.Tests
             GUIWndArenaDefense.instance.hideWnd();
             BattleTeamMgr.instance.RequestTeamOutBattle(StandInShop.ARENA_TEAM, 1, null);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == 1);
-            // the record rows are a blank list: a row's statistics button asks this
             int outlines = _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count;
-            ArenaMgr.instance.GetBattleOutline(ArenaMgr.instance.RecordList[0].getId(), null);
-            _m_start.tickUntil(() => _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count > outlines);
-            Assert.Equal(arena, ArenaMgr.instance.MailDataRecordInfo.MyTeamData.HeroList.Select(h => h.HeroId));
+            GameStart.press(first().btnViewStatistic);
+            _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow && _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count > outlines);
+            Assert.Equal(arena.Length, GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem.Count(row => row.gameObject.activeInHierarchy));
+            GUIWndArenaDetails.instance.hideWnd();
             GUIWndArenaRecord.instance.hideWnd();
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(windows), l => l.Contains("unreadable package"));
