@@ -224,9 +224,9 @@ namespace Game.Tests
         // task bar's press has it opened once the tutorial it asks ends (tutorials off: the test runs that end's action);
         // its receive button takes the reward (24/4): in the bag, and the next chapter (100/39) shows the reward window, whose
         // close begins it: the task bar's unlock display plays to its end (the unlock window shown, the GuideTask row's icon
-        // and text). The window reads the chapter's guide tasks (24/1) and shows the reward's state: after a new login the
-        // next chapter's task and reward are not reached, so its receive button is hidden. That task is a hero-shop buy: the
-        // market's goods bought reaches it (100/30), and its row in the chapter's window takes its reward (24/2).
+        // and text), and its guide task is pushed (100/40). That task is a hero-shop buy: the market's goods bought reaches it
+        // (100/30), and its row in the chapter's window takes its reward (24/2). The window reads the chapter's guide tasks (24/1)
+        // and shows the reward's state: after a new login the task is taken, the reward not reached (no receive button).
         [Fact]
         public void TheTaskBoxAndTheChaptersRewardAreTaken()
         {
@@ -257,15 +257,6 @@ namespace Game.Tests
             _m_start.tickUntil(() => !GUIWndBtnUnLock.instance.isShow && !UnlockFunctionMgr.instance.isUnlocking, 30);
             Assert.False(_m_start.thrownSince(from));
 
-            _m_start.logInAgain();
-            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
-            TutorialMgr.instance.chapterAction();
-            _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
-            Assert.Equal(StandInShop.guideTask(StandInShop.CHAPTER + 1), TaskNewMgr.instance.guideTaskList.Single().refId);
-            Assert.True(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
-            Assert.False(GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
-            GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
-
             CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Market), null);
             GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.marketBtn);
             _m_start.tickUntil(() => GUIWndShop.instance.isShow && ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop).Count == 1);
@@ -283,6 +274,16 @@ namespace Game.Tests
                 .Single(r => r.wnd.btnReceive.activeInHierarchy).wnd.btnReceive);
             _m_start.tickUntil(() => TaskNewMgr.instance.guideTaskList.Single().state == TaskStatusType.Recieved);
             Assert.Equal(held + 2, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
+
+            _m_start.logInAgain();
+            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            TutorialMgr.instance.chapterAction();
+            _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
+            Assert.Equal(StandInShop.guideTask(StandInShop.CHAPTER + 1), TaskNewMgr.instance.guideTaskList.Single().refId);
+            Assert.Equal(TaskStatusType.Recieved, TaskNewMgr.instance.guideTaskList.Single().state);
+            Assert.True(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
+            Assert.False(GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
             GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("新手任务未初始化"));
@@ -468,7 +469,7 @@ namespace Game.Tests
         // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
         // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
         // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2), as the lord's own
-        // row shows team 4, at his level. With team 4 changed since, the first fight's outline (26/10) shows the team it fought.
+        // row shows team 4, at his level. With team 4 changed since, the first fight's row's statistics (26/10) show the team it fought.
         [Fact]
         public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
@@ -536,8 +537,11 @@ namespace Game.Tests
 
             GameStart.press(bronze.recordBtn);
             _m_start.tickUntil(() => GUIWndArenaRecord.instance.isShow && ArenaMgr.instance.RecordList.Count == 2);
-            // the record rows are a blank list: a row's player button asks this
-            WCGGSClientListener.instance.sendMesByLog(Writer_026_Arena.make_002_QueryDefineTeam(ArenaMgr.instance.RecordList[0].getEUid()));
+            // the shown row of the first fight
+            GUIWndArenaRecordGrid records = HeroJobTests._part<GUIWndArenaRecordGrid>(GUIWndArenaRecord.instance, "recordGrid");
+            GUIMonoArenaRecordGridItem first() => Enumerable.Range(0, ArenaMgr.instance.RecordList.Count).Select(records.getIndexItem)
+                .Single(r => r.wnd.gameObject.activeInHierarchy && HeroJobTests._part<GC2GS.GC2GS_ArenaBattleRecordInfo>(r, "_m_RecordInfo") == ArenaMgr.instance.RecordList[0]).wnd;
+            GameStart.press(first().playerBtn);
             _m_start.tickUntil(() => GUIWndArenaDefense.instance.isShow);
             Assert.Equal(StandInShop.ARENA_OPPONENT, ArenaMgr.instance.DefineTeamInfo.getName());
             Assert.Equal(StandInStartingCity.HERO_REF_ID, ArenaMgr.instance.DefineTeamInfo.getHeroInfo().Single().getHeroId());
@@ -551,11 +555,11 @@ namespace Game.Tests
             GUIWndArenaDefense.instance.hideWnd();
             BattleTeamMgr.instance.RequestTeamOutBattle(StandInShop.ARENA_TEAM, 1, null);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == 1);
-            // the record rows are a blank list: a row's statistics button asks this
             int outlines = _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count;
-            ArenaMgr.instance.GetBattleOutline(ArenaMgr.instance.RecordList[0].getId(), null);
-            _m_start.tickUntil(() => _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count > outlines);
-            Assert.Equal(arena, ArenaMgr.instance.MailDataRecordInfo.MyTeamData.HeroList.Select(h => h.HeroId));
+            GameStart.press(first().btnViewStatistic);
+            _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow && _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count > outlines);
+            Assert.Equal(arena.Length, GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem.Count(row => row.gameObject.activeInHierarchy));
+            GUIWndArenaDetails.instance.hideWnd();
             GUIWndArenaRecord.instance.hideWnd();
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(windows), l => l.Contains("unreadable package"));
