@@ -181,6 +181,14 @@ namespace StandInServers
             return l;
         }
 
+        /// <summary> the level of _uid's castle: the lord's castle building's (1/2, raised by its upgrade's end); another lord's, which lord
+        /// holds none, 1. The lord's guild row (10/10) and his city on the map (5/1) give it </summary>
+        public int castleLevel(long _uid)
+        {
+            lock (buildings)
+                return _uid == uid ? buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).getLevel() : 1;
+        }
+
         public readonly List<GC2GS_MailInfo> mails = new List<GC2GS_MailInfo>();
         /// <summary> the reports the lord shared (11/12) by their mail's id, kept whatever becomes of his mail (11/13) </summary>
         public readonly Dictionary<long, GC2GS_MailInfo> sharedReports = new Dictionary<long, GC2GS_MailInfo>();

@@ -552,7 +552,8 @@ namespace StandInServers
             _c.send(del);
         }
 
-        /// <summary> the member _uid with the job _job: his name, level, portrait and power as 1/6 gives them (StandInAccount.lord) </summary>
+        /// <summary> the member _uid with the job _job: his name, level, portrait and power as 1/6 gives them (StandInAccount.lord), his
+        /// castle level as 5/1 gives it </summary>
         private static GC2GS_GuildMemberInfo _member(StandInAccount _account, long _uid, int _job)
         {
             GC2GS_PlayerRankInfo l = _account.lord(_uid);
@@ -564,7 +565,7 @@ namespace StandInServers
             basic.setIcon(l.getIcon());
             basic.setForce(l.getValue());
             basic.setFightPower(l.getValue());
-            basic.setMainCityLevel(1);
+            basic.setMainCityLevel(_account.castleLevel(_uid));
             GC2GS_GuildMemberInfo member = new GC2GS_GuildMemberInfo();
             member.setGuildJob(_job);
             member.setMember(basic);

@@ -472,9 +472,9 @@ namespace StandInServers
         private static GC2GS_005_001_LoadWorldCityRes _worldMap(StandInAccount _account)
         {
             GC2GS_005_001_LoadWorldCityRes r = new GC2GS_005_001_LoadWorldCityRes();
-            r.getUserList().Add(_city(_account.lord(_account.uid), _account.cityX, _account.cityY));
+            r.getUserList().Add(_city(_account, _account.uid));
             r.getUserList()[0].setOpenShield(_now() < _account.shieldEnd);
-            r.getUserList().Add(_city(_account.lord(StandInWorldMap.OTHER_UID), StandInWorldMap.OTHER_X, StandInWorldMap.OTHER_Y));
+            r.getUserList().Add(_city(_account, StandInWorldMap.OTHER_UID));
             GC2GS_WorldCityMonsterInfo monster = new GC2GS_WorldCityMonsterInfo();
             monster.setMid(StandInWorldMap.MONSTER_X * 1000 + StandInWorldMap.MONSTER_Y);
             monster.setMItemId(StandInWorldMap.MONSTER_REF_ID);
@@ -600,17 +600,18 @@ namespace StandInServers
             });
         }
 
-        /// <summary> the city of _lord (his name, level and portrait as his other answers give them) </summary>
-        private static GC2GS_WorldCityUserInfo _city(GC2GS_PlayerRankInfo _lord, int _x, int _y)
+        /// <summary> the city of the lord _uid (his name, level, portrait and castle level as his other answers give them) </summary>
+        private static GC2GS_WorldCityUserInfo _city(StandInAccount _account, long _uid)
         {
+            GC2GS_PlayerRankInfo l = _account.lord(_uid);
             GC2GS_WorldCityUserInfo u = new GC2GS_WorldCityUserInfo();
-            u.setUid(_lord.getUid());
-            u.setName(_lord.getName());
-            u.setLevel(_lord.getLevel());
-            u.setPosX(_x);
-            u.setPosY(_y);
-            u.setCastleLevel(1);
-            u.setIcon(_lord.getIcon());
+            u.setUid(l.getUid());
+            u.setName(l.getName());
+            u.setLevel(l.getLevel());
+            u.setPosX(_uid == _account.uid ? _account.cityX : StandInWorldMap.OTHER_X);
+            u.setPosY(_uid == _account.uid ? _account.cityY : StandInWorldMap.OTHER_Y);
+            u.setCastleLevel(_account.castleLevel(_uid));
+            u.setIcon(l.getIcon());
             u.setGuildCode(string.Empty);
             u.setGuildName(string.Empty);
             u.setGuildFlag(string.Empty);

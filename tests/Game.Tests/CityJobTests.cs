@@ -58,16 +58,23 @@ namespace Game.Tests
         }
 
         // The upgrade starts (3/2 type 2, its timer 100/28); its end (100/1) is dealt up to the level-up's effect,
-        // which needs the building's view (README).
+        // which needs the building's view (README), before the castle's model takes its level. The lord's city on the map (5/1,
+        // asked by the main window's radar) stands at the castle's new level.
         [Fact]
         public void UpgradeStartsItsTimer()
         {
             BaseBuildingModel castle = _building(StandInStartingCity.CASTLE_REF_ID);
+            int level = castle.Level;
             _pressUpgrade(castle);
             _m_start.tickUntil(() => castle.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
             Assert.Contains(castle, CityBuildModel.instance.upgradeQueue);
             Assert.Equal(StandInCity.UPGRADE_SECONDS, castle.UpgradeTotalTime);
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", castle.BuildingUid));
+            int loaded = _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count;
+            GameStart.press(GUIWndMain.instance.wnd.btnRadar);
+            _m_start.tickUntil(() => GUIWndRadar.instance.isShow && _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count > loaded);
+            GUIWndRadar.instance.hideWnd();
+            Assert.Equal(level + 1, WorldMapResource.instance.UserDic[CharacterMgr.instance.Pos].getCastleLevel());
         }
 
         /// <summary> the speed-up window's item that _shown shows, once the window shows it </summary>
