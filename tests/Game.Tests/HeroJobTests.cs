@@ -125,10 +125,11 @@ namespace Game.Tests
         // level's progress arrives; the result window's quit goes back to the chapter in the city. There the level's
         // sweep (16/2, after the three-star win) shows its one round and counts the attempt (16/5), and the chapter's
         // first star box, reached by the stars, is taken (16/3, 16/7) with its reward. The second hero leaves the team
-        // again (its discharge in the slot's hero list, 8/4).
+        // again (its discharge in the slot's hero list, 8/4). Each bundle its windows loaded is in the local version set.
         [Fact]
         public void CampaignLevelAndItsBattle()
         {
+            int start = _m_start.log.Count;
             GUIWndTeamEdit edit = _openTeamEdit(_m_start);
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
             GameStart.press(_heroInSlotList(edit, 1, StandInHeroes.SECOND_HERO_ID).btnSelect);
@@ -191,6 +192,10 @@ namespace Game.Tests
             _m_start.tickUntil(() => team.HeroList[1].HeroID == 0);
             GameStart.press(edit.wnd.btnClosed);
             _m_start.ticks(3);
+            // each bundle its windows loaded is in the local version set: the heroes' and the archers' icons (ui/sprite_1001,
+            // 1002, 3001), the common images (ui/sprite_40000: the loading's army type)
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(start), l => l.Contains("本地版本信息也不存在"));
         }
 
         // chapter 1 from the main window's level button, its level's go, the details' fight: the team's expedition

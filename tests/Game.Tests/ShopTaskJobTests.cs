@@ -374,12 +374,13 @@ namespace Game.Tests
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
         }
 
-        // On a resume the main window asks for the activities (28/1); the activity window lists them. The gathering opens
-        // its panel (28/14: the lord's score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the
-        // panel's rank button shows the ranking (28/8: the lord). The festival shop opens the shop (28/20 came with
-        // 28/1), whose goods is bought (28/21): its items in the bag for its coins, its count up. The city occupation's
-        // panel ranks the guilds (28/24). The altar's draw (28/15) puts its card in the bag and raises the score (28/23), and
-        // its reward window takes the stage reached (28/22). The main window's online reward takes its stage (28/12).
+        // On a resume the main window asks for the activities (28/1); the activity window lists them, and when it closes the
+        // main window puts the newest one's effect on its activity button. The gathering opens its panel (28/14: the lord's
+        // score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the panel's rank button shows the
+        // ranking (28/8: the lord). The festival shop opens the shop (28/20 came with 28/1), whose goods is bought (28/21):
+        // its items in the bag for its coins, its count up. The city occupation's panel ranks the guilds (28/24). The altar's
+        // draw (28/15) puts its card in the bag and raises the score (28/23), and its reward window takes the stage reached
+        // (28/22). The main window's online reward takes its stage (28/12).
         [Fact]
         public void TheRunningActivityIsListedAndOpened()
         {
@@ -442,6 +443,8 @@ namespace Game.Tests
             GUIWndActivityAltarReward.instance.hideWnd();
             GUIWndActivityAltar.instance.hideWnd();
             GameStart.press(GUIWndActivity.instance.wnd.btnClose);
+            // the main window shown again, with the newest activity's effect on its activity button (sfx/sfx_1)
+            _m_start.tickUntil(() => HeroJobTests._part<ManekiObj>(GUIWndMain.instance, "activitySfx") != null);
 
             held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             GameStart.press(GUIWndMain.instance.wnd.onlineRewardBtn);
