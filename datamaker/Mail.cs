@@ -11,9 +11,10 @@ namespace DataMaker
         private static void _mail(string _dir)
         {
             _addRows(b => new[] {
-                _item(b, StandInMail.SPEED_UP_ITEM_ID, EnumItemType.SpeedUp, "SpeedUp"),
-                _item(b, StandInMail.BAG_ITEM_ID, EnumItemType.GiftBundle, "Gift"),
-                _item(b, StandInMail.MAIL_ITEM_ID, EnumItemType.GiftBundle, "MailGift"),
+                // the speed-ups and the gifts are used from the bag's details (its use button)
+                _item(b, StandInMail.SPEED_UP_ITEM_ID, EnumItemType.SpeedUp, "SpeedUp", EnumItemButton.Use),
+                _item(b, StandInMail.BAG_ITEM_ID, EnumItemType.GiftBundle, "Gift", EnumItemButton.Use),
+                _item(b, StandInMail.MAIL_ITEM_ID, EnumItemType.GiftBundle, "MailGift", EnumItemButton.Use),
                 _item(b, StandInMail.BUNDLE_ITEM_ID, EnumItemType.ResBundle, "WoodBundle") });
             // the equipment pieces: merged (their EquipChip row) or sold from the bag's details
             // the generated builder stops before ItemButton (field 11): the row written field by field
@@ -96,11 +97,23 @@ namespace DataMaker
             });
         }
 
-        /// <summary> an item of the bag, with its icon 1/1 </summary>
-        private static Offset<Item> _item(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name)
+        /// <summary> an item of the bag, with its icon 1/1 and the buttons its details in the bag show (field by field, as the chip's) </summary>
+        private static Offset<Item> _item(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name, params EnumItemButton[] _buttons)
         {
-            return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: _resource(_b), quality: EnumQuality.green,
-                nameKeyOffset: _b.CreateString(_name), diamondPrice: 10, desOffset: _b.CreateString(_name), itemNameOffset: _b.CreateString(_name), price: StandInMail.ITEM_PRICE);
+            VectorOffset icon = _resource(_b), buttons = Item.CreateItemButtonVector(_b, _buttons);
+            StringOffset name = _b.CreateString(_name);
+            Item.StartItem(_b);
+            Item.AddId(_b, _id);
+            Item.AddItemType(_b, _type);
+            Item.AddIcon(_b, icon);
+            Item.AddQuality(_b, EnumQuality.green);
+            Item.AddNameKey(_b, name);
+            Item.AddDiamondPrice(_b, 10);
+            Item.AddDes(_b, name);
+            Item.AddItemName(_b, name);
+            Item.AddPrice(_b, StandInMail.ITEM_PRICE);
+            Item.AddItemButton(_b, buttons);
+            return Item.EndItem(_b);
         }
     }
 }

@@ -69,6 +69,7 @@ namespace Game.Tests
             GameStart.press(GUIWndMain.instance.wnd.btnBackpack);
             _m_start.tickUntil(() => GUIWndBackpackView.instance.isShow);
             _selectInBag(StandInMail.MAIL_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemBundleTog);
+            Assert.True(GUIWndBackpackView.instance.wnd.itemDetails.btnUse.activeInHierarchy);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
             GameStart.press(GUIWndBatchUse.instance.wnd.btnAdd);
@@ -392,7 +393,7 @@ namespace Game.Tests
             GuiWndRechargeGiftBagList.instance.hideWnd();
         }
 
-        // The bag shows the account's items; the speed-ups, tapped, are used from its details (6/1) through
+        // The bag shows the account's items; the speed-ups, tapped, are used from its details' use button (6/1) through
         // the batch window: one fewer is held. The gift, used, leaves the bag and adds its speed-ups.
         [Fact]
         public void AnItemIsUsedFromTheBag()
@@ -401,12 +402,14 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndBackpackView.instance.isShow);
             int held = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
             _selectInBag(StandInMail.SPEED_UP_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemSpeedUpTog);
+            Assert.True(GUIWndBackpackView.instance.wnd.itemDetails.btnUse.activeInHierarchy);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
             GameStart.press(GUIWndBatchUse.instance.wnd.btnUse);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1);
 
             _selectInBag(StandInMail.BAG_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemBundleTog);
+            Assert.True(GUIWndBackpackView.instance.wnd.itemDetails.btnUse.activeInHierarchy);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.BAG_ITEM_ID) == 0
                 && ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1 + StandInMail.GIFT_SPEED_UPS);
