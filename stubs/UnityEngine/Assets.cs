@@ -124,7 +124,7 @@ namespace UnityEngine
         // A component's serialized field of a component type the object (or else a child of it, the one of the field's
         // name first) holds refers to it, as the editor sets it; a list (or an array) of a component type holds the children's
         // components of that type, in order (those of the child of its name's children, if there is one); an object field,
-        // the child of its name; a list or array of objects, the children of the child of its name. A toggle group is the
+        // the child of its name (else one further down); a list or array of objects, the children of the child of its name. A toggle group is the
         // group of its children's toggles. A dotted field name ("plain.field") sets a field of the [Serializable] plain class
         // in field plain (made when empty), whose parts are the child named plain's. A name that is no field sets the property
         // (of a component type: the component of the child it names).
@@ -183,7 +183,7 @@ namespace UnityEngine
                     foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly))
                         if (typeof(Component).IsAssignableFrom(f.FieldType) && !typeof(Transform).IsAssignableFrom(f.FieldType) && f.GetValue(comp) == null)
                             f.SetValue(comp, go.GetComponent(f.FieldType) ?? _childPart(go, f.FieldType, f.Name));
-                        else if (f.FieldType == typeof(GameObject) && f.GetValue(comp) == null && go.transform.Find(f.Name) is Transform named)
+                        else if (f.FieldType == typeof(GameObject) && f.GetValue(comp) == null && _named(go.transform, f.Name) is Transform named)
                             f.SetValue(comp, named.gameObject);
                         else if ((f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)
                             ? f.FieldType.GetGenericArguments()[0] : null) is Type item && typeof(Component).IsAssignableFrom(item) && f.GetValue(comp) == null)
@@ -210,6 +210,16 @@ namespace UnityEngine
                     foreach (UI.Toggle toggle in child.GetComponents<UI.Toggle>())
                         toggle.group = group;
             return go;
+        }
+
+        // the object a field names: the child of its name, else one further down (a button in its list), as the editor
+        // lets a field name any part of the prefab
+        static Transform _named(Transform t, string name)
+        {
+            if (t.Find(name) is Transform child) return child;
+            foreach (Transform c in t)
+                if (_named(c, name) is Transform part) return part;
+            return null;
         }
 
         // a part the object holds on a child of its own (a window's sub-view): the child of the field's name, else the first; null when none does

@@ -162,6 +162,7 @@ namespace Game.Tests
 
         private void _openLord()
         {
+            Assert.True(GUIWndMain.instance.wnd.headBtn.activeInHierarchy);
             GameStart.press(GUIWndMain.instance.wnd.headBtn);
             _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
         }
