@@ -186,6 +186,9 @@ namespace Game.Tests
                 _m_start.tickUntil(() => engine.RefData.AppLv == level + 1);
             }
             _m_start.tickUntil(() => wnd.maxGo.activeInHierarchy);
+            // its close goes back to the ordnance's window, whose close is then shown
+            GameStart.press(wnd.closeBtn);
+            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
         }
 
@@ -242,6 +245,10 @@ namespace Game.Tests
             _freeSpeedUp();
             _m_start.tickUntil(() => !wall.IsRecover && wall.CurrentDurable == StandInArmy.WALL_MAX_BLOOD);
             GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
+            // the durability window's close goes back to the wall's window, whose close is then shown
+            _m_start.tickUntil(() => GUIWndWallHp.instance.wnd.closeBtn.activeInHierarchy);
+            GameStart.press(GUIWndWallHp.instance.wnd.closeBtn);
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
         }
 
