@@ -271,7 +271,11 @@ namespace Game.Tests
             GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallRetreat);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetGarrisonIndex() == -1 && !GUIWndTeamExpedition.instance.isShow);
+            // the wall's window hid the main window when it opened (the team's window hid the wall's); the team's window
+            // closed shows the wall's again, whose close shows the main window again
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
+            _m_start.tickUntil(() => GUIWndMain.instance.wnd.btnBattleTeam.activeInHierarchy);
 
             // the team window (the main window's team button) offers the retreat right after its garrison, and the garrison after the retreat
             GUIWndTeamEdit edit = HeroJobTests._openTeamEdit(_m_start);
@@ -285,6 +289,7 @@ namespace Game.Tests
             GameStart.press(edit.wnd.btnClosed);
 
             // the arrange window (the main window's home button, 5/30 the marches), the first team chosen: garrison and withdraw
+            _m_start.tickUntil(() => GUIWndMain.instance.wnd.btnHome.activeInHierarchy);
             GameStart.press(GUIWndMain.instance.wnd.btnHome);
             _m_start.tickUntil(() => GUIWndTeamArrange.instance.isShow);
             GameStart.press(GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE].btnSelected);
