@@ -370,6 +370,7 @@ namespace Game.Tests
         [Fact]
         public void ActivateARune()
         {
+            int from = _m_start.log.Count;
             GUIWndHeroInfoNEW info = _openHero();
             GameStart.press(info.wnd.monoHeroRune.monoRuneView.runeItems[0].goSelect);
             GUIWndRuneActive active = SLGBasicUIWnd<GUIWndRuneActive, GUIMonoRuneActive>.instance;
@@ -377,6 +378,9 @@ namespace Game.Tests
             GameStart.press(active.wnd.btnActive);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).RuneInfoList.Exists(r => r.getItemId() == StandInHeroes.RUNES[0]));
             Assert.Contains("Index: 0", Assert.Single(_m_start.sent("GC2GS_004_005_ActorRune")));
+            // the activation's effect (sfx 6000/1062) is a placeholder prefab naming WCGSfxMono: it plays
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("GetComponent<WCGSfxMono> Error!"));
             _closeHero(info);
         }
 
