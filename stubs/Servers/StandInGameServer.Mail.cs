@@ -138,8 +138,8 @@ namespace StandInServers
             return p;
         }
 
-        /// <summary> the castle's feature data: its prosperity of the most, back on its own in _remainTm s; kept now </summary>
-        public void castle(int _prosperity, int _remainTm)
+        /// <summary> the castle's feature data: its prosperity of the most, back on its own in _remainTm s; kept now, and given </summary>
+        public GC2GS_Castle_Feature castle(int _prosperity, int _remainTm)
         {
             GC2GS_Castle_Feature f = new GC2GS_Castle_Feature();
             f.setProsperity(_prosperity);
@@ -148,20 +148,21 @@ namespace StandInServers
             lock (buildings)
                 buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).setFeatureData(f.makePackage());
             prosperityKept = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            return f;
         }
 
         /// <summary> when the castle's prosperity was kept (unix seconds) </summary>
         public long prosperityKept;
 
         /// <summary> the castle's prosperity grown since it was kept, as the client grows it (ProsperityModel: a point a second
-        /// while time is left to come back, none while the city burns, to its most), kept with the time left </summary>
-        public void castleGrown()
+        /// while time is left to come back, none while the city burns, to its most), kept with the time left, and given </summary>
+        public GC2GS_Castle_Feature castleGrown()
         {
             GC2GS_Castle_Feature f = new GC2GS_Castle_Feature();
             lock (buildings)
                 f.readPackage(buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).getFeatureData());
             int grown = (int)Math.Min(f.getRemainTm(), Math.Max(0, DateTimeOffset.UtcNow.ToUnixTimeSeconds() - Math.Max(prosperityKept, fireEnd)));
-            castle((int)Math.Min(StandInLord.MAX_PROSPERITY, f.getProsperity() + grown), f.getRemainTm() - grown);
+            return castle((int)Math.Min(StandInLord.MAX_PROSPERITY, f.getProsperity() + grown), f.getRemainTm() - grown);
         }
 
         /// <summary> the lord of _uid as a leaderboard row: this lord or another one, his guild, his power as its value; the

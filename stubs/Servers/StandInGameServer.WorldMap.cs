@@ -167,10 +167,7 @@ namespace StandInServers
                 }
                 else if (uid == account.uid)
                 {
-                    GC2GS.p003_BldgOp.Extra.GC2GS_Castle_Feature castle = new GC2GS.p003_BldgOp.Extra.GC2GS_Castle_Feature();
-                    account.castleGrown();
-                    lock (account.buildings)
-                        castle.readPackage(account.buildings.Find(b => b.getBldgItemId() == StandInStartingCity.CASTLE_REF_ID).getFeatureData());
+                    GC2GS.p003_BldgOp.Extra.GC2GS_Castle_Feature castle = account.castleGrown();
                     r.setProsperity(castle.getProsperity());
                     r.setMaxProsperity(castle.getMaxProsperity());
                     r.setFightPower(account.power()[0]);
