@@ -16,6 +16,9 @@ namespace DataMaker
             _write(_dir, "HeroStar.bytes", _heroStar());
             _write(_dir, "HeroExp.bytes", _heroExp());
             _addRows(b => new[] { PlayerExp.CreatePlayerExp(b, id: StandInHeroes.LORD_LEVEL, exp: 200, heroLv: StandInHeroes.LORD_LEVEL) });
+            // a hero's power weighs the attributes the heroes hold (ActorLvl, runes, equipment), each by 1
+            _addRows(b => System.Array.ConvertAll(new[] { EnumAttribute.troops, EnumAttribute.heroPhyAtk, EnumAttribute.heroPhyDef, EnumAttribute.soldierHp }, a =>
+                PowerCalculateWeightDoc.CreatePowerCalculateWeightDoc(b, id: (int)a, attribute: a, calculateType: 1, weight: 1, magicWeight: 1, physicWeight: 1)));
             _addRows(b => new[] { _heroItem(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"), _heroItem(b, StandInHeroes.SECOND_HERO_ID, EnumItemType.HeroCard, "Bandit Archer"),
                 _heroItem(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _heroItem(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap"),
                 _heroItem(b, StandInHeroes.ARTIFACT_ID, EnumItemType.Artifact, "Archer Horn", EnumQuality.red),

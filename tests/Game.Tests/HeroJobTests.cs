@@ -62,6 +62,9 @@ namespace Game.Tests
             Assert.Equal(new[] { HERO, StandInHeroes.SECOND_HERO_ID }, info.HeroList.ConvertAll(h => h.hero_id).ToArray());
             Assert.Equal(HeroInfoTogType.Rune, info.togType);
             Assert.True(info.wnd.monoHeroRune.gameObject.activeSelf);
+            // its power, its attributes weighed (PowerCalculateWeightDoc)
+            Assert.True(info.CurHeroData.FightPower > 0);
+            Assert.Equal(info.CurHeroData.FightPower.ToString(), info.wnd.monoHeroPreview.txtPower.text);
 
             info.wnd.togList[(int)HeroInfoTogType.Skill].togType.isOn = true;
             _m_start.ticks(3);
