@@ -10,6 +10,14 @@ namespace DataMaker
     {
         private static void _mail(string _dir)
         {
+            // the lord's levels up to his own (the profile's exp bar reads the level's PlayerExp, capped at this table's count)
+            _addRows(b =>
+            {
+                Offset<MasterLevelDoc>[] levels = new Offset<MasterLevelDoc>[StandInHeroes.LORD_LEVEL];
+                for (int i = 0; i < levels.Length; i++)
+                    levels[i] = MasterLevelDoc.CreateMasterLevelDoc(b, id: i + 1);
+                return levels;
+            });
             _addRows(b => new[] {
                 // the speed-ups and the gifts are used from the bag's details (its use button)
                 _item(b, StandInMail.SPEED_UP_ITEM_ID, EnumItemType.SpeedUp, "SpeedUp", EnumItemButton.Use),

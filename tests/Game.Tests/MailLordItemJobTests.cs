@@ -176,6 +176,7 @@ namespace Game.Tests
             GUIMonoPlayerInfoDetail detail = GUIWndPlayerInfoDetail.instance.wnd;
             Assert.Equal(CharacterMgr.instance.PlayerName, detail.playerInfoItem.nameTxt.text);
             Assert.Equal(CharacterMgr.instance.PlayerLevel.ToString(), detail.playerInfoItem.expLevelTxt.text);
+            Assert.Equal(CharacterMgr.instance.PlayerExp + "/" + SLGGame.RefData.PlayerExpTable.PlayerExpsByKey(CharacterMgr.instance.PlayerLevel).Exp, detail.playerInfoItem.expTxt.text);
             _m_start.tickUntil(() => StrengthMgr.instance.GetTotalPoint() > 0);
             Assert.Equal(StrengthMgr.instance.GetTotalPoint().ToString(), detail.iteriorItem.strengthTxt.text);
             Assert.Equal(StrengthMgr.instance.GetTotalPoint(), StrengthMgr.instance.GetBuildPoint() + StrengthMgr.instance.GetSciencePoint()
