@@ -18,6 +18,11 @@ namespace DataMaker
             _write(_dir, "BuildingResource.bytes", _buildingResource());
             _write(_dir, "BuildingWarehouse.bytes", _buildingWarehouse());
             _playerExp();
+            // what an instant costs (PriceExchangeMgr): a diamond a minute of the time left (up to 30 days), and a diamond for
+            // 100 of each resource missing
+            _addRows(b => new[] { TimePriceExchange.CreateTimePriceExchange(b, id: 1, minValue: 1, price: 1, maxValue: 30 * 86400) });
+            _addRows(b => System.Array.ConvertAll(new[] { StandInCity.GOLD_ITEM, StandInCity.WOOD_ITEM, StandInCity.STONE_ITEM, StandInCity.IRON_ITEM, StandInCity.GRAIN_ITEM },
+                item => ResourcePriceExchange.CreateResourcePriceExchange(b, id: item, itemId: item, minValue: 1, maxValue: int.MaxValue, price: 0.01f)));
             _addGeneral(b => g => General.AddIconFreeBuildingQueue(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1)));
         }
 

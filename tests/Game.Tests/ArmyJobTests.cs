@@ -43,10 +43,11 @@ namespace Game.Tests
             return (GuiWndSpeedUpGird)typeof(GuiWndSpeedUp).GetField("buildGird", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GuiWndSpeedUp.instance);
         }
 
-        /// <summary> the speed-up window's free item: the action its button is given </summary>
-        private void _freeSpeedUp()
+        /// <summary> the speed-up window's gold row (the first: a training's or the wall's list has no free row): the action its
+        /// button is given; its price is within the account's diamonds, so it asks no confirm </summary>
+        private void _goldSpeedUp()
         {
-            _speedUpGrid()._onClickFreeBtn(0);
+            _speedUpGrid()._onClickDiamondSpeedBtn(0);
         }
 
         /// <summary> the speed-up window's item: its use window (as a listed item's use button opens it), one item (its minus
@@ -80,7 +81,8 @@ namespace Game.Tests
             return GUIWndBarracks.instance.wnd;
         }
 
-        // 5 archers trained in the barracks (3/6 type 2): the timer 100/28 (the window shows the training), then the end 100/3 and the soldiers 100/27
+        // 5 archers trained in the barracks (3/6 type 2): the timer 100/28 (the window shows the training), then the end 100/3 and the soldiers 100/27;
+        // one more at once, its price confirmed (3/6 type 1)
         [Fact]
         public void TrainSoldiers()
         {
@@ -93,10 +95,22 @@ namespace Game.Tests
             Assert.True(wnd.managingInfo.parentGo.activeSelf);
             _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 5);
             Assert.Equal(ArmyBuildingState.None, barracks.BuildingState);
+
+            // one more at once: its instant button shows its price (the time, a diamond a minute: TimePriceExchange) and asks
+            // its confirm, which sends 3/6 type 1: the archer comes at once
+            _type(wnd.readyManageInfo.inputField, 1);
+            int price = int.Parse(wnd.readyManageInfo.immediatelyGold.text);
+            Assert.InRange(price, 1, CurrencyMgr.instance.GetItemAllValue(EnumItemType.Diamond));
+            GameStart.press(wnd.readyManageInfo.completeImmediatelyBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            Assert.Equal(SLGLanguageSqlite.instance.getLanguage("BarracksRecruitInstantly", price), GUIWndGeneralConfirm.instance.wnd.txtContent.text);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 6);
+            Assert.Null(barracks.recruiting);
             GameStart.press(wnd.closeBtn);
         }
 
-        // a training cancelled from the barracks (confirm → 3/7), and one sped up free of cost from the speed-up window (3/8 → 100/3)
+        // a training cancelled from the barracks (confirm → 3/7), and one sped up with diamonds from the speed-up window (3/8 → 100/3)
         [Fact]
         public void CancelAndSpeedUpTraining()
         {
@@ -115,7 +129,7 @@ namespace Game.Tests
             GameStart.press(wnd.readyManageInfo.doneBtn);
             _m_start.tickUntil(() => barracks.ManageTime > 0);
             GameStart.press(wnd.managingInfo.speedBtn);
-            _freeSpeedUp();
+            _goldSpeedUp();
             _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1);
             GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
             GameStart.press(wnd.closeBtn);
@@ -226,7 +240,7 @@ namespace Game.Tests
         }
 
         // the wall's repair sped up: the wall's window, its durability window as its item opens it, its speed-up window's
-        // item (19/2 type 2 with the wall's uid: its time off, the repair runs on), then its free item (19/2 type 1: the
+        // item (19/2 type 2 with the wall's uid: its time off, the repair runs on), then its gold row (19/2 type 1: the
         // repair's time 0, then 100/26 the durability full)
         [Fact]
         public void SpeedUpTheWallsRepair()
@@ -242,7 +256,7 @@ namespace Game.Tests
             // the game's clock goes by frames, some seconds behind the stand-in's
             _m_start.tickUntil(() => wall.RecoverTime <= left);
             Assert.InRange(wall.RecoverTime, left - 30, left);
-            _freeSpeedUp();
+            _goldSpeedUp();
             _m_start.tickUntil(() => !wall.IsRecover && wall.CurrentDurable == StandInArmy.WALL_MAX_BLOOD);
             GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
             // the durability window's close goes back to the wall's window, whose close is then shown

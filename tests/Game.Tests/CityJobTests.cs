@@ -88,8 +88,7 @@ namespace Game.Tests
 
         // Speed-up of a running upgrade (the sawmill's, an hour) from the menu's speed button: a speed-up item (the
         // item's use window, 3/4 type 2) takes off its time, leaves the bag, and the upgrade runs on with the time left (100/28); the gold
-        // speed-up, after a new login, costs nothing (no price rows), its answer (3/4, no time left) closes the window, and the end
-        // (100/1) follows.
+        // speed-up, after a new login, shows its diamonds, its answer (3/4, no time left) closes the window, and the end (100/1) follows.
         [Fact]
         public void SpeedUpEndsTheUpgrade()
         {
@@ -115,7 +114,10 @@ namespace Game.Tests
             sawmill = _building(StandInCity.SAWMILL_REF_ID);
             Assert.True(sawmill.IsUpgrade);
             GameStart.press(_menu(sawmill).speedBtn.gameObject);
-            GameStart.press(_speedUpItem(i => i.diamondSpeedBtn.activeSelf && !i.freeBtn.activeSelf).diamondSpeedBtn);
+            // the gold row's price: the time left, a diamond a minute (TimePriceExchange), within the account's diamonds
+            GuiMonoSpeedUpItem gold = _speedUpItem(i => i.diamondSpeedBtn.activeSelf && !i.freeBtn.activeSelf);
+            Assert.InRange(int.Parse(gold.goldCost.text), 1, CurrencyMgr.instance.GetItemAllValue(EnumItemType.Diamond));
+            GameStart.press(gold.diamondSpeedBtn);
             _m_start.tickUntil(() => !GuiWndSpeedUp.instance.isShow);
             Assert.Contains(_m_start.sent("GC2GS_003_004_SpeedUpBldg"), l => l.Contains(sawmill.BuildingUid.ToString()));
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", sawmill.BuildingUid));
@@ -149,6 +151,14 @@ namespace Game.Tests
         {
             BaseBuildingModel warehouse = _building(StandInCity.WAREHOUSE_REF_ID);
             _pressUpgrade(warehouse);
+            // its upgrade now prices the stone missing (ResourcePriceExchange) above the account's diamonds: refused for lack of
+            // them (its confirm offers the recharge, cancelled)
+            GUIMonoBuildingUpLevel wnd = GUIWndBuildingUpLevel.instance.wnd;
+            Assert.True(int.Parse(wnd.upgradeReadyFunction.goldTxt.text) > CurrencyMgr.instance.GetItemAllValue(EnumItemType.Diamond));
+            GameStart.press(wnd.upgradeReadyFunction.upgradeNowBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ConfirmLackOfDiamond"), GUIWndGeneralConfirm.instance.wnd.txtContent.text);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnCancel);
             _m_start.ticks(10);
             Assert.DoesNotContain(_m_start.sent("GC2GS_003_002_UpgradeBldg"), l => l.Contains(warehouse.BuildingUid.ToString()));
             Assert.False(warehouse.IsUpgrade);
