@@ -5,8 +5,10 @@
 // tasks and the guide's (TaskListDoc, TaskBaseDoc, TaskRecommendDoc), the task activity's box (TaskActivityBoxRewardDoc), the guide's chapter
 // and the next (TutorialChapterTask), the king's, a minister's and a guild's titles (GrandMapTitle), the king's city
 // (GrandMapCity: the world city the king's window shows), the running activities (ActivityTypeDoc; the gathering's and
-// the city occupation's designs ActivityCycleDoc and rewards ActivityRewardDoc; the festival shop's ActivityFestivalShopDoc,
-// FestivalShopDoc and coin; the altar's ActivityAltarDoc, rewards and stage reward) and the online reward (NormalReward, General).
+// the city occupation's designs ActivityCycleDoc and rewards ActivityRewardDoc, its rank tier ActivityRankRewardDoc with its reward
+// and the tiers' icons (General), the panels' rules RuleDoc; the festival shop's ActivityFestivalShopDoc,
+// FestivalShopDoc and coin; the altar's ActivityAltarDoc, rewards and stage reward) and the online reward (NormalReward, General);
+// the bronze arena's rank tiers (Arena1RankRewardDoc).
 
 using System.Linq;
 
@@ -44,6 +46,12 @@ namespace DataMaker
             _addGeneral(b => g => { General.AddArena1ChallengeNum(g, StandInShop.ARENA_CHALLENGES); General.AddArena1Price(g, 10); });
             _addRows(b => new[] { Item.CreateItem(b, id: StandInShop.MEDAL_ITEM, itemType: EnumItemType.Medal, iconOffset: _resource(b),
                 nameKeyOffset: b.CreateString("Medal")) });
+            // the bronze arena's rank tiers: the first rank, and the ranks from the lord's at the start
+            _addRows(b => new[] {
+                Arena1RankRewardDoc.CreateArena1RankRewardDoc(b, id: 1, arena1PlayerRankingOffset: Arena1RankRewardDoc.CreateArena1PlayerRankingVector(b, new[] { 1, 1 }),
+                    arena1Reward: StandInShop.ARENA_TOP_MEDALS),
+                Arena1RankRewardDoc.CreateArena1RankRewardDoc(b, id: 2, arena1PlayerRankingOffset: Arena1RankRewardDoc.CreateArena1PlayerRankingVector(b,
+                    new[] { StandInShop.ARENA_RANK, 10 }), arena1Reward: StandInShop.ARENA_MEDALS) });
             _addRows(b => new[] {
                 GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE, type: EnumGrandMapTitleType.Personal, iconOffset: _resource(b),
                     nameKeyOffset: b.CreateString("King"), titleBuffIdListOffset: _titleBuff(b)),
@@ -71,7 +79,21 @@ namespace DataMaker
                 price: StandInShop.FESTIVAL_PRICE, times: StandInShop.FESTIVAL_TIMES) });
             _addRows(b => new[] { Item.CreateItem(b, id: StandInShop.FESTIVAL_COIN, itemType: EnumItemType.FestivalCoin, iconOffset: _resource(b),
                 nameKeyOffset: b.CreateString("Festival Coin")) });
-            _addRows(b => new[] { ActivityRewardDoc.CreateActivityRewardDoc(b, id: StandInShop.ACTIVITY_REWARD), _altarReward(b) });
+            _addRows(b => new[] { ActivityRewardDoc.CreateActivityRewardDoc(b, id: StandInShop.ACTIVITY_REWARD,
+                rankRewardOffset: ActivityRewardDoc.CreateRankRewardVector(b, new[] { StandInShop.ACTIVITY_RANK_REWARD })), _altarReward(b) });
+            // the activity's rank tier of the lord's rank, its reward, and the rank tiers' icons
+            _addRows(b => new[] { ActivityRankRewardDoc.CreateActivityRankRewardDoc(b, id: StandInShop.ACTIVITY_RANK_REWARD, rankMin: StandInShop.ACTIVITY_RANK,
+                rankMax: StandInShop.ACTIVITY_RANK, normalRewadId: StandInShop.ACTIVITY_RANK_REWARD) });
+            _addRows(b => new[] { NormalReward.CreateNormalReward(b, id: StandInShop.ACTIVITY_RANK_REWARD, rewardOffset: _rewards(b, StandInShop.ACTIVITY_RANK_ITEMS)) });
+            _addGeneral(b => g =>
+            {
+                foreach (System.Action<FlatBufferBuilder, Offset<StructGuildFlag>> add in new System.Action<FlatBufferBuilder, Offset<StructGuildFlag>>[] {
+                    General.AddRankRewardIcon1, General.AddRankRewardIcon2, General.AddRankRewardIcon3, General.AddRankRewardIcon4 })
+                    add(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+            });
+            // the rules of the gathering's and the city occupation's panels: each its one line
+            _addRows(b => new[] { SLGGame.EnumRule.ResourcePointRace, SLGGame.EnumRule.GuildActivityOccupIndirect }.Select(r => RuleDoc.CreateRuleDoc(b, id: (int)r,
+                rulekeyOffset: RuleDoc.CreateRulekeyVector(b, new[] { b.CreateString(r.ToString()) }))).ToArray());
             // the altar activity: its altar (the History door) and its stage's reward
             _addRows(b =>
             {

@@ -377,8 +377,9 @@ namespace Game.Tests
         // On a resume the main window asks for the activities (28/1); the activity window lists them, and when it closes the
         // main window puts the newest one's effect on its activity button. The gathering opens its panel (28/14: the lord's
         // score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the panel's rank button shows the
-        // ranking (28/8: the lord). The festival shop opens the shop (28/20 came with 28/1), whose goods is bought (28/21):
-        // its items in the bag for its coins, its count up. The city occupation's panel ranks the guilds (28/24). The altar's
+        // ranking (28/8: the lord) on its reward tab (the lord's rank tier and its reward), its rule button its rule. The
+        // festival shop opens the shop (28/20 came with 28/1), whose goods is bought (28/21): its items in the bag for its
+        // coins, its count up. The city occupation's panel ranks the guilds (28/24) and shows its rule. The altar's
         // draw (28/15) puts its card in the bag and raises the score (28/23), and its reward window takes the stage reached
         // (28/22). The main window's online reward takes its stage (28/12).
         [Fact]
@@ -405,7 +406,12 @@ namespace Game.Tests
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnRank);
             _m_start.tickUntil(() => GUIWndActivityRanking.instance.isShow && _m_start.received("GC2GS_028_008_ActicityRankRes").Count == 1);
             Assert.Contains(_m_start.received("GC2GS_028_008_ActicityRankRes"), l => l.Contains(CharacterMgr.instance.PlayerName));
+            // the reward tab: the rank tier of the lord's rank, its reward items' worth
+            Assert.True(GUIWndActivityRanking.instance.wnd.goReward.activeSelf);
+            Assert.Equal(StandInShop.ACTIVITY_RANK_ITEMS.ToString(),
+                GUIWndActivityRanking.instance.wnd.goRewardParent.GetComponentsInChildren<GUIMonoSubActivityLeaderBoardItem>().Single().txtWorth.text);
             GUIWndActivityRanking.instance.hideWnd();
+            _rule(EnumRule.ResourcePointRace);
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
 
             int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
@@ -424,6 +430,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndActivityGuildRanking.instance.isShow && _m_start.received("GC2GS_028_024_ActicityGuildRankRes").Count == 1);
             Assert.Contains(_m_start.received("GC2GS_028_024_ActicityGuildRankRes"), l => l.Contains(StandInSocial.FREE_GUILD_NAME));
             GUIWndActivityGuildRanking.instance.hideWnd();
+            _rule(EnumRule.GuildActivityOccupIndirect);
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
 
             int cards = ItemMgr.instance.GetItemCount(StandInHeroes.ALTAR_CARDS[0]);
@@ -456,6 +463,15 @@ namespace Game.Tests
             Assert.False(_m_start.thrownSince(from));
         }
 
+        // the activity panel's rule button: the rule window shows the rule _rule's lines
+        private void _rule(EnumRule _rule)
+        {
+            GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnRule);
+            _m_start.tickUntil(() => GUIWndRule.instance.isShow);
+            Assert.Equal(_rule.ToString(), GUIWndRule.instance.wnd.txtContent.text, ignoreCase: true);
+            GameStart.press(GUIWndRule.instance.wnd.btnClose);
+        }
+
         // The spy lists (31/1 at the login): no spy out and none on the lord.
         [Fact]
         public void TheSpyListsAreLoaded()
@@ -466,7 +482,8 @@ namespace Game.Tests
         }
     
         // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the two
-        // heroes join team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) a fight
+        // heroes join team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) its
+        // reward preview shows the rank tiers and rank 2's medals (rank 1's after the won fight); a fight
         // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage), whose quit
         // reopens the bronze arena; with the battle skipped (26/3) the next fight is won at once and uses the last
         // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
@@ -492,6 +509,7 @@ namespace Game.Tests
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnBack);
             _m_start.tickUntil(() => GUIWndArenaBronze.instance.isShow);
             Assert.Equal(StandInShop.ARENA_RANK, ArenaMgr.instance.Rank);
+            _rewardPreview(StandInShop.ARENA_MEDALS);
 
             _fight(false);
             _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is ArenaBattleStage);
@@ -521,6 +539,7 @@ namespace Game.Tests
                 .Select(side => side.Count(row => row.gameObject.activeInHierarchy)));
             GUIWndArenaDetails.instance.hideWnd();
             GUIWndArenaSettlement.instance.hideWnd();
+            _rewardPreview(StandInShop.ARENA_TOP_MEDALS);
 
             GUIMonoArenaBronze bronze = GUIWndArenaBronze.instance.wnd;
             Assert.True(bronze.reSetNumBtn.activeSelf);
@@ -569,6 +588,18 @@ namespace Game.Tests
             Assert.False(_m_start.thrownSince(windows));
             GameStart.press(GUIWndArenaBronze.instance.wnd.closeBtn);
             _m_start.mainSceneInitedAgain();
+        }
+
+        // the bronze arena's reward button shows the rank tiers' medals, and _medals at the lord's rank
+        private void _rewardPreview(int _medals)
+        {
+            GameStart.press(GUIWndArenaBronze.instance.wnd.rewardBtn);
+            _m_start.tickUntil(() => GUIWndArenaRewardPreview.instance.isShow);
+            GUIWndArenaRewardPreviewGrid tiers = HeroJobTests._part<GUIWndArenaRewardPreviewGrid>(GUIWndArenaRewardPreview.instance, "rewardGrid");
+            Assert.Equal(new[] { "1: " + StandInShop.ARENA_TOP_MEDALS, StandInShop.ARENA_RANK + "-10: " + StandInShop.ARENA_MEDALS },
+                Enumerable.Range(0, 2).Select(tiers.getIndexItem).Where(r => r.wnd.gameObject.activeInHierarchy).Select(r => r.wnd.rankTxt.text + ": " + r.wnd.rewardNumTxt.text));
+            Assert.Equal(_medals.ToString(), GUIWndArenaRewardPreview.instance.wnd.myRewardNumTxt.text);
+            GameStart.press(GUIWndArenaRewardPreview.instance.wnd.closeBtn);
         }
 
         // the bronze arena's fight button lists the opponent; the choice's skip toggle is set (26/3 on a change) and the team
