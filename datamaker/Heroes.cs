@@ -1,7 +1,7 @@
 // Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, the lord's
 // level 2 in PlayerExp) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
 // task (PubTaskDoc), the forge building, its artifact and materials (BuildingInfo, Item, EquipInfo, ArtifactUpDoc,
-// TreasureStuffDoc), the altar (BuildingInfo, AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes'
+// TreasureStuffDoc, their sources ArtifactAccessDoc), the altar (BuildingInfo, AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes'
 // exp (Item) and the recycle building (BuildingInfo), the head piece's upgrades (EquipUp), the hero list's handbook (FunctionOpenDoc).
 
 namespace DataMaker
@@ -59,6 +59,9 @@ namespace DataMaker
             _addRows(b => new[] { TreasureStuffDoc.CreateTreasureStuffDoc(b, id: StandInMail.MATERIAL_ID, synthesisNum: StandInMail.MATERIALS_A_MERGE,
                 synthesis: StandInMail.MATERIAL_NEXT_ID), TreasureStuffDoc.CreateTreasureStuffDoc(b, id: StandInMail.MATERIAL_NEXT_ID,
                 synthesisNum: StandInMail.MATERIALS_A_MERGE, reduction: StandInMail.MATERIAL_ID) });
+            // where each artifact tier's materials come from (the forge's produce window): the forge's materials
+            _addRows(b => System.Array.ConvertAll(StandInHeroes.ARTIFACT_TIERS, a => ArtifactAccessDoc.CreateArtifactAccessDoc(b, id: a, access: EnumArtifactAccess.Item,
+                acessIdListOffset: ArtifactAccessDoc.CreateAcessIdListVector(b, new[] { StandInMail.MATERIAL_ID, StandInMail.MATERIAL_NEXT_ID }))));
             _write(_dir, "EquipInfo.bytes", _equipInfo());
             _addGeneral(b =>
             {

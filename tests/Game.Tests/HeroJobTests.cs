@@ -929,7 +929,8 @@ namespace Game.Tests
 
         // The forge's materials: the forge window's material slot (the artifact's forging asks one) opens the material window
         // on its chain (the material and the next); its merge (6/3) makes one of the next of three (100/6, 100/2), and on
-        // its split tab the split (6/4) turns that one back into three. The bag shows each, and the rewards window.
+        // its split tab the split (6/4) turns that one back into three. The bag shows each, and the rewards window. The forge's
+        // produce lists where the artifact's materials come from: the forge's materials.
         [Fact]
         public void ForgeMaterialMergedAndSplit()
         {
@@ -949,6 +950,11 @@ namespace Game.Tests
             }
             Assert.False(_m_start.thrownSince(from));
             GameStart.press(materials.wnd.btnClose);
+            GameStart.press(forge.wnd.btnProduce);
+            _m_start.tickUntil(() => GUIWndGeneralResBundleUse.instance.isShow);
+            Assert.Equal(new[] { StandInMail.MATERIAL_ID, StandInMail.MATERIAL_NEXT_ID }.Select(m => ItemTable.ItemsByKey(m).NameKey.ToLowerInvariant()),
+                GUIWndGeneralResBundleUse.instance.wnd.monoContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().Select(r => r.txtName.text));
+            GameStart.press(GUIWndGeneralResBundleUse.instance.wnd.btnClose);
             _closeForge(forge);
         }
 
