@@ -2,7 +2,7 @@
 // (General); the guild's name and code lengths, flag parts and languages, the chat's emoji and world-chat limits
 // (General), a guild's level and its members' limit (GuildLevel), the colours
 // of a cost that is met or not (WordColorDoc 20, 28); the guild's holdings: its city (GrandMapCity,
-// GrandMapCityLevelInfo), donations (GuildDonate), daily goal (GuildGoals), gift level, chest and gifts' exp
+// GrandMapCityLevelInfo) and its science's buff (CityScienceTypeDoc, CityScienceDoc, PlayerBuffDoc), donations (GuildDonate), daily goal (GuildGoals), gift level, chest and gifts' exp
 // (GuildGiftLevel, GuildGift).
 
 using System.Linq;
@@ -91,6 +91,25 @@ namespace DataMaker
             });
             _addRows(b => Enumerable.Range(1, StandInGuild.CITY_LEVELS).Select(l => GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b,
                 id: (int)EnumCityType.Town * 100 + l, army: 100 * l, armyPower: 1000 * l)).ToArray());
+            // its science, gathering speed: at each city level (key: the science * 100 + the level) the player buff of the same key,
+            // CITY_BUFF_PERCENT a level (in ten-thousandths)
+            _addRows(b =>
+            {
+                VectorOffset icon = _resource(b);
+                StringOffset name = b.CreateString("Gathering"), effect = b.CreateString(EnumPassiveEffectType.CollectSpeed.ToString());
+                CityScienceTypeDoc.StartCityScienceTypeDoc(b);
+                CityScienceTypeDoc.AddId(b, StandInGuild.CITY_SCIENCE);
+                CityScienceTypeDoc.AddScienceIcon(b, icon);
+                CityScienceTypeDoc.AddScienceName(b, name);
+                CityScienceTypeDoc.AddIcon(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
+                CityScienceTypeDoc.AddPassiveEffectTypeName(b, effect);
+                CityScienceTypeDoc.AddName(b, name);
+                return new[] { CityScienceTypeDoc.EndCityScienceTypeDoc(b) };
+            });
+            _addRows(b => Enumerable.Range(1, StandInGuild.CITY_LEVELS).Select(l => CityScienceDoc.CreateCityScienceDoc(b, id: StandInGuild.CITY_SCIENCE * 100 + l,
+                scienceValue: StandInGuild.CITY_SCIENCE * 100 + l, sciencePlusType: EnumSciencePlusType.PlayerBuff)).ToArray());
+            _addRows(b => Enumerable.Range(1, StandInGuild.CITY_LEVELS).Select(l => PlayerBuffDoc.CreatePlayerBuffDoc(b, id: StandInGuild.CITY_SCIENCE * 100 + l,
+                buffType: EnumPassiveEffectType.CollectSpeed, buffValueType: EnumBuffValueType.Percent, buffValue: StandInGuild.CITY_BUFF_PERCENT * 100 * l)).ToArray());
             // the donations, normal for gold and advanced for diamonds; the daily donation goal and its tiers' rewards
             _addRows(b => new[] { _donate(b, 1, (int)EnumItemType.Gold, 100), _donate(b, 2, (int)EnumItemType.Diamond, 50) });
             _addRows(b => new[] { GuildGoals.CreateGuildGoals(b, id: StandInGuild.GOAL_ID, guildLevel: 1, guildGoalsType: EnumGuildGoalsType.GuildDonate,

@@ -591,6 +591,8 @@ namespace StandInServers
     {
         /// <summary> GrandMapCity key of the guild's city (a town), the science it holds (CityScienceTypeDoc), its levels (GrandMapCityLevelInfo) </summary>
         public const int CITY_ID = 2, CITY_SCIENCE = 1, CITY_LEVELS = 3;
+        /// <summary> the percent of gathering speed the science gives at each city level (CityScienceDoc, PlayerBuffDoc) </summary>
+        public const int CITY_BUFF_PERCENT = 5;
         /// <summary> the members a guild of level 1 holds at most (GuildLevel) </summary>
         public const int MEMBER_LIMIT = 30;
         public const int ABANDON_SEC = 3;

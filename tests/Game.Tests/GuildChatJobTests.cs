@@ -545,10 +545,11 @@ namespace Game.Tests
 
         // ---- the guild's holdings: its city, donations, daily goal, gifts and chest; another guild's info ----
 
-        // The guild window's city tab lists the guild's city (10/41); the buff tab's row of its science opens the cities
-        // holding it (10/53). As president the city row's popup upgrades it (GUIWndGuildCityUpgrade, 10/49: a level
-        // up, which the open window shows), gives it up (10/42: abandoning) and calls that off (10/64: it stays past the
-        // time); given up again, it is listed again (10/41) with its time left, and gone when the time runs out (10/48).
+        // The guild window's city tab lists the guild's city (10/41); the buff tab's row of its science shows its name and the
+        // level-1 city's bonus, and opens the cities holding it (10/53). As president the city row's popup upgrades it
+        // (GUIWndGuildCityUpgrade, 10/49: a level up, which the open window shows, with its science's bonus at the level and
+        // the next), gives it up (10/42: abandoning) and calls that off (10/64: it stays past the time); given up again, it
+        // is listed again (10/41) with its time left, and gone when the time runs out (10/48).
         [Fact]
         public void GuildCities()
         {
@@ -561,7 +562,10 @@ namespace Game.Tests
             Assert.Equal(StandInGuild.CITY_ID, _guilds.guildWorldCityInfoDic[sid].cityId);
 
             tab.togBuff.isOn = true;
-            GameStart.press(_row(tab.monoCityBuffContainer, tab.monoCityBuffContainer.itemTemplate).btnClickBuff);
+            GUIMonoCityBuffItem buff = _row(tab.monoCityBuffContainer, tab.monoCityBuffContainer.itemTemplate);
+            Assert.True(buff.goText.activeSelf);
+            Assert.Equal(new[] { "gathering", "+" + (StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P") }, new[] { buff.txtSkillName.text, buff.txtSkillValue.text });
+            GameStart.press(buff.btnClickBuff);
             _m_start.tickUntil(() => GUIWndGuildCityBuffInfo.instance.isShow && GUIWndGuildCityBuffInfo.instance.wnd.goParent.transform.childCount == 1);
             Assert.Contains(_guilds.guildInfo.guildName, GUIWndGuildCityBuffInfo.instance.wnd.goParent.GetComponentInChildren<GUIMonoGuildCityBuffInfoItem>().txtGuildName.text);
             GameStart.press(GUIWndGuildCityBuffInfo.instance.wnd.btnClose);
@@ -573,7 +577,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGuildCityUpgrade.instance.isShow);
             GameStart.press(GUIWndGuildCityUpgrade.instance.wnd.btnUpgrade);
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].level == 2);
-            Assert.Equal(new[] { "2", "3" }, new[] { GUIWndGuildCityUpgrade.instance.wnd.txtCityLevel.text, GUIWndGuildCityUpgrade.instance.wnd.txtCityNextLevel.text });
+            GUIMonoGuildCityUpgrade upgrade = GUIWndGuildCityUpgrade.instance.wnd;
+            Assert.Equal(new[] { "2", "3", (2 * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P"), (3 * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P") },
+                new[] { upgrade.txtCityLevel.text, upgrade.txtCityNextLevel.text, upgrade.buffList[0].txtCitySkillValue.text, upgrade.nextAddList[0].text });
             GameStart.press(GUIWndGuildCityUpgrade.instance.wnd.btnClose);
 
             // the row's popup button _button (shown as the city's state asks), confirmed
