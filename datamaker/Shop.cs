@@ -46,11 +46,11 @@ namespace DataMaker
             _addGeneral(b => g => { General.AddArena1ChallengeNum(g, StandInShop.ARENA_CHALLENGES); General.AddArena1Price(g, 10); });
             _addRows(b => new[] { Item.CreateItem(b, id: StandInShop.MEDAL_ITEM, itemType: EnumItemType.Medal, iconOffset: _resource(b),
                 nameKeyOffset: b.CreateString("Medal")) });
-            // the bronze arena's rank tiers: the first rank, and the ranks from the lord's at the start
+            // the bronze arena's rank tiers, each keyed by its last rank: the first rank, and the ranks from the lord's at the start
             _addRows(b => new[] {
                 Arena1RankRewardDoc.CreateArena1RankRewardDoc(b, id: 1, arena1PlayerRankingOffset: Arena1RankRewardDoc.CreateArena1PlayerRankingVector(b, new[] { 1, 1 }),
                     arena1Reward: StandInShop.ARENA_TOP_MEDALS),
-                Arena1RankRewardDoc.CreateArena1RankRewardDoc(b, id: 2, arena1PlayerRankingOffset: Arena1RankRewardDoc.CreateArena1PlayerRankingVector(b,
+                Arena1RankRewardDoc.CreateArena1RankRewardDoc(b, id: 10, arena1PlayerRankingOffset: Arena1RankRewardDoc.CreateArena1PlayerRankingVector(b,
                     new[] { StandInShop.ARENA_RANK, 10 }), arena1Reward: StandInShop.ARENA_MEDALS) });
             _addRows(b => new[] {
                 GrandMapTitle.CreateGrandMapTitle(b, id: StandInShop.KING_TITLE, type: EnumGrandMapTitleType.Personal, iconOffset: _resource(b),
