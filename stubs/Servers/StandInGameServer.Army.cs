@@ -40,8 +40,8 @@ namespace StandInServers
         public const int TIMER_RECRUIT = 2, TIMER_CURE = 3, TIMER_APPARATUS = 15, TIMER_SCIENCE = 17, TIMER_ASTROLOGY = 18, TIMER_WALL = 20;
         /// <summary> a team's status (MarchingStatus.Garrison) on the wall, as 1/2 lists it </summary>
         public const int GARRISON_STATUS = 7;
-        /// <summary> the time of a training, a healing or a research: short, yet long enough for a cancel or speed-up to reach it </summary>
-        public const int ACTION_MS = 2000;
+        /// <summary> the time of a training, a healing or a research: short, yet long enough for a cancel, a speed-up or a new login to reach it </summary>
+        public const int ACTION_MS = 4000;
     }
 
     public sealed partial class StandInAccount
@@ -56,8 +56,6 @@ namespace StandInServers
         public int garrisonTeam = -1;
         /// <summary> the ref ids (their level's keys) of the siege engines, sciences and astrology skills </summary>
         public readonly List<int> apparatuses = new List<int>(), sciences = new List<int>(), astrologySkills = new List<int>();
-        /// <summary> the running timed actions of the army part (timer type, object id) → what ends them </summary>
-        public readonly Dictionary<(int, long), Action> armyActions = new Dictionary<(int, long), Action>();
 
         partial void _startArmy()
         {
@@ -280,46 +278,31 @@ namespace StandInServers
         /// </summary>
         private void _armyAction(StandInConnection _c, StandInAccount _account, bool _instant, int _timerType, long _objectId, Action _change, _IALProtocolStructure _endPush)
         {
-            Action end = () =>
-            {
-                _change();
-                _c.send(_soldierNotice(_account));
-                _c.send(_timer(_timerType, _objectId, 0));
-                if (_endPush != null)
-                    _c.send(_endPush);
-            };
             if (_instant)
             {
                 _change();
                 _c.send(_soldierNotice(_account));
                 return;
             }
-            lock (_account.armyActions)
-                _account.armyActions[(_timerType, _objectId)] = end;
-            _c.send(_timer(_timerType, _objectId, StandInArmy.ACTION_MS / 1000));
-            later(StandInArmy.ACTION_MS, () => _takeArmyAction(_account, _timerType, _objectId)?.Invoke());
-        }
-
-        /// <summary> the running action, taken off the account (null when it ended already) </summary>
-        private static Action _takeArmyAction(StandInAccount _account, int _timerType, long _objectId)
-        {
-            lock (_account.armyActions)
+            _timed(_c, _account, _timerType, _objectId, DateTime.Now.AddMilliseconds(StandInArmy.ACTION_MS), StandInArmy.ACTION_MS / 1000, c =>
             {
-                _account.armyActions.TryGetValue((_timerType, _objectId), out Action end);
-                _account.armyActions.Remove((_timerType, _objectId));
-                return end;
-            }
+                _change();
+                c.send(_soldierNotice(_account));
+                c.send(_timer(_timerType, _objectId, 0));
+                if (_endPush != null)
+                    c.send(_endPush);
+            });
         }
 
         /// <summary> a cancel (the action dropped) or a speed-up (its items out of the bag, 100/6, before the answer; the action ended now: remaining time 0) of a running action </summary>
         private void _endArmyAction(StandInConnection _c, StandInRequest _req, StandInAccount _account, int _timerType, long _objectId, bool _speedUp)
         {
-            Action end = _takeArmyAction(_account, _timerType, _objectId);
+            var end = _takeTimed(_account, _timerType, _objectId);
             if (_speedUp)
                 _takeSpeedUpItems(_c, _account, _req.read(_messages()[_req.mainOrder << 8 | _req.subOrder][0]));
             _c.send(replyTo(_req));
             if (_speedUp)
-                end?.Invoke();
+                end?.end(_c);
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the game server's answers of the Buildings part (the main city: buildings, research, the city's effects).
 // In _registerBuildings: its own answers (answer(main, sub, (c, req, account) => ...)), its pushes after
-// the login (afterLogin((c, account) => ...)) and its timed pushes (pushLater / later). In
+// the login (afterLogin((c, account) => ...)) and its timed pushes (later(account, ms, c => ...)). In
 // StandInAccount._startBuildings: its account data. Requests no part answers get the generic reply.
 using System;
 using System.Collections.Generic;
@@ -32,6 +32,8 @@ namespace StandInServers
         public const int BUILD_QUEUES = 3;
         /// <summary> the time of a building's upgrade (BuildingUpgrade CostTime, the 100/28 timer), in s </summary>
         public const int UPGRADE_SECONDS = 5;
+        /// <summary> the upgrade's 100/28 timer type (TimerTypeEnum.BLDG_UPGRADE, of the building's uid) </summary>
+        public const int UPGRADE_TIMER = (int)SLGGame.TimerTypeEnum.BLDG_UPGRADE;
         /// <summary> the sawmill's upgrade: longer than all the account's speed-up items take off </summary>
         public const int SAWMILL_UPGRADE_SECONDS = 3600;
 
@@ -44,9 +46,6 @@ namespace StandInServers
 
     public sealed partial class StandInAccount
     {
-        /// <summary> uid of a building → when its running upgrade or build ends and its end, called off by a cancel or a speed-up </summary>
-        public readonly Dictionary<long, (DateTime at, Action end)> buildingTimers = new Dictionary<long, (DateTime, Action)>();
-
         partial void _startBuildings()
         {
             addBuilding(StandInCity.SAWMILL_REF_ID, 4, 0, _reserves());
@@ -78,13 +77,6 @@ namespace StandInServers
     {
         partial void _registerBuildings()
         {
-            // the running upgrades' timers after each 1/2, which lists none (a new login shows them still)
-            afterUserInfo((c, account) =>
-            {
-                lock (account.buildingTimers)
-                    foreach (KeyValuePair<long, (DateTime at, Action end)> t in account.buildingTimers)
-                        c.send(_upgradeTimer(account.building(t.Key), (int)(t.Value.at - DateTime.Now).TotalSeconds));
-            });
             answer(3, 1, (c, req, account) =>
             {
                 GC2GS_003_001_AddNewBldg r = req.read<GC2GS_003_001_AddNewBldg>();
@@ -132,23 +124,22 @@ namespace StandInServers
                 int left = 0;
                 _takeSpeedUpItems(c, account, r);
                 if (r.getType() == 2)
-                    lock (account.buildingTimers)
-                        left = (int)(account.buildingTimers[r.getId()].at - DateTime.Now).TotalSeconds - StandInMail.SPEED_UP_SECONDS * r.getItems().getQuanity();
+                    lock (account.timers)
+                        left = (int)(account.timers[(StandInCity.UPGRADE_TIMER, r.getId())].at - DateTime.Now).TotalSeconds - StandInMail.SPEED_UP_SECONDS * r.getItems().getQuanity();
                 if (left > 0)
                     _startUpgrade(c, account, account.building(r.getId()), left);
                 res.setRemainTm(Math.Max(left, 0));
                 c.send(res);
                 if (left <= 0)
-                    _endUpgradeNow(account, res.getId(), DateTime.MaxValue);
+                    _takeTimed(account, StandInCity.UPGRADE_TIMER, res.getId())?.end(c);
             });
             answer(3, 5, (c, req, account) =>
             {
                 GC2GS_003_005_CancelBldgUpRes res = (GC2GS_003_005_CancelBldgUpRes)replyTo(req);
-                lock (account.buildingTimers)
-                    account.buildingTimers.Remove(res.getId());
+                _takeTimed(account, StandInCity.UPGRADE_TIMER, res.getId());
                 GC2GS_BldgInfo b = account.building(res.getId());
                 // the client ends an upgrade only through its timer: at 0, before the answer
-                c.send(_upgradeTimer(b, 0));
+                c.send(_timer(StandInCity.UPGRADE_TIMER, b.getId(), 0, StandInCity.upgradeSeconds(b.getBldgItemId())));
                 res.setLevel(b.getLevel());
                 c.send(res);
                 c.send(_resources(account));
@@ -199,45 +190,14 @@ namespace StandInServers
         /// <summary> a timed upgrade with _seconds left: the 100/28 timer now, 100/1 (level + 1) when it runs out (to the login then) </summary>
         private void _startUpgrade(StandInConnection _c, StandInAccount _account, GC2GS_BldgInfo _b, int _seconds)
         {
-            _c.send(_upgradeTimer(_b, _seconds));
-            Action end = () =>
+            _timed(_c, _account, StandInCity.UPGRADE_TIMER, _b.getId(), DateTime.Now.AddSeconds(_seconds), StandInCity.upgradeSeconds(_b.getBldgItemId()), c =>
             {
                 _b.setLevel(_b.getLevel() + 1);
                 GC2GS_100_001_BldgUpSucNotice done = new GC2GS_100_001_BldgUpSucNotice();
                 done.setId(_b.getId());
                 done.setLevel(_b.getLevel());
-                _pushToConnectionsOf(_account, c => c.send(done));
-            };
-            DateTime at = DateTime.Now.AddSeconds(_seconds);
-            lock (_account.buildingTimers)
-                _account.buildingTimers[_b.getId()] = (at, end);
-            later(_seconds * 1000, () => _endUpgradeNow(_account, _b.getId(), at));
-        }
-
-        /// <summary> 100/28: the building's upgrade timer with _seconds left </summary>
-        private static GC2GS_100_028_TimerInfoNoticeRes _upgradeTimer(GC2GS_BldgInfo _b, int _seconds)
-        {
-            GC2GS_TimerInfo timer = new GC2GS_TimerInfo();
-            timer.setTimerType((int)SLGGame.TimerTypeEnum.BLDG_UPGRADE);
-            timer.setObjectId(_b.getId());
-            timer.setRemainSec(_seconds);
-            timer.setTotalTm(StandInCity.upgradeSeconds(_b.getBldgItemId()));
-            GC2GS_100_028_TimerInfoNoticeRes push = new GC2GS_100_028_TimerInfoNoticeRes();
-            push.setTimerInfo(timer);
-            return push;
-        }
-
-        /// <summary> ends the building's running upgrade, if it still runs and ends by _due </summary>
-        private static void _endUpgradeNow(StandInAccount _account, long _uid, DateTime _due)
-        {
-            (DateTime at, Action end) timer;
-            lock (_account.buildingTimers)
-            {
-                if (!_account.buildingTimers.TryGetValue(_uid, out timer) || timer.at > _due)
-                    return;
-                _account.buildingTimers.Remove(_uid);
-            }
-            timer.end();
+                c.send(done);
+            });
         }
 
         /// <summary> 100/5: the account's resource totals and its heroes' exp </summary>

@@ -147,9 +147,6 @@ namespace StandInServers
             return heroes.Find(h => h.getRefId() == _refId);
         }
 
-        /// <summary> the running timed actions of this part (forging, pub tasks) by timer type and object: their end time and end </summary>
-        public readonly Dictionary<(int, long), (DateTime at, Action end)> heroActions = new Dictionary<(int, long), (DateTime, Action)>();
-
         /// <summary> the piece of equipment _sid </summary>
         public GC2GS_EquipInfo equip(long _sid)
         {
@@ -353,7 +350,7 @@ namespace StandInServers
                 task.setState(1);
                 task.getActorRef().AddRange(processing.getActorRefId());
                 c.send(replyTo(req));
-                _heroAction(c, account, StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), StandInHeroes.PUB_TASK_SEC, () =>
+                _heroAction(c, account, StandInHeroes.TIMER_PUB_TASK, task.getTaskSid(), StandInHeroes.PUB_TASK_SEC, c =>
                 {
                     lock (account.pubTasks)
                         account.pubTasks.Remove(task);
@@ -368,7 +365,7 @@ namespace StandInServers
             {
                 int refId = req.read<GC2GS_014_009_EquipForge>().getRefId();
                 c.send(replyTo(req));
-                _heroAction(c, account, StandInHeroes.TIMER_FORGE, refId, StandInHeroes.FORGE_SEC, () =>
+                _heroAction(c, account, StandInHeroes.TIMER_FORGE, refId, StandInHeroes.FORGE_SEC, c =>
                 {
                     GC2GS_100_002_GainNewItemNotice gained = new GC2GS_100_002_GainNewItemNotice();
                     gained.getEquipList().Add(account.addEquip(refId));
@@ -474,45 +471,16 @@ namespace StandInServers
         }
 
         /// <summary>
-        /// a timed action of this part (a forging, a pub task): its timer pushed, its end (the timer at 0, then _end) kept in the
-        /// account and run when the time runs out, unless a cancel or a speed-up took it first (_takeHeroAction)
+        /// a timed action of this part (a forging, a pub task) of _sec s: its end (the timer at 0, then _end) run when the time
+        /// runs out, unless a cancel or a speed-up took it first (_timed)
         /// </summary>
-        private void _heroAction(StandInConnection _c, StandInAccount _account, int _timerType, long _objectId, int _sec, Action _end)
+        private void _heroAction(StandInConnection _c, StandInAccount _account, int _timerType, long _objectId, int _sec, Action<StandInConnection> _end)
         {
-            Action end = () =>
+            _timed(_c, _account, _timerType, _objectId, DateTime.Now.AddSeconds(_sec), _sec, c =>
             {
-                _c.send(_timer(_timerType, _objectId, 0));
-                _end();
-            };
-            _heroActionAt(_c, _account, _timerType, _objectId, DateTime.Now.AddSeconds(_sec), end);
-        }
-
-        /// <summary> the action's _end kept until _at, its timer pushed </summary>
-        private void _heroActionAt(StandInConnection _c, StandInAccount _account, int _timerType, long _objectId, DateTime _at, Action _end)
-        {
-            lock (_account.heroActions)
-                _account.heroActions[(_timerType, _objectId)] = (_at, _end);
-            int left = (int)Math.Ceiling((_at - DateTime.Now).TotalSeconds);
-            _c.send(_timer(_timerType, _objectId, left));
-            later(left * 1000, () =>
-            {
-                lock (_account.heroActions)
-                    if (!_account.heroActions.TryGetValue((_timerType, _objectId), out var kept) || kept.at != _at)
-                        return;
-                _takeHeroAction(_account, _timerType, _objectId)?.end();
+                c.send(_timer(_timerType, _objectId, 0));
+                _end(c);
             });
-        }
-
-        /// <summary> the running action, taken off the account (null when it ended already) </summary>
-        private static (DateTime at, Action end)? _takeHeroAction(StandInAccount _account, int _timerType, long _objectId)
-        {
-            lock (_account.heroActions)
-            {
-                if (!_account.heroActions.TryGetValue((_timerType, _objectId), out var kept))
-                    return null;
-                _account.heroActions.Remove((_timerType, _objectId));
-                return kept;
-            }
         }
 
         /// <summary> the piece's level after an auto strengthen as the client prices it: from its next level up while the EquipUp
@@ -627,14 +595,14 @@ namespace StandInServers
             answer(14, 12, (c, req, account) =>
             {
                 int refId = req.read<GC2GS_014_012_EquipForgeCancel>().getRefId();
-                _takeHeroAction(account, StandInHeroes.TIMER_FORGE, refId);
+                _takeTimed(account, StandInHeroes.TIMER_FORGE, refId);
                 c.send(_timer(StandInHeroes.TIMER_FORGE, refId, 0));
                 c.send(replyTo(req));
             });
             // the forging's free end: ended now (its timer at 0, the artifact, 14/14), then the answer
             answer(14, 13, (c, req, account) =>
             {
-                _takeHeroAction(account, StandInHeroes.TIMER_FORGE, req.read<GC2GS_014_013_EquipForgeFreeTime>().getRefId())?.end();
+                _takeTimed(account, StandInHeroes.TIMER_FORGE, req.read<GC2GS_014_013_EquipForgeFreeTime>().getRefId())?.end(c);
                 c.send(replyTo(req));
             });
             // a forging or a pub task sped up with gems (23/1) or free (23/2): ended now; with items (23/3): their time × their
@@ -642,25 +610,25 @@ namespace StandInServers
             answer(23, 1, (c, req, account) =>
             {
                 GC2GS_023_001_TimerCrystalSpeedUp up = req.read<GC2GS_023_001_TimerCrystalSpeedUp>();
-                _takeHeroAction(account, up.getTimerType(), up.getObjectId())?.end();
+                _takeTimed(account, up.getTimerType(), up.getObjectId())?.end(c);
                 c.send(replyTo(req));
             });
             answer(23, 2, (c, req, account) =>
             {
                 GC2GS_023_002_TimerFreeSpeedUp up = req.read<GC2GS_023_002_TimerFreeSpeedUp>();
-                _takeHeroAction(account, up.getTimerType(), up.getObjectId())?.end();
+                _takeTimed(account, up.getTimerType(), up.getObjectId())?.end(c);
                 c.send(replyTo(req));
             });
             answer(23, 3, (c, req, account) =>
             {
                 GC2GS_023_003_TimerItemSpeedUp up = req.read<GC2GS_023_003_TimerItemSpeedUp>();
                 _take(c, account, new[] { StandInAccount.item(up.getItemId(), up.getQuanity()) });
-                var action = _takeHeroAction(account, up.getTimerType(), up.getObjectId());
+                var action = _takeTimed(account, up.getTimerType(), up.getObjectId());
                 DateTime at = action.Value.at.AddSeconds(-StandInMail.SPEED_UP_SECONDS * up.getQuanity());
                 if (at > DateTime.Now)
-                    _heroActionAt(c, account, up.getTimerType(), up.getObjectId(), at, action.Value.end);
+                    _timed(c, account, up.getTimerType(), up.getObjectId(), at, action.Value.total, action.Value.end);
                 else
-                    action.Value.end();
+                    action.Value.end(c);
                 c.send(replyTo(req));
             });
         }
@@ -833,7 +801,7 @@ namespace StandInServers
             answer(22, 3, (c, req, account) =>
             {
                 long sid = req.read<GC2GS_022_003_PubTaskCancel>().getTaskSid();
-                _takeHeroAction(account, StandInHeroes.TIMER_PUB_TASK, sid);
+                _takeTimed(account, StandInHeroes.TIMER_PUB_TASK, sid);
                 GC2GS_PubTask task;
                 lock (account.pubTasks)
                     task = account.pubTasks.Find(t => t.getTaskSid() == sid);

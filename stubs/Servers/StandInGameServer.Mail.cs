@@ -634,7 +634,7 @@ namespace StandInServers
             _pushToConnectionsOf(account, c => c.send(lost));
             _pushToConnectionsOf(account, c => _fire(c, account, _sec));
             long end = account.fireEnd;
-            later(_sec * 1000, () => { if (account.fireEnd == end) _pushToConnectionsOf(account, c => _fire(c, account, 0)); });
+            later(account, _sec * 1000, c => { if (account.fireEnd == end) _fire(c, account, 0); });
         }
 
         /// <summary> the city's fire with _sec s left, kept, and its CastleFire timer (100/28); put out (0), also 100/49 OUT,

@@ -536,13 +536,11 @@ namespace StandInServers
         {
             long sid = _help.getSid();
             bool running;
-            lock (_account.buildingTimers)
-                running = _account.buildingTimers.ContainsKey(sid);
-            lock (_account.armyActions)
-                running |= _account.armyActions.Keys.Any(k => k.Item2 == sid);
+            lock (_account.timers)
+                running = _account.timers.Keys.Any(k => k.Item2 == sid);
             if (running)
             {
-                later(TIMED_ACTION_MS, () => _helpUntilDone(_c, _account, _help));
+                later(_account, TIMED_ACTION_MS, c => _helpUntilDone(c, _account, _help));
                 return;
             }
             lock (_account.ownGuildHelps)
@@ -673,7 +671,7 @@ namespace StandInServers
                 GC2GS_GuildCityInfo city = _guildCity(account, req.read<GC2GS_010_042_GuildAbandonOwnCity>().getCitySid(), true);
                 DateTime due = DateTime.Now.AddSeconds(StandInGuild.ABANDON_SEC);
                 account.cityAbandons[city.getSid()] = due;
-                later(StandInGuild.ABANDON_SEC * 1000, () =>
+                later(account, StandInGuild.ABANDON_SEC * 1000, c =>
                 {
                     if (!account.cityAbandons.TryGetValue(city.getSid(), out DateTime end) || end != due)
                         return;

@@ -1,6 +1,6 @@
 // Stand-in for the game server's answers of the Tutorial part (the tutorial's steps, settings, notices and the debug panel).
 // In _registerTutorial: its own answers (answer(main, sub, (c, req, account) => ...)), its pushes after
-// the login (afterLogin((c, account) => ...)) and its timed pushes (pushLater / later). In
+// the login (afterLogin((c, account) => ...)) and its timed pushes (later(account, ms, c => ...)). In
 // StandInAccount._startTutorial: its account data. Requests no part answers get the generic reply.
 // The settings' push switches: 29/1 gives the account's switches (one byte a push type, indexed by the type:
 // 1 on), 29/2 sets the one it names; 7/1 (the debug panel's cheat command) is answered with the command it

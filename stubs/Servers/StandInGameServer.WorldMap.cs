@@ -1,6 +1,6 @@
 // Stand-in for the game server's answers of the WorldMap part (the world map, marches).
 // In _registerWorldMap: its own answers (answer(main, sub, (c, req, account) => ...)), its pushes after
-// the login (afterLogin((c, account) => ...)) and its timed pushes (pushLater / later). In
+// the login (afterLogin((c, account) => ...)) and its timed pushes (later(account, ms, c => ...)). In
 // StandInAccount._startWorldMap: its account data. Requests no part answers get the generic reply.
 using System;
 using System.Collections.Generic;
@@ -333,7 +333,7 @@ namespace StandInServers
                 n.setStagePosX(m.getStageStartX());
                 n.setStagePosY(m.getStageStartY());
                 c.send(n);
-                later(_legMs(m), () => _legDone(c, account, m, stage));
+                later(account, _legMs(m), c => _legDone(c, account, m, stage));
             });
             answer(5, 2, (c, req, account) =>
             {
@@ -435,7 +435,7 @@ namespace StandInServers
                     account.spies.Add(spy);
                 c.send(r);
                 c.send(_spyNotice(spy));
-                _spyEnd(c, account, spy);
+                _spyEnd(account, spy);
             });
             // a scouting sped up: the time left halves, one speed-up more (31/6 before the answer)
             answer(31, 4, (c, req, account) =>
@@ -452,7 +452,7 @@ namespace StandInServers
                 }
                 c.send(_spyNotice(spy));
                 c.send(r);
-                _spyEnd(c, account, spy);
+                _spyEnd(account, spy);
             });
             answer(31, 5, (c, req, account) =>
             {
@@ -585,15 +585,15 @@ namespace StandInServers
         }
 
         /// <summary> at the scouting's end (unless it ended sooner, sped up) the scouts are back: 31/6 with all done </summary>
-        private void _spyEnd(StandInConnection _c, StandInAccount _account, SpyInfo _spy)
+        private void _spyEnd(StandInAccount _account, SpyInfo _spy)
         {
-            later((_spy.getStageEndTime() - _now()) * 1000, () =>
+            later(_account, (_spy.getStageEndTime() - _now()) * 1000, c =>
             {
                 lock (_account.spies)
                     if (_spy.getStageEndTime() > _now() || !_account.spies.Remove(_spy))
                         return;
                 _spy.setCompletedValue(_spy.getTotalValue());
-                _c.send(_spyNotice(_spy));
+                c.send(_spyNotice(_spy));
             });
         }
 
@@ -653,7 +653,7 @@ namespace StandInServers
             GC2GS_005_015_NoticeNewMarch n = new GC2GS_005_015_NoticeNewMarch();
             n.setMarchInfo(m);
             _c.send(n);
-            later(_legMs(m), () => _legDone(_c, _account, m, 1));
+            later(_account, _legMs(m), c => _legDone(c, _account, m, 1));
         }
 
         /// <summary> the end of the leg (out 1, home 4) that the march _m was on: it arrives or comes home </summary>
@@ -669,7 +669,7 @@ namespace StandInServers
                 return;
             if (arrived != 9)
             {
-                later(StandInWorldMap.MARCH_STAGE_MS * 3, () => _stage(_c, _account, _m, arrived, 4, 0));
+                later(_account, StandInWorldMap.MARCH_STAGE_MS * 3, c => _stage(c, _account, _m, arrived, 4, 0));
                 return;
             }
             GC2GS_005_016_NoticeMarchFightResult f = new GC2GS_005_016_NoticeMarchFightResult();
@@ -756,7 +756,7 @@ namespace StandInServers
             n.setFightResult(_fightResult);
             _c.send(n);
             if (_to == 4)
-                later(_legMs(_m), () => _legDone(_c, _account, _m, 4));
+                later(_account, _legMs(_m), c => _legDone(c, _account, _m, 4));
             return true;
         }
 

@@ -73,6 +73,11 @@ namespace StandInServers
         public int expStive;
         /// <summary> the lord has named himself once (at 0 the main window asks for a name first) </summary>
         public int renameTimes = 1;
+        /// <summary>
+        /// the running timed actions by their 100/28 timer (timer type, object id): when each ends, its whole time (s) and its end
+        /// (given the connection to push on), called off by a cancel or a speed-up
+        /// </summary>
+        public readonly Dictionary<(int, long), (DateTime at, int total, Action<StandInConnection> end)> timers = new Dictionary<(int, long), (DateTime, int, Action<StandInConnection>)>();
         private long _m_lastUid;
 
         public StandInAccount(long _uid)
@@ -156,6 +161,8 @@ namespace StandInServers
 
         private readonly Dictionary<StandInConnection, StandInAccount> _m_connAccounts = new Dictionary<StandInConnection, StandInAccount>();
         private readonly Dictionary<long, StandInAccount> _m_accounts = new Dictionary<long, StandInAccount>();
+        /// <summary> uid → the connection of its latest login </summary>
+        private readonly Dictionary<long, StandInConnection> _m_logins = new Dictionary<long, StandInConnection>();
         private readonly Dictionary<int, StandInAnswer> _m_answers = new Dictionary<int, StandInAnswer>();
         private readonly List<Action<StandInConnection, StandInAccount>> _m_loginPushes = new List<Action<StandInConnection, StandInAccount>>();
         private readonly List<Action<StandInConnection, StandInAccount>> _m_userInfoPushes = new List<Action<StandInConnection, StandInAccount>>();
@@ -172,6 +179,13 @@ namespace StandInServers
                 foreach (Action<StandInConnection, StandInAccount> push in _m_userInfoPushes)
                     push(c, account);
                 log("uid " + account.uid + ": user info sent (the starting city)");
+            });
+            // the running timed actions' timers after each 1/2, which lists none (a new login shows them still)
+            afterUserInfo((c, account) =>
+            {
+                lock (account.timers)
+                    foreach (KeyValuePair<(int, long), (DateTime at, int total, Action<StandInConnection> end)> t in account.timers)
+                        c.send(_timer(t.Key.Item1, t.Key.Item2, _secondsTo(t.Value.at), t.Value.total));
             });
             _registerBuildings();
             _registerArmy();
@@ -226,10 +240,50 @@ namespace StandInServers
             });
         }
 
-        /// <summary> sends _mes to _c after _ms ms (the end push of a timed action) </summary>
-        private void pushLater(StandInConnection _c, int _ms, _IALProtocolStructure _mes)
+        /// <summary>
+        /// runs _end after _ms ms, given the connection of _account's login then (a timed action's end: a new login since the
+        /// action started gets it)
+        /// </summary>
+        private void later(StandInAccount _account, int _ms, Action<StandInConnection> _end)
         {
-            later(_ms, () => _c.send(_mes));
+            later(_ms, () =>
+            {
+                StandInConnection c;
+                lock (_m_accounts)
+                    c = _m_logins[_account.uid];
+                _end(c);
+            });
+        }
+
+        /// <summary>
+        /// A timed action with a 100/28 timer (_timerType, _objectId) of _total s that ends at _at: kept in the account (each 1/2
+        /// is followed by its timer), its timer pushed now, and its _end run when the time runs out (later), unless a cancel or a
+        /// speed-up took it first (_takeTimed) or it was kept again with another end
+        /// </summary>
+        private void _timed(StandInConnection _c, StandInAccount _account, int _timerType, long _objectId, DateTime _at, int _total, Action<StandInConnection> _end)
+        {
+            lock (_account.timers)
+                _account.timers[(_timerType, _objectId)] = (_at, _total, _end);
+            _c.send(_timer(_timerType, _objectId, _secondsTo(_at), _total));
+            later(_account, (int)Math.Max(0, (_at - DateTime.Now).TotalMilliseconds), c => _takeTimed(_account, _timerType, _objectId, _at)?.end(c));
+        }
+
+        /// <summary> the running timed action, taken off the account (null when it ended already, or when _at is given and it ends at another time) </summary>
+        private static (DateTime at, int total, Action<StandInConnection> end)? _takeTimed(StandInAccount _account, int _timerType, long _objectId, DateTime? _at = null)
+        {
+            lock (_account.timers)
+            {
+                if (!_account.timers.TryGetValue((_timerType, _objectId), out var kept) || _at != null && kept.at != _at)
+                    return null;
+                _account.timers.Remove((_timerType, _objectId));
+                return kept;
+            }
+        }
+
+        /// <summary> the whole seconds left until _at </summary>
+        private static int _secondsTo(DateTime _at)
+        {
+            return (int)Math.Ceiling((_at - DateTime.Now).TotalSeconds);
         }
 
         protected override bool onHandshake(StandInConnection _c)
@@ -243,7 +297,10 @@ namespace StandInServers
             }
             StandInAccount account;
             lock (_m_accounts)
+            {
                 _m_connAccounts[_c] = account = _accountOf(uid);
+                _m_logins[uid] = _c;
+            }
             _c.answerHandshake(true, string.Empty);
             log("uid " + uid + " logged in");
 

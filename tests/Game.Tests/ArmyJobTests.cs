@@ -166,19 +166,22 @@ namespace Game.Tests
         }
 
         // the siege engine's level raised: the ordnance's window, the engine's window as its item opens it (the blank view has no
-        // items), its upgrade (3/12 type 2: the timer 100/28, then 100/18); then its instant upgrade (no cost: 3/12 type 3) level
-        // by level to its top level, which the window shows as the top
+        // items), its upgrade (3/12 type 2: the timer 100/28, then 100/18); its next upgrade over a new login, which shows its
+        // timer (100/28 after 1/2) and gets its end; then its instant upgrade (no cost: 3/12 type 3) level by level to its top
+        // level, which the window shows as the top
         [Fact]
         public void UpgradeTheSiegeEngine()
         {
-            GameStart.press(HeroJobTests._menu(EnumBuildingType.Ordnance).ordnanceBtn.gameObject);
-            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
-            // the account's one engine, at the level it has (the team job of HeroJobTests raises it too)
-            ApparatusItemModel engine = ApparatusModel.instance.apparatusList[0];
-            GUIWndBuildingApparatusNew.instance.OpenWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance), engine);
-            _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
-            GUIMonoBuildingApparatusNew wnd = GUIWndBuildingApparatusNew.instance.wnd;
+            GUIMonoBuildingApparatusNew wnd = _openEngine(out ApparatusItemModel engine);
             _upgrade(wnd.apparatusReadyUpgradeInfo.upgradeBtn, () => engine.UpgradeTime, () => engine.RefData.AppLv);
+            int from = engine.RefData.AppLv;
+            GameStart.press(wnd.apparatusReadyUpgradeInfo.upgradeBtn);
+            _m_start.tickUntil(() => engine.UpgradeTime > 0);
+            _m_start.logInAgain();
+            engine = ApparatusModel.instance.apparatusList[0];
+            Assert.True(engine.UpgradeTime > 0);
+            _m_start.tickUntil(() => engine.RefData.AppLv == from + 1 && engine.UpgradeTime == 0);
+            wnd = _openEngine(out engine);
             for (int level = engine.RefData.AppLv; level < StandInArmy.APPARATUS_TOP_LEVEL; level++)
             {
                 Assert.True(wnd.apparatusReadyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy && !wnd.maxGo.activeInHierarchy);
@@ -190,6 +193,18 @@ namespace Game.Tests
             GameStart.press(wnd.closeBtn);
             _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
+        }
+
+        /// <summary> the ordnance's window, and the engine's window for the account's one engine (the blank view has no items) as its item opens it </summary>
+        private GUIMonoBuildingApparatusNew _openEngine(out ApparatusItemModel _engine)
+        {
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.Ordnance).ordnanceBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
+            // the account's one engine, at the level it has (the team job of HeroJobTests raises it too)
+            _engine = ApparatusModel.instance.apparatusList[0];
+            GUIWndBuildingApparatusNew.instance.OpenWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance), _engine);
+            _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
+            return GUIWndBuildingApparatusNew.instance.wnd;
         }
 
         // a science researched twice: the institute's window, the science's window as its tree item opens it, its research
