@@ -80,7 +80,8 @@ namespace StandInServers
             answer(3, 1, (c, req, account) =>
             {
                 GC2GS_003_001_AddNewBldg r = req.read<GC2GS_003_001_AddNewBldg>();
-                GC2GS_BldgInfo b = account.addBuilding(r.getBldgItemId(), r.getPosX(), r.getPoxY(), new byte[0]);
+                // what the built building (a farm, the one the tables let the player build) holds: nothing yet, as its collect reads it
+                GC2GS_BldgInfo b = account.addBuilding(r.getBldgItemId(), r.getPosX(), r.getPoxY(), new GC2GS_RsBldg_Feature().makePackage());
                 b.setAreaId(r.getAreaId());
                 GC2GS_003_001_AddNewBldgRes res = (GC2GS_003_001_AddNewBldgRes)replyTo(req);
                 res.setUid(b.getId());
