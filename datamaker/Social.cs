@@ -3,9 +3,10 @@
 // (General), a guild's level and its members' limit (GuildLevel), the colours
 // of a cost that is met or not (WordColorDoc 20, 28); the guild's holdings: its city (GrandMapCity,
 // GrandMapCityLevelInfo), donations (GuildDonate), daily goal (GuildGoals), gift level, chest and gifts' exp
-// (GuildGiftLevel, GuildGift).
+// (GuildGiftLevel, GuildGift); what each rank of a guild may edit (GuildJurisdictionDoc).
 
 using System.Linq;
+using GuildJob = SLGGame.GuildJob;
 
 namespace DataMaker
 {
@@ -48,6 +49,22 @@ namespace DataMaker
             _addRows(b => new[] { WordColorDoc.CreateWordColorDoc(b, 20, b.CreateString("<color=#ffffff>")),
                 WordColorDoc.CreateWordColorDoc(b, 28, b.CreateString("<color=#ff0000>")) });
             _guildHoldings();
+            // a row a rank (President 0 .. Member 4), keyed job + 1, as the manage window reads it
+            _addRows(b => Enumerable.Range(StandInSocial.PRESIDENT, StandInSocial.MEMBER + 1).Select(job => _jurisdiction(b, job)).ToArray());
+        }
+
+        /// <summary> the permissions of the rank _job: each one's lowest rank (name, code, flag: the president; language, the
+        /// public notice, applications: the vice president too; the internal notice and recruiting: the guardian too), written
+        /// field by field (the generated builder stops at Id) </summary>
+        private static Offset<GuildJurisdictionDoc> _jurisdiction(FlatBufferBuilder _b, int _job)
+        {
+            GuildJob[] lowest = { GuildJob.President, GuildJob.President, GuildJob.President, GuildJob.VicePresident,
+                GuildJob.VicePresident, GuildJob.Guardian, GuildJob.VicePresident, GuildJob.Guardian };
+            _b.StartObject(1 + lowest.Length);
+            GuildJurisdictionDoc.AddId(_b, _job + 1);
+            for (int i = 0; i < lowest.Length; i++)
+                _b.AddBool(1 + i, _job <= (int)lowest[i], false);
+            return GuildJurisdictionDoc.EndGuildJurisdictionDoc(_b);
         }
 
         /// <summary> a list of one sprite (main id 1, sub id 1), started by _start </summary>

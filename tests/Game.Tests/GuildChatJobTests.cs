@@ -65,7 +65,9 @@ namespace Game.Tests
             _m_start.ticks(10);
             Assert.Equal(GuildJob.President, _guilds.GetMerberInfo(Singleton<CharacterMgr>.instance.PlayerId).guildJob);
 
+            // the info tab shows its page again (the tabs are one group)
             GUIWndGuild.instance.wnd.togInfo.isOn = true;
+            Assert.True(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage.activeInHierarchy);
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
             _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
             GameStart.press(GUIWndGuildManage.instance.wnd.btnChangeFlag);
@@ -205,7 +207,7 @@ namespace Game.Tests
             _leaveGuild();
             _create(_openGuildless(true).subMonoCreate);
             _openGuild();
-            _tab(GUIWndGuild.instance.wnd.togApply);
+            GUIWndGuild.instance.wnd.togApply.isOn = true;
             GUIMonoSubApplyGuildMember apply = GUIWndGuild.instance.wnd.monoApplyMember;
             _m_start.tickUntil(() => _guilds.guildApplyMemberList.Count == StandInSocial.APPLICANTS);
             _m_start.ticks(5);
@@ -218,11 +220,11 @@ namespace Game.Tests
             _m_start.tickUntil(() => _guilds.memberList.Count == 3 && _guilds.guildApplyMemberList.Count == 0);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
             _openGuild();
-            _tab(GUIWndGuild.instance.wnd.togApply);
+            GUIWndGuild.instance.wnd.togApply.isOn = true;
             _m_start.ticks(10);
             Assert.Empty(_guilds.guildApplyMemberList);
             Assert.Equal(3, _guilds.guildInfo.guildMember);
-            _tab(GUIWndGuild.instance.wnd.togInfo);
+            GUIWndGuild.instance.wnd.togInfo.isOn = true;
             Assert.True(GUIWndGuild.instance.wnd.monoGuildInfo.btnSendMail.activeSelf);
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnSendMail);
             _m_start.tickUntil(() => GUIWndEditMail.instance.isShow);
@@ -260,6 +262,8 @@ namespace Game.Tests
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
             _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
             GUIMonoGuildManage manage = GUIWndGuildManage.instance.wnd;
+            // the president's row (GuildJurisdictionDoc 1) shows his edits
+            Assert.All(new[] { manage.btnChangeName, manage.btnChangeFlag, manage.btnChangeLanguage, manage.tgMode.gameObject }, b => Assert.True(b.activeInHierarchy));
             manage.tgMode.isOn = !manage.tgMode.isOn;
             GuildApplyMode mode = manage.tgMode.isOn ? GuildApplyMode.Free : GuildApplyMode.Apply;
             _type(manage.btnChangeName, "Renamed Guild", true);
@@ -360,6 +364,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGuild.instance.isShow);
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
             _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
+            Assert.True(GUIWndGuildManage.instance.wnd.btnRecruit.activeInHierarchy);
             GameStart.press(GUIWndGuildManage.instance.wnd.btnRecruit);
             _m_start.tickUntil(() => GUIWndGuildRecruit.instance.isShow);
             GameStart.press(GUIWndGuildRecruit.instance.wnd.btnSure);
@@ -491,7 +496,7 @@ namespace Game.Tests
             GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
         }
 
-        /// <summary> a tap on a tab (the blank view's tabs have no group that turns the others off) </summary>
+        /// <summary> a tap on a tab of the guild-less window (its blank view's tabs have no group that turns the others off) </summary>
         private static void _tab(Toggle _tab)
         {
             _tab.isOn = false;
@@ -526,7 +531,9 @@ namespace Game.Tests
         private GUIMonoSubGuildViewInfo _viewMember(long _uid)
         {
             int answered = _m_start.received("GC2GS_010_010_GuildMemberInfoListRes").Count;
-            _tab(GUIWndGuild.instance.wnd.togMember);
+            // from the info tab: a tap on the tab shown does nothing (the tabs are one group)
+            GUIWndGuild.instance.wnd.togInfo.isOn = true;
+            GUIWndGuild.instance.wnd.togMember.isOn = true;
             _m_start.tickUntil(() => _m_start.received("GC2GS_010_010_GuildMemberInfoListRes").Count > answered);
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildMember.monoMemberGrid.GetComponentsInChildren<GUIMonoGuildMemberItem>()
                 .First(r => r.txtName.text == _guilds.memberList[_uid].name).btnLookOver);
@@ -596,7 +603,8 @@ namespace Game.Tests
             // a second of it gone, as the row counts it down (its first count is at once)
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].stateRemain < StandInGuild.ABANDON_SEC - 1);
             int listed = _m_start.received("GC2GS_010_041_GuildOwnCityListRes").Count;
-            _tab(GUIWndGuild.instance.wnd.togCity);
+            GUIWndGuild.instance.wnd.togInfo.isOn = true;
+            GUIWndGuild.instance.wnd.togCity.isOn = true;
             _m_start.tickUntil(() => _m_start.received("GC2GS_010_041_GuildOwnCityListRes").Count > listed);
             Assert.InRange(_guilds.guildWorldCityInfoDic[sid].stateRemain, 0, StandInGuild.ABANDON_SEC - 2);
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 0);
