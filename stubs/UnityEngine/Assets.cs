@@ -123,7 +123,7 @@ namespace UnityEngine
         // {"components": [{"type": "Namespace.Class", "fields": {"field": value}}, ...], "children": [{"name": "Child", "components": [...]}]}.
         // A component's serialized field of a component type the object (or else a child of it, the one of the field's
         // name first) holds refers to it, as the editor sets it; a list (or an array) of a component type holds the children's
-        // components of that type, in order (those of the child of its name's children, if there is one); an object field,
+        // components of that type, in order (those of the child of its name's children, else one further down, if there is one); an object field,
         // the child of its name (else one further down); a list or array of objects, the children of the child of its name. A toggle group is the
         // group of its children's toggles. A dotted field name ("plain.field") sets a field of the [Serializable] plain class
         // in field plain (made when empty), whose parts are the child named plain's. A field may be a private serialized one
@@ -182,9 +182,9 @@ namespace UnityEngine
                         else if ((f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)
                             ? f.FieldType.GetGenericArguments()[0] : null) is Type item && typeof(Component).IsAssignableFrom(item) && f.GetValue(comp) == null)
                         {
-                            // a list (or an array) of parts: those of the children (of the child of its name, if there is one), in order
+                            // a list (or an array) of parts: those of the children (of the child of its name, else one further down, if there is one), in order
                             var parts = new List<Component>();
-                            foreach (Transform child in go.transform.Find(f.Name) ?? go.transform)
+                            foreach (Transform child in _named(go.transform, f.Name) ?? go.transform)
                                 if (child.GetComponent(item) is Component part)
                                     parts.Add(part);
                             System.Collections.IList list = f.FieldType.IsArray ? Array.CreateInstance(item, parts.Count) : (System.Collections.IList)Activator.CreateInstance(f.FieldType);

@@ -23,8 +23,8 @@ namespace Game.Tests
         // The market's menu opens the hero shop, which loads its goods (21/1); a refresh (21/2) uses
         // one free refresh, and buying the goods (21/3) through the buy window counts the purchase,
         // puts its item in the bag (100/2) and reaches the hero-shop buy task (100/30); with the free refreshes used, a
-        // refresh is a paid one. The merchant's goods (21/1), locked (21/4), stay locked on a refresh (21/2), and unlocked
-        // (21/5) stay so.
+        // refresh is a paid one. The merchant's goods (21/1, its slot shown), locked by its lock button (21/4), stay locked on a
+        // refresh (21/2), and unlocked (21/5) stay so.
         [Fact]
         public void TheHeroShopSellsItsGoods()
         {
@@ -55,18 +55,17 @@ namespace Game.Tests
             Assert.Equal("0/" + StandInShop.FREE_REFRESHES, GUIWndShop.instance.wnd.txtTimes.text);
             Assert.Equal(1, ShopMgr.instance.GetRefreshDiaTimes(EnumShopType.HeroShop));
 
+            // the merchant's page shows a slot a goods, its lock button pressed
             GUIWndShop.instance.wnd.tgMerchantman.isOn = true;
-            _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan).Count == 1);
+            GUIMonoMerchantmanItem[] slots = null;
+            _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan).Count == 1
+                && (slots = GUIWndShop.instance.wnd.monoMerchantmanItemList.Where(i => i.gameObject.activeInHierarchy).ToArray()).Length == 1);
             foreach (bool locked in new[] { true, false })
             {
-                // the merchant's rows are a blank list: its goods' lock button asks this
-                if (locked)
-                    ShopMgr.instance.LockGoods(StandInShop.MERCHANT_GOODS_ID);
-                else
-                    ShopMgr.instance.UnlockGoods(StandInShop.MERCHANT_GOODS_ID);
+                GameStart.press(slots[0].normalItem.btnLock);
                 _m_start.tickUntil(() => _m_start.received(locked ? "GC2GS_021_004_LockGoodsRes" : "GC2GS_021_005_UnlockGoodsRes").Count == 1);
                 GameStart.press(GUIWndShop.instance.wnd.btnRefresh);
-                _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan)[0].isLock == locked);
+                _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan)[0].isLock == locked && slots[0].normalItem.goLock.activeSelf == locked);
             }
 
             GameStart.press(GUIWndShop.instance.wnd.btnClose);
