@@ -122,7 +122,7 @@ namespace UnityEngine
 
         // {"components": [{"type": "Namespace.Class", "fields": {"field": value}}, ...], "children": [{"name": "Child", "components": [...]}]}.
         // A component's serialized field of a component type the object (or else a child of it, the one of the field's
-        // name first) holds refers to it, as the editor sets it; a list (or an array) of a component type holds the children's
+        // name first, else one further down) holds refers to it, as the editor sets it; a list (or an array) of a component type holds the children's
         // components of that type, in order (those of the child of its name's children, else one further down, if there is one); an object field,
         // the child of its name (else one further down); a list or array of objects, the children of the child of its name. A toggle group is the
         // group of its children's toggles. A dotted field name ("plain.field") sets a field of the [Serializable] plain class
@@ -216,10 +216,11 @@ namespace UnityEngine
             return null;
         }
 
-        // a part the object holds on a child of its own (a window's sub-view): the child of the field's name, else the first; null when none does
+        // a part the object holds on a child of its own (a window's sub-view): the child of the field's name (else one further down, as a
+        // list in its panel), else the first; null when none does
         static Component _childPart(GameObject go, Type type, string name)
         {
-            if (go.transform.Find(name)?.GetComponent(type) is Component named)
+            if (_named(go.transform, name)?.GetComponent(type) is Component named)
                 return named;
             foreach (Transform child in go.transform)
                 if (child.GetComponent(type) is Component part)

@@ -122,7 +122,7 @@ namespace Game.Tests
         }
 
         // Cancel of a running upgrade in the building list (the main window's building button), its confirm, 3/5: the
-        // upgrade's timer at 0 ends it in the model.
+        // upgrade's timer at 0 ends it in the model. Chosen after a building ready to upgrade, it shows none of that one's conditions.
         [Fact]
         public void CancelStopsTheUpgrade()
         {
@@ -130,11 +130,18 @@ namespace Game.Tests
             _pressUpgrade(mine);
             _m_start.tickUntil(() => mine.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
             GameStart.press(GUIWndMain.instance.wnd.btnBuidling);
-            string name = SLGLanguageSqlite.instance.GetLanguage(mine.RefData.BuildingName);
-            GuiMonoBuildingListItem item = null;
-            _m_start.tickUntil(() => GuiWndBuildingList.instance.isShow && (item = System.Array.Find(
-                GuiWndBuildingList.instance.wnd.GetComponentsInChildren<GuiMonoBuildingListItem>(true), i => i.buildingName.text == name)) != null);
-            GameStart.press(item.itemBtn);
+            // the list's row of _b, pressed, and the condition rows shown then
+            GuiMonoBuildingUpgradeItem[] choose(BaseBuildingModel _b)
+            {
+                GuiMonoBuildingListItem item = null;
+                _m_start.tickUntil(() => GuiWndBuildingList.instance.isShow && (item = System.Array.Find(GuiWndBuildingList.instance.wnd.GetComponentsInChildren<GuiMonoBuildingListItem>(true),
+                    i => i.buildingName.text == SLGLanguageSqlite.instance.GetLanguage(_b.RefData.BuildingName))) != null);
+                GameStart.press(item.itemBtn);
+                return System.Array.FindAll(GuiWndBuildingList.instance.wnd.upgradeGird.GetComponentsInChildren<GuiMonoBuildingUpgradeItem>(true), r => r.gameObject.activeInHierarchy);
+            }
+            // the castle's conditions, then none of them for the upgrading mine
+            Assert.NotEmpty(choose(_building(StandInStartingCity.CASTLE_REF_ID)));
+            Assert.Empty(choose(mine));
             GameStart.press(GuiWndBuildingList.instance.wnd.upgradeFunction.cancleBtn);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);

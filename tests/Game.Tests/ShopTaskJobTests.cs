@@ -201,14 +201,20 @@ namespace Game.Tests
             GameStart.press(GuiWndDailyCheckin.instance.wnd.closeBtn);
         }
 
-        // The task list (24/1 at the login) has a reached task; the main window's receive button
+        // The task list (24/1 at the login) shows its main-line and activity tabs' lists apart; it has a reached task; the main window's receive button
         // takes its reward (24/2) into the bag, and the task leaves the list (100/30): the next one is recommended.
         [Fact]
         public void AReachedTasksRewardIsTaken()
         {
             GameStart.press(GUIWndMain.instance.wnd.btnTask);
             _m_start.tickUntil(() => GUIWndTaskListNew.instance.isShow);
-            GameStart.press(GUIWndTaskListNew.instance.wnd.btnClose);
+            // each tab shows its own list only, and the activity tab comes back
+            GUIMonoTaskListNew list = GUIWndTaskListNew.instance.wnd;
+            list.togMainLine.isOn = true;
+            Assert.True(list.monoTaskMainlineGrid.gameObject.activeInHierarchy && !list.monoTaskActivityContainer.gameObject.activeInHierarchy);
+            list.togActivity.isOn = true;
+            Assert.True(!list.monoTaskMainlineGrid.gameObject.activeInHierarchy && list.monoTaskActivityContainer.gameObject.activeInHierarchy);
+            GameStart.press(list.btnClose);
             Assert.Equal(StandInShop.TASK_DONE, TaskNewMgr.instance.recommendTask.refId);
 
             int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
