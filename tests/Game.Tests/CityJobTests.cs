@@ -139,8 +139,9 @@ namespace Game.Tests
                 GameStart.press(item.itemBtn);
                 return System.Array.FindAll(GuiWndBuildingList.instance.wnd.upgradeGird.GetComponentsInChildren<GuiMonoBuildingUpgradeItem>(true), r => r.gameObject.activeInHierarchy);
             }
-            // the castle's conditions, then none of them for the upgrading mine
-            Assert.NotEmpty(choose(_building(StandInStartingCity.CASTLE_REF_ID)));
+            // a ready building's conditions, then none of them for the upgrading mine
+            Assert.NotEmpty(choose(CityBuildModel.instance.canUpgradeList.Find(b => !b.IsUpgrade && b.Level < b.RefData.MaxLevel
+                && CityBuildModel.instance.GetSameTypeBuilding(b.RefData.Id).Count == 1)));
             Assert.Empty(choose(mine));
             GameStart.press(GuiWndBuildingList.instance.wnd.upgradeFunction.cancleBtn);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
