@@ -125,7 +125,7 @@ namespace Game.Tests
         }
 
         // Cancel of a running upgrade in the building list (the main window's building button), its confirm, 3/5: the
-        // upgrade's timer at 0 ends it in the model.
+        // upgrade's timer at 0 ends it in the model. Chosen after a building ready to upgrade, it shows none of that one's conditions.
         [Fact]
         public void CancelStopsTheUpgrade()
         {
@@ -133,11 +133,19 @@ namespace Game.Tests
             _pressUpgrade(mine);
             _m_start.tickUntil(() => mine.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
             GameStart.press(GUIWndMain.instance.wnd.btnBuidling);
-            string name = SLGLanguageSqlite.instance.GetLanguage(mine.RefData.BuildingName);
-            GuiMonoBuildingListItem item = null;
-            _m_start.tickUntil(() => GuiWndBuildingList.instance.isShow && (item = System.Array.Find(
-                GuiWndBuildingList.instance.wnd.GetComponentsInChildren<GuiMonoBuildingListItem>(true), i => i.buildingName.text == name)) != null);
-            GameStart.press(item.itemBtn);
+            // the list's row of _b, pressed, and the condition rows shown then
+            GuiMonoBuildingUpgradeItem[] choose(BaseBuildingModel _b)
+            {
+                GuiMonoBuildingListItem item = null;
+                _m_start.tickUntil(() => GuiWndBuildingList.instance.isShow && (item = System.Array.Find(GuiWndBuildingList.instance.wnd.GetComponentsInChildren<GuiMonoBuildingListItem>(true),
+                    i => i.buildingName.text == SLGLanguageSqlite.instance.GetLanguage(_b.RefData.BuildingName))) != null);
+                GameStart.press(item.itemBtn);
+                return System.Array.FindAll(GuiWndBuildingList.instance.wnd.upgradeGird.GetComponentsInChildren<GuiMonoBuildingUpgradeItem>(true), r => r.gameObject.activeInHierarchy);
+            }
+            // a ready building's conditions, then none of them for the upgrading mine
+            Assert.NotEmpty(choose(CityBuildModel.instance.canUpgradeList.Find(b => !b.IsUpgrade && b.Level < b.RefData.MaxLevel
+                && CityBuildModel.instance.GetSameTypeBuilding(b.RefData.Id).Count == 1)));
+            Assert.Empty(choose(mine));
             GameStart.press(GuiWndBuildingList.instance.wnd.upgradeFunction.cancleBtn);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);

@@ -23,8 +23,8 @@ namespace Game.Tests
         // The market's menu opens the hero shop, which loads its goods (21/1); a refresh (21/2) uses
         // one free refresh, and buying the goods (21/3) through the buy window counts the purchase,
         // puts its item in the bag (100/2) and reaches the hero-shop buy task (100/30); with the free refreshes used, a
-        // refresh is a paid one. The merchant's goods (21/1), locked (21/4), stay locked on a refresh (21/2), and unlocked
-        // (21/5) stay so.
+        // refresh is a paid one. The merchant's goods (21/1, its slot shown), locked by its lock button (21/4), stay locked on a
+        // refresh (21/2), and unlocked (21/5) stay so.
         [Fact]
         public void TheHeroShopSellsItsGoods()
         {
@@ -55,18 +55,17 @@ namespace Game.Tests
             Assert.Equal("0/" + StandInShop.FREE_REFRESHES, GUIWndShop.instance.wnd.txtTimes.text);
             Assert.Equal(1, ShopMgr.instance.GetRefreshDiaTimes(EnumShopType.HeroShop));
 
+            // the merchant's page shows a slot a goods, its lock button pressed
             GUIWndShop.instance.wnd.tgMerchantman.isOn = true;
-            _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan).Count == 1);
+            GUIMonoMerchantmanItem[] slots = null;
+            _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan).Count == 1
+                && (slots = GUIWndShop.instance.wnd.monoMerchantmanItemList.Where(i => i.gameObject.activeInHierarchy).ToArray()).Length == 1);
             foreach (bool locked in new[] { true, false })
             {
-                // the merchant's rows are a blank list: its goods' lock button asks this
-                if (locked)
-                    ShopMgr.instance.LockGoods(StandInShop.MERCHANT_GOODS_ID);
-                else
-                    ShopMgr.instance.UnlockGoods(StandInShop.MERCHANT_GOODS_ID);
+                GameStart.press(slots[0].normalItem.btnLock);
                 _m_start.tickUntil(() => _m_start.received(locked ? "GC2GS_021_004_LockGoodsRes" : "GC2GS_021_005_UnlockGoodsRes").Count == 1);
                 GameStart.press(GUIWndShop.instance.wnd.btnRefresh);
-                _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan)[0].isLock == locked);
+                _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan)[0].isLock == locked && slots[0].normalItem.goLock.activeSelf == locked);
             }
 
             GameStart.press(GUIWndShop.instance.wnd.btnClose);
@@ -202,14 +201,20 @@ namespace Game.Tests
             GameStart.press(GuiWndDailyCheckin.instance.wnd.closeBtn);
         }
 
-        // The task list (24/1 at the login) has a reached task; the main window's receive button
+        // The task list (24/1 at the login) shows its main-line and activity tabs' lists apart; it has a reached task; the main window's receive button
         // takes its reward (24/2) into the bag, and the task leaves the list (100/30): the next one is recommended.
         [Fact]
         public void AReachedTasksRewardIsTaken()
         {
             GameStart.press(GUIWndMain.instance.wnd.btnTask);
             _m_start.tickUntil(() => GUIWndTaskListNew.instance.isShow);
-            GameStart.press(GUIWndTaskListNew.instance.wnd.btnClose);
+            // each tab shows its own list only, and the activity tab comes back
+            GUIMonoTaskListNew list = GUIWndTaskListNew.instance.wnd;
+            list.togMainLine.isOn = true;
+            Assert.True(list.monoTaskMainlineGrid.gameObject.activeInHierarchy && !list.monoTaskActivityContainer.gameObject.activeInHierarchy);
+            list.togActivity.isOn = true;
+            Assert.True(!list.monoTaskMainlineGrid.gameObject.activeInHierarchy && list.monoTaskActivityContainer.gameObject.activeInHierarchy);
+            GameStart.press(list.btnClose);
             Assert.Equal(StandInShop.TASK_DONE, TaskNewMgr.instance.recommendTask.refId);
 
             int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
