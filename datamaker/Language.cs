@@ -3,7 +3,8 @@
 // scene (wcg_plat/plat_language/plat_language.unity3d) and the game table (the asset bundle
 // wcg_game/internal/language/language.unity3d and, as the game reads it with isRefLoadAB off,
 // Data/Resources/Refdata/__LanguageExport). The default language, en_US, with the keys of the login
-// path's prompts, and the other languages the settings window offers without rows; any other key shows as itself.
+// path's prompts and the "Level1" text that rows put before a level, and the other languages the settings window offers
+// without rows; any other key shows as itself.
 using System;
 using System.IO;
 
@@ -28,6 +29,7 @@ namespace DataMaker
             { "#retry", "Retry" },
             { "#connectTheGame", "Connecting to the game" },
             { "#createTheGame", "Entering the game" },
+            { "Level1", "Lv." },
         };
 
         public static void write(string _unityData)

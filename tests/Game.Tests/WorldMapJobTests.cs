@@ -383,10 +383,11 @@ namespace Game.Tests
             GameStart.press(GuiWndVisitCity.instance.wnd.checkBtn);
             _m_start.tickUntil(() => GuiWndVisitTeam.instance.isShow);
             _m_start.tickUntil(() => _team() == MarchingStatus.Visiting, 20);
-            // the visiting team's item, once it shows the visit (its 5/30 dealt), names the world city (the march's TargetId) and
-            // counts down the visit's time (General)
+            // the visiting team's item, once it shows the visit (its 5/30 dealt), names the world city (the march's TargetId) and its
+            // level, and counts down the visit's time (General)
             _m_start.tickUntil(() => team.txtStatus.text == BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).GetMarchingStatusString());
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(_worldCity().refData.Name), team.txtTargetName.text);
+            Assert.Equal("Lv." + StandInWorldMap.WORLD_CITY_LEVEL, team.txtLevel.text);
             Assert.True(team.txtTime.gameObject.activeInHierarchy);
             Assert.InRange(TimeSpan.Parse(team.txtTime.text).TotalSeconds, 1, GeneralTable.Instance.VisitTotalTime);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
