@@ -31,6 +31,8 @@ namespace StandInServers
         public const int GATHER_SPEED = 1;
         public const long OTHER_UID = 999;
         public const int OTHER_X = 96, OTHER_Y = 100;
+        /// <summary> the server id that the tile menu's bookmark names (GUIWndWorldMapSelect), as the starting bookmark does </summary>
+        public const int BOOKMARK_SERVER_ID = 1111;
         /// <summary> the other lord's prosperity (of its most) and power (StandInAccount.lord's, as 13/10, 1/6 and 7/4 give it; its garrison's) </summary>
         public const int OTHER_PROSPERITY = 500, OTHER_MAX_PROSPERITY = 1000, OTHER_POWER = 100;
         /// <summary> the seconds until the map's monsters refresh (at 0 the client reloads the map) </summary>
@@ -100,7 +102,7 @@ namespace StandInServers
             addItem(StandInWorldMap.SPY_SPEED_UP_ITEM_ID, 1);
 
             GC2GS_PositionInfo pos = new GC2GS_PositionInfo();
-            pos.setServerId(1);
+            pos.setServerId(StandInWorldMap.BOOKMARK_SERVER_ID);
             pos.setX(StandInWorldMap.OTHER_X);
             pos.setY(StandInWorldMap.OTHER_Y);
             GC2GS_BookmarkInfo bookmark = new GC2GS_BookmarkInfo();

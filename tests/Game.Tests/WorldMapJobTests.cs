@@ -94,11 +94,26 @@ namespace Game.Tests
             _backToCity();
         }
 
-        // main btnCollection: the bookmarks 9/1 listed; edit → 9/3 renames one; delete → 9/4.
+        // main btnCollection: the bookmarks 9/1 listed; the rival's city, bookmarked from its tile menu's btnBookmark, is
+        // bookmarked already: its confirm asks to overwrite it (no 9/2) and it stays listed once; edit → 9/3 renames one;
+        // delete → 9/4.
         [Fact]
         public void Bookmarks()
         {
             _enterMap();
+            GameStart.press(GUIWndMain.instance.wnd.btnCollection);
+            _m_start.tickUntil(() => GUIWndBookmarksView.instance.isShow);
+            Assert.Single(_bookmarks());
+            GUIWndBookmarksView.instance.hideWnd();
+            _groundEntry(_g_otherCity, (int)EnumMapObjectElement.City);
+            _openTile(_g_otherCity);
+            int added = _m_start.sent("GC2GS_009_002_BookmarkAdd").Count;
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnBookmark);
+            _m_start.tickUntil(() => GUIWndBookmarks.instance.isShow);
+            GameStart.press(GUIWndBookmarks.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            Assert.Equal(added, _m_start.sent("GC2GS_009_002_BookmarkAdd").Count);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnCancel);
             GameStart.press(GUIWndMain.instance.wnd.btnCollection);
             _m_start.tickUntil(() => GUIWndBookmarksView.instance.isShow);
             Assert.Single(_bookmarks());
