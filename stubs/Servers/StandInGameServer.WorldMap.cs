@@ -58,6 +58,11 @@ namespace StandInServers
         public const int WORLD_CITY_ID = 25, ROYAL_CITY_ID = 26;
         public static readonly int[] WORLD_SUB_CITY_IDS = { 251, 252 }, ROYAL_SUB_CITY_IDS = { 261, 262 };
         public const int WORLD_CITY_X = 110, WORLD_CITY_Y = 108, WORLD_CITY_ARMY = 3, WORLD_CITY_OCCUPY = 3, WORLD_CITY_LEVEL = 1;
+        /// <summary> the Royal City's place and level (its GrandMapCity row's) </summary>
+        public const int ROYAL_CITY_X = 106, ROYAL_CITY_Y = 94, ROYAL_CITY_LEVEL = 2;
+        /// <summary> the world cities a visit (5/46) goes to, by GrandMapCity key: their place and level </summary>
+        public static readonly Dictionary<int, int[]> CITIES = new Dictionary<int, int[]> {
+            { WORLD_CITY_ID, new[] { WORLD_CITY_X, WORLD_CITY_Y, WORLD_CITY_LEVEL } }, { ROYAL_CITY_ID, new[] { ROYAL_CITY_X, ROYAL_CITY_Y, ROYAL_CITY_LEVEL } } };
         /// <summary> a gold mine (GrandMapResource GOLD_MINE_REF_ID, the map object GOLD_MINE_OBJECT_ID) near the lord's city </summary>
         public const int GOLD_MINE_REF_ID = 2, GOLD_MINE_OBJECT_ID = 3;
         public const int GOLD_MINE_X = 104, GOLD_MINE_Y = 104;
@@ -241,13 +246,14 @@ namespace StandInServers
                 }
                 c.send(r);
             });
-            // a visit: the team marches to the world city, visits (5/12 Visiting 3) and comes home
+            // a visit: the team marches to the world city the request names, visits (5/12 Visiting 3) and comes home
             answer(5, 46, (c, req, account) =>
             {
                 GC2GS_005_046_MarchCityVisit q = req.read<GC2GS_005_046_MarchCityVisit>();
                 account.cityVisits++;
                 c.send(replyTo(req));
-                _march(c, account, q.getTeamId(), StandInWorldMap.WORLD_CITY_X, StandInWorldMap.WORLD_CITY_Y, 7);
+                int[] city = StandInWorldMap.CITIES[q.getCityId()];
+                _march(c, account, q.getTeamId(), city[0], city[1], 7);
             });
             // the gold mine's info: its place, what it holds, the lord's teams gathering there (what each has gathered, at its
             // speed, of what it gathers in its stay of three stages)
@@ -786,9 +792,10 @@ namespace StandInServers
             i.setAcceleCount(_m.getAcceleCount());
             i.setTargetTypeId(_m.getMarchType() == 1 ? (_atMine(_m) ? StandInWorldMap.GOLD_MINE_REF_ID : StandInWorldMap.RESOURCE_REF_ID) : _m.getMarchType() == 3 ? StandInWorldMap.MONSTER_REF_ID : 0);
             i.setExtraData2(StandInWorldMap.GATHER_SPEED + ";" + _store(_account, _m));
-            // a visit names the world city and its level
-            i.setTargetId(_m.getMarchType() == 7 ? StandInWorldMap.WORLD_CITY_ID : 0);
-            i.setExtraData(_m.getMarchType() == 7 ? StandInWorldMap.WORLD_CITY_LEVEL : 0);
+            // a visit names the world city at its target and its level
+            int city = _m.getMarchType() == 7 ? StandInWorldMap.CITIES.First(x => x.Value[0] == _m.getTargetX() && x.Value[1] == _m.getTargetY()).Key : 0;
+            i.setTargetId(city);
+            i.setExtraData(_m.getMarchType() == 7 ? StandInWorldMap.CITIES[city][2] : 0);
             i.setName(_account.name);
             i.setGuildName(string.Empty);
             i.setGuildCode(string.Empty);

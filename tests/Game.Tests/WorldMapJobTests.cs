@@ -336,8 +336,8 @@ namespace Game.Tests
         // next 5/42. The menu's visitBtn → GuiWndVisitCity (5/44); its visitBtn → 5/30 → GuiWndVisitTeamArrange, whose visitBtn
         // → 5/46: team 0 (chosen by a tap on its item) marches to the city, the arrange window left open through the march's
         // stages; the visit window again counts it (5/44, of the General's limits) and its checkBtn lists it (5/45); it
-        // visits (its item naming the city, counting the visit's time) and comes home. The guild window's city tab (10/41)
-        // counts the visits left as the visit window does.
+        // visits (its item naming the city and its level, counting the visit's time) and comes home. The guild window's city tab
+        // (10/41) counts the visits left as the visit window does. A visit to the Royal City goes there.
         [Fact]
         public void AWorldCitysAwardAndVisit()
         {
@@ -422,6 +422,24 @@ namespace Game.Tests
             Assert.True(GUIWndGuild.instance.wnd.monoGuildCity.txtCityVisitTimes.gameObject.activeInHierarchy);
             Assert.Equal(string.Join("/", today), GUIWndGuild.instance.wnd.monoGuildCity.txtCityVisitTimes.text);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            // the Royal City's visit window, opened as its tile menu's visitBtn opens it: the visit (5/46) goes to the city it
+            // names, whose place, name and level the visiting team's item shows
+            WorldCityInfo royal = WorldMapCityMgr.instance.WorldCityDic[StandInWorldMap.ROYAL_CITY_ID];
+            GuiWndVisitCity.instance.OpenWnd(royal);
+            GameStart.press(GuiWndVisitCity.instance.wnd.visitBtn);
+            _m_start.tickUntil(() => GuiWndVisitTeamArrange.instance.isShow);
+            team = GuiWndVisitTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE];
+            GameStart.press(team.btnSelected);
+            GameStart.press(GuiWndVisitTeamArrange.instance.wnd.visitBtn);
+            _m_start.tickUntil(() => _team() == MarchingStatus.Visiting, 20);
+            _m_start.tickUntil(() => team.txtStatus.text == BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).GetMarchingStatusString());
+            Assert.Equal("(" + royal.refData.PosX + "," + royal.refData.PosY + ")", team.txtPosition.text);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(royal.refData.Name), team.txtTargetName.text);
+            Assert.Equal("Lv." + royal.level, team.txtLevel.text);
+            _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
+            GuiWndVisitCity.instance.hideWnd();
+            GuiWndVisitTeamArrange.instance.hideWnd();
+            Assert.False(_m_start.thrownSince(from));
             _backToCity();
         }
 
