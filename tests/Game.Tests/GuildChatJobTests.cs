@@ -197,7 +197,8 @@ namespace Game.Tests
         // The lord's new guild has applicants (its apply tab, 10/11): one accepted (10/12) joins as a member (10/25), one
         // refused (10/13) goes, accept-all (10/30) takes the last. Reopened, the guild counts three members (10/15) and no
         // applicant; the info tab's mail to all the members (the president's button; 11/2 of the guild's type) is a guild
-        // letter. From a member's view, one is made an elite (10/22; the member list, 10/10, keeps it), then kicked out
+        // letter. A member given the minister's title (25/5, as the title select window's guild-member row gives it) holds it
+        // with the lord's guild. From a member's view, one is made an elite (10/22; the member list, 10/10, keeps it), then kicked out
         // (10/32); the other is handed the presidency (10/22 for him and the lord): the lord is a member, the guild counts two.
         [Fact]
         public void ApplicantsAndMemberJobs()
@@ -233,6 +234,9 @@ namespace Game.Tests
             Assert.Equal(MailSpecType.GuildGroup, MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Rally").mailSpecType);
 
             long[] others = _guilds.memberList.Keys.Where(k => !_guilds.IsMyself(k)).ToArray();
+            PlayerTitleMgr.instance.ReqPlayerTitle(others[1], StandInShop.MINISTER_TITLE);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(others[1]) == StandInShop.MINISTER_TITLE);
+            Assert.Equal(CharacterMgr.instance.GuildId, PlayerTitleMgr.instance.GetOwnTitlePlayer(StandInShop.MINISTER_TITLE).guildId);
             _setJob(others[0], GuildJob.Elite);
             _m_start.tickUntil(() => _guilds.memberList[others[0]].guildJob == GuildJob.Elite);
             GameStart.press(_viewMember(others[0]).btnKickoutGuild);
