@@ -142,7 +142,7 @@ namespace DataMaker
             _addRows(b => new[] { StandInShop.TASK_DONE, StandInShop.TASK_NEXT }.Select(id => TaskListDoc.CreateTaskListDoc(b, id: id,
                 taskMainType: EnumTagType.MainLine, taskType: EnumTaskType.HeroShopBuy, requireListOffset: TaskListDoc.CreateRequireListVector(b, new[] { (int)EnumShopType.HeroShop, 1 }),
                 mainTaskType: EnumMainTaskType.GrowUp, rewardItemOffset: _rewards(b, 2))).ToArray());
-            _addRows(b => new[] { StandInShop.CHAPTER, StandInShop.CHAPTER + 1 }.Select(c => TaskListDoc.CreateTaskListDoc(b, id: StandInShop.guideTask(c),
+            _addRows(b => _chapters().Select(c => TaskListDoc.CreateTaskListDoc(b, id: StandInShop.guideTask(c),
                 taskMainType: EnumTagType.Tutorial, taskType: EnumTaskType.HeroShopBuy, requireListOffset: TaskListDoc.CreateRequireListVector(b, new[] { (int)EnumShopType.HeroShop, 1 }),
                 mainTaskType: EnumMainTaskType.GrowUp, rewardItemOffset: _rewards(b, 2))).ToArray());
             _addRows(b => new[] { TaskBaseDoc.CreateTaskBaseDoc(b, id: (int)EnumTaskType.HeroShopBuy, taskType: EnumTaskType.HeroShopBuy,
@@ -150,11 +150,14 @@ namespace DataMaker
             _addRows(b => new[] { TaskRecommendDoc.CreateTaskRecommendDoc(b, id: 1, taskId: StandInShop.TASK_NEXT, taskMainType: EnumTagType.MainLine) });
             _addRows(b => new[] { TaskActivityBoxRewardDoc.CreateTaskActivityBoxRewardDoc(b, id: StandInShop.TASK_BOX, needActivity: StandInShop.TASK_ACTIVITY,
                 rewardItemOffset: _rewards(b, StandInShop.TASK_BOX_ITEMS)) });
-            // the guide's chapter whose reward is reached, and the next (its reward window names it), each with its guide task
-            _addRows(b => new[] { StandInShop.CHAPTER, StandInShop.CHAPTER + 1 }.Select(id => TutorialChapterTask.CreateTutorialChapterTask(b, id: id,
+            // the guide's chapters, each with its guide task (the reward window names the next)
+            _addRows(b => _chapters().Select(id => TutorialChapterTask.CreateTutorialChapterTask(b, id: id,
                 tutorialTaskListOffset: TutorialChapterTask.CreateTutorialTaskListVector(b, new[] { StandInShop.guideTask(id) }), tutorialChapterNameOffset: b.CreateString("Chapter"),
                 tutorialChapterDesOffset: b.CreateString("Chapter"), tutorialChapterRewardItemOffset: _rewards(b, StandInShop.CHAPTER_ITEMS))).ToArray());
         }
+
+        /// <summary> the guide's chapters, the first to the last </summary>
+        private static int[] _chapters() { return Enumerable.Range(StandInShop.CHAPTER, StandInShop.LAST_CHAPTER - StandInShop.CHAPTER + 1).ToArray(); }
 
         /// <summary> a building of level 1 with the castle's model and no bubbles </summary>
         private static Offset<BuildingInfo> _building(FlatBufferBuilder _b, int _id, EnumBuildingType _type, string _name)

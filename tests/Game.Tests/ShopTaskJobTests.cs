@@ -226,7 +226,8 @@ namespace Game.Tests
         // close begins it: the task bar's unlock display plays to its end (the unlock window shown, the GuideTask row's icon
         // and text), and its guide task is pushed (100/40). That task is a hero-shop buy: the market's goods bought reaches it
         // (100/30), and its row in the chapter's window takes its reward (24/2). The window reads the chapter's guide tasks (24/1)
-        // and shows the reward's state: after a new login the task is taken, the reward not reached (no receive button).
+        // and shows the reward's state: after a new login the task is taken, the reward reached; taken (24/4), the last chapter's
+        // reward window shows, and once closed the main window's chapter entry goes.
         [Fact]
         public void TheTaskBoxAndTheChaptersRewardAreTaken()
         {
@@ -282,9 +283,16 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
             Assert.Equal(StandInShop.guideTask(StandInShop.CHAPTER + 1), TaskNewMgr.instance.guideTaskList.Single().refId);
             Assert.Equal(TaskStatusType.Recieved, TaskNewMgr.instance.guideTaskList.Single().state);
-            Assert.True(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
-            Assert.False(GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
-            GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
+            Assert.True(GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
+            Assert.False(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
+            held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
+            GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnRec);
+            _m_start.tickUntil(() => GUIWndNoviceGuideChapterReward.instance.isShow);
+            Assert.Equal(held + StandInShop.CHAPTER_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
+            Assert.True(GUIWndMain.instance.wnd.btnTutorial.activeSelf);
+            GameStart.press(GUIWndNoviceGuideChapterReward.instance.wnd.btnClose);
+            Assert.Equal(StandInShop.LAST_CHAPTER, TaskNewMgr.instance.curGuideTaskChapter);
+            Assert.False(GUIWndMain.instance.wnd.btnTutorial.activeSelf);
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("新手任务未初始化"));
             Assert.False(_m_start.thrownSince(from));
