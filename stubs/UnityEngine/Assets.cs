@@ -120,13 +120,14 @@ namespace UnityEngine
             return so;
         }
 
-        // {"components": [{"type": "Namespace.Class", "fields": {"field": value}}, ...], "children": [{"name": "Child", "components": [...]}]}.
+        // {"components": [{"type": "Namespace.Class", "fields": {"field": value}}, ...], "children": [{"name": "Child", "components": [...]}]};
+        // "active": false, an object that starts hidden.
         // A component's serialized field of a component type the object (or else a child of it, the one of the field's
         // name first) holds refers to it, as the editor sets it; a list (or an array) of a component type holds the children's
-        // components of that type, in order (those of the child of its name's children, if there is one); an object field,
+        // components of that type, in order (those of the child of its name's children, if there is one, also further down); an object field,
         // the child of its name (else one further down); a list or array of objects, the children of the child of its name. A toggle group is the
         // group of its children's toggles. A dotted field name ("plain.field") sets a field of the [Serializable] plain class
-        // in field plain (made when empty), whose parts are the child named plain's. A field may be a private serialized one
+        // in field plain (made when empty), whose parts are the child named plain's (or the parts of their names under it). A field may be a private serialized one
         // (m_LineType); one of a component type is the component of the child it names.
         internal static GameObject ReadPrefab(string file, string name)
         {
@@ -162,9 +163,12 @@ namespace UnityEngine
                                 System.Reflection.FieldInfo plain = t.GetField(path[0]);
                                 target = plain.GetValue(added) ?? Activator.CreateInstance(plain.FieldType);
                                 plain.SetValue(added, target);
+                                Transform parts = go.transform.Find(path[0]);
                                 foreach (System.Reflection.FieldInfo p in plain.FieldType.GetFields())
-                                    if (typeof(Component).IsAssignableFrom(p.FieldType) && go.transform.Find(path[0])?.GetComponent(p.FieldType) is Component part)
+                                    if (typeof(Component).IsAssignableFrom(p.FieldType) && ((null != parts ? _named(parts, p.Name) : null)?.GetComponent(p.FieldType) ?? parts?.GetComponent(p.FieldType)) is Component part)
                                         p.SetValue(target, part);
+                                    else if (p.FieldType == typeof(GameObject) && null != parts && _named(parts, p.Name) is Transform named)
+                                        p.SetValue(target, named.gameObject);
                             }
                             // a serialized field, as the engine sets it (an input's m_LineType, a rect's m_sizeDelta); one of a component type, the named child's
                             System.Reflection.FieldInfo f = target.GetType().GetField(path[path.Length - 1], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
@@ -184,7 +188,7 @@ namespace UnityEngine
                         {
                             // a list (or an array) of parts: those of the children (of the child of its name, if there is one), in order
                             var parts = new List<Component>();
-                            foreach (Transform child in go.transform.Find(f.Name) ?? go.transform)
+                            foreach (Transform child in _named(go.transform, f.Name) ?? go.transform)
                                 if (child.GetComponent(item) is Component part)
                                     parts.Add(part);
                             System.Collections.IList list = f.FieldType.IsArray ? Array.CreateInstance(item, parts.Count) : (System.Collections.IList)Activator.CreateInstance(f.FieldType);
@@ -199,6 +203,9 @@ namespace UnityEngine
                                 objs.Add(child.gameObject);
                             f.SetValue(comp, f.FieldType.IsArray ? (object)objs.ToArray() : objs);
                         }
+            // an object that starts hidden in the prefab ("active": false), as a tab's page that its window shows
+            if (e.TryGetProperty("active", out var active) && !active.GetBoolean())
+                go.SetActive(false);
             if (go.GetComponent<UI.ToggleGroup>() is UI.ToggleGroup group)
                 foreach (Transform child in go.transform)
                     foreach (UI.Toggle toggle in child.GetComponents<UI.Toggle>())
@@ -216,10 +223,11 @@ namespace UnityEngine
             return null;
         }
 
-        // a part the object holds on a child of its own (a window's sub-view): the child of the field's name, else the first; null when none does
+        // a part the object holds on a child of its own (a window's sub-view): the child of the field's name (else one further
+        // down, in the panel that holds it), else the first; null when none does
         static Component _childPart(GameObject go, Type type, string name)
         {
-            if (go.transform.Find(name)?.GetComponent(type) is Component named)
+            if (_named(go.transform, name)?.GetComponent(type) is Component named)
                 return named;
             foreach (Transform child in go.transform)
                 if (child.GetComponent(type) is Component part)

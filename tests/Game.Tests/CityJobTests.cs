@@ -99,6 +99,7 @@ namespace Game.Tests
             GameStart.press(_menu(sawmill).speedBtn.gameObject);
             GameStart.press(_speedUpItem(i => i.continuityBtn.activeSelf && !i.diamondSpeedBtn.activeSelf).continuityBtn);
             _m_start.tickUntil(() => GuiWndSpeedUpItemUse.instance.isShow);
+            Assert.True(GuiWndSpeedUpItemUse.instance.wnd.item.gameObject.activeInHierarchy);
             // one of the items held (the window offers them all), which leaves the bag
             while (GuiWndSpeedUpItemUse.instance.wnd.currentNum.text != "1")
                 GameStart.press(GuiWndSpeedUpItemUse.instance.wnd.minusBtn);

@@ -62,6 +62,7 @@ namespace Game.Tests
             Assert.Equal(new[] { HERO, StandInHeroes.SECOND_HERO_ID }, info.HeroList.ConvertAll(h => h.hero_id).ToArray());
             Assert.Equal(HeroInfoTogType.Rune, info.togType);
             Assert.True(info.wnd.monoHeroRune.gameObject.activeSelf);
+            Assert.DoesNotContain(new UnityEngine.Component[] { info.wnd.monoHeroUpgradeStar, info.wnd.monoHeroEquip, info.wnd.monoHeroArtifact }, v => v.gameObject.activeInHierarchy);
 
             info.wnd.togList[(int)HeroInfoTogType.Skill].togType.isOn = true;
             _m_start.ticks(3);
@@ -102,6 +103,7 @@ namespace Game.Tests
             info = _openHero(StandInHeroes.SECOND_HERO_ID);
             info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
             _m_start.ticks(3);
+            Assert.True(info.wnd.monoHeroUpgradeStar.monoPackItem0.gameObject.activeInHierarchy && info.wnd.monoHeroUpgradeStar.monoPackItem1.gameObject.activeInHierarchy);
             int from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel == 2);
@@ -149,6 +151,7 @@ namespace Game.Tests
             var bars = _part<Dictionary<EWCGBloodBarType, WCGBloodUICache>>(SLGBasicUIWnd<WCGGGUIWndBlood, WCGGGUIMonoBlood>.instance, "bloodUICacheMap");
             Assert.Equal(2, bars[EWCGBloodBarType.HERO_BLOOD].usedItemList.Count);
             Assert.NotEmpty(bars[EWCGBloodBarType.ENEMY_HERO_BLOOD].usedItemList);
+            Assert.True(battle.wnd.myBattlePlayerHalo.btnHalo.activeInHierarchy && battle.wnd.enemyBattlePlayerHalo.btnHalo.activeInHierarchy);
 
             GameStart.press(battle.wnd.btnSkip);
             _m_start.tickUntil(() => LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID) != null);
@@ -219,6 +222,7 @@ namespace Game.Tests
         public void CampaignTeamWithNoHero()
         {
             GUIWndTeamExpedition team = _openExpedition();
+            Assert.True(team.wnd.teamDetailSiegeItem.gameObject.activeInHierarchy);
             GameStart.press(team.wnd.teamListItemList[1].btnTeam);
             _m_start.ticks(3);
             Assert.Equal(1, team.SelectTeam);
@@ -355,10 +359,12 @@ namespace Game.Tests
             var select = SLGBasicUIWnd<GUIWndAstrologySelect, GUIMonoAstrologySelect>.instance;
             GameStart.press(edit.wnd.btnTeamSkill1);
             _m_start.tickUntil(() => select.isShow);
+            Assert.True(select.wnd.equipAstrologyItem.gameObject.activeInHierarchy && !select.wnd.showAstrologyItem.gameObject.activeInHierarchy);
             GameStart.press(select.wnd.btnEquip);
             _m_start.tickUntil(() => team.WarSkillArrange1 == StandInArmy.ASTROLOGY_TYPE_ID && !select.isShow);
             GameStart.press(edit.wnd.btnTeamSkill1);
             _m_start.tickUntil(() => select.isShow);
+            Assert.True(select.wnd.showAstrologyItem.gameObject.activeInHierarchy);
             GameStart.press(select.wnd.btnDischarge);
             _m_start.tickUntil(() => team.WarSkillArrange1 == 0 && !select.isShow);
             GameStart.press(edit.wnd.btnClosed);
@@ -470,6 +476,7 @@ namespace Game.Tests
             EquipmentInfo piece = _autoWearHead(info, SECOND);
             _closeHero(info);
             GUIWndBuildingRecycle recycle = _openRecycle(w => w.togHeroRebirth);
+            Assert.True(recycle.wnd.monoHeroSlot.btnClick.activeInHierarchy);
             GameStart.press(recycle.wnd.monoHeroSlot.btnClick);
             _m_start.ticks(3);
             GUIWndHeroSelectNewGrid heroes = _part<GUIWndHeroSelectNewGrid>(_part<GUIWndSubHeroSelect>(recycle, "wndSubHeroSelect"), "wndHeroSelectNewGrid");
@@ -569,6 +576,7 @@ namespace Game.Tests
         // takes chosen
         private GUIWndEquipInfo _openEquipInfo(GUIWndHeroInfoNEW _info, System.Func<EquipmentInfo, bool> _pick)
         {
+            Assert.True(_info.wnd.monoHeroEquip.monoEquipHead.btnClick.activeInHierarchy);
             GameStart.press(_info.wnd.monoHeroEquip.monoEquipHead.btnClick);
             GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
             _m_start.tickUntil(() => equip.isShow);
@@ -598,6 +606,7 @@ namespace Game.Tests
             _m_start.ticks(3);
             int from = _m_start.log.Count;
             GUIWndEquipInfo equip = _openEquipInfo(info, i => i.ownerCardId == 0 && i.level == 0);
+            Assert.True(equip.wnd.monoEquipHead.btnClick.activeInHierarchy && equip.wnd.monoEquipWeapon.btnClick.activeInHierarchy);
             EquipmentInfo piece = _part<EquipmentInfo>(equip, "selectEquipInfo");
             GameStart.press(equip.wnd.btnWear);
             _m_start.tickUntil(() => piece.ownerCardId == StandInHeroes.SECOND_HERO_ID);
@@ -792,6 +801,7 @@ namespace Game.Tests
         public void ForgeAnArtifact()
         {
             GUIWndBuildingTreasureForge forge = _openForge();
+            Assert.True(GUIWndBuildingTreasureForgeSelect.instance.wnd.monoItem.gameObject.activeInHierarchy);
             int from = _m_start.log.Count, held = _forge(forge);
             Assert.Equal(StandInHeroes.ARTIFACT_ID, ItemMgr.instance.artifactTimerInfo.getObjectId());
             _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1

@@ -114,6 +114,7 @@ namespace Game.Tests
         {
             MailInfo report = _openReport();
             Assert.NotNull(report.mailDataRecord);
+            Assert.True(GUIWndMailBattleRecord.instance.wnd.myBattleDetailPlayInfo.gameObject.activeInHierarchy && GUIWndMailBattleRecord.instance.wnd.enemyBattleDetailPlayInfo.gameObject.activeInHierarchy);
             Assert.NotEqual(0, report.detailsID);
 
             GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnRePlay);

@@ -581,6 +581,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => ArenaMgr.instance.SkipBattle == _skip);
             GC2GS.GC2GS_Arena1OpponestInfo opponent = ArenaMgr.instance.OpponestList.Single();
             GUIWndArenaTeamEdit.instance.ShowToFightWnd(opponent.getRank(), opponent.getUid());
+            Assert.True(GUIWndArenaTeamEdit.instance.wnd.teamDetailSiegeItem.gameObject.activeInHierarchy);
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnFight);
         }
     }

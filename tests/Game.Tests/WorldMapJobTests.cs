@@ -124,6 +124,8 @@ namespace Game.Tests
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGarrisionInfo);
             _m_start.tickUntil(() => GUIWndTeamGarrisonManage.instance.isShow);
             Assert.Single(WorldMapMgr.instance.MyGarrisonList);
+            GUIMonoTeamDetailSiegeItem siege = GUIWndTeamGarrisonManage.instance.wnd.teamDetailSiegeItem;
+            Assert.True(siege.gameObject.activeInHierarchy && !siege.btnAdd.activeInHierarchy);
             GameStart.press(GUIWndTeamGarrisonManage.instance.wnd.btnSendBack);
             _m_start.tickUntil(() => !GUIWndTeamGarrisonManage.instance.isShow);
             Assert.Contains("Uid: " + StandInWorldMap.OTHER_UID, _m_start.sent("GC2GS_012_003_TeamRepatriated").Last());
