@@ -165,9 +165,9 @@ namespace Game.Tests
             GameStart.press(wnd.closeBtn);
         }
 
-        // the siege engine's level raised: the ordnance's window, the engine's window as its item opens it (the blank view has no
-        // items), its upgrade (3/12 type 2: the timer 100/28, then 100/18); then its instant upgrade (no cost: 3/12 type 3) level
-        // by level to its top level, which the window shows as the top
+        // the siege engine's level raised: the ordnance's window, the engine's window from its engine's row, its upgrade (3/12
+        // type 2: the timer 100/28, then 100/18); then its instant upgrade (no cost: 3/12 type 3) level by level to its top
+        // level, which the window shows as the top, its upgrade and instant buttons no longer shown
         [Fact]
         public void UpgradeTheSiegeEngine()
         {
@@ -175,7 +175,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
             // the account's one engine, at the level it has (the team job of HeroJobTests raises it too)
             ApparatusItemModel engine = ApparatusModel.instance.apparatusList[0];
-            GUIWndBuildingApparatusNew.instance.OpenWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance), engine);
+            GameStart.press(GUIWndBuildingApparatus.instance.wnd.itemlist[0].gameObject);
             _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
             GUIMonoBuildingApparatusNew wnd = GUIWndBuildingApparatusNew.instance.wnd;
             _upgrade(wnd.apparatusReadyUpgradeInfo.upgradeBtn, () => engine.UpgradeTime, () => engine.RefData.AppLv);
@@ -186,6 +186,7 @@ namespace Game.Tests
                 _m_start.tickUntil(() => engine.RefData.AppLv == level + 1);
             }
             _m_start.tickUntil(() => wnd.maxGo.activeInHierarchy);
+            Assert.False(wnd.apparatusReadyUpgradeInfo.upgradeBtn.activeInHierarchy || wnd.apparatusReadyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy);
             // its close goes back to the ordnance's window, whose close is then shown
             GameStart.press(wnd.closeBtn);
             _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.wnd.closeBtn.activeInHierarchy);
