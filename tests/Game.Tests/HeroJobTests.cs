@@ -304,8 +304,9 @@ namespace Game.Tests
         }
 
         // The siege engine on the first team and off again (8/5, 8/6): the engine raised one level first if at level 0 (its
-        // buttons show above level 0: the ordnance's engine window, 3/12); the team window's engine slot opens the engines, whose
-        // equip puts it on the team (8/9) and whose discharge takes it off (8/9).
+        // buttons show above level 0: the ordnance's window, its engine's row opens the engine's window, 3/12); the team window's
+        // engine slot (shown) opens the engines, whose equip puts it on the team (8/9) and closes them; the slot then shows the
+        // engine, which opens them again, and their discharge takes it off (8/9).
         [Fact]
         public void SiegeEngineOnATeamAndOff()
         {
@@ -313,24 +314,31 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
             ApparatusItemModel engine = ApparatusModel.instance.apparatusList[0];
             int level = engine.RefData.AppLv;
-            GUIWndBuildingApparatusNew.instance.OpenWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance), engine);
+            GameStart.press(GUIWndBuildingApparatus.instance.wnd.itemlist[0].gameObject);
             _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
             if (level == 0)
             {
                 GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.apparatusReadyUpgradeInfo.upgradeBtn);
                 _m_start.tickUntil(() => engine.RefData.AppLv == level + 1 && engine.UpgradeTime == 0);
             }
+            GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.closeBtn);
+            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
+            _m_start.tickUntil(() => !GUIWndBuildingApparatus.instance.isShow);
 
             GUIWndTeamEdit edit = _openTeamEdit(_m_start);
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
+            Assert.True(edit.wnd.teamDetailSiegeItem.btnAdd.activeInHierarchy);
             GameStart.press(edit.wnd.teamDetailSiegeItem.btnAdd);
             _m_start.ticks(3);
             GUIMonoSiegeEquipMentItem item = edit._m_SiegeEquipMentItemList[0].wnd;
-            Assert.True(item.btnEquip.activeSelf);
+            Assert.True(item.btnEquip.activeInHierarchy);
             GameStart.press(item.btnEquip);
             _m_start.tickUntil(() => team.OrdnanceID == (int)engine.RefData.AppType);
             _m_start.ticks(3);
+            Assert.False(item.gameObject.activeInHierarchy);
+            GameStart.press(edit.wnd.teamDetailSiegeItem.goHeroInfo);
+            _m_start.tickUntil(() => item.btnDischarge.activeInHierarchy);
             GameStart.press(item.btnDischarge);
             _m_start.tickUntil(() => team.OrdnanceID == 0);
             GameStart.press(edit.wnd.btnClosed);
@@ -850,6 +858,7 @@ namespace Game.Tests
         private void _forgeSpedUp(GUIWndBuildingTreasureForge _forge, System.Action<GuiWndSpeedUpGird> _speedUp)
         {
             int held = this._forge(_forge);
+            _m_start.tickUntil(() => _forge.wnd.btnAccelerate.activeInHierarchy);
             GameStart.press(_forge.wnd.btnAccelerate);
             _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
             _speedUp(_part<GuiWndSpeedUpGird>(GuiWndSpeedUp.instance, "buildGird"));
@@ -874,10 +883,8 @@ namespace Game.Tests
             GUIWndHeroInfoNEW info = _openHero();
             info.wnd.togList[(int)HeroInfoTogType.Artifact].togType.isOn = true;
             _m_start.ticks(3);
-            GameStart.press(info.wnd.monoHeroArtifact.monoEquipArtifact.btnClick);
-            GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
-            _m_start.tickUntil(() => equip.isShow);
-            _m_start.ticks(3);
+            GUIWndEquipInfo equip = _openArtifacts(info);
+            Assert.False(equip.wnd.monoEquipHead.gameObject.activeInHierarchy);
             GameStart.press(equip.wnd.btnAscend);
             _m_start.tickUntil(() => forge.isShow);
             GameStart.press(forge.wnd.btnUpgrade);
@@ -893,13 +900,14 @@ namespace Game.Tests
             Assert.Empty(ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID));
             GameStart.press(forge.wnd.btnClose);
             _m_start.tickUntil(() => !forge.isShow);
-            EquipmentInfo artifact = _part<EquipmentInfo>(_pickEquip(equip, i => i.refID == StandInHeroes.ARTIFACT_NEXT_ID && i.ownerCardId == 0), "selectEquipInfo");
+            EquipmentInfo artifact = _part<EquipmentInfo>(_pickEquip(_openArtifacts(info), i => i.refID == StandInHeroes.ARTIFACT_NEXT_ID && i.ownerCardId == 0), "selectEquipInfo");
             GameStart.press(equip.wnd.btnAscend);
             _m_start.tickUntil(() => forge.isShow);
             Assert.Equal(StandInHeroes.ARTIFACT_NEXT_ID, _part<EquipmentInfo>(forge, "selectEquipInfo").refID);
             Assert.False(_m_start.thrownSince(from));
             GameStart.press(forge.wnd.btnClose);
             _m_start.tickUntil(() => !forge.isShow);
+            _pickEquip(_openArtifacts(info), i => i == artifact);
             GameStart.press(equip.wnd.btnWear);
             _m_start.tickUntil(() => artifact == HeroModule.BizHero.GetHeroArtifactInfo(HERO));
             GameStart.press(equip.wnd.btnClose);
@@ -918,6 +926,17 @@ namespace Game.Tests
             Assert.False(_m_start.thrownSince(from));
             _takeOffHead(info, HERO);
             _closeHero(info);
+        }
+
+        // the equipment window on the artifacts, from the hero details' artifact tab's slot (shown)
+        private GUIWndEquipInfo _openArtifacts(GUIWndHeroInfoNEW _info)
+        {
+            Assert.True(_info.wnd.monoHeroArtifact.monoEquipArtifact.btnClick.activeInHierarchy);
+            GameStart.press(_info.wnd.monoHeroArtifact.monoEquipArtifact.btnClick);
+            GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
+            _m_start.tickUntil(() => equip.isShow);
+            _m_start.ticks(3);
+            return equip;
         }
 
         // A forging sped up from the forge window's speed-up (the speed-up window): with a speed-up item (23/3, its
