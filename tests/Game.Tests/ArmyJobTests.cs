@@ -179,10 +179,10 @@ namespace Game.Tests
             GameStart.press(wnd.closeBtn);
         }
 
-        // the siege engine's level raised: the ordnance's window, the engine's window as its item opens it (the blank view has no
-        // items), its upgrade (3/12 type 2: the timer 100/28, then 100/18); its next upgrade over a new login, which shows its
-        // timer (100/28 after 1/2) and gets its end; then its instant upgrade (no cost: 3/12 type 3) level by level to its top
-        // level, which the window shows as the top
+        // the siege engine's level raised: the ordnance's window, the engine's window from its engine's row, its upgrade (3/12
+        // type 2: the timer 100/28, then 100/18); its next upgrade over a new login, which shows its timer (100/28 after 1/2)
+        // and gets its end; then its instant upgrade (no cost: 3/12 type 3) level by level to its top level, which the window
+        // shows as the top, its upgrade and instant buttons no longer shown
         [Fact]
         public void UpgradeTheSiegeEngine()
         {
@@ -203,20 +203,21 @@ namespace Game.Tests
                 _m_start.tickUntil(() => engine.RefData.AppLv == level + 1);
             }
             _m_start.tickUntil(() => wnd.maxGo.activeInHierarchy);
+            Assert.False(wnd.apparatusReadyUpgradeInfo.upgradeBtn.activeInHierarchy || wnd.apparatusReadyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy);
             // its close goes back to the ordnance's window, whose close is then shown
             GameStart.press(wnd.closeBtn);
             _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
         }
 
-        /// <summary> the ordnance's window, and the engine's window for the account's one engine (the blank view has no items) as its item opens it </summary>
+        /// <summary> the ordnance's window, and the engine's window for the account's one engine from its engine's row </summary>
         private GUIMonoBuildingApparatusNew _openEngine(out ApparatusItemModel _engine)
         {
             GameStart.press(HeroJobTests._menu(EnumBuildingType.Ordnance).ordnanceBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
             // the account's one engine, at the level it has (the team job of HeroJobTests raises it too)
             _engine = ApparatusModel.instance.apparatusList[0];
-            GUIWndBuildingApparatusNew.instance.OpenWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance), _engine);
+            GameStart.press(GUIWndBuildingApparatus.instance.wnd.itemlist[0].gameObject);
             _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
             return GUIWndBuildingApparatusNew.instance.wnd;
         }

@@ -65,6 +65,7 @@ namespace Game.Tests
             // its power, its attributes weighed (PowerCalculateWeightDoc)
             Assert.True(info.CurHeroData.FightPower > 0);
             Assert.Equal(info.CurHeroData.FightPower.ToString(), info.wnd.monoHeroPreview.txtPower.text);
+            Assert.DoesNotContain(new UnityEngine.Component[] { info.wnd.monoHeroUpgradeStar, info.wnd.monoHeroEquip, info.wnd.monoHeroArtifact }, v => v.gameObject.activeInHierarchy);
 
             info.wnd.togList[(int)HeroInfoTogType.Skill].togType.isOn = true;
             _m_start.ticks(3);
@@ -105,6 +106,7 @@ namespace Game.Tests
             info = _openHero(StandInHeroes.SECOND_HERO_ID);
             info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
             _m_start.ticks(3);
+            Assert.True(info.wnd.monoHeroUpgradeStar.monoPackItem0.gameObject.activeInHierarchy && info.wnd.monoHeroUpgradeStar.monoPackItem1.gameObject.activeInHierarchy);
             int from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel == 2);
@@ -152,6 +154,7 @@ namespace Game.Tests
             var bars = _part<Dictionary<EWCGBloodBarType, WCGBloodUICache>>(SLGBasicUIWnd<WCGGGUIWndBlood, WCGGGUIMonoBlood>.instance, "bloodUICacheMap");
             Assert.Equal(2, bars[EWCGBloodBarType.HERO_BLOOD].usedItemList.Count);
             Assert.NotEmpty(bars[EWCGBloodBarType.ENEMY_HERO_BLOOD].usedItemList);
+            Assert.True(battle.wnd.myBattlePlayerHalo.btnHalo.activeInHierarchy && battle.wnd.enemyBattlePlayerHalo.btnHalo.activeInHierarchy);
 
             GameStart.press(battle.wnd.btnSkip);
             _m_start.tickUntil(() => LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID) != null);
@@ -222,6 +225,7 @@ namespace Game.Tests
         public void CampaignTeamWithNoHero()
         {
             GUIWndTeamExpedition team = _openExpedition();
+            Assert.True(team.wnd.teamDetailSiegeItem.gameObject.activeInHierarchy);
             GameStart.press(team.wnd.teamListItemList[1].btnTeam);
             _m_start.ticks(3);
             Assert.Equal(1, team.SelectTeam);
@@ -303,8 +307,9 @@ namespace Game.Tests
         }
 
         // The siege engine on the first team and off again (8/5, 8/6): the engine raised one level first if at level 0 (its
-        // buttons show above level 0: the ordnance's engine window, 3/12); the team window's engine slot opens the engines, whose
-        // equip puts it on the team (8/9) and whose discharge takes it off (8/9).
+        // buttons show above level 0: the ordnance's window, its engine's row opens the engine's window, 3/12); the team window's
+        // engine slot (shown) opens the engines, whose equip puts it on the team (8/9) and closes them; the slot then shows the
+        // engine, which opens them again, and their discharge takes it off (8/9).
         [Fact]
         public void SiegeEngineOnATeamAndOff()
         {
@@ -312,24 +317,31 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
             ApparatusItemModel engine = ApparatusModel.instance.apparatusList[0];
             int level = engine.RefData.AppLv;
-            GUIWndBuildingApparatusNew.instance.OpenWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance), engine);
+            GameStart.press(GUIWndBuildingApparatus.instance.wnd.itemlist[0].gameObject);
             _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
             if (level == 0)
             {
                 GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.apparatusReadyUpgradeInfo.upgradeBtn);
                 _m_start.tickUntil(() => engine.RefData.AppLv == level + 1 && engine.UpgradeTime == 0);
             }
+            GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.closeBtn);
+            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
+            _m_start.tickUntil(() => !GUIWndBuildingApparatus.instance.isShow);
 
             GUIWndTeamEdit edit = _openTeamEdit(_m_start);
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
+            Assert.True(edit.wnd.teamDetailSiegeItem.btnAdd.activeInHierarchy);
             GameStart.press(edit.wnd.teamDetailSiegeItem.btnAdd);
             _m_start.ticks(3);
             GUIMonoSiegeEquipMentItem item = edit._m_SiegeEquipMentItemList[0].wnd;
-            Assert.True(item.btnEquip.activeSelf);
+            Assert.True(item.btnEquip.activeInHierarchy);
             GameStart.press(item.btnEquip);
             _m_start.tickUntil(() => team.OrdnanceID == (int)engine.RefData.AppType);
             _m_start.ticks(3);
+            Assert.False(item.gameObject.activeInHierarchy);
+            GameStart.press(edit.wnd.teamDetailSiegeItem.goHeroInfo);
+            _m_start.tickUntil(() => item.btnDischarge.activeInHierarchy);
             GameStart.press(item.btnDischarge);
             _m_start.tickUntil(() => team.OrdnanceID == 0);
             GameStart.press(edit.wnd.btnClosed);
@@ -358,10 +370,12 @@ namespace Game.Tests
             var select = SLGBasicUIWnd<GUIWndAstrologySelect, GUIMonoAstrologySelect>.instance;
             GameStart.press(edit.wnd.btnTeamSkill1);
             _m_start.tickUntil(() => select.isShow);
+            Assert.True(select.wnd.equipAstrologyItem.gameObject.activeInHierarchy && !select.wnd.showAstrologyItem.gameObject.activeInHierarchy);
             GameStart.press(select.wnd.btnEquip);
             _m_start.tickUntil(() => team.WarSkillArrange1 == StandInArmy.ASTROLOGY_TYPE_ID && !select.isShow);
             GameStart.press(edit.wnd.btnTeamSkill1);
             _m_start.tickUntil(() => select.isShow);
+            Assert.True(select.wnd.showAstrologyItem.gameObject.activeInHierarchy);
             GameStart.press(select.wnd.btnDischarge);
             _m_start.tickUntil(() => team.WarSkillArrange1 == 0 && !select.isShow);
             GameStart.press(edit.wnd.btnClosed);
@@ -473,6 +487,7 @@ namespace Game.Tests
             EquipmentInfo piece = _autoWearHead(info, SECOND);
             _closeHero(info);
             GUIWndBuildingRecycle recycle = _openRecycle(w => w.togHeroRebirth);
+            Assert.True(recycle.wnd.monoHeroSlot.btnClick.activeInHierarchy);
             GameStart.press(recycle.wnd.monoHeroSlot.btnClick);
             _m_start.ticks(3);
             GUIWndHeroSelectNewGrid heroes = _part<GUIWndHeroSelectNewGrid>(_part<GUIWndSubHeroSelect>(recycle, "wndSubHeroSelect"), "wndHeroSelectNewGrid");
@@ -572,6 +587,7 @@ namespace Game.Tests
         // takes chosen
         private GUIWndEquipInfo _openEquipInfo(GUIWndHeroInfoNEW _info, System.Func<EquipmentInfo, bool> _pick)
         {
+            Assert.True(_info.wnd.monoHeroEquip.monoEquipHead.btnClick.activeInHierarchy);
             GameStart.press(_info.wnd.monoHeroEquip.monoEquipHead.btnClick);
             GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
             _m_start.tickUntil(() => equip.isShow);
@@ -601,6 +617,7 @@ namespace Game.Tests
             _m_start.ticks(3);
             int from = _m_start.log.Count;
             GUIWndEquipInfo equip = _openEquipInfo(info, i => i.ownerCardId == 0 && i.level == 0);
+            Assert.True(equip.wnd.monoEquipHead.btnClick.activeInHierarchy && equip.wnd.monoEquipWeapon.btnClick.activeInHierarchy);
             EquipmentInfo piece = _part<EquipmentInfo>(equip, "selectEquipInfo");
             GameStart.press(equip.wnd.btnWear);
             _m_start.tickUntil(() => piece.ownerCardId == StandInHeroes.SECOND_HERO_ID);
@@ -795,6 +812,7 @@ namespace Game.Tests
         public void ForgeAnArtifact()
         {
             GUIWndBuildingTreasureForge forge = _openForge();
+            Assert.True(GUIWndBuildingTreasureForgeSelect.instance.wnd.monoItem.gameObject.activeInHierarchy);
             int from = _m_start.log.Count, held = _forge(forge);
             Assert.Equal(StandInHeroes.ARTIFACT_ID, ItemMgr.instance.artifactTimerInfo.getObjectId());
             _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1
@@ -843,6 +861,7 @@ namespace Game.Tests
         private void _forgeSpedUp(GUIWndBuildingTreasureForge _forge, System.Action<GuiWndSpeedUpGird> _speedUp)
         {
             int held = this._forge(_forge);
+            _m_start.tickUntil(() => _forge.wnd.btnAccelerate.activeInHierarchy);
             GameStart.press(_forge.wnd.btnAccelerate);
             _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
             _speedUp(_part<GuiWndSpeedUpGird>(GuiWndSpeedUp.instance, "buildGird"));
@@ -867,10 +886,8 @@ namespace Game.Tests
             GUIWndHeroInfoNEW info = _openHero();
             info.wnd.togList[(int)HeroInfoTogType.Artifact].togType.isOn = true;
             _m_start.ticks(3);
-            GameStart.press(info.wnd.monoHeroArtifact.monoEquipArtifact.btnClick);
-            GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
-            _m_start.tickUntil(() => equip.isShow);
-            _m_start.ticks(3);
+            GUIWndEquipInfo equip = _openArtifacts(info);
+            Assert.False(equip.wnd.monoEquipHead.gameObject.activeInHierarchy);
             GameStart.press(equip.wnd.btnAscend);
             _m_start.tickUntil(() => forge.isShow);
             GameStart.press(forge.wnd.btnUpgrade);
@@ -886,13 +903,14 @@ namespace Game.Tests
             Assert.Empty(ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID));
             GameStart.press(forge.wnd.btnClose);
             _m_start.tickUntil(() => !forge.isShow);
-            EquipmentInfo artifact = _part<EquipmentInfo>(_pickEquip(equip, i => i.refID == StandInHeroes.ARTIFACT_NEXT_ID && i.ownerCardId == 0), "selectEquipInfo");
+            EquipmentInfo artifact = _part<EquipmentInfo>(_pickEquip(_openArtifacts(info), i => i.refID == StandInHeroes.ARTIFACT_NEXT_ID && i.ownerCardId == 0), "selectEquipInfo");
             GameStart.press(equip.wnd.btnAscend);
             _m_start.tickUntil(() => forge.isShow);
             Assert.Equal(StandInHeroes.ARTIFACT_NEXT_ID, _part<EquipmentInfo>(forge, "selectEquipInfo").refID);
             Assert.False(_m_start.thrownSince(from));
             GameStart.press(forge.wnd.btnClose);
             _m_start.tickUntil(() => !forge.isShow);
+            _pickEquip(_openArtifacts(info), i => i == artifact);
             GameStart.press(equip.wnd.btnWear);
             _m_start.tickUntil(() => artifact == HeroModule.BizHero.GetHeroArtifactInfo(HERO));
             GameStart.press(equip.wnd.btnClose);
@@ -911,6 +929,17 @@ namespace Game.Tests
             Assert.False(_m_start.thrownSince(from));
             _takeOffHead(info, HERO);
             _closeHero(info);
+        }
+
+        // the equipment window on the artifacts, from the hero details' artifact tab's slot (shown)
+        private GUIWndEquipInfo _openArtifacts(GUIWndHeroInfoNEW _info)
+        {
+            Assert.True(_info.wnd.monoHeroArtifact.monoEquipArtifact.btnClick.activeInHierarchy);
+            GameStart.press(_info.wnd.monoHeroArtifact.monoEquipArtifact.btnClick);
+            GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
+            _m_start.tickUntil(() => equip.isShow);
+            _m_start.ticks(3);
+            return equip;
         }
 
         // A forging sped up from the forge window's speed-up (the speed-up window): with a speed-up item (23/3, its
