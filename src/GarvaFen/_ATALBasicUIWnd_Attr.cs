@@ -72,8 +72,9 @@ namespace GarvaFen
                 {
                     if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsNotSerialized || f.IsInitOnly)
                         continue;
-                    // the rows a placeholder lists (of a [Serializable] class, as a ranking's top three) get their parts as a plain field's
-                    if (f.GetValue(_view) is System.Collections.IList rows && _depth > 1)
+                    // the rows a placeholder lists (of a [Serializable] class, as a ranking's top three) get their parts as a plain field's,
+                    // and so does a plain class it holds (a panel's parts)
+                    if ((f.GetValue(_view) as System.Collections.IList ?? new[] { f.GetValue(_view) }) is System.Collections.IList rows && _depth > 1)
                         foreach (object row in rows)
                             if (!(row is Object) && null != row && row.GetType().IsClass && row.GetType().IsDefined(typeof(System.SerializableAttribute), false))
                                 _fillBlankParts(row, _root, _depth - 1);

@@ -126,7 +126,8 @@ namespace UnityEngine
         // components of that type, in order (those of the child of its name's children, else one further down, if there is one); an object field,
         // the child of its name (else one further down); a list or array of objects, the children of the child of its name. A toggle group is the
         // group of its children's toggles. A dotted field name ("plain.field") sets a field of the [Serializable] plain class
-        // in field plain (made when empty), whose parts are the child named plain's. A field may be a private serialized one
+        // in field plain (made when empty), whose parts are the child named plain's; a plain class field with no dotted name, the
+        // parts of their names under the child of its name. A field may be a private serialized one
         // (m_LineType); one of a component type is the component of the child it names.
         internal static GameObject ReadPrefab(string file, string name)
         {
@@ -199,6 +200,8 @@ namespace UnityEngine
                                 objs.Add(child.gameObject);
                             f.SetValue(comp, f.FieldType.IsArray ? (object)objs.ToArray() : objs);
                         }
+                        else if (_isPlain(f.FieldType) && f.GetValue(comp) == null && go.transform.Find(f.Name) is Transform holder)
+                            f.SetValue(comp, _plain(f.FieldType, holder));
             if (go.GetComponent<UI.ToggleGroup>() is UI.ToggleGroup group)
                 foreach (Transform child in go.transform)
                     foreach (UI.Toggle toggle in child.GetComponents<UI.Toggle>())
@@ -214,6 +217,25 @@ namespace UnityEngine
             foreach (Transform c in t)
                 if (_named(c, name) is Transform part) return part;
             return null;
+        }
+
+        // a [Serializable] plain class of the game (a panel's parts): made from the child of the field's name, its objects and
+        // components the parts of their names under that child (further down too), a plain class of its own the same way;
+        // what it leaves empty, the view's blank parts fill
+        static object _plain(Type type, Transform holder)
+        {
+            object plain = Activator.CreateInstance(type);
+            foreach (System.Reflection.FieldInfo p in type.GetFields())
+                if (_named(holder, p.Name) is Transform part && (p.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(p.FieldType) || _isPlain(p.FieldType)))
+                    p.SetValue(plain, p.FieldType == typeof(GameObject) ? part.gameObject
+                        : typeof(Component).IsAssignableFrom(p.FieldType) ? part.GetComponent(p.FieldType) : _plain(p.FieldType, part));
+            return plain;
+        }
+
+        static bool _isPlain(Type type)
+        {
+            return type.IsClass && type.IsDefined(typeof(SerializableAttribute), false) && !typeof(Object).IsAssignableFrom(type)
+                && !(type.Namespace ?? "").StartsWith("System") && !(type.Namespace ?? "").StartsWith("UnityEngine");
         }
 
         // a part the object holds on a child of its own (a window's sub-view): the child of the field's name (else one further down, as a

@@ -125,7 +125,7 @@ namespace Game.Tests
         }
 
         // Cancel of a running upgrade in the building list (the main window's building button), its confirm, 3/5: the
-        // upgrade's timer at 0 ends it in the model. Chosen after a building ready to upgrade, it shows none of that one's conditions.
+        // upgrade's timer at 0 ends it in the model. Chosen after a building ready to upgrade, it shows none of that one's conditions or buttons.
         [Fact]
         public void CancelStopsTheUpgrade()
         {
@@ -142,10 +142,13 @@ namespace Game.Tests
                 GameStart.press(item.itemBtn);
                 return System.Array.FindAll(GuiWndBuildingList.instance.wnd.upgradeGird.GetComponentsInChildren<GuiMonoBuildingUpgradeItem>(true), r => r.gameObject.activeInHierarchy);
             }
-            // a ready building's conditions, then none of them for the upgrading mine
+            // a ready building's conditions and upgrade button, then none of them for the upgrading mine, its cancel button instead
+            GuiMonoBuildingList list = GuiWndBuildingList.instance.wnd;
             Assert.NotEmpty(choose(CityBuildModel.instance.canUpgradeList.Find(b => !b.IsUpgrade && b.Level < b.RefData.MaxLevel
                 && CityBuildModel.instance.GetSameTypeBuilding(b.RefData.Id).Count == 1)));
+            Assert.True(list.upgradeReadyFunction.upgradeBtn.activeInHierarchy && !list.upgradeFunction.cancleBtn.activeInHierarchy);
             Assert.Empty(choose(mine));
+            Assert.True(list.upgradeFunction.cancleBtn.activeInHierarchy && !list.upgradeReadyFunction.upgradeBtn.activeInHierarchy);
             GameStart.press(GuiWndBuildingList.instance.wnd.upgradeFunction.cancleBtn);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);

@@ -208,12 +208,14 @@ namespace Game.Tests
         {
             GameStart.press(GUIWndMain.instance.wnd.btnTask);
             _m_start.tickUntil(() => GUIWndTaskListNew.instance.isShow);
-            // each tab shows its own list only, and the activity tab comes back
+            // each tab shows its own parts only, and the activity tab comes back
             GUIMonoTaskListNew list = GUIWndTaskListNew.instance.wnd;
+            GameObject[] mainline = { list.monoTaskMainlineGrid.gameObject, list.monoReceiveTask.gameObject, list.monoRecommendTask.gameObject },
+                activity = { list.monoTaskActivityContainer.gameObject, list.sliderTask.gameObject };
             list.togMainLine.isOn = true;
-            Assert.True(list.monoTaskMainlineGrid.gameObject.activeInHierarchy && !list.monoTaskActivityContainer.gameObject.activeInHierarchy);
+            Assert.True(mainline.All(g => g.activeInHierarchy) && !activity.Any(g => g.activeInHierarchy));
             list.togActivity.isOn = true;
-            Assert.True(!list.monoTaskMainlineGrid.gameObject.activeInHierarchy && list.monoTaskActivityContainer.gameObject.activeInHierarchy);
+            Assert.True(!mainline.Any(g => g.activeInHierarchy) && activity.All(g => g.activeInHierarchy));
             GameStart.press(list.btnClose);
             Assert.Equal(StandInShop.TASK_DONE, TaskNewMgr.instance.recommendTask.refId);
 
