@@ -151,9 +151,19 @@ namespace Game.Tests
             ticks(30);
         }
 
-        /// <summary> a tap on a part: the listeners the window's code put on its Button (ALUGUICommon.combineBtnClick) </summary>
+        /// <summary>
+        /// a tap on a part: the listeners the window's code put on its Button (ALUGUICommon.combineBtnClick); only on a
+        /// part that is shown, as a player sees it (the test fails naming a part that is not)
+        /// </summary>
         public static void press(GameObject _part)
         {
+            string path = _part.name, hidden = _part.name;
+            for (Transform t = _part.transform.parent; null != t; t = t.parent)
+            {
+                path = t.name + "/" + path;
+                hidden = t.gameObject.activeSelf ? hidden : t.name;
+            }
+            Assert.True(_part.activeInHierarchy, "pressed a part that is not shown: " + path + " (" + hidden + " hidden)");
             _part.GetComponent<Button>().onClick.Invoke();
         }
 

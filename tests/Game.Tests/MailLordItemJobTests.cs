@@ -348,7 +348,7 @@ namespace Game.Tests
         [Fact]
         public void TheLordIsRenamed()
         {
-            new LordWindowTests(_m_start).ATypedNameReachesTheNameCheck();
+            LordWindowTests.typeAName(_m_start);
             Assert.True(GUIWndGeneralTextInput.instance.wnd.goCost.activeSelf);
 
             GameStart.press(GUIWndGeneralTextInput.instance.wnd.btnSure);
