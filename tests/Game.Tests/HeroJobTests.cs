@@ -150,8 +150,9 @@ namespace Game.Tests
             Assert.Equal(2, bars[EWCGBloodBarType.HERO_BLOOD].usedItemList.Count);
             Assert.NotEmpty(bars[EWCGBloodBarType.ENEMY_HERO_BLOOD].usedItemList);
 
-            GameStart.press(battle.wnd.btnSkip);
-            _m_start.tickUntil(() => LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID) != null);
+            // a level not cleared yet shows no skip (GUIWndBattle.ShowWnd): the battle is fought to its end
+            Assert.False(battle.wnd.btnSkip.activeSelf);
+            _m_start.tickUntil(() => LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID) != null, 60);
             Assert.True(BattleControllerMono.Instance.CurrentBattle.IsOver);
             Assert.Contains("Star: 3", Assert.Single(_m_start.sent("GC2GS_016_006_LevelCommit")));
             Assert.Equal(3, LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID).evaluate);
@@ -159,6 +160,7 @@ namespace Game.Tests
 
             var result = SLGBasicUIWnd<DMGGUIWndBattleResult, DMGGUIMonoBattleResult>.instance;
             _m_start.tickUntil(() => result.isShow && result.wnd.goScrollItem.activeSelf);
+            from = _m_start.log.Count; // the quit, the sweep and the star box
             // a shown row for each hero's exp
             Assert.Equal(LevelMgr.instance.GetActorExpList().Count, result.wnd.monoHeroUpgradeGrid.itemContainer.GetComponentsInChildren<GUIMonoHeroUpgradeItem>().Length);
             GameStart.press(result.wnd.battleQuitBtn);
