@@ -129,19 +129,26 @@ namespace Game.Tests
             BaseBuildingModel mine = _building(StandInCity.GOLD_MINE_REF_ID);
             _pressUpgrade(mine);
             _m_start.tickUntil(() => mine.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
-            GameStart.press(GUIWndMain.instance.wnd.btnBuidling);
-            string name = SLGLanguageSqlite.instance.GetLanguage(mine.RefData.BuildingName);
-            GuiMonoBuildingListItem item = null;
-            _m_start.tickUntil(() => GuiWndBuildingList.instance.isShow && (item = System.Array.Find(
-                GuiWndBuildingList.instance.wnd.GetComponentsInChildren<GuiMonoBuildingListItem>(true), i => i.buildingName.text == name)) != null);
-            GameStart.press(item.itemBtn);
-            GameStart.press(GuiWndBuildingList.instance.wnd.upgradeFunction.cancleBtn);
-            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
-            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            cancelInTheList(_m_start, mine);
             _m_start.tickUntil(() => !CityBuildModel.instance.upgradeQueue.Contains(mine));
             Assert.Equal(1, mine.Level);
             Assert.False(mine.IsUpgrade);
             GameStart.press(GuiWndBuildingList.instance.wnd.closeBtn);
+        }
+
+        // the running upgrade of _building cancelled in the building list (the main window's building button, the
+        // building's row, its cancel) and confirmed; the list stays open
+        internal static void cancelInTheList(GameStart _start, BaseBuildingModel _building)
+        {
+            GameStart.press(GUIWndMain.instance.wnd.btnBuidling);
+            string name = SLGLanguageSqlite.instance.GetLanguage(_building.RefData.BuildingName);
+            GuiMonoBuildingListItem item = null;
+            _start.tickUntil(() => GuiWndBuildingList.instance.isShow && (item = System.Array.Find(
+                GuiWndBuildingList.instance.wnd.GetComponentsInChildren<GuiMonoBuildingListItem>(true), i => i.buildingName.text == name)) != null);
+            GameStart.press(item.itemBtn);
+            GameStart.press(GuiWndBuildingList.instance.wnd.upgradeFunction.cancleBtn);
+            _start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
         }
 
         [Fact]

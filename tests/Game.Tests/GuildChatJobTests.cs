@@ -291,7 +291,7 @@ namespace Game.Tests
 
         // In a guild, the upgrade window of a running upgrade (the gold mine's) asks the guild for help (10/38): the
         // request is the lord's (10/36, with the portrait he chose, 13/5), the guild window's list (10/33) still holds it,
-        // and it goes when the upgrade ends (here cancelled, 3/5: 10/37).
+        // and it goes when the upgrade ends (here cancelled in the building list, 3/5: 10/37).
         [Fact]
         public void HelpRequestUntilTheUpgradeEnds()
         {
@@ -311,11 +311,9 @@ namespace Game.Tests
             _openGuild();
             Assert.True(_guilds.guildHelpMyAcce.ContainsKey(mine.BuildingUid));
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
-            GameStart.press(running.cancleBtn);
-            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
-            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            CityJobTests.cancelInTheList(_m_start, mine);
             _m_start.tickUntil(() => _guilds.guildHelpMyAcce.Count == 0);
-            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
+            GameStart.press(GuiWndBuildingList.instance.wnd.closeBtn);
         }
 
         // A member's view (the president of the guild joined): its mail button opens the letter window, whose send (11/2)
