@@ -1,7 +1,7 @@
 // Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, the lord's
 // level 2 in PlayerExp) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
 // task (PubTaskDoc), the forge building, its artifact and materials (BuildingInfo, Item, EquipInfo, ArtifactUpDoc,
-// TreasureStuffDoc), the altar (BuildingInfo, AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes'
+// TreasureStuffDoc, their sources ArtifactAccessDoc), the altar (BuildingInfo, AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes'
 // exp (Item) and the recycle building (BuildingInfo), the head piece's upgrades (EquipUp), the hero list's handbook (FunctionOpenDoc).
 
 namespace DataMaker
@@ -16,6 +16,9 @@ namespace DataMaker
             _write(_dir, "HeroStar.bytes", _heroStar());
             _write(_dir, "HeroExp.bytes", _heroExp());
             _addRows(b => new[] { PlayerExp.CreatePlayerExp(b, id: StandInHeroes.LORD_LEVEL, exp: 200, heroLv: StandInHeroes.LORD_LEVEL) });
+            // a hero's power weighs the attributes the heroes hold (ActorLvl, runes, equipment), each by 1
+            _addRows(b => System.Array.ConvertAll(new[] { EnumAttribute.troops, EnumAttribute.heroPhyAtk, EnumAttribute.heroPhyDef, EnumAttribute.soldierHp }, a =>
+                PowerCalculateWeightDoc.CreatePowerCalculateWeightDoc(b, id: (int)a, attribute: a, calculateType: 1, weight: 1, magicWeight: 1, physicWeight: 1)));
             _addRows(b => new[] { _heroItem(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"), _heroItem(b, StandInHeroes.SECOND_HERO_ID, EnumItemType.HeroCard, "Bandit Archer"),
                 _heroItem(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _heroItem(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap"),
                 _heroItem(b, StandInHeroes.ARTIFACT_ID, EnumItemType.Artifact, "Archer Horn", EnumQuality.red),
@@ -59,6 +62,9 @@ namespace DataMaker
             _addRows(b => new[] { TreasureStuffDoc.CreateTreasureStuffDoc(b, id: StandInMail.MATERIAL_ID, synthesisNum: StandInMail.MATERIALS_A_MERGE,
                 synthesis: StandInMail.MATERIAL_NEXT_ID), TreasureStuffDoc.CreateTreasureStuffDoc(b, id: StandInMail.MATERIAL_NEXT_ID,
                 synthesisNum: StandInMail.MATERIALS_A_MERGE, reduction: StandInMail.MATERIAL_ID) });
+            // where each artifact tier's materials come from (the forge's produce window): the forge's materials
+            _addRows(b => System.Array.ConvertAll(StandInHeroes.ARTIFACT_TIERS, a => ArtifactAccessDoc.CreateArtifactAccessDoc(b, id: a, access: EnumArtifactAccess.Item,
+                acessIdListOffset: ArtifactAccessDoc.CreateAcessIdListVector(b, new[] { StandInMail.MATERIAL_ID, StandInMail.MATERIAL_NEXT_ID }))));
             _write(_dir, "EquipInfo.bytes", _equipInfo());
             _addGeneral(b =>
             {

@@ -2,10 +2,11 @@
 // (General); the guild's name and code lengths, flag parts and languages, the chat's emoji and world-chat limits
 // (General), a guild's level and its members' limit (GuildLevel), the colours
 // of a cost that is met or not (WordColorDoc 20, 28); the guild's holdings: its city (GrandMapCity,
-// GrandMapCityLevelInfo), donations (GuildDonate), daily goal (GuildGoals), gift level, chest and gifts' exp
-// (GuildGiftLevel, GuildGift).
+// GrandMapCityLevelInfo) and its science's buff (CityScienceTypeDoc, CityScienceDoc, PlayerBuffDoc), donations (GuildDonate), daily goal (GuildGoals), gift level, chest and gifts' exp
+// (GuildGiftLevel, GuildGift); what each rank of a guild may edit (GuildJurisdictionDoc).
 
 using System.Linq;
+using GuildJob = SLGGame.GuildJob;
 
 namespace DataMaker
 {
@@ -48,6 +49,22 @@ namespace DataMaker
             _addRows(b => new[] { WordColorDoc.CreateWordColorDoc(b, 20, b.CreateString("<color=#ffffff>")),
                 WordColorDoc.CreateWordColorDoc(b, 28, b.CreateString("<color=#ff0000>")) });
             _guildHoldings();
+            // a row a rank (President 0 .. Member 4), keyed job + 1, as the manage window reads it
+            _addRows(b => Enumerable.Range(StandInSocial.PRESIDENT, StandInSocial.MEMBER + 1).Select(job => _jurisdiction(b, job)).ToArray());
+        }
+
+        /// <summary> the permissions of the rank _job: each one's lowest rank (name, code, flag: the president; language, the
+        /// public notice, applications: the vice president too; the internal notice and recruiting: the guardian too), written
+        /// field by field (the generated builder stops at Id) </summary>
+        private static Offset<GuildJurisdictionDoc> _jurisdiction(FlatBufferBuilder _b, int _job)
+        {
+            GuildJob[] lowest = { GuildJob.President, GuildJob.President, GuildJob.President, GuildJob.VicePresident,
+                GuildJob.VicePresident, GuildJob.Guardian, GuildJob.VicePresident, GuildJob.Guardian };
+            _b.StartObject(1 + lowest.Length);
+            GuildJurisdictionDoc.AddId(_b, _job + 1);
+            for (int i = 0; i < lowest.Length; i++)
+                _b.AddBool(1 + i, _job <= (int)lowest[i], false);
+            return GuildJurisdictionDoc.EndGuildJurisdictionDoc(_b);
         }
 
         /// <summary> a list of one sprite (main id 1, sub id 1), started by _start </summary>
@@ -91,6 +108,25 @@ namespace DataMaker
             });
             _addRows(b => Enumerable.Range(1, StandInGuild.CITY_LEVELS).Select(l => GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b,
                 id: (int)EnumCityType.Town * 100 + l, army: 100 * l, armyPower: 1000 * l)).ToArray());
+            // its science, gathering speed: at each city level (key: the science * 100 + the level) the player buff of the same key,
+            // CITY_BUFF_PERCENT a level (in ten-thousandths)
+            _addRows(b =>
+            {
+                VectorOffset icon = _resource(b);
+                StringOffset name = b.CreateString("Gathering"), effect = b.CreateString(EnumPassiveEffectType.CollectSpeed.ToString());
+                CityScienceTypeDoc.StartCityScienceTypeDoc(b);
+                CityScienceTypeDoc.AddId(b, StandInGuild.CITY_SCIENCE);
+                CityScienceTypeDoc.AddScienceIcon(b, icon);
+                CityScienceTypeDoc.AddScienceName(b, name);
+                CityScienceTypeDoc.AddIcon(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
+                CityScienceTypeDoc.AddPassiveEffectTypeName(b, effect);
+                CityScienceTypeDoc.AddName(b, name);
+                return new[] { CityScienceTypeDoc.EndCityScienceTypeDoc(b) };
+            });
+            _addRows(b => Enumerable.Range(1, StandInGuild.CITY_LEVELS).Select(l => CityScienceDoc.CreateCityScienceDoc(b, id: StandInGuild.CITY_SCIENCE * 100 + l,
+                scienceValue: StandInGuild.CITY_SCIENCE * 100 + l, sciencePlusType: EnumSciencePlusType.PlayerBuff)).ToArray());
+            _addRows(b => Enumerable.Range(1, StandInGuild.CITY_LEVELS).Select(l => PlayerBuffDoc.CreatePlayerBuffDoc(b, id: StandInGuild.CITY_SCIENCE * 100 + l,
+                buffType: EnumPassiveEffectType.CollectSpeed, buffValueType: EnumBuffValueType.Percent, buffValue: StandInGuild.CITY_BUFF_PERCENT * 100 * l)).ToArray());
             // the donations, normal for gold and advanced for diamonds; the daily donation goal and its tiers' rewards
             _addRows(b => new[] { _donate(b, 1, (int)EnumItemType.Gold, 100), _donate(b, 2, (int)EnumItemType.Diamond, 50) });
             _addRows(b => new[] { GuildGoals.CreateGuildGoals(b, id: StandInGuild.GOAL_ID, guildLevel: 1, guildGoalsType: EnumGuildGoalsType.GuildDonate,

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using SLGGame;
 using SLGGame.RefData;
 using StandInServers;
@@ -88,8 +89,7 @@ namespace Game.Tests
 
         // Speed-up of a running upgrade (the sawmill's, an hour) from the menu's speed button: a speed-up item (the
         // item's use window, 3/4 type 2) takes off its time, leaves the bag, and the upgrade runs on with the time left (100/28); the gold
-        // speed-up, after a new login, costs nothing (no price rows), its answer (3/4, no time left) closes the window, and the end
-        // (100/1) follows.
+        // speed-up, after a new login, shows its diamonds, its answer (3/4, no time left) closes the window, and the end (100/1) follows.
         [Fact]
         public void SpeedUpEndsTheUpgrade()
         {
@@ -115,37 +115,49 @@ namespace Game.Tests
             sawmill = _building(StandInCity.SAWMILL_REF_ID);
             Assert.True(sawmill.IsUpgrade);
             GameStart.press(_menu(sawmill).speedBtn.gameObject);
-            GameStart.press(_speedUpItem(i => i.diamondSpeedBtn.activeSelf && !i.freeBtn.activeSelf).diamondSpeedBtn);
+            // the gold row's price: the time left, a diamond a minute (TimePriceExchange), within the account's diamonds
+            GuiMonoSpeedUpItem gold = _speedUpItem(i => i.diamondSpeedBtn.activeSelf && !i.freeBtn.activeSelf);
+            Assert.InRange(int.Parse(gold.goldCost.text), 1, CurrencyMgr.instance.GetItemAllValue(EnumItemType.Diamond));
+            GameStart.press(gold.diamondSpeedBtn);
             _m_start.tickUntil(() => !GuiWndSpeedUp.instance.isShow);
             Assert.Contains(_m_start.sent("GC2GS_003_004_SpeedUpBldg"), l => l.Contains(sawmill.BuildingUid.ToString()));
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", sawmill.BuildingUid));
         }
 
         // Cancel of a running upgrade in the building list (the main window's building button), its confirm, 3/5: the
-        // upgrade's timer at 0 ends it in the model.
+        // upgrade's timer at 0 ends it in the model. Chosen after a building ready to upgrade, it shows none of that one's conditions.
         [Fact]
         public void CancelStopsTheUpgrade()
         {
             BaseBuildingModel mine = _building(StandInCity.GOLD_MINE_REF_ID);
             _pressUpgrade(mine);
             _m_start.tickUntil(() => mine.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
-            cancelInTheList(_m_start, mine);
+            GameStart.press(GUIWndMain.instance.wnd.btnBuidling);
+            // a ready building's conditions, then none of them for the upgrading mine
+            Assert.NotEmpty(chooseInTheList(_m_start, CityBuildModel.instance.canUpgradeList.Find(b => !b.IsUpgrade && b.Level < b.RefData.MaxLevel
+                && CityBuildModel.instance.GetSameTypeBuilding(b.RefData.Id).Count == 1)));
+            Assert.Empty(chooseInTheList(_m_start, mine));
+            cancelInTheList(_m_start);
             _m_start.tickUntil(() => !CityBuildModel.instance.upgradeQueue.Contains(mine));
             Assert.Equal(1, mine.Level);
             Assert.False(mine.IsUpgrade);
             GameStart.press(GuiWndBuildingList.instance.wnd.closeBtn);
         }
 
-        // the running upgrade of _building cancelled in the building list (the main window's building button, the
-        // building's row, its cancel) and confirmed; the list stays open
-        internal static void cancelInTheList(GameStart _start, BaseBuildingModel _building)
+        // the building list's row of _b (the list opened from the main window's building button), pressed, and the
+        // condition rows shown then
+        internal static GuiMonoBuildingUpgradeItem[] chooseInTheList(GameStart _start, BaseBuildingModel _b)
         {
-            GameStart.press(GUIWndMain.instance.wnd.btnBuidling);
-            string name = SLGLanguageSqlite.instance.GetLanguage(_building.RefData.BuildingName);
             GuiMonoBuildingListItem item = null;
-            _start.tickUntil(() => GuiWndBuildingList.instance.isShow && (item = System.Array.Find(
-                GuiWndBuildingList.instance.wnd.GetComponentsInChildren<GuiMonoBuildingListItem>(true), i => i.buildingName.text == name)) != null);
+            _start.tickUntil(() => GuiWndBuildingList.instance.isShow && (item = System.Array.Find(GuiWndBuildingList.instance.wnd.GetComponentsInChildren<GuiMonoBuildingListItem>(true),
+                i => i.buildingName.text == SLGLanguageSqlite.instance.GetLanguage(_b.RefData.BuildingName))) != null);
             GameStart.press(item.itemBtn);
+            return System.Array.FindAll(GuiWndBuildingList.instance.wnd.upgradeGird.GetComponentsInChildren<GuiMonoBuildingUpgradeItem>(true), r => r.gameObject.activeInHierarchy);
+        }
+
+        // the chosen building's running upgrade cancelled in the building list (its cancel) and confirmed; the list stays open
+        internal static void cancelInTheList(GameStart _start)
+        {
             GameStart.press(GuiWndBuildingList.instance.wnd.upgradeFunction.cancleBtn);
             _start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
@@ -156,6 +168,14 @@ namespace Game.Tests
         {
             BaseBuildingModel warehouse = _building(StandInCity.WAREHOUSE_REF_ID);
             _pressUpgrade(warehouse);
+            // its upgrade now prices the stone missing (ResourcePriceExchange) above the account's diamonds: refused for lack of
+            // them (its confirm offers the recharge, cancelled)
+            GUIMonoBuildingUpLevel wnd = GUIWndBuildingUpLevel.instance.wnd;
+            Assert.True(int.Parse(wnd.upgradeReadyFunction.goldTxt.text) > CurrencyMgr.instance.GetItemAllValue(EnumItemType.Diamond));
+            GameStart.press(wnd.upgradeReadyFunction.upgradeNowBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ConfirmLackOfDiamond"), GUIWndGeneralConfirm.instance.wnd.txtContent.text);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnCancel);
             _m_start.ticks(10);
             Assert.DoesNotContain(_m_start.sent("GC2GS_003_002_UpgradeBldg"), l => l.Contains(warehouse.BuildingUid.ToString()));
             Assert.False(warehouse.IsUpgrade);
@@ -213,12 +233,21 @@ namespace Game.Tests
             _m_start.tickUntil(() => warehouse.Position.Equals(to));
         }
 
+        // The new farm, listed by the next login (1/2), collected as a tap on its bubble collects it (BuildingBubble.OnClick: 3/11
+        // type 2, whatever the storage holds; the bubble hangs on the building's view, which does not stand): answered on that
+        // login, the farm holding its feature data as the account's own buildings do.
         [Fact]
         public void BuildIsAnsweredWithANewBuilding()
         {
             int answers = _m_start.received("GC2GS_003_001_AddNewBldgRes").Count;
+            List<long> had = CityBuildModel.instance.GetSameTypeBuilding(StandInCity.FARM_REF_ID).ConvertAll(b => b.BuildingUid);
             WCGGSClientListener.instance.sendMesByLog(Writer_003_CityBuild.make_001_CreateBuilding(StandInCity.FARM_REF_ID, new DLMapPos(0, 3), StandInStartingCity.CITY_AREA_ID));
             _m_start.tickUntil(() => _m_start.received("GC2GS_003_001_AddNewBldgRes").Count > answers);
+            _m_start.logInAgain();
+            BaseBuildingModel farm = CityBuildModel.instance.GetSameTypeBuilding(StandInCity.FARM_REF_ID).Find(b => !had.Contains(b.BuildingUid));
+            int collects = _m_start.received("GC2GS_003_011_GainRsRes").Count;
+            WCGGSClientListener.instance.sendMesByLog(Writer_003_CityBuild.make_011_GainResources(farm.BuildingUid, 2));
+            _m_start.tickUntil(() => _m_start.received("GC2GS_003_011_GainRsRes").Count > collects);
         }
 
         [Fact]

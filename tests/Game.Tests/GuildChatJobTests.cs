@@ -65,7 +65,9 @@ namespace Game.Tests
             _m_start.ticks(10);
             Assert.Equal(GuildJob.President, _guilds.GetMerberInfo(Singleton<CharacterMgr>.instance.PlayerId).guildJob);
 
+            // the info tab shows its page again (the tabs are one group)
             GUIWndGuild.instance.wnd.togInfo.isOn = true;
+            Assert.True(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage.activeInHierarchy);
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
             _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
             GameStart.press(GUIWndGuildManage.instance.wnd.btnChangeFlag);
@@ -205,7 +207,7 @@ namespace Game.Tests
             _leaveGuild();
             _create(_openGuildless(true).subMonoCreate);
             _openGuild();
-            _tab(GUIWndGuild.instance.wnd.togApply);
+            GUIWndGuild.instance.wnd.togApply.isOn = true;
             GUIMonoSubApplyGuildMember apply = GUIWndGuild.instance.wnd.monoApplyMember;
             _m_start.tickUntil(() => _guilds.guildApplyMemberList.Count == StandInSocial.APPLICANTS);
             _m_start.ticks(5);
@@ -218,11 +220,11 @@ namespace Game.Tests
             _m_start.tickUntil(() => _guilds.memberList.Count == 3 && _guilds.guildApplyMemberList.Count == 0);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
             _openGuild();
-            _tab(GUIWndGuild.instance.wnd.togApply);
+            GUIWndGuild.instance.wnd.togApply.isOn = true;
             _m_start.ticks(10);
             Assert.Empty(_guilds.guildApplyMemberList);
             Assert.Equal(3, _guilds.guildInfo.guildMember);
-            _tab(GUIWndGuild.instance.wnd.togInfo);
+            GUIWndGuild.instance.wnd.togInfo.isOn = true;
             Assert.True(GUIWndGuild.instance.wnd.monoGuildInfo.btnSendMail.activeSelf);
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnSendMail);
             _m_start.tickUntil(() => GUIWndEditMail.instance.isShow);
@@ -260,6 +262,8 @@ namespace Game.Tests
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
             _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
             GUIMonoGuildManage manage = GUIWndGuildManage.instance.wnd;
+            // the president's row (GuildJurisdictionDoc 1) shows his edits
+            Assert.All(new[] { manage.btnChangeName, manage.btnChangeFlag, manage.btnChangeLanguage, manage.tgMode.gameObject }, b => Assert.True(b.activeInHierarchy));
             manage.tgMode.isOn = !manage.tgMode.isOn;
             GuildApplyMode mode = manage.tgMode.isOn ? GuildApplyMode.Free : GuildApplyMode.Apply;
             _type(manage.btnChangeName, "Renamed Guild", true);
@@ -311,7 +315,9 @@ namespace Game.Tests
             _openGuild();
             Assert.True(_guilds.guildHelpMyAcce.ContainsKey(mine.BuildingUid));
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
-            CityJobTests.cancelInTheList(_m_start, mine);
+            GameStart.press(GUIWndMain.instance.wnd.btnBuidling);
+            CityJobTests.chooseInTheList(_m_start, mine);
+            CityJobTests.cancelInTheList(_m_start);
             _m_start.tickUntil(() => _guilds.guildHelpMyAcce.Count == 0);
             GameStart.press(GuiWndBuildingList.instance.wnd.closeBtn);
         }
@@ -358,6 +364,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGuild.instance.isShow);
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
             _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
+            Assert.True(GUIWndGuildManage.instance.wnd.btnRecruit.activeInHierarchy);
             GameStart.press(GUIWndGuildManage.instance.wnd.btnRecruit);
             _m_start.tickUntil(() => GUIWndGuildRecruit.instance.isShow);
             GameStart.press(GUIWndGuildRecruit.instance.wnd.btnSure);
@@ -489,7 +496,7 @@ namespace Game.Tests
             GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
         }
 
-        /// <summary> a tap on a tab (the blank view's tabs have no group that turns the others off) </summary>
+        /// <summary> a tap on a tab of the guild-less window (its blank view's tabs have no group that turns the others off) </summary>
         private static void _tab(Toggle _tab)
         {
             _tab.isOn = false;
@@ -524,7 +531,9 @@ namespace Game.Tests
         private GUIMonoSubGuildViewInfo _viewMember(long _uid)
         {
             int answered = _m_start.received("GC2GS_010_010_GuildMemberInfoListRes").Count;
-            _tab(GUIWndGuild.instance.wnd.togMember);
+            // from the info tab: a tap on the tab shown does nothing (the tabs are one group)
+            GUIWndGuild.instance.wnd.togInfo.isOn = true;
+            GUIWndGuild.instance.wnd.togMember.isOn = true;
             _m_start.tickUntil(() => _m_start.received("GC2GS_010_010_GuildMemberInfoListRes").Count > answered);
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildMember.monoMemberGrid.GetComponentsInChildren<GUIMonoGuildMemberItem>()
                 .First(r => r.txtName.text == _guilds.memberList[_uid].name).btnLookOver);
@@ -543,10 +552,11 @@ namespace Game.Tests
 
         // ---- the guild's holdings: its city, donations, daily goal, gifts and chest; another guild's info ----
 
-        // The guild window's city tab lists the guild's city (10/41); the buff tab's row of its science opens the cities
-        // holding it (10/53). As president the city row's popup upgrades it (GUIWndGuildCityUpgrade, 10/49: a level
-        // up, which the open window shows), gives it up (10/42: abandoning) and calls that off (10/64: it stays past the
-        // time); given up again, it is listed again (10/41) with its time left, and gone when the time runs out (10/48).
+        // The guild window's city tab lists the guild's city (10/41); the buff tab's row of its science shows its name and the
+        // level-1 city's bonus, and opens the cities holding it (10/53). As president the city row's popup upgrades it
+        // (GUIWndGuildCityUpgrade, 10/49: a level up, which the open window shows, with its science's bonus at the level and
+        // the next), gives it up (10/42: abandoning) and calls that off (10/64: it stays past the time); given up again, it
+        // is listed again (10/41) with its time left, and gone when the time runs out (10/48).
         [Fact]
         public void GuildCities()
         {
@@ -559,7 +569,10 @@ namespace Game.Tests
             Assert.Equal(StandInGuild.CITY_ID, _guilds.guildWorldCityInfoDic[sid].cityId);
 
             tab.togBuff.isOn = true;
-            GameStart.press(_row(tab.monoCityBuffContainer, tab.monoCityBuffContainer.itemTemplate).btnClickBuff);
+            GUIMonoCityBuffItem buff = _row(tab.monoCityBuffContainer, tab.monoCityBuffContainer.itemTemplate);
+            Assert.True(buff.goText.activeSelf);
+            Assert.Equal(new[] { "gathering", "+" + (StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P") }, new[] { buff.txtSkillName.text, buff.txtSkillValue.text });
+            GameStart.press(buff.btnClickBuff);
             _m_start.tickUntil(() => GUIWndGuildCityBuffInfo.instance.isShow && GUIWndGuildCityBuffInfo.instance.wnd.goParent.transform.childCount == 1);
             Assert.Contains(_guilds.guildInfo.guildName, GUIWndGuildCityBuffInfo.instance.wnd.goParent.GetComponentInChildren<GUIMonoGuildCityBuffInfoItem>().txtGuildName.text);
             GameStart.press(GUIWndGuildCityBuffInfo.instance.wnd.btnClose);
@@ -571,7 +584,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGuildCityUpgrade.instance.isShow);
             GameStart.press(GUIWndGuildCityUpgrade.instance.wnd.btnUpgrade);
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].level == 2);
-            Assert.Equal(new[] { "2", "3" }, new[] { GUIWndGuildCityUpgrade.instance.wnd.txtCityLevel.text, GUIWndGuildCityUpgrade.instance.wnd.txtCityNextLevel.text });
+            GUIMonoGuildCityUpgrade upgrade = GUIWndGuildCityUpgrade.instance.wnd;
+            Assert.Equal(new[] { "2", "3", (2 * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P"), (3 * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P") },
+                new[] { upgrade.txtCityLevel.text, upgrade.txtCityNextLevel.text, upgrade.buffList[0].txtCitySkillValue.text, upgrade.nextAddList[0].text });
             GameStart.press(GUIWndGuildCityUpgrade.instance.wnd.btnClose);
 
             // the row's popup button _button (shown as the city's state asks), confirmed
@@ -594,7 +609,8 @@ namespace Game.Tests
             // a second of it gone, as the row counts it down (its first count is at once)
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].stateRemain < StandInGuild.ABANDON_SEC - 1);
             int listed = _m_start.received("GC2GS_010_041_GuildOwnCityListRes").Count;
-            _tab(GUIWndGuild.instance.wnd.togCity);
+            GUIWndGuild.instance.wnd.togInfo.isOn = true;
+            GUIWndGuild.instance.wnd.togCity.isOn = true;
             _m_start.tickUntil(() => _m_start.received("GC2GS_010_041_GuildOwnCityListRes").Count > listed);
             Assert.InRange(_guilds.guildWorldCityInfoDic[sid].stateRemain, 0, StandInGuild.ABANDON_SEC - 2);
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 0);
