@@ -134,29 +134,37 @@ namespace Game.Tests
             _pressUpgrade(mine);
             _m_start.tickUntil(() => mine.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
             GameStart.press(GUIWndMain.instance.wnd.btnBuidling);
-            // the list's row of _b, pressed, and the condition rows shown then
-            GuiMonoBuildingUpgradeItem[] choose(BaseBuildingModel _b)
-            {
-                GuiMonoBuildingListItem item = null;
-                _m_start.tickUntil(() => GuiWndBuildingList.instance.isShow && (item = System.Array.Find(GuiWndBuildingList.instance.wnd.GetComponentsInChildren<GuiMonoBuildingListItem>(true),
-                    i => i.buildingName.text == SLGLanguageSqlite.instance.GetLanguage(_b.RefData.BuildingName))) != null);
-                GameStart.press(item.itemBtn);
-                return System.Array.FindAll(GuiWndBuildingList.instance.wnd.upgradeGird.GetComponentsInChildren<GuiMonoBuildingUpgradeItem>(true), r => r.gameObject.activeInHierarchy);
-            }
             // a ready building's conditions and upgrade button, then none of them for the upgrading mine, its cancel button instead
             GuiMonoBuildingList list = GuiWndBuildingList.instance.wnd;
-            Assert.NotEmpty(choose(CityBuildModel.instance.canUpgradeList.Find(b => !b.IsUpgrade && b.Level < b.RefData.MaxLevel
+            Assert.NotEmpty(chooseInTheList(_m_start, CityBuildModel.instance.canUpgradeList.Find(b => !b.IsUpgrade && b.Level < b.RefData.MaxLevel
                 && CityBuildModel.instance.GetSameTypeBuilding(b.RefData.Id).Count == 1)));
             Assert.True(list.upgradeReadyFunction.upgradeBtn.activeInHierarchy && !list.upgradeFunction.cancleBtn.activeInHierarchy);
-            Assert.Empty(choose(mine));
+            Assert.Empty(chooseInTheList(_m_start, mine));
             Assert.True(list.upgradeFunction.cancleBtn.activeInHierarchy && !list.upgradeReadyFunction.upgradeBtn.activeInHierarchy);
-            GameStart.press(GuiWndBuildingList.instance.wnd.upgradeFunction.cancleBtn);
-            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
-            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            cancelInTheList(_m_start);
             _m_start.tickUntil(() => !CityBuildModel.instance.upgradeQueue.Contains(mine));
             Assert.Equal(1, mine.Level);
             Assert.False(mine.IsUpgrade);
             GameStart.press(GuiWndBuildingList.instance.wnd.closeBtn);
+        }
+
+        // the building list's row of _b (the list opened from the main window's building button), pressed, and the
+        // condition rows shown then
+        internal static GuiMonoBuildingUpgradeItem[] chooseInTheList(GameStart _start, BaseBuildingModel _b)
+        {
+            GuiMonoBuildingListItem item = null;
+            _start.tickUntil(() => GuiWndBuildingList.instance.isShow && (item = System.Array.Find(GuiWndBuildingList.instance.wnd.GetComponentsInChildren<GuiMonoBuildingListItem>(true),
+                i => i.buildingName.text == SLGLanguageSqlite.instance.GetLanguage(_b.RefData.BuildingName))) != null);
+            GameStart.press(item.itemBtn);
+            return System.Array.FindAll(GuiWndBuildingList.instance.wnd.upgradeGird.GetComponentsInChildren<GuiMonoBuildingUpgradeItem>(true), r => r.gameObject.activeInHierarchy);
+        }
+
+        // the chosen building's running upgrade cancelled in the building list (its cancel) and confirmed; the list stays open
+        internal static void cancelInTheList(GameStart _start)
+        {
+            GameStart.press(GuiWndBuildingList.instance.wnd.upgradeFunction.cancleBtn);
+            _start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
         }
 
         [Fact]
