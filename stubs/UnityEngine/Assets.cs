@@ -752,7 +752,9 @@ namespace UnityEngine
 
     public class RuntimeAnimatorController : Object
     {
-        protected internal readonly List<AnimationClip> m_clips = new List<AnimationClip>();
+        // the clips its states play, as a prefab's controller lists them ("m_AnimationClips": [{"name": ..., "length": ...}])
+        [System.Text.Json.Serialization.JsonInclude, System.Text.Json.Serialization.JsonPropertyName("m_AnimationClips")]
+        protected internal List<AnimationClip> m_clips = new List<AnimationClip>();
         public RuntimeAnimatorController() { }
         public AnimationClip[] animationClips { get { return m_clips.ToArray(); } }
     }

@@ -303,7 +303,9 @@ namespace UnityEngine
     {
         readonly Dictionary<int, object> m_params = new Dictionary<int, object>();
         int m_state; float m_stateStart;
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        // the controller asset, as the prefab's Animator names it (its serialized m_Controller)
+        RuntimeAnimatorController m_Controller;
+        public RuntimeAnimatorController runtimeAnimatorController { get { return m_Controller; } set { m_Controller = value; } }
         public float speed { get; set; } = 1f;
         public bool applyRootMotion { get; set; }
         public AnimatorUpdateMode updateMode { get; set; }
