@@ -188,7 +188,8 @@ namespace DataMaker
             Actor.AddBulletOffset(_b, StructBulletPos.CreateStructBulletPos(_b, 0f, 1.5f, 0.5f));
             Actor.AddHitOffset(_b, StructBulletPos.CreateStructBulletPos(_b, 0f, 1f, 0f));
             Actor.AddRadius(_b, 100);
-            Actor.AddModelType(_b, EnumHeroModelType.MODEL_2D);
+            // heroes are 3D models (their victory walk turns the 3D model), the soldiers 2D
+            Actor.AddModelType(_b, _type == EnumActorType.HERO ? EnumHeroModelType.MODEL_3D : EnumHeroModelType.MODEL_2D);
             Actor.AddCenterHeight(_b, 1f);
             Actor.AddHeadHeight(_b, 2f);
             Actor.AddAttackActorType(_b, targets);

@@ -167,7 +167,6 @@ namespace Game.Tests
 
             var result = SLGBasicUIWnd<DMGGUIWndBattleResult, DMGGUIMonoBattleResult>.instance;
             _m_start.tickUntil(() => result.isShow && result.wnd.goScrollItem.activeSelf);
-            from = _m_start.log.Count; // the quit, the sweep and the star box
             // a shown row for each hero's exp
             Assert.Equal(LevelMgr.instance.GetActorExpList().Count, result.wnd.monoHeroUpgradeGrid.itemContainer.GetComponentsInChildren<GUIMonoHeroUpgradeItem>().Length);
             GameStart.press(result.wnd.battleQuitBtn);
