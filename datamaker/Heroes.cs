@@ -1,5 +1,5 @@
 // Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, the lord's
-// level 2 in PlayerExp) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
+// level 3 in PlayerExp, StandInHeroes.LORD_LEVEL) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
 // task (PubTaskDoc), the forge building, its artifact and materials (BuildingInfo, Item, EquipInfo, ArtifactUpDoc,
 // TreasureStuffDoc, their sources ArtifactAccessDoc), the altar (BuildingInfo, AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes'
 // exp (Item) and the recycle building (BuildingInfo), the head piece's upgrades (EquipUp), the hero list's handbook (FunctionOpenDoc).
