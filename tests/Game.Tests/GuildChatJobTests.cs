@@ -557,10 +557,11 @@ namespace Game.Tests
         // ---- the guild's holdings: its city, donations, daily goal, gifts and chest; another guild's info ----
 
         // The guild window's city tab lists the guild's city (10/41); the buff tab's row of its science shows its name and the
-        // level-1 city's bonus, and opens the cities holding it (10/53). As president the city row's popup upgrades it
-        // (GUIWndGuildCityUpgrade, 10/49: a level up, which the open window shows, with its science's bonus at the level and
-        // the next), gives it up (10/42: abandoning) and calls that off (10/64: it stays past the time); given up again, it
-        // is listed again (10/41) with its time left, and gone when the time runs out (10/48).
+        // level-1 city's bonus, and opens the cities holding it (10/53); the city row's science icon shows its bonus at the
+        // city's level. As president the city row's popup upgrades it (GUIWndGuildCityUpgrade, 10/49: a level up, which the
+        // open window shows, with its science's bonus at the level and the next, as the row's icon its bonus at the level),
+        // gives it up (10/42: abandoning) and calls that off (10/64: it stays past the time); given up again, it is listed
+        // again (10/41) with its time left, and gone when the time runs out (10/48).
         [Fact]
         public void GuildCities()
         {
@@ -583,6 +584,11 @@ namespace Game.Tests
             tab.togCity.isOn = true;
 
             GUIMonoGuildCityItem row = _row(tab.monoGuildCityContainer, tab.monoGuildCityContainer.itemTemplate);
+            // the row's science icon: its name and its bonus at the city's level (its tip's text)
+            GUIMonoSubSkillIcon skill = row.monoCitySkillList.Single();
+            Assert.True(skill.gameObject.activeInHierarchy);
+            Assert.Equal("gathering", skill.txtName.text);
+            Assert.EndsWith("+" + (StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P"), skill.txtDes.text);
             GameStart.press(row.btnGoUpgrade);
             GameStart.press(tab.btnUpgrade);
             _m_start.tickUntil(() => GUIWndGuildCityUpgrade.instance.isShow);
@@ -592,6 +598,7 @@ namespace Game.Tests
             Assert.Equal(new[] { "2", "3", (2 * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P"), (3 * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P") },
                 new[] { upgrade.txtCityLevel.text, upgrade.txtCityNextLevel.text, upgrade.buffList[0].txtCitySkillValue.text, upgrade.nextAddList[0].text });
             GameStart.press(GUIWndGuildCityUpgrade.instance.wnd.btnClose);
+            Assert.EndsWith("+" + (2 * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P"), skill.txtDes.text);
 
             // the row's popup button _button (shown as the city's state asks), confirmed
             void confirmed(UnityEngine.GameObject _button)
