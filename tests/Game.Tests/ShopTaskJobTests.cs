@@ -23,7 +23,7 @@ namespace Game.Tests
         // The market's menu opens the hero shop, which loads its goods (21/1); a refresh (21/2) uses
         // one free refresh, and buying the goods (21/3) through the buy window counts the purchase,
         // puts its item in the bag (100/2) and reaches the hero-shop buy task (100/30); with the free refreshes used, a
-        // refresh is a paid one. The merchant's goods (21/1, its slot shown), locked by its lock button (21/4), stay locked on a
+        // refresh is a paid one. The merchant's goods (21/1, its slot and item shown), locked by its lock button (21/4), stay locked on a
         // refresh (21/2), and unlocked (21/5) stay so.
         [Fact]
         public void TheHeroShopSellsItsGoods()
@@ -60,6 +60,7 @@ namespace Game.Tests
             GUIMonoMerchantmanItem[] slots = null;
             _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan).Count == 1
                 && (slots = GUIWndShop.instance.wnd.monoMerchantmanItemList.Where(i => i.gameObject.activeInHierarchy).ToArray()).Length == 1);
+            Assert.True(slots[0].normalItem.monoItem.gameObject.activeInHierarchy);
             foreach (bool locked in new[] { true, false })
             {
                 GameStart.press(slots[0].normalItem.btnLock);
