@@ -222,13 +222,15 @@ namespace Game.Tests
             return team;
         }
 
-        // The expedition's second team (no hero in it) chosen by its tab: the battle button is refused ("TeamNoHero")
+        // The expedition (its battle button shown, not the wall's or the garrison's) and its second team (no hero
+        // in it) chosen by its tab: the battle button is refused ("TeamNoHero")
         // and 8/13 is not sent.
         [Fact]
         public void CampaignTeamWithNoHero()
         {
             GUIWndTeamExpedition team = _openExpedition();
-            Assert.True(team.wnd.teamDetailSiegeItem.gameObject.activeInHierarchy);
+            Assert.True(team.wnd.teamDetailSiegeItem.gameObject.activeInHierarchy && team.wnd.btnBattleLevel.activeInHierarchy);
+            Assert.DoesNotContain(new[] { team.wnd.btnCityWallGarrision, team.wnd.btnCityWallRetreat, team.wnd.btnGarrisonRecall }, b => b.activeInHierarchy);
             GameStart.press(team.wnd.teamListItemList[1].btnTeam);
             _m_start.ticks(3);
             Assert.Equal(1, team.SelectTeam);
@@ -478,7 +480,7 @@ namespace Game.Tests
         }
 
         // Rebirth at the recycle building (4/9): the second hero, wearing a head piece (its equipment tab's auto-wear), chosen
-        // on the rebirth tab, is reset before the answer (4/13: star 0, stage 0, no runes) and its piece taken off (14/2); the
+        // on the rebirth tab (its hero slot shown, not the decomposition's slots), is reset before the answer (4/13: star 0, stage 0, no runes) and its piece taken off (14/2); the
         // answer lists the refund the window previews (gold as Item 2, the hero's exp as
         // its ExpStive item), and gives it: the rune stones (100/2), gold and exp (100/5); then it is raised again as the
         // account had it: its first star (4/8) and its stage's five runes by the rune one-key (4/7).
@@ -490,7 +492,7 @@ namespace Game.Tests
             EquipmentInfo piece = _autoWearHead(info, SECOND);
             _closeHero(info);
             GUIWndBuildingRecycle recycle = _openRecycle(w => w.togHeroRebirth);
-            Assert.True(recycle.wnd.monoHeroSlot.btnClick.activeInHierarchy);
+            Assert.True(recycle.wnd.monoHeroSlot.btnClick.activeInHierarchy && !recycle.wnd.monoItemList[0].gameObject.activeInHierarchy);
             GameStart.press(recycle.wnd.monoHeroSlot.btnClick);
             _m_start.ticks(3);
             GUIWndHeroSelectNewGrid heroes = _part<GUIWndHeroSelectNewGrid>(_part<GUIWndSubHeroSelect>(recycle, "wndSubHeroSelect"), "wndHeroSelectNewGrid");
@@ -609,7 +611,7 @@ namespace Game.Tests
         }
 
         // Strengthening in the equipment window (a placeholder Win_EquipInfo with its attribute rows), from the second
-        // hero's head slot: a free piece chosen and worn (14/1); its strengthen (14/3) raises it one level (14/5), its auto
+        // hero's head slot (its slots shown, not the artifacts' ascend): a free piece chosen and worn (14/1); its strengthen (14/3) raises it one level (14/5), its auto
         // strengthen (14/7) as many as the lord's gold pays, to twice his level; there the next strengthen is refused
         // ("EquipTemporarilyMaxLevel"). Another free piece worn in its slot (14/1) takes the first off (14/2).
         [Fact]
@@ -620,7 +622,7 @@ namespace Game.Tests
             _m_start.ticks(3);
             int from = _m_start.log.Count;
             GUIWndEquipInfo equip = _openEquipInfo(info, i => i.ownerCardId == 0 && i.level == 0);
-            Assert.True(equip.wnd.monoEquipHead.btnClick.activeInHierarchy && equip.wnd.monoEquipWeapon.btnClick.activeInHierarchy);
+            Assert.True(equip.wnd.monoEquipHead.btnClick.activeInHierarchy && equip.wnd.monoEquipWeapon.btnClick.activeInHierarchy && !equip.wnd.btnAscend.activeInHierarchy);
             EquipmentInfo piece = _part<EquipmentInfo>(equip, "selectEquipInfo");
             GameStart.press(equip.wnd.btnWear);
             _m_start.tickUntil(() => piece.ownerCardId == StandInHeroes.SECOND_HERO_ID);
@@ -874,7 +876,7 @@ namespace Game.Tests
         }
 
         // An artifact one tier up: an artifact forged (sped up free); the first hero's artifact tab's slot opens the
-        // equipment window on the artifacts, whose ascend opens the forge window on the artifact's tiers; its upgrade
+        // equipment window on the artifacts (no slots, no strengthen), whose ascend opens the forge window on the artifact's tiers; its upgrade
         // (14/4: the window names no piece) promotes the account's artifact to the next tier (14/5); pressed until none of the
         // first tier is held and once more, it is answered with nothing promoted (the connection kept). The promoted piece's
         // ascend opens the forge window on its tier, the second; worn by the hero with a head piece, the one-key strengthen
@@ -890,7 +892,7 @@ namespace Game.Tests
             info.wnd.togList[(int)HeroInfoTogType.Artifact].togType.isOn = true;
             _m_start.ticks(3);
             GUIWndEquipInfo equip = _openArtifacts(info);
-            Assert.False(equip.wnd.monoEquipHead.gameObject.activeInHierarchy);
+            Assert.False(equip.wnd.monoEquipHead.gameObject.activeInHierarchy || equip.wnd.btnCostStrengthen.activeInHierarchy);
             GameStart.press(equip.wnd.btnAscend);
             _m_start.tickUntil(() => forge.isShow);
             GameStart.press(forge.wnd.btnUpgrade);
