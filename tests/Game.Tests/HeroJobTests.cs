@@ -273,7 +273,7 @@ namespace Game.Tests
         }
 
         // Arranging a team from the main window's team button: the second hero takes the first hero's slot in
-        // the first team, leading its soldiers, then the first hero takes it back.
+        // the first team, leading its soldiers, then the first hero takes it back; the hero list closes with its rows and tabs.
         [Fact]
         public void ArrangeATeam()
         {
@@ -286,6 +286,8 @@ namespace Game.Tests
 
             _putInTheFirstSlot(edit, HERO);
             Assert.Equal(StandInStartingCity.TEAM_TYPE, BattleTeamMgr.instance.IsHeroInBattleTeam(HERO));
+            _m_start.ticks(3);
+            Assert.False(edit.wnd.heroSelectGrid.gameObject.activeInHierarchy || edit.wnd.togAll.gameObject.activeInHierarchy);
             GameStart.press(edit.wnd.btnClosed);
             _m_start.ticks(3);
         }
