@@ -257,7 +257,7 @@ namespace Game.Tests
 
         // The president's edits from the manage window: the apply mode (10/16), the name (typed, confirmed: 10/17; 100/16,
         // the lord's guild name follows), the language (chosen among General's count: 10/26) and, from the info tab, the
-        // internal notice (10/21) are kept: the next opening of the guild window (10/15) shows them.
+        // internal notice (10/21, its editor's confirm shown once its edit is pressed) are kept: the next opening of the guild window (10/15) shows them.
         [Fact]
         public void GuildEditsAreKept()
         {
@@ -283,6 +283,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => _guilds.guildInfo.guildLang == language);
             GameStart.press(manage.btnClose);
             GUIMonoSubGuildInfo info = GUIWndGuild.instance.wnd.monoGuildInfo;
+            Assert.False(info.btnEditOk.activeInHierarchy);
             GameStart.press(info.btnEdit);
             info.inputAnnounce.text = "Hold the ford";
             GameStart.press(info.btnEditOk);
