@@ -92,6 +92,18 @@ namespace StandInServers
                     building.setFeatureData(astrology.makePackage());
         }
 
+        /// <summary> the barracks' or hospital's (_uid) feature data, as 1/2 lists it: the soldiers it trains or heals while its action runs (none: idle) </summary>
+        public void armyFeature(long _uid, params GC2GS_SoldierInfo[] _running)
+        {
+            GC2GS_Barracks_Feature barracks = new GC2GS_Barracks_Feature();
+            GC2GS_Hospital_Feature hospital = new GC2GS_Hospital_Feature();
+            if (_running.Length > 0)
+                barracks.setRecruitingInfo(_running[0]);
+            hospital.getCuringWoundedInfo().AddRange(_running);
+            lock (buildings)
+                buildings.Find(b => b.getId() == _uid).setFeatureData(_uid == barracksUid ? barracks.makePackage() : hospital.makePackage());
+        }
+
         /// <summary> the time left of the city wall's repair, in s (0: repaired) </summary>
         public int wallRepairSec()
         {
@@ -140,20 +152,26 @@ namespace StandInServers
                 GC2GS_SoldierInfo trained = recruit.getSoliderInfo();
                 GC2GS_100_003_RecruitSucNotice done = new GC2GS_100_003_RecruitSucNotice();
                 done.setId(recruit.getBldgUid());
-                _armyAction(c, account, recruit.getType() == 1, StandInArmy.TIMER_RECRUIT, recruit.getBldgUid(),
-                    () => _addSoldiers(account, account.soldiers, trained.getType(), trained.getQuanity()), done);
+                account.armyFeature(account.barracksUid, trained);
+                _armyAction(c, account, recruit.getType() == 1, StandInArmy.TIMER_RECRUIT, recruit.getBldgUid(), () =>
+                {
+                    account.armyFeature(account.barracksUid);
+                    _addSoldiers(account, account.soldiers, trained.getType(), trained.getQuanity());
+                }, done);
                 // after the timer (or the soldiers): the barracks' window, called back by the reply, shows the training by its time left
                 c.send(replyTo(req));
             });
-            answer(3, 7, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_RECRUIT, account.barracksUid, false));
+            answer(3, 7, (c, req, account) => { account.armyFeature(account.barracksUid); _endArmyAction(c, req, account, StandInArmy.TIMER_RECRUIT, account.barracksUid, false); });
             answer(3, 8, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_RECRUIT, account.barracksUid, true));
             answer(3, 16, (c, req, account) =>
             {
                 GC2GS_003_016_Cure cure = req.read<GC2GS_003_016_Cure>();
                 GC2GS_100_004_CureSucNotice done = new GC2GS_100_004_CureSucNotice();
                 done.setId(account.hospitalUid);
+                account.armyFeature(account.hospitalUid, cure.getSoliderInfo().ToArray());
                 _armyAction(c, account, cure.getType() == 1, StandInArmy.TIMER_CURE, account.hospitalUid, () =>
                 {
+                    account.armyFeature(account.hospitalUid);
                     foreach (GC2GS_SoldierInfo healed in cure.getSoliderInfo())
                     {
                         _addSoldiers(account, account.wounded, healed.getType(), -healed.getQuanity());
@@ -163,7 +181,7 @@ namespace StandInServers
                 // after the timer (or the soldiers): the hospital's window, called back by the reply, shows the wounded left
                 c.send(replyTo(req));
             });
-            answer(3, 17, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, false));
+            answer(3, 17, (c, req, account) => { account.armyFeature(account.hospitalUid); _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, false); });
             answer(3, 18, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, true));
             // a team garrisons the wall (13/6), or leaves it (13/7): the team on the wall (100/37, -1: none), then the reply
             answer(13, 6, (c, req, account) => _garrison(c, req, account, req.read<GC2GS_013_006_GarrisonWall>().getTeamId()));

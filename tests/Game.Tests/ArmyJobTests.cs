@@ -110,15 +110,20 @@ namespace Game.Tests
             GameStart.press(wnd.closeBtn);
         }
 
-        // a training cancelled from the barracks (confirm → 3/7), and one sped up with diamonds from the speed-up window (3/8 → 100/3)
+        // a training cancelled from the barracks (confirm → 3/7) after a new login, which shows it (the barracks' feature data
+        // in 1/2), and one sped up with diamonds from the speed-up window (3/8 → 100/3)
         [Fact]
         public void CancelAndSpeedUpTraining()
         {
-            ArmyBuildingModel barracks = _building(EnumBuildingType.Barracks);
             GUIMonoBarracks wnd = _barracks();
-            _type(wnd.readyManageInfo.inputField, 1);
+            _type(wnd.readyManageInfo.inputField, 2);
             GameStart.press(wnd.readyManageInfo.doneBtn);
-            _m_start.tickUntil(() => barracks.ManageTime > 0);
+            _m_start.tickUntil(() => _building(EnumBuildingType.Barracks).ManageTime > 0);
+            GameStart.press(wnd.closeBtn);
+            _m_start.logInAgain();
+            ArmyBuildingModel barracks = _building(EnumBuildingType.Barracks);
+            wnd = _barracks();
+            Assert.Equal(2, barracks.recruiting.soliderNum);
             GameStart.press(wnd.managingInfo.cancelBtn);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             _m_start.tickUntil(() => barracks.recruiting == null && barracks.ManageTime == 0);
@@ -155,7 +160,7 @@ namespace Game.Tests
             GameStart.press(wnd.closeBtn);
         }
 
-        // the wounded healed in the hospital (3/16 type 2: the timer 100/28, then 100/4 and 100/27 with them among the soldiers);
+        // the wounded healed in the hospital (3/16 type 2: the timer 100/28, over a new login, then 100/4 and 100/27 with them among the soldiers);
         // then, with none wounded, a heal is refused by the window's check ("HospitalSoldierLack")
         [Fact]
         public void HealTheWounded()
@@ -169,7 +174,16 @@ namespace Game.Tests
             GUIMonoHospital wnd = GUIWndHospital.instance.wnd;
             GameStart.press(wnd.readyManageFunction.doneBtn);
             _m_start.tickUntil(() => hospital.ManageTime > 0 && hospital.BuildingState == ArmyBuildingState.Cure);
+            // over a new login, which shows the wounded healed (the hospital's feature data in 1/2)
+            GameStart.press(wnd.closeBtn);
+            _m_start.logInAgain();
+            hospital = _building(EnumBuildingType.Hospital);
+            barracks = _building(EnumBuildingType.Barracks);
+            Assert.Equal(wounded, hospital.GetCureingAllNum());
             _m_start.tickUntil(() => hospital.GetWoundedAllNum() == 0 && barracks.GetArmyAllNum() == had + wounded);
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.Hospital).cureBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndHospital.instance.isShow);
+            wnd = GUIWndHospital.instance.wnd;
             Assert.Equal(ArmyBuildingState.None, hospital.BuildingState);
 
             int sent = _m_start.sent("GC2GS_003_016_Cure").Count;
