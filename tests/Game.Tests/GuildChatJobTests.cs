@@ -200,7 +200,7 @@ namespace Game.Tests
         // refused (10/13) goes, accept-all (10/30) takes the last. Reopened, the guild counts three members (10/15) and no
         // applicant; the info tab's mail to all the members (the president's button; 11/2 of the guild's type) is a guild
         // letter. A member given the minister's title (25/5, as the title select window's guild-member row gives it) holds it
-        // with the lord's guild. From a member's view, one is made an elite (10/22; the member list, 10/10, keeps it), then kicked out
+        // with the lord's guild, named as the member list names him, also in the king's window opened again (25/1). From a member's view, one is made an elite (10/22; the member list, 10/10, keeps it), then kicked out
         // (10/32); the other is handed the presidency (10/22 for him and the lord): the lord is a member, the guild counts two.
         [Fact]
         public void ApplicantsAndMemberJobs()
@@ -253,6 +253,12 @@ namespace Game.Tests
             Assert.Equal(others[1], _guilds.guildInfo.presidentUid);
             Assert.Equal(2, _guilds.guildInfo.guildMember);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            int answered = _m_start.received("GC2GS_025_001_TitleInfoRes").Count;
+            GUIWndKing.instance.showWnd();
+            _m_start.tickUntil(() => GUIWndKing.instance.isShow && _m_start.received("GC2GS_025_001_TitleInfoRes").Count > answered);
+            PlayerBaseInfo minister = PlayerTitleMgr.instance.GetOwnTitlePlayer(StandInShop.MINISTER_TITLE);
+            Assert.Equal((_guilds.memberList[others[1]].name, CharacterMgr.instance.GuildId), (minister.name, minister.guildId));
+            GameStart.press(GUIWndKing.instance.wnd.btnClose);
         }
 
         // The president's edits from the manage window: the apply mode (10/16), the name (typed, confirmed: 10/17; 100/16,

@@ -326,8 +326,8 @@ namespace Game.Tests
         // and given from its select window, whose search of the other players (25/4) finds the arena's guard, as a found
         // row's select gives it (25/5); the guild title given from its select window, whose search (10/2) finds the guilds,
         // as a found row's select gives it (25/6). Reopened (25/1), the window shows them kept; the minister's title,
-        // cancelled and confirmed (25/3), stays gone when reopened. Given to a member of the lord's guild (as the select
-        // window's guild-member row gives it, 25/5), it names him as the other lists name him, again when reopened (25/1).
+        // cancelled and confirmed (25/3), stays gone when reopened (given to a member of the lord's guild in
+        // GuildChatJobTests.ApplicantsAndMemberJobs).
         [Fact]
         public void TitlesAreGrantedAndKept()
         {
@@ -381,11 +381,6 @@ namespace Game.Tests
             _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID) == -1);
             reopen();
             Assert.Equal(-1, PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID));
-
-            PlayerTitleMgr.instance.ReqPlayerTitle(StandInSocial.APPLICANT_UID, StandInShop.MINISTER_TITLE);
-            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInSocial.APPLICANT_UID) == StandInShop.MINISTER_TITLE);
-            reopen();
-            Assert.Equal("Lord" + StandInSocial.APPLICANT_UID, PlayerTitleMgr.instance.GetOwnTitlePlayer(StandInShop.MINISTER_TITLE).name);
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
         }
 
