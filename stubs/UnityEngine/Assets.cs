@@ -126,9 +126,8 @@ namespace UnityEngine
         // name first, else one further down, in the panel that holds it) holds refers to it, as the editor sets it; a list (or an array) of a component type holds the children's
         // components of that type, in order (those of the child of its name's children, else one further down, if there is one); an object field,
         // the child of its name (else one further down); a list or array of objects, the children of the child of its name. A toggle group is the
-        // group of its children's toggles. A dotted field name ("plain.field") sets a field of the [Serializable] plain class
-        // in field plain (made when empty), whose parts are the child named plain's (or the parts of their names under it); a plain
-        // class field with no dotted name, the parts of their names under the child of its name. A field may be a private serialized one
+        // group of its children's toggles. A [Serializable] plain class field is made from the child of its name (_plain); a dotted
+        // field name ("plain.field") sets a field of it (made when empty). A field may be a private serialized one
         // (m_LineType); one of a component type is the component of the child it names.
         internal static GameObject ReadPrefab(string file, string name)
         {
@@ -162,14 +161,8 @@ namespace UnityEngine
                             if (path.Length == 2)
                             {
                                 System.Reflection.FieldInfo plain = t.GetField(path[0]);
-                                target = plain.GetValue(added) ?? Activator.CreateInstance(plain.FieldType);
+                                target = plain.GetValue(added) ?? (go.transform.Find(path[0]) is Transform holder ? _plain(plain.FieldType, holder) : Activator.CreateInstance(plain.FieldType));
                                 plain.SetValue(added, target);
-                                Transform parts = go.transform.Find(path[0]);
-                                foreach (System.Reflection.FieldInfo p in plain.FieldType.GetFields())
-                                    if (typeof(Component).IsAssignableFrom(p.FieldType) && ((null != parts ? _named(parts, p.Name) : null)?.GetComponent(p.FieldType) ?? parts?.GetComponent(p.FieldType)) is Component part)
-                                        p.SetValue(target, part);
-                                    else if (p.FieldType == typeof(GameObject) && null != parts && _named(parts, p.Name) is Transform named)
-                                        p.SetValue(target, named.gameObject);
                             }
                             // a serialized field, as the engine sets it (an input's m_LineType, a rect's m_sizeDelta); one of a component type, the named child's
                             System.Reflection.FieldInfo f = target.GetType().GetField(path[path.Length - 1], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
@@ -227,15 +220,16 @@ namespace UnityEngine
         }
 
         // a [Serializable] plain class of the game (a panel's parts): made from the child of the field's name, its objects and
-        // components the parts of their names under that child (further down too), a plain class of its own the same way;
-        // what it leaves empty, the view's blank parts fill
+        // components the parts of their names under that child (further down too; a component, else that child's own), a plain
+        // class of its own the same way; what it leaves empty, the view's blank parts fill
         static object _plain(Type type, Transform holder)
         {
             object plain = Activator.CreateInstance(type);
             foreach (System.Reflection.FieldInfo p in type.GetFields())
-                if (_named(holder, p.Name) is Transform part && (p.FieldType == typeof(GameObject) || typeof(Component).IsAssignableFrom(p.FieldType) || _isPlain(p.FieldType)))
-                    p.SetValue(plain, p.FieldType == typeof(GameObject) ? part.gameObject
-                        : typeof(Component).IsAssignableFrom(p.FieldType) ? part.GetComponent(p.FieldType) : _plain(p.FieldType, part));
+                if (typeof(Component).IsAssignableFrom(p.FieldType) && (_named(holder, p.Name)?.GetComponent(p.FieldType) ?? holder.GetComponent(p.FieldType)) is Component part)
+                    p.SetValue(plain, part);
+                else if ((p.FieldType == typeof(GameObject) || _isPlain(p.FieldType)) && _named(holder, p.Name) is Transform named)
+                    p.SetValue(plain, p.FieldType == typeof(GameObject) ? named.gameObject : _plain(p.FieldType, named));
             return plain;
         }
 
