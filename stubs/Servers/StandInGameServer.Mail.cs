@@ -619,7 +619,7 @@ namespace StandInServers
         /// <summary>
         /// Another lord's attack sets the city of _uid on fire for _sec s, as a game server pushes it after the attack (the
         /// stand-in makes no attack: a test calls this): the castle's prosperity is the start's again, to come back in its
-        /// time (kept, 100/20); the fire is kept and its timer pushed to the account's connections;
+        /// time (kept, 100/20); the fire is kept and its timer pushed to the account's login;
         /// at its end, unless put out or lit again since, it goes out (pushed as a fire put out).
         /// </summary>
         public void burn(long _uid, int _sec)
@@ -631,8 +631,9 @@ namespace StandInServers
             lost.setProsperity(StandInLord.PROSPERITY);
             lost.setMaxProsperity(StandInLord.MAX_PROSPERITY);
             lost.setRemainTm(StandInLord.PROSPERITY_SECONDS);
-            _pushToConnectionsOf(account, c => c.send(lost));
-            _pushToConnectionsOf(account, c => _fire(c, account, _sec));
+            StandInConnection login = _loginOf(account);
+            login.send(lost);
+            _fire(login, account, _sec);
             long end = account.fireEnd;
             later(account, _sec * 1000, c => { if (account.fireEnd == end) _fire(c, account, 0); });
         }

@@ -246,13 +246,14 @@ namespace StandInServers
         /// </summary>
         private void later(StandInAccount _account, int _ms, Action<StandInConnection> _end)
         {
-            later(_ms, () =>
-            {
-                StandInConnection c;
-                lock (_m_accounts)
-                    c = _m_logins[_account.uid];
-                _end(c);
-            });
+            later(_ms, () => _end(_loginOf(_account)));
+        }
+
+        /// <summary> the connection of _account's latest login (an earlier login's is closed) </summary>
+        private StandInConnection _loginOf(StandInAccount _account)
+        {
+            lock (_m_accounts)
+                return _m_logins[_account.uid];
         }
 
         /// <summary>
@@ -322,21 +323,6 @@ namespace StandInServers
                 if (!_m_accounts.TryGetValue(_uid, out StandInAccount account))
                     _m_accounts[_uid] = account = new StandInAccount(_uid);
                 return account;
-            }
-        }
-
-        /// <summary> _push sent on each connection of _account's logins (an earlier login's is closed, and passed over) </summary>
-        private void _pushToConnectionsOf(StandInAccount _account, Action<StandInConnection> _push)
-        {
-            List<StandInConnection> connections = new List<StandInConnection>();
-            lock (_m_accounts)
-                foreach (KeyValuePair<StandInConnection, StandInAccount> kv in _m_connAccounts)
-                    if (kv.Value == _account)
-                        connections.Add(kv.Key);
-            foreach (StandInConnection c in connections)
-            {
-                try { _push(c); }
-                catch (Exception) { }   // an earlier login's connection, closed
             }
         }
 
