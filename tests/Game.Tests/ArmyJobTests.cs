@@ -186,7 +186,7 @@ namespace Game.Tests
         [Fact]
         public void UpgradeTheSiegeEngine()
         {
-            GUIMonoBuildingApparatusNew wnd = _openEngine(out ApparatusItemModel engine);
+            GUIMonoBuildingApparatusNew wnd = openEngine(_m_start, out ApparatusItemModel engine);
             _upgrade(wnd.apparatusReadyUpgradeInfo.upgradeBtn, () => engine.UpgradeTime, () => engine.RefData.AppLv);
             int from = engine.RefData.AppLv;
             GameStart.press(wnd.apparatusReadyUpgradeInfo.upgradeBtn);
@@ -195,7 +195,7 @@ namespace Game.Tests
             engine = ApparatusModel.instance.apparatusList[0];
             Assert.True(engine.UpgradeTime > 0);
             _m_start.tickUntil(() => engine.RefData.AppLv == from + 1 && engine.UpgradeTime == 0);
-            wnd = _openEngine(out engine);
+            wnd = openEngine(_m_start, out engine);
             for (int level = engine.RefData.AppLv; level < StandInArmy.APPARATUS_TOP_LEVEL; level++)
             {
                 Assert.True(wnd.apparatusReadyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy && !wnd.maxGo.activeInHierarchy);
@@ -204,22 +204,28 @@ namespace Game.Tests
             }
             _m_start.tickUntil(() => wnd.maxGo.activeInHierarchy);
             Assert.False(wnd.apparatusReadyUpgradeInfo.upgradeBtn.activeInHierarchy || wnd.apparatusReadyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy);
-            // its close goes back to the ordnance's window, whose close is then shown
-            GameStart.press(wnd.closeBtn);
-            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.wnd.closeBtn.activeInHierarchy);
-            GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
+            closeEngine(_m_start);
         }
 
         /// <summary> the ordnance's window, and the engine's window for the account's one engine from its engine's row </summary>
-        private GUIMonoBuildingApparatusNew _openEngine(out ApparatusItemModel _engine)
+        internal static GUIMonoBuildingApparatusNew openEngine(GameStart _start, out ApparatusItemModel _engine)
         {
             GameStart.press(HeroJobTests._menu(EnumBuildingType.Ordnance).ordnanceBtn.gameObject);
-            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
+            _start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
             // the account's one engine, at the level it has (the team job of HeroJobTests raises it too)
             _engine = ApparatusModel.instance.apparatusList[0];
             GameStart.press(GUIWndBuildingApparatus.instance.wnd.itemlist[0].gameObject);
-            _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
+            _start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
             return GUIWndBuildingApparatusNew.instance.wnd;
+        }
+
+        /// <summary> the engine's window closed, which goes back to the ordnance's window, whose close is then shown, and that closed </summary>
+        internal static void closeEngine(GameStart _start)
+        {
+            GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.closeBtn);
+            _start.tickUntil(() => GUIWndBuildingApparatus.instance.wnd.closeBtn.activeInHierarchy);
+            GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
+            _start.tickUntil(() => !GUIWndBuildingApparatus.instance.isShow);
         }
 
         // a science researched twice: the institute's window, the science's window as its tree item opens it, its research
@@ -273,8 +279,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => wall.RecoverTime <= left);
             Assert.InRange(wall.RecoverTime, left - 30, left);
             _goldSpeedUp();
-            _m_start.tickUntil(() => !wall.IsRecover && wall.CurrentDurable == StandInArmy.WALL_MAX_BLOOD);
-            GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
+            // its answer (no time left) closes the speed-up window
+            _m_start.tickUntil(() => !wall.IsRecover && wall.CurrentDurable == StandInArmy.WALL_MAX_BLOOD && !GuiWndSpeedUp.instance.isShow);
             // the durability window's close goes back to the wall's window, whose close is then shown
             _m_start.tickUntil(() => GUIWndWallHp.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndWallHp.instance.wnd.closeBtn);

@@ -316,21 +316,14 @@ namespace Game.Tests
         [Fact]
         public void SiegeEngineOnATeamAndOff()
         {
-            GameStart.press(_menu(EnumBuildingType.Ordnance).ordnanceBtn.gameObject);
-            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
-            ApparatusItemModel engine = ApparatusModel.instance.apparatusList[0];
+            GUIMonoBuildingApparatusNew engineWnd = ArmyJobTests.openEngine(_m_start, out ApparatusItemModel engine);
             int level = engine.RefData.AppLv;
-            GameStart.press(GUIWndBuildingApparatus.instance.wnd.itemlist[0].gameObject);
-            _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
             if (level == 0)
             {
-                GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.apparatusReadyUpgradeInfo.upgradeBtn);
+                GameStart.press(engineWnd.apparatusReadyUpgradeInfo.upgradeBtn);
                 _m_start.tickUntil(() => engine.RefData.AppLv == level + 1 && engine.UpgradeTime == 0);
             }
-            GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.closeBtn);
-            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.wnd.closeBtn.activeInHierarchy);
-            GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
-            _m_start.tickUntil(() => !GUIWndBuildingApparatus.instance.isShow);
+            ArmyJobTests.closeEngine(_m_start);
 
             GUIWndTeamEdit edit = _openTeamEdit(_m_start);
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
