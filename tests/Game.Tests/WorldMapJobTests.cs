@@ -383,12 +383,7 @@ namespace Game.Tests
             _openWorldCity();
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.visitBtn);
             _m_start.tickUntil(() => GuiWndVisitCity.instance.isShow);
-            GameStart.press(GuiWndVisitCity.instance.wnd.visitBtn);
-            _m_start.tickUntil(() => GuiWndVisitTeamArrange.instance.isShow);
-            GUIMonoArrangeTeamItem team = GuiWndVisitTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE];
-            GameStart.press(team.btnSelected);
-            Assert.True(team.goSelected.activeSelf);
-            GameStart.press(GuiWndVisitTeamArrange.instance.wnd.visitBtn);
+            GUIMonoArrangeTeamItem team = _sendVisit();
             _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
             GuiWndVisitCity.instance.hideWnd();
             _openWorldCity();
@@ -399,12 +394,8 @@ namespace Game.Tests
             Assert.InRange(int.Parse(guild[0]), 1, int.Parse(guild[1]));
             GameStart.press(GuiWndVisitCity.instance.wnd.checkBtn);
             _m_start.tickUntil(() => GuiWndVisitTeam.instance.isShow);
-            _m_start.tickUntil(() => _team() == MarchingStatus.Visiting, 20);
-            // the visiting team's item, once it shows the visit (its 5/30 dealt), names the world city (the march's TargetId) and its
-            // level, and counts down the visit's time (General)
-            _m_start.tickUntil(() => team.txtStatus.text == BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).GetMarchingStatusString());
-            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(_worldCity().refData.Name), team.txtTargetName.text);
-            Assert.Equal("Lv." + StandInWorldMap.WORLD_CITY_LEVEL, team.txtLevel.text);
+            // the visiting team's item names the world city ("Lv.1") and counts down the visit's time (General)
+            _visiting(team, _worldCity());
             Assert.True(team.txtTime.gameObject.activeInHierarchy);
             Assert.InRange(TimeSpan.Parse(team.txtTime.text).TotalSeconds, 1, GeneralTable.Instance.VisitTotalTime);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
@@ -428,21 +419,34 @@ namespace Game.Tests
             // names, whose place, name and level the visiting team's item shows
             WorldCityInfo royal = WorldMapCityMgr.instance.WorldCityDic[StandInWorldMap.ROYAL_CITY_ID];
             GuiWndVisitCity.instance.OpenWnd(royal);
-            GameStart.press(GuiWndVisitCity.instance.wnd.visitBtn);
-            _m_start.tickUntil(() => GuiWndVisitTeamArrange.instance.isShow);
-            team = GuiWndVisitTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE];
-            GameStart.press(team.btnSelected);
-            GameStart.press(GuiWndVisitTeamArrange.instance.wnd.visitBtn);
-            _m_start.tickUntil(() => _team() == MarchingStatus.Visiting, 20);
-            _m_start.tickUntil(() => team.txtStatus.text == BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).GetMarchingStatusString());
-            Assert.Equal("(" + royal.refData.PosX + "," + royal.refData.PosY + ")", team.txtPosition.text);
-            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(royal.refData.Name), team.txtTargetName.text);
-            Assert.Equal("Lv." + royal.level, team.txtLevel.text);
+            _visiting(_sendVisit(), royal);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             GuiWndVisitCity.instance.hideWnd();
             GuiWndVisitTeamArrange.instance.hideWnd();
             Assert.False(_m_start.thrownSince(from));
             _backToCity();
+        }
+
+        // the visit window's visitBtn → 5/30 → the arrange window, whose visitBtn sends team 0, chosen by a tap on its item (5/46)
+        private GUIMonoArrangeTeamItem _sendVisit()
+        {
+            GameStart.press(GuiWndVisitCity.instance.wnd.visitBtn);
+            _m_start.tickUntil(() => GuiWndVisitTeamArrange.instance.isShow);
+            GUIMonoArrangeTeamItem team = GuiWndVisitTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE];
+            GameStart.press(team.btnSelected);
+            Assert.True(team.goSelected.activeSelf);
+            GameStart.press(GuiWndVisitTeamArrange.instance.wnd.visitBtn);
+            return team;
+        }
+
+        // the visiting team's item, once it shows the visit (its 5/30 dealt): it names _city (the march's TargetId), its place and level
+        private void _visiting(GUIMonoArrangeTeamItem _item, WorldCityInfo _city)
+        {
+            _m_start.tickUntil(() => _team() == MarchingStatus.Visiting, 20);
+            _m_start.tickUntil(() => _item.txtStatus.text == BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).GetMarchingStatusString());
+            Assert.Equal("(" + _city.refData.PosX + "," + _city.refData.PosY + ")", _item.txtPosition.text);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(_city.refData.Name), _item.txtTargetName.text);
+            Assert.Equal("Lv." + _city.level, _item.txtLevel.text);
         }
 
         private static WorldCityInfo _worldCity()
