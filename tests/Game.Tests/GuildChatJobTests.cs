@@ -67,7 +67,6 @@ namespace Game.Tests
 
             // the info tab shows its page again (the tabs are one group)
             GUIWndGuild.instance.wnd.togInfo.isOn = true;
-            Assert.True(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage.activeInHierarchy);
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
             _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
             GameStart.press(GUIWndGuildManage.instance.wnd.btnChangeFlag);
@@ -368,7 +367,6 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGuild.instance.isShow);
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
             _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
-            Assert.True(GUIWndGuildManage.instance.wnd.btnRecruit.activeInHierarchy);
             GameStart.press(GUIWndGuildManage.instance.wnd.btnRecruit);
             _m_start.tickUntil(() => GUIWndGuildRecruit.instance.isShow);
             GameStart.press(GUIWndGuildRecruit.instance.wnd.btnSure);

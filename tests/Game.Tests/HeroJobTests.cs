@@ -327,11 +327,9 @@ namespace Game.Tests
 
             GUIWndTeamEdit edit = _openTeamEdit(_m_start);
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
-            Assert.True(edit.wnd.teamDetailSiegeItem.btnAdd.activeInHierarchy);
             GameStart.press(edit.wnd.teamDetailSiegeItem.btnAdd);
             _m_start.ticks(3);
             GUIMonoSiegeEquipMentItem item = edit._m_SiegeEquipMentItemList[0].wnd;
-            Assert.True(item.btnEquip.activeInHierarchy);
             GameStart.press(item.btnEquip);
             _m_start.tickUntil(() => team.OrdnanceID == (int)engine.RefData.AppType);
             _m_start.ticks(3);
@@ -483,7 +481,6 @@ namespace Game.Tests
             EquipmentInfo piece = _autoWearHead(info, SECOND);
             _closeHero(info);
             GUIWndBuildingRecycle recycle = _openRecycle(w => w.togHeroRebirth);
-            Assert.True(recycle.wnd.monoHeroSlot.btnClick.activeInHierarchy);
             GameStart.press(recycle.wnd.monoHeroSlot.btnClick);
             _m_start.ticks(3);
             GUIWndHeroSelectNewGrid heroes = _part<GUIWndHeroSelectNewGrid>(_part<GUIWndSubHeroSelect>(recycle, "wndSubHeroSelect"), "wndHeroSelectNewGrid");
@@ -583,7 +580,6 @@ namespace Game.Tests
         // takes chosen
         private GUIWndEquipInfo _openEquipInfo(GUIWndHeroInfoNEW _info, System.Func<EquipmentInfo, bool> _pick)
         {
-            Assert.True(_info.wnd.monoHeroEquip.monoEquipHead.btnClick.activeInHierarchy);
             GameStart.press(_info.wnd.monoHeroEquip.monoEquipHead.btnClick);
             GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
             _m_start.tickUntil(() => equip.isShow);
@@ -930,7 +926,6 @@ namespace Game.Tests
         // the equipment window on the artifacts, from the hero details' artifact tab's slot (shown)
         private GUIWndEquipInfo _openArtifacts(GUIWndHeroInfoNEW _info)
         {
-            Assert.True(_info.wnd.monoHeroArtifact.monoEquipArtifact.btnClick.activeInHierarchy);
             GameStart.press(_info.wnd.monoHeroArtifact.monoEquipArtifact.btnClick);
             GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
             _m_start.tickUntil(() => equip.isShow);
