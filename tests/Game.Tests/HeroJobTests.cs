@@ -580,11 +580,17 @@ namespace Game.Tests
         // takes chosen
         private GUIWndEquipInfo _openEquipInfo(GUIWndHeroInfoNEW _info, System.Func<EquipmentInfo, bool> _pick)
         {
-            GameStart.press(_info.wnd.monoHeroEquip.monoEquipHead.btnClick);
+            return _pickEquip(_openSlot(_info.wnd.monoHeroEquip.monoEquipHead), _pick);
+        }
+
+        // the equipment window from a slot of the hero details (the equipment tab's or the artifact tab's)
+        private GUIWndEquipInfo _openSlot(GUIMonoSubHeroEquipSlot _slot)
+        {
+            GameStart.press(_slot.btnClick);
             GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
             _m_start.tickUntil(() => equip.isShow);
             _m_start.ticks(3);
-            return _pickEquip(equip, _pick);
+            return equip;
         }
 
         // the first of the equipment window's pieces that _pick takes chosen in its grid
@@ -878,7 +884,7 @@ namespace Game.Tests
             GUIWndHeroInfoNEW info = _openHero();
             info.wnd.togList[(int)HeroInfoTogType.Artifact].togType.isOn = true;
             _m_start.ticks(3);
-            GUIWndEquipInfo equip = _openArtifacts(info);
+            GUIWndEquipInfo equip = _openSlot(info.wnd.monoHeroArtifact.monoEquipArtifact);
             Assert.False(equip.wnd.monoEquipHead.gameObject.activeInHierarchy);
             GameStart.press(equip.wnd.btnAscend);
             _m_start.tickUntil(() => forge.isShow);
@@ -895,14 +901,14 @@ namespace Game.Tests
             Assert.Empty(ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID));
             GameStart.press(forge.wnd.btnClose);
             _m_start.tickUntil(() => !forge.isShow);
-            EquipmentInfo artifact = _part<EquipmentInfo>(_pickEquip(_openArtifacts(info), i => i.refID == StandInHeroes.ARTIFACT_NEXT_ID && i.ownerCardId == 0), "selectEquipInfo");
+            EquipmentInfo artifact = _part<EquipmentInfo>(_pickEquip(_openSlot(info.wnd.monoHeroArtifact.monoEquipArtifact), i => i.refID == StandInHeroes.ARTIFACT_NEXT_ID && i.ownerCardId == 0), "selectEquipInfo");
             GameStart.press(equip.wnd.btnAscend);
             _m_start.tickUntil(() => forge.isShow);
             Assert.Equal(StandInHeroes.ARTIFACT_NEXT_ID, _part<EquipmentInfo>(forge, "selectEquipInfo").refID);
             Assert.False(_m_start.thrownSince(from));
             GameStart.press(forge.wnd.btnClose);
             _m_start.tickUntil(() => !forge.isShow);
-            _pickEquip(_openArtifacts(info), i => i == artifact);
+            _pickEquip(_openSlot(info.wnd.monoHeroArtifact.monoEquipArtifact), i => i == artifact);
             GameStart.press(equip.wnd.btnWear);
             _m_start.tickUntil(() => artifact == HeroModule.BizHero.GetHeroArtifactInfo(HERO));
             GameStart.press(equip.wnd.btnClose);
@@ -921,16 +927,6 @@ namespace Game.Tests
             Assert.False(_m_start.thrownSince(from));
             _takeOffHead(info, HERO);
             _closeHero(info);
-        }
-
-        // the equipment window on the artifacts, from the hero details' artifact tab's slot (shown)
-        private GUIWndEquipInfo _openArtifacts(GUIWndHeroInfoNEW _info)
-        {
-            GameStart.press(_info.wnd.monoHeroArtifact.monoEquipArtifact.btnClick);
-            GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
-            _m_start.tickUntil(() => equip.isShow);
-            _m_start.ticks(3);
-            return equip;
         }
 
         // A forging sped up from the forge window's speed-up (the speed-up window): with a speed-up item (23/3, its
