@@ -584,6 +584,12 @@ namespace Game.Tests
             return _pickEquip(_openSlot(_info.wnd.monoHeroEquip.monoEquipHead), _pick);
         }
 
+        // the equipment window on the artifacts, from the hero details' artifact tab's slot
+        private GUIWndEquipInfo _openArtifacts(GUIWndHeroInfoNEW _info)
+        {
+            return _openSlot(_info.wnd.monoHeroArtifact.monoEquipArtifact);
+        }
+
         // the equipment window from a slot of the hero details (the equipment tab's or the artifact tab's)
         private GUIWndEquipInfo _openSlot(GUIMonoSubHeroEquipSlot _slot)
         {
@@ -885,7 +891,7 @@ namespace Game.Tests
             GUIWndHeroInfoNEW info = _openHero();
             info.wnd.togList[(int)HeroInfoTogType.Artifact].togType.isOn = true;
             _m_start.ticks(3);
-            GUIWndEquipInfo equip = _openSlot(info.wnd.monoHeroArtifact.monoEquipArtifact);
+            GUIWndEquipInfo equip = _openArtifacts(info);
             Assert.False(equip.wnd.monoEquipHead.gameObject.activeInHierarchy);
             GameStart.press(equip.wnd.btnAscend);
             _m_start.tickUntil(() => forge.isShow);
@@ -902,14 +908,14 @@ namespace Game.Tests
             Assert.Empty(ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID));
             GameStart.press(forge.wnd.btnClose);
             _m_start.tickUntil(() => !forge.isShow);
-            EquipmentInfo artifact = _part<EquipmentInfo>(_pickEquip(_openSlot(info.wnd.monoHeroArtifact.monoEquipArtifact), i => i.refID == StandInHeroes.ARTIFACT_NEXT_ID && i.ownerCardId == 0), "selectEquipInfo");
+            EquipmentInfo artifact = _part<EquipmentInfo>(_pickEquip(_openArtifacts(info), i => i.refID == StandInHeroes.ARTIFACT_NEXT_ID && i.ownerCardId == 0), "selectEquipInfo");
             GameStart.press(equip.wnd.btnAscend);
             _m_start.tickUntil(() => forge.isShow);
             Assert.Equal(StandInHeroes.ARTIFACT_NEXT_ID, _part<EquipmentInfo>(forge, "selectEquipInfo").refID);
             Assert.False(_m_start.thrownSince(from));
             GameStart.press(forge.wnd.btnClose);
             _m_start.tickUntil(() => !forge.isShow);
-            _pickEquip(_openSlot(info.wnd.monoHeroArtifact.monoEquipArtifact), i => i == artifact);
+            _pickEquip(_openArtifacts(info), i => i == artifact);
             GameStart.press(equip.wnd.btnWear);
             _m_start.tickUntil(() => artifact == HeroModule.BizHero.GetHeroArtifactInfo(HERO));
             GameStart.press(equip.wnd.btnClose);
