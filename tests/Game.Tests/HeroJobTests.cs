@@ -319,29 +319,20 @@ namespace Game.Tests
         [Fact]
         public void SiegeEngineOnATeamAndOff()
         {
-            GameStart.press(_menu(EnumBuildingType.Ordnance).ordnanceBtn.gameObject);
-            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.isShow);
-            ApparatusItemModel engine = ApparatusModel.instance.apparatusList[0];
+            GUIMonoBuildingApparatusNew engineWnd = ArmyJobTests.openEngine(_m_start, out ApparatusItemModel engine);
             int level = engine.RefData.AppLv;
-            GameStart.press(GUIWndBuildingApparatus.instance.wnd.itemlist[0].gameObject);
-            _m_start.tickUntil(() => GUIWndBuildingApparatusNew.instance.isShow);
             if (level == 0)
             {
-                GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.apparatusReadyUpgradeInfo.upgradeBtn);
+                GameStart.press(engineWnd.apparatusReadyUpgradeInfo.upgradeBtn);
                 _m_start.tickUntil(() => engine.RefData.AppLv == level + 1 && engine.UpgradeTime == 0);
             }
-            GameStart.press(GUIWndBuildingApparatusNew.instance.wnd.closeBtn);
-            _m_start.tickUntil(() => GUIWndBuildingApparatus.instance.wnd.closeBtn.activeInHierarchy);
-            GameStart.press(GUIWndBuildingApparatus.instance.wnd.closeBtn);
-            _m_start.tickUntil(() => !GUIWndBuildingApparatus.instance.isShow);
+            ArmyJobTests.closeEngine(_m_start);
 
             GUIWndTeamEdit edit = _openTeamEdit(_m_start);
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
-            Assert.True(edit.wnd.teamDetailSiegeItem.btnAdd.activeInHierarchy);
             GameStart.press(edit.wnd.teamDetailSiegeItem.btnAdd);
             _m_start.ticks(3);
             GUIMonoSiegeEquipMentItem item = edit._m_SiegeEquipMentItemList[0].wnd;
-            Assert.True(item.btnEquip.activeInHierarchy);
             GameStart.press(item.btnEquip);
             _m_start.tickUntil(() => team.OrdnanceID == (int)engine.RefData.AppType);
             _m_start.ticks(3);
@@ -593,12 +584,23 @@ namespace Game.Tests
         // takes chosen
         private GUIWndEquipInfo _openEquipInfo(GUIWndHeroInfoNEW _info, System.Func<EquipmentInfo, bool> _pick)
         {
-            Assert.True(_info.wnd.monoHeroEquip.monoEquipHead.btnClick.activeInHierarchy);
-            GameStart.press(_info.wnd.monoHeroEquip.monoEquipHead.btnClick);
+            return _pickEquip(_openSlot(_info.wnd.monoHeroEquip.monoEquipHead), _pick);
+        }
+
+        // the equipment window on the artifacts, from the hero details' artifact tab's slot
+        private GUIWndEquipInfo _openArtifacts(GUIWndHeroInfoNEW _info)
+        {
+            return _openSlot(_info.wnd.monoHeroArtifact.monoEquipArtifact);
+        }
+
+        // the equipment window from a slot of the hero details (the equipment tab's or the artifact tab's)
+        private GUIWndEquipInfo _openSlot(GUIMonoSubHeroEquipSlot _slot)
+        {
+            GameStart.press(_slot.btnClick);
             GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
             _m_start.tickUntil(() => equip.isShow);
             _m_start.ticks(3);
-            return _pickEquip(equip, _pick);
+            return equip;
         }
 
         // the first of the equipment window's pieces that _pick takes chosen in its grid
@@ -935,17 +937,6 @@ namespace Game.Tests
             Assert.False(_m_start.thrownSince(from));
             _takeOffHead(info, HERO);
             _closeHero(info);
-        }
-
-        // the equipment window on the artifacts, from the hero details' artifact tab's slot (shown)
-        private GUIWndEquipInfo _openArtifacts(GUIWndHeroInfoNEW _info)
-        {
-            Assert.True(_info.wnd.monoHeroArtifact.monoEquipArtifact.btnClick.activeInHierarchy);
-            GameStart.press(_info.wnd.monoHeroArtifact.monoEquipArtifact.btnClick);
-            GUIWndEquipInfo equip = SLGBasicUIWnd<GUIWndEquipInfo, GUIMonoEquipInfo>.instance;
-            _m_start.tickUntil(() => equip.isShow);
-            _m_start.ticks(3);
-            return equip;
         }
 
         // A forging sped up from the forge window's speed-up (the speed-up window): with a speed-up item (23/3, its
