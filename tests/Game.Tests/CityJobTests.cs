@@ -236,12 +236,21 @@ namespace Game.Tests
             _m_start.tickUntil(() => warehouse.Position.Equals(to));
         }
 
+        // The new farm, listed by the next login (1/2), collected by a tap on its bubble (BuildingBubble.OnClick: 3/11 type 2,
+        // whatever the storage holds; the bubble hangs on the building's view, which does not stand, so the bubble is made for
+        // the farm): answered, the farm holding its feature data as the account's own buildings do
         [Fact]
         public void BuildIsAnsweredWithANewBuilding()
         {
             int answers = _m_start.received("GC2GS_003_001_AddNewBldgRes").Count;
+            System.Collections.Generic.List<long> had = CityBuildModel.instance.GetSameTypeBuilding(StandInCity.FARM_REF_ID).ConvertAll(b => b.BuildingUid);
             WCGGSClientListener.instance.sendMesByLog(Writer_003_CityBuild.make_001_CreateBuilding(StandInCity.FARM_REF_ID, new DLMapPos(0, 3), StandInStartingCity.CITY_AREA_ID));
             _m_start.tickUntil(() => _m_start.received("GC2GS_003_001_AddNewBldgRes").Count > answers);
+            _m_start.logInAgain();
+            BaseBuildingModel farm = CityBuildModel.instance.GetSameTypeBuilding(StandInCity.FARM_REF_ID).Find(b => !had.Contains(b.BuildingUid));
+            int collects = _m_start.received("GC2GS_003_011_GainRsRes").Count;
+            new BuildingBubble(farm, null).OnClick();
+            _m_start.tickUntil(() => _m_start.received("GC2GS_003_011_GainRsRes").Count > collects);
         }
 
         [Fact]
