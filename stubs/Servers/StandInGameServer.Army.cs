@@ -61,8 +61,10 @@ namespace StandInServers
         {
             soldiers[StandInStartingCity.SOLDIER_ID] = StandInArmy.SOLDIERS;
             wounded[StandInStartingCity.SOLDIER_ID] = StandInArmy.WOUNDED;
-            barracksUid = addBuilding(StandInArmy.BARRACKS_REF_ID, 0, 0, new GC2GS_Barracks_Feature().makePackage()).getId();
-            hospitalUid = addBuilding(StandInArmy.HOSPITAL_REF_ID, 0, 0, new GC2GS_Hospital_Feature().makePackage()).getId();
+            barracksUid = addBuilding(StandInArmy.BARRACKS_REF_ID, 0, 0, null).getId();
+            hospitalUid = addBuilding(StandInArmy.HOSPITAL_REF_ID, 0, 0, null).getId();
+            armyFeature(barracksUid);
+            armyFeature(hospitalUid);
             apparatuses.Add(StandInArmy.APPARATUS_ID);
             sciences.Add(StandInArmy.SCIENCE_ID);
             astrologySkills.Add(StandInArmy.ASTROLOGY_ID);
