@@ -42,9 +42,7 @@ namespace Game.Tests
             Assert.Equal("Tester Guild", _guilds.guildInfo.guildName);
             Assert.Equal("TST", Singleton<CharacterMgr>.instance.GuildCode);
             Assert.False(GUIWndGuildNoneBehavior.instance.isShow);
-            int answered = _m_start.received("GC2GS_025_001_TitleInfoRes").Count;
-            GUIWndKing.instance.showWnd();
-            _m_start.tickUntil(() => GUIWndKing.instance.isShow && _m_start.received("GC2GS_025_001_TitleInfoRes").Count > answered);
+            ShopTaskJobTests.openKing(_m_start);
             Assert.Equal("[TST] Tester Guild", GUIWndKing.instance.wnd.txtGuild.text);
             Assert.Equal(Singleton<CharacterMgr>.instance.HeadId, Singleton<PlayerTitleMgr>.instance.PlayerKing.icon);
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
@@ -252,9 +250,7 @@ namespace Game.Tests
             Assert.Equal(others[1], _guilds.guildInfo.presidentUid);
             Assert.Equal(2, _guilds.guildInfo.guildMember);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
-            int answered = _m_start.received("GC2GS_025_001_TitleInfoRes").Count;
-            GUIWndKing.instance.showWnd();
-            _m_start.tickUntil(() => GUIWndKing.instance.isShow && _m_start.received("GC2GS_025_001_TitleInfoRes").Count > answered);
+            ShopTaskJobTests.openKing(_m_start);
             PlayerBaseInfo minister = PlayerTitleMgr.instance.GetOwnTitlePlayer(StandInShop.MINISTER_TITLE);
             Assert.Equal((_guilds.memberList[others[1]].name, CharacterMgr.instance.GuildId), (minister.name, minister.guildId));
             GameStart.press(GUIWndKing.instance.wnd.btnClose);

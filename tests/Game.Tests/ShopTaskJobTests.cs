@@ -367,9 +367,7 @@ namespace Game.Tests
             void reopen()
             {
                 GameStart.press(GUIWndKing.instance.wnd.btnClose);
-                int answered = _m_start.received("GC2GS_025_001_TitleInfoRes").Count;
-                GUIWndKing.instance.showWnd();
-                _m_start.tickUntil(() => GUIWndKing.instance.isShow && _m_start.received("GC2GS_025_001_TitleInfoRes").Count > answered);
+                openKing(_m_start);
                 Assert.Equal("Hear ye", PlayerTitleMgr.instance.Annouce);
             }
             reopen();
@@ -383,6 +381,14 @@ namespace Game.Tests
             reopen();
             Assert.Equal(-1, PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID));
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
+        }
+
+        /// <summary> the king's window shown, as the capital's tile menu shows it, its 25/1 answered </summary>
+        internal static void openKing(GameStart _start)
+        {
+            int answered = _start.received("GC2GS_025_001_TitleInfoRes").Count;
+            GUIWndKing.instance.showWnd();
+            _start.tickUntil(() => GUIWndKing.instance.isShow && _start.received("GC2GS_025_001_TitleInfoRes").Count > answered);
         }
 
         // On a resume the main window asks for the activities (28/1); the activity window lists them, and when it closes the
