@@ -174,7 +174,7 @@ namespace Game.Tests
             GUIMonoHospital wnd = GUIWndHospital.instance.wnd;
             GameStart.press(wnd.readyManageFunction.doneBtn);
             _m_start.tickUntil(() => hospital.ManageTime > 0 && hospital.BuildingState == ArmyBuildingState.Cure);
-            // over a new login, which shows the wounded healed (the hospital's feature data in 1/2)
+            // over a new login, which shows the wounded being healed (the hospital's feature data in 1/2)
             GameStart.press(wnd.closeBtn);
             _m_start.logInAgain();
             hospital = _building(EnumBuildingType.Hospital);
