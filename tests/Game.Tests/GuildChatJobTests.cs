@@ -258,7 +258,7 @@ namespace Game.Tests
 
         // The president's edits from the manage window: the apply mode (10/16), the name (typed, confirmed: 10/17; 100/16,
         // the lord's guild name follows), the language (chosen among General's count: 10/26) and, from the info tab, the
-        // internal notice (10/21, its editor's confirm shown once its edit is pressed) are kept: the next opening of the guild window (10/15) shows them.
+        // internal notice (10/21, its editor's confirm hidden until its edit is pressed) are kept: the next opening of the guild window (10/15) shows them.
         [Fact]
         public void GuildEditsAreKept()
         {
