@@ -126,11 +126,11 @@ namespace Game.Tests
         // slot of the heroes' army) and given soldiers by its one-click supply (4/3); the chapter window from the main
         // window's level button, the level's go, the fight (energy and attempts pass) and the team's battle button: 8/13,
         // the level's battle stage (NewBattleStage, BattleControllerMono.CreateLevelBattle) with both heroes and its view
-        // (each side's hero with its life bar), no skip (the level not cleared yet): fought to its end with no exception
-        // logged, won, 16/6 commits it and the level's progress arrives; the result window's quit goes back to the chapter
+        // (each side's hero with its life bar), no skip (the level not cleared yet): fought to its end, won, 16/6 commits it
+        // and the level's progress arrives; the result window's quit goes back to the chapter
         // in the city. There the level's
         // sweep (16/2, after the three-star win) shows its one round and counts the attempt (16/5), and the chapter's
-        // first star box, reached by the stars, is taken (16/3, 16/7) with its reward. The second hero leaves the team
+        // first star box, reached by the stars, is taken (16/3, 16/7) with its reward; from the battle on, no exception is logged. The second hero leaves the team
         // again (its discharge in the slot's hero list, 8/4). Each bundle its windows loaded is in the local version set.
         [Fact]
         public void CampaignLevelAndItsBattle()
