@@ -1,8 +1,8 @@
 // Guild, mail, chat, the lord, items: the lord's portrait (MasterIconDoc), the length of the lord's name and of a letter
 // (General); the guild's name and code lengths, flag parts and languages, the chat's emoji and world-chat limits
 // (General), a guild's level and its members' limit (GuildLevel), the colours
-// of a cost that is met or not (WordColorDoc 20, 28); the guild's holdings: its city (GrandMapCity,
-// GrandMapCityLevelInfo) and its science's buff (CityScienceTypeDoc, CityScienceDoc, PlayerBuffDoc), donations (GuildDonate), daily goal (GuildGoals), gift level, chest and gifts' exp
+// of a cost that is met or not (WordColorDoc 20, 28) and of an item's name of the first quality or none (1); the guild's
+// holdings: its city (GrandMapCity, GrandMapCityLevelInfo) and its science's buff (CityScienceTypeDoc, CityScienceDoc, PlayerBuffDoc), donations (GuildDonate), daily goal (GuildGoals), gift level, chest and gifts' exp
 // (GuildGiftLevel, GuildGift); what each rank of a guild may edit (GuildJurisdictionDoc).
 
 using System.Linq;
@@ -45,8 +45,9 @@ namespace DataMaker
                     General.AddQueueListIconBuild(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
                 };
             });
-            // a cost met (20) and not met (28)
-            _addRows(b => new[] { WordColorDoc.CreateWordColorDoc(b, 20, b.CreateString("<color=#ffffff>")),
+            // a cost met (20) and not met (28); an item's name of the first quality or none (1: the reward item's)
+            _addRows(b => new[] { WordColorDoc.CreateWordColorDoc(b, 1, b.CreateString("<color=#ffffff>")),
+                WordColorDoc.CreateWordColorDoc(b, 20, b.CreateString("<color=#ffffff>")),
                 WordColorDoc.CreateWordColorDoc(b, 28, b.CreateString("<color=#ff0000>")) });
             _guildHoldings();
             // a row a rank (President 0 .. Member 4), keyed job + 1, as the manage window reads it

@@ -471,6 +471,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => RechargeGiftMgr.instance.GetOnlineRewardState() == 1 && GUIWndItemReceive.instance.isShow);
             Assert.Equal(held + StandInShop.ONLINE_REWARD_ITEMS, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            // no table row missing: the reward item's name colour (its quality none: WordColorDoc 1) on the way
+            lock (_m_start.log)
+                Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("的数据不存在"));
             Assert.False(_m_start.thrownSince(from));
         }
 
