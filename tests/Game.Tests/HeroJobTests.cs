@@ -257,9 +257,14 @@ namespace Game.Tests
         // the team window's slot tapped (its hero, or its add button when empty): _hero's item in the hero list it opens
         private GUIMonoHeroSelectItem _heroInSlotList(GUIWndTeamEdit _edit, int _slot, int _hero)
         {
-            GUIMonoTeamDetailItem slot = _edit.wnd.teamDetailItemList[_slot];
-            GameStart.press(slot.goHeroInfo.activeSelf ? slot.goHeroInfo : slot.btnAdd);
-            _m_start.ticks(3);
+            return _heroInSlotList(_m_start, _edit, _edit.wnd.teamDetailItemList[_slot], _hero);
+        }
+
+        // the same in a window of the team's slots (the arena's team edit too): _slot tapped, _hero's item in its list
+        internal static GUIMonoHeroSelectItem _heroInSlotList(GameStart _start, object _edit, GUIMonoTeamDetailItem _slot, int _hero)
+        {
+            GameStart.press(_slot.goHeroInfo.activeSelf ? _slot.goHeroInfo : _slot.btnAdd);
+            _start.ticks(3);
             GUIWndHeroSelectGrid grid = _part<GUIWndHeroSelectGrid>(_edit, "_m_HeroSelectGrid");
             return grid.getIndexItem(_part<List<HeroModule.DataHero>>(grid, "sortHeroList").FindIndex(h => h.hero_id == _hero)).wnd;
         }

@@ -493,14 +493,14 @@ namespace Game.Tests
         }
     
         // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the two
-        // heroes join team 4 (8/3, 8/9). Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) its
+        // heroes chosen from its slots' list join team 4 (8/3, 8/9), the list closing with its rows. Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) its
         // reward preview shows the rank tiers and rank 2's medals (rank 1's after the won fight); a fight
         // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage), whose quit
         // reopens the bronze arena; with the battle skipped (26/3) the next fight is won at once and uses the last
         // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
         // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
         // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2), as the lord's own
-        // row shows team 4, at his level. With team 4 changed since, the first fight's row's statistics (26/10) show the team it fought.
+        // row shows team 4, at his level. With team 4 changed since (its team edit's discharge, 8/4), the first fight's row's statistics (26/10) show the team it fought.
         [Fact]
         public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
@@ -510,12 +510,14 @@ namespace Game.Tests
             CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
             GameStart.press(GUIWndArena.instance.wnd.bronzeArenaBtn);
             _m_start.tickUntil(() => GUIWndArenaTeamEdit.instance.isShow);
-            // the edit's slots and hero list are blank lists: the hero items' buttons send this
+            // each hero chosen from the list an empty slot opens; the list closes with its rows and tabs
             int[] arena = { StandInStartingCity.HERO_REF_ID, StandInHeroes.SECOND_HERO_ID };
             for (int slot = 0; slot < arena.Length; slot++)
             {
-                BattleTeamMgr.instance.RequestTeamIntoBattle(StandInShop.ARENA_TEAM, slot, arena[slot], null);
+                GameStart.press(HeroJobTests._heroInSlotList(_m_start, GUIWndArenaTeamEdit.instance, GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList[slot], arena[slot]).btnSelect);
                 _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == slot + 1);
+                _m_start.ticks(3);
+                Assert.False(GUIWndArenaTeamEdit.instance.wnd.heroSelectGrid.gameObject.activeInHierarchy || GUIWndArenaTeamEdit.instance.wnd.togAll.gameObject.activeInHierarchy);
             }
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnBack);
             _m_start.tickUntil(() => GUIWndArenaBronze.instance.isShow);
@@ -586,8 +588,16 @@ namespace Game.Tests
             Assert.Equal(arena.Length, GUIWndArenaDefense.instance.wnd.GetComponentsInChildren<GUIMonoArenaDefenseGridItem>().Length);
             Assert.Equal(CharacterMgr.instance.PlayerLevel.ToString(), GUIWndArenaDefense.instance.wnd.levelTxt.text);
             GUIWndArenaDefense.instance.hideWnd();
-            BattleTeamMgr.instance.RequestTeamOutBattle(StandInShop.ARENA_TEAM, 1, null);
+            GameStart.press(GUIWndArenaRecord.instance.wnd.closeBtn);
+            GameStart.press(bronze.teamEditorBtn);
+            _m_start.tickUntil(() => GUIWndArenaTeamEdit.instance.isShow);
+            GameStart.press(HeroJobTests._heroInSlotList(_m_start, GUIWndArenaTeamEdit.instance, GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList[1], arena[1]).btnDischarge);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == 1);
+            GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnBack);
+            _m_start.tickUntil(() => GUIWndArenaBronze.instance.isShow && !GUIWndArenaTeamEdit.instance.isShow);
+            GameStart.press(bronze.recordBtn);
+            _m_start.tickUntil(() => GUIWndArenaRecord.instance.isShow);
+            _m_start.ticks(3);
             int outlines = _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count;
             GameStart.press(first().btnViewStatistic);
             _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow && _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count > outlines);
