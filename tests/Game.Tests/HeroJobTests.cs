@@ -221,7 +221,7 @@ namespace Game.Tests
             return team;
         }
 
-        // The expedition (its battle button shown, not the wall's or the garrison's) and its second team (no hero
+        // The expedition (its battle button shown, not the wall's, the garrison's, the march's or the gathering's) and its second team (no hero
         // in it) chosen by its tab: the battle button is refused ("TeamNoHero")
         // and 8/13 is not sent.
         [Fact]
@@ -229,7 +229,7 @@ namespace Game.Tests
         {
             GUIWndTeamExpedition team = _openExpedition();
             Assert.True(team.wnd.teamDetailSiegeItem.gameObject.activeInHierarchy && team.wnd.btnBattleLevel.activeInHierarchy);
-            Assert.DoesNotContain(new[] { team.wnd.btnCityWallGarrision, team.wnd.btnCityWallRetreat, team.wnd.btnGarrisonRecall }, b => b.activeInHierarchy);
+            Assert.DoesNotContain(new[] { team.wnd.btnCityWallGarrision, team.wnd.btnCityWallRetreat, team.wnd.btnGarrisonRecall, team.wnd.btnBattle, team.wnd.btnRetreat }, b => b.activeInHierarchy);
             GameStart.press(team.wnd.teamListItemList[1].btnTeam);
             _m_start.ticks(3);
             Assert.Equal(1, team.SelectTeam);
