@@ -220,7 +220,7 @@ namespace Game.Tests
             return team;
         }
 
-        // The expedition (its battle button shown, not the wall's or the garrison's) and its second team (no hero
+        // The expedition (its battle button shown, not the wall's, the garrison's, the march's or the gathering's) and its second team (no hero
         // in it) chosen by its tab: the battle button is refused ("TeamNoHero")
         // and 8/13 is not sent.
         [Fact]
@@ -228,7 +228,7 @@ namespace Game.Tests
         {
             GUIWndTeamExpedition team = _openExpedition();
             Assert.True(team.wnd.teamDetailSiegeItem.gameObject.activeInHierarchy && team.wnd.btnBattleLevel.activeInHierarchy);
-            Assert.DoesNotContain(new[] { team.wnd.btnCityWallGarrision, team.wnd.btnCityWallRetreat, team.wnd.btnGarrisonRecall }, b => b.activeInHierarchy);
+            Assert.DoesNotContain(new[] { team.wnd.btnCityWallGarrision, team.wnd.btnCityWallRetreat, team.wnd.btnGarrisonRecall, team.wnd.btnBattle, team.wnd.btnRetreat }, b => b.activeInHierarchy);
             GameStart.press(team.wnd.teamListItemList[1].btnTeam);
             _m_start.ticks(3);
             Assert.Equal(1, team.SelectTeam);
@@ -256,9 +256,14 @@ namespace Game.Tests
         // the team window's slot tapped (its hero, or its add button when empty): _hero's item in the hero list it opens
         private GUIMonoHeroSelectItem _heroInSlotList(GUIWndTeamEdit _edit, int _slot, int _hero)
         {
-            GUIMonoTeamDetailItem slot = _edit.wnd.teamDetailItemList[_slot];
-            GameStart.press(slot.goHeroInfo.activeSelf ? slot.goHeroInfo : slot.btnAdd);
-            _m_start.ticks(3);
+            return _heroInSlotList(_m_start, _edit, _edit.wnd.teamDetailItemList[_slot], _hero);
+        }
+
+        // the same in a window of the team's slots (the arena's team edit too): _slot tapped, _hero's item in its list
+        internal static GUIMonoHeroSelectItem _heroInSlotList(GameStart _start, object _edit, GUIMonoTeamDetailItem _slot, int _hero)
+        {
+            GameStart.press(_slot.goHeroInfo.activeSelf ? _slot.goHeroInfo : _slot.btnAdd);
+            _start.ticks(3);
             GUIWndHeroSelectGrid grid = _part<GUIWndHeroSelectGrid>(_edit, "_m_HeroSelectGrid");
             return grid.getIndexItem(_part<List<HeroModule.DataHero>>(grid, "sortHeroList").FindIndex(h => h.hero_id == _hero)).wnd;
         }
