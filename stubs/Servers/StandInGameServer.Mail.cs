@@ -361,11 +361,36 @@ namespace StandInServers
             });
             answer(2, 3, (c, req, account) =>
             {
+                long id = req.read<GC2GS_002_003_GetBattleDetail>().getId();
                 GC2GS_002_003_GetBattleDetailRes r = (GC2GS_002_003_GetBattleDetailRes)replyTo(req);
                 BattleRecord record = new BattleRecord();
                 record.Head.RandomSeed = StandInMail.BATTLE_SEED;
                 record.Head.Victory = true;
                 record.Head.DateTime = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
+                record.Head.MaxBattleCount = 1;
+                // the sides as they fought: an arena fight's (26/4) the lord's arena team and its opponent's, the report's the
+                // lord's team and the guard's hero, standing for the map's monster; each hero as the battle takes it (8/13)
+                GC2GS_ArenaBattleRecordInfo fight;
+                lock (account)
+                    fight = account.arenaRecords.Find(f => f.getFightId() == id);
+                record.MyBattleInfo = new PlayrerBattleInfo { PlayerComp = Comp.Attacker, PlayerName = account.name, PlayerID = account.uid };
+                record.EnemyBattleInfo = new PlayrerBattleInfo { PlayerComp = Comp.Defender, PlayerName = StandInShop.ARENA_OPPONENT };
+                foreach (PlayrerBattleInfo side in new[] { record.MyBattleInfo, record.EnemyBattleInfo })
+                    foreach (KeyValuePair<GC2GS_ActorInfo, GC2GS_TeamActorInfo> fighter in _fighters(account, side == record.MyBattleInfo ? account.uid : fight == null ? 0 : fight.getEUid(),
+                        fight == null ? StandInStartingCity.TEAM_TYPE : StandInShop.ARENA_TEAM))
+                    {
+                        US2FS.US2FS_HeroPropertyInfo p = _fightingHero(fighter.Key, fighter.Value).getProperty();
+                        int slot = fighter.Value.getIndex();
+                        record.InitActors.Add(new ActorCreateInfo { ActorSid = (uint)record.InitActors.Count + 1, ActorRefId = p.getId(), TeamIndex = slot, Comp = side.PlayerComp,
+                            BirthPos = side == record.MyBattleInfo ? DMBattleConstant.MyTeamToBattlePos[slot] : DMBattleConstant.EnemyBattlePos[0][slot],
+                            ArmyRefID = p.getSoldierId(), BattlegroundID = side == record.MyBattleInfo ? 0 : 1, ActorPropertie = new ActorProperties {
+                                Level = p.getLvl(), MoveSpeed = p.getMoveSpeed(), AtkSpeed = p.getAtkSpeed(), Anger = p.getAnger(), Strength = p.getStrength(),
+                                Intellect = p.getIntellect(), Physique = p.getPhysique(), MaxTroops = p.getTroops(), Troops = p.getTroops(), HeroPhyAtk = p.getHeroPhyAtk(),
+                                HeroMagAtk = p.getHeroMagAtk(), HeroPhyDef = p.getHeroPhyDef(), HeroMagDef = p.getHeroMagDef(), DodgeValue = p.getDodgeValue(),
+                                CritValue = p.getCritValue(), PercisionValue = p.getPercisionValue(), CritDamagePer = p.getCritDamagePer(), SoldierHp = p.getSoldierHp(),
+                                SoldierPhyAtk = p.getSoldierPhyAtk(), SoldierMagAtk = p.getSoldierMagAtk(), SoldierPhyDef = p.getSoldierPhyDef(),
+                                SoldierMagDef = p.getSoldierMagDef(), Hp = p.getTroops() * p.getSoldierHp() } });
+                    }
                 r.setBattleDetails(record.GetSerializableStruct().makePackage());
                 c.send(r);
             });

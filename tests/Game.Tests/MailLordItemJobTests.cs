@@ -107,8 +107,9 @@ namespace Game.Tests
             return report;
         }
 
-        // The report's content (11/8) shows the teams' outline; its replay (2/3) enters the replay stage, and
-        // quitting the replay goes back to the city and the report.
+        // The report's content (11/8) shows the teams' outline; its replay (2/3: the lord's team and the guard's hero) enters
+        // the replay stage, whose sides fight; quitting by the battle window's pause goes back to the city and the report,
+        // no exception logged over the replay.
         [Fact]
         public void AWarReportOpensAndItsBattleIsReplayed()
         {
@@ -117,21 +118,24 @@ namespace Game.Tests
             Assert.True(GUIWndMailBattleRecord.instance.wnd.myBattleDetailPlayInfo.gameObject.activeInHierarchy && GUIWndMailBattleRecord.instance.wnd.enemyBattleDetailPlayInfo.gameObject.activeInHierarchy);
             Assert.NotEqual(0, report.detailsID);
 
+            int from = _m_start.log.Count;
             GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnRePlay);
             _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is ReplayBattleStage);
             Assert.Equal(StandInMail.BATTLE_SEED, MailMgr.instance.MailBattleRecord.Head.RandomSeed);
             Assert.Same(report, MailMgr.instance.CurPlayMailInfo);
 
-            // the battle window's pause (its HUD stays a blank view here): the pause window, quit
-            _m_start.tickUntil(() => SingletonMonoBehaviour<BattleControllerMono>.Instance.CurrentBattle != null);
+            // the battle window's pause, shown as the record's sides fight: the pause window, quit
+            var battle = SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance;
+            _m_start.tickUntil(() => battle.isShow);
             Assert.True(SingletonMonoBehaviour<BattleControllerMono>.Instance.CurrentBattle.Contexts.meta.isReplay);
-            GUIWndBattlePause.instance.ShowWnd(0);
+            GameStart.press(battle.wnd.btnPause);
             _m_start.tickUntil(() => GUIWndBattlePause.instance.isShow);
             GameStart.press(GUIWndBattlePause.instance.wnd.btnQuit);
             _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is WCGGStageMain && GUIWndMailBattleRecord.instance.isShow, 30);
             GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnClose);
             GUIWndMailList.instance.hideWnd();
             _m_start.mainSceneInitedAgain();
+            Assert.False(_m_start.thrownSince(from));
         }
 
         // A report is shared to the world chat (11/12): the lord's line in that channel carries it; the shared report
