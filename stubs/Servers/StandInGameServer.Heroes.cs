@@ -430,6 +430,10 @@ namespace StandInServers
                         slot = new GC2GS_TeamActorInfo();
                         slot.setIndex(into.getIndexId());
                         slot.setType(StandInStartingCity.SOLDIER_ID);
+                        // the arena's team 4 has no supply and may hold heroes of the other teams: its hero leads his full
+                        // troops (ActorLvl Troops, as the starting team's leader), which its slot shows out of his troops
+                        if (into.getTeamId() == StandInShop.ARENA_TEAM)
+                            slot.setQuanity(StandInStartingCity.TEAM_SOLDIERS);
                         actors.Add(slot);
                     }
                     slot.setActorId(into.getRefId());

@@ -504,8 +504,8 @@ namespace Game.Tests
         // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the two
         // heroes chosen from its slots' list join team 4 (8/3, 8/9), the list closing with its rows. Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) its
         // reward preview shows the rank tiers and rank 2's medals (rank 1's after the won fight); a fight
-        // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage), whose quit
-        // reopens the bronze arena; with the battle skipped (26/3) the next fight is won at once and uses the last
+        // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage, team 4's heroes
+        // leading the full troops 8/3 gave them), whose battle window's pause quits to the bronze arena, no exception logged; with the battle skipped (26/3) the next fight is won at once and uses the last
         // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
         // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
         // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2), as the lord's own
@@ -533,14 +533,18 @@ namespace Game.Tests
             Assert.Equal(StandInShop.ARENA_RANK, ArenaMgr.instance.Rank);
             _rewardPreview(StandInShop.ARENA_MEDALS);
 
+            int replay = _m_start.log.Count;
             _fight(false);
             _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is ArenaBattleStage);
             Assert.Equal(StandInMail.BATTLE_SEED, ArenaMgr.instance.BattleRecordInfo.Head.RandomSeed);
-            _m_start.tickUntil(() => SingletonMonoBehaviour<BattleControllerMono>.Instance.CurrentBattle != null);
-            GUIWndBattlePause.instance.ShowWnd(0);
+            // the battle window's pause, shown as team 4's heroes (with their soldiers) fight
+            var battle = SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance;
+            _m_start.tickUntil(() => battle.isShow);
+            GameStart.press(battle.wnd.btnPause);
             _m_start.tickUntil(() => GUIWndBattlePause.instance.isShow);
             GameStart.press(GUIWndBattlePause.instance.wnd.btnQuit);
             _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is WCGGStageMain && GUIWndArenaBronze.instance.isShow, 30);
+            Assert.False(_m_start.thrownSince(replay));
 
             int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             _fight(true);
