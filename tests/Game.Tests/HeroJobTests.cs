@@ -818,20 +818,28 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
-        // Forging: the forge window's forge sends 14/9: the forging's timer runs, and at its end the artifact comes as a
-        // piece of equipment (100/2) and 14/14 tells it.
+        // Forging: the forge window's forge sends 14/9: the forging's timer runs (the forge's button gone), and at its end the
+        // artifact comes as a piece of equipment (100/2) and 14/14 tells it. Meanwhile, back in the treasure window, its forging
+        // panel shows the forging's cancel and speed-up; with no forging the panel and its buttons are hidden.
         [Fact]
         public void ForgeAnArtifact()
         {
             GUIWndBuildingTreasureForge forge = _openForge();
+            GUIMonoBuildingTreasure treasure = GUIWndBuildingTreasure.instance.wnd;
             Assert.True(GUIWndBuildingTreasureForgeSelect.instance.wnd.monoItem.gameObject.activeInHierarchy);
+            Assert.False(treasure.btnCancelForge.activeInHierarchy || treasure.btnFree.activeInHierarchy || forge.wnd.btnCancel.activeInHierarchy);
             int from = _m_start.log.Count, held = _forge(forge);
+            Assert.False(forge.wnd.btnForge.activeInHierarchy);
             Assert.Equal(StandInHeroes.ARTIFACT_ID, ItemMgr.instance.artifactTimerInfo.getObjectId());
+            GameStart.press(forge.wnd.btnClose);
+            GameStart.press(GUIWndBuildingTreasureForgeSelect.instance.wnd.btnClose);
+            _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow && treasure.btnCancelForge.activeInHierarchy && treasure.btnAccelerate.activeInHierarchy);
             _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1
                 && _m_start.tipShown("TreasureForgingSuccess", from), StandInHeroes.FORGE_SEC + 5);
-            Assert.False(forge.wnd.goForgeTime.activeSelf);
+            Assert.False(treasure.btnCancelForge.activeInHierarchy || treasure.btnFree.activeInHierarchy);
             Assert.False(_m_start.thrownSince(from));
-            _closeForge(forge);
+            GameStart.press(treasure.btnClose);
+            _m_start.ticks(3);
         }
 
         // A forging cancelled (the forge window's cancel, confirmed: 14/12): its timer ends at once (100/28 at 0), the
