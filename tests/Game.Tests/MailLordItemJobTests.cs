@@ -213,7 +213,8 @@ namespace Game.Tests
         }
 
         // The leaderboards from the lord window's rank button: the players' (7/4) list the lord at his place among the other
-        // lords; a row's view button opens that lord's info (1/6: his name and power); the guilds' tab (7/5) lists the guilds.
+        // lords; a row's view button opens that lord's info (1/6: his name and power); the guilds' tab (7/5) lists the guilds,
+        // a guild's view its info (10/69) with no notice editor.
         [Fact]
         public void TheLeaderboardsListTheLordsAndAnotherLordIsViewed()
         {
@@ -237,6 +238,13 @@ namespace Game.Tests
 
             board.wnd.tgGuild.isOn = true;
             _m_start.tickUntil(() => row(StandInSocial.FREE_GUILD_NAME) != null && row(StandInSocial.APPLY_GUILD_NAME) != null);
+            // a guild's view shows its info (10/69), the notice's editor hidden: its edit is the lord's own guild's
+            GameStart.press(row(StandInSocial.APPLY_GUILD_NAME).btnView);
+            _m_start.tickUntil(() => GUIWndGuildBaseInfo.instance.isShow && GUIWndGuildBaseInfo.instance.wnd.txtGuildName.text.Contains(StandInSocial.APPLY_GUILD_NAME));
+            GUIMonoGuildBaseInfo guild = GUIWndGuildBaseInfo.instance.wnd;
+            GameStart.press(guild.btnEdit);
+            Assert.False(guild.inputAnnounce.gameObject.activeInHierarchy || guild.btnEditOk.activeInHierarchy || guild.btnEditCancel.activeInHierarchy);
+            GameStart.press(guild.btnClose);
             board.hideWnd();
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
