@@ -560,7 +560,8 @@ namespace Game.Tests
         // The guild window's city tab lists the guild's city (10/41); the buff tab's row of its science shows its name and the
         // level-1 city's bonus, and opens the cities holding it (10/53); the city row's science icon shows its bonus at the
         // city's level. As president the city row's popup upgrades it (GUIWndGuildCityUpgrade, 10/49: a level up, which the
-        // open window shows, with its science's bonus at the level and the next, as the row's icon its bonus at the level),
+        // open window shows, with its science's bonus at the level and the next, as the row's icon its bonus at the level;
+        // at the top level, no next level and no upgrade),
         // gives it up (10/42: abandoning) and calls that off (10/64: it stays past the time); given up again, it is listed
         // again (10/41) with its time left, and gone when the time runs out (10/48).
         [Fact]
@@ -598,8 +599,13 @@ namespace Game.Tests
             GUIMonoGuildCityUpgrade upgrade = GUIWndGuildCityUpgrade.instance.wnd;
             Assert.Equal(new[] { "2", "3", (2 * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P"), (3 * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P") },
                 new[] { upgrade.txtCityLevel.text, upgrade.txtCityNextLevel.text, upgrade.buffList[0].txtCitySkillValue.text, upgrade.nextAddList[0].text });
+            // at the top level the next level's figures and the upgrade are hidden
+            GameStart.press(upgrade.btnUpgrade);
+            _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].level == StandInGuild.CITY_LEVELS && upgrade.goMaxLevel.activeSelf);
+            Assert.False(upgrade.btnUpgrade.activeSelf || upgrade.txtCityNextLevel.gameObject.activeInHierarchy
+                || upgrade.txtCityArmyNextNum.gameObject.activeInHierarchy || upgrade.nextAddList[0].gameObject.activeInHierarchy);
             GameStart.press(GUIWndGuildCityUpgrade.instance.wnd.btnClose);
-            Assert.EndsWith("+" + (2 * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P"), skill.txtDes.text);
+            Assert.EndsWith("+" + (StandInGuild.CITY_LEVELS * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P"), skill.txtDes.text);
 
             // the row's popup button _button (shown as the city's state asks), confirmed
             void confirmed(UnityEngine.GameObject _button)
