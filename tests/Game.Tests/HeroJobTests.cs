@@ -351,7 +351,7 @@ namespace Game.Tests
 
         // A pet's skill in the first team's first skill slot and out of it (8/10, 8/11): the pet school's skill learnt one
         // level first (17/1: the window refuses a skill at level 0); the team window's first skill slot opens the pet
-        // skills, whose equip puts the skill in the slot (8/9) and whose discharge takes it out (8/9).
+        // skills, whose equip puts the skill in the slot (8/9) and whose discharge (shown for a slot holding one) takes it out (8/9).
         [Fact]
         public void PetSkillInATeamAndOut()
         {
@@ -372,6 +372,7 @@ namespace Game.Tests
             GameStart.press(edit.wnd.btnTeamSkill1);
             _m_start.tickUntil(() => select.isShow);
             Assert.True(select.wnd.equipAstrologyItem.gameObject.activeInHierarchy && !select.wnd.showAstrologyItem.gameObject.activeInHierarchy);
+            Assert.False(select.wnd.btnDischarge.activeInHierarchy);
             GameStart.press(select.wnd.btnEquip);
             _m_start.tickUntil(() => team.WarSkillArrange1 == StandInArmy.ASTROLOGY_TYPE_ID && !select.isShow);
             GameStart.press(edit.wnd.btnTeamSkill1);
