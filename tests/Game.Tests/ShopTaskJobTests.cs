@@ -211,10 +211,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndTaskListNew.instance.isShow);
             // each tab shows its own parts only, and the activity tab comes back
             GUIMonoTaskListNew list = GUIWndTaskListNew.instance.wnd;
-            GameObject[] mainline = { list.monoTaskMainlineGrid.gameObject, list.monoReceiveTask.gameObject, list.monoRecommendTask.gameObject },
+            GameObject[] mainline = { list.monoTaskMainlineGrid.gameObject },
                 activity = { list.monoTaskActivityContainer.gameObject, list.sliderTask.gameObject };
             list.togMainLine.isOn = true;
             Assert.True(mainline.All(g => g.activeInHierarchy) && !activity.Any(g => g.activeInHierarchy));
+            // the receive and recommended task items hold no task: no code fills or shows them
+            Assert.False(list.monoReceiveTask.gameObject.activeInHierarchy || list.monoRecommendTask.gameObject.activeInHierarchy);
             list.togActivity.isOn = true;
             Assert.True(!mainline.Any(g => g.activeInHierarchy) && activity.All(g => g.activeInHierarchy));
             GameStart.press(list.btnClose);
