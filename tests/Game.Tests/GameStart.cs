@@ -153,7 +153,7 @@ namespace Game.Tests
 
         /// <summary>
         /// a tap on a part: the listeners the window's code put on its Button (ALUGUICommon.combineBtnClick); only on a
-        /// part that is shown, as a player sees it (the test fails naming a part that is not)
+        /// part that is shown and interactable, as a player sees it (the test fails naming a part that is not)
         /// </summary>
         public static void press(GameObject _part)
         {
@@ -164,6 +164,7 @@ namespace Game.Tests
                 hidden = t.gameObject.activeSelf ? hidden : t.name;
             }
             Assert.True(_part.activeInHierarchy, "pressed a part that is not shown: " + path + " (" + hidden + " hidden)");
+            Assert.True(_part.GetComponent<Button>().IsInteractable(), "pressed a part that is not interactable: " + path);
             _part.GetComponent<Button>().onClick.Invoke();
         }
 

@@ -86,6 +86,8 @@ namespace Game.Tests
             Assert.Equal(0, HeroModule.BizHero.GetDataHero(HERO).Exp);
 
             int from = _m_start.log.Count;
+            // the buttons take a press again once the level-up's bar has filled
+            _m_start.tickUntil(() => info.wnd.monoHeroRune.btnUpgradeOne.GetComponent<UnityEngine.UI.Button>().interactable);
             GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
             _m_start.ticks(10);
             Assert.True(_m_start.tipShown("HeroLevelUpTips2", from));

@@ -231,7 +231,7 @@ namespace Game.Tests
 
         // The task list (24/1) shows the task activity's box reached; the box opens its rewards, whose receive button takes
         // them (24/3): in the bag, and the box taken (100/31). The guide's chapter, its reward reached (24/1), opens as the
-        // task bar's press has it opened once the tutorial it asks ends (tutorials off: the test runs that end's action);
+        // main window's chapter button has it opened once the tutorial it asks ends (tutorials off: the test runs that end's action);
         // its receive button takes the reward (24/4): in the bag, and the next chapter (100/39) shows the reward window, whose
         // close begins it: the task bar's unlock display plays to its end (the unlock window shown, the GuideTask row's icon
         // and text), and its guide task is pushed (100/40). That task is a hero-shop buy: the market's goods bought reaches it
@@ -255,7 +255,7 @@ namespace Game.Tests
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             GameStart.press(GUIWndTaskListNew.instance.wnd.btnClose);
 
-            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            GameStart.press(GUIWndMain.instance.wnd.btnTutorial);
             TutorialMgr.instance.chapterAction();
             _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow && GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
             Assert.False(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
@@ -277,7 +277,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => TaskNewMgr.instance.guideTaskList.Single().state == TaskStatusType.Reach);
             GameStart.press(GUIWndShop.instance.wnd.btnClose);
             CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
-            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            GameStart.press(GUIWndMain.instance.wnd.btnTutorial);
             TutorialMgr.instance.chapterAction();
             _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
             held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
@@ -288,7 +288,7 @@ namespace Game.Tests
             GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
 
             _m_start.logInAgain();
-            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            GameStart.press(GUIWndMain.instance.wnd.btnTutorial);
             TutorialMgr.instance.chapterAction();
             _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
             Assert.Equal(StandInShop.guideTask(StandInShop.CHAPTER + 1), TaskNewMgr.instance.guideTaskList.Single().refId);
