@@ -636,16 +636,18 @@ namespace Game.Tests
             GameStart.press(GUIWndArenaRewardPreview.instance.wnd.closeBtn);
         }
 
-        // the bronze arena's fight button lists the opponent; the choice's skip toggle is set (26/3 on a change) and the team
-        // edit opens to fight as the opponent's battle button opens it (the choice's opponents are a blank array)
+        // the bronze arena's fight button lists the opponent, a shown row; the choice's skip toggle is set (26/3 on a change) and
+        // the row's battle button opens the team edit to fight
         private void _fight(bool _skip)
         {
             GameStart.press(GUIWndArenaBronze.instance.wnd.fightBtn);
             _m_start.tickUntil(() => GUIWndArenaChoice.instance.isShow);
             GUIWndArenaChoice.instance.wnd.jumpTog.isOn = _skip;
             _m_start.tickUntil(() => ArenaMgr.instance.SkipBattle == _skip);
-            GC2GS.GC2GS_Arena1OpponestInfo opponent = ArenaMgr.instance.OpponestList.Single();
-            GUIWndArenaTeamEdit.instance.ShowToFightWnd(opponent.getRank(), opponent.getUid());
+            GUIMonoArenaChoiceOpponentItem opponent = GUIWndArenaChoice.instance.wnd.opponentItemArray.Single(row => row.gameObject.activeInHierarchy);
+            Assert.Equal(StandInShop.ARENA_OPPONENT, opponent.nameTxt.text);
+            GameStart.press(opponent.battleBtn);
+            _m_start.tickUntil(() => GUIWndArenaTeamEdit.instance.isShow);
             Assert.True(GUIWndArenaTeamEdit.instance.wnd.teamDetailSiegeItem.gameObject.activeInHierarchy);
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnFight);
         }
