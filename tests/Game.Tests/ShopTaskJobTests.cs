@@ -502,7 +502,7 @@ namespace Game.Tests
         }
     
         // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the two
-        // heroes chosen from its slots' list join team 4 (8/3, 8/9), the list closing with its rows. Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) its
+        // heroes chosen from its slots' list join team 4 (8/3, 8/9), the list closing with its rows; its engine slot lists the engine. Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) its
         // reward preview shows the rank tiers and rank 2's medals (rank 1's after the won fight); a fight
         // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage, team 4's heroes
         // leading the full troops 8/3 gave them), whose battle window's pause quits to the bronze arena, no exception logged; with the battle skipped (26/3) the next fight is won at once and uses the last
@@ -528,6 +528,12 @@ namespace Game.Tests
                 _m_start.ticks(3);
                 Assert.False(GUIWndArenaTeamEdit.instance.wnd.heroSelectGrid.gameObject.activeInHierarchy || GUIWndArenaTeamEdit.instance.wnd.togAll.gameObject.activeInHierarchy);
             }
+            // the engine slot's add opens the engine choice, a row for the ordnance's engine; its backdrop closes it
+            GameStart.press(GUIWndArenaTeamEdit.instance.wnd.teamDetailSiegeItem.btnAdd);
+            GUIMonoSiegeEquipMentItem engine = GUIWndArenaTeamEdit.instance.wnd.gUIMonoSiegeEquipMentItem.Single(row => row.gameObject.activeInHierarchy);
+            Assert.StartsWith(SLGLanguageSqlite.instance.GetLanguage(ApparatusModel.instance.apparatusList[0].RefData.Appname), engine.txtName.text);
+            GameStart.press(GUIWndArenaTeamEdit.instance.wnd.goClosedSelect);
+            Assert.False(engine.gameObject.activeInHierarchy);
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnBack);
             _m_start.tickUntil(() => GUIWndArenaBronze.instance.isShow);
             Assert.Equal(StandInShop.ARENA_RANK, ArenaMgr.instance.Rank);
