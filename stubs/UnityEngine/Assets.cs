@@ -164,9 +164,11 @@ namespace UnityEngine
                                 target = plain.GetValue(added) ?? (go.transform.Find(path[0]) is Transform holder ? _plain(plain.FieldType, holder) : Activator.CreateInstance(plain.FieldType));
                                 plain.SetValue(added, target);
                             }
-                            // a serialized field, as the engine sets it (an input's m_LineType, a rect's m_sizeDelta); one of a component type, the named child's
+                            // a serialized field, as the engine sets it (an input's m_LineType, a rect's m_sizeDelta); one of a component type, the named child's;
+                            // an object set to None (null) stays empty: an object that is gone, null to the game's checks, which the blank parts leave as it is
                             System.Reflection.FieldInfo f = target.GetType().GetField(path[path.Length - 1], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-                            f.SetValue(target, typeof(Component).IsAssignableFrom(f.FieldType) ? go.transform.Find(v.Value.GetString()).GetComponent(f.FieldType)
+                            f.SetValue(target, v.Value.ValueKind == System.Text.Json.JsonValueKind.Null ? _none(f.Name)
+                                : typeof(Component).IsAssignableFrom(f.FieldType) ? go.transform.Find(v.Value.GetString()).GetComponent(f.FieldType)
                                 : JsonUtility.FromJson(v.Value.GetRawText(), f.FieldType));
                         }
                 }
@@ -207,6 +209,13 @@ namespace UnityEngine
                     foreach (UI.Toggle toggle in child.GetComponents<UI.Toggle>())
                         toggle.group = group;
             return go;
+        }
+
+        static GameObject _none(string name)
+        {
+            GameObject gone = new GameObject(name);
+            Object.DestroyImmediate(gone);
+            return gone;
         }
 
         // the object a field names: the child of its name, else one further down (a button in its list), as the editor

@@ -221,7 +221,7 @@ namespace Game.Tests
         }
 
         // The expedition (its battle button shown, not the wall's, the garrison's, the march's or the gathering's) and its second team (no hero
-        // in it) chosen by its tab: the battle button is refused ("TeamNoHero")
+        // in it) chosen by its tab, its engine slot not edited here (no add for its empty slot): the battle button is refused ("TeamNoHero")
         // and 8/13 is not sent.
         [Fact]
         public void CampaignTeamWithNoHero()
@@ -232,6 +232,8 @@ namespace Game.Tests
             GameStart.press(team.wnd.teamListItemList[1].btnTeam);
             _m_start.ticks(3);
             Assert.Equal(1, team.SelectTeam);
+            Assert.Equal(0, BattleTeamMgr.instance.GetBattleTeamInfo(1).OrdnanceID);
+            Assert.False(team.wnd.teamDetailSiegeItem.btnAdd.activeInHierarchy || team.wnd.teamDetailSiegeItem.btnLock.activeInHierarchy);
             int from = _m_start.log.Count, asked = _m_start.sent("GC2GS_008_013_TeamProperty").Count;
             GameStart.press(team.wnd.btnBattleLevel);
             _m_start.ticks(5);
