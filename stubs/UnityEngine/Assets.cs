@@ -166,7 +166,9 @@ namespace UnityEngine
                             }
                             // a serialized field, as the engine sets it (an input's m_LineType, a rect's m_sizeDelta); one of a component type, the named child's;
                             // an object set to None (null) stays empty: an object that is gone, null to the game's checks, which the blank parts leave as it is
-                            System.Reflection.FieldInfo f = target.GetType().GetField(path[path.Length - 1], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+                            System.Reflection.FieldInfo f = null;
+                            for (Type own = target.GetType(); null == f; own = own.BaseType) // a base class's private one too (a button's m_TargetGraphic)
+                                f = own.GetField(path[path.Length - 1], System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
                             f.SetValue(target, v.Value.ValueKind == System.Text.Json.JsonValueKind.Null ? _none(f.Name)
                                 : typeof(Component).IsAssignableFrom(f.FieldType) ? go.transform.Find(v.Value.GetString()).GetComponent(f.FieldType)
                                 : JsonUtility.FromJson(v.Value.GetRawText(), f.FieldType));

@@ -94,8 +94,8 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab):
-        // star 2, its second star shown, no exception; the third star costs more gold than the lord has: refused.
+        // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab),
+        // the gold cost's tip shown at its press: star 2, its second star shown, no exception; the third star costs more gold than the lord has: refused.
         [Fact]
         public void StarUpThenRefusedForGold()
         {
@@ -107,6 +107,12 @@ namespace Game.Tests
             info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
             _m_start.ticks(3);
             Assert.True(info.wnd.monoHeroUpgradeStar.monoPackItem0.gameObject.activeInHierarchy && info.wnd.monoHeroUpgradeStar.monoPackItem1.gameObject.activeInHierarchy);
+            // the gold cost, held, shows its tip when pressed
+            int tip = _m_start.log.Count;
+            GameStart.press(info.wnd.monoHeroUpgradeStar.btnCondition1);
+            _m_start.tickUntil(() => GUIWndItemToolTip.instance.isShow);
+            Assert.False(_m_start.thrownSince(tip));
+            GUIWndItemToolTip.instance.hideWnd();
             int from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel == 2);
