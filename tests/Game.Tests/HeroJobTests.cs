@@ -96,8 +96,8 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab):
-        // star 2, its second star shown, no exception; the third star costs more gold than the lord has: refused.
+        // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab),
+        // the gold cost's tip shown at its press: star 2, its second star shown, no exception; the third star costs more gold than the lord has: refused.
         [Fact]
         public void StarUpThenRefusedForGold()
         {
@@ -109,6 +109,12 @@ namespace Game.Tests
             info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
             _m_start.ticks(3);
             Assert.True(info.wnd.monoHeroUpgradeStar.monoPackItem0.gameObject.activeInHierarchy && info.wnd.monoHeroUpgradeStar.monoPackItem1.gameObject.activeInHierarchy);
+            // the gold cost, held, shows its tip when pressed
+            int tip = _m_start.log.Count;
+            GameStart.press(info.wnd.monoHeroUpgradeStar.btnCondition1);
+            _m_start.tickUntil(() => GUIWndItemToolTip.instance.isShow);
+            Assert.False(_m_start.thrownSince(tip));
+            GUIWndItemToolTip.instance.hideWnd();
             int from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel == 2);
@@ -223,7 +229,7 @@ namespace Game.Tests
         }
 
         // The expedition (its battle button shown, not the wall's, the garrison's, the march's or the gathering's) and its second team (no hero
-        // in it) chosen by its tab: the battle button is refused ("TeamNoHero")
+        // in it) chosen by its tab, its engine slot not edited here (no add for its empty slot): the battle button is refused ("TeamNoHero")
         // and 8/13 is not sent.
         [Fact]
         public void CampaignTeamWithNoHero()
@@ -234,6 +240,8 @@ namespace Game.Tests
             GameStart.press(team.wnd.teamListItemList[1].btnTeam);
             _m_start.ticks(3);
             Assert.Equal(1, team.SelectTeam);
+            Assert.Equal(0, BattleTeamMgr.instance.GetBattleTeamInfo(1).OrdnanceID);
+            Assert.False(team.wnd.teamDetailSiegeItem.btnAdd.activeInHierarchy || team.wnd.teamDetailSiegeItem.btnLock.activeInHierarchy);
             int from = _m_start.log.Count, asked = _m_start.sent("GC2GS_008_013_TeamProperty").Count;
             GameStart.press(team.wnd.btnBattleLevel);
             _m_start.ticks(5);
