@@ -53,7 +53,7 @@ namespace Game.Tests
         }
 
         // The hero list lists the account's two heroes; an icon opens its hero's details on the rune and
-        // level tab, and the skill tab shows the skill of the hero's star.
+        // level tab, and the skill tab shows the skill of the hero's star, whose tap opens its detail.
         [Fact]
         public void HeroListDetailsAndSkills()
         {
@@ -71,6 +71,10 @@ namespace Game.Tests
             _m_start.ticks(3);
             Assert.Equal(HeroInfoTogType.Skill, info.togType);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Volley"), info.wnd.monoHeroSkillInfo.monoActiveSkill.txtSkillName.text);
+            // the skill tapped opens its detail, in place of the hero's preview
+            GameStart.press(info.wnd.monoHeroSkillInfo.monoActiveSkill.btnGo);
+            Assert.True(info.wnd.monoHeroSkillInfo.monoSkilldetail.gameObject.activeInHierarchy);
+            Assert.False(info.wnd.monoHeroPreview.gameObject.activeInHierarchy);
             _closeHero(info);
         }
 
@@ -140,6 +144,8 @@ namespace Game.Tests
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
             GameStart.press(_heroInSlotList(edit, 1, StandInHeroes.SECOND_HERO_ID).btnSelect);
             _m_start.tickUntil(() => team.HeroList[1].HeroID == StandInHeroes.SECOND_HERO_ID);
+            // the hero's portrait in his slot, none in an empty one
+            Assert.True(edit.wnd.teamDetailItemList[1].heroIconItem.gameObject.activeInHierarchy && !edit.wnd.teamDetailItemList[2].heroIconItem.gameObject.activeInHierarchy);
             GameStart.press(edit.wnd.btnSupplyComplete);
             _m_start.tickUntil(() => team.HeroList[1].ArmyQuanity > 0);
             GameStart.press(edit.wnd.btnClosed);
@@ -393,6 +399,10 @@ namespace Game.Tests
             GameStart.press(info.wnd.monoHeroRune.monoRuneView.runeItems[0].goSelect);
             GUIWndRuneActive active = SLGBasicUIWnd<GUIWndRuneActive, GUIMonoRuneActive>.instance;
             _m_start.tickUntil(() => active.isShow);
+            // the rune and its two costs, the rune stone and the gold; the gold's tap tips it
+            Assert.True(new[] { active.wnd.runeActiveItemMono, active.wnd.condRuneActiveItemOne, active.wnd.condRuneActiveItemTwo }.All(i => i.gameObject.activeInHierarchy));
+            GameStart.press(active.wnd.condRuneActiveItemTwo.btnSelect);
+            _m_start.tickUntil(() => SLGBasicUIWnd<GUIWndItemToolTip, GUIMonoItemToolTip>.instance.isShow);
             GameStart.press(active.wnd.btnActive);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).RuneInfoList.Exists(r => r.getItemId() == StandInHeroes.RUNES[0]));
             Assert.Contains("Index: 0", Assert.Single(_m_start.sent("GC2GS_004_005_ActorRune")));
@@ -832,6 +842,17 @@ namespace Game.Tests
             Assert.False(forge.wnd.goForgeTime.activeSelf);
             Assert.False(_m_start.thrownSince(from));
             _closeForge(forge);
+            // the treasure window's upgrade lists it: tapped, its detail shows it
+            GUIWndBuildingTreasure.instance.OpenWnd();
+            _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow);
+            GameStart.press(GUIWndBuildingTreasure.instance.wnd.btnUpgrade);
+            _m_start.tickUntil(() => GUIWndBuildingTreasureUpgradeSelect.instance.isShow);
+            _m_start.ticks(3);
+            GameStart.press(_part<GUIWndEquipInfoGrid>(GUIWndBuildingTreasureUpgradeSelect.instance, "wndGrid").getIndexItem(0).wnd.btnSelect);
+            Assert.True(GUIWndBuildingTreasureUpgradeSelect.instance.wnd.monoSubArtifactDetail.monoItem.gameObject.activeInHierarchy);
+            GameStart.press(GUIWndBuildingTreasureUpgradeSelect.instance.wnd.btnClose);
+            GameStart.press(GUIWndBuildingTreasure.instance.wnd.btnClose);
+            _m_start.ticks(3);
         }
 
         // A forging cancelled (the forge window's cancel, confirmed: 14/12): its timer ends at once (100/28 at 0), the
