@@ -252,6 +252,8 @@ namespace Game.Tests
             ScienceItemModel science = ScienceModel.instance.GetScienceItemModelBySciencId(StandInArmy.SCIENCE_TYPE_ID);
             GUIWndScienceResearch.instance.OpenWnd(StandInArmy.SCIENCE_TYPE_ID);
             _m_start.tickUntil(() => GUIWndScienceResearch.instance.isShow);
+            // the science's icon and its name, level and effects
+            Assert.True(GUIWndScienceResearch.instance.wnd.icon.gameObject.activeInHierarchy && GUIWndScienceResearch.instance.wnd.desc.gameObject.activeInHierarchy);
             _upgrade(GUIWndScienceResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => science.UpgradeTime, () => science.RefData.ScienceLv);
             _upgrade(GUIWndScienceResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => science.UpgradeTime, () => science.RefData.ScienceLv);
             _m_start.tickUntil(() => GUIWndScienceResearch.instance.wnd.maxGo.activeSelf);
@@ -270,6 +272,7 @@ namespace Game.Tests
             GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
             _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Stargazing"), GUIWndAstrologyResearch.instance.wnd.desc.initiativeDescTxt.text);
+            Assert.True(GUIWndAstrologyResearch.instance.wnd.icon.gameObject.activeInHierarchy);
             _upgrade(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => skill.UpgradeTime, () => skill.RefData.SkillLv);
             GameStart.press(GUIWndAstrologyResearch.instance.wnd.closeBtn);
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);

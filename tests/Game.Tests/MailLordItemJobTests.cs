@@ -250,8 +250,11 @@ namespace Game.Tests
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.talentBtn);
             GUIWndPlayerSKill skills = SLGBasicUIWnd<GUIWndPlayerSKill, GUIMonoPlayerSKill>.instance;
             _m_start.tickUntil(() => skills.isShow);
+            Assert.True(skills.wnd.economicsSKill.monoItemlist[0].icon.gameObject.activeInHierarchy);
             GameStart.press(skills.wnd.economicsSKill.monoItemlist[0].enterBtn);
             _m_start.tickUntil(() => GUIWndPlayerTalentUpgrade.instance.isShow);
+            // its icon and its next level's effect
+            Assert.True(GUIWndPlayerTalentUpgrade.instance.wnd.icon.gameObject.activeInHierarchy && GUIWndPlayerTalentUpgrade.instance.wnd.nextInfo.rootGo.activeInHierarchy);
             GameStart.press(GUIWndPlayerTalentUpgrade.instance.wnd.upgradeBtn);
             System.Func<int> level = () => LordModel.instance.GetScienceItemModelBySciencId(StandInLord.TALENT_ID).RefData.ScienceLv;
             _m_start.tickUntil(() => level() == 1 && LordModel.instance.IteriorNum == StandInLord.TALENT_POINTS - 1);
