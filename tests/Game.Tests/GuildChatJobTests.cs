@@ -31,6 +31,7 @@ namespace Game.Tests
         {
             _leaveGuild();
             GUIMonoSubGuildCreate create = _openGuildless(true).subMonoCreate;
+            Assert.True(create.monoFlag.gameObject.activeInHierarchy);
             _type(create.btnGuildName, "");
             int asked = _m_start.sent("GC2GS_010_001_GuildCreate").Count;
             GameStart.press(create.btnCreate);
@@ -285,6 +286,7 @@ namespace Game.Tests
             GameStart.press(manage.btnClose);
             GUIMonoSubGuildInfo info = GUIWndGuild.instance.wnd.monoGuildInfo;
             Assert.False(info.btnEditOk.activeInHierarchy);
+            Assert.True(info.monoFlag.gameObject.activeInHierarchy);
             GameStart.press(info.btnEdit);
             info.inputAnnounce.text = "Hold the ford";
             GameStart.press(info.btnEditOk);
@@ -679,6 +681,7 @@ namespace Game.Tests
             GUIMonoGuildBaseInfo info = GUIWndGuildBaseInfo.instance.wnd;
             Assert.Equal("[IRG]" + StandInSocial.APPLY_GUILD_NAME, info.txtGuildName.text);
             Assert.Equal("1/" + StandInGuild.MEMBER_LIMIT, info.txtGuildMembers.text);
+            Assert.True(info.monoFlag.gameObject.activeInHierarchy);
             Assert.NotEqual(info.btnApply.activeSelf, info.btnCancelApp.activeSelf);
             Assert.False(info.btnJoin.activeSelf);
             GameStart.press(info.btnClose);
