@@ -528,6 +528,8 @@ namespace Game.Tests
                 _m_start.ticks(3);
                 Assert.False(GUIWndArenaTeamEdit.instance.wnd.heroSelectGrid.gameObject.activeInHierarchy || GUIWndArenaTeamEdit.instance.wnd.togAll.gameObject.activeInHierarchy);
             }
+            // the chosen heroes' portraits and the team's power
+            Assert.True(GUIWndArenaTeamEdit.instance.wnd.teamItem.gameObject.activeInHierarchy && GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList.Take(arena.Length).All(s => s.heroIconItem.gameObject.activeInHierarchy));
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnBack);
             _m_start.tickUntil(() => GUIWndArenaBronze.instance.isShow);
             Assert.Equal(StandInShop.ARENA_RANK, ArenaMgr.instance.Rank);
@@ -560,9 +562,9 @@ namespace Game.Tests
             List<SLGBattle.HeroServerData> mine = ArenaMgr.instance.MailDataRecordInfo.MyTeamData.HeroList;
             Assert.Equal(arena, mine.Select(h => h.HeroId));
             Assert.Equal(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel, mine[1].StarLevel);
-            // a shown row for each hero of each side
+            // a shown row for each hero of each side, with its portrait
             Assert.Equal(new[] { mine.Count, 1 }, new[] { GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem, GUIWndArenaDetails.instance.wnd.EnemyArenaHeroDetailsItem }
-                .Select(side => side.Count(row => row.gameObject.activeInHierarchy)));
+                .Select(side => side.Count(row => row.gameObject.activeInHierarchy && row.heroIconItem.gameObject.activeInHierarchy)));
             GUIWndArenaDetails.instance.hideWnd();
             GUIWndArenaSettlement.instance.hideWnd();
             _rewardPreview(StandInShop.ARENA_TOP_MEDALS);

@@ -141,6 +141,7 @@ namespace Game.Tests
             Assert.Single(WorldMapMgr.instance.MyGarrisonList);
             GUIMonoTeamDetailSiegeItem siege = GUIWndTeamGarrisonManage.instance.wnd.teamDetailSiegeItem;
             Assert.True(siege.gameObject.activeInHierarchy && !siege.btnAdd.activeInHierarchy);
+            Assert.True(GUIWndTeamGarrisonManage.instance.wnd.teamSkillItem1.gameObject.activeInHierarchy && GUIWndTeamGarrisonManage.instance.wnd.teamSkillItem2.gameObject.activeInHierarchy);
             GameStart.press(GUIWndTeamGarrisonManage.instance.wnd.btnSendBack);
             _m_start.tickUntil(() => !GUIWndTeamGarrisonManage.instance.isShow);
             Assert.Contains("Uid: " + StandInWorldMap.OTHER_UID, _m_start.sent("GC2GS_012_003_TeamRepatriated").Last());
@@ -199,7 +200,9 @@ namespace Game.Tests
             int needTime = march.GetNeetTime();
             GameStart.press(GUIWndMarchInformation.instance.wnd.btnSpeedUp);
             _m_start.tickUntil(() => GUIWndItemUse.instance.isShow);
-            GameStart.press(GUIWndItemUse.instance.wnd.ItemUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoItemUseItem>().First().btnUse);
+            GUIMonoItemUseItem item = GUIWndItemUse.instance.wnd.ItemUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoItemUseItem>().First();
+            Assert.True(item.monoItem.gameObject.activeInHierarchy);
+            GameStart.press(item.btnUse);
             _m_start.tickUntil(() => march.acceleCount == 1);
             Assert.Equal(speed * 2, march.stageSpeed);
             Assert.True(march.GetNeetTime() < needTime);
