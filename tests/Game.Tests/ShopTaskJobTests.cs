@@ -536,6 +536,8 @@ namespace Game.Tests
             Assert.StartsWith(SLGLanguageSqlite.instance.GetLanguage(ApparatusModel.instance.apparatusList[0].RefData.Appname), engine.txtName.text);
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.goClosedSelect);
             Assert.False(engine.gameObject.activeInHierarchy);
+            // the chosen heroes' portraits and the team's power
+            Assert.True(GUIWndArenaTeamEdit.instance.wnd.teamItem.gameObject.activeInHierarchy && GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList.Take(arena.Length).All(s => s.heroIconItem.gameObject.activeInHierarchy));
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnBack);
             _m_start.tickUntil(() => GUIWndArenaBronze.instance.isShow);
             Assert.Equal(StandInShop.ARENA_RANK, ArenaMgr.instance.Rank);
@@ -568,9 +570,9 @@ namespace Game.Tests
             List<SLGBattle.HeroServerData> mine = ArenaMgr.instance.MailDataRecordInfo.MyTeamData.HeroList;
             Assert.Equal(arena, mine.Select(h => h.HeroId));
             Assert.Equal(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel, mine[1].StarLevel);
-            // a shown row for each hero of each side
+            // a shown row for each hero of each side, with its portrait
             Assert.Equal(new[] { mine.Count, 1 }, new[] { GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem, GUIWndArenaDetails.instance.wnd.EnemyArenaHeroDetailsItem }
-                .Select(side => side.Count(row => row.gameObject.activeInHierarchy)));
+                .Select(side => side.Count(row => row.gameObject.activeInHierarchy && row.heroIconItem.gameObject.activeInHierarchy)));
             GUIWndArenaDetails.instance.hideWnd();
             GUIWndArenaSettlement.instance.hideWnd();
             _rewardPreview(StandInShop.ARENA_TOP_MEDALS);
