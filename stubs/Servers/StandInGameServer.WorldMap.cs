@@ -88,6 +88,8 @@ namespace StandInServers
         /// <summary> what the farmland and the gold mine still hold, and what each gathering march carries home (locked with the marches) </summary>
         public int resourceLeft = StandInWorldMap.RESOURCE_VALUE, goldMineLeft = StandInWorldMap.RESOURCE_VALUE;
         public readonly Dictionary<GC2GS_WorldCityMarchInfo, int> loads = new Dictionary<GC2GS_WorldCityMarchInfo, int>();
+        /// <summary> the lord each attack goes for (5/17's target; locked with the marches) </summary>
+        public readonly Dictionary<GC2GS_WorldCityMarchInfo, long> targets = new Dictionary<GC2GS_WorldCityMarchInfo, long>();
         /// <summary> the end of the lord's peace shield (unix seconds) </summary>
         public long shieldEnd;
         /// <summary> the lord's scoutings under way (locked when touched from a timed push) </summary>
@@ -304,7 +306,7 @@ namespace StandInServers
             {
                 GC2GS_005_017_MarchHitCastle q = req.read<GC2GS_005_017_MarchHitCastle>();
                 c.send(replyTo(req));
-                _march(c, account, q.getTeamId(), q.getPosX(), q.getPosY(), 4);
+                _march(c, account, q.getTeamId(), q.getPosX(), q.getPosY(), 4, q.getTargetUid());
             });
             answer(5, 8, (c, req, account) =>
             {
@@ -641,7 +643,7 @@ namespace StandInServers
         /// ArrivedHome 8; a step is skipped when the march has changed stage in between (a recall, a
         /// leg sped up and ended sooner).
         /// </summary>
-        private void _march(StandInConnection _c, StandInAccount _account, int _teamId, int _x, int _y, int _marchType)
+        private void _march(StandInConnection _c, StandInAccount _account, int _teamId, int _x, int _y, int _marchType, long _target = 0)
         {
             GC2GS_WorldCityMarchInfo m = new GC2GS_WorldCityMarchInfo();
             m.setMarchType(_marchType);
@@ -657,7 +659,10 @@ namespace StandInServers
             m.setStageStartX(_account.cityX);
             m.setStageStartY(_account.cityY);
             lock (_account.marches)
+            {
                 _account.marches.Add(m);
+                _account.targets[m] = _target;
+            }
             GC2GS_005_015_NoticeNewMarch n = new GC2GS_005_015_NoticeNewMarch();
             n.setMarchInfo(m);
             _c.send(n);
@@ -745,6 +750,7 @@ namespace StandInServers
                 {
                     _account.marches.Remove(_m);
                     _account.loads.Remove(_m, out load);
+                    _account.targets.Remove(_m);
                     if (_atMine(_m))
                         _account.gold += load;
                     else
@@ -795,10 +801,12 @@ namespace StandInServers
             // a visit names the world city at its target and its level
             int city = _m.getMarchType() == 7 ? StandInWorldMap.CITIES.First(x => x.Value[0] == _m.getTargetX() && x.Value[1] == _m.getTargetY()).Key : 0;
             i.setTargetId(city);
-            i.setExtraData(_m.getMarchType() == 7 ? StandInWorldMap.CITIES[city][2] : 0);
-            i.setName(_account.name);
-            i.setGuildName(string.Empty);
-            i.setGuildCode(string.Empty);
+            // an attack names the lord it goes for (5/17's target), his level and guild as 5/1 gives them
+            GC2GS_PlayerRankInfo target = _account.lord(_m.getMarchType() == 4 ? _account.targets[_m] : _account.uid);
+            i.setExtraData(_m.getMarchType() == 7 ? StandInWorldMap.CITIES[city][2] : _m.getMarchType() == 4 ? target.getLevel() : 0);
+            i.setName(target.getName());
+            i.setGuildName(target.getGuildName());
+            i.setGuildCode(target.getGuildCode());
             return i;
         }
     }

@@ -331,6 +331,30 @@ namespace Game.Tests
             _backToCity();
         }
 
+        // another lord's city's tile menu btnAttack → the expedition's btnBattle → 5/17: team 0 marches on his city; the main
+        // window's btnHome → 5/30 → GUIWndTeamArrange, whose team 0 row names the lord attacked and his level, as 5/1 gives them
+        [Fact]
+        public void AttackAnotherLordsCity()
+        {
+            _enterMap();
+            int from = _m_start.log.Count;
+            _groundEntry(_g_otherCity, (int)EnumMapObjectElement.City);
+            _openTile(_g_otherCity);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnAttack);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
+            _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
+            GameStart.press(GUIWndMain.instance.wnd.btnHome);
+            _m_start.tickUntil(() => GUIWndTeamArrange.instance.isShow);
+            GUIMonoArrangeTeamItem team = GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE];
+            Assert.Equal(WorldMapResource.instance.UserDic[_g_otherCity].getName(), team.txtTargetName.text);
+            Assert.Equal("Lv." + WorldMapResource.instance.UserDic[_g_otherCity].getLevel(), team.txtLevel.text);
+            GameStart.press(GUIWndTeamArrange.instance.wnd.btnClosed);
+            _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
+            Assert.False(_m_start.thrownSince(from));
+            _backToCity();
+        }
+
         // the world city, held by the lord's guild (10/1 as the guild window's create sends it, if he presides none; the holder
         // on the next 5/39, main btnMiniMap's, and its grids' on the next 5/1, main btnRadar's): its menu offers Garrison, not
         // Attack, and its btnWorldCityView's grid (5/26) reads the guild. Its btnWorldCityAward → 5/42 → GUIWndBestow (a placeholder Win_Bestow with
