@@ -61,7 +61,7 @@ namespace DataMaker
                     nameKeyOffset: b.CreateString("Vanguard"), titleBuffIdListOffset: _titleBuff(b)) });
             _addRows(b => new[] { GrandMapCity.CreateGrandMapCity(b, id: (int)SLGGame.EWorldCityType.WORLDRANK_CITY, nameOffset: b.CreateString("Royal City"),
                 subCityIdOffset: GrandMapCity.CreateSubCityIdVector(b, StandInWorldMap.ROYAL_SUB_CITY_IDS), cityType: EnumCityType.Capital, spriteNameOffset: _resource(b), miniMapPrefabOffset: _resource(b),
-                posX: StandInWorldMap.ROYAL_CITY_X, posY: StandInWorldMap.ROYAL_CITY_Y, defaultLevel: StandInWorldMap.ROYAL_CITY_LEVEL) });
+                posX: StandInWorldMap.ROYAL_CITY_X, posY: StandInWorldMap.ROYAL_CITY_Y, occupy: StandInWorldMap.ROYAL_CITY_OCCUPY, defaultLevel: StandInWorldMap.ROYAL_CITY_LEVEL) });
             // the running activities, in the order of their keys (sortWeight)
             _addRows(b => StandInShop.ACTIVITY_TYPES.Select(a => ActivityTypeDoc.CreateActivityTypeDoc(b, id: a.Key, activityType: a.Value,
                 nameOffset: b.CreateString(a.Value.ToString()), iconOffset: _resource(b), tipsOffset: b.CreateString(a.Value.ToString()), activityTime: 7,

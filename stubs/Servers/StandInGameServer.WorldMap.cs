@@ -58,8 +58,8 @@ namespace StandInServers
         public const int WORLD_CITY_ID = 25, ROYAL_CITY_ID = 26;
         public static readonly int[] WORLD_SUB_CITY_IDS = { 251, 252 }, ROYAL_SUB_CITY_IDS = { 261, 262 };
         public const int WORLD_CITY_X = 110, WORLD_CITY_Y = 108, WORLD_CITY_ARMY = 3, WORLD_CITY_OCCUPY = 3, WORLD_CITY_LEVEL = 1;
-        /// <summary> the Royal City's place and level (its GrandMapCity row's) </summary>
-        public const int ROYAL_CITY_X = 106, ROYAL_CITY_Y = 94, ROYAL_CITY_LEVEL = 2;
+        /// <summary> the Royal City's place, level and grids (its GrandMapCity row's: one grid, its own tile) </summary>
+        public const int ROYAL_CITY_X = 106, ROYAL_CITY_Y = 94, ROYAL_CITY_LEVEL = 2, ROYAL_CITY_OCCUPY = 1;
         /// <summary> the world cities a visit (5/46) goes to, by GrandMapCity key: their place and level </summary>
         public static readonly Dictionary<int, int[]> CITIES = new Dictionary<int, int[]> {
             { WORLD_CITY_ID, new[] { WORLD_CITY_X, WORLD_CITY_Y, WORLD_CITY_LEVEL } }, { ROYAL_CITY_ID, new[] { ROYAL_CITY_X, ROYAL_CITY_Y, ROYAL_CITY_LEVEL } } };

@@ -439,9 +439,12 @@ namespace Game.Tests
             Assert.True(GUIWndGuild.instance.wnd.monoGuildCity.txtCityVisitTimes.gameObject.activeInHierarchy);
             Assert.Equal(string.Join("/", today), GUIWndGuild.instance.wnd.monoGuildCity.txtCityVisitTimes.text);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
-            // the Royal City's visit window, opened as its tile menu's visitBtn opens it: the visit (5/46) goes to the city it
-            // names, whose place, name and level the visiting team's item shows
+            // the Royal City's tile menu, named; its visit window, opened as the menu's visitBtn opens it: the visit (5/46) goes to
+            // the city it names, whose place, name and level the visiting team's item shows
             WorldCityInfo royal = WorldMapCityMgr.instance.WorldCityDic[StandInWorldMap.ROYAL_CITY_ID];
+            _openWorldCity(royal);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(royal.refData.Name), GUIWndWorldMapSelect.instance.wnd.txtWorldCityName.text);
+            GUIWndMain.instance.SetWorldMapMenuType(WorldMapMenuType.None);
             GuiWndVisitCity.instance.OpenWnd(royal);
             _visiting(_sendVisit(), royal);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
@@ -484,11 +487,12 @@ namespace Game.Tests
             return WorldMapCityMgr.instance.awardList[StandInWorldMap.WORLD_CITY_ID][0].arrangeList;
         }
 
-        /// <summary> the world city's tile menu, with the tile's ground entry (the city's map object, its GrandMapCity key + 1000) </summary>
-        private void _openWorldCity()
+        /// <summary> the tile menu of the world city (or of _city), with the tile's ground entry (the city's map object, its GrandMapCity key + 1000) </summary>
+        private void _openWorldCity(WorldCityInfo _city = null)
         {
-            Vector2 city = new Vector2(StandInWorldMap.WORLD_CITY_X, StandInWorldMap.WORLD_CITY_Y);
-            _groundEntry(city, StandInWorldMap.WORLD_CITY_ID + 1000);
+            _city = _city ?? _worldCity();
+            Vector2 city = new Vector2(_city.refData.PosX, _city.refData.PosY);
+            _groundEntry(city, _city.sid + 1000);
             _openTile(city, WorldMapMenuResType.WorldCity);
         }
 
