@@ -665,7 +665,7 @@ namespace StandInServers
                             city.setStateRemain((int)(end - DateTime.Now).TotalSeconds);
                         res.getCityList().Add(city);
                     }
-                res.setMyVisitCount(account.cityVisits);
+                res.setMyVisitCount(account.cityVisits.Values.Sum());
                 c.send(res);
             });
             answer(10, 42, (c, req, account) =>

@@ -60,9 +60,10 @@ namespace StandInServers
         public const int WORLD_CITY_X = 110, WORLD_CITY_Y = 108, WORLD_CITY_ARMY = 3, WORLD_CITY_OCCUPY = 3, WORLD_CITY_LEVEL = 1;
         /// <summary> the Royal City's place, level and grids (its GrandMapCity row's: one grid, its own tile) </summary>
         public const int ROYAL_CITY_X = 106, ROYAL_CITY_Y = 94, ROYAL_CITY_LEVEL = 2, ROYAL_CITY_OCCUPY = 1;
-        /// <summary> the world cities a visit (5/46) goes to, by GrandMapCity key: their place and level </summary>
+        /// <summary> the world cities on the map, held (5/1, 5/39) and visited (5/46), by GrandMapCity key: their place, level and grids a side </summary>
         public static readonly Dictionary<int, int[]> CITIES = new Dictionary<int, int[]> {
-            { WORLD_CITY_ID, new[] { WORLD_CITY_X, WORLD_CITY_Y, WORLD_CITY_LEVEL } }, { ROYAL_CITY_ID, new[] { ROYAL_CITY_X, ROYAL_CITY_Y, ROYAL_CITY_LEVEL } } };
+            { WORLD_CITY_ID, new[] { WORLD_CITY_X, WORLD_CITY_Y, WORLD_CITY_LEVEL, WORLD_CITY_OCCUPY } },
+            { ROYAL_CITY_ID, new[] { ROYAL_CITY_X, ROYAL_CITY_Y, ROYAL_CITY_LEVEL, ROYAL_CITY_OCCUPY } } };
         /// <summary> a gold mine (GrandMapResource GOLD_MINE_REF_ID, the map object GOLD_MINE_OBJECT_ID) near the lord's city </summary>
         public const int GOLD_MINE_REF_ID = 2, GOLD_MINE_OBJECT_ID = 3;
         public const int GOLD_MINE_X = 104, GOLD_MINE_Y = 104;
@@ -96,9 +97,9 @@ namespace StandInServers
         public readonly List<SpyInfo> spies = new List<SpyInfo>();
         /// <summary> the hegemony areas whose opening gift was taken (5/54) </summary>
         public readonly HashSet<int> hegemonyGiftsTaken = new HashSet<int>();
-        /// <summary> the world city's awards given (5/43), and the visits the lord sent there (5/46) </summary>
+        /// <summary> the world city's awards given (5/43), and the visits the lord sent to each world city (5/46) </summary>
         public readonly List<GC2GS_WorldCityAward> cityAwards = new List<GC2GS_WorldCityAward>();
-        public int cityVisits;
+        public readonly Dictionary<int, int> cityVisits = new Dictionary<int, int>();
 
         partial void _startWorldMap()
         {
@@ -183,19 +184,17 @@ namespace StandInServers
                 }
                 c.send(r);
             });
-            // the world cities held: the world city, by its holder
+            // the world cities held: each world city, by its holder
             answer(5, 39, (c, req, account) =>
             {
                 GC2GS_005_039_GetCityInfoListRes r = (GC2GS_005_039_GetCityInfoListRes)replyTo(req);
-                GC2GS_WorldCityBriefInfo city = new GC2GS_WorldCityBriefInfo();
-                city.setCityId(StandInWorldMap.WORLD_CITY_ID);
-                city.setLevel(StandInWorldMap.WORLD_CITY_LEVEL);
-                GC2GS_GuildBase holder = _cityHolder(account);
-                city.setGuildId(holder.getGuildId());
-                city.setGuildCode(holder.getGuildCode());
-                city.setGuildName(holder.getGuildName());
-                city.setFlagInfo(holder.getFlagInfo());
-                r.getCityList().Add(city);
+                foreach (KeyValuePair<int, int[]> held in StandInWorldMap.CITIES)
+                {
+                    GC2GS_WorldCityBriefInfo city = new GC2GS_WorldCityBriefInfo();
+                    _worldCity(account, held, city.setCityId, city.setLevel, city.setGuildId, city.setGuildCode, city.setGuildName);
+                    city.setFlagInfo(_cityHolder(account).getFlagInfo());
+                    r.getCityList().Add(city);
+                }
                 c.send(r);
             });
             // the world city's awards given (kept), listed again by the next 5/42
@@ -223,13 +222,13 @@ namespace StandInServers
                 }
                 c.send(r);
             });
-            // the lord's visits to the world city: those sent, and his teams on their way there or visiting
+            // the lord's visits: those sent to the world city the request names, all he sent, and his teams on their way or visiting
             answer(5, 44, (c, req, account) =>
             {
                 GC2GS_005_044_GetCityVisitInfoRes r = (GC2GS_005_044_GetCityVisitInfoRes)replyTo(req);
-                r.setSelfGuildVisit(account.cityVisits);
+                r.setSelfGuildVisit(account.cityVisits.GetValueOrDefault(req.read<GC2GS_005_044_GetCityVisitInfo>().getCityId()));
                 r.setMaxVisitSec(StandInWorldMap.MARCH_STAGE_MS * 3 / 1000);
-                r.setMyVisitCount(account.cityVisits);
+                r.setMyVisitCount(account.cityVisits.Values.Sum());
                 r.setMyCurVisitTeamCount(_visits(account).Count);
                 c.send(r);
             });
@@ -252,7 +251,7 @@ namespace StandInServers
             answer(5, 46, (c, req, account) =>
             {
                 GC2GS_005_046_MarchCityVisit q = req.read<GC2GS_005_046_MarchCityVisit>();
-                account.cityVisits++;
+                account.cityVisits[q.getCityId()] = account.cityVisits.GetValueOrDefault(q.getCityId()) + 1;
                 c.send(replyTo(req));
                 int[] city = StandInWorldMap.CITIES[q.getCityId()];
                 _march(c, account, q.getTeamId(), city[0], city[1], 7);
@@ -502,22 +501,20 @@ namespace StandInServers
             mine.setGuildName(string.Empty);
             mine.setGuildFlag(string.Empty);
             r.getGoldMineInfoList().Add(mine);
-            GC2GS_WorldCityInfo city = new GC2GS_WorldCityInfo();
-            city.setCityId(StandInWorldMap.WORLD_CITY_ID);
-            city.setLevel(StandInWorldMap.WORLD_CITY_LEVEL);
-            GC2GS_GuildBase holder = _cityHolder(_account);
-            city.setOwnGuildId(holder.getGuildId());
-            city.setGuildCode(holder.getGuildCode());
-            city.setGuildName(holder.getGuildName());
-            // its grids, held by the city's holder
-            for (int grid = 1; grid <= StandInWorldMap.WORLD_CITY_OCCUPY * StandInWorldMap.WORLD_CITY_OCCUPY; grid++)
+            foreach (KeyValuePair<int, int[]> c in StandInWorldMap.CITIES)
             {
-                CG2GS_WorldCityGridGuildId held = new CG2GS_WorldCityGridGuildId();
-                held.setGridIndex(grid);
-                held.setGuildId(holder.getGuildId());
-                city.getGridInfoList().Add(held);
+                GC2GS_WorldCityInfo city = new GC2GS_WorldCityInfo();
+                _worldCity(_account, c, city.setCityId, city.setLevel, city.setOwnGuildId, city.setGuildCode, city.setGuildName);
+                // its grids, held by the city's holder
+                for (int grid = 1; grid <= c.Value[3] * c.Value[3]; grid++)
+                {
+                    CG2GS_WorldCityGridGuildId held = new CG2GS_WorldCityGridGuildId();
+                    held.setGridIndex(grid);
+                    held.setGuildId(city.getOwnGuildId());
+                    city.getGridInfoList().Add(held);
+                }
+                r.getCityList().Add(city);
             }
-            r.getCityList().Add(city);
             lock (_account.marches)
                 r.getMarchList().AddRange(_account.marches);
             r.setMonsterRemainSec(StandInWorldMap.MONSTER_REMAIN_SEC);
@@ -553,6 +550,17 @@ namespace StandInServers
         private static GC2GS_GuildBase _cityHolder(StandInAccount _account)
         {
             return _account.guild ?? _account.listedGuilds[1];
+        }
+
+        /// <summary> the world city _city (its CITIES entry) as 5/1 and 5/39 name it: its key, its level and its holder </summary>
+        private static void _worldCity(StandInAccount _account, KeyValuePair<int, int[]> _city, Action<int> _id, Action<int> _level, Action<long> _guildId, Action<string> _guildCode, Action<string> _guildName)
+        {
+            GC2GS_GuildBase holder = _cityHolder(_account);
+            _id(_city.Key);
+            _level(_city.Value[2]);
+            _guildId(holder.getGuildId());
+            _guildCode(holder.getGuildCode());
+            _guildName(holder.getGuildName());
         }
 
         /// <summary> the lord's visits under way: his marches to the world city </summary>

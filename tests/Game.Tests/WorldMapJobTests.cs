@@ -439,13 +439,14 @@ namespace Game.Tests
             Assert.True(GUIWndGuild.instance.wnd.monoGuildCity.txtCityVisitTimes.gameObject.activeInHierarchy);
             Assert.Equal(string.Join("/", today), GUIWndGuild.instance.wnd.monoGuildCity.txtCityVisitTimes.text);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
-            // the Royal City's tile menu, named; its visit window, opened as the menu's visitBtn opens it: the visit (5/46) goes to
-            // the city it names, whose place, name and level the visiting team's item shows
+            // the Royal City's tile menu, named, its visitBtn shown (held by the lord's guild): its visit window counts the guild's
+            // visits there (none yet, 5/44), and the visit (5/46) goes to the city it names, whose place, name and level the
+            // visiting team's item shows
             WorldCityInfo royal = WorldMapCityMgr.instance.WorldCityDic[StandInWorldMap.ROYAL_CITY_ID];
             _openWorldCity(royal);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(royal.refData.Name), GUIWndWorldMapSelect.instance.wnd.txtWorldCityName.text);
-            GUIWndMain.instance.SetWorldMapMenuType(WorldMapMenuType.None);
-            GuiWndVisitCity.instance.OpenWnd(royal);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.visitBtn);
+            _m_start.tickUntil(() => GuiWndVisitCity.instance.wnd.countTxt.text.StartsWith("0/"));
             _visiting(_sendVisit(), royal);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             GuiWndVisitCity.instance.hideWnd();
