@@ -58,11 +58,12 @@ namespace StandInServers
         public const int WORLD_CITY_ID = 25, ROYAL_CITY_ID = 26;
         public static readonly int[] WORLD_SUB_CITY_IDS = { 251, 252 }, ROYAL_SUB_CITY_IDS = { 261, 262 };
         public const int WORLD_CITY_X = 110, WORLD_CITY_Y = 108, WORLD_CITY_ARMY = 3, WORLD_CITY_OCCUPY = 3, WORLD_CITY_LEVEL = 1;
-        /// <summary> the Royal City's place and level (its GrandMapCity row's) </summary>
-        public const int ROYAL_CITY_X = 106, ROYAL_CITY_Y = 94, ROYAL_CITY_LEVEL = 2;
-        /// <summary> the world cities a visit (5/46) goes to, by GrandMapCity key: their place and level </summary>
+        /// <summary> the Royal City's place, level and grids (its GrandMapCity row's: one grid, its own tile) </summary>
+        public const int ROYAL_CITY_X = 106, ROYAL_CITY_Y = 94, ROYAL_CITY_LEVEL = 2, ROYAL_CITY_OCCUPY = 1;
+        /// <summary> the world cities on the map, held (5/1, 5/39) and visited (5/46), by GrandMapCity key: their place, level and grids a side </summary>
         public static readonly Dictionary<int, int[]> CITIES = new Dictionary<int, int[]> {
-            { WORLD_CITY_ID, new[] { WORLD_CITY_X, WORLD_CITY_Y, WORLD_CITY_LEVEL } }, { ROYAL_CITY_ID, new[] { ROYAL_CITY_X, ROYAL_CITY_Y, ROYAL_CITY_LEVEL } } };
+            { WORLD_CITY_ID, new[] { WORLD_CITY_X, WORLD_CITY_Y, WORLD_CITY_LEVEL, WORLD_CITY_OCCUPY } },
+            { ROYAL_CITY_ID, new[] { ROYAL_CITY_X, ROYAL_CITY_Y, ROYAL_CITY_LEVEL, ROYAL_CITY_OCCUPY } } };
         /// <summary> a gold mine (GrandMapResource GOLD_MINE_REF_ID, the map object GOLD_MINE_OBJECT_ID) near the lord's city </summary>
         public const int GOLD_MINE_REF_ID = 2, GOLD_MINE_OBJECT_ID = 3;
         public const int GOLD_MINE_X = 104, GOLD_MINE_Y = 104;
@@ -88,15 +89,17 @@ namespace StandInServers
         /// <summary> what the farmland and the gold mine still hold, and what each gathering march carries home (locked with the marches) </summary>
         public int resourceLeft = StandInWorldMap.RESOURCE_VALUE, goldMineLeft = StandInWorldMap.RESOURCE_VALUE;
         public readonly Dictionary<GC2GS_WorldCityMarchInfo, int> loads = new Dictionary<GC2GS_WorldCityMarchInfo, int>();
+        /// <summary> the lord each attack goes for (5/17's target; locked with the marches) </summary>
+        public readonly Dictionary<GC2GS_WorldCityMarchInfo, long> targets = new Dictionary<GC2GS_WorldCityMarchInfo, long>();
         /// <summary> the end of the lord's peace shield (unix seconds) </summary>
         public long shieldEnd;
         /// <summary> the lord's scoutings under way (locked when touched from a timed push) </summary>
         public readonly List<SpyInfo> spies = new List<SpyInfo>();
         /// <summary> the hegemony areas whose opening gift was taken (5/54) </summary>
         public readonly HashSet<int> hegemonyGiftsTaken = new HashSet<int>();
-        /// <summary> the world city's awards given (5/43), and the visits the lord sent there (5/46) </summary>
+        /// <summary> the world city's awards given (5/43), and the visits the lord sent to each world city (5/46) </summary>
         public readonly List<GC2GS_WorldCityAward> cityAwards = new List<GC2GS_WorldCityAward>();
-        public int cityVisits;
+        public readonly Dictionary<int, int> cityVisits = new Dictionary<int, int>();
 
         partial void _startWorldMap()
         {
@@ -181,19 +184,17 @@ namespace StandInServers
                 }
                 c.send(r);
             });
-            // the world cities held: the world city, by its holder
+            // the world cities held: each world city, by its holder
             answer(5, 39, (c, req, account) =>
             {
                 GC2GS_005_039_GetCityInfoListRes r = (GC2GS_005_039_GetCityInfoListRes)replyTo(req);
-                GC2GS_WorldCityBriefInfo city = new GC2GS_WorldCityBriefInfo();
-                city.setCityId(StandInWorldMap.WORLD_CITY_ID);
-                city.setLevel(StandInWorldMap.WORLD_CITY_LEVEL);
-                GC2GS_GuildBase holder = _cityHolder(account);
-                city.setGuildId(holder.getGuildId());
-                city.setGuildCode(holder.getGuildCode());
-                city.setGuildName(holder.getGuildName());
-                city.setFlagInfo(holder.getFlagInfo());
-                r.getCityList().Add(city);
+                foreach (KeyValuePair<int, int[]> held in StandInWorldMap.CITIES)
+                {
+                    GC2GS_WorldCityBriefInfo city = new GC2GS_WorldCityBriefInfo();
+                    _worldCity(account, held, city.setCityId, city.setLevel, city.setGuildId, city.setGuildCode, city.setGuildName);
+                    city.setFlagInfo(_cityHolder(account).getFlagInfo());
+                    r.getCityList().Add(city);
+                }
                 c.send(r);
             });
             // the world city's awards given (kept), listed again by the next 5/42
@@ -221,13 +222,13 @@ namespace StandInServers
                 }
                 c.send(r);
             });
-            // the lord's visits to the world city: those sent, and his teams on their way there or visiting
+            // the lord's visits: those sent to the world city the request names, all he sent, and his teams on their way or visiting
             answer(5, 44, (c, req, account) =>
             {
                 GC2GS_005_044_GetCityVisitInfoRes r = (GC2GS_005_044_GetCityVisitInfoRes)replyTo(req);
-                r.setSelfGuildVisit(account.cityVisits);
+                r.setSelfGuildVisit(account.cityVisits.GetValueOrDefault(req.read<GC2GS_005_044_GetCityVisitInfo>().getCityId()));
                 r.setMaxVisitSec(StandInWorldMap.MARCH_STAGE_MS * 3 / 1000);
-                r.setMyVisitCount(account.cityVisits);
+                r.setMyVisitCount(account.cityVisits.Values.Sum());
                 r.setMyCurVisitTeamCount(_visits(account).Count);
                 c.send(r);
             });
@@ -250,7 +251,7 @@ namespace StandInServers
             answer(5, 46, (c, req, account) =>
             {
                 GC2GS_005_046_MarchCityVisit q = req.read<GC2GS_005_046_MarchCityVisit>();
-                account.cityVisits++;
+                account.cityVisits[q.getCityId()] = account.cityVisits.GetValueOrDefault(q.getCityId()) + 1;
                 c.send(replyTo(req));
                 int[] city = StandInWorldMap.CITIES[q.getCityId()];
                 _march(c, account, q.getTeamId(), city[0], city[1], 7);
@@ -304,7 +305,7 @@ namespace StandInServers
             {
                 GC2GS_005_017_MarchHitCastle q = req.read<GC2GS_005_017_MarchHitCastle>();
                 c.send(replyTo(req));
-                _march(c, account, q.getTeamId(), q.getPosX(), q.getPosY(), 4);
+                _march(c, account, q.getTeamId(), q.getPosX(), q.getPosY(), 4, q.getTargetUid());
             });
             answer(5, 8, (c, req, account) =>
             {
@@ -500,22 +501,20 @@ namespace StandInServers
             mine.setGuildName(string.Empty);
             mine.setGuildFlag(string.Empty);
             r.getGoldMineInfoList().Add(mine);
-            GC2GS_WorldCityInfo city = new GC2GS_WorldCityInfo();
-            city.setCityId(StandInWorldMap.WORLD_CITY_ID);
-            city.setLevel(StandInWorldMap.WORLD_CITY_LEVEL);
-            GC2GS_GuildBase holder = _cityHolder(_account);
-            city.setOwnGuildId(holder.getGuildId());
-            city.setGuildCode(holder.getGuildCode());
-            city.setGuildName(holder.getGuildName());
-            // its grids, held by the city's holder
-            for (int grid = 1; grid <= StandInWorldMap.WORLD_CITY_OCCUPY * StandInWorldMap.WORLD_CITY_OCCUPY; grid++)
+            foreach (KeyValuePair<int, int[]> c in StandInWorldMap.CITIES)
             {
-                CG2GS_WorldCityGridGuildId held = new CG2GS_WorldCityGridGuildId();
-                held.setGridIndex(grid);
-                held.setGuildId(holder.getGuildId());
-                city.getGridInfoList().Add(held);
+                GC2GS_WorldCityInfo city = new GC2GS_WorldCityInfo();
+                _worldCity(_account, c, city.setCityId, city.setLevel, city.setOwnGuildId, city.setGuildCode, city.setGuildName);
+                // its grids, held by the city's holder
+                for (int grid = 1; grid <= c.Value[3] * c.Value[3]; grid++)
+                {
+                    CG2GS_WorldCityGridGuildId held = new CG2GS_WorldCityGridGuildId();
+                    held.setGridIndex(grid);
+                    held.setGuildId(city.getOwnGuildId());
+                    city.getGridInfoList().Add(held);
+                }
+                r.getCityList().Add(city);
             }
-            r.getCityList().Add(city);
             lock (_account.marches)
                 r.getMarchList().AddRange(_account.marches);
             r.setMonsterRemainSec(StandInWorldMap.MONSTER_REMAIN_SEC);
@@ -551,6 +550,17 @@ namespace StandInServers
         private static GC2GS_GuildBase _cityHolder(StandInAccount _account)
         {
             return _account.guild ?? _account.listedGuilds[1];
+        }
+
+        /// <summary> the world city _city (its CITIES entry) as 5/1 and 5/39 name it: its key, its level and its holder </summary>
+        private static void _worldCity(StandInAccount _account, KeyValuePair<int, int[]> _city, Action<int> _id, Action<int> _level, Action<long> _guildId, Action<string> _guildCode, Action<string> _guildName)
+        {
+            GC2GS_GuildBase holder = _cityHolder(_account);
+            _id(_city.Key);
+            _level(_city.Value[2]);
+            _guildId(holder.getGuildId());
+            _guildCode(holder.getGuildCode());
+            _guildName(holder.getGuildName());
         }
 
         /// <summary> the lord's visits under way: his marches to the world city </summary>
@@ -641,7 +651,7 @@ namespace StandInServers
         /// ArrivedHome 8; a step is skipped when the march has changed stage in between (a recall, a
         /// leg sped up and ended sooner).
         /// </summary>
-        private void _march(StandInConnection _c, StandInAccount _account, int _teamId, int _x, int _y, int _marchType)
+        private void _march(StandInConnection _c, StandInAccount _account, int _teamId, int _x, int _y, int _marchType, long _target = 0)
         {
             GC2GS_WorldCityMarchInfo m = new GC2GS_WorldCityMarchInfo();
             m.setMarchType(_marchType);
@@ -657,7 +667,10 @@ namespace StandInServers
             m.setStageStartX(_account.cityX);
             m.setStageStartY(_account.cityY);
             lock (_account.marches)
+            {
                 _account.marches.Add(m);
+                _account.targets[m] = _target;
+            }
             GC2GS_005_015_NoticeNewMarch n = new GC2GS_005_015_NoticeNewMarch();
             n.setMarchInfo(m);
             _c.send(n);
@@ -745,6 +758,7 @@ namespace StandInServers
                 {
                     _account.marches.Remove(_m);
                     _account.loads.Remove(_m, out load);
+                    _account.targets.Remove(_m);
                     if (_atMine(_m))
                         _account.gold += load;
                     else
@@ -795,10 +809,12 @@ namespace StandInServers
             // a visit names the world city at its target and its level
             int city = _m.getMarchType() == 7 ? StandInWorldMap.CITIES.First(x => x.Value[0] == _m.getTargetX() && x.Value[1] == _m.getTargetY()).Key : 0;
             i.setTargetId(city);
-            i.setExtraData(_m.getMarchType() == 7 ? StandInWorldMap.CITIES[city][2] : 0);
-            i.setName(_account.name);
-            i.setGuildName(string.Empty);
-            i.setGuildCode(string.Empty);
+            // an attack names the lord it goes for (5/17's target), his level and guild as 5/1 gives them
+            GC2GS_PlayerRankInfo target = _account.lord(_m.getMarchType() == 4 ? _account.targets[_m] : _account.uid);
+            i.setExtraData(_m.getMarchType() == 7 ? StandInWorldMap.CITIES[city][2] : _m.getMarchType() == 4 ? target.getLevel() : 0);
+            i.setName(target.getName());
+            i.setGuildName(target.getGuildName());
+            i.setGuildCode(target.getGuildCode());
             return i;
         }
     }
