@@ -2,7 +2,7 @@
 // castle, a sawmill, a gold mine, the warehouse, a tree, and the farm the shop builds), their upgrades
 // (BuildingUpgrade: key 10000 + ref id * 100 + level), what the resource buildings hold (BuildingResource) and
 // store (BuildingWarehouse), the resources' items (Item), the first area of the city map (CityMap), the exp of
-// level 1 (PlayerExp, read each time the main window shows), the free build queue's icon (General, the upgrade window's
+// the lord's levels (PlayerExp, read each time the main window shows), the free build queue's icon (General, the upgrade window's
 // condition list).
 
 namespace DataMaker
@@ -64,7 +64,7 @@ namespace DataMaker
         }
 
         /// <summary> each building's upgrades from level 0 (a build) and 1, and its last level's row (read at the top level):
-        /// the time of StandInCity.upgradeSeconds; the warehouse's costs more stone than the account holds </summary>
+        /// the time of StandInCity.upgradeSeconds, the lord's exp of StandInCity.upgradeExp; the warehouse's costs more stone than the account holds </summary>
         private static void _buildingUpgrade()
         {
             _addRows(b =>
@@ -79,7 +79,7 @@ namespace DataMaker
                         StructBuildingUpgradeCost.CreateStructBuildingUpgradeCost(b, warehouse ? StandInCity.STONE_ITEM : StandInCity.WOOD_ITEM, warehouse ? 1000000 : 100);
                         VectorOffset cost = b.EndVector();
                         rows.Add(BuildingUpgrade.CreateBuildingUpgrade(b, id: 10000 + id * 100 + level,
-                            costTime: StandInCity.upgradeSeconds(id), buildingUpgradeCostOffset: cost));
+                            costTime: StandInCity.upgradeSeconds(id), buildingUpgradeCostOffset: cost, playerExp: StandInCity.upgradeExp(id)));
                     }
                 return rows.ToArray();
             });
@@ -174,10 +174,16 @@ namespace DataMaker
             return _b.EndVector();
         }
 
-        /// <summary> the exp that finishes level 1, the starting account's level (it starts at 0 exp) </summary>
+        /// <summary> the exp that finishes each of the lord's levels, up to his last (the profile's bar, the level-up window) </summary>
         private static void _playerExp()
         {
-            _addRows(b => new[] { PlayerExp.CreatePlayerExp(b, id: 1, exp: 100) });
+            _addRows(b =>
+            {
+                Offset<PlayerExp>[] levels = new Offset<PlayerExp>[StandInCity.LORD_MAX_LEVEL];
+                for (int i = 0; i < levels.Length; i++)
+                    levels[i] = PlayerExp.CreatePlayerExp(b, id: i + 1, exp: StandInCity.lordLevelExp(i + 1), heroLv: i + 1);
+                return levels;
+            });
         }
     }
 }

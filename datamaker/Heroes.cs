@@ -1,5 +1,5 @@
-// Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, the lord's
-// level 3 in PlayerExp, StandInHeroes.LORD_LEVEL) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
+// Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, up to the lord's
+// level, StandInHeroes.LORD_LEVEL at the start) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
 // task (PubTaskDoc), the forge building, its artifact and materials (BuildingInfo, Item, EquipInfo, ArtifactUpDoc,
 // TreasureStuffDoc, their sources ArtifactAccessDoc), the altar (BuildingInfo, AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes'
 // exp (Item) and the recycle building (BuildingInfo), the head piece's upgrades (EquipUp), the hero list's handbook (FunctionOpenDoc).
@@ -15,7 +15,6 @@ namespace DataMaker
         {
             _write(_dir, "HeroStar.bytes", _heroStar());
             _write(_dir, "HeroExp.bytes", _heroExp());
-            _addRows(b => new[] { PlayerExp.CreatePlayerExp(b, id: StandInHeroes.LORD_LEVEL, exp: 200, heroLv: StandInHeroes.LORD_LEVEL) });
             // a hero's power weighs the attributes the heroes hold (ActorLvl, runes, equipment), each by 1
             _addRows(b => System.Array.ConvertAll(new[] { EnumAttribute.troops, EnumAttribute.heroPhyAtk, EnumAttribute.heroPhyDef, EnumAttribute.soldierHp }, a =>
                 PowerCalculateWeightDoc.CreatePowerCalculateWeightDoc(b, id: (int)a, attribute: a, calculateType: 1, weight: 1, magicWeight: 1, physicWeight: 1)));

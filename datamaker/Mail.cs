@@ -10,10 +10,10 @@ namespace DataMaker
     {
         private static void _mail(string _dir)
         {
-            // the lord's levels up to his own (the profile's exp bar reads the level's PlayerExp, capped at this table's count)
+            // the lord's levels up to his last (the profile's exp bar reads the level's PlayerExp, capped at this table's count)
             _addRows(b =>
             {
-                Offset<MasterLevelDoc>[] levels = new Offset<MasterLevelDoc>[StandInHeroes.LORD_LEVEL];
+                Offset<MasterLevelDoc>[] levels = new Offset<MasterLevelDoc>[StandInCity.LORD_MAX_LEVEL];
                 for (int i = 0; i < levels.Length; i++)
                     levels[i] = MasterLevelDoc.CreateMasterLevelDoc(b, id: i + 1);
                 return levels;

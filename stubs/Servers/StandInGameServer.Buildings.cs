@@ -37,6 +37,22 @@ namespace StandInServers
         /// <summary> the sawmill's upgrade: longer than all the account's speed-up items take off </summary>
         public const int SAWMILL_UPGRADE_SECONDS = 3600;
 
+        /// <summary> the lord's exp each of the castle's upgrades gives (its BuildingUpgrade.PlayerExp; the other buildings' give none),
+        /// and the exp his level L needs (PlayerExp): (L + 1) × LORD_LEVEL_EXP, up to his last level LORD_MAX_LEVEL </summary>
+        public const int CASTLE_UPGRADE_EXP = 250, LORD_LEVEL_EXP = 50, LORD_MAX_LEVEL = StandInHeroes.LORD_LEVEL + 1;
+
+        /// <summary> the lord's exp the upgrade of the building _refId gives </summary>
+        public static int upgradeExp(int _refId)
+        {
+            return _refId == StandInStartingCity.CASTLE_REF_ID ? CASTLE_UPGRADE_EXP : 0;
+        }
+
+        /// <summary> the exp the lord's level _level needs </summary>
+        public static int lordLevelExp(int _level)
+        {
+            return (_level + 1) * LORD_LEVEL_EXP;
+        }
+
         /// <summary> the time of the upgrade of the building _refId, in s </summary>
         public static int upgradeSeconds(int _refId)
         {
@@ -100,6 +116,8 @@ namespace StandInServers
                 if (r.getType() == 2)
                     _startUpgrade(c, account, b, StandInCity.upgradeSeconds(b.getBldgItemId()));
                 c.send(res);
+                if (r.getType() != 2)
+                    _gainExp(c, account, b);
             });
             answer(3, 3, (c, req, account) =>
             {
@@ -188,7 +206,8 @@ namespace StandInServers
                 _take(_c, _account, new[] { (GC2GS_ItemInfo)_r.getItems() });
         }
 
-        /// <summary> a timed upgrade with _seconds left: the 100/28 timer now, 100/1 (level + 1) when it runs out (to the login then) </summary>
+        /// <summary> a timed upgrade with _seconds left: the 100/28 timer now, 100/1 (level + 1) and the lord's exp (100/12) when it runs
+        /// out (to the login then) </summary>
         private void _startUpgrade(StandInConnection _c, StandInAccount _account, GC2GS_BldgInfo _b, int _seconds)
         {
             _timed(_c, _account, StandInCity.UPGRADE_TIMER, _b.getId(), DateTime.Now.AddSeconds(_seconds), StandInCity.upgradeSeconds(_b.getBldgItemId()), c =>
@@ -198,7 +217,20 @@ namespace StandInServers
                 done.setId(_b.getId());
                 done.setLevel(_b.getLevel());
                 c.send(done);
+                _gainExp(c, _account, _b);
             });
+        }
+
+        /// <summary> an upgrade's end: the lord's exp it gives, each level it fills gained (up to his last), pushed (100/12) </summary>
+        private static void _gainExp(StandInConnection _c, StandInAccount _account, GC2GS_BldgInfo _b)
+        {
+            _account.exp += StandInCity.upgradeExp(_b.getBldgItemId());
+            for (; _account.level < StandInCity.LORD_MAX_LEVEL && _account.exp >= StandInCity.lordLevelExp(_account.level); _account.level++)
+                _account.exp -= StandInCity.lordLevelExp(_account.level);
+            GC2GS_100_012_UserExpNotice push = new GC2GS_100_012_UserExpNotice();
+            push.setLevel(_account.level);
+            push.setExp(_account.exp);
+            _c.send(push);
         }
 
         /// <summary> 100/5: the account's resource totals and its heroes' exp </summary>

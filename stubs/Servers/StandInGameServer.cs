@@ -56,6 +56,8 @@ namespace StandInServers
         public readonly long uid;
         public string name;
         public int level = 1;
+        /// <summary> the lord's exp into his level (an upgrade's end gives it) </summary>
+        public int exp;
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000;
         public int energy = 100;
         public int diamonds;
@@ -446,6 +448,7 @@ namespace StandInServers
             GC2GS_001_002_GetMyUserInfoRes res = new GC2GS_001_002_GetMyUserInfoRes();
             res.setName(_account.name);
             res.setLevel(_account.level);
+            res.setExp(_account.exp);
             res.setIconId(_account.icon);
             res.setVipLevel(StandInStartingCity.VIP_LEVEL);
             res.setPosX(_account.cityX);

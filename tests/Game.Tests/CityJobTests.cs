@@ -59,22 +59,32 @@ namespace Game.Tests
 
         // The upgrade starts (3/2 type 2, its timer 100/28); its end (100/1) is dealt up to the level-up's effect,
         // which needs the building's view (README), before the castle's model takes its level. The lord's city on the map (5/1,
-        // asked by the main window's radar) stands at the castle's new level.
+        // asked by the main window's radar) stands at the castle's new level. The end gives the lord the castle's exp (100/12):
+        // a level up, its window shown, and the rest in the profile's bar, after a new login too.
         [Fact]
         public void UpgradeStartsItsTimer()
         {
             BaseBuildingModel castle = _building(StandInStartingCity.CASTLE_REF_ID);
-            int level = castle.Level;
+            int level = castle.Level, lord = CharacterMgr.instance.PlayerLevel;
             _pressUpgrade(castle);
             _m_start.tickUntil(() => castle.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
             Assert.Contains(castle, CityBuildModel.instance.upgradeQueue);
             Assert.Equal(StandInCity.UPGRADE_SECONDS, castle.UpgradeTotalTime);
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", castle.BuildingUid));
+            _m_start.tickUntil(() => GUIWndPlayerLevelUp.instance.isShow);
+            Assert.Equal(lord + 1, CharacterMgr.instance.PlayerLevel);
+            GameStart.press(GUIWndPlayerLevelUp.instance.wnd.BtnClosed);
             int loaded = _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count;
             GameStart.press(GUIWndMain.instance.wnd.btnRadar);
             _m_start.tickUntil(() => GUIWndRadar.instance.isShow && _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count > loaded);
             GUIWndRadar.instance.hideWnd();
             Assert.Equal(level + 1, WorldMapResource.instance.UserDic[CharacterMgr.instance.Pos].getCastleLevel());
+            _m_start.logInAgain();
+            GameStart.press(GUIWndMain.instance.wnd.headBtn);
+            _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
+            Assert.Equal(StandInCity.CASTLE_UPGRADE_EXP - StandInCity.lordLevelExp(lord) + "/" + StandInCity.lordLevelExp(lord + 1),
+                GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.expTxt.text);
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
 
         /// <summary> the speed-up window's item that _shown shows, once the window shows it </summary>

@@ -74,15 +74,15 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // Level up (4/2): the quick level-up asks the exp of two levels, and the hero reaches the lord's level; at the
-        // lord's level the next is refused (HeroLevelUpTips2).
+        // Level up (4/2): the quick level-up asks the exp of the levels up to the lord's, and the hero reaches the lord's level;
+        // at the lord's level the next is refused (HeroLevelUpTips2).
         [Fact]
         public void LevelUpThenRefusedAtTheLordsLevel()
         {
             GUIWndHeroInfoNEW info = _openHero();
             Assert.Equal(1, info.CurHeroData.Level);
             GameStart.press(info.wnd.monoHeroRune.btnUpgradeQuick);
-            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).Level == StandInHeroes.LORD_LEVEL);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).Level == CharacterMgr.instance.PlayerLevel);
             Assert.Equal(0, HeroModule.BizHero.GetDataHero(HERO).Exp);
 
             int from = _m_start.log.Count;
@@ -90,7 +90,7 @@ namespace Game.Tests
             _m_start.ticks(10);
             Assert.True(_m_start.tipShown("HeroLevelUpTips2", from));
             Assert.Single(_m_start.sent("GC2GS_004_002_ActorLvlUp"));
-            Assert.Equal(StandInHeroes.LORD_LEVEL, HeroModule.BizHero.GetDataHero(HERO).Level);
+            Assert.Equal(CharacterMgr.instance.PlayerLevel, HeroModule.BizHero.GetDataHero(HERO).Level);
             _closeHero(info);
         }
 
@@ -552,7 +552,7 @@ namespace Game.Tests
 
             EquipmentInfo piece = HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head);
             GameStart.press(info.wnd.monoHeroEquip.btnOneKeyEquip);
-            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL);
+            _m_start.tickUntil(() => piece.level == 2 * CharacterMgr.instance.PlayerLevel);
             GUIWndEquipInfo equip = _openEquipInfo(info, i => i.ownerCardId == HERO);
             GameStart.press(equip.wnd.btnTakeOff);
             _m_start.tickUntil(() => null == HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head));
@@ -636,7 +636,7 @@ namespace Game.Tests
             GameStart.press(equip.wnd.btnCostStrengthen);
             _m_start.tickUntil(() => piece.level == 1);
             GameStart.press(equip.wnd.btnCostAutoStrengthen);
-            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL);
+            _m_start.tickUntil(() => piece.level == 2 * CharacterMgr.instance.PlayerLevel);
             Assert.False(_m_start.thrownSince(from));
 
             from = _m_start.log.Count;
@@ -936,7 +936,7 @@ namespace Game.Tests
             GameStart.press(equip.wnd.btnClose);
             int updates = _m_start.received("GC2GS_014_005_EquipInfoUpdateRes").Count, answered = _m_start.received("GC2GS_014_016_EquipOneKeyStrengthenRes").Count;
             GameStart.press(info.wnd.monoHeroEquip.btnOneKeyEquip);
-            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL && _m_start.received("GC2GS_014_016_EquipOneKeyStrengthenRes").Count > answered);
+            _m_start.tickUntil(() => piece.level == 2 * CharacterMgr.instance.PlayerLevel && _m_start.received("GC2GS_014_016_EquipOneKeyStrengthenRes").Count > answered);
             Assert.DoesNotContain(_m_start.received("GC2GS_014_005_EquipInfoUpdateRes").Skip(updates), l => l.Contains("EquipSid: " + artifact.sid + ","));
             Assert.False(_m_start.thrownSince(from));
             _takeOffHead(info, HERO);
