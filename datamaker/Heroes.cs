@@ -10,6 +10,10 @@ namespace DataMaker
     {
         /// <summary> the heroes' highest level and star </summary>
         private const int MAX_HERO_LEVEL = 60, MAX_HERO_STAR = 5;
+        /// <summary> the heroes' quality (Actor), which keys their stars (HeroStar); the attack and defence a level adds (ActorLvl) and
+        /// the accuracy a star adds (HeroStar), which their power weighs </summary>
+        private const EnumHeroQuality HERO_QUALITY = EnumHeroQuality.green;
+        private const int LEVEL_GROWTH = 10, STAR_PERCISION = 10;
 
         private static void _heroes(string _dir)
         {
@@ -18,6 +22,9 @@ namespace DataMaker
             // a hero's power weighs the attributes the heroes hold (ActorLvl, runes, equipment), each by 1
             _addRows(b => System.Array.ConvertAll(new[] { EnumAttribute.troops, EnumAttribute.heroPhyAtk, EnumAttribute.heroPhyDef, EnumAttribute.soldierHp }, a =>
                 PowerCalculateWeightDoc.CreatePowerCalculateWeightDoc(b, id: (int)a, attribute: a, calculateType: 1, weight: 1, magicWeight: 1, physicWeight: 1)));
+            // and the accuracy a star adds (a percent, counted in ten-thousandths) a point each
+            _addRows(b => new[] { PowerCalculateWeightDoc.CreatePowerCalculateWeightDoc(b, id: (int)EnumAttribute.percisionValue, attribute: EnumAttribute.percisionValue,
+                calculateType: 1, weight: 10000, magicWeight: 10000, physicWeight: 10000) });
             _addRows(b => new[] { _heroItem(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"), _heroItem(b, StandInHeroes.SECOND_HERO_ID, EnumItemType.HeroCard, "Bandit Archer"),
                 _heroItem(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _heroItem(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap"),
                 _heroItem(b, StandInHeroes.ARTIFACT_ID, EnumItemType.Artifact, "Archer Horn", EnumQuality.red),
@@ -243,11 +250,11 @@ namespace DataMaker
         private static byte[] _heroStar()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            int quality = (int)EnumHeroQuality.None * 1000;
+            int quality = (int)HERO_QUALITY * 1000;
             Offset<HeroStar>[] stars = {
-                HeroStar.CreateHeroStar(b, id: quality + 1, starLv: 1, skillLv: 1),
-                HeroStar.CreateHeroStar(b, id: quality + 2, starLv: 2, skillLv: 1, costCard: StandInHeroes.HERO_STAR_CARDS, costGold: StandInHeroes.SECOND_STAR_GOLD),
-                HeroStar.CreateHeroStar(b, id: quality + 3, starLv: 3, skillLv: 1, costCard: StandInHeroes.HERO_STAR_CARDS, costGold: StandInHeroes.THIRD_STAR_GOLD) };
+                HeroStar.CreateHeroStar(b, id: quality + 1, starLv: 1, skillLv: 1, percisionValue: STAR_PERCISION),
+                HeroStar.CreateHeroStar(b, id: quality + 2, starLv: 2, skillLv: 1, percisionValue: STAR_PERCISION, costCard: StandInHeroes.HERO_STAR_CARDS, costGold: StandInHeroes.SECOND_STAR_GOLD),
+                HeroStar.CreateHeroStar(b, id: quality + 3, starLv: 3, skillLv: 1, percisionValue: STAR_PERCISION, costCard: StandInHeroes.HERO_STAR_CARDS, costGold: StandInHeroes.THIRD_STAR_GOLD) };
             VectorOffset rows = HeroStar.CreateSortedVectorOfHeroStar(b, stars);
             HeroStarRefData.FinishHeroStarRefDataBuffer(b, HeroStarRefData.CreateHeroStarRefData(b, rows));
             return b.SizedByteArray();

@@ -182,6 +182,9 @@ namespace DataMaker
             Actor.AddIcon(_b, StructCommonResource.CreateStructCommonResource(_b, _id, 1));
             Actor.AddArmyKindtype(_b, EnumArmyKindType.Archer);
             Actor.AddActorType(_b, _type);
+            // a hero's quality keys its stars (HeroStar)
+            if (_type == EnumActorType.HERO)
+                Actor.AddHeroQuality(_b, HERO_QUALITY);
             Actor.AddHeroAttackType(_b, EnumHeroAttackType.Ranged);
             Actor.AddArmyNum(_b, _armyNum);
             Actor.AddAttackInterval(_b, 1.5f);
@@ -225,6 +228,9 @@ namespace DataMaker
             ActorLvl.AddTroops(_b, 10);
             ActorLvl.AddSoldierHp(_b, 100);
             ActorLvl.AddSoldierWeight(_b, _weight);
+            // each level up adds attack and defence, which a hero's power weighs
+            ActorLvl.AddHeroGrowPhyAtk(_b, LEVEL_GROWTH);
+            ActorLvl.AddHeroGrowPhyDef(_b, LEVEL_GROWTH);
             return ActorLvl.EndActorLvl(_b);
         }
 

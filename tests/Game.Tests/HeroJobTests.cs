@@ -74,16 +74,18 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // Level up (4/2): the quick level-up asks the exp of the levels up to the lord's, and the hero reaches the lord's level;
-        // at the lord's level the next is refused (HeroLevelUpTips2).
+        // Level up (4/2): the quick level-up asks the exp of the levels up to the lord's, and the hero reaches the lord's level,
+        // its power grown (ActorLvl's growth); at the lord's level the next is refused (HeroLevelUpTips2).
         [Fact]
         public void LevelUpThenRefusedAtTheLordsLevel()
         {
             GUIWndHeroInfoNEW info = _openHero();
             Assert.Equal(1, info.CurHeroData.Level);
+            int power = info.CurHeroData.FightPower;
             GameStart.press(info.wnd.monoHeroRune.btnUpgradeQuick);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).Level == CharacterMgr.instance.PlayerLevel);
             Assert.Equal(0, HeroModule.BizHero.GetDataHero(HERO).Exp);
+            Assert.True(HeroModule.BizHero.GetDataHero(HERO).FightPower > power);
 
             int from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
@@ -94,8 +96,9 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab):
-        // star 2, its second star shown, no exception; the third star costs more gold than the lord has: refused.
+        // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab), its
+        // card cost's details shown: star 2, its second star and its gain shown, its power grown, no exception; the third star
+        // costs more gold than the lord has: refused.
         [Fact]
         public void StarUpThenRefusedForGold()
         {
@@ -108,11 +111,19 @@ namespace Game.Tests
             _m_start.ticks(3);
             Assert.True(info.wnd.monoHeroUpgradeStar.monoPackItem0.gameObject.activeInHierarchy && info.wnd.monoHeroUpgradeStar.monoPackItem1.gameObject.activeInHierarchy);
             int from = _m_start.log.Count;
+            // the card cost, pressed, shows the card's details (its skill level: the hero's quality's stars)
+            GameStart.press(info.wnd.monoHeroUpgradeStar.btnCondition0);
+            _m_start.tickUntil(() => GUIWndCardDetails.instance.isShow);
+            GUIWndCardDetails.instance.hideWnd();
+            int power = HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).FightPower;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel == 2);
             _m_start.ticks(3);
             Assert.True(info.wnd.monoHeroPreview.goStars[1].activeSelf);
             Assert.False(_m_start.thrownSince(from));
+            // the star's gain (its HeroStar row) shown with the power it adds
+            Assert.True(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).FightPower > power);
+            Assert.Contains(EnumAttribute.percisionValue, _part<Dictionary<EnumAttribute, float>>(GUIWndRuneAttributeView.instance, "itemInfoList").Keys);
 
             from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
