@@ -3,7 +3,7 @@
 // scene (wcg_plat/plat_language/plat_language.unity3d) and the game table (the asset bundle
 // wcg_game/internal/language/language.unity3d and, as the game reads it with isRefLoadAB off,
 // Data/Resources/Refdata/__LanguageExport). The default language, en_US, with the keys of the login
-// path's prompts and the "Level1" text that rows put before a level, and the other languages the settings window offers
+// path's prompts, the "Level1" text that rows put before a level and the price confirms' texts with their figure, and the other languages the settings window offers
 // without rows; any other key shows as itself.
 using System;
 using System.IO;
@@ -30,6 +30,10 @@ namespace DataMaker
             { "#connectTheGame", "Connecting to the game" },
             { "#createTheGame", "Entering the game" },
             { "Level1", "Lv." },
+            // the price confirms of an instant training, healing and upgrade ({0}: the diamonds it costs)
+            { "BarracksRecruitInstantly", "Spend {0} diamonds to train them at once?" },
+            { "HospitalCureInstantly", "Spend {0} diamonds to heal all the wounded at once?" },
+            { "BuildingUpgradeConfirm", "Spend {0} diamonds to finish it at once?" },
         };
 
         public static void write(string _unityData)

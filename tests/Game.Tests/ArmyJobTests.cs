@@ -104,6 +104,7 @@ namespace Game.Tests
             GameStart.press(wnd.readyManageInfo.completeImmediatelyBtn);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             Assert.Equal(SLGLanguageSqlite.instance.getLanguage("BarracksRecruitInstantly", price), GUIWndGeneralConfirm.instance.wnd.txtContent.text);
+            Assert.Contains(price.ToString(), GUIWndGeneralConfirm.instance.wnd.txtContent.text);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             _m_start.tickUntil(() => barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 6);
             Assert.Null(barracks.recruiting);
@@ -160,7 +161,7 @@ namespace Game.Tests
             GameStart.press(wnd.closeBtn);
         }
 
-        // the wounded healed in the hospital (3/16 type 2: the timer 100/28, over a new login, then 100/4 and 100/27 with them among the soldiers);
+        // the wounded healed in the hospital (its instant heal's confirm showing its price, cancelled; 3/16 type 2: the timer 100/28, over a new login, then 100/4 and 100/27 with them among the soldiers);
         // then, with none wounded, a heal is refused by the window's check ("HospitalSoldierLack")
         [Fact]
         public void HealTheWounded()
@@ -172,6 +173,11 @@ namespace Game.Tests
             GameStart.press(HeroJobTests._menu(EnumBuildingType.Hospital).cureBtn.gameObject);
             _m_start.tickUntil(() => GUIWndHospital.instance.isShow);
             GUIMonoHospital wnd = GUIWndHospital.instance.wnd;
+            // healed at once: its confirm asks the price its button shows (cancelled)
+            GameStart.press(wnd.readyManageFunction.completeImmediatelyBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            Assert.Contains(wnd.readyManageFunction.immediatelyGold.text, GUIWndGeneralConfirm.instance.wnd.txtContent.text);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnCancel);
             GameStart.press(wnd.readyManageFunction.doneBtn);
             _m_start.tickUntil(() => hospital.ManageTime > 0 && hospital.BuildingState == ArmyBuildingState.Cure);
             // over a new login, which shows the wounded being healed (the hospital's feature data in 1/2)

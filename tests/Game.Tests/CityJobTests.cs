@@ -57,7 +57,7 @@ namespace Game.Tests
             GameStart.press(GuiWndBuildingInfo.instance.wnd.closeBtn);
         }
 
-        // The upgrade starts (3/2 type 2, its timer 100/28); its end (100/1) is dealt up to the level-up's effect,
+        // The upgrade now asks its confirm with its price (cancelled); the upgrade starts (3/2 type 2, its timer 100/28); its end (100/1) is dealt up to the level-up's effect,
         // which needs the building's view (README), before the castle's model takes its level. The lord's city on the map (5/1,
         // asked by the main window's radar) stands at the castle's new level. The end gives the lord the castle's exp (100/12):
         // a level up, its window shown, and the rest in the profile's bar, after a new login too.
@@ -66,6 +66,13 @@ namespace Game.Tests
         {
             BaseBuildingModel castle = _building(StandInStartingCity.CASTLE_REF_ID);
             int level = castle.Level, lord = CharacterMgr.instance.PlayerLevel;
+            GameStart.press(_menu(castle).updateBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingUpLevel.instance.isShow);
+            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeNowBtn);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            Assert.Contains(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.goldTxt.text, GUIWndGeneralConfirm.instance.wnd.txtContent.text);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnCancel);
+            GameStart.press(GUIWndBuildingUpLevel.instance.wnd.closeBtn);
             _pressUpgrade(castle);
             _m_start.tickUntil(() => castle.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
             Assert.Contains(castle, CityBuildModel.instance.upgradeQueue);
