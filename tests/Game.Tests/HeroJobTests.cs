@@ -78,16 +78,18 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // Level up (4/2): the quick level-up asks the exp of two levels, and the hero reaches the lord's level; at the
-        // lord's level the next is refused (HeroLevelUpTips2).
+        // Level up (4/2): the quick level-up asks the exp of the levels up to the lord's, and the hero reaches the lord's level,
+        // its power grown (ActorLvl's growth); at the lord's level the next is refused (HeroLevelUpTips2).
         [Fact]
         public void LevelUpThenRefusedAtTheLordsLevel()
         {
             GUIWndHeroInfoNEW info = _openHero();
             Assert.Equal(1, info.CurHeroData.Level);
+            int power = info.CurHeroData.FightPower;
             GameStart.press(info.wnd.monoHeroRune.btnUpgradeQuick);
-            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).Level == StandInHeroes.LORD_LEVEL);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).Level == CharacterMgr.instance.PlayerLevel);
             Assert.Equal(0, HeroModule.BizHero.GetDataHero(HERO).Exp);
+            Assert.True(HeroModule.BizHero.GetDataHero(HERO).FightPower > power);
 
             int from = _m_start.log.Count;
             // the buttons take a press again once the level-up's bar has filled
@@ -96,12 +98,13 @@ namespace Game.Tests
             _m_start.ticks(10);
             Assert.True(_m_start.tipShown("HeroLevelUpTips2", from));
             Assert.Single(_m_start.sent("GC2GS_004_002_ActorLvlUp"));
-            Assert.Equal(StandInHeroes.LORD_LEVEL, HeroModule.BizHero.GetDataHero(HERO).Level);
+            Assert.Equal(CharacterMgr.instance.PlayerLevel, HeroModule.BizHero.GetDataHero(HERO).Level);
             _closeHero(info);
         }
 
-        // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab),
-        // the gold cost's tip shown at its press: star 2, its second star shown, no exception; the third star costs more gold than the lord has: refused.
+        // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab), the
+        // gold cost's tip and the card cost's details shown at their press: star 2, its second star and its gain shown, its
+        // power grown, no exception; the third star costs more gold than the lord has: refused.
         [Fact]
         public void StarUpThenRefusedForGold()
         {
@@ -120,11 +123,19 @@ namespace Game.Tests
             Assert.False(_m_start.thrownSince(tip));
             GUIWndItemToolTip.instance.hideWnd();
             int from = _m_start.log.Count;
+            // the card cost, pressed, shows the card's details (its skill level: the hero's quality's stars)
+            GameStart.press(info.wnd.monoHeroUpgradeStar.btnCondition0);
+            _m_start.tickUntil(() => GUIWndCardDetails.instance.isShow);
+            GUIWndCardDetails.instance.hideWnd();
+            int power = HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).FightPower;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel == 2);
             _m_start.ticks(3);
             Assert.True(info.wnd.monoHeroPreview.goStars[1].activeSelf);
             Assert.False(_m_start.thrownSince(from));
+            // the star's gain (its HeroStar row) shown with the power it adds
+            Assert.True(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).FightPower > power);
+            Assert.Contains(EnumAttribute.percisionValue, _part<Dictionary<EnumAttribute, float>>(GUIWndRuneAttributeView.instance, "itemInfoList").Keys);
 
             from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
@@ -573,7 +584,7 @@ namespace Game.Tests
 
             EquipmentInfo piece = HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head);
             GameStart.press(info.wnd.monoHeroEquip.btnOneKeyEquip);
-            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL);
+            _m_start.tickUntil(() => piece.level == 2 * CharacterMgr.instance.PlayerLevel);
             GUIWndEquipInfo equip = _openEquipInfo(info, i => i.ownerCardId == HERO);
             GameStart.press(equip.wnd.btnTakeOff);
             _m_start.tickUntil(() => null == HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head));
@@ -657,7 +668,7 @@ namespace Game.Tests
             GameStart.press(equip.wnd.btnCostStrengthen);
             _m_start.tickUntil(() => piece.level == 1);
             GameStart.press(equip.wnd.btnCostAutoStrengthen);
-            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL);
+            _m_start.tickUntil(() => piece.level == 2 * CharacterMgr.instance.PlayerLevel);
             Assert.False(_m_start.thrownSince(from));
 
             from = _m_start.log.Count;
@@ -972,7 +983,7 @@ namespace Game.Tests
             GameStart.press(equip.wnd.btnClose);
             int updates = _m_start.received("GC2GS_014_005_EquipInfoUpdateRes").Count, answered = _m_start.received("GC2GS_014_016_EquipOneKeyStrengthenRes").Count;
             GameStart.press(info.wnd.monoHeroEquip.btnOneKeyEquip);
-            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL && _m_start.received("GC2GS_014_016_EquipOneKeyStrengthenRes").Count > answered);
+            _m_start.tickUntil(() => piece.level == 2 * CharacterMgr.instance.PlayerLevel && _m_start.received("GC2GS_014_016_EquipOneKeyStrengthenRes").Count > answered);
             Assert.DoesNotContain(_m_start.received("GC2GS_014_005_EquipInfoUpdateRes").Skip(updates), l => l.Contains("EquipSid: " + artifact.sid + ","));
             Assert.False(_m_start.thrownSince(from));
             _takeOffHead(info, HERO);
