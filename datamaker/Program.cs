@@ -222,7 +222,7 @@ namespace DataMaker
             ActorLvl.AddAiId(_b, AI);
             ActorLvl.AddDefenceAiId(_b, AI);
             ActorLvl.AddLevel(_b, 1);
-            ActorLvl.AddTroops(_b, 10);
+            ActorLvl.AddTroops(_b, StandInHeroes.troops(_id));
             ActorLvl.AddSoldierHp(_b, 100);
             ActorLvl.AddSoldierWeight(_b, _weight);
             return ActorLvl.EndActorLvl(_b);

@@ -37,8 +37,11 @@ namespace StandInServers
     {
         /// <summary> the lord's level: the first hero (level 1) may level up twice </summary>
         public const int LORD_LEVEL = 3;
-        /// <summary> the second hero (the Actor row of the tutorial's enemy archer), in no team </summary>
-        public const int SECOND_HERO_ID = 1002;
+        /// <summary> the second hero (the Actor row of the tutorial's enemy archer), in no team, and the troops he leads </summary>
+        public const int SECOND_HERO_ID = 1002, SECOND_HERO_TROOPS = 12;
+        /// <summary> the troops the hero (Actor key) _refId leads, his ActorLvl Troops: the second hero's, else the starting
+        /// team's soldiers, which its leader leads in full </summary>
+        public static int troops(int _refId) { return _refId == SECOND_HERO_ID ? SECOND_HERO_TROOPS : StandInStartingCity.TEAM_SOLDIERS; }
         /// <summary> the first hero's cards (Item key = the hero's id): a star up costs HERO_STAR_CARDS </summary>
         public const int HERO_CARDS = 10;
         public const int HERO_STAR_CARDS = 10;
@@ -418,7 +421,7 @@ namespace StandInServers
                 c.send(r);
             });
             // a hero into a team's slot (the slot keeps its soldiers; a new slot has none yet, of the heroes' army 3001, which
-            // the team edit's supply counts; the arena's team 4 is set so too), then the team's 8/9 with its actorList
+            // the team edit's supply counts; a slot of the arena's team 4 its hero's full troops), then the team's 8/9 with its actorList
             answer(8, 3, (c, req, account) =>
             {
                 GC2GS_008_003_TeamIntoBattle into = req.read<GC2GS_008_003_TeamIntoBattle>();
@@ -430,13 +433,13 @@ namespace StandInServers
                         slot = new GC2GS_TeamActorInfo();
                         slot.setIndex(into.getIndexId());
                         slot.setType(StandInStartingCity.SOLDIER_ID);
-                        // the arena's team 4 has no supply and may hold heroes of the other teams: its hero leads his full
-                        // troops (ActorLvl Troops, as the starting team's leader), which its slot shows out of his troops
-                        if (into.getTeamId() == StandInShop.ARENA_TEAM)
-                            slot.setQuanity(StandInStartingCity.TEAM_SOLDIERS);
                         actors.Add(slot);
                     }
                     slot.setActorId(into.getRefId());
+                    // the arena's team 4 has no supply and may hold heroes of the other teams: its hero leads his full
+                    // troops (his ActorLvl Troops), which its slot shows out of his troops
+                    if (into.getTeamId() == StandInShop.ARENA_TEAM)
+                        slot.setQuanity(StandInHeroes.troops(into.getRefId()));
                 });
             });
             // a hero out of a team's slot: the slot left empty, then the team's 8/9

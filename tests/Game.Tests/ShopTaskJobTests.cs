@@ -502,14 +502,14 @@ namespace Game.Tests
         }
     
         // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the two
-        // heroes chosen from its slots' list join team 4 (8/3, 8/9), the list closing with its rows. Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) its
+        // heroes chosen from its slots' list join team 4 (8/3, 8/9), each slot full of its hero's troops, the list closing with its rows. Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) its
         // reward preview shows the rank tiers and rank 2's medals (rank 1's after the won fight); a fight
         // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage, team 4's heroes
         // leading the full troops 8/3 gave them), whose battle window's pause quits to the bronze arena, no exception logged; with the battle skipped (26/3) the next fight is won at once and uses the last
         // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
         // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
         // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2), as the lord's own
-        // row shows team 4, at his level. With team 4 changed since (its team edit's discharge, 8/4), the first fight's row's statistics (26/10) show the team it fought.
+        // row shows team 4, at his level. With team 4 changed since (its team edit's discharge, 8/4), the first fight's row's statistics (26/10) show the team it fought, and its watch (2/3) replays it against the opponent its record names.
         [Fact]
         public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
@@ -526,6 +526,8 @@ namespace Game.Tests
                 GameStart.press(HeroJobTests._heroInSlotList(_m_start, GUIWndArenaTeamEdit.instance, GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList[slot], arena[slot]).btnSelect);
                 _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == slot + 1);
                 _m_start.ticks(3);
+                // the slot shows its hero's full troops
+                Assert.Equal(1f, GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList[slot].sldArmy.value);
                 Assert.False(GUIWndArenaTeamEdit.instance.wnd.heroSelectGrid.gameObject.activeInHierarchy || GUIWndArenaTeamEdit.instance.wnd.togAll.gameObject.activeInHierarchy);
             }
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnBack);
