@@ -143,7 +143,7 @@ namespace DataMaker
         private static byte[] _grandMapMonster()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            StringOffset name = b.CreateString("#bandits");
+            StringOffset name = b.CreateString(StandInMail.MONSTER_NAME);
             VectorOffset sprite = _resource(b);
             Offset<GrandMapMonster> monster = GrandMapMonster.CreateGrandMapMonster(b, id: 1, level: 1, spriteOffset: sprite, nameKeyOffset: name);
             VectorOffset rows = GrandMapMonster.CreateSortedVectorOfGrandMapMonster(b, new[] { monster });

@@ -14,8 +14,6 @@ public partial class GUIWndBattleDetailPlayInfo : _ATALBasicUISubWnd<GUIMonoBatt
   public GUIWndBattleDetailPlayInfo(GUIMonoBattleDetailPlayInfo _wnd)
      : base(_wnd)
   {
-    _m_recordHeroItemList = new List<GUIWndRecordHeroItem>();
-    _m_HaloList = new List<WCGGuiWndSprite>();
   }
 
   /// <summary>
@@ -23,6 +21,9 @@ public partial class GUIWndBattleDetailPlayInfo : _ATALBasicUISubWnd<GUIMonoBatt
   /// </summary>
   protected override void _onWndInitDone()
   {
+    // made here, as the base constructor calls this before the constructor's body
+    _m_recordHeroItemList = new List<GUIWndRecordHeroItem>();
+    _m_HaloList = new List<WCGGuiWndSprite>();
     for (int i = 0; i < wnd.recordHeroItemList.Count; i++)
     {
       GUIWndRecordHeroItem _item = new GUIWndRecordHeroItem(wnd.recordHeroItemList[i]);

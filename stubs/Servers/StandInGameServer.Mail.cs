@@ -16,6 +16,7 @@
 // The forge's material merged (6/3) leaves the bag for the next one; that one split (6/4) for its parts.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using GC2GS;
 using GC2GS.p001_BasicOp;
@@ -59,6 +60,8 @@ namespace StandInServers
         /// <summary> titles of the system mails: with an item, to keep, to delete </summary>
         public const string GIFT_MAIL = "Gift", KEEP_MAIL = "Keep", OLD_MAIL = "Old";
         public const long BATTLE_SEED = 42;
+        /// <summary> the world map's monster's name (its GrandMapMonster NameKey), whom the report's fight was won against </summary>
+        public const string MONSTER_NAME = "#bandits";
         /// <summary> the bag's equipment pieces (Item 16005, EquipChip row: CHIPS_A_PIECE make the heroes' equipment
         /// StandInHeroes.EQUIP_ID), and what an item of this part sells for in gold (Item.Price) </summary>
         public const int CHIP_ITEM_ID = 16005, CHIPS = 3, CHIPS_A_PIECE = 2, ITEM_PRICE = 10;
@@ -193,9 +196,13 @@ namespace StandInServers
         public readonly List<GC2GS_MailInfo> mails = new List<GC2GS_MailInfo>();
         /// <summary> the reports the lord shared (11/12) by their mail's id, kept whatever becomes of his mail (11/13) </summary>
         public readonly Dictionary<long, GC2GS_MailInfo> sharedReports = new Dictionary<long, GC2GS_MailInfo>();
-        /// <summary> the report mail's content (11/8) and its battle's id and record (2/3) </summary>
+        /// <summary> the report mail's content (11/8) and its battle's id (2/3) </summary>
         public byte[] reportContent;
         public long battleId;
+        /// <summary> the fights by their battle's id, kept as they were fought (the report's, an arena fight's 26/4): the enemy
+        /// their record names, whether the lord won, the two sides (the lord's, the enemy's); their replay (2/3) and outline show them </summary>
+        public readonly Dictionary<long, (string enemy, bool won, List<US2FS.US2FS_FightingHero>[] sides)> fights =
+            new Dictionary<long, (string, bool, List<US2FS.US2FS_FightingHero>[])>();
 
         partial void _startMail()
         {
@@ -216,6 +223,8 @@ namespace StandInServers
             mails.Add(_mail(MailMainTypeWarReport, string.Empty));
             mails[3].setSubType((int)EnumBattleReport.MobBattle_Win);
             battleId = newUid();
+            // won by the lord's team over the guard's hero, standing for the map's monster
+            fights[battleId] = StandInGameServer.fought(this, 0, StandInStartingCity.TEAM_TYPE, StandInMail.MONSTER_NAME, true);
             GC2GS_MobBattle_Win_Content report = new GC2GS_MobBattle_Win_Content();
             report.setTargetX(StandInStartingCity.CITY_POS_X + 1);
             report.setTargetY(StandInStartingCity.CITY_POS_Y);
@@ -224,9 +233,7 @@ namespace StandInServers
             report.setAtkLvl(level);
             report.setAtkGuildCode(string.Empty);
             report.setAtkGuildName(string.Empty);
-            // the outline of the two teams, as the report reads it: compressed json of a MailDataRecord
-            MailDataRecord outline = new MailDataRecord { MyTeamData = new TeamServerData(), EnemyTeamData = new TeamServerData() };
-            report.setBattleOutline(Services.ZipService.CompressString(UnityEngine.JsonUtility.ToJson(outline)));
+            report.setBattleOutline(StandInGameServer.outline(fights[battleId]));
             report.setBattleDetailsId(battleId);
             reportContent = report.makePackage();
         }
@@ -296,6 +303,22 @@ namespace StandInServers
 
     public sealed partial class StandInGameServer
     {
+        /// <summary> a fight of the lord's team _team against the player _enemyUid's (the arena's guard, who stands for the map's
+        /// monster too), as it is fought now: the enemy _enemy, won or not, each side's heroes as the battle takes them (8/13) </summary>
+        internal static (string enemy, bool won, List<US2FS.US2FS_FightingHero>[] sides) fought(StandInAccount _account, long _enemyUid, int _team, string _enemy, bool _won)
+        {
+            return (_enemy, _won, new[] { _account.uid, _enemyUid }.Select(uid => _fighters(_account, uid, _team).Select(f => _fightingHero(f.Key, f.Value)).ToList()).ToArray());
+        }
+
+        /// <summary> the outline of a fight's two teams, as a report and the arena's details read it: compressed json of a MailDataRecord </summary>
+        internal static byte[] outline((string enemy, bool won, List<US2FS.US2FS_FightingHero>[] sides) _fight)
+        {
+            TeamServerData[] teams = _fight.sides.Select(side => new TeamServerData { HeroList = side.Select(h => new HeroServerData { HeroId = h.getProperty().getId(),
+                Level = h.getProperty().getLvl(), StarLevel = h.getProperty().getStarLvl(), ArmyID = h.getProperty().getSoldierId(), MaxTroop = (int)h.getProperty().getTroops(),
+                TeamSlot = h.getPosIdx(), RemainingSoldier = (int)h.getProperty().getTroops() }).ToList() }).ToArray();
+            return Services.ZipService.CompressString(UnityEngine.JsonUtility.ToJson(new MailDataRecord { MyTeamData = teams[0], EnemyTeamData = teams[1] }));
+        }
+
         partial void _registerMail()
         {
             // the list the client asks for once in the game (11/6, whose reply it only checks) comes as the mail push
@@ -363,24 +386,22 @@ namespace StandInServers
             {
                 long id = req.read<GC2GS_002_003_GetBattleDetail>().getId();
                 GC2GS_002_003_GetBattleDetailRes r = (GC2GS_002_003_GetBattleDetailRes)replyTo(req);
+                // the fight as it was fought (StandInAccount.fights): its end, the enemy its record names, its sides' heroes
+                (string enemy, bool won, List<US2FS.US2FS_FightingHero>[] sides) fight;
+                lock (account)
+                    fight = account.fights[id];
                 BattleRecord record = new BattleRecord();
                 record.Head.RandomSeed = StandInMail.BATTLE_SEED;
-                record.Head.Victory = true;
+                record.Head.Victory = fight.won;
                 record.Head.DateTime = DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss");
                 record.Head.MaxBattleCount = 1;
-                // the sides as they fought: an arena fight's (26/4) the lord's arena team and its opponent's, the report's the
-                // lord's team and the guard's hero, standing for the map's monster; each hero as the battle takes it (8/13)
-                GC2GS_ArenaBattleRecordInfo fight;
-                lock (account)
-                    fight = account.arenaRecords.Find(f => f.getFightId() == id);
                 record.MyBattleInfo = new PlayrerBattleInfo { PlayerComp = Comp.Attacker, PlayerName = account.name, PlayerID = account.uid };
-                record.EnemyBattleInfo = new PlayrerBattleInfo { PlayerComp = Comp.Defender, PlayerName = StandInShop.ARENA_OPPONENT };
+                record.EnemyBattleInfo = new PlayrerBattleInfo { PlayerComp = Comp.Defender, PlayerName = fight.enemy };
                 foreach (PlayrerBattleInfo side in new[] { record.MyBattleInfo, record.EnemyBattleInfo })
-                    foreach (KeyValuePair<GC2GS_ActorInfo, GC2GS_TeamActorInfo> fighter in _fighters(account, side == record.MyBattleInfo ? account.uid : fight == null ? 0 : fight.getEUid(),
-                        fight == null ? StandInStartingCity.TEAM_TYPE : StandInShop.ARENA_TEAM))
+                    foreach (US2FS.US2FS_FightingHero fighter in fight.sides[side == record.MyBattleInfo ? 0 : 1])
                     {
-                        US2FS.US2FS_HeroPropertyInfo p = _fightingHero(fighter.Key, fighter.Value).getProperty();
-                        int slot = fighter.Value.getIndex();
+                        US2FS.US2FS_HeroPropertyInfo p = fighter.getProperty();
+                        int slot = fighter.getPosIdx();
                         record.InitActors.Add(new ActorCreateInfo { ActorSid = (uint)record.InitActors.Count + 1, ActorRefId = p.getId(), TeamIndex = slot, Comp = side.PlayerComp,
                             BirthPos = side == record.MyBattleInfo ? DMBattleConstant.MyTeamToBattlePos[slot] : DMBattleConstant.EnemyBattlePos[0][slot],
                             ArmyRefID = p.getSoldierId(), BattlegroundID = side == record.MyBattleInfo ? 0 : 1, ActorPropertie = new ActorProperties {

@@ -107,8 +107,9 @@ namespace Game.Tests
             return report;
         }
 
-        // The report's content (11/8) shows the teams' outline; its replay (2/3: the lord's team and the guard's hero) enters
-        // the replay stage, whose sides fight; quitting by the battle window's pause goes back to the city and the report,
+        // The report's content (11/8) shows the teams' outline as they fought (the lord's team: its leader's row and troops; its
+        // statistics a row for each side's hero); its replay (2/3: the lord's team and the guard's hero, named as the map's
+        // monster it stands for) enters the replay stage, whose sides fight; quitting by the battle window's pause goes back to the city and the report,
         // no exception logged over the replay.
         [Fact]
         public void AWarReportOpensAndItsBattleIsReplayed()
@@ -116,6 +117,16 @@ namespace Game.Tests
             MailInfo report = _openReport();
             Assert.NotNull(report.mailDataRecord);
             Assert.True(GUIWndMailBattleRecord.instance.wnd.myBattleDetailPlayInfo.gameObject.activeInHierarchy && GUIWndMailBattleRecord.instance.wnd.enemyBattleDetailPlayInfo.gameObject.activeInHierarchy);
+            // the lord's side: the team as it fought, its leader's row and troops
+            GUIMonoBattleDetailPlayInfo mine = GUIWndMailBattleRecord.instance.wnd.myBattleDetailPlayInfo;
+            Assert.True(mine.recordHeroItemList[0].goInfo.activeSelf);
+            Assert.Equal(StandInStartingCity.TEAM_SOLDIERS + "/" + StandInStartingCity.TEAM_SOLDIERS, mine.txtTotalArmy.text);
+            // its statistics: a row for each hero of each side
+            GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnStatistics);
+            _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow);
+            Assert.Equal(new[] { 1, 1 }, new[] { GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem, GUIWndArenaDetails.instance.wnd.EnemyArenaHeroDetailsItem }
+                .Select(side => side.Count(row => row.gameObject.activeInHierarchy)));
+            GUIWndArenaDetails.instance.hideWnd();
             Assert.NotEqual(0, report.detailsID);
 
             int from = _m_start.log.Count;
@@ -128,6 +139,7 @@ namespace Game.Tests
             var battle = SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance;
             _m_start.tickUntil(() => battle.isShow);
             Assert.True(SingletonMonoBehaviour<BattleControllerMono>.Instance.CurrentBattle.Contexts.meta.isReplay);
+            Assert.Equal(StandInMail.MONSTER_NAME, SingletonMonoBehaviour<BattleControllerMono>.Instance.CurrentBattle.Contexts.logic.battle.DefenceInfo.PlayerName);
             GameStart.press(battle.wnd.btnPause);
             _m_start.tickUntil(() => GUIWndBattlePause.instance.isShow);
             GameStart.press(GUIWndBattlePause.instance.wnd.btnQuit);

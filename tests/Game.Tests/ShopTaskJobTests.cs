@@ -540,12 +540,16 @@ namespace Game.Tests
             _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is ArenaBattleStage);
             Assert.Equal(StandInMail.BATTLE_SEED, ArenaMgr.instance.BattleRecordInfo.Head.RandomSeed);
             // the battle window's pause, shown as team 4's heroes (with their soldiers) fight
-            var battle = SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance;
-            _m_start.tickUntil(() => battle.isShow);
-            GameStart.press(battle.wnd.btnPause);
-            _m_start.tickUntil(() => GUIWndBattlePause.instance.isShow);
-            GameStart.press(GUIWndBattlePause.instance.wnd.btnQuit);
-            _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is WCGGStageMain && GUIWndArenaBronze.instance.isShow, 30);
+            void quitReplay()
+            {
+                var battle = SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance;
+                _m_start.tickUntil(() => battle.isShow);
+                GameStart.press(battle.wnd.btnPause);
+                _m_start.tickUntil(() => GUIWndBattlePause.instance.isShow);
+                GameStart.press(GUIWndBattlePause.instance.wnd.btnQuit);
+                _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is WCGGStageMain && GUIWndArenaBronze.instance.isShow, 30);
+            }
+            quitReplay();
             Assert.False(_m_start.thrownSince(replay));
 
             int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
@@ -618,7 +622,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow && _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count > outlines);
             Assert.Equal(arena.Length, GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem.Count(row => row.gameObject.activeInHierarchy));
             GUIWndArenaDetails.instance.hideWnd();
-            GUIWndArenaRecord.instance.hideWnd();
+            // its replay (the row's watch, 2/3) too: team 4 as it fought, against the opponent its record names
+            GameStart.press(first().watchBtn);
+            _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is ArenaBattleStage);
+            Assert.Equal(arena.Length, ArenaMgr.instance.BattleRecordInfo.InitActors.Count(a => a.Comp == SLGBattle.Comp.Attacker));
+            Assert.Equal(ArenaMgr.instance.RecordList[0].getEName(), ArenaMgr.instance.BattleRecordInfo.EnemyBattleInfo.PlayerName);
+            quitReplay();
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(windows), l => l.Contains("unreadable package"));
             Assert.False(_m_start.thrownSince(windows));
