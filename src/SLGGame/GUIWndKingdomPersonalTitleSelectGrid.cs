@@ -85,9 +85,8 @@ namespace SLGGame
     
 
         /// <summary>
-        /// Sets the item count before storing the list, so _refreshItemwnd must not run inside
-        /// setItemCount or it would read the previous list. The caller's list is kept, not copied,
-        /// so later changes to it show up here.
+        /// Stores the list before setting the item count, as setItemCount refreshes the shown rows
+        /// from it. The caller's list is kept, not copied, so later changes to it show up here.
         /// </summary>
         public void RefreshGrid(List<GuildMemberInfo> _infoList)
         {
@@ -101,8 +100,8 @@ namespace SLGGame
             }
             else
             {
-                setItemCount(_infoList.Count);
                 memberInfoList = _infoList;
+                setItemCount(_infoList.Count);
             }
         }
         public void RefreshGrid(List<PlayerBaseInfo> _infoList)
@@ -115,8 +114,8 @@ namespace SLGGame
             }
             else
             {
-                setItemCount(_infoList.Count);
                 playerInfoList = _infoList;
+                setItemCount(_infoList.Count);
             }
         }
     }

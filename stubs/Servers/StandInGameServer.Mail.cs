@@ -168,8 +168,8 @@ namespace StandInServers
             return castle((int)Math.Min(StandInLord.MAX_PROSPERITY, f.getProsperity() + grown), f.getRemainTm() - grown);
         }
 
-        /// <summary> the lord of _uid as a leaderboard row: this lord or another one, his guild (a member of the lord's guild has the
-        /// lord's), his power as its value; the one place of another lord's level and power, which 1/6, 7/4 and 13/10 read </summary>
+        /// <summary> the lord of _uid as a leaderboard row: this lord or another one, his guild (a member or the president of the lord's
+        /// guild has the lord's), his power as its value; the one place of another lord's level and power, which 1/6, 7/4 and 13/10 read </summary>
         public GC2GS_PlayerRankInfo lord(long _uid)
         {
             GC2GS_PlayerRankInfo l = new GC2GS_PlayerRankInfo();
@@ -178,7 +178,7 @@ namespace StandInServers
             l.setName(_uid == uid ? name : _uid == StandInSocial.OTHER_PLAYER_UID ? StandInSocial.OTHER_PLAYER_NAME : "Lord" + _uid);
             l.setLevel(_uid == uid ? level : StandInLord.OTHER_LEVEL);
             l.setValue(_uid == uid ? power()[0] : _uid == StandInSocial.OTHER_PLAYER_UID ? StandInLord.OTHER_POWER : StandInWorldMap.OTHER_POWER);
-            GC2GS_GuildBase g = _uid == uid || ofGuild(guildMembers).Exists(m => m.getMember().getUid() == _uid) ? guild : listedGuilds.Find(x => x.getPresidentUid() == _uid);
+            GC2GS_GuildBase g = _uid == uid || guild?.getPresidentUid() == _uid || ofGuild(guildMembers).Exists(m => m.getMember().getUid() == _uid) ? guild : listedGuilds.Find(x => x.getPresidentUid() == _uid);
             l.setGuildId(g == null ? 0 : g.getGuildId());
             l.setGuildCode(g == null ? string.Empty : g.getGuildCode());
             l.setGuildName(g == null ? string.Empty : g.getGuildName());

@@ -196,9 +196,11 @@ namespace Game.Tests
         // The lord's new guild has applicants (its apply tab, 10/11): one accepted (10/12) joins as a member (10/25), one
         // refused (10/13) goes, accept-all (10/30) takes the last. Reopened, the guild counts three members (10/15) and no
         // applicant; the info tab's mail to all the members (the president's button; 11/2 of the guild's type) is a guild
-        // letter. A member given the minister's title (25/5, as the title select window's guild-member row gives it) holds it
-        // with the lord's guild, named as the member list names him, also in the king's window opened again (25/1). From a member's view, one is made an elite (10/22; the member list, 10/10, keeps it), then kicked out
+        // letter. From a member's view, one is made an elite (10/22; the member list, 10/10, keeps it), then kicked out
         // (10/32); the other is handed the presidency (10/22 for him and the lord): the lord is a member, the guild counts two.
+        // The new president, given the minister's title from the king's titles window (its empty slot's select window, his
+        // guild-member row: 25/5), holds it with the lord's guild, named as the member list names him, also in the king's
+        // window opened again (25/1).
         [Fact]
         public void ApplicantsAndMemberJobs()
         {
@@ -233,9 +235,6 @@ namespace Game.Tests
             Assert.Equal(MailSpecType.GuildGroup, MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Rally").mailSpecType);
 
             long[] others = _guilds.memberList.Keys.Where(k => !_guilds.IsMyself(k)).ToArray();
-            PlayerTitleMgr.instance.ReqPlayerTitle(others[1], StandInShop.MINISTER_TITLE);
-            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(others[1]) == StandInShop.MINISTER_TITLE);
-            Assert.Equal(CharacterMgr.instance.GuildId, PlayerTitleMgr.instance.GetOwnTitlePlayer(StandInShop.MINISTER_TITLE).guildId);
             _setJob(others[0], GuildJob.Elite);
             _m_start.tickUntil(() => _guilds.memberList[others[0]].guildJob == GuildJob.Elite);
             GameStart.press(_viewMember(others[0]).btnKickoutGuild);
@@ -250,6 +249,23 @@ namespace Game.Tests
             Assert.Equal(others[1], _guilds.guildInfo.presidentUid);
             Assert.Equal(2, _guilds.guildInfo.guildMember);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            // the king's titles window: the minister's empty slot opens its select window, whose row of the new president gives it him
+            ShopTaskJobTests.openKing(_m_start);
+            GameStart.press(GUIWndKing.instance.wnd.btnPersonalTitle);
+            _m_start.tickUntil(() => GUIWndKingdomPersonalTitle.instance.isShow);
+            GUIWndKingdomPersonalTitleItem slot = HeroJobTests._part<System.Collections.Generic.List<GUIWndKingdomPersonalTitleItem>>(HeroJobTests._part<GUIWndKingdomPersonalTitleContainer>(
+                GUIWndKingdomPersonalTitle.instance, "_m_wGUIWndKingdomPersonalTitleContainer"), "_m_wItemList").Single(t => HeroJobTests._part<int>(t, "_m_vTitleID") == StandInShop.MINISTER_TITLE);
+            GameStart.press(slot.wnd.btnPlayer);
+            _m_start.tickUntil(() => GUIWndKingdomPersonalTitleSelect.instance.isShow);
+            GUIWndKingdomPersonalTitleSelect.instance.wnd.togSearchGuildMember.isOn = true;
+            _m_start.ticks(3);
+            GUIWndKingdomPersonalTitleSelectGrid grid = HeroJobTests._part<GUIWndKingdomPersonalTitleSelectGrid>(GUIWndKingdomPersonalTitleSelect.instance, "_m_wGUIWndKingdomPersonalTitleSelectGrid");
+            GameStart.press(Enumerable.Range(0, _guilds.memberList.Count).Select(grid.getIndexItem)
+                .Single(r => r != null && r.wnd.gameObject.activeInHierarchy && HeroJobTests._part<long>(r, "_m_vPlayerID") == others[1]).wnd.btnSelect);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(others[1]) == StandInShop.MINISTER_TITLE && !GUIWndKingdomPersonalTitleSelect.instance.isShow);
+            Assert.Equal(CharacterMgr.instance.GuildId, PlayerTitleMgr.instance.GetOwnTitlePlayer(StandInShop.MINISTER_TITLE).guildId);
+            GameStart.press(GUIWndKingdomPersonalTitle.instance.wnd.btnClose);
+            GameStart.press(GUIWndKing.instance.wnd.btnClose);
             ShopTaskJobTests.openKing(_m_start);
             PlayerBaseInfo minister = PlayerTitleMgr.instance.GetOwnTitlePlayer(StandInShop.MINISTER_TITLE);
             Assert.Equal((_guilds.memberList[others[1]].name, CharacterMgr.instance.GuildId), (minister.name, minister.guildId));
