@@ -504,14 +504,14 @@ namespace Game.Tests
         }
     
         // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the two
-        // heroes chosen from its slots' list join team 4 (8/3, 8/9), the list closing with its rows; its engine slot lists the engine. Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) its
+        // heroes chosen from its slots' list join team 4 (8/3, 8/9), each slot full of its hero's troops, the list closing with its rows; its engine slot lists the engine. Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) its
         // reward preview shows the rank tiers and rank 2's medals (rank 1's after the won fight); a fight
         // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage, team 4's heroes
         // leading the full troops 8/3 gave them), whose battle window's pause quits to the bronze arena, no exception logged; with the battle skipped (26/3) the next fight is won at once and uses the last
         // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
         // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
         // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2), as the lord's own
-        // row shows team 4, at his level. With team 4 changed since (its team edit's discharge, 8/4), the first fight's row's statistics (26/10) show the team it fought.
+        // row shows team 4, at his level. With team 4 changed since (its team edit's discharge, 8/4), the first fight's row's statistics (26/10) show the team it fought, and its watch (2/3) replays it against the opponent its record names.
         [Fact]
         public void AnArenaFightIsReplayedAndTheLastIsSkipped()
         {
@@ -528,6 +528,8 @@ namespace Game.Tests
                 GameStart.press(HeroJobTests._heroInSlotList(_m_start, GUIWndArenaTeamEdit.instance, GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList[slot], arena[slot]).btnSelect);
                 _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == slot + 1);
                 _m_start.ticks(3);
+                // the slot shows its hero's full troops
+                Assert.Equal(1f, GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList[slot].sldArmy.value);
                 Assert.False(GUIWndArenaTeamEdit.instance.wnd.heroSelectGrid.gameObject.activeInHierarchy || GUIWndArenaTeamEdit.instance.wnd.togAll.gameObject.activeInHierarchy);
             }
             // the engine slot's add opens the engine choice, a row for the ordnance's engine; its backdrop closes it
@@ -548,12 +550,16 @@ namespace Game.Tests
             _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is ArenaBattleStage);
             Assert.Equal(StandInMail.BATTLE_SEED, ArenaMgr.instance.BattleRecordInfo.Head.RandomSeed);
             // the battle window's pause, shown as team 4's heroes (with their soldiers) fight
-            var battle = SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance;
-            _m_start.tickUntil(() => battle.isShow);
-            GameStart.press(battle.wnd.btnPause);
-            _m_start.tickUntil(() => GUIWndBattlePause.instance.isShow);
-            GameStart.press(GUIWndBattlePause.instance.wnd.btnQuit);
-            _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is WCGGStageMain && GUIWndArenaBronze.instance.isShow, 30);
+            void quitReplay()
+            {
+                var battle = SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance;
+                _m_start.tickUntil(() => battle.isShow);
+                GameStart.press(battle.wnd.btnPause);
+                _m_start.tickUntil(() => GUIWndBattlePause.instance.isShow);
+                GameStart.press(GUIWndBattlePause.instance.wnd.btnQuit);
+                _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is WCGGStageMain && GUIWndArenaBronze.instance.isShow, 30);
+            }
+            quitReplay();
             Assert.False(_m_start.thrownSince(replay));
 
             int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
@@ -626,7 +632,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow && _m_start.received("GC2GS_026_010_GetBattleOutlineRes").Count > outlines);
             Assert.Equal(arena.Length, GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem.Count(row => row.gameObject.activeInHierarchy));
             GUIWndArenaDetails.instance.hideWnd();
-            GUIWndArenaRecord.instance.hideWnd();
+            // its replay (the row's watch, 2/3) too: team 4 as it fought, against the opponent its record names
+            GameStart.press(first().watchBtn);
+            _m_start.tickUntil(() => ALGameStageCore.instance.curGameStage is ArenaBattleStage);
+            Assert.Equal(arena.Length, ArenaMgr.instance.BattleRecordInfo.InitActors.Count(a => a.Comp == SLGBattle.Comp.Attacker));
+            Assert.Equal(ArenaMgr.instance.RecordList[0].getEName(), ArenaMgr.instance.BattleRecordInfo.EnemyBattleInfo.PlayerName);
+            quitReplay();
             lock (_m_start.log)
                 Assert.DoesNotContain(_m_start.log.Skip(windows), l => l.Contains("unreadable package"));
             Assert.False(_m_start.thrownSince(windows));
