@@ -45,13 +45,14 @@ namespace GarvaFen
 
         /// <summary>
         /// A placeholder prefab's view (a prefab naming the view and the parts the code tells apart, as a
-        /// window's tabs): the parts it leaves empty, its own and its behaviours', are blank parts.
+        /// window's tabs): the parts it leaves empty, its own and its behaviours', are blank parts; an engine
+        /// control of it gets only the rects and graphics it holds (a toggle no group of its own).
         /// </summary>
         private void _fillPlaceholderView()
         {
             foreach (MonoBehaviour part in _m_monoWnd.GetComponentsInChildren<MonoBehaviour>(true))
             {
-                _fillBlankParts(part, part.transform, part == _m_monoWnd ? 5 : 4);
+                _fillBlankParts(part, part.transform, part == _m_monoWnd ? 5 : 4, (part.GetType().Namespace ?? "").StartsWith("UnityEngine"));
             }
         }
 

@@ -71,7 +71,7 @@ namespace UnityEngine.UI
         /// <summary>
         /// Setting a new value fires onValueChanged; turning on a toggle of a group turns the
         /// others of the group off, and the last one on of a group that does not allow switch-off
-        /// stays on.
+        /// stays on and still fires onValueChanged (true), as a tap on the tab already on does.
         /// </summary>
         public bool isOn { get { return m_IsOn; } set { Set(value, true); } }
 
@@ -80,14 +80,15 @@ namespace UnityEngine.UI
         private void Set(bool value, bool sendCallback)
         {
             if (m_IsOn == value) return;
+            m_IsOn = value;
             if (m_Group != null && m_Group.isActiveAndEnabled && IsActive())
             {
-                if (m_IsOn && !value && !m_Group.AnyTogglesOnExcept(this) && !m_Group.allowSwitchOff)
-                    return;
+                if (m_IsOn || (!m_Group.AnyTogglesOn() && !m_Group.allowSwitchOff))
+                {
+                    m_IsOn = true;
+                    m_Group.NotifyToggleOn(this, sendCallback);
+                }
             }
-            m_IsOn = value;
-            if (m_Group != null && m_IsOn && m_Group.isActiveAndEnabled && IsActive())
-                m_Group.NotifyToggleOn(this, sendCallback);
             if (sendCallback) onValueChanged.Invoke(m_IsOn);
         }
 
@@ -133,12 +134,6 @@ namespace UnityEngine.UI
                 if (sendCallback) other.isOn = false;
                 else other.SetIsOnWithoutNotify(false);
             }
-        }
-
-        internal bool AnyTogglesOnExcept(Toggle toggle)
-        {
-            foreach (Toggle t in m_Toggles) if (t != toggle && t.isOn) return true;
-            return false;
         }
 
         public bool AnyTogglesOn()

@@ -275,12 +275,15 @@ namespace Game.Tests
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).HeroList[0].HeroID == _hero);
         }
 
-        // Arranging a team from the main window's team button: the second hero takes the first hero's slot in
-        // the first team, leading its soldiers, then the first hero takes it back; the hero list closes with its rows and tabs.
+        // Arranging a team from the main window's team button: with the third slot's hero list open, the second hero takes
+        // the first hero's slot in the first team (its list shown at the first slot's tap), leading its soldiers, then the
+        // first hero takes it back; the hero list closes with its rows and tabs.
         [Fact]
         public void ArrangeATeam()
         {
             GUIWndTeamEdit edit = _openTeamEdit(_m_start);
+            GameStart.press(edit.wnd.teamDetailItemList[2].btnAdd);
+            _m_start.ticks(3);
             _putInTheFirstSlot(edit, StandInHeroes.SECOND_HERO_ID);
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
             Assert.Equal(StandInStartingCity.TEAM_SOLDIERS, team.HeroList[0].ArmyQuanity);

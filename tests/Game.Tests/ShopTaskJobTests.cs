@@ -519,12 +519,16 @@ namespace Game.Tests
             CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
             GameStart.press(GUIWndArena.instance.wnd.bronzeArenaBtn);
             _m_start.tickUntil(() => GUIWndArenaTeamEdit.instance.isShow);
-            // each hero chosen from the list an empty slot opens; the list closes with its rows and tabs
+            // each hero chosen from the list an empty slot opens (the first with the third slot's list open) joins that slot;
+            // the list closes with its rows and tabs
             int[] arena = { StandInStartingCity.HERO_REF_ID, StandInHeroes.SECOND_HERO_ID };
+            GameStart.press(GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList[2].btnAdd);
+            _m_start.ticks(3);
             for (int slot = 0; slot < arena.Length; slot++)
             {
                 GameStart.press(HeroJobTests._heroInSlotList(_m_start, GUIWndArenaTeamEdit.instance, GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList[slot], arena[slot]).btnSelect);
                 _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == slot + 1);
+                Assert.Equal(arena[slot], BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).HeroList[slot].HeroID);
                 _m_start.ticks(3);
                 Assert.False(GUIWndArenaTeamEdit.instance.wnd.heroSelectGrid.gameObject.activeInHierarchy || GUIWndArenaTeamEdit.instance.wnd.togAll.gameObject.activeInHierarchy);
             }
