@@ -557,8 +557,8 @@ namespace Game.Tests
 
         // ---- the guild's holdings: its city, donations, daily goal, gifts and chest; another guild's info ----
 
-        // The guild window's city tab lists the guild's city (10/41); the buff tab's row of its science shows its name and the
-        // level-1 city's bonus, and opens the cities holding it (10/53); the city row's science icon shows its bonus at the
+        // The guild window's city tab lists the guild's city (10/41); the buff tab (its page only) and its row of its science show its name and the
+        // level-1 city's bonus, and open the cities holding it (10/53); back on the city tab (its page only), the city row's science icon shows its bonus at the
         // city's level. As president the city row's popup upgrades it (GUIWndGuildCityUpgrade, 10/49: a level up, which the
         // open window shows, with its science's bonus at the level and the next, as the row's icon its bonus at the level),
         // gives it up (10/42: abandoning) and calls that off (10/64: it stays past the time); given up again, it is listed
@@ -575,6 +575,7 @@ namespace Game.Tests
             Assert.Equal(StandInGuild.CITY_ID, _guilds.guildWorldCityInfoDic[sid].cityId);
 
             tab.togBuff.isOn = true;
+            Assert.True(tab.goBuff.activeSelf && !tab.goCity.activeSelf);
             GUIMonoCityBuffItem buff = _row(tab.monoCityBuffContainer, tab.monoCityBuffContainer.itemTemplate);
             Assert.True(buff.goText.activeSelf);
             Assert.Equal(new[] { "gathering", "+" + (StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P") }, new[] { buff.txtSkillName.text, buff.txtSkillValue.text });
@@ -583,6 +584,7 @@ namespace Game.Tests
             Assert.Contains(_guilds.guildInfo.guildName, GUIWndGuildCityBuffInfo.instance.wnd.goParent.GetComponentInChildren<GUIMonoGuildCityBuffInfoItem>().txtGuildName.text);
             GameStart.press(GUIWndGuildCityBuffInfo.instance.wnd.btnClose);
             tab.togCity.isOn = true;
+            Assert.True(tab.goCity.activeSelf && !tab.goBuff.activeSelf);
 
             GUIMonoGuildCityItem row = _row(tab.monoGuildCityContainer, tab.monoGuildCityContainer.itemTemplate);
             // the row's science icon: its name and its bonus at the city's level (its tip's text)

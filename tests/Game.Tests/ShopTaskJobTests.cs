@@ -24,7 +24,7 @@ namespace Game.Tests
         // one free refresh, and buying the goods (21/3) through the buy window counts the purchase,
         // puts its item in the bag (100/2) and reaches the hero-shop buy task (100/30); with the free refreshes used, a
         // refresh is a paid one. The merchant's goods (21/1, its slot and item shown), locked by its lock button (21/4), stay locked on a
-        // refresh (21/2), and unlocked (21/5) stay so.
+        // refresh (21/2), and unlocked (21/5) stay so. Reopened, the shop is on the hero shop and its merchant tab goes to the merchant at one tap.
         [Fact]
         public void TheHeroShopSellsItsGoods()
         {
@@ -69,6 +69,12 @@ namespace Game.Tests
                 _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan)[0].isLock == locked && slots[0].normalItem.goLock.activeSelf == locked);
             }
 
+            // reopened on the hero shop, the merchant's tab shows its shop at one tap
+            GameStart.press(GUIWndShop.instance.wnd.btnClose);
+            GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.marketBtn);
+            _m_start.tickUntil(() => GUIWndShop.instance.isShow && ShopMgr.instance.CurShopType == EnumShopType.HeroShop);
+            GUIWndShop.instance.wnd.tgMerchantman.isOn = true;
+            Assert.Equal(EnumShopType.MerchantMan, ShopMgr.instance.CurShopType);
             GameStart.press(GUIWndShop.instance.wnd.btnClose);
             CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
         }
@@ -325,7 +331,7 @@ namespace Game.Tests
 
         // The king's window: the announcement edited (25/2); the minister's title chosen (as an empty title's slot chooses it)
         // and given from its select window, whose search of the other players (25/4) finds the arena's guard, as a found
-        // row's select gives it (25/5); the guild title given from its select window, whose search (10/2) finds the guilds,
+        // row's select gives it (25/5), and its tabs switch between the guild members and the search at one tap; the guild title given from its select window, whose search (10/2) finds the guilds,
         // as a found row's select gives it (25/6). Reopened (25/1), the window shows them kept; the minister's title,
         // cancelled and confirmed (25/3), stays gone when reopened (given to a member of the lord's guild in
         // GuildChatJobTests.ApplicantsAndMemberJobs).
@@ -352,6 +358,11 @@ namespace Game.Tests
             _m_start.tickUntil(() => PlayerTitleMgr.instance.SelectPlayerList.Count == 1);
             PlayerTitleMgr.instance.ReqPlayerTitle(PlayerTitleMgr.instance.SelectPlayerList[0].uid, PlayerTitleMgr.instance.selectTitleID);
             _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID) == StandInShop.MINISTER_TITLE);
+            // the guild members' tab hides the search, the other players' tab shows it again at one tap
+            GUIWndKingdomPersonalTitleSelect.instance.wnd.togSearchGuildMember.isOn = true;
+            Assert.False(GUIWndKingdomPersonalTitleSelect.instance.wnd.goSearch.activeSelf);
+            GUIWndKingdomPersonalTitleSelect.instance.wnd.togSearchOther.isOn = true;
+            Assert.True(GUIWndKingdomPersonalTitleSelect.instance.wnd.goSearch.activeSelf);
             GameStart.press(GUIWndKingdomPersonalTitleSelect.instance.wnd.btnClose);
 
             PlayerTitleMgr.instance.selectTitleID = StandInShop.GUILD_TITLE;
@@ -394,9 +405,9 @@ namespace Game.Tests
         // On a resume the main window asks for the activities (28/1); the activity window lists them, and when it closes the
         // main window puts the newest one's effect on its activity button. The gathering opens its panel (28/14: the lord's
         // score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the panel's rank button shows the
-        // ranking (28/8: the lord) on its reward tab (the lord's rank tier and its reward), its rule button its rule. The
+        // ranking (28/8: the lord) on its reward tab (the lord's rank tier and its reward), its rank tab the lord's row, its rule button its rule. The
         // festival shop opens the shop (28/20 came with 28/1), whose goods is bought (28/21): its items in the bag for its
-        // coins, its count up. The city occupation's panel ranks the guilds (28/24) and shows its rule. The altar's
+        // coins, its count up. The city occupation's panel ranks the guilds (28/24; its reward tab, then its rank tab, one page at a time) and shows its rule. The altar's
         // draw (28/15) puts its card in the bag and raises the score (28/23), and its reward window takes the stage reached
         // (28/22). The main window's online reward takes its stage (28/12).
         [Fact]
@@ -427,6 +438,10 @@ namespace Game.Tests
             Assert.True(GUIWndActivityRanking.instance.wnd.goReward.activeSelf);
             Assert.Equal(StandInShop.ACTIVITY_RANK_ITEMS.ToString(),
                 GUIWndActivityRanking.instance.wnd.goRewardParent.GetComponentsInChildren<GUIMonoSubActivityLeaderBoardItem>().Single().txtWorth.text);
+            // the rank tab: the ranking's page, the lord's row first
+            GUIWndActivityRanking.instance.wnd.togRank.isOn = true;
+            Assert.True(GUIWndActivityRanking.instance.wnd.goRank.activeSelf && !GUIWndActivityRanking.instance.wnd.goReward.activeSelf);
+            Assert.Equal(CharacterMgr.instance.PlayerName, HeroJobTests._part<GUIWndActivityRankingGrid>(GUIWndActivityRanking.instance, "wndRankingGrid").getIndexItem(0).wnd.txtName.text);
             GUIWndActivityRanking.instance.hideWnd();
             _rule(EnumRule.ResourcePointRace);
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
@@ -446,6 +461,10 @@ namespace Game.Tests
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnRank);
             _m_start.tickUntil(() => GUIWndActivityGuildRanking.instance.isShow && _m_start.received("GC2GS_028_024_ActicityGuildRankRes").Count == 1);
             Assert.Contains(_m_start.received("GC2GS_028_024_ActicityGuildRankRes"), l => l.Contains(StandInSocial.FREE_GUILD_NAME));
+            // its reward tab, then its rank tab: one page at a time
+            Assert.True(GUIWndActivityGuildRanking.instance.wnd.goReward.activeSelf && !GUIWndActivityGuildRanking.instance.wnd.goRank.activeSelf);
+            GUIWndActivityGuildRanking.instance.wnd.togRank.isOn = true;
+            Assert.True(GUIWndActivityGuildRanking.instance.wnd.goRank.activeSelf && !GUIWndActivityGuildRanking.instance.wnd.goReward.activeSelf);
             GUIWndActivityGuildRanking.instance.hideWnd();
             _rule(EnumRule.GuildActivityOccupIndirect);
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
