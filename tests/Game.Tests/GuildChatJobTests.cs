@@ -536,7 +536,7 @@ namespace Game.Tests
         private GUIMonoSubGuildViewInfo _viewMember(long _uid)
         {
             int answered = _m_start.received("GC2GS_010_010_GuildMemberInfoListRes").Count;
-            // from the info tab: a tap on the tab shown does nothing (the tabs are one group)
+            // from the info tab: the member tab, if shown, set on again would fire nothing
             GUIWndGuild.instance.wnd.togInfo.isOn = true;
             GUIWndGuild.instance.wnd.togMember.isOn = true;
             _m_start.tickUntil(() => _m_start.received("GC2GS_010_010_GuildMemberInfoListRes").Count > answered);
