@@ -53,7 +53,7 @@ namespace Game.Tests
         }
 
         // The hero list lists the account's two heroes; an icon opens its hero's details on the rune and
-        // level tab, and the skill tab shows the skill of the hero's star.
+        // level tab, and the skill tab shows the skill of the hero's star, whose tap opens its detail.
         [Fact]
         public void HeroListDetailsAndSkills()
         {
@@ -71,31 +71,40 @@ namespace Game.Tests
             _m_start.ticks(3);
             Assert.Equal(HeroInfoTogType.Skill, info.togType);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Volley"), info.wnd.monoHeroSkillInfo.monoActiveSkill.txtSkillName.text);
+            // the skill tapped opens its detail, in place of the hero's preview
+            GameStart.press(info.wnd.monoHeroSkillInfo.monoActiveSkill.btnGo);
+            Assert.True(info.wnd.monoHeroSkillInfo.monoSkilldetail.gameObject.activeInHierarchy);
+            Assert.False(info.wnd.monoHeroPreview.gameObject.activeInHierarchy);
             _closeHero(info);
         }
 
-        // Level up (4/2): the quick level-up asks the exp of two levels, and the hero reaches the lord's level; at the
-        // lord's level the next is refused (HeroLevelUpTips2).
+        // Level up (4/2): the quick level-up asks the exp of the levels up to the lord's, and the hero reaches the lord's level,
+        // its power grown (ActorLvl's growth); at the lord's level the next is refused (HeroLevelUpTips2).
         [Fact]
         public void LevelUpThenRefusedAtTheLordsLevel()
         {
             GUIWndHeroInfoNEW info = _openHero();
             Assert.Equal(1, info.CurHeroData.Level);
+            int power = info.CurHeroData.FightPower;
             GameStart.press(info.wnd.monoHeroRune.btnUpgradeQuick);
-            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).Level == StandInHeroes.LORD_LEVEL);
+            _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).Level == CharacterMgr.instance.PlayerLevel);
             Assert.Equal(0, HeroModule.BizHero.GetDataHero(HERO).Exp);
+            Assert.True(HeroModule.BizHero.GetDataHero(HERO).FightPower > power);
 
             int from = _m_start.log.Count;
+            // the buttons take a press again once the level-up's bar has filled
+            _m_start.tickUntil(() => info.wnd.monoHeroRune.btnUpgradeOne.GetComponent<UnityEngine.UI.Button>().interactable);
             GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
             _m_start.ticks(10);
             Assert.True(_m_start.tipShown("HeroLevelUpTips2", from));
             Assert.Single(_m_start.sent("GC2GS_004_002_ActorLvlUp"));
-            Assert.Equal(StandInHeroes.LORD_LEVEL, HeroModule.BizHero.GetDataHero(HERO).Level);
+            Assert.Equal(CharacterMgr.instance.PlayerLevel, HeroModule.BizHero.GetDataHero(HERO).Level);
             _closeHero(info);
         }
 
-        // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab):
-        // star 2, its second star shown, no exception; the third star costs more gold than the lord has: refused.
+        // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab), the
+        // gold cost's tip and the card cost's details shown at their press: star 2, its second star and its gain shown, its
+        // power grown, no exception; the third star costs more gold than the lord has: refused.
         [Fact]
         public void StarUpThenRefusedForGold()
         {
@@ -107,12 +116,26 @@ namespace Game.Tests
             info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
             _m_start.ticks(3);
             Assert.True(info.wnd.monoHeroUpgradeStar.monoPackItem0.gameObject.activeInHierarchy && info.wnd.monoHeroUpgradeStar.monoPackItem1.gameObject.activeInHierarchy);
+            // the gold cost, held, shows its tip when pressed
+            int tip = _m_start.log.Count;
+            GameStart.press(info.wnd.monoHeroUpgradeStar.btnCondition1);
+            _m_start.tickUntil(() => GUIWndItemToolTip.instance.isShow);
+            Assert.False(_m_start.thrownSince(tip));
+            GUIWndItemToolTip.instance.hideWnd();
             int from = _m_start.log.Count;
+            // the card cost, pressed, shows the card's details (its skill level: the hero's quality's stars)
+            GameStart.press(info.wnd.monoHeroUpgradeStar.btnCondition0);
+            _m_start.tickUntil(() => GUIWndCardDetails.instance.isShow);
+            GUIWndCardDetails.instance.hideWnd();
+            int power = HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).FightPower;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel == 2);
             _m_start.ticks(3);
             Assert.True(info.wnd.monoHeroPreview.goStars[1].activeSelf);
             Assert.False(_m_start.thrownSince(from));
+            // the star's gain (its HeroStar row) shown with the power it adds
+            Assert.True(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).FightPower > power);
+            Assert.Contains(EnumAttribute.percisionValue, _part<Dictionary<EnumAttribute, float>>(GUIWndRuneAttributeView.instance, "itemInfoList").Keys);
 
             from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
@@ -140,6 +163,8 @@ namespace Game.Tests
             BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
             GameStart.press(_heroInSlotList(edit, 1, StandInHeroes.SECOND_HERO_ID).btnSelect);
             _m_start.tickUntil(() => team.HeroList[1].HeroID == StandInHeroes.SECOND_HERO_ID);
+            // the hero's portrait in his slot, none in an empty one
+            Assert.True(edit.wnd.teamDetailItemList[1].heroIconItem.gameObject.activeInHierarchy && !edit.wnd.teamDetailItemList[2].heroIconItem.gameObject.activeInHierarchy);
             GameStart.press(edit.wnd.btnSupplyComplete);
             _m_start.tickUntil(() => team.HeroList[1].ArmyQuanity > 0);
             GameStart.press(edit.wnd.btnClosed);
@@ -221,7 +246,7 @@ namespace Game.Tests
         }
 
         // The expedition (its battle button shown, not the wall's, the garrison's, the march's or the gathering's) and its second team (no hero
-        // in it) chosen by its tab: the battle button is refused ("TeamNoHero")
+        // in it) chosen by its tab, its engine slot not edited here (no add for its empty slot): the battle button is refused ("TeamNoHero")
         // and 8/13 is not sent.
         [Fact]
         public void CampaignTeamWithNoHero()
@@ -232,6 +257,8 @@ namespace Game.Tests
             GameStart.press(team.wnd.teamListItemList[1].btnTeam);
             _m_start.ticks(3);
             Assert.Equal(1, team.SelectTeam);
+            Assert.Equal(0, BattleTeamMgr.instance.GetBattleTeamInfo(1).OrdnanceID);
+            Assert.False(team.wnd.teamDetailSiegeItem.btnAdd.activeInHierarchy || team.wnd.teamDetailSiegeItem.btnLock.activeInHierarchy);
             int from = _m_start.log.Count, asked = _m_start.sent("GC2GS_008_013_TeamProperty").Count;
             GameStart.press(team.wnd.btnBattleLevel);
             _m_start.ticks(5);
@@ -354,7 +381,7 @@ namespace Game.Tests
 
         // A pet's skill in the first team's first skill slot and out of it (8/10, 8/11): the pet school's skill learnt one
         // level first (17/1: the window refuses a skill at level 0); the team window's first skill slot opens the pet
-        // skills, whose equip puts the skill in the slot (8/9) and whose discharge takes it out (8/9).
+        // skills, whose equip puts the skill in the slot (8/9) and whose discharge (shown for a slot holding one) takes it out (8/9).
         [Fact]
         public void PetSkillInATeamAndOut()
         {
@@ -375,6 +402,7 @@ namespace Game.Tests
             GameStart.press(edit.wnd.btnTeamSkill1);
             _m_start.tickUntil(() => select.isShow);
             Assert.True(select.wnd.equipAstrologyItem.gameObject.activeInHierarchy && !select.wnd.showAstrologyItem.gameObject.activeInHierarchy);
+            Assert.False(select.wnd.btnDischarge.activeInHierarchy);
             GameStart.press(select.wnd.btnEquip);
             _m_start.tickUntil(() => team.WarSkillArrange1 == StandInArmy.ASTROLOGY_TYPE_ID && !select.isShow);
             GameStart.press(edit.wnd.btnTeamSkill1);
@@ -396,6 +424,10 @@ namespace Game.Tests
             GameStart.press(info.wnd.monoHeroRune.monoRuneView.runeItems[0].goSelect);
             GUIWndRuneActive active = SLGBasicUIWnd<GUIWndRuneActive, GUIMonoRuneActive>.instance;
             _m_start.tickUntil(() => active.isShow);
+            // the rune and its two costs, the rune stone and the gold; the gold's tap tips it
+            Assert.True(new[] { active.wnd.runeActiveItemMono, active.wnd.condRuneActiveItemOne, active.wnd.condRuneActiveItemTwo }.All(i => i.gameObject.activeInHierarchy));
+            GameStart.press(active.wnd.condRuneActiveItemTwo.btnSelect);
+            _m_start.tickUntil(() => SLGBasicUIWnd<GUIWndItemToolTip, GUIMonoItemToolTip>.instance.isShow);
             GameStart.press(active.wnd.btnActive);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).RuneInfoList.Exists(r => r.getItemId() == StandInHeroes.RUNES[0]));
             Assert.Contains("Index: 0", Assert.Single(_m_start.sent("GC2GS_004_005_ActorRune")));
@@ -559,7 +591,7 @@ namespace Game.Tests
 
             EquipmentInfo piece = HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head);
             GameStart.press(info.wnd.monoHeroEquip.btnOneKeyEquip);
-            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL);
+            _m_start.tickUntil(() => piece.level == 2 * CharacterMgr.instance.PlayerLevel);
             GUIWndEquipInfo equip = _openEquipInfo(info, i => i.ownerCardId == HERO);
             GameStart.press(equip.wnd.btnTakeOff);
             _m_start.tickUntil(() => null == HeroModule.BizHero.GetHeroEquipmentInfo(HERO, EnumEquipSlot.Head));
@@ -643,7 +675,7 @@ namespace Game.Tests
             GameStart.press(equip.wnd.btnCostStrengthen);
             _m_start.tickUntil(() => piece.level == 1);
             GameStart.press(equip.wnd.btnCostAutoStrengthen);
-            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL);
+            _m_start.tickUntil(() => piece.level == 2 * CharacterMgr.instance.PlayerLevel);
             Assert.False(_m_start.thrownSince(from));
 
             from = _m_start.log.Count;
@@ -825,20 +857,35 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
-        // Forging: the forge window's forge sends 14/9: the forging's timer runs, and at its end the artifact comes as a
-        // piece of equipment (100/2) and 14/14 tells it.
+        // Forging: the forge window's forge sends 14/9: the forging's timer runs (the forge's button gone), and at its end the
+        // artifact comes as a piece of equipment (100/2) and 14/14 tells it. Meanwhile, back in the treasure window, its forging
+        // panel shows the forging's cancel and speed-up; with no forging the panel and its buttons are hidden.
         [Fact]
         public void ForgeAnArtifact()
         {
             GUIWndBuildingTreasureForge forge = _openForge();
+            GUIMonoBuildingTreasure treasure = GUIWndBuildingTreasure.instance.wnd;
             Assert.True(GUIWndBuildingTreasureForgeSelect.instance.wnd.monoItem.gameObject.activeInHierarchy);
+            Assert.False(treasure.btnCancelForge.activeInHierarchy || treasure.btnFree.activeInHierarchy || forge.wnd.btnCancel.activeInHierarchy);
             int from = _m_start.log.Count, held = _forge(forge);
+            Assert.False(forge.wnd.btnForge.activeInHierarchy);
             Assert.Equal(StandInHeroes.ARTIFACT_ID, ItemMgr.instance.artifactTimerInfo.getObjectId());
+            GameStart.press(forge.wnd.btnClose);
+            GameStart.press(GUIWndBuildingTreasureForgeSelect.instance.wnd.btnClose);
+            _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow && treasure.btnCancelForge.activeInHierarchy && treasure.btnAccelerate.activeInHierarchy);
             _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1
                 && _m_start.tipShown("TreasureForgingSuccess", from), StandInHeroes.FORGE_SEC + 5);
-            Assert.False(forge.wnd.goForgeTime.activeSelf);
+            Assert.False(treasure.btnCancelForge.activeInHierarchy || treasure.btnFree.activeInHierarchy);
             Assert.False(_m_start.thrownSince(from));
-            _closeForge(forge);
+            // the treasure window's upgrade lists it: tapped, its detail shows it
+            GameStart.press(treasure.btnUpgrade);
+            _m_start.tickUntil(() => GUIWndBuildingTreasureUpgradeSelect.instance.isShow);
+            _m_start.ticks(3);
+            GameStart.press(_part<GUIWndEquipInfoGrid>(GUIWndBuildingTreasureUpgradeSelect.instance, "wndGrid").getIndexItem(0).wnd.btnSelect);
+            Assert.True(GUIWndBuildingTreasureUpgradeSelect.instance.wnd.monoSubArtifactDetail.monoItem.gameObject.activeInHierarchy);
+            GameStart.press(GUIWndBuildingTreasureUpgradeSelect.instance.wnd.btnClose);
+            GameStart.press(treasure.btnClose);
+            _m_start.ticks(3);
         }
 
         // A forging cancelled (the forge window's cancel, confirmed: 14/12): its timer ends at once (100/28 at 0), the
@@ -943,7 +990,7 @@ namespace Game.Tests
             GameStart.press(equip.wnd.btnClose);
             int updates = _m_start.received("GC2GS_014_005_EquipInfoUpdateRes").Count, answered = _m_start.received("GC2GS_014_016_EquipOneKeyStrengthenRes").Count;
             GameStart.press(info.wnd.monoHeroEquip.btnOneKeyEquip);
-            _m_start.tickUntil(() => piece.level == 2 * StandInHeroes.LORD_LEVEL && _m_start.received("GC2GS_014_016_EquipOneKeyStrengthenRes").Count > answered);
+            _m_start.tickUntil(() => piece.level == 2 * CharacterMgr.instance.PlayerLevel && _m_start.received("GC2GS_014_016_EquipOneKeyStrengthenRes").Count > answered);
             Assert.DoesNotContain(_m_start.received("GC2GS_014_005_EquipInfoUpdateRes").Skip(updates), l => l.Contains("EquipSid: " + artifact.sid + ","));
             Assert.False(_m_start.thrownSince(from));
             _takeOffHead(info, HERO);

@@ -217,10 +217,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndTaskListNew.instance.isShow);
             // each tab shows its own parts only, and the activity tab comes back
             GUIMonoTaskListNew list = GUIWndTaskListNew.instance.wnd;
-            GameObject[] mainline = { list.monoTaskMainlineGrid.gameObject, list.monoReceiveTask.gameObject, list.monoRecommendTask.gameObject },
+            GameObject[] mainline = { list.monoTaskMainlineGrid.gameObject },
                 activity = { list.monoTaskActivityContainer.gameObject, list.sliderTask.gameObject };
             list.togMainLine.isOn = true;
             Assert.True(mainline.All(g => g.activeInHierarchy) && !activity.Any(g => g.activeInHierarchy));
+            // the receive and recommended task items hold no task: no code fills or shows them
+            Assert.False(list.monoReceiveTask.gameObject.activeInHierarchy || list.monoRecommendTask.gameObject.activeInHierarchy);
             list.togActivity.isOn = true;
             Assert.True(!mainline.Any(g => g.activeInHierarchy) && activity.All(g => g.activeInHierarchy));
             GameStart.press(list.btnClose);
@@ -235,7 +237,7 @@ namespace Game.Tests
 
         // The task list (24/1) shows the task activity's box reached; the box opens its rewards, whose receive button takes
         // them (24/3): in the bag, and the box taken (100/31). The guide's chapter, its reward reached (24/1), opens as the
-        // task bar's press has it opened once the tutorial it asks ends (tutorials off: the test runs that end's action);
+        // main window's chapter button has it opened once the tutorial it asks ends (tutorials off: the test runs that end's action);
         // its receive button takes the reward (24/4): in the bag, and the next chapter (100/39) shows the reward window, whose
         // close begins it: the task bar's unlock display plays to its end (the unlock window shown, the GuideTask row's icon
         // and text), and its guide task is pushed (100/40). That task is a hero-shop buy: the market's goods bought reaches it
@@ -259,7 +261,7 @@ namespace Game.Tests
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             GameStart.press(GUIWndTaskListNew.instance.wnd.btnClose);
 
-            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            GameStart.press(GUIWndMain.instance.wnd.btnTutorial);
             TutorialMgr.instance.chapterAction();
             _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow && GUIWndNoviceGuideChapter.instance.wnd.btnRec.activeSelf);
             Assert.False(GUIWndNoviceGuideChapter.instance.wnd.goUnReach.activeSelf);
@@ -281,7 +283,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => TaskNewMgr.instance.guideTaskList.Single().state == TaskStatusType.Reach);
             GameStart.press(GUIWndShop.instance.wnd.btnClose);
             CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
-            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            GameStart.press(GUIWndMain.instance.wnd.btnTutorial);
             TutorialMgr.instance.chapterAction();
             _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
             held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
@@ -292,7 +294,7 @@ namespace Game.Tests
             GameStart.press(GUIWndNoviceGuideChapter.instance.wnd.btnClose);
 
             _m_start.logInAgain();
-            GameStart.press(GUIWndMain.instance.wnd.btnTaskBar);
+            GameStart.press(GUIWndMain.instance.wnd.btnTutorial);
             TutorialMgr.instance.chapterAction();
             _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
             Assert.Equal(StandInShop.guideTask(StandInShop.CHAPTER + 1), TaskNewMgr.instance.guideTaskList.Single().refId);
@@ -521,7 +523,7 @@ namespace Game.Tests
         }
     
         // The arena's menu opens the arena; with team 4 empty its bronze arena opens the team edit, where the two
-        // heroes chosen from its slots' list join team 4 (8/3, 8/9), the list closing with its rows. Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) its
+        // heroes chosen from its slots' list join team 4 (8/3, 8/9), the list closing with its rows; its engine slot lists the engine. Back in the bronze arena (26/8: rank 2, two challenges, a reset, medals waiting) its
         // reward preview shows the rank tiers and rank 2's medals (rank 1's after the won fight); a fight
         // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage, team 4's heroes
         // leading the full troops 8/3 gave them), whose battle window's pause quits to the bronze arena, no exception logged; with the battle skipped (26/3) the next fight is won at once and uses the last
@@ -551,6 +553,14 @@ namespace Game.Tests
                 _m_start.ticks(3);
                 Assert.False(GUIWndArenaTeamEdit.instance.wnd.heroSelectGrid.gameObject.activeInHierarchy || GUIWndArenaTeamEdit.instance.wnd.togAll.gameObject.activeInHierarchy);
             }
+            // the engine slot's add opens the engine choice, a row for the ordnance's engine; its backdrop closes it
+            GameStart.press(GUIWndArenaTeamEdit.instance.wnd.teamDetailSiegeItem.btnAdd);
+            GUIMonoSiegeEquipMentItem engine = GUIWndArenaTeamEdit.instance.wnd.gUIMonoSiegeEquipMentItem.Single(row => row.gameObject.activeInHierarchy);
+            Assert.StartsWith(SLGLanguageSqlite.instance.GetLanguage(ApparatusModel.instance.apparatusList[0].RefData.Appname), engine.txtName.text);
+            GameStart.press(GUIWndArenaTeamEdit.instance.wnd.goClosedSelect);
+            Assert.False(engine.gameObject.activeInHierarchy);
+            // the chosen heroes' portraits and the team's power
+            Assert.True(GUIWndArenaTeamEdit.instance.wnd.teamItem.gameObject.activeInHierarchy && GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList.Take(arena.Length).All(s => s.heroIconItem.gameObject.activeInHierarchy));
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnBack);
             _m_start.tickUntil(() => GUIWndArenaBronze.instance.isShow);
             Assert.Equal(StandInShop.ARENA_RANK, ArenaMgr.instance.Rank);
@@ -583,9 +593,9 @@ namespace Game.Tests
             List<SLGBattle.HeroServerData> mine = ArenaMgr.instance.MailDataRecordInfo.MyTeamData.HeroList;
             Assert.Equal(arena, mine.Select(h => h.HeroId));
             Assert.Equal(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel, mine[1].StarLevel);
-            // a shown row for each hero of each side
+            // a shown row for each hero of each side, with its portrait
             Assert.Equal(new[] { mine.Count, 1 }, new[] { GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem, GUIWndArenaDetails.instance.wnd.EnemyArenaHeroDetailsItem }
-                .Select(side => side.Count(row => row.gameObject.activeInHierarchy)));
+                .Select(side => side.Count(row => row.gameObject.activeInHierarchy && row.heroIconItem.gameObject.activeInHierarchy)));
             GUIWndArenaDetails.instance.hideWnd();
             GUIWndArenaSettlement.instance.hideWnd();
             _rewardPreview(StandInShop.ARENA_TOP_MEDALS);
@@ -659,16 +669,18 @@ namespace Game.Tests
             GameStart.press(GUIWndArenaRewardPreview.instance.wnd.closeBtn);
         }
 
-        // the bronze arena's fight button lists the opponent; the choice's skip toggle is set (26/3 on a change) and the team
-        // edit opens to fight as the opponent's battle button opens it (the choice's opponents are a blank array)
+        // the bronze arena's fight button lists the opponent, a shown row; the choice's skip toggle is set (26/3 on a change) and
+        // the row's battle button opens the team edit to fight
         private void _fight(bool _skip)
         {
             GameStart.press(GUIWndArenaBronze.instance.wnd.fightBtn);
             _m_start.tickUntil(() => GUIWndArenaChoice.instance.isShow);
             GUIWndArenaChoice.instance.wnd.jumpTog.isOn = _skip;
             _m_start.tickUntil(() => ArenaMgr.instance.SkipBattle == _skip);
-            GC2GS.GC2GS_Arena1OpponestInfo opponent = ArenaMgr.instance.OpponestList.Single();
-            GUIWndArenaTeamEdit.instance.ShowToFightWnd(opponent.getRank(), opponent.getUid());
+            GUIMonoArenaChoiceOpponentItem opponent = GUIWndArenaChoice.instance.wnd.opponentItemArray.Single(row => row.gameObject.activeInHierarchy);
+            Assert.Equal(StandInShop.ARENA_OPPONENT, opponent.nameTxt.text);
+            GameStart.press(opponent.battleBtn);
+            _m_start.tickUntil(() => GUIWndArenaTeamEdit.instance.isShow);
             Assert.True(GUIWndArenaTeamEdit.instance.wnd.teamDetailSiegeItem.gameObject.activeInHierarchy);
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnFight);
         }

@@ -141,6 +141,7 @@ namespace Game.Tests
             Assert.Single(WorldMapMgr.instance.MyGarrisonList);
             GUIMonoTeamDetailSiegeItem siege = GUIWndTeamGarrisonManage.instance.wnd.teamDetailSiegeItem;
             Assert.True(siege.gameObject.activeInHierarchy && !siege.btnAdd.activeInHierarchy);
+            Assert.True(GUIWndTeamGarrisonManage.instance.wnd.teamSkillItem1.gameObject.activeInHierarchy && GUIWndTeamGarrisonManage.instance.wnd.teamSkillItem2.gameObject.activeInHierarchy);
             GameStart.press(GUIWndTeamGarrisonManage.instance.wnd.btnSendBack);
             _m_start.tickUntil(() => !GUIWndTeamGarrisonManage.instance.isShow);
             Assert.Contains("Uid: " + StandInWorldMap.OTHER_UID, _m_start.sent("GC2GS_012_003_TeamRepatriated").Last());
@@ -199,7 +200,9 @@ namespace Game.Tests
             int needTime = march.GetNeetTime();
             GameStart.press(GUIWndMarchInformation.instance.wnd.btnSpeedUp);
             _m_start.tickUntil(() => GUIWndItemUse.instance.isShow);
-            GameStart.press(GUIWndItemUse.instance.wnd.ItemUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoItemUseItem>().First().btnUse);
+            GUIMonoItemUseItem item = GUIWndItemUse.instance.wnd.ItemUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoItemUseItem>().First();
+            Assert.True(item.monoItem.gameObject.activeInHierarchy);
+            GameStart.press(item.btnUse);
             _m_start.tickUntil(() => march.acceleCount == 1);
             Assert.Equal(speed * 2, march.stageSpeed);
             Assert.True(march.GetNeetTime() < needTime);
@@ -331,6 +334,30 @@ namespace Game.Tests
             _backToCity();
         }
 
+        // another lord's city's tile menu btnAttack → the expedition's btnBattle → 5/17: team 0 marches on his city; the main
+        // window's btnHome → 5/30 → GUIWndTeamArrange, whose team 0 row names the lord attacked and his level, as 5/1 gives them
+        [Fact]
+        public void AttackAnotherLordsCity()
+        {
+            _enterMap();
+            int from = _m_start.log.Count;
+            _groundEntry(_g_otherCity, (int)EnumMapObjectElement.City);
+            _openTile(_g_otherCity);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnAttack);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
+            _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
+            GameStart.press(GUIWndMain.instance.wnd.btnHome);
+            _m_start.tickUntil(() => GUIWndTeamArrange.instance.isShow);
+            GUIMonoArrangeTeamItem team = GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE];
+            Assert.Equal(WorldMapResource.instance.UserDic[_g_otherCity].getName(), team.txtTargetName.text);
+            Assert.Equal("Lv." + WorldMapResource.instance.UserDic[_g_otherCity].getLevel(), team.txtLevel.text);
+            GameStart.press(GUIWndTeamArrange.instance.wnd.btnClosed);
+            _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
+            Assert.False(_m_start.thrownSince(from));
+            _backToCity();
+        }
+
         // the world city, held by the lord's guild (10/1 as the guild window's create sends it, if he presides none; the holder
         // on the next 5/39, main btnMiniMap's, and its grids' on the next 5/1, main btnRadar's): its menu offers Garrison, not
         // Attack, and its btnWorldCityView's grid (5/26) reads the guild. Its btnWorldCityAward → 5/42 → GUIWndBestow (a placeholder Win_Bestow with
@@ -415,10 +442,14 @@ namespace Game.Tests
             Assert.True(GUIWndGuild.instance.wnd.monoGuildCity.txtCityVisitTimes.gameObject.activeInHierarchy);
             Assert.Equal(string.Join("/", today), GUIWndGuild.instance.wnd.monoGuildCity.txtCityVisitTimes.text);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
-            // the Royal City's visit window, opened as its tile menu's visitBtn opens it: the visit (5/46) goes to the city it
-            // names, whose place, name and level the visiting team's item shows
+            // the Royal City's tile menu, named, its visitBtn shown (held by the lord's guild): its visit window counts the guild's
+            // visits there (none yet, 5/44), and the visit (5/46) goes to the city it names, whose place, name and level the
+            // visiting team's item shows
             WorldCityInfo royal = WorldMapCityMgr.instance.WorldCityDic[StandInWorldMap.ROYAL_CITY_ID];
-            GuiWndVisitCity.instance.OpenWnd(royal);
+            _openWorldCity(royal);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(royal.refData.Name), GUIWndWorldMapSelect.instance.wnd.txtWorldCityName.text);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.visitBtn);
+            _m_start.tickUntil(() => GuiWndVisitCity.instance.wnd.countTxt.text.StartsWith("0/"));
             _visiting(_sendVisit(), royal);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             GuiWndVisitCity.instance.hideWnd();
@@ -460,11 +491,12 @@ namespace Game.Tests
             return WorldMapCityMgr.instance.awardList[StandInWorldMap.WORLD_CITY_ID][0].arrangeList;
         }
 
-        /// <summary> the world city's tile menu, with the tile's ground entry (the city's map object, its GrandMapCity key + 1000) </summary>
-        private void _openWorldCity()
+        /// <summary> the tile menu of the world city (or of _city), with the tile's ground entry (the city's map object, its GrandMapCity key + 1000) </summary>
+        private void _openWorldCity(WorldCityInfo _city = null)
         {
-            Vector2 city = new Vector2(StandInWorldMap.WORLD_CITY_X, StandInWorldMap.WORLD_CITY_Y);
-            _groundEntry(city, StandInWorldMap.WORLD_CITY_ID + 1000);
+            _city = _city ?? _worldCity();
+            Vector2 city = new Vector2(_city.refData.PosX, _city.refData.PosY);
+            _groundEntry(city, _city.sid + 1000);
             _openTile(city, WorldMapMenuResType.WorldCity);
         }
 
