@@ -554,7 +554,7 @@ namespace Game.Tests
         private GUIMonoSubGuildViewInfo _viewMember(long _uid)
         {
             int answered = _m_start.received("GC2GS_010_010_GuildMemberInfoListRes").Count;
-            // from the info tab: a tap on the tab shown does nothing (the tabs are one group)
+            // from the info tab: the member tab, if shown, set on again would fire nothing
             GUIWndGuild.instance.wnd.togInfo.isOn = true;
             GUIWndGuild.instance.wnd.togMember.isOn = true;
             _m_start.tickUntil(() => _m_start.received("GC2GS_010_010_GuildMemberInfoListRes").Count > answered);
@@ -575,8 +575,8 @@ namespace Game.Tests
 
         // ---- the guild's holdings: its city, donations, daily goal, gifts and chest; another guild's info ----
 
-        // The guild window's city tab lists the guild's city (10/41); the buff tab's row of its science shows its name and the
-        // level-1 city's bonus, and opens the cities holding it (10/53); the city row's science icon shows its bonus at the
+        // The guild window's city tab lists the guild's city (10/41); the buff tab (its page only) and its row of its science show its name and the
+        // level-1 city's bonus, and open the cities holding it (10/53); back on the city tab (its page only), the city row's science icon shows its bonus at the
         // city's level. As president the city row's popup upgrades it (GUIWndGuildCityUpgrade, 10/49: a level up, which the
         // open window shows, with its science's bonus at the level and the next, as the row's icon its bonus at the level;
         // at the top level, no next level and no upgrade),
@@ -594,6 +594,7 @@ namespace Game.Tests
             Assert.Equal(StandInGuild.CITY_ID, _guilds.guildWorldCityInfoDic[sid].cityId);
 
             tab.togBuff.isOn = true;
+            Assert.True(tab.goBuff.activeSelf && !tab.goCity.activeSelf);
             GUIMonoCityBuffItem buff = _row(tab.monoCityBuffContainer, tab.monoCityBuffContainer.itemTemplate);
             Assert.True(buff.goText.activeSelf);
             Assert.Equal(new[] { "gathering", "+" + (StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P") }, new[] { buff.txtSkillName.text, buff.txtSkillValue.text });
@@ -602,6 +603,7 @@ namespace Game.Tests
             Assert.Contains(_guilds.guildInfo.guildName, GUIWndGuildCityBuffInfo.instance.wnd.goParent.GetComponentInChildren<GUIMonoGuildCityBuffInfoItem>().txtGuildName.text);
             GameStart.press(GUIWndGuildCityBuffInfo.instance.wnd.btnClose);
             tab.togCity.isOn = true;
+            Assert.True(tab.goCity.activeSelf && !tab.goBuff.activeSelf);
 
             GUIMonoGuildCityItem row = _row(tab.monoGuildCityContainer, tab.monoGuildCityContainer.itemTemplate);
             // the row's science icon: its name and its bonus at the city's level (its tip's text)
