@@ -210,7 +210,6 @@ namespace StandInServers
             {
                 dynamic reply = replyTo(req);
                 int id = reply.getId(), type = reply.getType();
-                c.send(reply);
                 _armyAction(c, account, type != 2, _timerType, id, () =>
                 {
                     lock (account.soldiers)
@@ -220,6 +219,8 @@ namespace StandInServers
                         account.researchFeatures();
                     }
                 }, _endPush(id));
+                // after the timer (or the new level): the window, called back by the reply, shows the research running
+                c.send(reply);
             });
             answer(_main, _speed, (c, req, account) => _endArmyAction(c, req, account, _timerType, _requestId(req), true));
             answer(_main, _cancel, (c, req, account) => _endArmyAction(c, req, account, _timerType, _requestId(req), false));

@@ -65,12 +65,17 @@ namespace Game.Tests
             return time;
         }
 
-        /// <summary> a research window's upgrade button: the research runs (its timer 100/28), then ends a level up </summary>
-        private void _upgrade(UnityEngine.GameObject _upgradeBtn, Func<float> _time, Func<int> _level)
+        /// <summary>
+        /// a research window's upgrade button: the research runs (its timer 100/28, then the reply, which calls the window back:
+        /// the main window shown with the start's tip); the window opened again (_open) shows its running panel, and it ends a level up
+        /// </summary>
+        private void _upgrade(UnityEngine.GameObject _upgradeBtn, Func<float> _time, Func<int> _level, Action _open, Func<UnityEngine.GameObject> _running)
         {
-            int level = _level();
+            int level = _level(), from = _m_start.log.Count;
             GameStart.press(_upgradeBtn);
-            _m_start.tickUntil(() => _time() > 0);
+            _m_start.tickUntil(() => _m_start.tipShown("BuildingStartUpgrade", from) && _time() > 0);
+            _open();
+            Assert.True(_running().activeInHierarchy);
             _m_start.tickUntil(() => _level() == level + 1 && _time() == 0);
         }
 
@@ -194,14 +199,14 @@ namespace Game.Tests
         }
 
         // the siege engine's level raised: the ordnance's window, the engine's window from its engine's row, its upgrade (3/12
-        // type 2: the timer 100/28, then 100/18); its next upgrade over a new login, which shows its timer (100/28 after 1/2)
+        // type 2: the timer 100/28 before the reply, which shows the main window, and the engine's window opened again shows it running, then 100/18); its next upgrade over a new login, which shows its timer (100/28 after 1/2)
         // and gets its end; then its instant upgrade (no cost: 3/12 type 3) level by level to its top level, which the window
         // shows as the top, its upgrade and instant buttons no longer shown
         [Fact]
         public void UpgradeTheSiegeEngine()
         {
             GUIMonoBuildingApparatusNew wnd = openEngine(_m_start, out ApparatusItemModel engine);
-            _upgrade(wnd.apparatusReadyUpgradeInfo.upgradeBtn, () => engine.UpgradeTime, () => engine.RefData.AppLv);
+            _upgrade(wnd.apparatusReadyUpgradeInfo.upgradeBtn, () => engine.UpgradeTime, () => engine.RefData.AppLv, () => openEngine(_m_start, out engine), () => wnd.apparatusUpgradeInfo.parentGo);
             int from = engine.RefData.AppLv;
             GameStart.press(wnd.apparatusReadyUpgradeInfo.upgradeBtn);
             _m_start.tickUntil(() => engine.UpgradeTime > 0);
@@ -243,34 +248,42 @@ namespace Game.Tests
         }
 
         // a science researched twice: the institute's window, the science's window as its tree item opens it, its research
-        // (15/1 type 2: the timer 100/28, then 100/21), to its top level (2)
+        // (15/1 type 2: the timer 100/28 before the reply; opened again, the window shows it running; then 100/21), to its top level (2)
         [Fact]
         public void ResearchAScience()
         {
-            GameStart.press(HeroJobTests._menu(EnumBuildingType.Institute).scienceBtn.gameObject);
-            _m_start.tickUntil(() => GUIWndScience.instance.isShow);
+            Action open = () =>
+            {
+                GameStart.press(HeroJobTests._menu(EnumBuildingType.Institute).scienceBtn.gameObject);
+                _m_start.tickUntil(() => GUIWndScience.instance.isShow);
+                GUIWndScienceResearch.instance.OpenWnd(StandInArmy.SCIENCE_TYPE_ID);
+                _m_start.tickUntil(() => GUIWndScienceResearch.instance.isShow);
+            };
+            open();
             ScienceItemModel science = ScienceModel.instance.GetScienceItemModelBySciencId(StandInArmy.SCIENCE_TYPE_ID);
-            GUIWndScienceResearch.instance.OpenWnd(StandInArmy.SCIENCE_TYPE_ID);
-            _m_start.tickUntil(() => GUIWndScienceResearch.instance.isShow);
-            _upgrade(GUIWndScienceResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => science.UpgradeTime, () => science.RefData.ScienceLv);
-            _upgrade(GUIWndScienceResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => science.UpgradeTime, () => science.RefData.ScienceLv);
+            for (int i = 0; i < 2; i++)
+                _upgrade(GUIWndScienceResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => science.UpgradeTime, () => science.RefData.ScienceLv, open, () => GUIWndScienceResearch.instance.wnd.upgradeInfo.parentGo);
             _m_start.tickUntil(() => GUIWndScienceResearch.instance.wnd.maxGo.activeSelf);
             GameStart.press(GUIWndScienceResearch.instance.wnd.closeBtn);
             GameStart.press(GUIWndScience.instance.wnd.closeBtn);
         }
 
         // an astrology skill learnt: the pet school's window, the skill's window as its tree item opens it (the skill's text), its research
-        // (17/1 type 2: the timer 100/28, then 100/23)
+        // (17/1 type 2: the timer 100/28 before the reply; opened again, the window shows it running; then 100/23)
         [Fact]
         public void LearnAnAstrologySkill()
         {
-            GameStart.press(HeroJobTests._menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
-            _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
+            Action open = () =>
+            {
+                GameStart.press(HeroJobTests._menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
+                _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
+                GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
+                _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
+            };
+            open();
             AstrologyItemModel skill = AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID);
-            GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
-            _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Stargazing"), GUIWndAstrologyResearch.instance.wnd.desc.initiativeDescTxt.text);
-            _upgrade(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => skill.UpgradeTime, () => skill.RefData.SkillLv);
+            _upgrade(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => skill.UpgradeTime, () => skill.RefData.SkillLv, open, () => GUIWndAstrologyResearch.instance.wnd.upgradeInfo.parentGo);
             GameStart.press(GUIWndAstrologyResearch.instance.wnd.closeBtn);
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
         }
