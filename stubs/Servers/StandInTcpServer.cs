@@ -55,10 +55,11 @@ namespace StandInServers
             writePackage(buf.getBuf());
         }
 
-        /// <summary> sends a message, made by its own makeFullPackage </summary>
+        /// <summary> sends a message, made by its own makeFullPackage; to a client gone (a new login to come) it is lost, as a server's is </summary>
         public void send(_IALProtocolStructure _mes)
         {
-            writePackage(_mes.makeFullPackage());
+            try { writePackage(_mes.makeFullPackage()); }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
         }
 
         /// <summary> the next package (main order, sub order, body), or null when the client closed </summary>

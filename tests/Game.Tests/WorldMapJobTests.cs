@@ -212,6 +212,21 @@ namespace Game.Tests
             _backToCity();
         }
 
+        // a gathering march whose arrival falls while the game's connection is down (dropped, as a network drops it, and no frame
+        // ticked over the leg's end; the game then reconnects, a new login): the game server meets no open connection, and the
+        // team gathers all the same and comes home with the grain (100/5)
+        [Fact]
+        public void AMarchArrivesWhileTheConnectionIsDown()
+        {
+            int grain = CurrencyMgr.instance.GetItemValue(EnumItemType.Grain);
+            _marchToTheFarmland();
+            MarchInfo march = WorldMapResource.instance.GetMarchInfo(CharacterMgr.instance.PlayerId, StandInStartingCity.TEAM_TYPE);
+            WCGGSClientListener.instance.getConnectClient().Close();
+            System.Threading.Thread.Sleep((march.GetNeetTime() + 1) * 1000);
+            _m_start.tickUntil(() => CurrencyMgr.instance.GetItemValue(EnumItemType.Grain) > grain, 25);
+            _backToCity();
+        }
+
         // the march's information window's btnRecall (a recall token in the bag) → confirm → 5/8 on the way out:
         // the team comes home from the point it had reached, short of the farmland.
         [Fact]
