@@ -1,7 +1,7 @@
 // Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, the lord's
 // level 3 in PlayerExp, StandInHeroes.LORD_LEVEL) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
 // task (PubTaskDoc), the forge building, its artifact and materials (BuildingInfo, Item, EquipInfo, ArtifactUpDoc,
-// TreasureStuffDoc, their sources ArtifactAccessDoc), the altar (BuildingInfo, AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes'
+// TreasureStuffDoc, their source ArtifactAccessDoc: a bundle, Item, ResBundle, Reward), the altar (BuildingInfo, AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes'
 // exp (Item) and the recycle building (BuildingInfo), the head piece's upgrades (EquipUp), the hero list's handbook (FunctionOpenDoc).
 
 namespace DataMaker
@@ -62,9 +62,19 @@ namespace DataMaker
             _addRows(b => new[] { TreasureStuffDoc.CreateTreasureStuffDoc(b, id: StandInMail.MATERIAL_ID, synthesisNum: StandInMail.MATERIALS_A_MERGE,
                 synthesis: StandInMail.MATERIAL_NEXT_ID), TreasureStuffDoc.CreateTreasureStuffDoc(b, id: StandInMail.MATERIAL_NEXT_ID,
                 synthesisNum: StandInMail.MATERIALS_A_MERGE, reduction: StandInMail.MATERIAL_ID) });
-            // where each artifact tier's materials come from (the forge's produce window): the forge's materials
+            // where each artifact tier's materials come from (the forge's produce window): a bundle item of the first material (its
+            // ResBundle row and the Reward row of what it gives), used as a resource bundle
             _addRows(b => System.Array.ConvertAll(StandInHeroes.ARTIFACT_TIERS, a => ArtifactAccessDoc.CreateArtifactAccessDoc(b, id: a, access: EnumArtifactAccess.Item,
-                acessIdListOffset: ArtifactAccessDoc.CreateAcessIdListVector(b, new[] { StandInMail.MATERIAL_ID, StandInMail.MATERIAL_NEXT_ID }))));
+                acessIdListOffset: ArtifactAccessDoc.CreateAcessIdListVector(b, new[] { StandInMail.MATERIAL_BUNDLE_ID }))));
+            _addRows(b => new[] { _item(b, StandInMail.MATERIAL_BUNDLE_ID, EnumItemType.ResBundle, "Horn Shard Pack") });
+            _addRows(b => new[] { ResBundle.CreateResBundle(b, id: StandInMail.MATERIAL_BUNDLE_ID, itemType: EnumItemType.ArtifactChip,
+                quantity: StandInMail.MATERIALS_A_BUNDLE, resIconOffset: _resource(b), rewardId: StandInMail.MATERIAL_BUNDLE_ID) });
+            _addRows(b =>
+            {
+                b.StartVector(16, 1, 4);
+                StructRewardItem.CreateStructRewardItem(b, StandInMail.MATERIAL_ID, StandInMail.MATERIALS_A_BUNDLE, StandInMail.MATERIALS_A_BUNDLE, 1);
+                return new[] { Reward.CreateReward(b, id: StandInMail.MATERIAL_BUNDLE_ID, rewardItemOffset: b.EndVector()) };
+            });
             _write(_dir, "EquipInfo.bytes", _equipInfo());
             _addGeneral(b =>
             {

@@ -50,7 +50,7 @@ namespace StandInServers
         /// <summary> what one item gives when used: Item key → the Item key and count it gives (the gifts' Reward rows) </summary>
         public static readonly Dictionary<int, int[]> CONTENTS = new Dictionary<int, int[]> {
             { BUNDLE_ITEM_ID, new[] { StandInCity.WOOD_ITEM, BUNDLE_WOOD } }, { BAG_ITEM_ID, new[] { SPEED_UP_ITEM_ID, GIFT_SPEED_UPS } },
-            { MAIL_ITEM_ID, new[] { SPEED_UP_ITEM_ID, MAIL_GIFT_SPEED_UPS } } };
+            { MAIL_ITEM_ID, new[] { SPEED_UP_ITEM_ID, MAIL_GIFT_SPEED_UPS } }, { MATERIAL_BUNDLE_ID, new[] { MATERIAL_ID, MATERIALS_A_BUNDLE } } };
         /// <summary> MasterIconDoc key of the second portrait </summary>
         public const int SECOND_ICON_ID = 2;
         /// <summary> diamonds a rename costs after the first (General.RePlayerName), and the account's diamonds </summary>
@@ -66,6 +66,8 @@ namespace StandInServers
         /// merge into one of the second, which splits back into as many; the bag holds MATERIALS of the first, and the
         /// artifact's forging (its ArtifactUpDoc row) asks one </summary>
         public const int MATERIAL_ID = 16006, MATERIAL_NEXT_ID = 16007, MATERIALS = 6, MATERIALS_A_MERGE = 3;
+        /// <summary> the materials' source (Item 16008, a bundle: its ResBundle and Reward rows), one in the bag, which gives MATERIALS_A_BUNDLE of the first </summary>
+        public const int MATERIAL_BUNDLE_ID = 16008, MATERIALS_A_BUNDLE = 2;
     }
 
     /// <summary> the lord's power and the other lords he meets (the Social part's 900001, the world map's 999) </summary>
@@ -208,6 +210,7 @@ namespace StandInServers
             items.Add(item(StandInMail.BAG_ITEM_ID, StandInMail.BAG_ITEMS));
             items.Add(item(StandInMail.CHIP_ITEM_ID, StandInMail.CHIPS));
             items.Add(item(StandInMail.MATERIAL_ID, StandInMail.MATERIALS));
+            items.Add(item(StandInMail.MATERIAL_BUNDLE_ID, 1));
             GC2GS_MailInfo gift = _mail(MailMainTypeSystem, StandInMail.GIFT_MAIL);
             gift.getInfos().Add(item(StandInMail.MAIL_ITEM_ID, StandInMail.MAIL_ITEMS));
             mails.Add(gift);

@@ -963,7 +963,7 @@ namespace Game.Tests
         // The forge's materials: the forge window's material slot (the artifact's forging asks one) opens the material window
         // on its chain (the material and the next); its merge (6/3) makes one of the next of three (100/6, 100/2), and on
         // its split tab the split (6/4) turns that one back into three. The bag shows each, and the rewards window. The forge's
-        // produce lists where the artifact's materials come from: the forge's materials.
+        // produce lists where the artifact's materials come from: a bundle in the bag, whose use (6/1) gives the material.
         [Fact]
         public void ForgeMaterialMergedAndSplit()
         {
@@ -985,8 +985,12 @@ namespace Game.Tests
             GameStart.press(materials.wnd.btnClose);
             GameStart.press(forge.wnd.btnProduce);
             _m_start.tickUntil(() => GUIWndGeneralResBundleUse.instance.isShow);
-            Assert.Equal(new[] { StandInMail.MATERIAL_ID, StandInMail.MATERIAL_NEXT_ID }.Select(m => ItemTable.ItemsByKey(m).NameKey.ToLowerInvariant()),
-                GUIWndGeneralResBundleUse.instance.wnd.monoContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().Select(r => r.txtName.text));
+            GUIMonoResBundleUseItem source = GUIWndGeneralResBundleUse.instance.wnd.monoContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().Single();
+            Assert.Equal(ItemTable.ItemsByKey(StandInMail.MATERIAL_BUNDLE_ID).NameKey.ToLowerInvariant(), source.txtName.text);
+            GameStart.press(source.btnUse);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.MATERIAL_BUNDLE_ID) == 0
+                && ItemMgr.instance.GetItemCount(StandInMail.MATERIAL_ID) == held + StandInMail.MATERIALS_A_BUNDLE);
+            Assert.False(_m_start.thrownSince(from));
             GameStart.press(GUIWndGeneralResBundleUse.instance.wnd.btnClose);
             _closeForge(forge);
         }
