@@ -643,7 +643,8 @@ namespace Game.Tests
             GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildDonate);
             _m_start.tickUntil(() => GUIWndGuildDonate.instance.isShow);
             GameStart.press(GUIWndGuildDonate.instance.wnd.btnNormalDonate);
-            _m_start.tickUntil(() => DailyRefreshMgr.instance.GetDailyRefreshValue(DailyRefreshValueType.GuildDonate) == 1);
+            // the count (100/24) comes before the answer (10/54), which carries the figures: both awaited
+            _m_start.tickUntil(() => DailyRefreshMgr.instance.GetDailyRefreshValue(DailyRefreshValueType.GuildDonate) == 1 && _guilds.guildInfo.guildExperience != exp);
             Assert.Equal(new[] { exp + normal[0], prosperity + normal[1], normal[2], items + normal[3] },
                 new[] { _guilds.guildInfo.guildExperience, _guilds.guildInfo.guildProsperity, _guilds.memberInfo.donate, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM) });
             int from = _m_start.log.Count;
