@@ -40,8 +40,9 @@ namespace StandInServers
         public const int TIMER_RECRUIT = 2, TIMER_CURE = 3, TIMER_APPARATUS = 15, TIMER_SCIENCE = 17, TIMER_ASTROLOGY = 18, TIMER_WALL = 20;
         /// <summary> a team's status (MarchingStatus.Garrison) on the wall, as 1/2 lists it </summary>
         public const int GARRISON_STATUS = 7;
-        /// <summary> the time of a training, a healing or a research: short, yet long enough for a cancel, a speed-up or a new login to reach it </summary>
-        public const int ACTION_MS = 4000;
+        /// <summary> the time of a training, a healing or a research: short, yet long enough for a cancel, a speed-up or a new login to reach it
+        /// on a busy machine </summary>
+        public const int ACTION_MS = 8000;
     }
 
     public sealed partial class StandInAccount

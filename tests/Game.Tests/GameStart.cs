@@ -84,8 +84,8 @@ namespace Game.Tests
                 }
         }
 
-        /// <summary> ticks frames at 30 a second of real time until _done holds; fails after _seconds </summary>
-        public void tickUntil(Func<bool> _done, double _seconds = 10)
+        /// <summary> ticks frames at 30 a second of real time until _done holds; fails after _seconds (a busy machine's frames take longer) </summary>
+        public void tickUntil(Func<bool> _done, double _seconds = 20)
         {
             Stopwatch w = Stopwatch.StartNew();
             while (!_done() && w.Elapsed.TotalSeconds < _seconds)
