@@ -27,13 +27,11 @@ namespace Game.Tests
         public WorldMapJobTests(GameStart _start) { _m_start = _start; }
 
         // main btnMap: the view changes to the world map (stopping on the scene's absent roots,
-        // WCGGUISceneMain.cs:173) and the map around the city comes in 5/1, the lord's city with his portrait (the second,
-        // chosen in the lord window: 13/5; the map asked again by main btnRadar); the own city's btnHome goes back.
+        // WCGGUISceneMain.cs:173) and the map around the city comes in 5/1, the lord's city with his portrait (the second, chosen before (_enterMap)
+        // in the lord window: 13/5; the map asked again by main btnRadar); the own city's btnHome goes back.
         [Fact]
         public void EnterTheMapAndGoBack()
         {
-            if (CharacterMgr.instance.HeadId != StandInMail.SECOND_ICON_ID)
-                MailLordItemJobTests.choosePortrait(_m_start, StandInMail.SECOND_ICON_ID);
             int loaded = _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count;
             _enterMap();
             // the map's data asked again since (main btnRadar's 5/1)
@@ -567,6 +565,10 @@ namespace Game.Tests
         {
             if (WCGGUISceneMain.instance.viewType != SLGUIViewType.WORLDMAP)
             {
+                // the lord's portrait, which EnterTheMapAndGoBack finds on the map, chosen in the city (after the map was entered,
+                // the lord window's close refreshes the view, which stops on the map's absent root)
+                if (CharacterMgr.instance.HeadId != StandInMail.SECOND_ICON_ID)
+                    MailLordItemJobTests.choosePortrait(_m_start, StandInMail.SECOND_ICON_ID);
                 Record.Exception(() => GameStart.press(GUIWndMain.instance.wnd.btnMap));
                 _m_start.ticks(1);
             }
