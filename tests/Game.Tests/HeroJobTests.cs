@@ -329,6 +329,8 @@ namespace Game.Tests
             {
                 GameStart.press(engineWnd.apparatusReadyUpgradeInfo.upgradeBtn);
                 _m_start.tickUntil(() => engine.RefData.AppLv == level + 1 && engine.UpgradeTime == 0);
+                // its reply showed the main window (the upgrade running): the engine's window opened again
+                ArmyJobTests.openEngine(_m_start, out engine);
             }
             ArmyJobTests.closeEngine(_m_start);
 
@@ -363,7 +365,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
             GameStart.press(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn);
             _m_start.tickUntil(() => skill.RefData.SkillLv == level + 1 && skill.UpgradeTime == 0);
-            GameStart.press(GUIWndAstrologyResearch.instance.wnd.closeBtn);
+            // its reply showed the main window (the research running): the pet school opened again and closed
+            GameStart.press(_menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
 
             GUIWndTeamEdit edit = _openTeamEdit(_m_start);
