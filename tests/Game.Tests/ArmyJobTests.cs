@@ -79,6 +79,19 @@ namespace Game.Tests
             _m_start.tickUntil(() => _level() == level + 1 && _time() == 0);
         }
 
+        /// <summary> a research window as its tree item opens it: the building menu's button (_menuBtn) opens the tree (_tree shown),
+        /// whose item opens the research window (_open, until _shown) </summary>
+        private Action _researchWindow(Func<UnityEngine.GameObject> _menuBtn, Func<bool> _tree, Action _open, Func<bool> _shown)
+        {
+            return () =>
+            {
+                GameStart.press(_menuBtn());
+                _m_start.tickUntil(_tree);
+                _open();
+                _m_start.tickUntil(_shown);
+            };
+        }
+
         private GUIMonoBarracks _barracks()
         {
             GameStart.press(HeroJobTests._menu(EnumBuildingType.Barracks).recruitBtn.gameObject);
@@ -252,13 +265,8 @@ namespace Game.Tests
         [Fact]
         public void ResearchAScience()
         {
-            Action open = () =>
-            {
-                GameStart.press(HeroJobTests._menu(EnumBuildingType.Institute).scienceBtn.gameObject);
-                _m_start.tickUntil(() => GUIWndScience.instance.isShow);
-                GUIWndScienceResearch.instance.OpenWnd(StandInArmy.SCIENCE_TYPE_ID);
-                _m_start.tickUntil(() => GUIWndScienceResearch.instance.isShow);
-            };
+            Action open = _researchWindow(() => HeroJobTests._menu(EnumBuildingType.Institute).scienceBtn.gameObject, () => GUIWndScience.instance.isShow,
+                () => GUIWndScienceResearch.instance.OpenWnd(StandInArmy.SCIENCE_TYPE_ID), () => GUIWndScienceResearch.instance.isShow);
             open();
             ScienceItemModel science = ScienceModel.instance.GetScienceItemModelBySciencId(StandInArmy.SCIENCE_TYPE_ID);
             for (int i = 0; i < 2; i++)
@@ -273,13 +281,8 @@ namespace Game.Tests
         [Fact]
         public void LearnAnAstrologySkill()
         {
-            Action open = () =>
-            {
-                GameStart.press(HeroJobTests._menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
-                _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
-                GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
-                _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
-            };
+            Action open = _researchWindow(() => HeroJobTests._menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject, () => GUIWndAstrologyTree.instance.isShow,
+                () => GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID), () => GUIWndAstrologyResearch.instance.isShow);
             open();
             AstrologyItemModel skill = AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Stargazing"), GUIWndAstrologyResearch.instance.wnd.desc.initiativeDescTxt.text);
