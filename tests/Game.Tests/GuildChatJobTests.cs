@@ -31,6 +31,7 @@ namespace Game.Tests
         {
             _leaveGuild();
             GUIMonoSubGuildCreate create = _openGuildless(true).subMonoCreate;
+            Assert.True(create.monoFlag.gameObject.activeInHierarchy);
             _type(create.btnGuildName, "");
             int asked = _m_start.sent("GC2GS_010_001_GuildCreate").Count;
             GameStart.press(create.btnCreate);
@@ -285,6 +286,7 @@ namespace Game.Tests
             GameStart.press(manage.btnClose);
             GUIMonoSubGuildInfo info = GUIWndGuild.instance.wnd.monoGuildInfo;
             Assert.False(info.btnEditOk.activeInHierarchy);
+            Assert.True(info.monoFlag.gameObject.activeInHierarchy);
             GameStart.press(info.btnEdit);
             info.inputAnnounce.text = "Hold the ford";
             GameStart.press(info.btnEditOk);
@@ -560,7 +562,8 @@ namespace Game.Tests
         // The guild window's city tab lists the guild's city (10/41); the buff tab's row of its science shows its name and the
         // level-1 city's bonus, and opens the cities holding it (10/53); the city row's science icon shows its bonus at the
         // city's level. As president the city row's popup upgrades it (GUIWndGuildCityUpgrade, 10/49: a level up, which the
-        // open window shows, with its science's bonus at the level and the next, as the row's icon its bonus at the level),
+        // open window shows, with its science's bonus at the level and the next, as the row's icon its bonus at the level;
+        // at the top level, no next level and no upgrade),
         // gives it up (10/42: abandoning) and calls that off (10/64: it stays past the time); given up again, it is listed
         // again (10/41) with its time left, and gone when the time runs out (10/48).
         [Fact]
@@ -598,8 +601,13 @@ namespace Game.Tests
             GUIMonoGuildCityUpgrade upgrade = GUIWndGuildCityUpgrade.instance.wnd;
             Assert.Equal(new[] { "2", "3", (2 * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P"), (3 * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P") },
                 new[] { upgrade.txtCityLevel.text, upgrade.txtCityNextLevel.text, upgrade.buffList[0].txtCitySkillValue.text, upgrade.nextAddList[0].text });
+            // at the top level the next level's figures and the upgrade are hidden
+            GameStart.press(upgrade.btnUpgrade);
+            _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic[sid].level == StandInGuild.CITY_LEVELS && upgrade.goMaxLevel.activeSelf);
+            Assert.False(upgrade.btnUpgrade.activeSelf || upgrade.txtCityNextLevel.gameObject.activeInHierarchy
+                || upgrade.txtCityArmyNextNum.gameObject.activeInHierarchy || upgrade.nextAddList[0].gameObject.activeInHierarchy);
             GameStart.press(GUIWndGuildCityUpgrade.instance.wnd.btnClose);
-            Assert.EndsWith("+" + (2 * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P"), skill.txtDes.text);
+            Assert.EndsWith("+" + (StandInGuild.CITY_LEVELS * StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P"), skill.txtDes.text);
 
             // the row's popup button _button (shown as the city's state asks), confirmed
             void confirmed(UnityEngine.GameObject _button)
@@ -680,6 +688,7 @@ namespace Game.Tests
             GUIMonoGuildBaseInfo info = GUIWndGuildBaseInfo.instance.wnd;
             Assert.Equal("[IRG]" + StandInSocial.APPLY_GUILD_NAME, info.txtGuildName.text);
             Assert.Equal("1/" + StandInGuild.MEMBER_LIMIT, info.txtGuildMembers.text);
+            Assert.True(info.monoFlag.gameObject.activeInHierarchy);
             Assert.NotEqual(info.btnApply.activeSelf, info.btnCancelApp.activeSelf);
             Assert.False(info.btnJoin.activeSelf);
             GameStart.press(info.btnClose);
