@@ -40,8 +40,9 @@ namespace StandInServers
         public const int TIMER_RECRUIT = 2, TIMER_CURE = 3, TIMER_APPARATUS = 15, TIMER_SCIENCE = 17, TIMER_ASTROLOGY = 18, TIMER_WALL = 20;
         /// <summary> a team's status (MarchingStatus.Garrison) on the wall, as 1/2 lists it </summary>
         public const int GARRISON_STATUS = 7;
-        /// <summary> the time of a training, a healing or a research: short, yet long enough for a cancel, a speed-up or a new login to reach it </summary>
-        public const int ACTION_MS = 4000;
+        /// <summary> the time of a training, a healing or a research: short, yet long enough for a cancel, a speed-up or a new login to reach it
+        /// on a busy machine </summary>
+        public const int ACTION_MS = 8000;
     }
 
     public sealed partial class StandInAccount
@@ -210,7 +211,6 @@ namespace StandInServers
             {
                 dynamic reply = replyTo(req);
                 int id = reply.getId(), type = reply.getType();
-                c.send(reply);
                 _armyAction(c, account, type != 2, _timerType, id, () =>
                 {
                     lock (account.soldiers)
@@ -220,6 +220,8 @@ namespace StandInServers
                         account.researchFeatures();
                     }
                 }, _endPush(id));
+                // after the timer (or the new level): the window, called back by the reply, shows the research running
+                c.send(reply);
             });
             answer(_main, _speed, (c, req, account) => _endArmyAction(c, req, account, _timerType, _requestId(req), true));
             answer(_main, _cancel, (c, req, account) => _endArmyAction(c, req, account, _timerType, _requestId(req), false));

@@ -359,6 +359,8 @@ namespace Game.Tests
             {
                 GameStart.press(engineWnd.apparatusReadyUpgradeInfo.upgradeBtn);
                 _m_start.tickUntil(() => engine.RefData.AppLv == level + 1 && engine.UpgradeTime == 0);
+                // its reply showed the main window (the upgrade running): the engine's window opened again
+                ArmyJobTests.openEngine(_m_start, out engine);
             }
             ArmyJobTests.closeEngine(_m_start);
 
@@ -393,7 +395,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
             GameStart.press(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn);
             _m_start.tickUntil(() => skill.RefData.SkillLv == level + 1 && skill.UpgradeTime == 0);
-            GameStart.press(GUIWndAstrologyResearch.instance.wnd.closeBtn);
+            // its reply showed the main window (the research running): the pet school opened again and closed
+            GameStart.press(_menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
 
             GUIWndTeamEdit edit = _openTeamEdit(_m_start);
@@ -1017,7 +1021,7 @@ namespace Game.Tests
         // The forge's materials: the forge window's material slot (the artifact's forging asks one) opens the material window
         // on its chain (the material and the next); its merge (6/3) makes one of the next of three (100/6, 100/2), and on
         // its split tab the split (6/4) turns that one back into three. The bag shows each, and the rewards window. The forge's
-        // produce lists where the artifact's materials come from: the forge's materials.
+        // produce lists where the artifact's materials come from: a bundle in the bag, whose use (6/1) gives the material.
         [Fact]
         public void ForgeMaterialMergedAndSplit()
         {
@@ -1039,8 +1043,12 @@ namespace Game.Tests
             GameStart.press(materials.wnd.btnClose);
             GameStart.press(forge.wnd.btnProduce);
             _m_start.tickUntil(() => GUIWndGeneralResBundleUse.instance.isShow);
-            Assert.Equal(new[] { StandInMail.MATERIAL_ID, StandInMail.MATERIAL_NEXT_ID }.Select(m => ItemTable.ItemsByKey(m).NameKey.ToLowerInvariant()),
-                GUIWndGeneralResBundleUse.instance.wnd.monoContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().Select(r => r.txtName.text));
+            GUIMonoResBundleUseItem source = GUIWndGeneralResBundleUse.instance.wnd.monoContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().Single();
+            Assert.Equal(ItemTable.ItemsByKey(StandInMail.MATERIAL_BUNDLE_ID).NameKey.ToLowerInvariant(), source.txtName.text);
+            GameStart.press(source.btnUse);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.MATERIAL_BUNDLE_ID) == 0
+                && ItemMgr.instance.GetItemCount(StandInMail.MATERIAL_ID) == held + StandInMail.MATERIALS_A_BUNDLE);
+            Assert.False(_m_start.thrownSince(from));
             GameStart.press(GUIWndGeneralResBundleUse.instance.wnd.btnClose);
             _closeForge(forge);
         }

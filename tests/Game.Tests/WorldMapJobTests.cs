@@ -27,13 +27,11 @@ namespace Game.Tests
         public WorldMapJobTests(GameStart _start) { _m_start = _start; }
 
         // main btnMap: the view changes to the world map (stopping on the scene's absent roots,
-        // WCGGUISceneMain.cs:173) and the map around the city comes in 5/1, the lord's city with his portrait (the second,
-        // chosen in the lord window: 13/5; the map asked again by main btnRadar); the own city's btnHome goes back.
+        // WCGGUISceneMain.cs:173) and the map around the city comes in 5/1, the lord's city with his portrait (the second, chosen before (_enterMap)
+        // in the lord window: 13/5; the map asked again by main btnRadar); the own city's btnHome goes back.
         [Fact]
         public void EnterTheMapAndGoBack()
         {
-            if (CharacterMgr.instance.HeadId != StandInMail.SECOND_ICON_ID)
-                MailLordItemJobTests.choosePortrait(_m_start, StandInMail.SECOND_ICON_ID);
             int loaded = _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count;
             _enterMap();
             // the map's data asked again since (main btnRadar's 5/1)
@@ -212,6 +210,21 @@ namespace Game.Tests
             GameStart.press(GUIWndMain.instance.wnd.btnRadar);
             _m_start.tickUntil(() => _farmland().Store < store);
             Assert.True(GUIWndRadar.instance.isShow);
+            _backToCity();
+        }
+
+        // a gathering march whose arrival falls while the game's connection is down (dropped, as a network drops it, and no frame
+        // ticked over the leg's end; the game then reconnects, a new login): the game server meets no open connection, and the
+        // team gathers all the same and comes home with the grain (100/5)
+        [Fact]
+        public void AMarchArrivesWhileTheConnectionIsDown()
+        {
+            int grain = CurrencyMgr.instance.GetItemValue(EnumItemType.Grain);
+            _marchToTheFarmland();
+            MarchInfo march = WorldMapResource.instance.GetMarchInfo(CharacterMgr.instance.PlayerId, StandInStartingCity.TEAM_TYPE);
+            WCGGSClientListener.instance.getConnectClient().Close();
+            System.Threading.Thread.Sleep((march.GetNeetTime() + 1) * 1000);
+            _m_start.tickUntil(() => CurrencyMgr.instance.GetItemValue(EnumItemType.Grain) > grain, 25);
             _backToCity();
         }
 
@@ -584,6 +597,10 @@ namespace Game.Tests
         {
             if (WCGGUISceneMain.instance.viewType != SLGUIViewType.WORLDMAP)
             {
+                // the lord's portrait, which EnterTheMapAndGoBack finds on the map, chosen in the city (after the map was entered,
+                // the lord window's close refreshes the view, which stops on the map's absent root)
+                if (CharacterMgr.instance.HeadId != StandInMail.SECOND_ICON_ID)
+                    MailLordItemJobTests.choosePortrait(_m_start, StandInMail.SECOND_ICON_ID);
                 Record.Exception(() => GameStart.press(GUIWndMain.instance.wnd.btnMap));
                 _m_start.ticks(1);
             }
