@@ -108,10 +108,11 @@ namespace SLGGame
 		
 		private void RefreshForgeTime(object _obj)
 		{
-			// With no timer, or no seconds left, nothing is refreshed. UpdateForgeEnd is what
-			// hides the forging section.
+			// With no timer, or no seconds left, the forging section is hidden and nothing else is
+			// refreshed (a forging that ended while the panel was hidden left it shown).
 			if (ItemMgr.instance.artifactTimerInfo == null || ItemMgr.instance.artifactTimerInfo.getRemainSec() <= 0) 
 			{
+				ALUGUICommon.setGameObjEnable(wnd.goTreasureForging, false);
 				return;
 			}
 			var _remainTime = (int)TimeUtil.GetDeltaTimeInSeconds(ItemMgr.instance.ArtifactForgingTime, TimeUtil.GetCurrentTimeByClient());

@@ -846,6 +846,8 @@ namespace Game.Tests
             GameStart.press(_forge.wnd.btnClose);
             GameStart.press(GUIWndBuildingTreasureForgeSelect.instance.wnd.btnClose);
             _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow);
+            // no forging runs: the treasure window's forging panel (its cancel, speed-up, free) is hidden
+            Assert.False(GUIWndBuildingTreasure.instance.wnd.goTreasureForging.activeSelf);
             GameStart.press(GUIWndBuildingTreasure.instance.wnd.btnClose);
             _m_start.ticks(3);
         }
@@ -881,13 +883,18 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
-        // A forging cancelled (the forge window's cancel, confirmed: 14/12): its timer ends at once (100/28 at 0), the
-        // forge's buttons are back, and no artifact comes when its time would have run out.
+        // A forging cancelled (the forge window's cancel, confirmed: 14/12), after the treasure window showed it and opened the
+        // forge again: its timer ends at once (100/28 at 0), the forge's buttons are back, the treasure window's forging panel
+        // is gone, and no artifact comes when its time would have run out.
         [Fact]
         public void ForgeCancelled()
         {
             GUIWndBuildingTreasureForge forge = _openForge();
             int from = _m_start.log.Count, held = _forge(forge);
+            GameStart.press(forge.wnd.btnClose);
+            GameStart.press(GUIWndBuildingTreasureForgeSelect.instance.wnd.btnClose);
+            _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow && GUIWndBuildingTreasure.instance.wnd.btnCancelForge.activeInHierarchy);
+            forge = _openForge();
             GameStart.press(forge.wnd.btnCancel);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
