@@ -822,8 +822,14 @@ namespace Game.Tests
         // artifacts (the red tab, its artifact chosen), whose forge opens it
         private GUIWndBuildingTreasureForge _openForge()
         {
-            GUIWndBuildingTreasure.instance.OpenWnd();
+            GameStart.press(_menu(EnumBuildingType.Froge).treasureBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow);
+            return _forgeFromTreasure();
+        }
+
+        // the treasure window's forge: the artifact choice, whose forge opens the forge window
+        private GUIWndBuildingTreasureForge _forgeFromTreasure()
+        {
             GameStart.press(GUIWndBuildingTreasure.instance.wnd.btnForge);
             _m_start.tickUntil(() => GUIWndBuildingTreasureForgeSelect.instance.isShow);
             _m_start.ticks(3);
@@ -894,7 +900,7 @@ namespace Game.Tests
             GameStart.press(forge.wnd.btnClose);
             GameStart.press(GUIWndBuildingTreasureForgeSelect.instance.wnd.btnClose);
             _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow && GUIWndBuildingTreasure.instance.wnd.btnCancelForge.activeInHierarchy);
-            forge = _openForge();
+            forge = _forgeFromTreasure();
             GameStart.press(forge.wnd.btnCancel);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
