@@ -222,20 +222,21 @@ namespace StandInServers
                 }
                 c.send(r);
             });
-            // the lord's visits: those sent to the world city the request names, all he sent, and his teams on their way or visiting
+            // the lord's visits: those sent to the world city the request names, all he sent, and his teams on their way there or visiting
             answer(5, 44, (c, req, account) =>
             {
                 GC2GS_005_044_GetCityVisitInfoRes r = (GC2GS_005_044_GetCityVisitInfoRes)replyTo(req);
-                r.setSelfGuildVisit(account.cityVisits.GetValueOrDefault(req.read<GC2GS_005_044_GetCityVisitInfo>().getCityId()));
+                int cityId = req.read<GC2GS_005_044_GetCityVisitInfo>().getCityId();
+                r.setSelfGuildVisit(account.cityVisits.GetValueOrDefault(cityId));
                 r.setMaxVisitSec(StandInWorldMap.MARCH_STAGE_MS * 3 / 1000);
                 r.setMyVisitCount(account.cityVisits.Values.Sum());
-                r.setMyCurVisitTeamCount(_visits(account).Count);
+                r.setMyCurVisitTeamCount(_visits(account, cityId).Count);
                 c.send(r);
             });
             answer(5, 45, (c, req, account) =>
             {
                 GC2GS_005_045_GetCityVisitListRes r = (GC2GS_005_045_GetCityVisitListRes)replyTo(req);
-                foreach (GC2GS_WorldCityMarchInfo m in _visits(account))
+                foreach (GC2GS_WorldCityMarchInfo m in _visits(account, req.read<GC2GS_005_045_GetCityVisitList>().getCityId()))
                 {
                     GC2GS_WorldCityVisitTeamInfo team = new GC2GS_WorldCityVisitTeamInfo();
                     team.setTeamId(m.getTeamId());
@@ -563,11 +564,11 @@ namespace StandInServers
             _guildName(holder.getGuildName());
         }
 
-        /// <summary> the lord's visits under way: his marches to the world city </summary>
-        private static List<GC2GS_WorldCityMarchInfo> _visits(StandInAccount _account)
+        /// <summary> the lord's visits under way to the world city _city: his marches to its place </summary>
+        private static List<GC2GS_WorldCityMarchInfo> _visits(StandInAccount _account, int _city)
         {
             lock (_account.marches)
-                return _account.marches.FindAll(m => m.getMarchType() == 7);
+                return _account.marches.FindAll(m => m.getMarchType() == 7 && m.getTargetX() == StandInWorldMap.CITIES[_city][0] && m.getTargetY() == StandInWorldMap.CITIES[_city][1]);
         }
 
         /// <summary> the gold mine as the map's lists and its info name it: its id, row, place and what it holds (less what the teams there have gathered so far) </summary>

@@ -366,7 +366,8 @@ namespace Game.Tests
         // → 5/46: team 0 (chosen by a tap on its item) marches to the city, the arrange window left open through the march's
         // stages; the visit window again counts it (5/44, of the General's limits) and its checkBtn lists it (5/45); it
         // visits (its item naming the city and its level, counting the visit's time) and comes home. The guild window's city tab
-        // (10/41) counts the visits left as the visit window does. A visit to the Royal City goes there.
+        // (10/41) counts the visits left as the visit window does. A visit to the Royal City goes there; meanwhile the world
+        // city's visit window counts no team visiting it.
         [Fact]
         public void AWorldCitysAwardAndVisit()
         {
@@ -451,6 +452,13 @@ namespace Game.Tests
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.visitBtn);
             _m_start.tickUntil(() => GuiWndVisitCity.instance.wnd.countTxt.text.StartsWith("0/"));
             _visiting(_sendVisit(), royal);
+            // meanwhile the world city's visit window counts no team of the lord's visiting there (5/44 of the city it names)
+            GuiWndVisitCity.instance.hideWnd();
+            int asked = _m_start.received("GC2GS_005_044_GetCityVisitInfoRes").Count;
+            _openWorldCity();
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.visitBtn);
+            _m_start.tickUntil(() => GuiWndVisitCity.instance.isShow && _m_start.received("GC2GS_005_044_GetCityVisitInfoRes").Count > asked);
+            Assert.Equal("0", GuiWndVisitCity.instance.wnd.teamNumTxt.text);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             GuiWndVisitCity.instance.hideWnd();
             GuiWndVisitTeamArrange.instance.hideWnd();
