@@ -244,14 +244,15 @@ namespace DataMaker
         }
 
         /// <summary>
-        /// the star levels of the starting heroes (key: the actor's quality * 1000 + the star level): the second
-        /// costs the cards the account holds, the third more gold than it holds
+        /// the star levels of the starting heroes (key: the actor's quality * 1000 + the star level): star 0, which a hero's
+        /// attributes sum from, adds none; the second costs the cards the account holds, the third more gold than it holds
         /// </summary>
         private static byte[] _heroStar()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
             int quality = (int)HERO_QUALITY * 1000;
             Offset<HeroStar>[] stars = {
+                HeroStar.CreateHeroStar(b, id: quality, starLv: 0),
                 HeroStar.CreateHeroStar(b, id: quality + 1, starLv: 1, skillLv: 1, percisionValue: STAR_PERCISION),
                 HeroStar.CreateHeroStar(b, id: quality + 2, starLv: 2, skillLv: 1, percisionValue: STAR_PERCISION, costCard: StandInHeroes.HERO_STAR_CARDS, costGold: StandInHeroes.SECOND_STAR_GOLD),
                 HeroStar.CreateHeroStar(b, id: quality + 3, starLv: 3, skillLv: 1, percisionValue: STAR_PERCISION, costCard: StandInHeroes.HERO_STAR_CARDS, costGold: StandInHeroes.THIRD_STAR_GOLD) };

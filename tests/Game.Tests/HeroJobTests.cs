@@ -104,7 +104,7 @@ namespace Game.Tests
 
         // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab), the
         // gold cost's tip and the card cost's details shown at their press: star 2, its second star and its gain shown, its
-        // power grown, no exception; the third star costs more gold than the lord has: refused.
+        // power and accuracy grown, no exception; the third star costs more gold than the lord has: refused.
         [Fact]
         public void StarUpThenRefusedForGold()
         {
@@ -136,6 +136,10 @@ namespace Game.Tests
             // the star's gain (its HeroStar row) shown with the power it adds
             Assert.True(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).FightPower > power);
             Assert.Contains(EnumAttribute.percisionValue, _part<Dictionary<EnumAttribute, float>>(GUIWndRuneAttributeView.instance, "itemInfoList").Keys);
+            // the star tab's accuracy: its two stars' (summed from star 0, which adds none)
+            int quality = (int)ActorTable.ActorsByKey(StandInHeroes.SECOND_HERO_ID).HeroQuality * 1000;
+            float accuracy = HeroStarTable.HeroStarsByKey(quality + 1).PercisionValue + HeroStarTable.HeroStarsByKey(quality + 2).PercisionValue;
+            Assert.Equal("+" + (accuracy / 100).ToString("0.##") + "%", info.wnd.monoHeroUpgradeStar.txtCurPercision.text);
 
             from = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
