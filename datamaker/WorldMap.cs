@@ -76,9 +76,9 @@ namespace DataMaker
             // its two sub cities and the Royal City's, which the window's row of the city shows
             _addRows(b => System.Array.ConvertAll(StandInWorldMap.WORLD_SUB_CITY_IDS.Concat(StandInWorldMap.ROYAL_SUB_CITY_IDS).ToArray(), id => GrandMapCity.CreateGrandMapCity(b, id: id, nameOffset: b.CreateString("#Town" + id),
                 cityType: EnumCityType.Town, spriteNameOffset: _resource(b), miniMapPrefabOffset: _resource(b), defaultLevel: 1)));
-            // its level and the Royal City's (GrandMapCityLevelInfo key: the type's by 100 and the level)
+            // its level and the Royal City's (GrandMapCityLevelInfo key: the type's by 100 and the level), each grid with the NPC teams 5/26 gives
             _addRows(b => new[] { GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.City * 100 + 1, army: StandInWorldMap.WORLD_CITY_ARMY),
-                GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.Capital * 100 + StandInWorldMap.ROYAL_CITY_LEVEL) });
+                GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.Capital * 100 + StandInWorldMap.ROYAL_CITY_LEVEL, army: StandInWorldMap.WORLD_CITY_ARMY) });
             // the awards a city's holder hands out: one tier, of the mail's gift
             _addGeneral(b =>
             {

@@ -58,8 +58,9 @@ namespace StandInServers
         public const int WORLD_CITY_ID = 25, ROYAL_CITY_ID = 26;
         public static readonly int[] WORLD_SUB_CITY_IDS = { 251, 252 }, ROYAL_SUB_CITY_IDS = { 261, 262 };
         public const int WORLD_CITY_X = 110, WORLD_CITY_Y = 108, WORLD_CITY_ARMY = 3, WORLD_CITY_OCCUPY = 3, WORLD_CITY_LEVEL = 1;
-        /// <summary> the Royal City's place, level and grids (its GrandMapCity row's: one grid, its own tile) </summary>
-        public const int ROYAL_CITY_X = 106, ROYAL_CITY_Y = 94, ROYAL_CITY_LEVEL = 2, ROYAL_CITY_OCCUPY = 1;
+        /// <summary> the Royal City's place, level and grids (its GrandMapCity row's: 3 by 3, as a grid's view shows a city's; the
+        /// lord's city outside the restricted area around it, where a shield is refused) </summary>
+        public const int ROYAL_CITY_X = 106, ROYAL_CITY_Y = 93, ROYAL_CITY_LEVEL = 2, ROYAL_CITY_OCCUPY = 3;
         /// <summary> the world cities on the map, held (5/1, 5/39) and visited (5/46), by GrandMapCity key: their place, level and grids a side </summary>
         public static readonly Dictionary<int, int[]> CITIES = new Dictionary<int, int[]> {
             { WORLD_CITY_ID, new[] { WORLD_CITY_X, WORLD_CITY_Y, WORLD_CITY_LEVEL, WORLD_CITY_OCCUPY } },

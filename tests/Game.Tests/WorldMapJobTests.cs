@@ -442,12 +442,17 @@ namespace Game.Tests
             Assert.True(GUIWndGuild.instance.wnd.monoGuildCity.txtCityVisitTimes.gameObject.activeInHierarchy);
             Assert.Equal(string.Join("/", today), GUIWndGuild.instance.wnd.monoGuildCity.txtCityVisitTimes.text);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
-            // the Royal City's tile menu, named, its visitBtn shown (held by the lord's guild): its visit window counts the guild's
-            // visits there (none yet, 5/44), and the visit (5/46) goes to the city it names, whose place, name and level the
-            // visiting team's item shows
+            // the Royal City's tile menu, named; its btnWorldCityView shows its grid (5/26: its level's NPC teams); its visitBtn
+            // shown (held by the lord's guild): its visit window counts the guild's visits there (none yet, 5/44), and the visit
+            // (5/46) goes to the city it names, whose place, name and level the visiting team's item shows
             WorldCityInfo royal = WorldMapCityMgr.instance.WorldCityDic[StandInWorldMap.ROYAL_CITY_ID];
             _openWorldCity(royal);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(royal.refData.Name), GUIWndWorldMapSelect.instance.wnd.txtWorldCityName.text);
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnWorldCityView);
+            _m_start.tickUntil(() => GUIWndWorldGridInfo.instance.isShow);
+            Assert.Equal(StandInWorldMap.WORLD_CITY_ARMY + "/" + StandInWorldMap.WORLD_CITY_ARMY, GUIWndWorldGridInfo.instance.wnd.txtArmyNum.text);
+            GUIWndWorldGridInfo.instance.hideWnd();
+            _openWorldCity(royal);
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.visitBtn);
             _m_start.tickUntil(() => GuiWndVisitCity.instance.wnd.countTxt.text.StartsWith("0/"));
             _visiting(_sendVisit(), royal);
