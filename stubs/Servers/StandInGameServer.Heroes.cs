@@ -150,6 +150,19 @@ namespace StandInServers
             return heroes.Find(h => h.getRefId() == _refId);
         }
 
+        /// <summary> a hero's power, as the lord's power (13/8) counts it: its level's </summary>
+        public static long heroPower(GC2GS_ActorInfo _hero)
+        {
+            return _hero.getLevel() * StandInLord.HERO_POWER;
+        }
+
+        /// <summary> team _team with its power as 1/2 and 8/9 give it: its heroes' powers </summary>
+        public GC2GS_TeamDetailedInfo powered(GC2GS_TeamDetailedInfo _team)
+        {
+            _team.setPower(_team.getActorList().Sum(a => heroPower(hero(a.getActorId()))));
+            return _team;
+        }
+
         /// <summary> the piece of equipment _sid </summary>
         public GC2GS_EquipInfo equip(long _sid)
         {
@@ -725,7 +738,7 @@ namespace StandInServers
             lock (_account.teams)
                 foreach (GC2GS_TeamDetailedInfo team in _account.teams)
                     if (_change(team))
-                        update.getTeamList().Add(team);
+                        update.getTeamList().Add(_account.powered(team));
             _c.send(replyTo(_req));
             _c.send(update);
         }

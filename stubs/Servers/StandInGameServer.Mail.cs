@@ -136,7 +136,7 @@ namespace StandInServers
             foreach (int t in talents.Keys)
                 p[6] += t % 100 * StandInLord.RESEARCH_POWER;
             foreach (GC2GS_ActorInfo h in heroes)
-                p[7] += h.getLevel() * StandInLord.HERO_POWER;
+                p[7] += heroPower(h);
             p[8] = equips.Count * StandInLord.EQUIP_POWER;
             for (int i = 1; i < p.Length; i++)
                 p[0] += p[i];

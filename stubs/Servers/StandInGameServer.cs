@@ -481,7 +481,7 @@ namespace StandInServers
                     hero.getEquipSid().AddRange(_account.equips.FindAll(e => e.getOwnerActorId() == hero.getRefId()).ConvertAll(e => e.getEquipSid()));
                 }
             res.getActorList().AddRange(_account.heroes);
-            res.getTeamList().AddRange(_account.teams);
+            res.getTeamList().AddRange(_account.teams.ConvertAll(_account.powered));
             res.getCounterList().AddRange(_account.counters);
             res.setExpStive(_account.expStive);
             res.setRenameTimes(_account.renameTimes);
