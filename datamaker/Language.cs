@@ -29,6 +29,8 @@ namespace DataMaker
             { "#retry", "Retry" },
             { "#connectTheGame", "Connecting to the game" },
             { "#createTheGame", "Entering the game" },
+            // a new guild's notice when none is typed (GUIWndSubGuildCreate sends its text to the server)
+            { "GuildExternalAnnouceTips", "Welcome to our guild!" },
             { "Level1", "Lv." },
             // the price confirms of an instant training, healing and upgrade ({0}: the diamonds it costs)
             { "BarracksRecruitInstantly", "Spend {0} diamonds to train them at once?" },

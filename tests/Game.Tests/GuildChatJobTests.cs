@@ -42,6 +42,8 @@ namespace Game.Tests
             _create(create);
             Assert.Equal("Tester Guild", _guilds.guildInfo.guildName);
             Assert.Equal("TST", Singleton<CharacterMgr>.instance.GuildCode);
+            // no notice typed: the default one's text (GuildExternalAnnouceTips), not its key
+            Assert.Equal("Welcome to our guild!", _guilds.guildInfo.guildExternalAnnouce);
             Assert.False(GUIWndGuildNoneBehavior.instance.isShow);
             ShopTaskJobTests.openKing(_m_start);
             Assert.Equal("[TST] Tester Guild", GUIWndKing.instance.wnd.txtGuild.text);
