@@ -109,7 +109,7 @@ namespace SLGGame
 		private void RefreshForgeTime(object _obj)
 		{
 			// With no timer, or no seconds left, the forging section is hidden and nothing else is
-			// refreshed (a forging that ended while the panel was hidden left it shown).
+			// refreshed.
 			if (ItemMgr.instance.artifactTimerInfo == null || ItemMgr.instance.artifactTimerInfo.getRemainSec() <= 0) 
 			{
 				ALUGUICommon.setGameObjEnable(wnd.goTreasureForging, false);

@@ -35,7 +35,7 @@ namespace StandInServers
     /// <summary> the heroes part's account: keys of its config rows (datamaker Heroes.cs) </summary>
     public static class StandInHeroes
     {
-        /// <summary> the lord's level: the first hero (level 1) may level up twice </summary>
+        /// <summary> the lord's level at the start (one more once the castle's upgrade has ended), up to which a hero levels </summary>
         public const int LORD_LEVEL = 3;
         /// <summary> the second hero (the Actor row of the tutorial's enemy archer), in no team, and the troops he leads </summary>
         public const int SECOND_HERO_ID = 1002, SECOND_HERO_TROOPS = 12;
