@@ -19,12 +19,11 @@ namespace DataMaker
         {
             _write(_dir, "HeroStar.bytes", _heroStar());
             _write(_dir, "HeroExp.bytes", _heroExp());
-            // a hero's power weighs the attributes the heroes hold (ActorLvl, runes, equipment), each by 1
-            _addRows(b => System.Array.ConvertAll(new[] { EnumAttribute.troops, EnumAttribute.heroPhyAtk, EnumAttribute.heroPhyDef, EnumAttribute.soldierHp }, a =>
-                PowerCalculateWeightDoc.CreatePowerCalculateWeightDoc(b, id: (int)a, attribute: a, calculateType: 1, weight: 1, magicWeight: 1, physicWeight: 1)));
-            // and the accuracy a star adds (a percent, counted in ten-thousandths) a point each
-            _addRows(b => new[] { PowerCalculateWeightDoc.CreatePowerCalculateWeightDoc(b, id: (int)EnumAttribute.percisionValue, attribute: EnumAttribute.percisionValue,
-                calculateType: 1, weight: 10000, magicWeight: 10000, physicWeight: 10000) });
+            // a hero's power weighs the attributes the heroes hold (ActorLvl, runes, equipment), each by 1, and the accuracy a star
+            // adds (a percent, counted in ten-thousandths) a point each
+            _addRows(b => System.Array.ConvertAll(new[] { (EnumAttribute.troops, 1), (EnumAttribute.heroPhyAtk, 1), (EnumAttribute.heroPhyDef, 1), (EnumAttribute.soldierHp, 1),
+                (EnumAttribute.percisionValue, 10000) }, a => PowerCalculateWeightDoc.CreatePowerCalculateWeightDoc(b, id: (int)a.Item1, attribute: a.Item1, calculateType: 1,
+                weight: a.Item2, magicWeight: a.Item2, physicWeight: a.Item2)));
             _addRows(b => new[] { _heroItem(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"), _heroItem(b, StandInHeroes.SECOND_HERO_ID, EnumItemType.HeroCard, "Bandit Archer"),
                 _heroItem(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _heroItem(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap"),
                 _heroItem(b, StandInHeroes.ARTIFACT_ID, EnumItemType.Artifact, "Archer Horn", EnumQuality.red),

@@ -30,6 +30,8 @@ using GC2GS.p013_MainCityOp;
 using GC2GS.p100_NoticeOp;
 using SLGBattle;
 using SLGGame.RefData;
+// a fight as it was fought: the enemy its record names, whether the lord won, the two sides' heroes (the lord's, the enemy's)
+using Fight = (string enemy, bool won, System.Collections.Generic.List<US2FS.US2FS_FightingHero>[] sides);
 
 namespace StandInServers
 {
@@ -203,8 +205,7 @@ namespace StandInServers
         public long battleId;
         /// <summary> the fights by their battle's id, kept as they were fought (the report's, an arena fight's 26/4): the enemy
         /// their record names, whether the lord won, the two sides (the lord's, the enemy's); their replay (2/3) and outline show them </summary>
-        public readonly Dictionary<long, (string enemy, bool won, List<US2FS.US2FS_FightingHero>[] sides)> fights =
-            new Dictionary<long, (string, bool, List<US2FS.US2FS_FightingHero>[])>();
+        public readonly Dictionary<long, Fight> fights = new Dictionary<long, Fight>();
 
         partial void _startMail()
         {
@@ -308,13 +309,13 @@ namespace StandInServers
     {
         /// <summary> a fight of the lord's team _team against the player _enemyUid's (the arena's guard, who stands for the map's
         /// monster too), as it is fought now: the enemy _enemy, won or not, each side's heroes as the battle takes them (8/13) </summary>
-        internal static (string enemy, bool won, List<US2FS.US2FS_FightingHero>[] sides) fought(StandInAccount _account, long _enemyUid, int _team, string _enemy, bool _won)
+        internal static Fight fought(StandInAccount _account, long _enemyUid, int _team, string _enemy, bool _won)
         {
             return (_enemy, _won, new[] { _account.uid, _enemyUid }.Select(uid => _fighters(_account, uid, _team).Select(f => _fightingHero(f.Key, f.Value)).ToList()).ToArray());
         }
 
         /// <summary> the outline of a fight's two teams, as a report and the arena's details read it: compressed json of a MailDataRecord </summary>
-        internal static byte[] outline((string enemy, bool won, List<US2FS.US2FS_FightingHero>[] sides) _fight)
+        internal static byte[] outline(Fight _fight)
         {
             TeamServerData[] teams = _fight.sides.Select(side => new TeamServerData { HeroList = side.Select(h => new HeroServerData { HeroId = h.getProperty().getId(),
                 Level = h.getProperty().getLvl(), StarLevel = h.getProperty().getStarLvl(), ArmyID = h.getProperty().getSoldierId(), MaxTroop = (int)h.getProperty().getTroops(),
@@ -390,7 +391,7 @@ namespace StandInServers
                 long id = req.read<GC2GS_002_003_GetBattleDetail>().getId();
                 GC2GS_002_003_GetBattleDetailRes r = (GC2GS_002_003_GetBattleDetailRes)replyTo(req);
                 // the fight as it was fought (StandInAccount.fights): its end, the enemy its record names, its sides' heroes
-                (string enemy, bool won, List<US2FS.US2FS_FightingHero>[] sides) fight;
+                Fight fight;
                 lock (account)
                     fight = account.fights[id];
                 BattleRecord record = new BattleRecord();
