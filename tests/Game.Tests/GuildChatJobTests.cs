@@ -597,6 +597,7 @@ namespace Game.Tests
 
             tab.togBuff.isOn = true;
             Assert.True(tab.goBuff.activeSelf && !tab.goCity.activeSelf);
+            Assert.False(tab.monoGuildCityContainer.gameObject.activeInHierarchy || tab.monoVisitCityGrid.gameObject.activeInHierarchy);
             GUIMonoCityBuffItem buff = _row(tab.monoCityBuffContainer, tab.monoCityBuffContainer.itemTemplate);
             Assert.True(buff.goText.activeSelf);
             Assert.Equal(new[] { "gathering", "+" + (StandInGuild.CITY_BUFF_PERCENT / 100f).ToString("P") }, new[] { buff.txtSkillName.text, buff.txtSkillValue.text });
