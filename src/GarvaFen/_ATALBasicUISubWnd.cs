@@ -8,8 +8,8 @@ namespace GarvaFen
     /// Root of the sub windows: a window built around a view that already exists (a part of its
     /// parent's view, or an item instantiated from a template), so nothing is loaded. The view is
     /// given to the constructor, which then calls _onWndInitDone (also when the view is null).
-    /// showWnd activates the view and calls _onShowWnd; hideWnd deactivates it and calls
-    /// _onHideWnd when it was shown.
+    /// showWnd activates the view and calls _onShowWnd; hideWnd calls _onHideWnd when it was
+    /// shown, then deactivates it.
     /// </summary>
     public abstract class _ATALBasicUISubWnd<T> : _IALBasicUIWndInterface where T : _AALBasicUIWndMono
     {
@@ -69,7 +69,8 @@ namespace GarvaFen
 
         /// <summary>
         /// Deactivates the view (also one that was never shown, as an item fresh from its
-        /// template); _onHideWnd runs only when the window was shown.
+        /// template); _onHideWnd runs only when the window was shown, before, as a window's
+        /// hideWnd runs it (a tab it sets on still meets its group shown).
         /// </summary>
         public virtual void hideWnd()
         {
@@ -80,20 +81,19 @@ namespace GarvaFen
             }
             bool wasShow = _m_bIsShow;
             _m_bIsShow = false;
+            if (wasShow)
+            {
+                _regRaycasters(false);
+                if (_m_bRaycasterReg)
+                {
+                    DelSLGGraphicRaycaster();
+                }
+                _onHideWnd();
+            }
             if (go.activeSelf)
             {
                 go.SetActive(false);
             }
-            if (!wasShow)
-            {
-                return;
-            }
-            _regRaycasters(false);
-            if (_m_bRaycasterReg)
-            {
-                DelSLGGraphicRaycaster();
-            }
-            _onHideWnd();
         }
 
         /// <summary> hides the window and clears it for reuse </summary>

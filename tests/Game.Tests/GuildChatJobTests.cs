@@ -583,7 +583,8 @@ namespace Game.Tests
         // open window shows, with its science's bonus at the level and the next, as the row's icon its bonus at the level;
         // at the top level, no next level and no upgrade),
         // gives it up (10/42: abandoning) and calls that off (10/64: it stays past the time); given up again, it is listed
-        // again (10/41) with its time left, and gone when the time runs out (10/48).
+        // again (10/41) with its time left, and gone when the time runs out (10/48). Each sub-tab shows its page and list
+        // only, also back from the info tab and with the window reopened after it was closed on the visit sub-tab.
         [Fact]
         public void GuildCities()
         {
@@ -605,8 +606,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGuildCityBuffInfo.instance.isShow && GUIWndGuildCityBuffInfo.instance.wnd.goParent.transform.childCount == 1);
             Assert.Contains(_guilds.guildInfo.guildName, GUIWndGuildCityBuffInfo.instance.wnd.goParent.GetComponentInChildren<GUIMonoGuildCityBuffInfoItem>().txtGuildName.text);
             GameStart.press(GUIWndGuildCityBuffInfo.instance.wnd.btnClose);
-            tab.togCity.isOn = true;
-            Assert.True(tab.goCity.activeSelf && !tab.goBuff.activeSelf);
+            // back by the info tab: the city tab's page only
+            int answered = _m_start.received("GC2GS_010_041_GuildOwnCityListRes").Count;
+            GUIWndGuild.instance.wnd.togInfo.isOn = true;
+            GUIWndGuild.instance.wnd.togCity.isOn = true;
+            _m_start.tickUntil(() => _m_start.received("GC2GS_010_041_GuildOwnCityListRes").Count > answered);
+            Assert.True(tab.goCity.activeSelf && !tab.goBuff.activeSelf && !tab.monoCityBuffContainer.gameObject.activeInHierarchy);
 
             GUIMonoGuildCityItem row = _row(tab.monoGuildCityContainer, tab.monoGuildCityContainer.itemTemplate);
             // the row's science icon: its name and its bonus at the city's level (its tip's text)
@@ -655,6 +660,13 @@ namespace Game.Tests
             _m_start.tickUntil(() => _m_start.received("GC2GS_010_041_GuildOwnCityListRes").Count > listed);
             Assert.InRange(_guilds.guildWorldCityInfoDic[sid].stateRemain, 0, StandInGuild.ABANDON_SEC - 2);
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 0);
+            // the visit tab's page only; closed on it and opened again, the city tab shows its own page only
+            tab.togCityVisit.isOn = true;
+            Assert.True(tab.monoVisitCityGrid.gameObject.activeInHierarchy && !tab.goCity.activeSelf);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            _openGuild();
+            GUIWndGuild.instance.wnd.togCity.isOn = true;
+            Assert.True(tab.goCity.activeSelf && !tab.goCityVisit.activeSelf);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
 
