@@ -424,7 +424,7 @@ namespace Game.Tests
         }
 
         // The bag shows the account's items; the speed-ups, tapped, are used from its details' use button (6/1) through
-        // the batch window: one fewer is held. The gift, used, leaves the bag and adds its speed-ups.
+        // the batch window: one fewer is held. The gift, used, leaves the bag and adds its speed-ups. The hero tab's card tab lists the cards.
         [Fact]
         public void AnItemIsUsedFromTheBag()
         {
@@ -444,19 +444,24 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.BAG_ITEM_ID) == 0
                 && ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1 + StandInMail.GIFT_SPEED_UPS);
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+
+            // the hero tab and its card tab: the item tab goes off with its page (the tabs of one group), the grid lists the cards
+            GUIMonoBackpackView bag = GUIWndBackpackView.instance.wnd;
+            bag.HeroTog.isOn = true;
+            bag.HeroCardTog.isOn = true;
+            Assert.False(bag.itemTog.isOn || bag.itemGroup.gameObject.activeInHierarchy);
+            Assert.True(bag.heroGroup.gameObject.activeInHierarchy);
+            Assert.Equal(ItemMgr.instance.GetBackpackItemList(SLGGame.RefData.EnumItemType.HeroCard).Select(i => i.refId).OrderBy(i => i),
+                HeroJobTests._part<System.Collections.Generic.List<ItemReward>>(GUIWndBackpackView.instance.BackpackGrid, "_m_lItemDataList").Select(i => i.refId).OrderBy(i => i));
             GUIWndBackpackView.instance.hideWnd();
         }
 
         /// <summary>
-        /// the bag's tabs _tabs tapped, a tab and its sub-tab (the others go off, as in their tab groups: a blank view's tabs
-        /// have none), and the item _item selected once its grid lays it out the frame after (a blank view's grid lays out two)
+        /// the bag's tabs _tabs tapped, a tab and its sub-tab (the others of their groups go off), and the item _item selected
+        /// once its grid lays it out the frame after (its blank grid lays out two)
         /// </summary>
         private void _selectInBag(int _item, params UnityEngine.UI.Toggle[] _tabs)
         {
-            GUIMonoBackpackView bag = GUIWndBackpackView.instance.wnd;
-            foreach (UnityEngine.UI.Toggle tab in new[] { bag.itemTog, bag.equipTog, bag.itemAllTog, bag.itemResourceTog, bag.itemBuffTog, bag.itemBundleTog,
-                bag.itemSpeedUpTog, bag.itemOtherTog, bag.equipFragmentTog })
-                tab.isOn = false;
             foreach (UnityEngine.UI.Toggle tab in _tabs)
                 tab.isOn = true;
             _m_start.ticks(2);
