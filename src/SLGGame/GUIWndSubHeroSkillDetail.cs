@@ -20,10 +20,11 @@ namespace SLGGame
         public GUIWndSubHeroSkillDetail(GUIMonoSubHeroSkillDetail _wnd)
             : base(_wnd)
         {
-            _m_wSkillDescList = new List<GUIWndAttribute>();
         }
         protected override void _onWndInitDone()
         {
+            // made here, as the base constructor calls this before the constructor's body
+            _m_wSkillDescList = new List<GUIWndAttribute>();
             if (null != wnd.monoSkilldetail)
             { 
                 _m_wSkilldetail = new GUIWndSubSkillItem(wnd.monoSkilldetail);

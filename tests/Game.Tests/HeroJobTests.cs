@@ -53,7 +53,7 @@ namespace Game.Tests
         }
 
         // The hero list lists the account's two heroes; an icon opens its hero's details on the rune and
-        // level tab, and the skill tab shows the skill of the hero's star, whose tap opens its detail.
+        // level tab, and the skill tab shows the skill of the hero's star, whose tap opens its detail with its levels.
         [Fact]
         public void HeroListDetailsAndSkills()
         {
@@ -75,6 +75,9 @@ namespace Game.Tests
             GameStart.press(info.wnd.monoHeroSkillInfo.monoActiveSkill.btnGo);
             Assert.True(info.wnd.monoHeroSkillInfo.monoSkilldetail.gameObject.activeInHierarchy);
             Assert.False(info.wnd.monoHeroPreview.gameObject.activeInHierarchy);
+            // its levels listed, a row each of the hero's active skills (ActorLvl, by star)
+            Assert.Equal(ActorLvlTable.ActorLvlsByKey(HERO).ActiveSkillIdLength, info.wnd.monoHeroSkillInfo.monoSkilldetail.monoSkillDescList
+                .Count(r => r.gameObject.activeInHierarchy && r.txtAttr.text.Contains("Lv.")));
             _closeHero(info);
         }
 
