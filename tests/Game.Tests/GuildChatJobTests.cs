@@ -202,7 +202,7 @@ namespace Game.Tests
         // letter. From a member's view, one is made an elite (10/22; the member list, 10/10, keeps it), then kicked out
         // (10/32); the other is handed the presidency (10/22 for him and the lord): the lord is a member, the guild counts two.
         // The new president, given the minister's title from the king's titles window (its empty slot's select window, his
-        // guild-member row: 25/5), holds it with the lord's guild, named as the member list names him, also in the king's
+        // guild-member row, named after a search's one row and after the tab listed the two new members: 25/5), holds it with the lord's guild, named as the member list names him, also in the king's
         // window opened again (25/1).
         [Fact]
         public void ApplicantsAndMemberJobs()
@@ -222,6 +222,15 @@ namespace Game.Tests
             GameStart.press(apply.btnAcceptAll);
             _m_start.tickUntil(() => _guilds.memberList.Count == 3 && _guilds.guildApplyMemberList.Count == 0);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            // the minister's select window, its member tab: the two new members
+            GUIMonoKingdomPersonalTitleSelect select = _openTitleSelect();
+            select.togSearchOther.isOn = true;
+            select.togSearchGuildMember.isOn = true;
+            _m_start.ticks(3);
+            Assert.Equal(2, _titleRows(select).Length);
+            GameStart.press(select.btnClose);
+            GameStart.press(GUIWndKingdomPersonalTitle.instance.wnd.btnClose);
+            GameStart.press(GUIWndKing.instance.wnd.btnClose);
             _openGuild();
             GUIWndGuild.instance.wnd.togApply.isOn = true;
             _m_start.ticks(10);
@@ -252,19 +261,18 @@ namespace Game.Tests
             Assert.Equal(others[1], _guilds.guildInfo.presidentUid);
             Assert.Equal(2, _guilds.guildInfo.guildMember);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
-            // the king's titles window: the minister's empty slot opens its select window, whose row of the new president gives it him
-            ShopTaskJobTests.openKing(_m_start);
-            GameStart.press(GUIWndKing.instance.wnd.btnPersonalTitle);
-            _m_start.tickUntil(() => GUIWndKingdomPersonalTitle.instance.isShow);
-            GUIWndKingdomPersonalTitleItem slot = HeroJobTests._part<System.Collections.Generic.List<GUIWndKingdomPersonalTitleItem>>(HeroJobTests._part<GUIWndKingdomPersonalTitleContainer>(
-                GUIWndKingdomPersonalTitle.instance, "_m_wGUIWndKingdomPersonalTitleContainer"), "_m_wItemList").Single(t => HeroJobTests._part<int>(t, "_m_vTitleID") == StandInShop.MINISTER_TITLE);
-            GameStart.press(slot.wnd.btnPlayer);
-            _m_start.tickUntil(() => GUIWndKingdomPersonalTitleSelect.instance.isShow);
-            GUIWndKingdomPersonalTitleSelect.instance.wnd.togSearchGuildMember.isOn = true;
+            // the king's titles window: the minister's empty slot opens its select window, its member tab the one member (the
+            // new president), after a search that finds one player (the arena's guard, 25/4): its row names him and gives it him
+            select = _openTitleSelect();
+            select.togSearchOther.isOn = true;
+            select.inputGuildName.text = "Guard";
+            GameStart.press(select.btnSearch);
+            _m_start.tickUntil(() => _titleRows(select) is var found && found.Length == 1 && found[0].txtName.text.EndsWith(StandInShop.ARENA_OPPONENT));
+            select.togSearchGuildMember.isOn = true;
             _m_start.ticks(3);
-            GUIWndKingdomPersonalTitleSelectGrid grid = HeroJobTests._part<GUIWndKingdomPersonalTitleSelectGrid>(GUIWndKingdomPersonalTitleSelect.instance, "_m_wGUIWndKingdomPersonalTitleSelectGrid");
-            GameStart.press(Enumerable.Range(0, _guilds.memberList.Count).Select(grid.getIndexItem)
-                .Single(r => r != null && r.wnd.gameObject.activeInHierarchy && HeroJobTests._part<long>(r, "_m_vPlayerID") == others[1]).wnd.btnSelect);
+            GUIMonoKingdomPersonalTitleSelectItem row = _titleRows(select).Single();
+            Assert.Equal("[" + CharacterMgr.instance.GuildCode + "] " + _guilds.memberList[others[1]].name, row.txtName.text);
+            GameStart.press(row.btnSelect);
             _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(others[1]) == StandInShop.MINISTER_TITLE && !GUIWndKingdomPersonalTitleSelect.instance.isShow);
             Assert.Equal(CharacterMgr.instance.GuildId, PlayerTitleMgr.instance.GetOwnTitlePlayer(StandInShop.MINISTER_TITLE).guildId);
             GameStart.press(GUIWndKingdomPersonalTitle.instance.wnd.btnClose);
@@ -273,6 +281,25 @@ namespace Game.Tests
             PlayerBaseInfo minister = PlayerTitleMgr.instance.GetOwnTitlePlayer(StandInShop.MINISTER_TITLE);
             Assert.Equal((_guilds.memberList[others[1]].name, CharacterMgr.instance.GuildId), (minister.name, minister.guildId));
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
+        }
+
+        /// <summary> the king's titles window opened, its minister's empty slot pressed: the select window shown </summary>
+        private GUIMonoKingdomPersonalTitleSelect _openTitleSelect()
+        {
+            ShopTaskJobTests.openKing(_m_start);
+            GameStart.press(GUIWndKing.instance.wnd.btnPersonalTitle);
+            _m_start.tickUntil(() => GUIWndKingdomPersonalTitle.instance.isShow);
+            GUIWndKingdomPersonalTitleItem slot = HeroJobTests._part<System.Collections.Generic.List<GUIWndKingdomPersonalTitleItem>>(HeroJobTests._part<GUIWndKingdomPersonalTitleContainer>(
+                GUIWndKingdomPersonalTitle.instance, "_m_wGUIWndKingdomPersonalTitleContainer"), "_m_wItemList").Single(t => HeroJobTests._part<int>(t, "_m_vTitleID") == StandInShop.MINISTER_TITLE);
+            GameStart.press(slot.wnd.btnPlayer);
+            _m_start.tickUntil(() => GUIWndKingdomPersonalTitleSelect.instance.isShow);
+            return GUIWndKingdomPersonalTitleSelect.instance.wnd;
+        }
+
+        /// <summary> the select window's shown rows </summary>
+        private static GUIMonoKingdomPersonalTitleSelectItem[] _titleRows(GUIMonoKingdomPersonalTitleSelect _select)
+        {
+            return _select.KingdomPersonalTitleSelectGridMono.GetComponentsInChildren<GUIMonoKingdomPersonalTitleSelectItem>();
         }
 
         // The president's edits from the manage window: the apply mode (10/16), the name (typed, confirmed: 10/17; 100/16,

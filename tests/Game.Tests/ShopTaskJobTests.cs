@@ -333,7 +333,7 @@ namespace Game.Tests
 
         // The king's window: the announcement edited (25/2); the minister's title chosen (as an empty title's slot chooses it)
         // and given from its select window, whose search of the other players (25/4) finds the arena's guard, as a found
-        // row's select gives it (25/5), and its tabs switch between the guild members and the search at one tap; the guild title given from its select window, whose search (10/2) finds the guilds,
+        // row's select gives it (25/5), and its tabs switch between the guild members and the search (its input and button) at one tap; the guild title given from its select window, whose search (10/2) finds the guilds,
         // as a found row's select gives it (25/6). Reopened (25/1), the window shows them kept; the minister's title,
         // cancelled and confirmed (25/3), stays gone when reopened (given to a member of the lord's guild in
         // GuildChatJobTests.ApplicantsAndMemberJobs).
@@ -360,9 +360,10 @@ namespace Game.Tests
             _m_start.tickUntil(() => PlayerTitleMgr.instance.SelectPlayerList.Count == 1);
             PlayerTitleMgr.instance.ReqPlayerTitle(PlayerTitleMgr.instance.SelectPlayerList[0].uid, PlayerTitleMgr.instance.selectTitleID);
             _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID) == StandInShop.MINISTER_TITLE);
-            // the guild members' tab hides the search, the other players' tab shows it again at one tap
+            // the guild members' tab hides the search (its input and button), the other players' tab shows it again at one tap
             GUIWndKingdomPersonalTitleSelect.instance.wnd.togSearchGuildMember.isOn = true;
             Assert.False(GUIWndKingdomPersonalTitleSelect.instance.wnd.goSearch.activeSelf);
+            Assert.False(GUIWndKingdomPersonalTitleSelect.instance.wnd.btnSearch.activeInHierarchy || GUIWndKingdomPersonalTitleSelect.instance.wnd.inputGuildName.gameObject.activeInHierarchy);
             GUIWndKingdomPersonalTitleSelect.instance.wnd.togSearchOther.isOn = true;
             Assert.True(GUIWndKingdomPersonalTitleSelect.instance.wnd.goSearch.activeSelf);
             GameStart.press(GUIWndKingdomPersonalTitleSelect.instance.wnd.btnClose);
