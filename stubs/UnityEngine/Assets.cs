@@ -126,7 +126,8 @@ namespace UnityEngine
         // name first, else one further down, in the panel that holds it) holds refers to it, as the editor sets it; a list (or an array) of a component type holds the children's
         // components of that type, in order (those of the child of its name's children, else one further down, if there is one); an object field,
         // the child of its name (else one further down); a list or array of objects, the children of the child of its name. A toggle group is the
-        // group of its children's toggles. A [Serializable] plain class field is made from the child of its name (_plain); a dotted
+        // group of its children's toggles. A [Serializable] plain class field is made from the child of its name (_plain), a list of them
+        // from the children of the child of its name (further down too); a dotted
         // field name ("plain.field") sets a field of it (made when empty). A field may be a private serialized one
         // (m_LineType); one of a component type is the component of the child it names.
         internal static GameObject ReadPrefab(string file, string name)
@@ -200,6 +201,15 @@ namespace UnityEngine
                             foreach (Transform child in list)
                                 objs.Add(child.gameObject);
                             f.SetValue(comp, f.FieldType.IsArray ? (object)objs.ToArray() : objs);
+                        }
+                        else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>) && _isPlain(f.FieldType.GetGenericArguments()[0])
+                            && f.GetValue(comp) == null && _named(go.transform, f.Name) is Transform rows)
+                        {
+                            // a list of [Serializable] rows (a ranking's top three): one from each child of the child of its name (further down too)
+                            var made = (System.Collections.IList)Activator.CreateInstance(f.FieldType);
+                            foreach (Transform row in rows)
+                                made.Add(_plain(f.FieldType.GetGenericArguments()[0], row));
+                            f.SetValue(comp, made);
                         }
                         else if (_isPlain(f.FieldType) && f.GetValue(comp) == null && go.transform.Find(f.Name) is Transform holder)
                             f.SetValue(comp, _plain(f.FieldType, holder));

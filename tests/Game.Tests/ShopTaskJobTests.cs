@@ -410,7 +410,7 @@ namespace Game.Tests
         // score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the panel's rank button shows the
         // ranking (28/8: the lord) on its reward tab (the lord's rank tier and its reward), its rank tab the lord's row, its rule button its rule. The
         // festival shop opens the shop (28/20 came with 28/1), whose goods is bought (28/21): its items in the bag for its
-        // coins, its count up. The city occupation's panel ranks the guilds (28/24; its reward tab, then its rank tab, one page at a time) and shows its rule. The altar's
+        // coins, its count up. The city occupation's panel ranks the guilds (28/24; its reward tab, then its rank tab, one page at a time with its rows: the top guild's on the rank page) and shows its rule. The altar's
         // draw (28/15) puts its card in the bag and raises the score (28/23), and its reward window takes the stage reached
         // (28/22). The main window's online reward takes its stage (28/12).
         [Fact]
@@ -464,10 +464,15 @@ namespace Game.Tests
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnRank);
             _m_start.tickUntil(() => GUIWndActivityGuildRanking.instance.isShow && _m_start.received("GC2GS_028_024_ActicityGuildRankRes").Count == 1);
             Assert.Contains(_m_start.received("GC2GS_028_024_ActicityGuildRankRes"), l => l.Contains(StandInSocial.FREE_GUILD_NAME));
-            // its reward tab, then its rank tab: one page at a time
-            Assert.True(GUIWndActivityGuildRanking.instance.wnd.goReward.activeSelf && !GUIWndActivityGuildRanking.instance.wnd.goRank.activeSelf);
-            GUIWndActivityGuildRanking.instance.wnd.togRank.isOn = true;
-            Assert.True(GUIWndActivityGuildRanking.instance.wnd.goRank.activeSelf && !GUIWndActivityGuildRanking.instance.wnd.goReward.activeSelf);
+            // its reward tab, then its rank tab: one page at a time, each with its rows (the reward's, the top guilds')
+            GUIMonoActivityGuildRanking ranking = GUIWndActivityGuildRanking.instance.wnd;
+            GameObject reward = ranking.goRewardParent.GetComponentInChildren<GUIMonoSubActivityLeaderBoardItem>().gameObject;
+            Assert.True(ranking.goReward.activeSelf && !ranking.goRank.activeSelf && reward.activeInHierarchy);
+            Assert.False(ranking.guildInfoList[0].txtGuildName.gameObject.activeInHierarchy);
+            ranking.togRank.isOn = true;
+            Assert.True(ranking.goRank.activeSelf && !ranking.goReward.activeSelf && !reward.activeInHierarchy);
+            Assert.True(ranking.guildInfoList[0].txtGuildName.gameObject.activeInHierarchy);
+            Assert.Equal(StandInSocial.FREE_GUILD_NAME, ranking.guildInfoList[0].txtGuildName.text);
             GUIWndActivityGuildRanking.instance.hideWnd();
             _rule(EnumRule.GuildActivityOccupIndirect);
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
