@@ -103,8 +103,9 @@ namespace Game.Tests
         }
 
         // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab), the
-        // gold cost's tip and the card cost's details shown at their press: star 2, its second star and its gain shown, its
-        // power and accuracy grown, no exception; the third star costs more gold than the lord has: refused.
+        // gold cost's tip and the card cost's details shown at their press, each with its item's icon: star 2, its second
+        // star and its gain shown, its power and accuracy grown, no exception; the third star costs more gold than the lord
+        // has: refused.
         [Fact]
         public void StarUpThenRefusedForGold()
         {
@@ -120,12 +121,14 @@ namespace Game.Tests
             int tip = _m_start.log.Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnCondition1);
             _m_start.tickUntil(() => GUIWndItemToolTip.instance.isShow);
+            Assert.True(GUIWndItemToolTip.instance.wnd.itemMono.gameObject.activeInHierarchy);
             Assert.False(_m_start.thrownSince(tip));
             GUIWndItemToolTip.instance.hideWnd();
             int from = _m_start.log.Count;
             // the card cost, pressed, shows the card's details (its skill level: the hero's quality's stars)
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnCondition0);
             _m_start.tickUntil(() => GUIWndCardDetails.instance.isShow);
+            Assert.True(GUIWndCardDetails.instance.wnd.monoItem.gameObject.activeInHierarchy);
             GUIWndCardDetails.instance.hideWnd();
             int power = HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).FightPower;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);

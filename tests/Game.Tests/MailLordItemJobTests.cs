@@ -117,9 +117,9 @@ namespace Game.Tests
             MailInfo report = _openReport();
             Assert.NotNull(report.mailDataRecord);
             Assert.True(GUIWndMailBattleRecord.instance.wnd.myBattleDetailPlayInfo.gameObject.activeInHierarchy && GUIWndMailBattleRecord.instance.wnd.enemyBattleDetailPlayInfo.gameObject.activeInHierarchy);
-            // the lord's side: the team as it fought, its leader's row and troops
+            // the lord's side: the team as it fought, its leader's row (its portrait shown) and troops
             GUIMonoBattleDetailPlayInfo mine = GUIWndMailBattleRecord.instance.wnd.myBattleDetailPlayInfo;
-            Assert.True(mine.recordHeroItemList[0].goInfo.activeSelf);
+            Assert.True(mine.recordHeroItemList[0].goInfo.activeSelf && mine.recordHeroItemList[0].goHeroIcon.gameObject.activeInHierarchy);
             Assert.Equal(StandInStartingCity.TEAM_SOLDIERS + "/" + StandInStartingCity.TEAM_SOLDIERS, mine.txtTotalArmy.text);
             // its statistics: a row for each hero of each side
             GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnStatistics);
@@ -347,13 +347,14 @@ namespace Game.Tests
             Assert.InRange(ProsperityModel.instance.CurrentProsperity, grown, StandInLord.MAX_PROSPERITY);
         }
 
-        // War tokens from the top bar's war-token button: the item window's extra item, its buy confirmed (7/7): the
+        // War tokens from the top bar's war-token button: the item window's extra item (its icon shown), its buy confirmed (7/7): the
         // tokens are filled to the VIP limit (100/15).
         [Fact]
         public void WarTokensAreBought()
         {
             GameStart.press(GUIWndMain.instance.wnd.gUIMonoPlayerInfo.btnAP);
             _m_start.tickUntil(() => GUIWndItemUse.instance.isShow);
+            Assert.True(GUIWndItemUse.instance.wnd.monoExtItem.monoItem.gameObject.activeInHierarchy);
             GameStart.press(GUIWndItemUse.instance.wnd.monoExtItem.btnBuy);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
