@@ -1,5 +1,6 @@
 // Stand-in for the game server's answers of the Heroes part (heroes, equipment, teams and the campaign):
-// a hero's exp (4/2: the levels it fills) and star (4/8) one step up, a rune activated (4/5), a rune stage up (4/6),
+// a hero's exp (4/2: the levels it fills) and star (4/8) one step up (then the 8/9 of the teams that hold it, their power
+// recounted), a rune activated (4/5), a rune stage up (4/6),
 // the altar's state (27/1: its score), a draw (27/2: one card or ten, each a point at the senior altar, then its state),
 // equipment worn (14/1) and resolved (14/8, then
 // the stones by 100/2 and the list by 14/15), taken off (14/2) and strengthened (14/3, 14/7, 14/16: 14/5), an artifact
@@ -150,10 +151,10 @@ namespace StandInServers
             return heroes.Find(h => h.getRefId() == _refId);
         }
 
-        /// <summary> a hero's power, as the lord's power (13/8) counts it: its level's </summary>
+        /// <summary> a hero's power, as the lord's power (13/8) counts it: its level's and its star's </summary>
         public static long heroPower(GC2GS_ActorInfo _hero)
         {
-            return _hero.getLevel() * StandInLord.HERO_POWER;
+            return (_hero.getLevel() + _hero.getStarLevel()) * StandInLord.HERO_POWER;
         }
 
         /// <summary> team _team with its power as 1/2 and 8/9 give it: its heroes' powers </summary>
@@ -271,7 +272,7 @@ namespace StandInServers
                 exp.setNowExp(hero.getExp());
                 GC2GS_004_002_ActorLvlUpRes r = (GC2GS_004_002_ActorLvlUpRes)replyTo(req);
                 r.getInfoList().Add(exp);
-                c.send(r);
+                _teamsChanged(c, req, account, t => _holds(t, hero), r);
             });
             answer(4, 8, (c, req, account) =>
             {
@@ -280,7 +281,7 @@ namespace StandInServers
                 r.setPreStarLevel(hero.getStarLevel());
                 hero.setStarLevel(hero.getStarLevel() + 1);
                 r.setNowStarLevel(hero.getStarLevel());
-                c.send(r);
+                _teamsChanged(c, req, account, t => _holds(t, hero), r);
             });
             // a rune of the hero's next stage activated (its index in the stage: StandInHeroes.RUNES)
             answer(4, 5, (c, req, account) =>
@@ -731,16 +732,24 @@ namespace StandInServers
             return update;
         }
 
-        /// <summary> the account's teams changed by _change (true for a team it changed), then the reply and the 8/9 of those teams </summary>
-        private static void _teamsChanged(StandInConnection _c, StandInRequest _req, StandInAccount _account, Func<GC2GS_TeamDetailedInfo, bool> _change)
+        /// <summary> the account's teams changed by _change (true for a team it changed), then the reply (_reply, else the generic
+        /// one) and the 8/9 of those teams, if any </summary>
+        private static void _teamsChanged(StandInConnection _c, StandInRequest _req, StandInAccount _account, Func<GC2GS_TeamDetailedInfo, bool> _change, _IALProtocolStructure _reply = null)
         {
             GC2GS_008_009_TeamInfoUpdateRes update = new GC2GS_008_009_TeamInfoUpdateRes();
             lock (_account.teams)
                 foreach (GC2GS_TeamDetailedInfo team in _account.teams)
                     if (_change(team))
                         update.getTeamList().Add(_account.powered(team));
-            _c.send(replyTo(_req));
-            _c.send(update);
+            _c.send(_reply ?? replyTo(_req));
+            if (update.getTeamList().Count > 0)
+                _c.send(update);
+        }
+
+        /// <summary> the team holds _hero in a slot: a change of the hero's (its level, its star) changes the team's power </summary>
+        private static bool _holds(GC2GS_TeamDetailedInfo _team, GC2GS_ActorInfo _hero)
+        {
+            return _team.getActorList().Exists(a => a.getActorId() == _hero.getRefId());
         }
 
         /// <summary>

@@ -79,17 +79,21 @@ namespace Game.Tests
         }
 
         // Level up (4/2): the quick level-up asks the exp of the levels up to the lord's, and the hero reaches the lord's level,
-        // its power grown (ActorLvl's growth); at the lord's level the next is refused (HeroLevelUpTips2).
+        // its power grown (ActorLvl's growth), and the first team's, which holds it (8/9); at the lord's level the next is
+        // refused (HeroLevelUpTips2).
         [Fact]
         public void LevelUpThenRefusedAtTheLordsLevel()
         {
             GUIWndHeroInfoNEW info = _openHero();
             Assert.Equal(1, info.CurHeroData.Level);
             int power = info.CurHeroData.FightPower;
+            BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
+            long teamPower = team.FightingPower;
             GameStart.press(info.wnd.monoHeroRune.btnUpgradeQuick);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(HERO).Level == CharacterMgr.instance.PlayerLevel);
             Assert.Equal(0, HeroModule.BizHero.GetDataHero(HERO).Exp);
             Assert.True(HeroModule.BizHero.GetDataHero(HERO).FightPower > power);
+            _m_start.tickUntil(() => team.FightingPower > teamPower);
 
             int from = _m_start.log.Count;
             // the buttons take a press again once the level-up's bar has filled
@@ -102,12 +106,19 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // Star up (4/8) of the second hero with its cards, its details opened after the first hero's (on the star tab), the
+        // Star up (4/8) of the second hero with its cards, in the first team's first slot (the team window) for it, its details
+        // opened after the first hero's (on the star tab), the
         // gold cost's tip and the card cost's details shown at their press: star 2, its second star and its gain shown, its
-        // power and accuracy grown, no exception; the third star costs more gold than the lord has: refused.
+        // power and accuracy grown, and the team's (8/9), no exception; the third star costs more gold than the lord has:
+        // refused. The first hero takes its slot back.
         [Fact]
         public void StarUpThenRefusedForGold()
         {
+            GUIWndTeamEdit edit = _openTeamEdit(_m_start);
+            _putInTheFirstSlot(edit, StandInHeroes.SECOND_HERO_ID);
+            GameStart.press(edit.wnd.btnClosed);
+            BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
+            long teamPower = team.FightingPower;
             GUIWndHeroInfoNEW info = _openHero();
             info.wnd.togList[(int)HeroInfoTogType.UpgradeStar].togType.isOn = true;
             _m_start.ticks(3);
@@ -135,6 +146,7 @@ namespace Game.Tests
             Assert.False(_m_start.thrownSince(from));
             // the star's gain (its HeroStar row) shown with the power it adds
             Assert.True(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).FightPower > power);
+            _m_start.tickUntil(() => team.FightingPower > teamPower);
             Assert.Contains(EnumAttribute.percisionValue, _part<Dictionary<EnumAttribute, float>>(GUIWndRuneAttributeView.instance, "itemInfoList").Keys);
             // the star tab's accuracy: its two stars' (summed from star 0, which adds none)
             int quality = (int)ActorTable.ActorsByKey(StandInHeroes.SECOND_HERO_ID).HeroQuality * 1000;
@@ -147,6 +159,10 @@ namespace Game.Tests
             Assert.True(_m_start.tipShown("InsufficientCondition", from));
             Assert.Single(_m_start.sent("GC2GS_004_008_ActorStar"));
             _closeHero(info);
+            edit = _openTeamEdit(_m_start);
+            _putInTheFirstSlot(edit, HERO);
+            GameStart.press(edit.wnd.btnClosed);
+            _m_start.ticks(3);
         }
 
         // A campaign level: the second hero put into the first team's empty second slot from the team window (8/3, the

@@ -688,9 +688,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndArenaChoice.instance.isShow);
             GUIWndArenaChoice.instance.wnd.jumpTog.isOn = _skip;
             _m_start.tickUntil(() => ArenaMgr.instance.SkipBattle == _skip);
-            // team 4's power: its heroes' (each its level's, as the lord's power counts it)
+            // team 4's power: its heroes' (each its level's and its star's, as the lord's power counts it)
             Assert.Equal(BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).HeroList.Where(h => h.HeroID != 0)
-                .Sum(h => HeroModule.BizHero.GetDataHero(h.HeroID).Level * StandInLord.HERO_POWER).ToString(), GUIWndArenaChoice.instance.wnd.powerTxt.text);
+                .Sum(h => (HeroModule.BizHero.GetDataHero(h.HeroID).Level + HeroModule.BizHero.GetDataHero(h.HeroID).StarLevel) * StandInLord.HERO_POWER).ToString(), GUIWndArenaChoice.instance.wnd.powerTxt.text);
             GUIMonoArenaChoiceOpponentItem opponent = GUIWndArenaChoice.instance.wnd.opponentItemArray.Single(row => row.gameObject.activeInHierarchy);
             Assert.Equal(StandInShop.ARENA_OPPONENT, opponent.nameTxt.text);
             GameStart.press(opponent.battleBtn);
