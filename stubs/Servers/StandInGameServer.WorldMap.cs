@@ -672,6 +672,7 @@ namespace StandInServers
             {
                 _account.marches.Add(m);
                 _account.targets[m] = _target;
+                _account.team(_teamId).setEventId(1);
             }
             GC2GS_005_015_NoticeNewMarch n = new GC2GS_005_015_NoticeNewMarch();
             n.setMarchInfo(m);
@@ -754,6 +755,8 @@ namespace StandInServers
                     _m.setStageStartY(y);
                 }
                 _m.setStageType(_to);
+                // the team's status as 1/2 lists it at a new login (MarchingStatus: the march's stage, none once home)
+                _account.team(_m.getTeamId()).setEventId(_to == 8 ? 0 : _to);
                 _m.setStageStartTm(_now());
                 _m.setFightResult(_fightResult);
                 if (_to == 8)

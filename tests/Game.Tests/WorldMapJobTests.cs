@@ -214,7 +214,8 @@ namespace Game.Tests
         }
 
         // a gathering march whose arrival falls while the game's connection is down (dropped, as a network drops it, and no frame
-        // ticked over the leg's end; the game then reconnects, a new login): the game server meets no open connection, and the
+        // ticked over the leg's end; the game then reconnects, a new login): the game server meets no open connection, the new
+        // login's 1/2 lists the team as out (its march's stage: gathering, or on its way home), and the
         // team gathers all the same and comes home with the grain (100/5)
         [Fact]
         public void AMarchArrivesWhileTheConnectionIsDown()
@@ -222,8 +223,11 @@ namespace Game.Tests
             int grain = CurrencyMgr.instance.GetItemValue(EnumItemType.Grain);
             _marchToTheFarmland();
             MarchInfo march = WorldMapResource.instance.GetMarchInfo(CharacterMgr.instance.PlayerId, StandInStartingCity.TEAM_TYPE);
+            int logins = _m_start.received("GC2GS_001_002_GetMyUserInfoRes").Count;
             WCGGSClientListener.instance.getConnectClient().Close();
             System.Threading.Thread.Sleep((march.GetNeetTime() + 1) * 1000);
+            _m_start.tickUntil(() => _m_start.received("GC2GS_001_002_GetMyUserInfoRes").Count > logins, 25);
+            Assert.Contains(_team(), new[] { MarchingStatus.Collection, MarchingStatus.BackCity });
             _m_start.tickUntil(() => CurrencyMgr.instance.GetItemValue(EnumItemType.Grain) > grain, 25);
             _backToCity();
         }
