@@ -228,7 +228,7 @@ namespace StandInServers
             for (; _account.level < StandInCity.LORD_MAX_LEVEL && _account.exp >= StandInCity.lordLevelExp(_account.level); _account.level++)
                 _account.exp -= StandInCity.lordLevelExp(_account.level);
             GC2GS_100_012_UserExpNotice push = new GC2GS_100_012_UserExpNotice();
-            push.setLevel(_account.level);
+            push.setLevel(_account.shownLevel = _account.level);
             push.setExp(_account.exp);
             _c.send(push);
         }

@@ -56,6 +56,8 @@ namespace StandInServers
         public readonly long uid;
         public string name;
         public int level = 1;
+        /// <summary> the lord's level as the client was last given it (1/2, 100/12): 1/2's last online level </summary>
+        public int shownLevel = 1;
         /// <summary> the lord's exp into his level (an upgrade's end gives it) </summary>
         public int exp;
         public int gold = 1000, wood = 1000, stone = 1000, iron = 1000, grain = 1000;
@@ -465,7 +467,8 @@ namespace StandInServers
             res.setStrategyPoint(_account.talentPoints[2]);
             res.setDiamondBuy(_account.diamonds);
             res.setServerId(StandInStartingCity.SERVER_ID);
-            res.setLastOnlineLv(1);
+            res.setLastOnlineLv(_account.shownLevel);
+            _account.shownLevel = _account.level;
             res.setLanguageType(0);
             res.setLatestLogoutTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
             res.setGuideInfo(_account.guideInfo);

@@ -60,7 +60,8 @@ namespace Game.Tests
         // The upgrade now asks its confirm with its price (cancelled); the upgrade starts (3/2 type 2, its timer 100/28); its end (100/1) is dealt up to the level-up's effect,
         // which needs the building's view (README), before the castle's model takes its level. The lord's city on the map (5/1,
         // asked by the main window's radar) stands at the castle's new level. The end gives the lord the castle's exp (100/12):
-        // a level up, its window shown, and the rest in the profile's bar, after a new login too.
+        // a level up, its window shown, and the rest in the profile's bar, after a new login too (which shows no level-up window: 1/2's
+        // last online level is the level 100/12 gave).
         [Fact]
         public void UpgradeStartsItsTimer()
         {
@@ -87,6 +88,7 @@ namespace Game.Tests
             GUIWndRadar.instance.hideWnd();
             Assert.Equal(level + 1, WorldMapResource.instance.UserDic[CharacterMgr.instance.Pos].getCastleLevel());
             _m_start.logInAgain();
+            Assert.False(GUIWndPlayerLevelUp.instance.isShow);
             GameStart.press(GUIWndMain.instance.wnd.headBtn);
             _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
             Assert.Equal(StandInCity.CASTLE_UPGRADE_EXP - StandInCity.lordLevelExp(lord) + "/" + StandInCity.lordLevelExp(lord + 1),
