@@ -200,10 +200,11 @@ namespace Game.Tests
         // refused (10/13) goes, accept-all (10/30) takes the last. Reopened, the guild counts three members (10/15) and no
         // applicant; the info tab's mail to all the members (the president's button; 11/2 of the guild's type) is a guild
         // letter. From a member's view, one is made an elite (10/22; the member list, 10/10, keeps it), then kicked out
-        // (10/32); the other is handed the presidency (10/22 for him and the lord): the lord is a member, the guild counts two.
-        // The new president, given the minister's title from the king's titles window (its empty slot's select window, his
-        // guild-member row, named after a search's one row and after the tab listed the two new members: 25/5), holds it with the lord's guild, named as the member list names him, also in the king's
-        // window opened again (25/1).
+        // (10/32). The other, given the minister's title from the king's titles window (its empty slot's select window, his
+        // guild-member row, named after a search's one row and after the tab listed the two new members: 25/5), holds it with
+        // the lord's guild; the guild's code is changed (10/18), and he is handed the presidency (10/22 for him and the lord):
+        // the lord is a member, the guild counts two. The new president holds the title named as the member list names him,
+        // with the lord's guild and its new code, in the king's window opened again (25/1).
         [Fact]
         public void ApplicantsAndMemberJobs()
         {
@@ -254,15 +255,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             _m_start.tickUntil(() => !_guilds.memberList.ContainsKey(others[0]));
-            _setJob(others[1], GuildJob.President);
-            _m_start.tickUntil(() => _guilds.memberList[others[1]].guildJob == GuildJob.President && _guilds.memberInfo.guildJob == GuildJob.Member);
-            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
-            _openGuild();
-            Assert.Equal(others[1], _guilds.guildInfo.presidentUid);
-            Assert.Equal(2, _guilds.guildInfo.guildMember);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
             // the king's titles window: the minister's empty slot opens its select window, its member tab the one member (the
-            // new president), after a search that finds one player (the arena's guard, 25/4): its row names him and gives it him
+            // president to be), after a search that finds one player (the arena's guard, 25/4): its row names him and gives it him
             select = _openTitleSelect();
             select.togSearchOther.isOn = true;
             select.inputGuildName.text = "Guard";
@@ -277,9 +272,23 @@ namespace Game.Tests
             Assert.Equal(CharacterMgr.instance.GuildId, PlayerTitleMgr.instance.GetOwnTitlePlayer(StandInShop.MINISTER_TITLE).guildId);
             GameStart.press(GUIWndKingdomPersonalTitle.instance.wnd.btnClose);
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
+            // the guild's code changed (10/18) from the manage window: the minister's title holds it when 25/1 lists it again
+            _openGuild();
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnGuildManage);
+            _m_start.tickUntil(() => GUIWndGuildManage.instance.isShow);
+            _type(GUIWndGuildManage.instance.wnd.btnChangeCode, "NEW", true);
+            _m_start.tickUntil(() => CharacterMgr.instance.GuildCode == "NEW");
+            GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
+            _setJob(others[1], GuildJob.President);
+            _m_start.tickUntil(() => _guilds.memberList[others[1]].guildJob == GuildJob.President && _guilds.memberInfo.guildJob == GuildJob.Member);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            _openGuild();
+            Assert.Equal(others[1], _guilds.guildInfo.presidentUid);
+            Assert.Equal(2, _guilds.guildInfo.guildMember);
+            GameStart.press(GUIWndGuild.instance.wnd.btnClose);
             ShopTaskJobTests.openKing(_m_start);
             PlayerBaseInfo minister = PlayerTitleMgr.instance.GetOwnTitlePlayer(StandInShop.MINISTER_TITLE);
-            Assert.Equal((_guilds.memberList[others[1]].name, CharacterMgr.instance.GuildId), (minister.name, minister.guildId));
+            Assert.Equal((_guilds.memberList[others[1]].name, CharacterMgr.instance.GuildId, "NEW"), (minister.name, minister.guildId, minister.guildCode));
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
         }
 
@@ -480,7 +489,7 @@ namespace Game.Tests
         }
 
         /// <summary> a guild of the lord's own, made as CreateAGuild makes it, if he is in none </summary>
-        private void _ownGuild()
+        internal void _ownGuild()
         {
             if (_guilds.IsPresident())
                 return;

@@ -408,7 +408,7 @@ namespace Game.Tests
         // On a resume the main window asks for the activities (28/1); the activity window lists them, and when it closes the
         // main window puts the newest one's effect on its activity button. The gathering opens its panel (28/14: the lord's
         // score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the panel's rank button shows the
-        // ranking (28/8: the lord) on its reward tab (the lord's rank tier and its reward), its rank tab the lord's row, its rule button its rule. The
+        // ranking (28/8: the lord) on its reward tab (the lord's rank tier and its reward), its rank tab the lord's row with his guild (one of his own, made first), its rule button its rule. The
         // festival shop opens the shop (28/20 came with 28/1), whose goods is bought (28/21): its items in the bag for its
         // coins, its count up. The city occupation's panel ranks the guilds (28/24; its reward tab, then its rank tab, one page at a time with its rows: the top guild's on the rank page) and shows its rule. The altar's
         // draw (28/15) puts its card in the bag and raises the score (28/23), and its reward window takes the stage reached
@@ -416,6 +416,7 @@ namespace Game.Tests
         [Fact]
         public void TheRunningActivityIsListedAndOpened()
         {
+            new GuildChatJobTests(_m_start)._ownGuild();
             int from = _m_start.log.Count;
             EngineLoop.SendApplicationPause(true);
             EngineLoop.SendApplicationPause(false);
@@ -444,7 +445,8 @@ namespace Game.Tests
             // the rank tab: the ranking's page, the lord's row first
             GUIWndActivityRanking.instance.wnd.togRank.isOn = true;
             Assert.True(GUIWndActivityRanking.instance.wnd.goRank.activeSelf && !GUIWndActivityRanking.instance.wnd.goReward.activeSelf);
-            Assert.Equal(CharacterMgr.instance.PlayerName, HeroJobTests._part<GUIWndActivityRankingGrid>(GUIWndActivityRanking.instance, "wndRankingGrid").getIndexItem(0).wnd.txtName.text);
+            GUIMonoActivityRankingItem lord = HeroJobTests._part<GUIWndActivityRankingGrid>(GUIWndActivityRanking.instance, "wndRankingGrid").getIndexItem(0).wnd;
+            Assert.Equal((CharacterMgr.instance.PlayerName, CharacterMgr.instance.GuildName), (lord.txtName.text, lord.txtGuildName.text));
             GUIWndActivityRanking.instance.hideWnd();
             _rule(EnumRule.ResourcePointRace);
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
