@@ -67,15 +67,16 @@ namespace Game.Tests
 
         /// <summary>
         /// a research window's upgrade button: the research runs (its timer 100/28, then the reply, which calls the window back:
-        /// the main window shown with the start's tip); the window opened again (_open) shows its running panel, and it ends a level up
+        /// the main window shown with the start's tip); the window opened again (_open) shows its running panel, not the ready panel's
+        /// instant (_instantBtn), and it ends a level up
         /// </summary>
-        private void _upgrade(UnityEngine.GameObject _upgradeBtn, Func<float> _time, Func<int> _level, Action _open, Func<UnityEngine.GameObject> _running)
+        private void _upgrade(UnityEngine.GameObject _upgradeBtn, UnityEngine.GameObject _instantBtn, Func<float> _time, Func<int> _level, Action _open, Func<UnityEngine.GameObject> _running)
         {
             int level = _level(), from = _m_start.log.Count;
             GameStart.press(_upgradeBtn);
             _m_start.tickUntil(() => _m_start.tipShown("BuildingStartUpgrade", from) && _time() > 0);
             _open();
-            Assert.True(_running().activeInHierarchy);
+            Assert.True(_running().activeInHierarchy && !_instantBtn.activeInHierarchy);
             _m_start.tickUntil(() => _level() == level + 1 && _time() == 0);
         }
 
@@ -225,7 +226,7 @@ namespace Game.Tests
         public void UpgradeTheSiegeEngine()
         {
             GUIMonoBuildingApparatusNew wnd = openEngine(_m_start, out ApparatusItemModel engine);
-            _upgrade(wnd.apparatusReadyUpgradeInfo.upgradeBtn, () => engine.UpgradeTime, () => engine.RefData.AppLv, () => openEngine(_m_start, out engine), () => wnd.apparatusUpgradeInfo.parentGo);
+            _upgrade(wnd.apparatusReadyUpgradeInfo.upgradeBtn, wnd.apparatusReadyUpgradeInfo.gradeInstantlyBtn, () => engine.UpgradeTime, () => engine.RefData.AppLv, () => openEngine(_m_start, out engine), () => wnd.apparatusUpgradeInfo.parentGo);
             int from = engine.RefData.AppLv;
             GameStart.press(wnd.apparatusReadyUpgradeInfo.upgradeBtn);
             _m_start.tickUntil(() => engine.UpgradeTime > 0);
@@ -267,7 +268,8 @@ namespace Game.Tests
         }
 
         // a science researched twice: the institute's window, the science's window as its tree item opens it, its research
-        // (15/1 type 2: the timer 100/28 before the reply; opened again, the window shows it running; then 100/21), to its top level (2)
+        // (15/1 type 2: the timer 100/28 before the reply; opened again, the window shows it running; then 100/21), to its top level (2);
+        // the running research's free and cancel are not shown with none running, nor the upgrade and instant at the top
         [Fact]
         public void ResearchAScience()
         {
@@ -275,17 +277,22 @@ namespace Game.Tests
                 () => GUIWndScienceResearch.instance.OpenWnd(StandInArmy.SCIENCE_TYPE_ID), () => GUIWndScienceResearch.instance.isShow);
             open();
             ScienceItemModel science = ScienceModel.instance.GetScienceItemModelBySciencId(StandInArmy.SCIENCE_TYPE_ID);
+            GUIMonoScienceResearch wnd = GUIWndScienceResearch.instance.wnd;
             // the science's icon and its name, level and effects
-            Assert.True(GUIWndScienceResearch.instance.wnd.icon.gameObject.activeInHierarchy && GUIWndScienceResearch.instance.wnd.desc.gameObject.activeInHierarchy);
+            Assert.True(wnd.icon.gameObject.activeInHierarchy && wnd.desc.gameObject.activeInHierarchy);
+            Assert.False(wnd.upgradeInfo.freeBtn.activeInHierarchy || wnd.upgradeInfo.cancelBtn.activeInHierarchy);
             for (int i = 0; i < 2; i++)
-                _upgrade(GUIWndScienceResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => science.UpgradeTime, () => science.RefData.ScienceLv, open, () => GUIWndScienceResearch.instance.wnd.upgradeInfo.parentGo);
-            _m_start.tickUntil(() => GUIWndScienceResearch.instance.wnd.maxGo.activeSelf);
-            GameStart.press(GUIWndScienceResearch.instance.wnd.closeBtn);
+                _upgrade(wnd.readyUpgradeInfo.upgradeBtn, wnd.readyUpgradeInfo.gradeInstantlyBtn, () => science.UpgradeTime, () => science.RefData.ScienceLv, open, () => wnd.upgradeInfo.parentGo);
+            _m_start.tickUntil(() => wnd.maxGo.activeInHierarchy);
+            Assert.False(wnd.readyUpgradeInfo.upgradeBtn.activeInHierarchy || wnd.readyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy);
+            GameStart.press(wnd.closeBtn);
             GameStart.press(GUIWndScience.instance.wnd.closeBtn);
         }
 
-        // an astrology skill learnt: the pet school's window, the skill's window as its tree item opens it (the skill's text), its research
-        // (17/1 type 2: the timer 100/28 before the reply; opened again, the window shows it running; then 100/23)
+        // an astrology skill learnt to its top level (2; the team job of HeroJobTests may have learnt its first): the pet school's window,
+        // the skill's window as its tree item opens it (the skill's text), its research (17/1 type 2: the timer 100/28 before the reply;
+        // opened again, the window shows it running; then 100/23); the running research's free and cancel are not shown with none
+        // running, nor the upgrade and instant at the top (whose 17/1 names the top row's next, which has none)
         [Fact]
         public void LearnAnAstrologySkill()
         {
@@ -293,10 +300,20 @@ namespace Game.Tests
                 () => GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID), () => GUIWndAstrologyResearch.instance.isShow);
             open();
             AstrologyItemModel skill = AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID);
-            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Stargazing"), GUIWndAstrologyResearch.instance.wnd.desc.initiativeDescTxt.text);
-            Assert.True(GUIWndAstrologyResearch.instance.wnd.icon.gameObject.activeInHierarchy);
-            _upgrade(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn, () => skill.UpgradeTime, () => skill.RefData.SkillLv, open, () => GUIWndAstrologyResearch.instance.wnd.upgradeInfo.parentGo);
-            GameStart.press(GUIWndAstrologyResearch.instance.wnd.closeBtn);
+            GUIMonoAstrologyResearch wnd = GUIWndAstrologyResearch.instance.wnd;
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Stargazing"), wnd.desc.initiativeDescTxt.text);
+            Assert.True(wnd.icon.gameObject.activeInHierarchy);
+            Assert.False(wnd.upgradeInfo.freeBtn.activeInHierarchy || wnd.upgradeInfo.cancelBtn.activeInHierarchy);
+            while (skill.RefData.SkillLv < skill.TypeRefData.SkillLvMax)
+            {
+                _upgrade(wnd.readyUpgradeInfo.upgradeBtn, wnd.readyUpgradeInfo.gradeInstantlyBtn, () => skill.UpgradeTime, () => skill.RefData.SkillLv, open, () => wnd.upgradeInfo.parentGo);
+                // the level learnt closes the window (its instant has a price): opened again
+                _m_start.tickUntil(() => !GUIWndAstrologyResearch.instance.isShow);
+                open();
+            }
+            _m_start.tickUntil(() => wnd.maxGo.activeInHierarchy);
+            Assert.False(wnd.readyUpgradeInfo.upgradeBtn.activeInHierarchy || wnd.readyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy);
+            GameStart.press(wnd.closeBtn);
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
         }
 

@@ -386,22 +386,25 @@ namespace Game.Tests
         }
 
         // A pet's skill in the first team's first skill slot and out of it (8/10, 8/11): the pet school's skill learnt one
-        // level first (17/1: the window refuses a skill at level 0); the team window's first skill slot opens the pet
-        // skills, whose equip puts the skill in the slot (8/9) and whose discharge (shown for a slot holding one) takes it out (8/9).
+        // level first if at level 0 (17/1: the window refuses a skill at level 0; the army's job learns it to its top); the team
+        // window's first skill slot opens the pet skills, whose equip puts the skill in the slot (8/9) and whose discharge (shown
+        // for a slot holding one) takes it out (8/9).
         [Fact]
         public void PetSkillInATeamAndOut()
         {
             GameStart.press(_menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
             _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
             AstrologyItemModel skill = AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID);
-            int level = skill.RefData.SkillLv;
-            GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
-            _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
-            GameStart.press(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn);
-            _m_start.tickUntil(() => skill.RefData.SkillLv == level + 1 && skill.UpgradeTime == 0);
-            // its reply showed the main window (the research running): the pet school opened again and closed
-            GameStart.press(_menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
-            _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
+            if (skill.RefData.SkillLv == 0)
+            {
+                GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
+                _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
+                GameStart.press(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn);
+                _m_start.tickUntil(() => skill.RefData.SkillLv == 1 && skill.UpgradeTime == 0);
+                // its reply showed the main window (the research running): the pet school opened again
+                GameStart.press(_menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
+                _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
+            }
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
 
             GUIWndTeamEdit edit = _openTeamEdit(_m_start);
