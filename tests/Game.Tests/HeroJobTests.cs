@@ -836,12 +836,13 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
-        // the forge window, opened as the forge building's menu opens the treasure window, its forge button the choice of
-        // artifacts (the red tab, its artifact chosen), whose forge opens it
+        // the forge window, opened as the forge building's menu opens the treasure window (with no forging running, its forging
+        // panel's cancel and free not shown), its forge button the choice of artifacts (the red tab, its artifact chosen), whose forge opens it
         private GUIWndBuildingTreasureForge _openForge()
         {
             GameStart.press(_menu(EnumBuildingType.Froge).treasureBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow);
+            Assert.False(GUIWndBuildingTreasure.instance.wnd.btnCancelForge.activeInHierarchy || GUIWndBuildingTreasure.instance.wnd.btnFree.activeInHierarchy);
             return _forgeFromTreasure();
         }
 
@@ -885,7 +886,7 @@ namespace Game.Tests
             GUIWndBuildingTreasureForge forge = _openForge();
             GUIMonoBuildingTreasure treasure = GUIWndBuildingTreasure.instance.wnd;
             Assert.True(GUIWndBuildingTreasureForgeSelect.instance.wnd.monoItem.gameObject.activeInHierarchy);
-            Assert.False(treasure.btnCancelForge.activeInHierarchy || treasure.btnFree.activeInHierarchy || forge.wnd.btnCancel.activeInHierarchy);
+            Assert.False(forge.wnd.btnCancel.activeInHierarchy);
             int from = _m_start.log.Count, held = _forge(forge);
             Assert.False(forge.wnd.btnForge.activeInHierarchy);
             Assert.Equal(StandInHeroes.ARTIFACT_ID, ItemMgr.instance.artifactTimerInfo.getObjectId());
