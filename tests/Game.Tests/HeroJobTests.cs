@@ -407,22 +407,25 @@ namespace Game.Tests
         }
 
         // A pet's skill in the first team's first skill slot and out of it (8/10, 8/11): the pet school's skill learnt one
-        // level first (17/1: the window refuses a skill at level 0); the team window's first skill slot opens the pet
-        // skills, whose equip puts the skill in the slot (8/9) and whose discharge (shown for a slot holding one) takes it out (8/9).
+        // level first if at level 0 (17/1: the window refuses a skill at level 0; the army's job learns it to its top); the team
+        // window's first skill slot opens the pet skills, whose equip puts the skill in the slot (8/9) and whose discharge (shown
+        // for a slot holding one) takes it out (8/9).
         [Fact]
         public void PetSkillInATeamAndOut()
         {
             GameStart.press(_menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
             _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
             AstrologyItemModel skill = AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID);
-            int level = skill.RefData.SkillLv;
-            GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
-            _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
-            GameStart.press(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn);
-            _m_start.tickUntil(() => skill.RefData.SkillLv == level + 1 && skill.UpgradeTime == 0);
-            // its reply showed the main window (the research running): the pet school opened again and closed
-            GameStart.press(_menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
-            _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
+            if (skill.RefData.SkillLv == 0)
+            {
+                GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
+                _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
+                GameStart.press(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn);
+                _m_start.tickUntil(() => skill.RefData.SkillLv == 1 && skill.UpgradeTime == 0);
+                // its reply showed the main window (the research running): the pet school opened again
+                GameStart.press(_menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject);
+                _m_start.tickUntil(() => GUIWndAstrologyTree.instance.isShow);
+            }
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
 
             GUIWndTeamEdit edit = _openTeamEdit(_m_start);
@@ -854,12 +857,13 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
-        // the forge window, opened as the forge building's menu opens the treasure window, its forge button the choice of
-        // artifacts (the red tab, its artifact chosen), whose forge opens it
+        // the forge window, opened as the forge building's menu opens the treasure window (with no forging running, its forging
+        // panel's cancel and free not shown), its forge button the choice of artifacts (the red tab, its artifact chosen), whose forge opens it
         private GUIWndBuildingTreasureForge _openForge()
         {
             GameStart.press(_menu(EnumBuildingType.Froge).treasureBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow);
+            Assert.False(GUIWndBuildingTreasure.instance.wnd.btnCancelForge.activeInHierarchy || GUIWndBuildingTreasure.instance.wnd.btnFree.activeInHierarchy);
             return _forgeFromTreasure();
         }
 
@@ -903,7 +907,7 @@ namespace Game.Tests
             GUIWndBuildingTreasureForge forge = _openForge();
             GUIMonoBuildingTreasure treasure = GUIWndBuildingTreasure.instance.wnd;
             Assert.True(GUIWndBuildingTreasureForgeSelect.instance.wnd.monoItem.gameObject.activeInHierarchy);
-            Assert.False(treasure.btnCancelForge.activeInHierarchy || treasure.btnFree.activeInHierarchy || forge.wnd.btnCancel.activeInHierarchy);
+            Assert.False(forge.wnd.btnCancel.activeInHierarchy);
             int from = _m_start.log.Count, held = _forge(forge);
             Assert.False(forge.wnd.btnForge.activeInHierarchy);
             Assert.Equal(StandInHeroes.ARTIFACT_ID, ItemMgr.instance.artifactTimerInfo.getObjectId());
