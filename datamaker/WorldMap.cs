@@ -140,12 +140,15 @@ namespace DataMaker
                 occupy: _occupy, mapObjectElement: _element, level: 1, relateId: _relateId);
         }
 
-        /// <summary> the world map's guide monster (level 1, sprite 1/1), which the config tables' init places </summary>
+        /// <summary> the world map's guide monster (level 1; its model the common prefab bundle's prefab_1_2, a blank object: its
+        /// prefab_1_1 is the mini map's city), which the config tables' init places </summary>
         private static byte[] _grandMapMonster()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
             StringOffset name = b.CreateString(StandInMail.MONSTER_NAME);
-            VectorOffset sprite = _resource(b);
+            GrandMapMonster.StartSpriteVector(b, 1);
+            StructCommonResource.CreateStructCommonResource(b, 1, 2);
+            VectorOffset sprite = b.EndVector();
             Offset<GrandMapMonster> monster = GrandMapMonster.CreateGrandMapMonster(b, id: 1, level: 1, spriteOffset: sprite, nameKeyOffset: name);
             VectorOffset rows = GrandMapMonster.CreateSortedVectorOfGrandMapMonster(b, new[] { monster });
             GrandMapMonsterRefData.FinishGrandMapMonsterRefDataBuffer(b, GrandMapMonsterRefData.CreateGrandMapMonsterRefData(b, rows));

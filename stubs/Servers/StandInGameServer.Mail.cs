@@ -200,9 +200,8 @@ namespace StandInServers
         public readonly List<GC2GS_MailInfo> mails = new List<GC2GS_MailInfo>();
         /// <summary> the reports the lord shared (11/12) by their mail's id, kept whatever becomes of his mail (11/13) </summary>
         public readonly Dictionary<long, GC2GS_MailInfo> sharedReports = new Dictionary<long, GC2GS_MailInfo>();
-        /// <summary> the report mail's content (11/8) and its battle's id (2/3) </summary>
-        public byte[] reportContent;
-        public long battleId;
+        /// <summary> the war reports' contents (11/8) by their mail's id </summary>
+        public readonly Dictionary<long, byte[]> reports = new Dictionary<long, byte[]>();
         /// <summary> the fights by their battle's id, kept as they were fought (the report's, an arena fight's 26/4): the enemy
         /// their record names, whether the lord won, the two sides (the lord's, the enemy's); their replay (2/3) and outline show them </summary>
         public readonly Dictionary<long, Fight> fights = new Dictionary<long, Fight>();
@@ -224,22 +223,46 @@ namespace StandInServers
             mails.Add(gift);
             mails.Add(_mail(MailMainTypeSystem, StandInMail.KEEP_MAIL));
             mails.Add(_mail(MailMainTypeSystem, StandInMail.OLD_MAIL));
-            mails.Add(_mail(MailMainTypeWarReport, string.Empty));
-            mails[3].setSubType((int)EnumBattleReport.MobBattle_Win);
-            battleId = newUid();
-            // won by the lord's team over the guard's hero, standing for the map's monster
-            fights[battleId] = StandInGameServer.fought(this, 0, StandInStartingCity.TEAM_TYPE, StandInMail.MONSTER_NAME, true);
+            monsterReport(StandInStartingCity.CITY_POS_X + 1, StandInStartingCity.CITY_POS_Y, StandInStartingCity.TEAM_TYPE);
+        }
+
+        /// <summary> a fight won by the lord's team _team over the player _enemyUid's (StandInGameServer.fought), the enemy its
+        /// record names _enemy, kept as it is fought now (its replay 2/3): its outline, and its battle's id </summary>
+        public byte[] keepFight(long _enemyUid, int _team, string _enemy, out long _battleId)
+        {
+            _battleId = newUid();
+            lock (this)
+                return StandInGameServer.outline(fights[_battleId] = StandInGameServer.fought(this, _enemyUid, _team, _enemy, true));
+        }
+
+        /// <summary> the report of a fight with the map's monster at (_x, _y), won by the lord's team _team over the guard's hero,
+        /// standing for the monster: the fight kept, the report kept in the mails </summary>
+        public void monsterReport(int _x, int _y, int _team)
+        {
             GC2GS_MobBattle_Win_Content report = new GC2GS_MobBattle_Win_Content();
-            report.setTargetX(StandInStartingCity.CITY_POS_X + 1);
-            report.setTargetY(StandInStartingCity.CITY_POS_Y);
+            report.setBattleOutline(keepFight(0, _team, StandInMail.MONSTER_NAME, out long battleId));
+            report.setTargetX(_x);
+            report.setTargetY(_y);
             report.setAtkIcon(StandInStartingCity.ICON_ID);
             report.setAtkName(name);
             report.setAtkLvl(level);
             report.setAtkGuildCode(string.Empty);
             report.setAtkGuildName(string.Empty);
-            report.setBattleOutline(StandInGameServer.outline(fights[battleId]));
             report.setBattleDetailsId(battleId);
-            reportContent = report.makePackage();
+            keepReport(EnumBattleReport.MobBattle_Win, new byte[0], report.makePackage());
+        }
+
+        /// <summary> a war report of the kind _kind kept in the mails: its title (the package its kind names) and its content (11/8) </summary>
+        public void keepReport(EnumBattleReport _kind, byte[] _title, byte[] _content)
+        {
+            GC2GS_MailInfo mail = _mail(MailMainTypeWarReport, string.Empty);
+            mail.setSubType((int)_kind);
+            mail.setTitle(_title);
+            lock (mails)
+            {
+                reports[mail.getId()] = _content;
+                mails.Add(mail);
+            }
         }
 
         private const int MailMainTypeSystem = 1, MailMainTypeWarReport = 2;
@@ -314,6 +337,15 @@ namespace StandInServers
             return (_enemy, _won, new[] { _account.uid, _enemyUid }.Select(uid => _fighters(_account, uid, _team).Select(f => _fightingHero(f.Key, f.Value)).ToList()).ToArray());
         }
 
+        /// <summary> the account's mails, as the client takes the whole list (100/17) </summary>
+        internal static GC2GS_100_017_MailNoticeRes mailList(StandInAccount _account)
+        {
+            GC2GS_100_017_MailNoticeRes push = new GC2GS_100_017_MailNoticeRes();
+            lock (_account.mails)
+                push.getMailList().AddRange(_account.mails);
+            return push;
+        }
+
         /// <summary> the outline of a fight's two teams, as a report and the arena's details read it: compressed json of a MailDataRecord </summary>
         internal static byte[] outline(Fight _fight)
         {
@@ -328,11 +360,8 @@ namespace StandInServers
             // the list the client asks for once in the game (11/6, whose reply it only checks) comes as the mail push
             answer(11, 6, (c, req, account) =>
             {
-                GC2GS_100_017_MailNoticeRes push = new GC2GS_100_017_MailNoticeRes();
-                lock (account.mails)
-                    push.getMailList().AddRange(account.mails);
                 c.send(replyTo(req));
-                c.send(push);
+                c.send(mailList(account));
             });
             answer(11, 3, (c, req, account) =>
             {
@@ -377,7 +406,8 @@ namespace StandInServers
             answer(11, 8, (c, req, account) =>
             {
                 GC2GS_011_008_MailContentRes r = (GC2GS_011_008_MailContentRes)replyTo(req);
-                r.setContent(account.reportContent);
+                lock (account.mails)
+                    r.setContent(account.reports[req.read<GC2GS_011_008_MailContent>().getId()]);
                 c.send(r);
             });
             answer(11, 13, (c, req, account) =>

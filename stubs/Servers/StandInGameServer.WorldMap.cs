@@ -8,6 +8,7 @@ using System.Linq;
 using GC2GS;
 using GC2GS.p005_WorldCityOp;
 using GC2GS.p009_BookmarkOp;
+using GC2GS.p011_MailOp;
 using GC2GS.p012_GarrisonTeamOp;
 using GC2GS.p031_SpyOp;
 using GC2GS.p100_NoticeOp;
@@ -700,7 +701,41 @@ namespace StandInServers
             f.setTeamId(_m.getTeamId());
             f.setWin(true);
             _c.send(f);
+            // the fight won, with the monster or at a lord's city: its report among the mails (100/17)
+            if (_m.getMarchType() == 3)
+                _account.monsterReport(_m.getTargetX(), _m.getTargetY(), _m.getTeamId());
+            else
+                _cityFightReport(_account, _m);
+            _c.send(mailList(_account));
             _stage(_c, _account, _m, 9, 4, 1);
+        }
+
+        /// <summary> the report of the attack _m on a lord's city, won by the lord's team over the guard's hero (his garrison, as the
+        /// scouting's report shows it): the two lords as StandInAccount.lord gives them, his prosperity as 13/10 gives it, the fight kept </summary>
+        private static void _cityFightReport(StandInAccount _account, GC2GS_WorldCityMarchInfo _m)
+        {
+            long target;
+            lock (_account.marches)
+                target = _account.targets[_m];
+            GC2GS_PlayerRankInfo atk = _account.lord(_account.uid), def = _account.lord(target);
+            GC2GS_PCBattle_Win_Content report = new GC2GS_PCBattle_Win_Content();
+            report.setTargetX(_m.getTargetX());
+            report.setTargetY(_m.getTargetY());
+            foreach ((GC2GS_PlayerRankInfo l, Action<int> icon, Action<string> name, Action<int> level, Action<int> vip, Action<string> code, Action<string> guild) side in new[] {
+                (atk, (Action<int>)report.setAtkIcon, (Action<string>)report.setAtkName, (Action<int>)report.setAtkLvl, (Action<int>)report.setAtkVipLvl, (Action<string>)report.setAtkGuildCode, (Action<string>)report.setAtkGuildName),
+                (def, report.setDefIcon, report.setDefName, report.setDefLvl, report.setDefVipLvl, report.setDefGuildCode, report.setDefGuildName) })
+            {
+                side.icon(side.l.getIcon());
+                side.name(side.l.getName());
+                side.level(side.l.getLevel());
+                side.vip(StandInStartingCity.VIP_LEVEL);
+                side.code(side.l.getGuildCode());
+                side.guild(side.l.getGuildName());
+            }
+            report.setRemnantProsperity(StandInWorldMap.OTHER_PROSPERITY);
+            report.setBattleOutline(_account.keepFight(target, _m.getTeamId(), def.getName(), out long battleId));
+            report.setBattleDetailsId(battleId);
+            _account.keepReport(SLGGame.RefData.EnumBattleReport.PCBattle_Win, new byte[0], report.makePackage());
         }
 
         /// <summary> the point the march has reached on its leg: its length done by now, over the leg's time </summary>

@@ -1,6 +1,7 @@
 using System.Linq;
 using GarvaFen;
 using SLGGame;
+using SLGGame.RefData;
 using StandInServers;
 using UnityEngine;
 using Xunit;
@@ -96,14 +97,15 @@ namespace Game.Tests
             _closeMail();
         }
 
-        /// <summary> the war report, opened from the list as its row opens it (11/8 for its content) </summary>
-        private MailInfo _openReport()
+        /// <summary> the war report (the first, or the last of the kind _kind), opened from the list as its row opens it (11/8 for its content) </summary>
+        internal static MailInfo openReport(GameStart _start, EnumBattleReport _kind = EnumBattleReport.None)
         {
             GameStart.press(GUIWndMain.instance.wnd.btnMail);
-            _m_start.tickUntil(() => GUIWndMailList.instance.isShow);
-            MailInfo report = MailMgr.instance.mailInfoDic.Values.First(m => m.mailMainType == MailMainType.WarReport);
+            _start.tickUntil(() => GUIWndMailList.instance.isShow);
+            MailInfo report = _kind == EnumBattleReport.None ? MailMgr.instance.mailInfoDic.Values.First(m => m.mailMainType == MailMainType.WarReport)
+                : MailMgr.instance.mailInfoDic.Values.Last(m => m.mailMainType == MailMainType.WarReport && m.mailInfoType == (int)_kind);
             GUIWndMailBattleRecord.instance.GetRecordInfoOpenWnd(report);
-            _m_start.tickUntil(() => GUIWndMailBattleRecord.instance.isShow);
+            _start.tickUntil(() => GUIWndMailBattleRecord.instance.isShow);
             return report;
         }
 
@@ -114,7 +116,7 @@ namespace Game.Tests
         [Fact]
         public void AWarReportOpensAndItsBattleIsReplayed()
         {
-            MailInfo report = _openReport();
+            MailInfo report = openReport(_m_start);
             Assert.NotNull(report.mailDataRecord);
             Assert.True(GUIWndMailBattleRecord.instance.wnd.myBattleDetailPlayInfo.gameObject.activeInHierarchy && GUIWndMailBattleRecord.instance.wnd.enemyBattleDetailPlayInfo.gameObject.activeInHierarchy);
             // the lord's side: the team as it fought, its leader's row and troops
@@ -156,7 +158,7 @@ namespace Game.Tests
         [Fact]
         public void AWarReportIsShared()
         {
-            MailInfo report = _openReport();
+            MailInfo report = openReport(_m_start);
             GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnShare);
             _m_start.tickUntil(() => GUIWndPosShare.instance.isShow);
             GameStart.press(GUIWndPosShare.instance.wnd.btnShare);

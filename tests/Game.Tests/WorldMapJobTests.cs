@@ -182,6 +182,27 @@ namespace Game.Tests
             _backToCity();
         }
 
+        // the monster's tile menu btnAttackMob → the expedition's btnBattle → 5/11: team 0 marches on the monster, fights it (5/16)
+        // and comes home. The fight's report (100/17) joins the reports, and opens (11/8) on the monster's point and the fight's
+        // outline: the lord's team, the monster's side (the guard's hero)
+        [Fact]
+        public void AttackAMonster()
+        {
+            int from = _m_start.log.Count, reports = _reports(EnumBattleReport.MobBattle_Win);
+            _attack(_g_monster, StandInWorldMap.MONSTER_REF_ID + 2000, () => GUIWndWorldMapSelect.instance.wnd.btnAttackMob);
+            _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
+            Assert.Equal(reports + 1, _reports(EnumBattleReport.MobBattle_Win));
+            MailInfo report = MailLordItemJobTests.openReport(_m_start, EnumBattleReport.MobBattle_Win);
+            Assert.Equal(_g_monster, report.coordinate);
+            Assert.Equal(BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).HeroList.Where(h => h.HeroID > 0).Select(h => h.HeroID),
+                report.mailDataRecord.MyTeamData.HeroList.Select(h => h.HeroId));
+            Assert.Equal(StandInStartingCity.HERO_REF_ID, report.mailDataRecord.EnemyTeamData.HeroList.Single().HeroId);
+            Assert.True(GUIWndMailBattleRecord.instance.wnd.myBattleDetailPlayInfo.gameObject.activeInHierarchy);
+            _closeReport();
+            Assert.False(_m_start.thrownSince(from));
+            _backToCity();
+        }
+
         // a march sped up: the march's information window, opened as a tap on the lord's own march opens it
         // (WorldMapMgr.StarShowMarching), btnSpeedUp → GUIWndItemUse, the speed-up item's use → 5/9 → 5/13:
         // the march goes on at twice its speed and arrives sooner; the team gathers and comes home with the
@@ -348,18 +369,13 @@ namespace Game.Tests
         }
 
         // another lord's city's tile menu btnAttack → the expedition's btnBattle → 5/17: team 0 marches on his city; the main
-        // window's btnHome → 5/30 → GUIWndTeamArrange, whose team 0 row names the lord attacked and his level, as 5/1 gives them
+        // window's btnHome → 5/30 → GUIWndTeamArrange, whose team 0 row names the lord attacked and his level, as 5/1 gives them;
+        // the team fights there and comes home
         [Fact]
         public void AttackAnotherLordsCity()
         {
-            _enterMap();
-            int from = _m_start.log.Count;
-            _groundEntry(_g_otherCity, (int)EnumMapObjectElement.City);
-            _openTile(_g_otherCity);
-            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnAttack);
-            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
-            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
-            _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
+            int from = _m_start.log.Count, reports = _reports(EnumBattleReport.PCBattle_Win);
+            _attack(_g_otherCity, (int)EnumMapObjectElement.City, () => GUIWndWorldMapSelect.instance.wnd.btnAttack);
             GameStart.press(GUIWndMain.instance.wnd.btnHome);
             _m_start.tickUntil(() => GUIWndTeamArrange.instance.isShow);
             GUIMonoArrangeTeamItem team = GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE];
@@ -367,6 +383,13 @@ namespace Game.Tests
             Assert.Equal("Lv." + WorldMapResource.instance.UserDic[_g_otherCity].getLevel(), team.txtLevel.text);
             GameStart.press(GUIWndTeamArrange.instance.wnd.btnClosed);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
+            // the fight's report (100/17) joins the reports, and opens on his city's point, the lord fought and his garrison's hero
+            Assert.Equal(reports + 1, _reports(EnumBattleReport.PCBattle_Win));
+            MailInfo report = MailLordItemJobTests.openReport(_m_start, EnumBattleReport.PCBattle_Win);
+            Assert.Equal(_g_otherCity, report.coordinate);
+            Assert.Equal(WorldMapResource.instance.UserDic[_g_otherCity].getName(), report.enemyPlayerBaseInfo.Name);
+            Assert.Equal(StandInStartingCity.HERO_REF_ID, report.mailDataRecord.EnemyTeamData.HeroList.Single().HeroId);
+            _closeReport();
             Assert.False(_m_start.thrownSince(from));
             _backToCity();
         }
@@ -562,6 +585,31 @@ namespace Game.Tests
             var entries = (System.Collections.Generic.Dictionary<Vector2, GroundMapRefObj>)typeof(WorldMapMgr)
                 .GetField("mapObjsRef", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(WorldMapMgr.instance);
             entries[_tile] = new GroundMapRefObj { posX = (short)_tile.x, posY = (short)_tile.y, topObj = (short)_objectId };
+        }
+
+        /// <summary> the tile menu of _tile (its ground entry the map object _objectId) → its attack button _button → the expedition's
+        /// btnBattle: team 0 marches out </summary>
+        private void _attack(Vector2 _tile, int _objectId, Func<GameObject> _button)
+        {
+            _enterMap();
+            _groundEntry(_tile, _objectId);
+            _openTile(_tile);
+            GameStart.press(_button());
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
+            _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
+        }
+
+        /// <summary> the war reports of the kind _kind among the mails </summary>
+        private static int _reports(EnumBattleReport _kind)
+        {
+            return MailMgr.instance.mailInfoDic.Values.Count(m => m.mailMainType == MailMainType.WarReport && m.mailInfoType == (int)_kind);
+        }
+
+        private void _closeReport()
+        {
+            GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnClose);
+            GUIWndMailList.instance.hideWnd();
         }
 
         private static MarchingStatus _team()
