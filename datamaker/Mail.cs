@@ -1,6 +1,6 @@
 // Mail, the lord and items: the items of the account's bag and mails (Item; the speed-up's SpeedUp row, the bundle's
 // ResBundle row, the gifts' GiftBundle and Reward rows), the diamonds and resources as their types' ids name them (Item 1-6: the move's confirm and other
-// readers count Item 1, a bought bundle shows its resource so), the war reports of a won fight with a monster or at a lord's city (BattleReport, the kind the report mail names), the lord's second portrait
+// readers count Item 1, a bought bundle shows its resource so), the war reports of a won fight with a monster or at a lord's city and of a scouting (BattleReport, the kind the report mail names), the lord's second portrait
 // (MasterIconDoc), the diamonds a rename costs once the first is used (General.RePlayerName) and the leaderboard rows'
 // badges and backgrounds (General.RankIcon1-3, RankBg0-4), the lord's talent (MasterSkillDoc, MasterSkillTypeDoc).
 
@@ -59,8 +59,8 @@ namespace DataMaker
             _addRows(b => new[] { SpeedUp.CreateSpeedUp(b, id: StandInMail.SPEED_UP_ITEM_ID, speedUpType: EnumSpeedUpType.General, time: StandInMail.SPEED_UP_SECONDS) });
             _addRows(b => new[] { ResBundle.CreateResBundle(b, id: StandInMail.BUNDLE_ITEM_ID, itemType: EnumItemType.Wood, quantity: StandInMail.BUNDLE_WOOD,
                 resIconOffset: _resource(b)) });
-            // the reports of the map's fights (with a monster, at a lord's city)
-            _addRows(b => System.Array.ConvertAll(new[] { EnumBattleReport.MobBattle_Win, EnumBattleReport.PCBattle_Win }, kind =>
+            // the reports of the map's fights (with a monster, at a lord's city) and of a scouting
+            _addRows(b => System.Array.ConvertAll(new[] { EnumBattleReport.MobBattle_Win, EnumBattleReport.PCBattle_Win, EnumBattleReport.ScoutTerritory_Success }, kind =>
             {
                 StringOffset title = b.CreateString(kind + "Title"), content = b.CreateString(kind + "Content");
                 VectorOffset bg = _resource(b);

@@ -138,6 +138,13 @@ namespace SLGGame
             // a war report's title, text and icons are its kind's BattleReport row
             if (mailMainType == MailMainType.WarReport)
                 LoadBattleReport((EnumBattleReport)mailInfoType);
+            // a scouting's target (his level, guild and name, which its details read) is its title's
+            if (mailMainType == MailMainType.WarReport && mailInfoType == (int)EnumBattleReport.ScoutTerritory_Success)
+            {
+                GC2GS_ScoutTerritory_Success_Title target = new GC2GS_ScoutTerritory_Success_Title();
+                target.readPackage(_mail.getTitle());
+                enemyPlayerBaseInfo = new MailPlayerBaseInfo(target.getTargetLvl(), target.getTargetGuildCode(), target.getTargetName());
+            }
             subTitle = string.Empty;
             reqNameAction = null;
             // (-1,-1) means that no letter coordinate has been parsed yet, which GetCoordinate

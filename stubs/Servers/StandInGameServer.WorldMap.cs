@@ -605,7 +605,8 @@ namespace StandInServers
             return n;
         }
 
-        /// <summary> at the scouting's end (unless it ended sooner, sped up) the scouts are back: 31/6 with all done </summary>
+        /// <summary> at the scouting's end (unless it ended sooner, sped up) the scouts are back: 31/6 with all done, and the
+        /// scouting's report among the mails (100/17) </summary>
         private void _spyEnd(StandInAccount _account, SpyInfo _spy)
         {
             later(_account, (_spy.getStageEndTime() - _now()) * 1000, c =>
@@ -615,7 +616,46 @@ namespace StandInServers
                         return;
                 _spy.setCompletedValue(_spy.getTotalValue());
                 c.send(_spyNotice(_spy));
+                _scoutReport(_account, _spy);
+                c.send(mailList(_account));
             });
+        }
+
+        /// <summary>
+        /// The report of the scouting _spy, kept in the mails: the city scouted at its point, of the other lord (the one lord
+        /// whose city the map holds besides the lord's): his name, level, guild and power as his other answers give them, the
+        /// resources his city holds (his account's, as 13/9 shows his city), his garrison (the guard whom the lords' fights meet)
+        /// </summary>
+        private void _scoutReport(StandInAccount _account, SpyInfo _spy)
+        {
+            GC2GS_PlayerRankInfo lord = _account.lord(StandInWorldMap.OTHER_UID);
+            StandInAccount other = _accountOf(StandInWorldMap.OTHER_UID);
+            GC2GS_ScoutTerritory_Success_Title title = new GC2GS_ScoutTerritory_Success_Title();
+            title.setTargetName(lord.getName());
+            title.setTargetLvl(lord.getLevel());
+            title.setTargetGuildCode(lord.getGuildCode());
+            title.setTargetGuildName(lord.getGuildName());
+            GC2GS_ScoutTerritory_Success_Content report = new GC2GS_ScoutTerritory_Success_Content();
+            report.setTargetX(_spy.getX());
+            report.setTargetY(_spy.getY());
+            report.setTargetVipLevel(StandInStartingCity.VIP_LEVEL);
+            report.setGrainQuantity(other.grain);
+            report.setWoodQuantity(other.wood);
+            report.setStoneQuantity(other.stone);
+            report.setIronQuantity(other.iron);
+            report.setPower(lord.getValue());
+            foreach (KeyValuePair<GC2GS_ActorInfo, GC2GS_TeamActorInfo> f in _fighters(_account, StandInWorldMap.OTHER_UID, 0))
+            {
+                GC2GS_ActorInfo_Mail_Content hero = new GC2GS_ActorInfo_Mail_Content();
+                hero.setRefId(f.Key.getRefId());
+                hero.setLevel(f.Key.getLevel());
+                hero.setGrade(f.Key.getGrade());
+                hero.setSoldiersType(f.Value.getType());
+                hero.setSoldiers(f.Value.getQuanity());
+                hero.setIdxId(f.Value.getIndex());
+                report.getGarrisonActors().Add(hero);
+            }
+            _account.keepReport(SLGGame.RefData.EnumBattleReport.ScoutTerritory_Success, title.makePackage(), report.makePackage());
         }
 
         /// <summary> the city of the lord _uid (his name, level, portrait and castle level as his other answers give them) </summary>

@@ -178,6 +178,17 @@ namespace Game.Tests
             _m_start.tickUntil(() => spy.acceleCount == 1);
             Assert.True(spy.GetRemainTime() < remain);
             _m_start.tickUntil(() => InsightEyeMgr.instance.SpyInfoList.Count == 0, StandInWorldMap.SPY_SEC);
+
+            // the scouting's report (100/17) joins the reports, and opens on what the client reads of it: the lord scouted (its
+            // title), his city's point, resources and garrison (the guard's hero)
+            _m_start.tickUntil(() => _reports(EnumBattleReport.ScoutTerritory_Success) == 1);
+            MailInfo report = MailLordItemJobTests.openReport(_m_start, EnumBattleReport.ScoutTerritory_Success);
+            Assert.True(GUIWndMailBattleRecord.instance.wnd.goSpy.activeSelf);
+            Assert.Equal(WorldMapResource.instance.UserDic[_g_otherCity].getName(), report.enemyPlayerBaseInfo.Name);
+            Assert.Equal(_g_otherCity, report.coordinate);
+            Assert.Equal(4, report.resList.Count(r => r.count > 0));
+            Assert.Equal(StandInStartingCity.HERO_REF_ID, report.spyTeamServerData.Single().HeroList.Single().HeroId);
+            _closeReport();
             Assert.False(_m_start.thrownSince(from));
             _backToCity();
         }
