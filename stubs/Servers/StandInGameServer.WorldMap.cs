@@ -8,6 +8,7 @@ using System.Linq;
 using GC2GS;
 using GC2GS.p005_WorldCityOp;
 using GC2GS.p009_BookmarkOp;
+using GC2GS.p011_MailOp;
 using GC2GS.p012_GarrisonTeamOp;
 using GC2GS.p031_SpyOp;
 using GC2GS.p100_NoticeOp;
@@ -604,7 +605,8 @@ namespace StandInServers
             return n;
         }
 
-        /// <summary> at the scouting's end (unless it ended sooner, sped up) the scouts are back: 31/6 with all done </summary>
+        /// <summary> at the scouting's end (unless it ended sooner, sped up) the scouts are back: 31/6 with all done, and the
+        /// scouting's report among the mails (100/17) </summary>
         private void _spyEnd(StandInAccount _account, SpyInfo _spy)
         {
             later(_account, (_spy.getStageEndTime() - _now()) * 1000, c =>
@@ -614,7 +616,46 @@ namespace StandInServers
                         return;
                 _spy.setCompletedValue(_spy.getTotalValue());
                 c.send(_spyNotice(_spy));
+                _scoutReport(_account, _spy);
+                c.send(mailList(_account));
             });
+        }
+
+        /// <summary>
+        /// The report of the scouting _spy, kept in the mails: the city scouted at its point, of the other lord (the one lord
+        /// whose city the map holds besides the lord's): his name, level, guild and power as his other answers give them, the
+        /// resources his city holds (his account's, as 13/9 shows his city), his garrison (the guard whom the lords' fights meet)
+        /// </summary>
+        private void _scoutReport(StandInAccount _account, SpyInfo _spy)
+        {
+            GC2GS_PlayerRankInfo lord = _account.lord(StandInWorldMap.OTHER_UID);
+            StandInAccount other = _accountOf(StandInWorldMap.OTHER_UID);
+            GC2GS_ScoutTerritory_Success_Title title = new GC2GS_ScoutTerritory_Success_Title();
+            title.setTargetName(lord.getName());
+            title.setTargetLvl(lord.getLevel());
+            title.setTargetGuildCode(lord.getGuildCode());
+            title.setTargetGuildName(lord.getGuildName());
+            GC2GS_ScoutTerritory_Success_Content report = new GC2GS_ScoutTerritory_Success_Content();
+            report.setTargetX(_spy.getX());
+            report.setTargetY(_spy.getY());
+            report.setTargetVipLevel(StandInStartingCity.VIP_LEVEL);
+            report.setGrainQuantity(other.grain);
+            report.setWoodQuantity(other.wood);
+            report.setStoneQuantity(other.stone);
+            report.setIronQuantity(other.iron);
+            report.setPower(lord.getValue());
+            foreach (KeyValuePair<GC2GS_ActorInfo, GC2GS_TeamActorInfo> f in _fighters(_account, StandInWorldMap.OTHER_UID, 0))
+            {
+                GC2GS_ActorInfo_Mail_Content hero = new GC2GS_ActorInfo_Mail_Content();
+                hero.setRefId(f.Key.getRefId());
+                hero.setLevel(f.Key.getLevel());
+                hero.setGrade(f.Key.getGrade());
+                hero.setSoldiersType(f.Value.getType());
+                hero.setSoldiers(f.Value.getQuanity());
+                hero.setIdxId(f.Value.getIndex());
+                report.getGarrisonActors().Add(hero);
+            }
+            _account.keepReport(SLGGame.RefData.EnumBattleReport.ScoutTerritory_Success, title.makePackage(), report.makePackage());
         }
 
         /// <summary> the city of the lord _uid (his name, level, portrait and castle level as his other answers give them) </summary>
@@ -701,7 +742,41 @@ namespace StandInServers
             f.setTeamId(_m.getTeamId());
             f.setWin(true);
             _c.send(f);
+            // the fight won, with the monster or at a lord's city: its report among the mails (100/17)
+            if (_m.getMarchType() == 3)
+                _account.monsterReport(_m.getTargetX(), _m.getTargetY(), _m.getTeamId());
+            else
+                _cityFightReport(_account, _m);
+            _c.send(mailList(_account));
             _stage(_c, _account, _m, 9, 4, 1);
+        }
+
+        /// <summary> the report of the attack _m on a lord's city, won by the lord's team over the guard's hero (his garrison, as the
+        /// scouting's report shows it): the two lords as StandInAccount.lord gives them, his prosperity as 13/10 gives it, the fight kept </summary>
+        private static void _cityFightReport(StandInAccount _account, GC2GS_WorldCityMarchInfo _m)
+        {
+            long target;
+            lock (_account.marches)
+                target = _account.targets[_m];
+            GC2GS_PlayerRankInfo atk = _account.lord(_account.uid), def = _account.lord(target);
+            GC2GS_PCBattle_Win_Content report = new GC2GS_PCBattle_Win_Content();
+            report.setTargetX(_m.getTargetX());
+            report.setTargetY(_m.getTargetY());
+            foreach ((GC2GS_PlayerRankInfo l, Action<int> icon, Action<string> name, Action<int> level, Action<int> vip, Action<string> code, Action<string> guild) side in new[] {
+                (atk, (Action<int>)report.setAtkIcon, (Action<string>)report.setAtkName, (Action<int>)report.setAtkLvl, (Action<int>)report.setAtkVipLvl, (Action<string>)report.setAtkGuildCode, (Action<string>)report.setAtkGuildName),
+                (def, report.setDefIcon, report.setDefName, report.setDefLvl, report.setDefVipLvl, report.setDefGuildCode, report.setDefGuildName) })
+            {
+                side.icon(side.l.getIcon());
+                side.name(side.l.getName());
+                side.level(side.l.getLevel());
+                side.vip(StandInStartingCity.VIP_LEVEL);
+                side.code(side.l.getGuildCode());
+                side.guild(side.l.getGuildName());
+            }
+            report.setRemnantProsperity(StandInWorldMap.OTHER_PROSPERITY);
+            report.setBattleOutline(_account.keepFight(target, _m.getTeamId(), def.getName(), out long battleId));
+            report.setBattleDetailsId(battleId);
+            _account.keepReport(SLGGame.RefData.EnumBattleReport.PCBattle_Win, new byte[0], report.makePackage());
         }
 
         /// <summary> the point the march has reached on its leg: its length done by now, over the leg's time </summary>
