@@ -1,9 +1,9 @@
 // Stand-in for the game server's answers of the Mail part (mail, the lord and items).
 // The account's mails (a system mail with an item attached, two plain ones, the report of a won fight with a
 // monster) are pushed (100/17) when the client, in the game, asks for the list (11/6); its bag goes out in 1/2 (the core). Mails are read (11/3),
-// their items taken (11/1, the items pushed as gained 100/2), kept (11/5) and deleted (11/4); a report's
-// content (11/8) and its battle (2/3) are the account's; a report shared (11/12) is the lord's line in the chosen
-// channel (18/2); a shared report is the mail the account shared, kept (11/13).
+// their items taken (11/1, the items pushed as gained 100/2), kept (11/5) and deleted (11/4); each report's
+// content (11/8) and its battle (2/3) are the account's (the map's fights and scoutings add theirs: WorldMap); a report
+// shared (11/12) is the lord's line in the chosen channel (18/2); a shared report is the mail the account shared, kept (11/13).
 // A new name (1/12) is kept; a used item (6/1) leaves the bag (100/6) and gives what it holds (StandInMail.CONTENTS:
 // resources pushed 100/5, items 100/2), as does an item bought and used at once (6/2); the peace shield shields the city (WorldMap).
 // The lord (StandInLord): his power (13/8) from the account, the leaderboards (7/4, 7/5) and another lord's info (1/6) with
@@ -79,7 +79,7 @@ namespace StandInServers
     public static class StandInLord
     {
         /// <summary> the power of a building's level, of a level of research (a science, siege engine, astrology skill or
-        /// talent), of a soldier, of a hero's level and of an equip </summary>
+        /// talent), of a soldier, of a hero's level or star and of an equip </summary>
         public const int BUILDING_POWER = 100, RESEARCH_POWER = 50, SOLDIER_POWER = 2, HERO_POWER = 200, EQUIP_POWER = 100;
         /// <summary> the level of the other lords, and 900001's power (999's is the world map's, StandInWorldMap.OTHER_POWER) </summary>
         public const int OTHER_LEVEL = 5;

@@ -292,7 +292,7 @@ namespace Game.Tests
         // an astrology skill learnt to its top level (2; the team job of HeroJobTests may have learnt its first): the pet school's window,
         // the skill's window as its tree item opens it (the skill's text), its research (17/1 type 2: the timer 100/28 before the reply;
         // opened again, the window shows it running; then 100/23); the running research's free and cancel are not shown with none
-        // running, nor the upgrade and instant at the top (whose 17/1 names the top row's next, which has none)
+        // running, nor the upgrade and instant at the top (whose 17/1 names the top row, and the answer its next, which has none)
         [Fact]
         public void LearnAnAstrologySkill()
         {

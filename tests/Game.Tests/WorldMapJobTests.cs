@@ -154,7 +154,8 @@ namespace Game.Tests
 
         // another lord's tile menu btnInvestigation: 31/5 (the target can be scouted) → GUIWndMagicInfo
         // btnSure → 31/2, whose answer says the scouts are out (31/6). The scouting's row in the main window's queue: its
-        // speedBtn (the speed-up item held) → confirm → 31/4: it ends sooner, sped up once, and the scouts come back (31/6 done).
+        // speedBtn (the speed-up item held) → confirm → 31/4: it ends sooner, sped up once, and the scouts come back (31/6 done),
+        // their report among the mails (100/17).
         [Fact]
         public void ScoutAnotherLordsCity()
         {
