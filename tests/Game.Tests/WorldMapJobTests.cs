@@ -200,6 +200,7 @@ namespace Game.Tests
         [Fact]
         public void AttackAMonster()
         {
+            _enterMap();
             int from = _m_start.log.Count, reports = _reports(EnumBattleReport.MobBattle_Win);
             _attack(_g_monster, StandInWorldMap.MONSTER_REF_ID + 2000, () => GUIWndWorldMapSelect.instance.wnd.btnAttackMob);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
@@ -390,6 +391,7 @@ namespace Game.Tests
         [Fact]
         public void AttackAnotherLordsCity()
         {
+            _enterMap();
             int from = _m_start.log.Count, reports = _reports(EnumBattleReport.PCBattle_Win);
             _attack(_g_otherCity, (int)EnumMapObjectElement.City, () => GUIWndWorldMapSelect.instance.wnd.btnAttack);
             GameStart.press(GUIWndMain.instance.wnd.btnHome);
@@ -603,11 +605,10 @@ namespace Game.Tests
             entries[_tile] = new GroundMapRefObj { posX = (short)_tile.x, posY = (short)_tile.y, topObj = (short)_objectId };
         }
 
-        /// <summary> the tile menu of _tile (its ground entry the map object _objectId) → its attack button _button → the expedition's
-        /// btnBattle: team 0 marches out </summary>
+        /// <summary> on the map, the tile menu of _tile (its ground entry the map object _objectId) → its attack button _button → the
+        /// expedition's btnBattle: team 0 marches out </summary>
         private void _attack(Vector2 _tile, int _objectId, Func<GameObject> _button)
         {
-            _enterMap();
             _groundEntry(_tile, _objectId);
             _openTile(_tile);
             GameStart.press(_button());
