@@ -236,20 +236,28 @@ namespace StandInServers
         }
 
         /// <summary> the report of a fight with the map's monster at (_x, _y), won by the lord's team _team over the guard's hero,
-        /// standing for the monster: the fight kept, the report kept in the mails </summary>
+        /// standing for the monster, the lord as the account holds him (reportSide): the fight kept, the report kept in the mails </summary>
         public void monsterReport(int _x, int _y, int _team)
         {
             GC2GS_MobBattle_Win_Content report = new GC2GS_MobBattle_Win_Content();
             report.setBattleOutline(keepFight(0, _team, StandInMail.MONSTER_NAME, out long battleId));
             report.setTargetX(_x);
             report.setTargetY(_y);
-            report.setAtkIcon(StandInStartingCity.ICON_ID);
-            report.setAtkName(name);
-            report.setAtkLvl(level);
-            report.setAtkGuildCode(string.Empty);
-            report.setAtkGuildName(string.Empty);
+            reportSide(uid, report.setAtkIcon, report.setAtkName, report.setAtkLvl, report.setAtkVipLvl, report.setAtkGuildCode, report.setAtkGuildName);
             report.setBattleDetailsId(battleId);
             keepReport(EnumBattleReport.MobBattle_Win, new byte[0], report.makePackage());
+        }
+
+        /// <summary> a report's side (the attacker's, the defender's) by its setters: the lord _uid as lord gives him, his VIP level the start's </summary>
+        public void reportSide(long _uid, Action<int> _icon, Action<string> _name, Action<int> _level, Action<int> _vip, Action<string> _code, Action<string> _guild)
+        {
+            GC2GS_PlayerRankInfo l = lord(_uid);
+            _icon(l.getIcon());
+            _name(l.getName());
+            _level(l.getLevel());
+            _vip(StandInStartingCity.VIP_LEVEL);
+            _code(l.getGuildCode());
+            _guild(l.getGuildName());
         }
 
         /// <summary> a war report of the kind _kind kept in the mails: its title (the package its kind names) and its content (11/8) </summary>

@@ -752,29 +752,19 @@ namespace StandInServers
         }
 
         /// <summary> the report of the attack _m on a lord's city, won by the lord's team over the guard's hero (his garrison, as the
-        /// scouting's report shows it): the two lords as StandInAccount.lord gives them, his prosperity as 13/10 gives it, the fight kept </summary>
+        /// scouting's report shows it): the two lords as StandInAccount.lord gives them (reportSide), his prosperity as 13/10 gives it, the fight kept </summary>
         private static void _cityFightReport(StandInAccount _account, GC2GS_WorldCityMarchInfo _m)
         {
             long target;
             lock (_account.marches)
                 target = _account.targets[_m];
-            GC2GS_PlayerRankInfo atk = _account.lord(_account.uid), def = _account.lord(target);
             GC2GS_PCBattle_Win_Content report = new GC2GS_PCBattle_Win_Content();
             report.setTargetX(_m.getTargetX());
             report.setTargetY(_m.getTargetY());
-            foreach ((GC2GS_PlayerRankInfo l, Action<int> icon, Action<string> name, Action<int> level, Action<int> vip, Action<string> code, Action<string> guild) side in new[] {
-                (atk, (Action<int>)report.setAtkIcon, (Action<string>)report.setAtkName, (Action<int>)report.setAtkLvl, (Action<int>)report.setAtkVipLvl, (Action<string>)report.setAtkGuildCode, (Action<string>)report.setAtkGuildName),
-                (def, report.setDefIcon, report.setDefName, report.setDefLvl, report.setDefVipLvl, report.setDefGuildCode, report.setDefGuildName) })
-            {
-                side.icon(side.l.getIcon());
-                side.name(side.l.getName());
-                side.level(side.l.getLevel());
-                side.vip(StandInStartingCity.VIP_LEVEL);
-                side.code(side.l.getGuildCode());
-                side.guild(side.l.getGuildName());
-            }
+            _account.reportSide(_account.uid, report.setAtkIcon, report.setAtkName, report.setAtkLvl, report.setAtkVipLvl, report.setAtkGuildCode, report.setAtkGuildName);
+            _account.reportSide(target, report.setDefIcon, report.setDefName, report.setDefLvl, report.setDefVipLvl, report.setDefGuildCode, report.setDefGuildName);
             report.setRemnantProsperity(StandInWorldMap.OTHER_PROSPERITY);
-            report.setBattleOutline(_account.keepFight(target, _m.getTeamId(), def.getName(), out long battleId));
+            report.setBattleOutline(_account.keepFight(target, _m.getTeamId(), report.getDefName(), out long battleId));
             report.setBattleDetailsId(battleId);
             _account.keepReport(SLGGame.RefData.EnumBattleReport.PCBattle_Win, new byte[0], report.makePackage());
         }

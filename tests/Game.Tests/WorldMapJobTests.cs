@@ -195,8 +195,8 @@ namespace Game.Tests
         }
 
         // the monster's tile menu btnAttackMob → the expedition's btnBattle → 5/11: team 0 marches on the monster, fights it (5/16)
-        // and comes home. The fight's report (100/17) joins the reports, and opens (11/8) on the monster's point and the fight's
-        // outline: the lord's team, the monster's side (the guard's hero)
+        // and comes home. The fight's report (100/17) joins the reports, and opens (11/8) on the monster's point, the lord as the
+        // account holds him, and the fight's outline: the lord's team, the monster's side (the guard's hero)
         [Fact]
         public void AttackAMonster()
         {
@@ -207,6 +207,9 @@ namespace Game.Tests
             Assert.Equal(reports + 1, _reports(EnumBattleReport.MobBattle_Win));
             MailInfo report = MailLordItemJobTests.openReport(_m_start, EnumBattleReport.MobBattle_Win);
             Assert.Equal(_g_monster, report.coordinate);
+            // the lord's side: the lord as the account holds him (his portrait, VIP level and guild)
+            Assert.Equal((CharacterMgr.instance.HeadId, CharacterMgr.instance.VipLevel, CharacterMgr.instance.GuildCode),
+                (report.playerInfo.Icon, report.playerInfo.VipLvl, report.playerInfo.GuildCode));
             Assert.Equal(BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).HeroList.Where(h => h.HeroID > 0).Select(h => h.HeroID),
                 report.mailDataRecord.MyTeamData.HeroList.Select(h => h.HeroId));
             Assert.Equal(StandInStartingCity.HERO_REF_ID, report.mailDataRecord.EnemyTeamData.HeroList.Single().HeroId);
