@@ -1,9 +1,9 @@
 // Stand-in for the game server's answers of the Mail part (mail, the lord and items).
 // The account's mails (a system mail with an item attached, two plain ones, the report of a won fight with a
 // monster) are pushed (100/17) when the client, in the game, asks for the list (11/6); its bag goes out in 1/2 (the core). Mails are read (11/3),
-// their items taken (11/1, the items pushed as gained 100/2), kept (11/5) and deleted (11/4); a report's
-// content (11/8) and its battle (2/3) are the account's; a report shared (11/12) is the lord's line in the chosen
-// channel (18/2); a shared report is the mail the account shared, kept (11/13).
+// their items taken (11/1, the items pushed as gained 100/2), kept (11/5) and deleted (11/4); each report's
+// content (11/8) and its battle (2/3) are the account's (the map's fights and scoutings add theirs: WorldMap); a report
+// shared (11/12) is the lord's line in the chosen channel (18/2); a shared report is the mail the account shared, kept (11/13).
 // A new name (1/12) is kept; a used item (6/1) leaves the bag (100/6) and gives what it holds (StandInMail.CONTENTS:
 // resources pushed 100/5, items 100/2), as does an item bought and used at once (6/2); the peace shield shields the city (WorldMap).
 // The lord (StandInLord): his power (13/8) from the account, the leaderboards (7/4, 7/5) and another lord's info (1/6) with
@@ -79,7 +79,7 @@ namespace StandInServers
     public static class StandInLord
     {
         /// <summary> the power of a building's level, of a level of research (a science, siege engine, astrology skill or
-        /// talent), of a soldier, of a hero's level and of an equip </summary>
+        /// talent), of a soldier, of a hero's level or star and of an equip </summary>
         public const int BUILDING_POWER = 100, RESEARCH_POWER = 50, SOLDIER_POWER = 2, HERO_POWER = 200, EQUIP_POWER = 100;
         /// <summary> the level of the other lords, and 900001's power (999's is the world map's, StandInWorldMap.OTHER_POWER) </summary>
         public const int OTHER_LEVEL = 5;
@@ -236,20 +236,28 @@ namespace StandInServers
         }
 
         /// <summary> the report of a fight with the map's monster at (_x, _y), won by the lord's team _team over the guard's hero,
-        /// standing for the monster: the fight kept, the report kept in the mails </summary>
+        /// standing for the monster, the lord as the account holds him (reportSide): the fight kept, the report kept in the mails </summary>
         public void monsterReport(int _x, int _y, int _team)
         {
             GC2GS_MobBattle_Win_Content report = new GC2GS_MobBattle_Win_Content();
             report.setBattleOutline(keepFight(0, _team, StandInMail.MONSTER_NAME, out long battleId));
             report.setTargetX(_x);
             report.setTargetY(_y);
-            report.setAtkIcon(StandInStartingCity.ICON_ID);
-            report.setAtkName(name);
-            report.setAtkLvl(level);
-            report.setAtkGuildCode(string.Empty);
-            report.setAtkGuildName(string.Empty);
+            reportSide(uid, report.setAtkIcon, report.setAtkName, report.setAtkLvl, report.setAtkVipLvl, report.setAtkGuildCode, report.setAtkGuildName);
             report.setBattleDetailsId(battleId);
             keepReport(EnumBattleReport.MobBattle_Win, new byte[0], report.makePackage());
+        }
+
+        /// <summary> a report's side (the attacker's, the defender's) by its setters: the lord _uid as lord gives him, his VIP level the start's </summary>
+        public void reportSide(long _uid, Action<int> _icon, Action<string> _name, Action<int> _level, Action<int> _vip, Action<string> _code, Action<string> _guild)
+        {
+            GC2GS_PlayerRankInfo l = lord(_uid);
+            _icon(l.getIcon());
+            _name(l.getName());
+            _level(l.getLevel());
+            _vip(StandInStartingCity.VIP_LEVEL);
+            _code(l.getGuildCode());
+            _guild(l.getGuildName());
         }
 
         /// <summary> a war report of the kind _kind kept in the mails: its title (the package its kind names) and its content (11/8) </summary>

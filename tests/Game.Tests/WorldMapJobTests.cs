@@ -154,7 +154,8 @@ namespace Game.Tests
 
         // another lord's tile menu btnInvestigation: 31/5 (the target can be scouted) → GUIWndMagicInfo
         // btnSure → 31/2, whose answer says the scouts are out (31/6). The scouting's row in the main window's queue: its
-        // speedBtn (the speed-up item held) → confirm → 31/4: it ends sooner, sped up once, and the scouts come back (31/6 done).
+        // speedBtn (the speed-up item held) → confirm → 31/4: it ends sooner, sped up once, and the scouts come back (31/6 done),
+        // their report among the mails (100/17).
         [Fact]
         public void ScoutAnotherLordsCity()
         {
@@ -194,17 +195,21 @@ namespace Game.Tests
         }
 
         // the monster's tile menu btnAttackMob → the expedition's btnBattle → 5/11: team 0 marches on the monster, fights it (5/16)
-        // and comes home. The fight's report (100/17) joins the reports, and opens (11/8) on the monster's point and the fight's
-        // outline: the lord's team, the monster's side (the guard's hero)
+        // and comes home. The fight's report (100/17) joins the reports, and opens (11/8) on the monster's point, the lord as the
+        // account holds him, and the fight's outline: the lord's team, the monster's side (the guard's hero)
         [Fact]
         public void AttackAMonster()
         {
+            _enterMap();
             int from = _m_start.log.Count, reports = _reports(EnumBattleReport.MobBattle_Win);
             _attack(_g_monster, StandInWorldMap.MONSTER_REF_ID + 2000, () => GUIWndWorldMapSelect.instance.wnd.btnAttackMob);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             Assert.Equal(reports + 1, _reports(EnumBattleReport.MobBattle_Win));
             MailInfo report = MailLordItemJobTests.openReport(_m_start, EnumBattleReport.MobBattle_Win);
             Assert.Equal(_g_monster, report.coordinate);
+            // the lord's side: the lord as the account holds him (his portrait, VIP level and guild)
+            Assert.Equal((CharacterMgr.instance.HeadId, CharacterMgr.instance.VipLevel, CharacterMgr.instance.GuildCode),
+                (report.playerInfo.Icon, report.playerInfo.VipLvl, report.playerInfo.GuildCode));
             Assert.Equal(BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).HeroList.Where(h => h.HeroID > 0).Select(h => h.HeroID),
                 report.mailDataRecord.MyTeamData.HeroList.Select(h => h.HeroId));
             Assert.Equal(StandInStartingCity.HERO_REF_ID, report.mailDataRecord.EnemyTeamData.HeroList.Single().HeroId);
@@ -389,6 +394,7 @@ namespace Game.Tests
         [Fact]
         public void AttackAnotherLordsCity()
         {
+            _enterMap();
             int from = _m_start.log.Count, reports = _reports(EnumBattleReport.PCBattle_Win);
             _attack(_g_otherCity, (int)EnumMapObjectElement.City, () => GUIWndWorldMapSelect.instance.wnd.btnAttack);
             GameStart.press(GUIWndMain.instance.wnd.btnHome);
@@ -602,11 +608,10 @@ namespace Game.Tests
             entries[_tile] = new GroundMapRefObj { posX = (short)_tile.x, posY = (short)_tile.y, topObj = (short)_objectId };
         }
 
-        /// <summary> the tile menu of _tile (its ground entry the map object _objectId) → its attack button _button → the expedition's
-        /// btnBattle: team 0 marches out </summary>
+        /// <summary> on the map, the tile menu of _tile (its ground entry the map object _objectId) → its attack button _button → the
+        /// expedition's btnBattle: team 0 marches out </summary>
         private void _attack(Vector2 _tile, int _objectId, Func<GameObject> _button)
         {
-            _enterMap();
             _groundEntry(_tile, _objectId);
             _openTile(_tile);
             GameStart.press(_button());
