@@ -408,7 +408,8 @@ namespace Game.Tests
         // On a resume the main window asks for the activities (28/1); the activity window lists them, and when it closes the
         // main window puts the newest one's effect on its activity button. The gathering opens its panel (28/14: the lord's
         // score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the panel's rank button shows the
-        // ranking (28/8: the lord) on its reward tab (the lord's rank tier and its reward), its rank tab the lord's row with his guild (one of his own, made first), its rule button its rule. The
+        // ranking (28/8: the lord) on its reward tab (the lord's rank tier and its reward), its rank tab the lord's row with his guild (one of his own, made first), one page at a time
+        // with its rows, also when opened again on the reward tab; its rule button its rule. The
         // festival shop opens the shop (28/20 came with 28/1), whose goods is bought (28/21): its items in the bag for its
         // coins, its count up. The city occupation's panel ranks the guilds (28/24; its reward tab, then its rank tab, one page at a time with its rows: the top guild's on the rank page) and shows its rule. The altar's
         // draw (28/15) puts its card in the bag and raises the score (28/23), and its reward window takes the stage reached
@@ -439,14 +440,22 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndActivityRanking.instance.isShow && _m_start.received("GC2GS_028_008_ActicityRankRes").Count == 1);
             Assert.Contains(_m_start.received("GC2GS_028_008_ActicityRankRes"), l => l.Contains(CharacterMgr.instance.PlayerName));
             // the reward tab: the rank tier of the lord's rank, its reward items' worth
-            Assert.True(GUIWndActivityRanking.instance.wnd.goReward.activeSelf);
-            Assert.Equal(StandInShop.ACTIVITY_RANK_ITEMS.ToString(),
-                GUIWndActivityRanking.instance.wnd.goRewardParent.GetComponentsInChildren<GUIMonoSubActivityLeaderBoardItem>().Single().txtWorth.text);
-            // the rank tab: the ranking's page, the lord's row first
-            GUIWndActivityRanking.instance.wnd.togRank.isOn = true;
-            Assert.True(GUIWndActivityRanking.instance.wnd.goRank.activeSelf && !GUIWndActivityRanking.instance.wnd.goReward.activeSelf);
+            GUIMonoActivityRanking ranks = GUIWndActivityRanking.instance.wnd;
+            GUIMonoSubActivityLeaderBoardItem tier = ranks.goRewardParent.GetComponentsInChildren<GUIMonoSubActivityLeaderBoardItem>().Single();
+            Assert.True(ranks.goReward.activeSelf && tier.gameObject.activeInHierarchy);
+            Assert.Equal(StandInShop.ACTIVITY_RANK_ITEMS.ToString(), tier.txtWorth.text);
+            // the rank tab: the ranking's page, the lord's row first, not the reward's rows
+            ranks.togRank.isOn = true;
+            Assert.True(ranks.goRank.activeSelf && !ranks.goReward.activeSelf && !tier.gameObject.activeInHierarchy);
             GUIMonoActivityRankingItem lord = HeroJobTests._part<GUIWndActivityRankingGrid>(GUIWndActivityRanking.instance, "wndRankingGrid").getIndexItem(0).wnd;
+            _m_start.tickUntil(() => lord.gameObject.activeInHierarchy);
             Assert.Equal((CharacterMgr.instance.PlayerName, CharacterMgr.instance.GuildName), (lord.txtName.text, lord.txtGuildName.text));
+            // closed on the reward tab and opened again: the reward tab, whose page hides the ranking's rows while 28/8 is answered
+            ranks.togReward.isOn = true;
+            GUIWndActivityRanking.instance.hideWnd();
+            GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnRank);
+            Assert.True(ranks.togReward.isOn && tier.gameObject.activeInHierarchy && !lord.gameObject.activeInHierarchy);
+            _m_start.tickUntil(() => _m_start.received("GC2GS_028_008_ActicityRankRes").Count == 2);
             GUIWndActivityRanking.instance.hideWnd();
             _rule(EnumRule.ResourcePointRace);
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
