@@ -68,15 +68,15 @@ namespace Game.Tests
         /// <summary>
         /// a research window's upgrade button: the research runs (its timer 100/28, then the reply, which calls the window back:
         /// the main window shown with the start's tip); the window opened again (_open) shows its running panel, not the ready panel's
-        /// instant (_instantBtn), and it ends a level up
+        /// instant, its price or the research's time (_ready), and it ends a level up
         /// </summary>
-        private void _upgrade(UnityEngine.GameObject _upgradeBtn, UnityEngine.GameObject _instantBtn, Func<float> _time, Func<int> _level, Action _open, Func<UnityEngine.GameObject> _running)
+        private void _upgrade(UnityEngine.GameObject _upgradeBtn, UnityEngine.GameObject[] _ready, Func<float> _time, Func<int> _level, Action _open, Func<UnityEngine.GameObject> _running)
         {
             int level = _level(), from = _m_start.log.Count;
             GameStart.press(_upgradeBtn);
             _m_start.tickUntil(() => _m_start.tipShown("BuildingStartUpgrade", from) && _time() > 0);
             _open();
-            Assert.True(_running().activeInHierarchy && !_instantBtn.activeInHierarchy);
+            Assert.True(_running().activeInHierarchy && !Array.Exists(_ready, p => p.activeInHierarchy));
             _m_start.tickUntil(() => _level() == level + 1 && _time() == 0);
         }
 
@@ -226,7 +226,7 @@ namespace Game.Tests
         public void UpgradeTheSiegeEngine()
         {
             GUIMonoBuildingApparatusNew wnd = openEngine(_m_start, out ApparatusItemModel engine);
-            _upgrade(wnd.apparatusReadyUpgradeInfo.upgradeBtn, wnd.apparatusReadyUpgradeInfo.gradeInstantlyBtn, () => engine.UpgradeTime, () => engine.RefData.AppLv, () => openEngine(_m_start, out engine), () => wnd.apparatusUpgradeInfo.parentGo);
+            _upgrade(wnd.apparatusReadyUpgradeInfo.upgradeBtn, new[] { wnd.apparatusReadyUpgradeInfo.gradeInstantlyBtn }, () => engine.UpgradeTime, () => engine.RefData.AppLv, () => openEngine(_m_start, out engine), () => wnd.apparatusUpgradeInfo.parentGo);
             int from = engine.RefData.AppLv;
             GameStart.press(wnd.apparatusReadyUpgradeInfo.upgradeBtn);
             _m_start.tickUntil(() => engine.UpgradeTime > 0);
@@ -269,7 +269,7 @@ namespace Game.Tests
 
         // a science researched twice: the institute's window, the science's window as its tree item opens it, its research
         // (15/1 type 2: the timer 100/28 before the reply; opened again, the window shows it running; then 100/21), to its top level (2);
-        // the running research's free and cancel are not shown with none running, nor the upgrade and instant at the top
+        // the running research's free, cancel, time and bar are not shown with none running, nor the upgrade and instant at the top
         [Fact]
         public void ResearchAScience()
         {
@@ -280,9 +280,10 @@ namespace Game.Tests
             GUIMonoScienceResearch wnd = GUIWndScienceResearch.instance.wnd;
             // the science's icon and its name, level and effects
             Assert.True(wnd.icon.gameObject.activeInHierarchy && wnd.desc.gameObject.activeInHierarchy);
-            Assert.False(wnd.upgradeInfo.freeBtn.activeInHierarchy || wnd.upgradeInfo.cancelBtn.activeInHierarchy);
+            Assert.False(wnd.upgradeInfo.freeBtn.activeInHierarchy || wnd.upgradeInfo.cancelBtn.activeInHierarchy
+                || wnd.upgradeInfo.timeTxt.gameObject.activeInHierarchy || wnd.upgradeInfo.upgradeSlider.gameObject.activeInHierarchy);
             for (int i = 0; i < 2; i++)
-                _upgrade(wnd.readyUpgradeInfo.upgradeBtn, wnd.readyUpgradeInfo.gradeInstantlyBtn, () => science.UpgradeTime, () => science.RefData.ScienceLv, open, () => wnd.upgradeInfo.parentGo);
+                _upgrade(wnd.readyUpgradeInfo.upgradeBtn, new[] { wnd.readyUpgradeInfo.gradeInstantlyBtn, wnd.readyUpgradeInfo.goldTxt.gameObject, wnd.timeGo.realTime.gameObject }, () => science.UpgradeTime, () => science.RefData.ScienceLv, open, () => wnd.upgradeInfo.parentGo);
             _m_start.tickUntil(() => wnd.maxGo.activeInHierarchy);
             Assert.False(wnd.readyUpgradeInfo.upgradeBtn.activeInHierarchy || wnd.readyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy);
             GameStart.press(wnd.closeBtn);
@@ -291,7 +292,7 @@ namespace Game.Tests
 
         // an astrology skill learnt to its top level (2; the team job of HeroJobTests may have learnt its first): the pet school's window,
         // the skill's window as its tree item opens it (the skill's text), its research (17/1 type 2: the timer 100/28 before the reply;
-        // opened again, the window shows it running; then 100/23); the running research's free and cancel are not shown with none
+        // opened again, the window shows it running; then 100/23); the running research's free, cancel, time and bar are not shown with none
         // running, nor the upgrade and instant at the top (whose 17/1 names the top row's next, which has none)
         [Fact]
         public void LearnAnAstrologySkill()
@@ -303,10 +304,11 @@ namespace Game.Tests
             GUIMonoAstrologyResearch wnd = GUIWndAstrologyResearch.instance.wnd;
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Stargazing"), wnd.desc.initiativeDescTxt.text);
             Assert.True(wnd.icon.gameObject.activeInHierarchy);
-            Assert.False(wnd.upgradeInfo.freeBtn.activeInHierarchy || wnd.upgradeInfo.cancelBtn.activeInHierarchy);
+            Assert.False(wnd.upgradeInfo.freeBtn.activeInHierarchy || wnd.upgradeInfo.cancelBtn.activeInHierarchy
+                || wnd.upgradeInfo.timeTxt.gameObject.activeInHierarchy || wnd.upgradeInfo.upgradeSlider.gameObject.activeInHierarchy);
             while (skill.RefData.SkillLv < skill.TypeRefData.SkillLvMax)
             {
-                _upgrade(wnd.readyUpgradeInfo.upgradeBtn, wnd.readyUpgradeInfo.gradeInstantlyBtn, () => skill.UpgradeTime, () => skill.RefData.SkillLv, open, () => wnd.upgradeInfo.parentGo);
+                _upgrade(wnd.readyUpgradeInfo.upgradeBtn, new[] { wnd.readyUpgradeInfo.gradeInstantlyBtn, wnd.readyUpgradeInfo.goldTxt.gameObject, wnd.timeGo.realTime.gameObject }, () => skill.UpgradeTime, () => skill.RefData.SkillLv, open, () => wnd.upgradeInfo.parentGo);
                 // the level learnt closes the window (its instant has a price): opened again
                 _m_start.tickUntil(() => !GUIWndAstrologyResearch.instance.isShow);
                 open();
