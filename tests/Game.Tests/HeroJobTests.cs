@@ -900,14 +900,15 @@ namespace Game.Tests
 
         // Forging: the forge window's forge sends 14/9: the forging's timer runs (the forge's button gone), and at its end the
         // artifact comes as a piece of equipment (100/2) and 14/14 tells it. Meanwhile, back in the treasure window, its forging
-        // panel shows the forging's cancel and speed-up; with no forging the panel and its buttons are hidden.
+        // panel shows the forging's cancel and speed-up; with no forging the panel, its buttons, time and bar are hidden (the forge
+        // window's too).
         [Fact]
         public void ForgeAnArtifact()
         {
             GUIWndBuildingTreasureForge forge = _openForge();
             GUIMonoBuildingTreasure treasure = GUIWndBuildingTreasure.instance.wnd;
             Assert.True(GUIWndBuildingTreasureForgeSelect.instance.wnd.monoItem.gameObject.activeInHierarchy);
-            Assert.False(forge.wnd.btnCancel.activeInHierarchy);
+            Assert.False(forge.wnd.btnCancel.activeInHierarchy || forge.wnd.txtForgeTime.gameObject.activeInHierarchy || forge.wnd.sliderProgress.gameObject.activeInHierarchy);
             int from = _m_start.log.Count, held = _forge(forge);
             Assert.False(forge.wnd.btnForge.activeInHierarchy);
             Assert.Equal(StandInHeroes.ARTIFACT_ID, ItemMgr.instance.artifactTimerInfo.getObjectId());
@@ -916,7 +917,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow && treasure.btnCancelForge.activeInHierarchy && treasure.btnAccelerate.activeInHierarchy);
             _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1
                 && _m_start.tipShown("TreasureForgingSuccess", from), StandInHeroes.FORGE_SEC + 5);
-            Assert.False(treasure.btnCancelForge.activeInHierarchy || treasure.btnFree.activeInHierarchy);
+            Assert.False(treasure.btnCancelForge.activeInHierarchy || treasure.btnFree.activeInHierarchy
+                || treasure.txtForgeTime.gameObject.activeInHierarchy || treasure.sliderProgress.gameObject.activeInHierarchy);
             Assert.False(_m_start.thrownSince(from));
             // the treasure window's upgrade lists it: tapped, its detail shows it
             GameStart.press(treasure.btnUpgrade);
