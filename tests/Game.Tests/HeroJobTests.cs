@@ -543,7 +543,7 @@ namespace Game.Tests
         }
 
         // Rebirth at the recycle building (4/9): the second hero, wearing a head piece (its equipment tab's auto-wear), chosen
-        // on the rebirth tab (its hero slot shown, not the decomposition's slots, also when tapped after the equipment tab), is reset before the answer (4/13: star 0, stage 0, no runes) and its piece taken off (14/2); the
+        // on the rebirth tab (its hero slot shown, not the decomposition's slots, also when tapped after the equipment tab, which hides the rebirth's cost), is reset before the answer (4/13: star 0, stage 0, no runes) and its piece taken off (14/2); the
         // answer lists the refund the window previews (gold as Item 2, the hero's exp as
         // its ExpStive item), and gives it: the rune stones (100/2), gold and exp (100/5); then it is raised again as the
         // account had it: its first star (4/8) and its stage's five runes by the rune one-key (4/7).
@@ -555,8 +555,10 @@ namespace Game.Tests
             EquipmentInfo piece = _autoWearHead(info, SECOND);
             _closeHero(info);
             GUIWndBuildingRecycle recycle = _openRecycle(w => w.togHeroRebirth);
-            // the equipment tab, then the rebirth tab again: its page at one tap
+            // the equipment tab, without the rebirth's cost, then the rebirth tab again: its page at one tap
+            Assert.NotEmpty(recycle.wnd.txtRebornCost.text);
             recycle.wnd.togEqiupDec.isOn = true;
+            Assert.False(recycle.wnd.txtRebornCost.gameObject.activeInHierarchy);
             recycle.wnd.togHeroRebirth.isOn = true;
             _m_start.ticks(3);
             Assert.True(recycle.wnd.monoHeroSlot.btnClick.activeInHierarchy && !recycle.wnd.monoItemList[0].gameObject.activeInHierarchy);
