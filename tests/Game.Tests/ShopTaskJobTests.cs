@@ -21,9 +21,9 @@ namespace Game.Tests
         public ShopTaskJobTests(GameStart _start) { _m_start = _start; }
 
         // The market's menu opens the hero shop, which loads its goods (21/1); a refresh (21/2) uses
-        // one free refresh, and buying the goods (21/3) through the buy window counts the purchase,
+        // one free refresh (the paid one's price not shown), and buying the goods (21/3) through the buy window counts the purchase,
         // puts its item in the bag (100/2) and reaches the hero-shop buy task (100/30); with the free refreshes used, a
-        // refresh is a paid one. The merchant's goods (21/1, its slot and item shown), locked by its lock button (21/4), stay locked on a
+        // refresh is a paid one, its price shown. The merchant's page shows no currency row. The merchant's goods (21/1, its slot and item shown), locked by its lock button (21/4), stay locked on a
         // refresh (21/2), and unlocked (21/5) stay so. Reopened, the shop is on the hero shop and its merchant tab goes to the merchant at one tap.
         [Fact]
         public void TheHeroShopSellsItsGoods()
@@ -32,6 +32,9 @@ namespace Game.Tests
             GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.marketBtn);
             _m_start.tickUntil(() => GUIWndShop.instance.isShow && ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop).Count == 1);
 
+            GUIMonoShop shop = GUIWndShop.instance.wnd;
+            // a free refresh left: the paid refresh's cost (its tokens, its diamonds) is not shown
+            Assert.False(shop.txtRefresh.gameObject.activeInHierarchy || shop.txtDiaRefresh.gameObject.activeInHierarchy);
             int refreshes = ShopMgr.instance.GetRefreshTimes(EnumShopType.HeroShop);
             GameStart.press(GUIWndShop.instance.wnd.btnRefresh);
             _m_start.tickUntil(() => ShopMgr.instance.GetRefreshTimes(EnumShopType.HeroShop) == refreshes + 1);
@@ -54,13 +57,15 @@ namespace Game.Tests
             }
             Assert.Equal("0/" + StandInShop.FREE_REFRESHES, GUIWndShop.instance.wnd.txtTimes.text);
             Assert.Equal(1, ShopMgr.instance.GetRefreshDiaTimes(EnumShopType.HeroShop));
+            Assert.True(shop.txtDiaRefresh.gameObject.activeInHierarchy);
 
             // the merchant's page shows a slot a goods, its lock button pressed
             GUIWndShop.instance.wnd.tgMerchantman.isOn = true;
             GUIMonoMerchantmanItem[] slots = null;
             _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan).Count == 1
                 && (slots = GUIWndShop.instance.wnd.monoMerchantmanItemList.Where(i => i.gameObject.activeInHierarchy).ToArray()).Length == 1);
-            Assert.True(slots[0].normalItem.monoItem.gameObject.activeInHierarchy);
+            // without the hero shop's coins (its currency row hidden)
+            Assert.True(slots[0].normalItem.monoItem.gameObject.activeInHierarchy && !shop.txtCurrency.gameObject.activeInHierarchy);
             foreach (bool locked in new[] { true, false })
             {
                 GameStart.press(slots[0].normalItem.btnLock);
