@@ -200,7 +200,8 @@ namespace Game.Tests
         public void AttackAMonster()
         {
             int from = _m_start.log.Count, reports = _reports(EnumBattleReport.MobBattle_Win);
-            _attack(_g_monster, StandInWorldMap.MONSTER_REF_ID + 2000, () => GUIWndWorldMapSelect.instance.wnd.btnAttackMob);
+            _attack(_g_monster, StandInWorldMap.MONSTER_REF_ID + 2000, () => GUIWndWorldMapSelect.instance.wnd.btnAttackMob,
+                () => GUIWndWorldMapSelect.instance.wnd.txtMobName, () => GUIWndWorldMapSelect.instance.wnd.txtPlayerName);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             Assert.Equal(reports + 1, _reports(EnumBattleReport.MobBattle_Win));
             MailInfo report = MailLordItemJobTests.openReport(_m_start, EnumBattleReport.MobBattle_Win);
@@ -390,7 +391,8 @@ namespace Game.Tests
         public void AttackAnotherLordsCity()
         {
             int from = _m_start.log.Count, reports = _reports(EnumBattleReport.PCBattle_Win);
-            _attack(_g_otherCity, (int)EnumMapObjectElement.City, () => GUIWndWorldMapSelect.instance.wnd.btnAttack);
+            _attack(_g_otherCity, (int)EnumMapObjectElement.City, () => GUIWndWorldMapSelect.instance.wnd.btnAttack,
+                () => GUIWndWorldMapSelect.instance.wnd.txtPlayerName, () => GUIWndWorldMapSelect.instance.wnd.txtMobName);
             GameStart.press(GUIWndMain.instance.wnd.btnHome);
             _m_start.tickUntil(() => GUIWndTeamArrange.instance.isShow);
             GUIMonoArrangeTeamItem team = GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE];
@@ -602,13 +604,15 @@ namespace Game.Tests
             entries[_tile] = new GroundMapRefObj { posX = (short)_tile.x, posY = (short)_tile.y, topObj = (short)_objectId };
         }
 
-        /// <summary> the tile menu of _tile (its ground entry the map object _objectId) → its attack button _button → the expedition's
-        /// btnBattle: team 0 marches out </summary>
-        private void _attack(Vector2 _tile, int _objectId, Func<GameObject> _button)
+        /// <summary> the tile menu of _tile (its ground entry the map object _objectId), its name _name shown, not _otherName → its attack
+        /// button _button → the expedition's btnBattle: team 0 marches out </summary>
+        private void _attack(Vector2 _tile, int _objectId, Func<GameObject> _button, Func<UnityEngine.UI.Text> _name, Func<UnityEngine.UI.Text> _otherName)
         {
             _enterMap();
             _groundEntry(_tile, _objectId);
             _openTile(_tile);
+            // the tile's menu shows its own kind's name, not the other kind's (the monster's, a lord's)
+            Assert.True(_name().gameObject.activeInHierarchy && !_otherName().gameObject.activeInHierarchy);
             GameStart.press(_button());
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
