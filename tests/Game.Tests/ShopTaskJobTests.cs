@@ -416,8 +416,8 @@ namespace Game.Tests
         // ranking (28/8: the lord) on its reward tab (the lord's rank tier and its reward), its rank tab the lord's row with his guild (one of his own, made first), one page at a time
         // with its rows, also when opened again on the reward tab; its rule button its rule. The
         // festival shop opens the shop (28/20 came with 28/1), whose goods is bought (28/21): its items in the bag for its
-        // coins, its count up. The city occupation's panel ranks the guilds (28/24; its reward tab, then its rank tab, one page at a time with its rows: the top guild's on the rank page) and shows its rule. The altar's
-        // draw (28/15) puts its card in the bag and raises the score (28/23), and its reward window takes the stage reached
+        // coins, its count up. The city occupation's panel ranks the guilds (28/24; its reward tab, then its rank tab, one page at a time with its rows: the top guild's on the rank page) and shows its rule. The altar (its draws paid
+        // with the reels held, no other door's dates) draws once (28/15): its card in the bag, the score raised (28/23); its reward window takes the stage reached
         // (28/22). The main window's online reward takes its stage (28/12).
         [Fact]
         public void TheRunningActivityIsListedAndOpened()
@@ -496,6 +496,11 @@ namespace Game.Tests
             int cards = ItemMgr.instance.GetItemCount(StandInHeroes.ALTAR_CARDS[0]);
             open(ActivityMgr.instance.activityDic[(int)EnumActivityType.Altar]);
             _m_start.tickUntil(() => GUIWndActivityAltar.instance.isShow);
+            // the drawing door's: its draws paid with the reels held, not diamonds; its remaining time, not another door's dates
+            GUIMonoActivityAltar altar = GUIWndActivityAltar.instance.wnd;
+            Assert.True(altar.goOnceReel.activeInHierarchy && altar.goRemainTime.activeInHierarchy);
+            Assert.False(altar.txtOnceDiamond.gameObject.activeInHierarchy || altar.txtTenDiamond.gameObject.activeInHierarchy
+                || altar.txtOtherBeginTime.gameObject.activeInHierarchy);
             GameStart.press(GUIWndActivityAltar.instance.wnd.btnOnceDraw);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.ALTAR_CARDS[0]) == cards + 1
                 && ActivityMgr.instance.activityAltarScore == StandInShop.ALTAR_STAGE_POINT + StandInShop.ALTAR_DRAW_POINTS);
