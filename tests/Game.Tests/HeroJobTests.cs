@@ -543,7 +543,7 @@ namespace Game.Tests
         }
 
         // Rebirth at the recycle building (4/9): the second hero, wearing a head piece (its equipment tab's auto-wear), chosen
-        // on the rebirth tab (its hero slot shown, not the decomposition's slots, also when tapped after the equipment tab), is reset before the answer (4/13: star 0, stage 0, no runes) and its piece taken off (14/2); the
+        // on the rebirth tab (its hero slot shown, not the decomposition's slots, also when tapped after the equipment tab, which hides the rebirth's cost), is reset before the answer (4/13: star 0, stage 0, no runes) and its piece taken off (14/2); the
         // answer lists the refund the window previews (gold as Item 2, the hero's exp as
         // its ExpStive item), and gives it: the rune stones (100/2), gold and exp (100/5); then it is raised again as the
         // account had it: its first star (4/8) and its stage's five runes by the rune one-key (4/7).
@@ -555,8 +555,10 @@ namespace Game.Tests
             EquipmentInfo piece = _autoWearHead(info, SECOND);
             _closeHero(info);
             GUIWndBuildingRecycle recycle = _openRecycle(w => w.togHeroRebirth);
-            // the equipment tab, then the rebirth tab again: its page at one tap
+            // the equipment tab, without the rebirth's cost, then the rebirth tab again: its page at one tap
+            Assert.NotEmpty(recycle.wnd.txtRebornCost.text);
             recycle.wnd.togEqiupDec.isOn = true;
+            Assert.False(recycle.wnd.txtRebornCost.gameObject.activeInHierarchy);
             recycle.wnd.togHeroRebirth.isOn = true;
             _m_start.ticks(3);
             Assert.True(recycle.wnd.monoHeroSlot.btnClick.activeInHierarchy && !recycle.wnd.monoItemList[0].gameObject.activeInHierarchy);
@@ -900,14 +902,15 @@ namespace Game.Tests
 
         // Forging: the forge window's forge sends 14/9: the forging's timer runs (the forge's button gone), and at its end the
         // artifact comes as a piece of equipment (100/2) and 14/14 tells it. Meanwhile, back in the treasure window, its forging
-        // panel shows the forging's cancel and speed-up; with no forging the panel and its buttons are hidden.
+        // panel shows the forging's cancel and speed-up; with no forging the panel, its buttons, time and bar are hidden (the forge
+        // window's too).
         [Fact]
         public void ForgeAnArtifact()
         {
             GUIWndBuildingTreasureForge forge = _openForge();
             GUIMonoBuildingTreasure treasure = GUIWndBuildingTreasure.instance.wnd;
             Assert.True(GUIWndBuildingTreasureForgeSelect.instance.wnd.monoItem.gameObject.activeInHierarchy);
-            Assert.False(forge.wnd.btnCancel.activeInHierarchy);
+            Assert.False(forge.wnd.btnCancel.activeInHierarchy || forge.wnd.txtForgeTime.gameObject.activeInHierarchy || forge.wnd.sliderProgress.gameObject.activeInHierarchy);
             int from = _m_start.log.Count, held = _forge(forge);
             Assert.False(forge.wnd.btnForge.activeInHierarchy);
             Assert.Equal(StandInHeroes.ARTIFACT_ID, ItemMgr.instance.artifactTimerInfo.getObjectId());
@@ -916,7 +919,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndBuildingTreasure.instance.isShow && treasure.btnCancelForge.activeInHierarchy && treasure.btnAccelerate.activeInHierarchy);
             _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1
                 && _m_start.tipShown("TreasureForgingSuccess", from), StandInHeroes.FORGE_SEC + 5);
-            Assert.False(treasure.btnCancelForge.activeInHierarchy || treasure.btnFree.activeInHierarchy);
+            Assert.False(treasure.btnCancelForge.activeInHierarchy || treasure.btnFree.activeInHierarchy
+                || treasure.txtForgeTime.gameObject.activeInHierarchy || treasure.sliderProgress.gameObject.activeInHierarchy);
             Assert.False(_m_start.thrownSince(from));
             // the treasure window's upgrade lists it: tapped, its detail shows it
             GameStart.press(treasure.btnUpgrade);

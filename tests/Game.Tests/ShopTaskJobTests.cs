@@ -21,9 +21,9 @@ namespace Game.Tests
         public ShopTaskJobTests(GameStart _start) { _m_start = _start; }
 
         // The market's menu opens the hero shop, which loads its goods (21/1); a refresh (21/2) uses
-        // one free refresh, and buying the goods (21/3) through the buy window counts the purchase,
+        // one free refresh (the paid one's price not shown), and buying the goods (21/3) through the buy window counts the purchase,
         // puts its item in the bag (100/2) and reaches the hero-shop buy task (100/30); with the free refreshes used, a
-        // refresh is a paid one. The merchant's goods (21/1, its slot and item shown), locked by its lock button (21/4), stay locked on a
+        // refresh is a paid one, its price shown. The merchant's page shows no currency row. The merchant's goods (21/1, its slot and item shown), locked by its lock button (21/4), stay locked on a
         // refresh (21/2), and unlocked (21/5) stay so. Reopened, the shop is on the hero shop and its merchant tab goes to the merchant at one tap.
         [Fact]
         public void TheHeroShopSellsItsGoods()
@@ -32,6 +32,9 @@ namespace Game.Tests
             GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.marketBtn);
             _m_start.tickUntil(() => GUIWndShop.instance.isShow && ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop).Count == 1);
 
+            GUIMonoShop shop = GUIWndShop.instance.wnd;
+            // a free refresh left: the paid refresh's cost (its tokens, its diamonds) is not shown
+            Assert.False(shop.txtRefresh.gameObject.activeInHierarchy || shop.txtDiaRefresh.gameObject.activeInHierarchy);
             int refreshes = ShopMgr.instance.GetRefreshTimes(EnumShopType.HeroShop);
             GameStart.press(GUIWndShop.instance.wnd.btnRefresh);
             _m_start.tickUntil(() => ShopMgr.instance.GetRefreshTimes(EnumShopType.HeroShop) == refreshes + 1);
@@ -54,13 +57,15 @@ namespace Game.Tests
             }
             Assert.Equal("0/" + StandInShop.FREE_REFRESHES, GUIWndShop.instance.wnd.txtTimes.text);
             Assert.Equal(1, ShopMgr.instance.GetRefreshDiaTimes(EnumShopType.HeroShop));
+            Assert.True(shop.txtDiaRefresh.gameObject.activeInHierarchy);
 
             // the merchant's page shows a slot a goods, its lock button pressed
             GUIWndShop.instance.wnd.tgMerchantman.isOn = true;
             GUIMonoMerchantmanItem[] slots = null;
             _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.MerchantMan).Count == 1
                 && (slots = GUIWndShop.instance.wnd.monoMerchantmanItemList.Where(i => i.gameObject.activeInHierarchy).ToArray()).Length == 1);
-            Assert.True(slots[0].normalItem.monoItem.gameObject.activeInHierarchy);
+            // without the hero shop's coins (its currency row hidden)
+            Assert.True(slots[0].normalItem.monoItem.gameObject.activeInHierarchy && !shop.txtCurrency.gameObject.activeInHierarchy);
             foreach (bool locked in new[] { true, false })
             {
                 GameStart.press(slots[0].normalItem.btnLock);
@@ -408,10 +413,11 @@ namespace Game.Tests
         // On a resume the main window asks for the activities (28/1); the activity window lists them, and when it closes the
         // main window puts the newest one's effect on its activity button. The gathering opens its panel (28/14: the lord's
         // score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the panel's rank button shows the
-        // ranking (28/8: the lord) on its reward tab (the lord's rank tier and its reward), its rank tab the lord's row with his guild (one of his own, made first), its rule button its rule. The
+        // ranking (28/8: the lord) on its reward tab (the lord's rank tier and its reward), its rank tab the lord's row with his guild (one of his own, made first), one page at a time
+        // with its rows, also when opened again on the reward tab; its rule button its rule. The
         // festival shop opens the shop (28/20 came with 28/1), whose goods is bought (28/21): its items in the bag for its
-        // coins, its count up. The city occupation's panel ranks the guilds (28/24; its reward tab, then its rank tab, one page at a time with its rows: the top guild's on the rank page) and shows its rule. The altar's
-        // draw (28/15) puts its card in the bag and raises the score (28/23), and its reward window takes the stage reached
+        // coins, its count up. The city occupation's panel ranks the guilds (28/24; its reward tab, then its rank tab, one page at a time with its rows: the top guild's on the rank page) and shows its rule. The altar (its draws paid
+        // with the reels held, no other door's dates) draws once (28/15): its card in the bag, the score raised (28/23); its reward window takes the stage reached
         // (28/22). The main window's online reward takes its stage (28/12).
         [Fact]
         public void TheRunningActivityIsListedAndOpened()
@@ -439,14 +445,22 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndActivityRanking.instance.isShow && _m_start.received("GC2GS_028_008_ActicityRankRes").Count == 1);
             Assert.Contains(_m_start.received("GC2GS_028_008_ActicityRankRes"), l => l.Contains(CharacterMgr.instance.PlayerName));
             // the reward tab: the rank tier of the lord's rank, its reward items' worth
-            Assert.True(GUIWndActivityRanking.instance.wnd.goReward.activeSelf);
-            Assert.Equal(StandInShop.ACTIVITY_RANK_ITEMS.ToString(),
-                GUIWndActivityRanking.instance.wnd.goRewardParent.GetComponentsInChildren<GUIMonoSubActivityLeaderBoardItem>().Single().txtWorth.text);
-            // the rank tab: the ranking's page, the lord's row first
-            GUIWndActivityRanking.instance.wnd.togRank.isOn = true;
-            Assert.True(GUIWndActivityRanking.instance.wnd.goRank.activeSelf && !GUIWndActivityRanking.instance.wnd.goReward.activeSelf);
+            GUIMonoActivityRanking ranks = GUIWndActivityRanking.instance.wnd;
+            GUIMonoSubActivityLeaderBoardItem tier = ranks.goRewardParent.GetComponentsInChildren<GUIMonoSubActivityLeaderBoardItem>().Single();
+            Assert.True(ranks.goReward.activeSelf && tier.gameObject.activeInHierarchy);
+            Assert.Equal(StandInShop.ACTIVITY_RANK_ITEMS.ToString(), tier.txtWorth.text);
+            // the rank tab: the ranking's page, the lord's row first, not the reward's rows
+            ranks.togRank.isOn = true;
+            Assert.True(ranks.goRank.activeSelf && !ranks.goReward.activeSelf && !tier.gameObject.activeInHierarchy);
             GUIMonoActivityRankingItem lord = HeroJobTests._part<GUIWndActivityRankingGrid>(GUIWndActivityRanking.instance, "wndRankingGrid").getIndexItem(0).wnd;
+            _m_start.tickUntil(() => lord.gameObject.activeInHierarchy);
             Assert.Equal((CharacterMgr.instance.PlayerName, CharacterMgr.instance.GuildName), (lord.txtName.text, lord.txtGuildName.text));
+            // closed on the reward tab and opened again: the reward tab, whose page hides the ranking's rows while 28/8 is answered
+            ranks.togReward.isOn = true;
+            GUIWndActivityRanking.instance.hideWnd();
+            GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnRank);
+            Assert.True(ranks.togReward.isOn && tier.gameObject.activeInHierarchy && !lord.gameObject.activeInHierarchy);
+            _m_start.tickUntil(() => _m_start.received("GC2GS_028_008_ActicityRankRes").Count == 2);
             GUIWndActivityRanking.instance.hideWnd();
             _rule(EnumRule.ResourcePointRace);
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
@@ -482,6 +496,11 @@ namespace Game.Tests
             int cards = ItemMgr.instance.GetItemCount(StandInHeroes.ALTAR_CARDS[0]);
             open(ActivityMgr.instance.activityDic[(int)EnumActivityType.Altar]);
             _m_start.tickUntil(() => GUIWndActivityAltar.instance.isShow);
+            // the drawing door's: its draws paid with the reels held, not diamonds; its remaining time, not another door's dates
+            GUIMonoActivityAltar altar = GUIWndActivityAltar.instance.wnd;
+            Assert.True(altar.goOnceReel.activeInHierarchy && altar.goRemainTime.activeInHierarchy);
+            Assert.False(altar.txtOnceDiamond.gameObject.activeInHierarchy || altar.txtTenDiamond.gameObject.activeInHierarchy
+                || altar.txtOtherBeginTime.gameObject.activeInHierarchy);
             GameStart.press(GUIWndActivityAltar.instance.wnd.btnOnceDraw);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.ALTAR_CARDS[0]) == cards + 1
                 && ActivityMgr.instance.activityAltarScore == StandInShop.ALTAR_STAGE_POINT + StandInShop.ALTAR_DRAW_POINTS);
