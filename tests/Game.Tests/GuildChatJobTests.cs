@@ -224,7 +224,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => _guilds.memberList.Count == 3 && _guilds.guildApplyMemberList.Count == 0);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
             // the minister's select window, its member tab: the two new members
-            GUIMonoKingdomPersonalTitleSelect select = _openTitleSelect();
+            GUIMonoKingdomPersonalTitleSelect select = _openTitleSelect(_m_start);
             select.togSearchOther.isOn = true;
             select.togSearchGuildMember.isOn = true;
             _m_start.ticks(3);
@@ -258,7 +258,7 @@ namespace Game.Tests
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
             // the king's titles window: the minister's empty slot opens its select window, its member tab the one member (the
             // president to be), after a search that finds one player (the arena's guard, 25/4): its row names him and gives it him
-            select = _openTitleSelect();
+            select = _openTitleSelect(_m_start);
             select.togSearchOther.isOn = true;
             select.inputGuildName.text = "Guard";
             GameStart.press(select.btnSearch);
@@ -293,20 +293,25 @@ namespace Game.Tests
         }
 
         /// <summary> the king's titles window opened, its minister's empty slot pressed: the select window shown </summary>
-        private GUIMonoKingdomPersonalTitleSelect _openTitleSelect()
+        internal static GUIMonoKingdomPersonalTitleSelect _openTitleSelect(GameStart _start)
         {
-            ShopTaskJobTests.openKing(_m_start);
-            GameStart.press(GUIWndKing.instance.wnd.btnPersonalTitle);
-            _m_start.tickUntil(() => GUIWndKingdomPersonalTitle.instance.isShow);
-            GUIWndKingdomPersonalTitleItem slot = HeroJobTests._part<System.Collections.Generic.List<GUIWndKingdomPersonalTitleItem>>(HeroJobTests._part<GUIWndKingdomPersonalTitleContainer>(
-                GUIWndKingdomPersonalTitle.instance, "_m_wGUIWndKingdomPersonalTitleContainer"), "_m_wItemList").Single(t => HeroJobTests._part<int>(t, "_m_vTitleID") == StandInShop.MINISTER_TITLE);
-            GameStart.press(slot.wnd.btnPlayer);
-            _m_start.tickUntil(() => GUIWndKingdomPersonalTitleSelect.instance.isShow);
+            GameStart.press(_ministerSlot(_start).btnPlayer);
+            _start.tickUntil(() => GUIWndKingdomPersonalTitleSelect.instance.isShow);
             return GUIWndKingdomPersonalTitleSelect.instance.wnd;
         }
 
+        /// <summary> the king's window opened, its personal titles window from its button: the minister's slot </summary>
+        internal static GUIMonoKingdomPersonalTitleItem _ministerSlot(GameStart _start)
+        {
+            ShopTaskJobTests.openKing(_start);
+            GameStart.press(GUIWndKing.instance.wnd.btnPersonalTitle);
+            _start.tickUntil(() => GUIWndKingdomPersonalTitle.instance.isShow);
+            return HeroJobTests._part<System.Collections.Generic.List<GUIWndKingdomPersonalTitleItem>>(HeroJobTests._part<GUIWndKingdomPersonalTitleContainer>(
+                GUIWndKingdomPersonalTitle.instance, "_m_wGUIWndKingdomPersonalTitleContainer"), "_m_wItemList").Single(t => HeroJobTests._part<int>(t, "_m_vTitleID") == StandInShop.MINISTER_TITLE).wnd;
+        }
+
         /// <summary> the select window's shown rows </summary>
-        private static GUIMonoKingdomPersonalTitleSelectItem[] _titleRows(GUIMonoKingdomPersonalTitleSelect _select)
+        internal static GUIMonoKingdomPersonalTitleSelectItem[] _titleRows(GUIMonoKingdomPersonalTitleSelect _select)
         {
             return _select.KingdomPersonalTitleSelectGridMono.GetComponentsInChildren<GUIMonoKingdomPersonalTitleSelectItem>();
         }

@@ -331,11 +331,11 @@ namespace Game.Tests
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
         }
 
-        // The king's window: the announcement edited (25/2); the minister's title chosen (as an empty title's slot chooses it)
-        // and given from its select window, whose search of the other players (25/4) finds the arena's guard, as a found
-        // row's select gives it (25/5), and its tabs switch between the guild members and the search (its input and button) at one tap; the guild title given from its select window, whose search (10/2) finds the guilds,
+        // The king's window: the announcement edited (25/2); the minister's title given from the select window that its empty
+        // slot in the titles window opens, whose search of the other players (25/4) finds the arena's guard, his row's select
+        // giving it (25/5), and whose tabs switch between the guild members and the search (its input and button) at one tap; the guild title given from its select window, whose search (10/2) finds the guilds,
         // as a found row's select gives it (25/6). Reopened (25/1), the window shows them kept; the minister's title,
-        // cancelled and confirmed (25/3), stays gone when reopened (given to a member of the lord's guild in
+        // cancelled from its slot and confirmed (25/3), stays gone when reopened (given to a member of the lord's guild in
         // GuildChatJobTests.ApplicantsAndMemberJobs).
         [Fact]
         public void TitlesAreGrantedAndKept()
@@ -350,23 +350,22 @@ namespace Game.Tests
             GameStart.press(announce.btnOK);
             _m_start.tickUntil(() => PlayerTitleMgr.instance.Annouce == "Hear ye");
             GameStart.press(announce.btnClose);
+            GameStart.press(GUIWndKing.instance.wnd.btnClose);
 
-            PlayerTitleMgr.instance.selectTitleID = StandInShop.MINISTER_TITLE;
-            GUIWndKingdomPersonalTitleSelect.instance.OpenWindow(false);
-            _m_start.tickUntil(() => GUIWndKingdomPersonalTitleSelect.instance.isShow);
-            GUIWndKingdomPersonalTitleSelect.instance.wnd.togSearchOther.isOn = true;
-            GUIWndKingdomPersonalTitleSelect.instance.wnd.inputGuildName.text = "Guard";
-            GameStart.press(GUIWndKingdomPersonalTitleSelect.instance.wnd.btnSearch);
-            _m_start.tickUntil(() => PlayerTitleMgr.instance.SelectPlayerList.Count == 1);
-            PlayerTitleMgr.instance.ReqPlayerTitle(PlayerTitleMgr.instance.SelectPlayerList[0].uid, PlayerTitleMgr.instance.selectTitleID);
-            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID) == StandInShop.MINISTER_TITLE);
-            // the guild members' tab hides the search (its input and button), the other players' tab shows it again at one tap
-            GUIWndKingdomPersonalTitleSelect.instance.wnd.togSearchGuildMember.isOn = true;
-            Assert.False(GUIWndKingdomPersonalTitleSelect.instance.wnd.goSearch.activeSelf);
-            Assert.False(GUIWndKingdomPersonalTitleSelect.instance.wnd.btnSearch.activeInHierarchy || GUIWndKingdomPersonalTitleSelect.instance.wnd.inputGuildName.gameObject.activeInHierarchy);
-            GUIWndKingdomPersonalTitleSelect.instance.wnd.togSearchOther.isOn = true;
-            Assert.True(GUIWndKingdomPersonalTitleSelect.instance.wnd.goSearch.activeSelf);
-            GameStart.press(GUIWndKingdomPersonalTitleSelect.instance.wnd.btnClose);
+            // the minister's empty slot opens its select window; the guild members' tab hides the search (its input and
+            // button), the other players' tab shows it again at one tap; the found row's select gives him the title
+            GUIMonoKingdomPersonalTitleSelect select = GuildChatJobTests._openTitleSelect(_m_start);
+            select.togSearchGuildMember.isOn = true;
+            Assert.False(select.goSearch.activeSelf);
+            Assert.False(select.btnSearch.activeInHierarchy || select.inputGuildName.gameObject.activeInHierarchy);
+            select.togSearchOther.isOn = true;
+            Assert.True(select.goSearch.activeSelf);
+            select.inputGuildName.text = "Guard";
+            GameStart.press(select.btnSearch);
+            _m_start.tickUntil(() => GuildChatJobTests._titleRows(select).Length == 1);
+            GameStart.press(GuildChatJobTests._titleRows(select)[0].btnSelect);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID) == StandInShop.MINISTER_TITLE && !GUIWndKingdomPersonalTitleSelect.instance.isShow);
+            GameStart.press(GUIWndKingdomPersonalTitle.instance.wnd.btnClose);
 
             PlayerTitleMgr.instance.selectTitleID = StandInShop.GUILD_TITLE;
             GUIWndKingdomGuildTitleSelect.instance.showWnd();
@@ -388,10 +387,12 @@ namespace Game.Tests
             Assert.Equal(StandInShop.MINISTER_TITLE, PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID));
             Assert.Equal(StandInShop.GUILD_TITLE, PlayerTitleMgr.instance.GetGuildTitle(guild));
 
-            GUIWndGeneralConfirm.instance.OpenShowInfoWnd("", () => PlayerTitleMgr.instance.ReqCancleTitle(StandInShop.MINISTER_TITLE), null, true);
+            GameStart.press(GUIWndKing.instance.wnd.btnClose);
+            GameStart.press(GuildChatJobTests._ministerSlot(_m_start).btnCancle);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID) == -1);
+            GameStart.press(GUIWndKingdomPersonalTitle.instance.wnd.btnClose);
             reopen();
             Assert.Equal(-1, PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID));
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
