@@ -49,7 +49,7 @@ namespace SLGGame
 
         protected override void _onHideWnd()
         {
-            // Hiding this panel also closes an open detail, but lastSkillId is left as it was.
+            // Hiding this panel also closes an open detail.
             if (wndHeroSkillDetail != null && wndHeroSkillDetail.isShow)
             {
                 wndHeroSkillDetail.hideWnd();
@@ -76,9 +76,9 @@ namespace SLGGame
                // skill id, the active item resolves its id from the hero's star level, so the same
                // skill shown twice toggles as one.
                int skillId = !_item.isActive ? _item.stratoSkill.Id : _item.actorLv.ActiveSkillId(heroData.StarLevel);
-               // Clicking the skill already open closes it; lastSkillId of 0 means no detail panel
-               // is open, so any nonzero id opens one.
-               if (lastSkillId != skillId)
+               // Clicking the skill already open closes it; a detail hidden since (its close, the tab
+               // or the window left) opens again.
+               if (lastSkillId != skillId || !wndHeroSkillDetail.isShow)
                {
                    wndHeroSkillDetail.OpenSubWnd(_item, heroData);
                    // The hero preview stays hidden for as long as a skill detail is open and is

@@ -53,7 +53,8 @@ namespace Game.Tests
         }
 
         // The hero list lists the account's two heroes; an icon opens its hero's details on the rune and
-        // level tab, and the skill tab shows the skill of the hero's star, whose tap opens its detail with its levels.
+        // level tab, and the skill tab shows the skill of the hero's star, whose tap opens its detail with its levels, and
+        // opens it again once it was closed.
         [Fact]
         public void HeroListDetailsAndSkills()
         {
@@ -78,6 +79,11 @@ namespace Game.Tests
             // its levels listed, a row each of the hero's active skills (ActorLvl, by star)
             Assert.Equal(ActorLvlTable.ActorLvlsByKey(HERO).ActiveSkillIdLength, info.wnd.monoHeroSkillInfo.monoSkilldetail.monoSkillDescList
                 .Count(r => r.gameObject.activeInHierarchy && r.txtAttr.text.Contains("Lv.")));
+            // closed by its close button, the skill tapped again opens it again
+            GameStart.press(info.wnd.monoHeroSkillInfo.monoSkilldetail.btnClose);
+            Assert.True(info.wnd.monoHeroPreview.gameObject.activeInHierarchy);
+            GameStart.press(info.wnd.monoHeroSkillInfo.monoActiveSkill.btnGo);
+            Assert.True(info.wnd.monoHeroSkillInfo.monoSkilldetail.gameObject.activeInHierarchy);
             _closeHero(info);
         }
 
