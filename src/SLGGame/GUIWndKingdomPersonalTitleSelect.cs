@@ -10,6 +10,10 @@ namespace SLGGame
     {
         public GUIWndKingdomPersonalTitleSelect() : base(GarvaFen.EALUIWndLayer.ADDITION)
         {
+            // The default is buff mode, so the first show opens on the guild-member list unless
+            // OpenWindow sets otherwise (set here: the window's loading, which OpenWindow starts,
+            // runs _onWndInitDone after OpenWindow's setting).
+            _m_vIsBuff = true;
         }
 
         protected override string _monoAssetPath => GUIMonoKingdomPersonalTitleSelect.assetPath;
@@ -29,9 +33,6 @@ namespace SLGGame
                 _m_wGUIWndKingdomPersonalTitleSelectGrid.showWnd();
             }
 
-            // The default is buff mode, so the first show opens on the guild-member list unless
-            // OpenWindow sets otherwise.
-            _m_vIsBuff = true;
             ALUGUICommon.combineBtnClick(wnd.btnClose, OnClickClose);
             ALUGUICommon.combineBtnClick(wnd.btnSearch, OnClickSearch);
 

@@ -352,9 +352,11 @@ namespace Game.Tests
             GameStart.press(announce.btnClose);
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
 
-            // the minister's empty slot opens its select window; the guild members' tab hides the search (its input and
-            // button), the other players' tab shows it again at one tap; the found row's select gives him the title
+            // the minister's empty slot opens its select window on the search (the minister's title is no buff); the guild
+            // members' tab hides the search (its input and button), the other players' tab shows it again at one tap; the
+            // found row's select gives him the title
             GUIMonoKingdomPersonalTitleSelect select = GuildChatJobTests._openTitleSelect(_m_start);
+            Assert.True(select.goSearch.activeSelf);
             select.togSearchGuildMember.isOn = true;
             Assert.False(select.goSearch.activeSelf);
             Assert.False(select.btnSearch.activeInHierarchy || select.inputGuildName.gameObject.activeInHierarchy);
