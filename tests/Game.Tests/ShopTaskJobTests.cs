@@ -333,8 +333,8 @@ namespace Game.Tests
 
         // The king's window: the announcement edited (25/2); the minister's title given from the select window that its empty
         // slot in the titles window opens, whose search of the other players (25/4) finds the arena's guard, his row's select
-        // giving it (25/5), and whose tabs switch between the guild members and the search (its input and button) at one tap; the guild title given from its select window, whose search (10/2) finds the guilds,
-        // as a found row's select gives it (25/6). Reopened (25/1), the window shows them kept; the minister's title,
+        // giving it (25/5), and whose tabs switch between the guild members and the search (its input and button) at one tap; the guild title given from
+        // the select window that its add in the guild titles window opens, whose search (10/2) finds the guilds, the first row's select giving it (25/6). Reopened (25/1), the window shows them kept; the minister's title,
         // cancelled from its slot and confirmed (25/3), stays gone when reopened (given to a member of the lord's guild in
         // GuildChatJobTests.ApplicantsAndMemberJobs).
         [Fact]
@@ -369,15 +369,22 @@ namespace Game.Tests
             _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID) == StandInShop.MINISTER_TITLE && !GUIWndKingdomPersonalTitleSelect.instance.isShow);
             GameStart.press(GUIWndKingdomPersonalTitle.instance.wnd.btnClose);
 
-            PlayerTitleMgr.instance.selectTitleID = StandInShop.GUILD_TITLE;
-            GUIWndKingdomGuildTitleSelect.instance.showWnd();
+            // the guild titles window (the king's button): the empty guild title's add opens its select window, whose
+            // search (10/2) lists the guilds; the first row's select gives it, and the title's add goes with its panel
+            GameStart.press(GUIWndKing.instance.wnd.btnGuildTitle);
+            _m_start.tickUntil(() => GUIWndKingdomGuildTitle.instance.isShow);
+            GUIMonoKingdomGuildTitleItem guildSlot = GUIWndKingdomGuildTitle.instance.wnd.guildTitleItemList.Single();
+            GameStart.press(guildSlot.btnAdd);
             _m_start.tickUntil(() => GUIWndKingdomGuildTitleSelect.instance.isShow);
             GameStart.press(GUIWndKingdomGuildTitleSelect.instance.wnd.btnSearch);
-            _m_start.tickUntil(() => Singleton<SLG.Guild.GuildMgr>.instance.guildJoinList.Count > 0);
+            GUIMonoKingdomGuildTitleSelectItem[] found = null;
+            _m_start.tickUntil(() => (found = GUIWndKingdomGuildTitleSelect.instance.wnd.KingdomGuildTitleSelectGridMono.GetComponentsInChildren<GUIMonoKingdomGuildTitleSelectItem>()).Length > 0);
             long guild = Singleton<SLG.Guild.GuildMgr>.instance.guildJoinList[0].guildSid;
-            PlayerTitleMgr.instance.ReqGuildTitle(guild, PlayerTitleMgr.instance.selectTitleID);
-            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetGuildTitle(guild) == StandInShop.GUILD_TITLE);
-            GameStart.press(GUIWndKingdomGuildTitleSelect.instance.wnd.btnClose);
+            Assert.Equal(Singleton<SLG.Guild.GuildMgr>.instance.guildJoinList[0].guildName, found[0].txtGuildName.text);
+            GameStart.press(found[0].btnSelect);
+            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetGuildTitle(guild) == StandInShop.GUILD_TITLE && !GUIWndKingdomGuildTitleSelect.instance.isShow);
+            Assert.False(guildSlot.btnAdd.activeInHierarchy);
+            GameStart.press(GUIWndKingdomGuildTitle.instance.wnd.btnClose);
 
             void reopen()
             {
