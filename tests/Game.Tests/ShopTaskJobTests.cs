@@ -485,7 +485,7 @@ namespace Game.Tests
             Assert.True(ranking.goRank.activeSelf && !ranking.goReward.activeSelf && !reward.activeInHierarchy);
             Assert.True(ranking.guildInfoList[0].txtGuildName.gameObject.activeInHierarchy);
             Assert.Equal(StandInSocial.FREE_GUILD_NAME, ranking.guildInfoList[0].txtGuildName.text);
-            GUIWndActivityGuildRanking.instance.hideWnd();
+            GameStart.press(ranking.btnClose);
             _rule(EnumRule.GuildActivityOccupIndirect);
             GameStart.press(GUIWndActivityGeneralCycle.instance.wnd.btnClose);
 
