@@ -1,7 +1,7 @@
 // Heroes, equipment, teams and the campaign: the heroes' levels (HeroExp, General.CurrentMaxHeroLevel, up to the lord's
 // level, StandInHeroes.LORD_LEVEL at the start) and stars (HeroStar, General.CurrentMaxHeroStar), the first hero's card (Item), the guild pub's
 // task (PubTaskDoc), the forge building, its artifact and materials (BuildingInfo, Item, EquipInfo, ArtifactUpDoc,
-// TreasureStuffDoc, their source ArtifactAccessDoc: a bundle, Item, ResBundle, Reward), the altar (BuildingInfo, AltarDoc of the normal and the senior altar, AltarLibraryDoc), the heroes'
+// TreasureStuffDoc, their source ArtifactAccessDoc: a bundle, Item, ResBundle, Reward), the altar (BuildingInfo, AltarDoc of the normal and the senior altar, AltarLibraryDoc, its reel: Item), the heroes'
 // exp (Item) and the recycle building (BuildingInfo), the head piece's upgrades (EquipUp), the hero list's handbook (FunctionOpenDoc).
 
 namespace DataMaker
@@ -28,7 +28,7 @@ namespace DataMaker
                 _heroItem(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _heroItem(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap"),
                 _heroItem(b, StandInHeroes.ARTIFACT_ID, EnumItemType.Artifact, "Archer Horn", EnumQuality.red),
                 _heroItem(b, StandInHeroes.ARTIFACT_NEXT_ID, EnumItemType.Artifact, "Archer Horn II", EnumQuality.red),
-                _heroItem(b, StandInHeroes.EXP_STIVE_ITEM, EnumItemType.ExpStive, "Hero Exp") });
+                _heroItem(b, StandInHeroes.EXP_STIVE_ITEM, EnumItemType.ExpStive, "Hero Exp"), _heroItem(b, StandInHeroes.ALTAR_REEL_ID, EnumItemType.None, "Altar Reel") });
             // the treasure (forge) building, and what forging the artifact costs: a little gold, a short time
             _addRows(b => new[] { _building(b, StandInHeroes.FORGE_REF_ID, EnumBuildingType.Froge, "Forge"),
                 _building(b, StandInHeroes.ALTAR_REF_ID, EnumBuildingType.Altar, "Altar"), _building(b, StandInHeroes.RECYCLE_REF_ID, EnumBuildingType.RecycleBin, "Recycle") });

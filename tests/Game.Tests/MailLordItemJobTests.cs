@@ -426,13 +426,15 @@ namespace Game.Tests
             GuiWndRechargeGiftBagList.instance.hideWnd();
         }
 
-        // The bag shows the account's items; the speed-ups, tapped, are used from its details' use button (6/1) through
+        // The bag shows the account's items, its all tab the altar reels with their count; the speed-ups, tapped, are used from its details' use button (6/1) through
         // the batch window: one fewer is held. The gift, used, leaves the bag and adds its speed-ups. The hero tab's card tab lists the cards.
         [Fact]
         public void AnItemIsUsedFromTheBag()
         {
             GameStart.press(GUIWndMain.instance.wnd.btnBackpack);
             _m_start.tickUntil(() => GUIWndBackpackView.instance.isShow);
+            GUIMonoBackpackView bag = GUIWndBackpackView.instance.wnd;
+            Assert.Contains(_bagGrid(), i => i.refId == StandInHeroes.ALTAR_REEL_ID && i.count == StandInHeroes.ALTAR_REELS);
             int held = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
             _selectInBag(StandInMail.SPEED_UP_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemSpeedUpTog);
             Assert.True(GUIWndBackpackView.instance.wnd.itemDetails.btnUse.activeInHierarchy);
@@ -449,14 +451,19 @@ namespace Game.Tests
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
 
             // the hero tab and its card tab: the item tab goes off with its page (the tabs of one group), the grid lists the cards
-            GUIMonoBackpackView bag = GUIWndBackpackView.instance.wnd;
             bag.HeroTog.isOn = true;
             bag.HeroCardTog.isOn = true;
             Assert.False(bag.itemTog.isOn || bag.itemGroup.gameObject.activeInHierarchy);
             Assert.True(bag.heroGroup.gameObject.activeInHierarchy);
             Assert.Equal(ItemMgr.instance.GetBackpackItemList(SLGGame.RefData.EnumItemType.HeroCard).Select(i => i.refId).OrderBy(i => i),
-                HeroJobTests._part<System.Collections.Generic.List<ItemReward>>(GUIWndBackpackView.instance.BackpackGrid, "_m_lItemDataList").Select(i => i.refId).OrderBy(i => i));
+                _bagGrid().Select(i => i.refId).OrderBy(i => i));
             GUIWndBackpackView.instance.hideWnd();
+        }
+
+        /// <summary> the rows the bag's grid lists (its cells show those in view) </summary>
+        private static System.Collections.Generic.List<ItemReward> _bagGrid()
+        {
+            return HeroJobTests._part<System.Collections.Generic.List<ItemReward>>(GUIWndBackpackView.instance.BackpackGrid, "_m_lItemDataList");
         }
 
         /// <summary>
