@@ -13,7 +13,7 @@
 // the applicants to his own guild (made with it; 10/11 lists them, 10/12 and 10/30 admit them as members, pushed 10/25;
 // 10/13 and 10/31 drop them), the guild's edits kept (10/16-10/26; a name or code pushes 100/16), a member's job
 // (10/22; handing over the presidency makes the lord a member), a kick (10/32), his help requests (10/38: pushed 10/36,
-// listed by 10/33, 10/37 once their action ends), his letters (11/2: pushed 100/17, kept) and a member's city (13/9:
+// listed by 10/33, 10/37 once their action ends), his letters (11/2: kept, pushed with his other mails 100/17) and a member's city (13/9:
 // that player's account).
 // Chat: 18/1 is kept and pushed back as 18/2 from the lord (as a shared report is, StandInGameServer.Mail.cs);
 // 18/4 and 18/5 block and unblock a player.
@@ -379,7 +379,7 @@ namespace StandInServers
                 _helpUntilDone(c, account, help);
             });
             // a letter of the lord (to the first receiver; of the request's type: to one player, or to all the guild's members):
-            // kept in his mails and pushed (100/17)
+            // kept in his mails, pushed with them (100/17: the whole list the client takes)
             answer(11, 2, (c, req, account) =>
             {
                 GC2GS_011_002_SendMail send = req.read<GC2GS_011_002_SendMail>();
@@ -396,10 +396,8 @@ namespace StandInServers
                 letter.setETime(now + 86400 * 30);
                 lock (account.mails)
                     account.mails.Add(letter);
-                GC2GS_100_017_MailNoticeRes push = new GC2GS_100_017_MailNoticeRes();
-                push.getMailList().Add(letter);
                 c.send(replyTo(req));
-                c.send(push);
+                c.send(mailList(account));
             });
             // another player's city: the buildings, areas and heroes of his account (a new account's at first)
             answer(13, 9, (c, req, account) =>

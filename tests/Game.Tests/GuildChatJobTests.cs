@@ -385,7 +385,7 @@ namespace Game.Tests
         }
 
         // A member's view (the president of the guild joined): its mail button opens the letter window, whose send (11/2)
-        // puts the lord's letter, its title and text, among his mails (100/17). Its text keeps its lines, up to the letter's
+        // puts the lord's letter, its title and text, among his mails (100/17), the others kept. Its text keeps its lines, up to the letter's
         // characters (General MailCharacterLimit); one row more than its rows (MailRowLimit) is refused with a tip.
         [Fact]
         public void MemberMail()
@@ -407,9 +407,11 @@ namespace Game.Tests
             content.text = string.Join("\n", Enumerable.Repeat("x", SLGGame.RefData.GeneralTable.Instance.MailRowLimit + 1));
             Assert.True(_m_start.tipShown("SendRowExceed", from));
             Assert.Equal(letter, content.text);
+            int mails = MailMgr.instance.mailInfoDic.Count;
             GameStart.press(GUIWndEditMail.instance.wnd.btnSend);
             _m_start.tickUntil(() => MailMgr.instance.mailInfoDic.Values.Any(m => m.title == "Muster" && m.mailMainType == MailMainType.Letter
                 && m.senderId == Singleton<CharacterMgr>.instance.PlayerId));
+            Assert.Equal(mails + 1, MailMgr.instance.mailInfoDic.Count);
             Assert.Equal(letter, MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Muster").content);
             Assert.Equal(MailSpecType.None, MailMgr.instance.mailInfoDic.Values.Single(m => m.title == "Muster").mailSpecType);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
