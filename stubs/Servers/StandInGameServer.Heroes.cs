@@ -109,7 +109,8 @@ namespace StandInServers
 
         partial void _startHeroes()
         {
-            level = StandInHeroes.LORD_LEVEL;
+            // the lord's first level, which the first login's 1/2 gives as the last shown (no level gained)
+            shownLevel = level = StandInHeroes.LORD_LEVEL;
             GC2GS_ActorInfo second = new GC2GS_ActorInfo();
             second.setUid(newUid());
             second.setRefId(StandInHeroes.SECOND_HERO_ID);

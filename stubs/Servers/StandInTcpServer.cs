@@ -55,11 +55,12 @@ namespace StandInServers
             writePackage(buf.getBuf());
         }
 
-        /// <summary> sends a message, made by its own makeFullPackage; to a client gone (a new login to come) it is lost, as a server's is </summary>
-        public void send(_IALProtocolStructure _mes)
+        /// <summary> sends a message, made by its own makeFullPackage; to a client gone (a new login to come) it is lost, as a
+        /// server's is: false </summary>
+        public bool send(_IALProtocolStructure _mes)
         {
-            try { writePackage(_mes.makeFullPackage()); }
-            catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
+            try { writePackage(_mes.makeFullPackage()); return true; }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException) { return false; }
         }
 
         /// <summary> the next package (main order, sub order, body), or null when the client closed </summary>

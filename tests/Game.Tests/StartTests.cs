@@ -153,6 +153,8 @@ namespace Game.Tests
             Assert.Matches(@"\[host\] frame \d+: game stage WCGGStageMain", log);
             // the main UI scene, its windows loaded, shows the main window (a placeholder), then the tip (a blank view)
             Assert.Contains("object: Win_TipMessage", log);
+            // and no level-up window: a new account's first login gains no level (1/2's last online level is his level)
+            Assert.DoesNotContain("object: Win_PlayerLevelUp", log);
             // no exception (the building root's absent scene object, MainCityRoot, is caught and logged as an error)
             Assert.DoesNotContain("Exception", errors);
             Assert.EndsWith("[host] stopped after 120 frames, game stage WCGGStageMain", log.TrimEnd());
