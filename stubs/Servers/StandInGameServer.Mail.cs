@@ -346,6 +346,21 @@ namespace StandInServers
             return push;
         }
 
+        /// <summary> the lord a report of a city's names: the one scouted (its title), the one attacked (its content) </summary>
+        private static string _reportedLord(StandInAccount _account, GC2GS_MailInfo _mail)
+        {
+            if (_mail.getSubType() == (int)EnumBattleReport.ScoutTerritory_Success)
+            {
+                GC2GS_ScoutTerritory_Success_Title title = new GC2GS_ScoutTerritory_Success_Title();
+                title.readPackage(_mail.getTitle());
+                return title.getTargetName();
+            }
+            GC2GS_PCBattle_Win_Content report = new GC2GS_PCBattle_Win_Content();
+            lock (_account.mails)
+                report.readPackage(_account.reports[_mail.getId()]);
+            return report.getDefName();
+        }
+
         /// <summary> the outline of a fight's two teams, as a report and the arena's details read it: compressed json of a MailDataRecord </summary>
         internal static byte[] outline(Fight _fight)
         {
@@ -394,14 +409,17 @@ namespace StandInServers
                 c.send(r);
             });
             // a report shared: the answer, then the lord's line in the chosen channel that carries it (ChatInfo.GetSplitContent:
-            // new report, its kind, the sharer, the mail, a hunt won by the lord of the world map's monster, the typed text)
+            // new report, its kind, the sharer, the mail, won by the lord: a hunt of the world map's monster, or an attack on the
+            // lord his report names, the typed text)
             answer(11, 12, (c, req, account) =>
             {
                 GC2GS_011_012_ShareWarReport share = req.read<GC2GS_011_012_ShareWarReport>();
-                account.sharedReports[share.getId()] = account.mail(share.getId());
+                GC2GS_MailInfo mail = account.sharedReports[share.getId()] = account.mail(share.getId());
+                bool hunt = mail.getSubType() == (int)EnumBattleReport.MobBattle_Win;
                 c.send(replyTo(req));
-                _chatLine(c, account, share.getChatType(), SLGGame.DmConstant.StrReportSign + string.Join(",", 1, account.mail(share.getId()).getSubType(),
-                    account.uid, share.getId(), (int)SLGGame.ReportAttackType.Hunt, 1, account.name, StandInWorldMap.MONSTER_REF_ID, share.getExtraMsg()), -1);
+                _chatLine(c, account, share.getChatType(), SLGGame.DmConstant.StrReportSign + string.Join(",", 1, mail.getSubType(), account.uid, share.getId(),
+                    (int)(hunt ? SLGGame.ReportAttackType.Hunt : SLGGame.ReportAttackType.Attack), 1, account.name,
+                    hunt ? StandInWorldMap.MONSTER_REF_ID.ToString() : _reportedLord(account, mail), share.getExtraMsg()), -1);
             });
             answer(11, 8, (c, req, account) =>
             {

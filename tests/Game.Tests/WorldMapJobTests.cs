@@ -180,7 +180,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => InsightEyeMgr.instance.SpyInfoList.Count == 0, StandInWorldMap.SPY_SEC);
 
             // the scouting's report (100/17) joins the reports, and opens on what the client reads of it: the lord scouted (its
-            // title), his city's point, resources and garrison (the guard's hero)
+            // title), his city's point, resources and garrison (the guard's hero); shared, its chat line tells of an attack (not a hunt)
             _m_start.tickUntil(() => _reports(EnumBattleReport.ScoutTerritory_Success) == 1);
             MailInfo report = MailLordItemJobTests.openReport(_m_start, EnumBattleReport.ScoutTerritory_Success);
             Assert.True(GUIWndMailBattleRecord.instance.wnd.goSpy.activeSelf);
@@ -188,6 +188,7 @@ namespace Game.Tests
             Assert.Equal(_g_otherCity, report.coordinate);
             Assert.Equal(4, report.resList.Count(r => r.count > 0));
             Assert.Equal(StandInStartingCity.HERO_REF_ID, report.spyTeamServerData.Single().HeroList.Single().HeroId);
+            Assert.StartsWith(SLGLanguageSqlite.instance.GetLanguage("WarReportShare1"), _shareReport(report).titleContent);
             _closeReport();
             Assert.False(_m_start.thrownSince(from));
             _backToCity();
@@ -398,12 +399,14 @@ namespace Game.Tests
             Assert.Equal("Lv." + WorldMapResource.instance.UserDic[_g_otherCity].getLevel(), team.txtLevel.text);
             GameStart.press(GUIWndTeamArrange.instance.wnd.btnClosed);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
-            // the fight's report (100/17) joins the reports, and opens on his city's point, the lord fought and his garrison's hero
+            // the fight's report (100/17) joins the reports, and opens on his city's point, the lord fought and his garrison's hero;
+            // shared, its chat line tells of an attack (not a hunt)
             Assert.Equal(reports + 1, _reports(EnumBattleReport.PCBattle_Win));
             MailInfo report = MailLordItemJobTests.openReport(_m_start, EnumBattleReport.PCBattle_Win);
             Assert.Equal(_g_otherCity, report.coordinate);
             Assert.Equal(WorldMapResource.instance.UserDic[_g_otherCity].getName(), report.enemyPlayerBaseInfo.Name);
             Assert.Equal(StandInStartingCity.HERO_REF_ID, report.mailDataRecord.EnemyTeamData.HeroList.Single().HeroId);
+            Assert.StartsWith(SLGLanguageSqlite.instance.GetLanguage("WarReportShare1"), _shareReport(report).titleContent);
             _closeReport();
             Assert.False(_m_start.thrownSince(from));
             _backToCity();
@@ -619,6 +622,19 @@ namespace Game.Tests
         private static int _reports(EnumBattleReport _kind)
         {
             return MailMgr.instance.mailInfoDic.Values.Count(m => m.mailMainType == MailMainType.WarReport && m.mailInfoType == (int)_kind);
+        }
+
+        /// <summary> the report shown shared to the world chat (its window's btnShare, the share window's, once the world chat's
+        /// interval is over): the lord's line that carries it </summary>
+        private ChatInfo _shareReport(MailInfo _report)
+        {
+            GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnShare);
+            _m_start.tickUntil(() => GUIWndPosShare.instance.isShow && Singleton<ChatMgr>.instance.WorldChatTime <= 0);
+            GameStart.press(GUIWndPosShare.instance.wnd.btnShare);
+            ChatInfo line = null;
+            _m_start.tickUntil(() => (line = Singleton<ChatMgr>.instance.GetRecentChatInfoList().Find(c => c.clickType == ChatClickType.Report && c.mailRepID == _report.sId)) != null);
+            GameStart.press(GUIWndPosShare.instance.wnd.btnClose);
+            return line;
         }
 
         private void _closeReport()
