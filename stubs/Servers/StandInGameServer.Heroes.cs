@@ -13,7 +13,7 @@
 // first rune stage activated), both heroes' cards, rune stones, hero exp, altar reels and five head pieces (the
 // equipment list 14/15, sent before the 1/2 answer, whose heroes name the pieces they wear), one pub task to do, the treasure (forge), altar and recycle
 // buildings. The jobs beside those (_registerHeroJobs): the rune one-key (4/7), hero cards decomposed (4/10), a rebirth
-// (4/9), a pub task cancelled (22/3) and the pub refreshed (22/5), the altar chest (27/3), a team's siege engine (8/5,
+// (4/9, then its teams' 8/9 as 4/2's), a pub task cancelled (22/3) and the pub refreshed (22/5), the altar chest (27/3), a team's siege engine (8/5,
 // 8/6), slots (8/7) and pet skills (8/10, 8/11), a sweep (16/2), the chapter's star boxes (16/1, 16/7, 16/3), and what a
 // new login shows: the castle's posts (4/11, 4/12, 4/14, in 1/2) and a team's auto supply (8/8).
 using System;
@@ -825,7 +825,7 @@ namespace StandInServers
                     if (item[1] > 0)
                         refund.Add(StandInAccount.item(item[0], item[1]));
                 r.getItems().AddRange(_give(c, account, refund));
-                c.send(r);
+                _teamsChanged(c, req, account, t => _holds(t, hero), r);
             });
             // a pub task cancelled: its end called off, its timer ended, the task back to undone (22/4), its heroes answered
             answer(22, 3, (c, req, account) =>

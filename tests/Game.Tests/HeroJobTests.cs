@@ -542,15 +542,22 @@ namespace Game.Tests
             _closeRecycle(recycle);
         }
 
-        // Rebirth at the recycle building (4/9): the second hero, wearing a head piece (its equipment tab's auto-wear), chosen
+        // Rebirth at the recycle building (4/9): the second hero, in the first team's first slot (the team window: its choice
+        // confirmed) and wearing a head piece (its equipment tab's auto-wear), chosen
         // on the rebirth tab (its hero slot shown, not the decomposition's slots, also when tapped after the equipment tab), is reset before the answer (4/13: star 0, stage 0, no runes) and its piece taken off (14/2); the
         // answer lists the refund the window previews (gold as Item 2, the hero's exp as
         // its ExpStive item), and gives it: the rune stones (100/2), gold and exp (100/5); then it is raised again as the
-        // account had it: its first star (4/8) and its stage's five runes by the rune one-key (4/7).
+        // account had it: its first star (4/8) and its stage's five runes by the rune one-key (4/7). The team's power falls with the
+        // rebirth (8/9). The first hero takes its slot back.
         [Fact]
         public void RebirthThenRaisedAgain()
         {
             const int SECOND = StandInHeroes.SECOND_HERO_ID;
+            GUIWndTeamEdit edit = _openTeamEdit(_m_start);
+            _putInTheFirstSlot(edit, SECOND);
+            GameStart.press(edit.wnd.btnClosed);
+            BattleTeamInfo team = BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE);
+            long teamPower = team.FightingPower;
             GUIWndHeroInfoNEW info = _openHero(SECOND);
             EquipmentInfo piece = _autoWearHead(info, SECOND);
             _closeHero(info);
@@ -564,6 +571,10 @@ namespace Game.Tests
             _m_start.ticks(3);
             GUIWndHeroSelectNewGrid heroes = _part<GUIWndHeroSelectNewGrid>(_part<GUIWndSubHeroSelect>(recycle, "wndSubHeroSelect"), "wndHeroSelectNewGrid");
             GameStart.press(heroes.getIndexItem(_part<List<HeroModule.DataHero>>(heroes, "_m_lItemDataList").FindIndex(h => h.hero_id == SECOND)).wnd.btnSelected);
+            // chosen though in a team (HeroArrayTips' confirm)
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.ticks(3);
             HeroModule.DataHero hero = HeroModule.BizHero.GetDataHero(SECOND);
             int stones = ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) + hero.RuneInfoList.Count + hero.RundStage * StandInHeroes.RUNES.Length;
             var preview = _part<List<ItemReward>>(recycle, "decReward").Select(i => (i.refId, i.count)).OrderBy(i => i.refId).ToList();
@@ -571,6 +582,7 @@ namespace Game.Tests
             int from = _m_start.log.Count;
             GameStart.press(recycle.wnd.btnReborn);
             _m_start.tickUntil(() => hero.StarLevel == 0 && ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) == stones && GUIWndItemReceive.instance.isShow);
+            _m_start.tickUntil(() => team.FightingPower < teamPower);
             Assert.Null(HeroModule.BizHero.GetHeroEquipmentInfo(SECOND, EnumEquipSlot.Head));
             Assert.Equal(0, piece.ownerCardId);
             Assert.Equal(0, hero.RundStage);
@@ -597,6 +609,10 @@ namespace Game.Tests
             GameStart.press(info.wnd.monoHeroRune.monoRuneView.btnUpgradeStage);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(SECOND).RuneInfoList.Count == StandInHeroes.RUNES.Length);
             _closeHero(info);
+            edit = _openTeamEdit(_m_start);
+            _putInTheFirstSlot(edit, HERO);
+            GameStart.press(edit.wnd.btnClosed);
+            _m_start.ticks(3);
         }
 
         // Wearing equipment: the equipment tab's auto-wear puts a free head piece on the hero (14/1), its answer
