@@ -228,11 +228,9 @@ namespace StandInServers
             for (; _account.level < StandInCity.LORD_MAX_LEVEL && _account.exp >= StandInCity.lordLevelExp(_account.level); _account.level++)
                 _account.exp -= StandInCity.lordLevelExp(_account.level);
             GC2GS_100_012_UserExpNotice push = new GC2GS_100_012_UserExpNotice();
-            push.setLevel(_account.level);
+            push.setLevel(_account.shownLevel = _account.level);
             push.setExp(_account.exp);
-            // a push lost (the connection down) leaves the level last shown to the next login's 1/2
-            if (_c.send(push))
-                _account.shownLevel = _account.level;
+            _c.send(push);
         }
 
         /// <summary> 100/5: the account's resource totals and its heroes' exp </summary>

@@ -55,12 +55,11 @@ namespace StandInServers
             writePackage(buf.getBuf());
         }
 
-        /// <summary> sends a message, made by its own makeFullPackage; to a client gone (a new login to come) it is lost, as a
-        /// server's is: false </summary>
-        public bool send(_IALProtocolStructure _mes)
+        /// <summary> sends a message, made by its own makeFullPackage; to a client gone (a new login to come) it is lost, as a server's is </summary>
+        public void send(_IALProtocolStructure _mes)
         {
-            try { writePackage(_mes.makeFullPackage()); return true; }
-            catch (Exception e) when (e is IOException || e is ObjectDisposedException) { return false; }
+            try { writePackage(_mes.makeFullPackage()); }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
         }
 
         /// <summary> the next package (main order, sub order, body), or null when the client closed </summary>

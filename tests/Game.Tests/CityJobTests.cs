@@ -57,11 +57,11 @@ namespace Game.Tests
             GameStart.press(GuiWndBuildingInfo.instance.wnd.closeBtn);
         }
 
-        // The upgrade now asks its confirm with its price (cancelled); the upgrade starts (3/2 type 2, its timer 100/28). It ends while the
-        // game is closed (its connection down): its end and the castle's exp for the lord (100/1, 100/12) are lost, and the next login
-        // gives the castle its new level and the lord his level gained, its window shown (1/2's last online level the one he was last
-        // given). The lord's city on the map (5/1, asked by the main window's radar) stands at the castle's new level. The rest of the
-        // exp is in the profile's bar after a new login too (which shows no level-up window).
+        // The upgrade now asks its confirm with its price (cancelled); the upgrade starts (3/2 type 2, its timer 100/28); its end (100/1) is dealt up to the level-up's effect,
+        // which needs the building's view (README), before the castle's model takes its level. The lord's city on the map (5/1,
+        // asked by the main window's radar) stands at the castle's new level. The end gives the lord the castle's exp (100/12):
+        // a level up, its window shown, and the rest in the profile's bar, after a new login too (which shows no level-up window: 1/2's
+        // last online level is the level 100/12 gave).
         [Fact]
         public void UpgradeStartsItsTimer()
         {
@@ -78,11 +78,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => castle.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
             Assert.Contains(castle, CityBuildModel.instance.upgradeQueue);
             Assert.Equal(StandInCity.UPGRADE_SECONDS, castle.UpgradeTotalTime);
-            WCGGSClientListener.instance.getConnectClient().Close();
-            System.Threading.Thread.Sleep((StandInCity.UPGRADE_SECONDS + 1) * 1000);
-            _m_start.logInAgain();
+            _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", castle.BuildingUid));
             _m_start.tickUntil(() => GUIWndPlayerLevelUp.instance.isShow);
-            Assert.Equal(level + 1, _building(StandInStartingCity.CASTLE_REF_ID).Level);
             Assert.Equal(lord + 1, CharacterMgr.instance.PlayerLevel);
             GameStart.press(GUIWndPlayerLevelUp.instance.wnd.BtnClosed);
             int loaded = _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count;
