@@ -22,7 +22,7 @@ namespace Game.Tests
 
         private static GuildMgr _guilds { get { return Singleton<GuildMgr>.instance; } }
 
-        // The main window's guild button opens the guild-less window; its create tab refuses a guild with no
+        // The main window's guild button opens the guild-less window, each of its four tabs showing its own page; its create tab refuses a guild with no
         // name, then takes a typed name and code (each checked by 7/2) and sends 10/1: the lord enters his
         // new guild (100/16, 10/15, 10/10) as its president, the king's window (25/1) naming him with his guild and portrait;
         // he leaves it again.
@@ -30,7 +30,16 @@ namespace Game.Tests
         public void CreateAGuild()
         {
             _leaveGuild();
-            GUIMonoSubGuildCreate create = _openGuildless(true).subMonoCreate;
+            GUIMonoGuildNoneBehavior none = _openGuildless(true);
+            // each tab tapped shows its own page only, the others off (one group), the create tab last
+            var tabs = new (Toggle tab, UnityEngine.MonoBehaviour page)[] { (none.togJoinGuild, none.subMonoJoin),
+                (none.togApplication, none.subMonoApp), (none.togInvitation, none.subMonoInv), (none.togCreateGuild, none.subMonoCreate) };
+            foreach (var (tab, _) in tabs)
+            {
+                tab.isOn = true;
+                Assert.Equal(tabs.Select(t => (t.tab == tab, t.tab == tab)), tabs.Select(t => (t.tab.isOn, t.page.gameObject.activeInHierarchy)));
+            }
+            GUIMonoSubGuildCreate create = none.subMonoCreate;
             Assert.True(create.monoFlag.gameObject.activeInHierarchy);
             _type(create.btnGuildName, "");
             int asked = _m_start.sent("GC2GS_010_001_GuildCreate").Count;
@@ -151,7 +160,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => _joinRow(none, StandInSocial.APPLY_GUILD_NAME).btnApplyed.activeSelf);
             GameStart.press(none.btnClose);
             none = _reopenGuildless();
-            _tab(none.togApplication);
+            none.togApplication.isOn = true;
             Assert.Contains(StandInSocial.APPLY_GUILD_NAME, none.subMonoApp.monoApplyGrid.GetComponentsInChildren<GUIMonoGuildListItem>().Single().txtGuildName.text);
 
             GameStart.press(none.btnClose);
@@ -181,7 +190,7 @@ namespace Game.Tests
             foreach (bool accept in new[] { true, false })
             {
                 GUIMonoGuildNoneBehavior none = _reopenGuildless();
-                _tab(none.togInvitation);
+                none.togInvitation.isOn = true;
                 GUIMonoGuildListItem row = none.subMonoInv.monoInviteGrid.GetComponentsInChildren<GUIMonoGuildListItem>()
                     .Single(r => r.txtGuildName.text.Contains(accept ? StandInSocial.APPLY_GUILD_NAME : StandInSocial.INVITE_GUILD_NAME));
                 Assert.Equal(accept ? 2 : 1, _guilds.guildInvitList.Count);
@@ -560,13 +569,6 @@ namespace Game.Tests
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             _m_start.tickUntil(() => !_guilds.IsGuildMember() && !GUIWndGuild.instance.isShow);
             GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
-        }
-
-        /// <summary> a tap on a tab of the guild-less window (its blank view's tabs have no group that turns the others off) </summary>
-        private static void _tab(Toggle _tab)
-        {
-            _tab.isOn = false;
-            _tab.isOn = true;
         }
 
         /// <summary> the guild-less window's join tab, once its lists (10/2; applications 10/4, invitations 10/6) are answered </summary>
