@@ -228,7 +228,7 @@ namespace Game.Tests
 
         // The leaderboards from the lord window's rank button: the players' (7/4) list the lord at his place among the other
         // lords; a row's view button opens that lord's info (1/6: his name and power); the guilds' tab (7/5) lists the guilds,
-        // a guild's view its info (10/69) with no notice editor.
+        // a guild's view its info (10/69) with no notice editor; the players' tab lists the lords again.
         [Fact]
         public void TheLeaderboardsListTheLordsAndAnotherLordIsViewed()
         {
@@ -259,6 +259,9 @@ namespace Game.Tests
             GameStart.press(guild.btnEdit);
             Assert.False(guild.inputAnnounce.gameObject.activeInHierarchy || guild.btnEditOk.activeInHierarchy || guild.btnEditCancel.activeInHierarchy);
             GameStart.press(guild.btnClose);
+            // the players' tab tapped back lists the lords again (the tabs are one group: the guilds' tab went off)
+            board.wnd.tgPerson.isOn = true;
+            _m_start.tickUntil(() => row(CharacterMgr.instance.PlayerName) != null && row(StandInSocial.FREE_GUILD_NAME) == null);
             board.hideWnd();
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
