@@ -266,7 +266,7 @@ namespace Game.Tests
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
 
-        // Talents from the lord window's talent button: the economic pool's talent, its upgrade window opened as its
+        // Talents from the lord window's talent button (each pool's tab shows its page): the economic pool's talent, its upgrade window opened as its
         // item's button opens it, learned (13/3: level 1, a point spent); the pool reset (13/4): level 0, the point back.
         [Fact]
         public void ATalentIsLearnedAndItsPoolReset()
@@ -275,6 +275,12 @@ namespace Game.Tests
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.talentBtn);
             GUIWndPlayerSKill skills = SLGBasicUIWnd<GUIWndPlayerSKill, GUIMonoPlayerSKill>.instance;
             _m_start.tickUntil(() => skills.isShow);
+            // the strategic pool's tab shows its page only; the economic pool's, tapped back, its own (the tabs are one group)
+            foreach (bool strategy in new[] { true, false })
+            {
+                (strategy ? skills.wnd.strategySKillTog : skills.wnd.economicsSKillTog).isOn = true;
+                Assert.Equal(new[] { strategy, !strategy }, new[] { skills.wnd.strategySKill.gameObject.activeSelf, skills.wnd.economicsSKill.gameObject.activeSelf });
+            }
             Assert.True(skills.wnd.economicsSKill.monoItemlist[0].icon.gameObject.activeInHierarchy);
             GameStart.press(skills.wnd.economicsSKill.monoItemlist[0].enterBtn);
             _m_start.tickUntil(() => GUIWndPlayerTalentUpgrade.instance.isShow);
