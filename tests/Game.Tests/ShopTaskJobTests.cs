@@ -102,7 +102,7 @@ namespace Game.Tests
             GameStart.press(GuiWndRechargeGiftBagList.instance.wnd.closeBtn);
         }
 
-        // The gift list's daily free gift (100/60 after the login: not taken): its button takes it (30/5), what it
+        // The gift list's tabs each show their page. Its daily free gift (100/60 after the login: not taken): its button takes it (30/5), what it
         // gives is shown and in the bag, and the push (100/60) marks it taken.
         [Fact]
         public void TheDailyFreeGiftIsTaken()
@@ -110,6 +110,12 @@ namespace Game.Tests
             GameStart.press(GUIWndMain.instance.wnd.RechargeGiftBagBtn);
             GuiMonoSubRechargeGift sale = null;
             _m_start.tickUntil(() => GuiWndRechargeGiftBagList.instance.isShow && (sale = GuiWndRechargeGiftBagList.instance.wnd.rechargeGiftWnd).gameObject.activeSelf);
+            // the diamond gifts' tab shows its page only; the sale's, tapped back, the sale again (the tabs are one group)
+            GuiMonoRechargeGiftBagList gifts = GuiWndRechargeGiftBagList.instance.wnd;
+            gifts.diamondGiftTog.isOn = true;
+            Assert.False(gifts.limitTimeSaleTog.isOn || sale.gameObject.activeSelf || !gifts.diamondGiftWnd.gameObject.activeSelf);
+            gifts.limitTimeSaleTog.isOn = true;
+            Assert.True(sale.gameObject.activeSelf && !gifts.diamondGiftWnd.gameObject.activeSelf);
             Assert.True(sale.dayRewardBtn.activeSelf);
             int held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             GameStart.press(sale.dayRewardBtn);
