@@ -102,6 +102,13 @@ namespace Game.Tests
             GameStart.press(GUIWndMain.instance.wnd.btnCollection);
             _m_start.tickUntil(() => GUIWndBookmarksView.instance.isShow);
             Assert.Single(_bookmarks());
+            // the enemies' tab lists none (the bookmark is a common one); the all tab, tapped back, lists it (the tabs are one group)
+            GUIMonoBookmarksView view = GUIWndBookmarksView.instance.wnd;
+            foreach (UnityEngine.UI.Toggle tab in new[] { view.togEnemy, view.togAll })
+            {
+                tab.isOn = true;
+                Assert.Equal(tab == view.togAll ? 1 : 0, view.itemGrid.itemContainer.GetComponentsInChildren<GUIMonoBookmarksViewObj>().Length);
+            }
             GUIWndBookmarksView.instance.hideWnd();
             _groundEntry(_g_otherCity, (int)EnumMapObjectElement.City);
             _openTile(_g_otherCity);
