@@ -36,7 +36,14 @@ namespace Game.Tests
             _enterMap();
             // the map's data asked again since (main btnRadar's 5/1)
             GameStart.press(GUIWndMain.instance.wnd.btnRadar);
-            _m_start.tickUntil(() => _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count > loaded);
+            _m_start.tickUntil(() => GUIWndRadar.instance.isShow && _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count > loaded);
+            // the players' tab hides the monsters' filters; the monsters' tab, tapped back, shows them (the tabs are one group)
+            GUIMonoRadar radar = GUIWndRadar.instance.wnd;
+            foreach (UnityEngine.UI.Toggle tab in new[] { radar.tgPlayer, radar.tgMonster })
+            {
+                tab.isOn = true;
+                Assert.Equal(tab == radar.tgMonster, radar.MonsterSetting.activeSelf);
+            }
             GUIWndRadar.instance.hideWnd();
             Assert.Equal(SLGUIViewType.WORLDMAP, WCGGUISceneMain.instance.viewType);
             Assert.True(WorldMapResource.instance.UserDic.ContainsKey(_g_otherCity));
