@@ -515,7 +515,14 @@ namespace Game.Tests
         {
             GameStart.press(GUIWndMain.instance.wnd.btnWood);
             _m_start.tickUntil(() => GUIWndResBundleUse.instance.isShow);
-            GUIMonoResBundleUseItem bundle = GUIWndResBundleUse.instance.wnd.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().First();
+            // the gold tab lists no bundle (none of gold); the wood tab, tapped back, the wood bundle (the tabs are one group)
+            GUIMonoResBundleUse bundles = GUIWndResBundleUse.instance.wnd;
+            foreach (UnityEngine.UI.Toggle tab in new[] { bundles.tgGold, bundles.tgWood })
+            {
+                tab.isOn = true;
+                Assert.Equal(tab == bundles.tgWood ? 1 : 0, bundles.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().Length);
+            }
+            GUIMonoResBundleUseItem bundle = bundles.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().First();
             int wood = CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood);
             GameStart.press(bundle.btnBuy);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood) == wood + StandInMail.BUNDLE_WOOD);
