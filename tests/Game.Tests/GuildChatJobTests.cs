@@ -61,7 +61,7 @@ namespace Game.Tests
             _leaveGuild();
         }
 
-        // In his guild the lord sees its members (10/10: himself, the president), changes its flag from the
+        // In his guild the lord sees its members (10/10: himself, the president; the basic and more info each their panel), changes its flag from the
         // manage window (10/19, confirmed as president) and leaves it (10/14 names him; 100/16 clears the id).
         [Fact]
         public void GuildMembersFlagAndLeave()
@@ -74,6 +74,13 @@ namespace Game.Tests
             _m_start.tickUntil(() => _m_start.sent("GC2GS_010_010_GuildMemberInfoList").Count > asked);
             _m_start.ticks(10);
             Assert.Equal(GuildJob.President, _guilds.GetMerberInfo(Singleton<CharacterMgr>.instance.PlayerId).guildJob);
+            // the more-info tab shows its panel only; the basic tab, tapped back, its own (the two are one group)
+            GUIMonoSubGuildMember members = GUIWndGuild.instance.wnd.monoGuildMember;
+            foreach (Toggle tab in new[] { members.togMoreInfo, members.togBasicInfo })
+            {
+                tab.isOn = true;
+                Assert.Equal(new[] { tab == members.togBasicInfo, tab == members.togMoreInfo }, new[] { members.goBasicInfo.activeSelf, members.goMoreInfo.activeSelf });
+            }
 
             // the info tab shows its page again (the tabs are one group)
             GUIWndGuild.instance.wnd.togInfo.isOn = true;
