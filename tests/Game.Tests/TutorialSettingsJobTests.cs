@@ -115,7 +115,7 @@ namespace Game.Tests
 
         public LanguageJobTests(GameStart _start) { _m_start = _start; }
 
-        // The settings' language (GameStart.changeLanguage): the game logs in again, reading that language's table, with no
+        // The settings' language (GameStart.changeLanguage; a choice taken back is not applied): the game logs in again, reading that language's table, with no
         // exception; the portrait chosen before (13/5) is the lord's after it, and so is the tutorial's progress: the first
         // step marked done as its effect marks it (TUTORIAL_DONE), saved with 1/9, is read back from 1/11.
         [Fact]
@@ -125,6 +125,20 @@ namespace Game.Tests
             SlgMsgSend.SendMsg(SlgMsgType.SET_TUTORIAL_DONE, new SlgMsgListLong(new List<long> { 1 }));
             _m_start.tickUntil(() => _m_start.sent("GC2GS_001_009_SetGuideInfo").Count > 0);
             int from = _m_start.log.Count;
+            // Chinese tapped, then English again: applied, the choice is the language in use (the tabs are one group), no new login
+            GameStart.press(GUIWndMain.instance.wnd.headBtn);
+            _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.settingBtn);
+            _m_start.tickUntil(() => GUIWndSetUp.instance.isShow);
+            GUIMonoSetUp settings = GUIWndSetUp.instance.wnd;
+            GameStart.press(settings.btnLanguage);
+            settings.tgChinese.isOn = true;
+            settings.tgEnglish.isOn = true;
+            GameStart.press(settings.btnUpgradeInstantly);
+            Assert.Equal(EWCGLanguage.en_US, SettingMgr.instance.Language);
+            GameStart.press(settings.btnClose);
+            _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
+            GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
             _m_start.changeLanguage();
             Assert.False(_m_start.thrownSince(from));
             lock (_m_start.log)
