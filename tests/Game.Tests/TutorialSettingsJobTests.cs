@@ -57,7 +57,7 @@ namespace Game.Tests
 
             GameStart.press(wnd.btnPush);
             // the item of the table's first switch; its off toggle tapped, then its on toggle (its listener: the
-            // blank view's toggles are in no group, so the on toggle is still on)
+            // item's toggles are in no group, so the on toggle is still on)
             int type = (int)SLGGame.RefData.PushMessageSwitchTable.PushMessageSwitchs(0).Type;
             GUIMonoSetUpPushItem item = wnd.goDevelop.GetComponentInChildren<GUIMonoSetUpPushItem>(true);
             item.tgOff.isOn = true;
