@@ -228,7 +228,7 @@ namespace Game.Tests
 
         // The leaderboards from the lord window's rank button: the players' (7/4) list the lord at his place among the other
         // lords; a row's view button opens that lord's info (1/6: his name and power); the guilds' tab (7/5) lists the guilds,
-        // a guild's view its info (10/69) with no notice editor.
+        // a guild's view its info (10/69) with no notice editor; the players' tab lists the lords again.
         [Fact]
         public void TheLeaderboardsListTheLordsAndAnotherLordIsViewed()
         {
@@ -259,11 +259,14 @@ namespace Game.Tests
             GameStart.press(guild.btnEdit);
             Assert.False(guild.inputAnnounce.gameObject.activeInHierarchy || guild.btnEditOk.activeInHierarchy || guild.btnEditCancel.activeInHierarchy);
             GameStart.press(guild.btnClose);
+            // the players' tab tapped back lists the lords again (the tabs are one group: the guilds' tab went off)
+            board.wnd.tgPerson.isOn = true;
+            _m_start.tickUntil(() => row(CharacterMgr.instance.PlayerName) != null && row(StandInSocial.FREE_GUILD_NAME) == null);
             board.hideWnd();
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
 
-        // Talents from the lord window's talent button: the economic pool's talent, its upgrade window opened as its
+        // Talents from the lord window's talent button (each pool's tab shows its page): the economic pool's talent, its upgrade window opened as its
         // item's button opens it, learned (13/3: level 1, a point spent); the pool reset (13/4): level 0, the point back.
         [Fact]
         public void ATalentIsLearnedAndItsPoolReset()
@@ -272,6 +275,12 @@ namespace Game.Tests
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.talentBtn);
             GUIWndPlayerSKill skills = SLGBasicUIWnd<GUIWndPlayerSKill, GUIMonoPlayerSKill>.instance;
             _m_start.tickUntil(() => skills.isShow);
+            // the strategic pool's tab shows its page only; the economic pool's, tapped back, its own (the tabs are one group)
+            foreach (bool strategy in new[] { true, false })
+            {
+                (strategy ? skills.wnd.strategySKillTog : skills.wnd.economicsSKillTog).isOn = true;
+                Assert.Equal(new[] { strategy, !strategy }, new[] { skills.wnd.strategySKill.gameObject.activeSelf, skills.wnd.economicsSKill.gameObject.activeSelf });
+            }
             Assert.True(skills.wnd.economicsSKill.monoItemlist[0].icon.gameObject.activeInHierarchy);
             GameStart.press(skills.wnd.economicsSKill.monoItemlist[0].enterBtn);
             _m_start.tickUntil(() => GUIWndPlayerTalentUpgrade.instance.isShow);
@@ -513,7 +522,14 @@ namespace Game.Tests
         {
             GameStart.press(GUIWndMain.instance.wnd.btnWood);
             _m_start.tickUntil(() => GUIWndResBundleUse.instance.isShow);
-            GUIMonoResBundleUseItem bundle = GUIWndResBundleUse.instance.wnd.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().First();
+            // the gold tab lists no bundle (none of gold); the wood tab, tapped back, the wood bundle (the tabs are one group)
+            GUIMonoResBundleUse bundles = GUIWndResBundleUse.instance.wnd;
+            foreach (UnityEngine.UI.Toggle tab in new[] { bundles.tgGold, bundles.tgWood })
+            {
+                tab.isOn = true;
+                Assert.Equal(tab == bundles.tgWood ? 1 : 0, bundles.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().Length);
+            }
+            GUIMonoResBundleUseItem bundle = bundles.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().First();
             int wood = CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood);
             GameStart.press(bundle.btnBuy);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood) == wood + StandInMail.BUNDLE_WOOD);

@@ -36,7 +36,14 @@ namespace Game.Tests
             _enterMap();
             // the map's data asked again since (main btnRadar's 5/1)
             GameStart.press(GUIWndMain.instance.wnd.btnRadar);
-            _m_start.tickUntil(() => _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count > loaded);
+            _m_start.tickUntil(() => GUIWndRadar.instance.isShow && _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count > loaded);
+            // the players' tab hides the monsters' filters; the monsters' tab, tapped back, shows them (the tabs are one group)
+            GUIMonoRadar radar = GUIWndRadar.instance.wnd;
+            foreach (UnityEngine.UI.Toggle tab in new[] { radar.tgPlayer, radar.tgMonster })
+            {
+                tab.isOn = true;
+                Assert.Equal(tab == radar.tgMonster, radar.MonsterSetting.activeSelf);
+            }
             GUIWndRadar.instance.hideWnd();
             Assert.Equal(SLGUIViewType.WORLDMAP, WCGGUISceneMain.instance.viewType);
             Assert.True(WorldMapResource.instance.UserDic.ContainsKey(_g_otherCity));
@@ -102,6 +109,13 @@ namespace Game.Tests
             GameStart.press(GUIWndMain.instance.wnd.btnCollection);
             _m_start.tickUntil(() => GUIWndBookmarksView.instance.isShow);
             Assert.Single(_bookmarks());
+            // the enemies' tab lists none (the bookmark is a common one); the all tab, tapped back, lists it (the tabs are one group)
+            GUIMonoBookmarksView view = GUIWndBookmarksView.instance.wnd;
+            foreach (UnityEngine.UI.Toggle tab in new[] { view.togEnemy, view.togAll })
+            {
+                tab.isOn = true;
+                Assert.Equal(tab == view.togAll ? 1 : 0, view.itemGrid.itemContainer.GetComponentsInChildren<GUIMonoBookmarksViewObj>().Length);
+            }
             GUIWndBookmarksView.instance.hideWnd();
             _groundEntry(_g_otherCity, (int)EnumMapObjectElement.City);
             _openTile(_g_otherCity);
