@@ -76,9 +76,17 @@ namespace DataMaker
             // its two sub cities and the Royal City's, which the window's row of the city shows
             _addRows(b => System.Array.ConvertAll(StandInWorldMap.WORLD_SUB_CITY_IDS.Concat(StandInWorldMap.ROYAL_SUB_CITY_IDS).ToArray(), id => GrandMapCity.CreateGrandMapCity(b, id: id, nameOffset: b.CreateString("#Town" + id),
                 cityType: EnumCityType.Town, spriteNameOffset: _resource(b), miniMapPrefabOffset: _resource(b), defaultLevel: 1)));
-            // its level and the Royal City's (GrandMapCityLevelInfo key: the type's by 100 and the level), each grid with the NPC teams 5/26 gives
-            _addRows(b => new[] { GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.City * 100 + 1, army: StandInWorldMap.WORLD_CITY_ARMY),
-                GrandMapCityLevelInfo.CreateGrandMapCityLevelInfo(b, id: (int)EnumCityType.Capital * 100 + StandInWorldMap.ROYAL_CITY_LEVEL, army: StandInWorldMap.WORLD_CITY_ARMY) });
+            // its level and the Royal City's (GrandMapCityLevelInfo key: the type's by 100 and the level), each grid with the NPC teams 5/26 gives,
+            // the wall's full durability (the tile menu's, less the damage 5/1 gives)
+            _addRows(b => System.Array.ConvertAll(new[] { (int)EnumCityType.City * 100 + 1, (int)EnumCityType.Capital * 100 + StandInWorldMap.ROYAL_CITY_LEVEL }, id =>
+            {
+                // the generated builder has no adder of Hp (field 8)
+                GrandMapCityLevelInfo.StartGrandMapCityLevelInfo(b);
+                GrandMapCityLevelInfo.AddId(b, id);
+                GrandMapCityLevelInfo.AddArmy(b, StandInWorldMap.WORLD_CITY_ARMY);
+                b.AddInt(8, CITY_WALL_HP, 0);
+                return GrandMapCityLevelInfo.EndGrandMapCityLevelInfo(b);
+            }));
             // the awards a city's holder hands out: one tier, of the mail's gift
             _addGeneral(b =>
             {
@@ -107,6 +115,8 @@ namespace DataMaker
 
         /// <summary> the visits a lord makes a day, a guild's visits to a city, the teams gathering at a gold mine at most </summary>
         private const int VISIT_DAILY_TIMES = 5, VISIT_GUILD_LIMIT = 10, GOLD_MINE_TEAMS = 5;
+        /// <summary> a world city's wall, full </summary>
+        private const int CITY_WALL_HP = 1000;
         /// <summary> the bookmarks a lord may keep </summary>
         private const int BOOKMARKS_LIMIT = 50;
         /// <summary> the scroll that moves the city (its diamond price is asked when the lord has none) </summary>

@@ -24,7 +24,7 @@ namespace SLGGame
         public string flagInfo = string.Empty;
         /// <summary> damage the wall has taken </summary>
         public int rampartsDamage;
-        /// <summary> the wall's full durability; the wall is down at 0 remaining </summary>
+        /// <summary> the wall's full durability (its level row's Hp); the wall is down at 0 remaining </summary>
         public int wallMaxDurable;
         public int wallRemainDurable;
         public List<WorldCityGridInfo> gridInfoList = new List<WorldCityGridInfo>();
@@ -108,6 +108,7 @@ namespace SLGGame
             state = (WorldCityState)_info.getState();
             _setStateRemain(_info.getStateRemain());
             rampartsDamage = _info.getRampartsDamage();
+            wallMaxDurable = refDataLevel.Hp;
             wallRemainDurable = Mathf.Max(0, wallMaxDurable - rampartsDamage);
             ownGuildId = _info.getOwnGuildId();
             guildCode = _info.getGuildCode();

@@ -508,6 +508,10 @@ namespace Game.Tests
             WorldCityInfo royal = WorldMapCityMgr.instance.WorldCityDic[StandInWorldMap.ROYAL_CITY_ID];
             _openWorldCity(royal);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(royal.refData.Name), GUIWndWorldMapSelect.instance.wnd.txtWorldCityName.text);
+            // its wall full: its level's durability, 5/1 giving it no damage
+            Assert.True(GUIWndWorldMapSelect.instance.wnd.txtSubWallDurable.gameObject.activeInHierarchy);
+            Assert.Equal(royal.refDataLevel.Hp + "/" + royal.refDataLevel.Hp, GUIWndWorldMapSelect.instance.wnd.txtSubWallDurable.text);
+            Assert.Equal(1f, GUIWndWorldMapSelect.instance.wnd.sliderSubWallDurable.value);
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnWorldCityView);
             _m_start.tickUntil(() => GUIWndWorldGridInfo.instance.isShow);
             Assert.Equal(StandInWorldMap.WORLD_CITY_ARMY + "/" + StandInWorldMap.WORLD_CITY_ARMY, GUIWndWorldGridInfo.instance.wnd.txtArmyNum.text);
