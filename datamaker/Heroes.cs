@@ -14,17 +14,22 @@ namespace DataMaker
         /// the accuracy a star adds (HeroStar), which their power weighs </summary>
         private const EnumHeroQuality HERO_QUALITY = EnumHeroQuality.green;
         private const int LEVEL_GROWTH = 10, STAR_PERCISION = 10;
+        /// <summary> the heroes' cards: of their heroes' quality by its name (the bag's card details show EnumHeroQuality_ and the card's),
+        /// their names in its colour (WordColorDoc 2, as the heroes' green) </summary>
+        private const EnumQuality CARD_QUALITY = EnumQuality.green;
 
         private static void _heroes(string _dir)
         {
             _write(_dir, "HeroStar.bytes", _heroStar());
             _write(_dir, "HeroExp.bytes", _heroExp());
+            _addRows(b => new[] { WordColorDoc.CreateWordColorDoc(b, 2, b.CreateString("<color=#109D06FF>")) });
             // a hero's power weighs the attributes the heroes hold (ActorLvl, runes, equipment), each by 1, and the accuracy a star
             // adds (a percent, counted in ten-thousandths) a point each
             _addRows(b => System.Array.ConvertAll(new[] { (EnumAttribute.troops, 1), (EnumAttribute.heroPhyAtk, 1), (EnumAttribute.heroPhyDef, 1), (EnumAttribute.soldierHp, 1),
                 (EnumAttribute.percisionValue, 10000) }, a => PowerCalculateWeightDoc.CreatePowerCalculateWeightDoc(b, id: (int)a.Item1, attribute: a.Item1, calculateType: 1,
                 weight: a.Item2, magicWeight: a.Item2, physicWeight: a.Item2)));
-            _addRows(b => new[] { _heroItem(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain"), _heroItem(b, StandInHeroes.SECOND_HERO_ID, EnumItemType.HeroCard, "Bandit Archer"),
+            _addRows(b => new[] { _heroItem(b, StandInStartingCity.HERO_REF_ID, EnumItemType.HeroCard, "Archer Captain", CARD_QUALITY),
+                _heroItem(b, StandInHeroes.SECOND_HERO_ID, EnumItemType.HeroCard, "Bandit Archer", CARD_QUALITY),
                 _heroItem(b, StandInHeroes.RUNE_MATERIAL, EnumItemType.Rune, "Rune Stone"), _heroItem(b, StandInHeroes.EQUIP_ID, EnumItemType.Equip, "Archer Cap"),
                 _heroItem(b, StandInHeroes.ARTIFACT_ID, EnumItemType.Artifact, "Archer Horn", EnumQuality.red),
                 _heroItem(b, StandInHeroes.ARTIFACT_NEXT_ID, EnumItemType.Artifact, "Archer Horn II", EnumQuality.red),

@@ -456,6 +456,14 @@ namespace Game.Tests
             Assert.True(bag.heroGroup.gameObject.activeInHierarchy);
             Assert.Equal(ItemMgr.instance.GetBackpackItemList(SLGGame.RefData.EnumItemType.HeroCard).Select(i => i.refId).OrderBy(i => i),
                 HeroJobTests._part<System.Collections.Generic.List<ItemReward>>(GUIWndBackpackView.instance.BackpackGrid, "_m_lItemDataList").Select(i => i.refId).OrderBy(i => i));
+            // a card, selected: its details name its hero's quality, in its colour (green), and his soldiers (the Actor row of his army)
+            _selectInBag(StandInStartingCity.HERO_REF_ID);
+            EnumHeroQuality quality = ActorTable.ActorsByKey(StandInStartingCity.HERO_REF_ID).HeroQuality;
+            Assert.True(bag.itemDetails.itemName.gameObject.activeInHierarchy && bag.itemDetails.txtHeroQuality.gameObject.activeInHierarchy
+                && bag.itemDetails.txtHeroArmy.gameObject.activeInHierarchy);
+            Assert.Equal(SLGLanguageSqlite.instance.getLanguage("EnumHeroQuality_" + quality), bag.itemDetails.txtHeroQuality.text);
+            Assert.StartsWith(DmConstant.DmColorStringGreen, bag.itemDetails.itemName.text);
+            Assert.Equal(SLGLanguageSqlite.instance.getLanguage(ActorTable.ActorsByKey(StandInStartingCity.SOLDIER_ID).Name), bag.itemDetails.txtHeroArmy.text);
             GUIWndBackpackView.instance.hideWnd();
         }
 
