@@ -16,9 +16,14 @@ namespace DataMaker
             _addGeneral(b =>
             {
                 VectorOffset archers = General.CreateArcherRankVector(b, new[] { StandInStartingCity.SOLDIER_ID });
+                // the institute's science categories (its window shows one a row): the science's, open at level 1
+                General.StartCollegeScienceUnlockLevelVector(b, 1);
+                StructCollegeScienceUnlockLevel.CreateStructCollegeScienceUnlockLevel(b, EnumScienceType.Soldier, 1);
+                VectorOffset categories = b.EndVector();
                 return g =>
                 {
                     General.AddArcherRank(g, archers);
+                    General.AddCollegeScienceUnlockLevel(g, categories);
                     General.AddWoundedSoldiersPercent(g, 0.5f);
                     General.AddArcher(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
                     General.AddSoldierHPIcon(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));

@@ -82,14 +82,16 @@ namespace Game.Tests
 
         /// <summary> a research window as its tree item opens it: the building menu's button (_menuBtn) opens the tree (_tree shown),
         /// whose item opens the research window (_open, until _shown) </summary>
-        private Action _researchWindow(Func<UnityEngine.GameObject> _menuBtn, Func<bool> _tree, Action _open, Func<bool> _shown)
+        /// <summary> a research window as a player opens it: each part tapped once the window before it shows (the building's menu, the tree, its item) </summary>
+        private Action _researchWindow(params (Func<UnityEngine.GameObject> part, Func<bool> shown)[] _taps)
         {
             return () =>
             {
-                GameStart.press(_menuBtn());
-                _m_start.tickUntil(_tree);
-                _open();
-                _m_start.tickUntil(_shown);
+                foreach ((Func<UnityEngine.GameObject> part, Func<bool> shown) in _taps)
+                {
+                    GameStart.press(part());
+                    _m_start.tickUntil(shown);
+                }
             };
         }
 
@@ -267,14 +269,15 @@ namespace Game.Tests
             _start.tickUntil(() => !GUIWndBuildingApparatus.instance.isShow);
         }
 
-        // a science researched twice: the institute's window, the science's window as its tree item opens it, its research
+        // a science researched twice: the institute's window, its category's tree (its row's enter), the science's window (the tree's item), its research
         // (15/1 type 2: the timer 100/28 before the reply; opened again, the window shows it running; then 100/21), to its top level (2);
         // the running research's free, cancel, time and bar are not shown with none running, nor the upgrade and instant at the top
         [Fact]
         public void ResearchAScience()
         {
-            Action open = _researchWindow(() => HeroJobTests._menu(EnumBuildingType.Institute).scienceBtn.gameObject, () => GUIWndScience.instance.isShow,
-                () => GUIWndScienceResearch.instance.OpenWnd(StandInArmy.SCIENCE_TYPE_ID), () => GUIWndScienceResearch.instance.isShow);
+            Action open = _researchWindow((() => HeroJobTests._menu(EnumBuildingType.Institute).scienceBtn.gameObject, () => GUIWndScience.instance.isShow),
+                (() => GUIWndScience.instance.wnd.subSciences[0].enterBtn, () => GUIWndScienceTreeSoldier.instance.isShow),
+                (() => GUIWndScienceTreeSoldier.instance.wnd.monoItemlist[0].enterBtn, () => GUIWndScienceResearch.instance.isShow));
             open();
             ScienceItemModel science = ScienceModel.instance.GetScienceItemModelBySciencId(StandInArmy.SCIENCE_TYPE_ID);
             GUIMonoScienceResearch wnd = GUIWndScienceResearch.instance.wnd;
@@ -286,19 +289,23 @@ namespace Game.Tests
                 _upgrade(wnd.readyUpgradeInfo.upgradeBtn, new[] { wnd.readyUpgradeInfo.gradeInstantlyBtn, wnd.readyUpgradeInfo.goldTxt.gameObject, wnd.timeGo.realTime.gameObject }, () => science.UpgradeTime, () => science.RefData.ScienceLv, open, () => wnd.upgradeInfo.parentGo);
             _m_start.tickUntil(() => wnd.maxGo.activeInHierarchy);
             Assert.False(wnd.readyUpgradeInfo.upgradeBtn.activeInHierarchy || wnd.readyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy);
+            // its close goes back to the tree, whose close goes back to the institute's window
             GameStart.press(wnd.closeBtn);
+            _m_start.tickUntil(() => GUIWndScienceTreeSoldier.instance.wnd.closeBtn.activeInHierarchy);
+            GameStart.press(GUIWndScienceTreeSoldier.instance.wnd.closeBtn);
+            _m_start.tickUntil(() => GUIWndScience.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndScience.instance.wnd.closeBtn);
         }
 
-        // an astrology skill learnt to its top level (2; the team job of HeroJobTests may have learnt its first): the pet school's window,
-        // the skill's window as its tree item opens it (the skill's text), its research (17/1 type 2: the timer 100/28 before the reply;
+        // an astrology skill learnt to its top level (2; the team job of HeroJobTests may have learnt its first): the pet school's tree,
+        // the skill's window from the tree's item (the skill's text), its research (17/1 type 2: the timer 100/28 before the reply;
         // opened again, the window shows it running; then 100/23); the running research's free, cancel, time and bar are not shown with none
-        // running, nor the upgrade and instant at the top (whose 17/1 names the top row, and the answer its next, which has none)
+        // running; at the top the item opens the top-level window instead
         [Fact]
         public void LearnAnAstrologySkill()
         {
-            Action open = _researchWindow(() => HeroJobTests._menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject, () => GUIWndAstrologyTree.instance.isShow,
-                () => GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID), () => GUIWndAstrologyResearch.instance.isShow);
+            Action open = _researchWindow((() => HeroJobTests._menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject, () => GUIWndAstrologyTree.instance.isShow),
+                (() => GUIWndAstrologyTree.instance.wnd.monoItemlist[0].enterBtn, () => GUIWndAstrologyResearch.instance.isShow));
             open();
             AstrologyItemModel skill = AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID);
             GUIMonoAstrologyResearch wnd = GUIWndAstrologyResearch.instance.wnd;
@@ -309,13 +316,17 @@ namespace Game.Tests
             while (skill.RefData.SkillLv < skill.TypeRefData.SkillLvMax)
             {
                 _upgrade(wnd.readyUpgradeInfo.upgradeBtn, new[] { wnd.readyUpgradeInfo.gradeInstantlyBtn, wnd.readyUpgradeInfo.goldTxt.gameObject, wnd.timeGo.realTime.gameObject }, () => skill.UpgradeTime, () => skill.RefData.SkillLv, open, () => wnd.upgradeInfo.parentGo);
-                // the level learnt closes the window (its instant has a price): opened again
+                // the level learnt closes the window (its instant has a price): opened again below the top
                 _m_start.tickUntil(() => !GUIWndAstrologyResearch.instance.isShow);
-                open();
+                if (skill.RefData.SkillLv < skill.TypeRefData.SkillLvMax)
+                    open();
             }
-            _m_start.tickUntil(() => wnd.maxGo.activeInHierarchy);
-            Assert.False(wnd.readyUpgradeInfo.upgradeBtn.activeInHierarchy || wnd.readyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy);
-            GameStart.press(wnd.closeBtn);
+            // at the top the tree's item opens the skill's top-level window, whose close shows the tree again
+            _researchWindow((() => HeroJobTests._menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject, () => GUIWndAstrologyTree.instance.isShow),
+                (() => GUIWndAstrologyTree.instance.wnd.monoItemlist[0].enterBtn, () => GUIWndAstrologyLevelMax.instance.isShow))();
+            Assert.False(GUIWndAstrologyResearch.instance.isShow);
+            GameStart.press(GUIWndAstrologyLevelMax.instance.wnd.closeBtn);
+            _m_start.tickUntil(() => GUIWndAstrologyTree.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
         }
 

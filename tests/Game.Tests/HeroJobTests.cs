@@ -424,7 +424,7 @@ namespace Game.Tests
             AstrologyItemModel skill = AstrologyModel.instance.GetCurrentScienceItemModelBySciencId(StandInArmy.ASTROLOGY_TYPE_ID);
             if (skill.RefData.SkillLv == 0)
             {
-                GUIWndAstrologyResearch.instance.OpenWnd(StandInArmy.ASTROLOGY_TYPE_ID);
+                GameStart.press(GUIWndAstrologyTree.instance.wnd.monoItemlist[0].enterBtn);
                 _m_start.tickUntil(() => GUIWndAstrologyResearch.instance.isShow);
                 GameStart.press(GUIWndAstrologyResearch.instance.wnd.readyUpgradeInfo.upgradeBtn);
                 _m_start.tickUntil(() => skill.RefData.SkillLv == 1 && skill.UpgradeTime == 0);
