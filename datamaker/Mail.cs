@@ -98,6 +98,10 @@ namespace DataMaker
                 // the frame and background of a green item's icon (the items above, the portraits' items)
                 General.AddItemFrameGreen(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
                 General.AddItemBgGreen(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                // the mail list's rows: a system mail's and a letter's icon, a title's length before "..."
+                General.AddMailIconSystem(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                General.AddMailIconLetter(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
+                General.AddMailTitleLimit(g, 30);
                 // the leaderboard rows' badges of the first three and backgrounds (the lord's own, the first three, the rest)
                 foreach (System.Action<FlatBufferBuilder, Offset<StructGuildFlag>> add in new System.Action<FlatBufferBuilder, Offset<StructGuildFlag>>[] {
                     General.AddRankIcon1, General.AddRankIcon2, General.AddRankIcon3,

@@ -10,7 +10,7 @@ using GameScript;
 
 namespace SLGGame
 {
-    public class GUIMonoMailList : _AALBasicUIWndMono
+    public partial class GUIMonoMailList : _AALBasicUIWndMono
     {
         /// <summary>
         /// Loaded from the shared asset by object name.

@@ -6,7 +6,7 @@ namespace SLGGame
 {
     /// <summary>
     /// The mail list window. It shows the mails of one tab (a MailMainType; Collect shows the
-    /// collected mails of every type), newest first, and remembers the tab and the mails ticked for
+    /// collected mails of every type), newest first, a row each (GUIWndMailListContainer), and remembers the tab and the mails ticked for
     /// a batch operation. A mail window's previous/next buttons walk this same list through
     /// ReadMail, GetMailIndex and GetMailIndexExist.
     /// </summary>
@@ -15,6 +15,7 @@ namespace SLGGame
         private MailMainType _m_eMainType = MailMainType.System;
         private List<MailInfo> _m_lMailList = new List<MailInfo>();
         private HashSet<long> _m_hSelectSet = new HashSet<long>();
+        private GUIWndMailListContainer _m_wContainer;
 
         public GUIWndMailList() : base(EALUIWndLayer.NORMAL)
         {
@@ -38,8 +39,33 @@ namespace SLGGame
         public MailMainType curMainType { get { return _m_eMainType; } }
         public List<MailInfo> mailList { get { return _m_lMailList; } }
 
+        /// <summary> the rows (each opens its mail) and the tabs, one a MailMainType from System on </summary>
+        protected override void _onWndInitDone()
+        {
+            _m_wContainer = new GUIWndMailListContainer(wnd.mailListContainer);
+            for (int i = 0; i < wnd.mainTypeTogs.Count; i++)
+            {
+                MailMainType type = MailMainType.System + i;
+                wnd.mainTypeTogs[i].onValueChanged.AddListener(_on =>
+                {
+                    if (_on && type != _m_eMainType)
+                    {
+                        _m_hSelectSet.Clear();
+                        _m_eMainType = type;
+                        RefreshMailList();
+                    }
+                });
+            }
+        }
+
+        protected override void _onDiscard()
+        {
+            _m_wContainer.discard();
+        }
+
         protected override void _onShowWnd()
         {
+            wnd.mainTypeTogs[_m_eMainType - MailMainType.System].isOn = true;
             RefreshMailList();
             // the mail manager tells of each change of its mails (taken, kept, deleted)
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_MAIL_MAINTYPE, _onMailsChanged);
@@ -109,6 +135,8 @@ namespace SLGGame
                 int c = b.sTime.CompareTo(a.sTime);
                 return c != 0 ? c : b.sId.CompareTo(a.sId);
             });
+            if (isShow)
+                _m_wContainer.RefreshMail(_m_lMailList);
         }
 
         public int GetMailCount()

@@ -24,15 +24,25 @@ namespace Game.Tests
             return MailMgr.instance.mailInfoDic.Values.First(m => m.title == _title);
         }
 
-        /// <summary> the mail list from the main window, and a mail opened as its row opens it (GUIWndMailListItem.ReadMail) </summary>
+        /// <summary> the mail list from the main window, and a mail opened by its row's read button </summary>
         private MailInfo _openMail(string _title)
         {
             GameStart.press(GUIWndMain.instance.wnd.btnMail);
             _m_start.tickUntil(() => GUIWndMailList.instance.isShow);
             MailInfo mail = _mail(_title);
-            GUIWndSystemMail.instance.OpenWnd(mail);
+            _readRow(mail);
             _m_start.tickUntil(() => GUIWndSystemMail.instance.isShow);
             return mail;
+        }
+
+        /// <summary> the list's row of the mail (rows in the list's order), which shows its title, its read button pressed </summary>
+        private static void _readRow(MailInfo _mail)
+        {
+            GUIMonoMailListItem row = GUIWndMailList.instance.wnd.mailListContainer.itemContainer.transform
+                .GetChild(GUIWndMailList.instance.mailList.IndexOf(_mail)).GetComponent<GUIMonoMailListItem>();
+            Assert.True(row.txtTitle.gameObject.activeInHierarchy);
+            Assert.Equal(_mail.title, row.txtTitle.text);
+            GameStart.press(row.btnRead);
         }
 
         private static void _closeMail()
@@ -97,14 +107,16 @@ namespace Game.Tests
             _closeMail();
         }
 
-        /// <summary> the war report (the first, or the last of the kind _kind), opened from the list as its row opens it (11/8 for its content) </summary>
+        /// <summary> the war report (the oldest, or the newest of the kind _kind), opened from the list's war report tab by its row (11/8 for its content) </summary>
         internal static MailInfo openReport(GameStart _start, EnumBattleReport _kind = EnumBattleReport.None)
         {
             GameStart.press(GUIWndMain.instance.wnd.btnMail);
             _start.tickUntil(() => GUIWndMailList.instance.isShow);
-            MailInfo report = _kind == EnumBattleReport.None ? MailMgr.instance.mailInfoDic.Values.First(m => m.mailMainType == MailMainType.WarReport)
-                : MailMgr.instance.mailInfoDic.Values.Last(m => m.mailMainType == MailMainType.WarReport && m.mailInfoType == (int)_kind);
-            GUIWndMailBattleRecord.instance.GetRecordInfoOpenWnd(report);
+            GUIWndMailList.instance.wnd.mainTypeTogs[MailMainType.WarReport - MailMainType.System].isOn = true;
+            Assert.Equal(MailMainType.WarReport, GUIWndMailList.instance.curMainType);
+            System.Collections.Generic.List<MailInfo> reports = GUIWndMailList.instance.mailList;
+            MailInfo report = _kind == EnumBattleReport.None ? reports.Last() : reports.First(m => m.mailInfoType == (int)_kind);
+            _readRow(report);
             _start.tickUntil(() => GUIWndMailBattleRecord.instance.isShow);
             return report;
         }
