@@ -131,7 +131,7 @@ namespace Game.Tests
         }
 
         // a training cancelled from the barracks (confirm → 3/7) after a new login, which shows it (the barracks' feature data
-        // in 1/2), and one sped up with diamonds from the speed-up window (3/8 → 100/3)
+        // in 1/2), and one sped up with diamonds from the speed-up window (3/8, whose answer, no time left, closes the window → 100/3)
         [Fact]
         public void CancelAndSpeedUpTraining()
         {
@@ -155,13 +155,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => barracks.ManageTime > 0);
             GameStart.press(wnd.managingInfo.speedBtn);
             _goldSpeedUp();
-            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1);
-            GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
+            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1 && !GuiWndSpeedUp.instance.isShow);
             GameStart.press(wnd.closeBtn);
         }
 
         // the speed-up window's item: its use window (as a listed item's use button opens it) sends 3/8 with the
-        // speed-up item for the training, which ends at once, the item out of the bag (100/6)
+        // speed-up item for the training, which ends at once (its answer closes the window), the item out of the bag (100/6)
         [Fact]
         public void SpeedUpTrainingWithAnItem()
         {
@@ -173,10 +172,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => barracks.ManageTime > 0);
             GameStart.press(wnd.managingInfo.speedBtn);
             _itemSpeedUp();
-            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1);
+            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1 && !GuiWndSpeedUp.instance.isShow);
             Assert.Equal(held - 1, ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID));
             Assert.Contains(_m_start.sent("GC2GS_003_008_SpeedRecruit"), l => l.Contains(StandInMail.SPEED_UP_ITEM_ID.ToString()));
-            GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
             GameStart.press(wnd.closeBtn);
         }
 

@@ -969,7 +969,7 @@ namespace Game.Tests
         }
 
         // a forging sped up from the forge window's speed-up (the speed-up window, its list's action _speedUp): the
-        // artifact comes at once
+        // artifact comes at once, and the forging's end (100/28 at 0) closes the speed-up window
         private void _forgeSpedUp(GUIWndBuildingTreasureForge _forge, System.Action<GuiWndSpeedUpGird> _speedUp)
         {
             int held = this._forge(_forge);
@@ -977,9 +977,7 @@ namespace Game.Tests
             GameStart.press(_forge.wnd.btnAccelerate);
             _m_start.tickUntil(() => GuiWndSpeedUp.instance.isShow);
             _speedUp(_part<GuiWndSpeedUpGird>(GuiWndSpeedUp.instance, "buildGird"));
-            _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1 && _forge.wnd.goBtn.activeSelf, 2);
-            if (GuiWndSpeedUp.instance.isShow)
-                GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
+            _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count == held + 1 && _forge.wnd.goBtn.activeSelf && !GuiWndSpeedUp.instance.isShow, 2);
         }
 
         // An artifact one tier up: an artifact forged (sped up free); the first hero's artifact tab's slot opens the
