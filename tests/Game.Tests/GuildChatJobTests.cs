@@ -541,7 +541,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => !GUIWndGeneralTextInput.instance.isShow);
         }
 
-        /// <summary> out of the lord's guild, if he is in one: the guild window's manage window, leave, confirm </summary>
+        /// <summary> out of the lord's guild, if he is in one: the guild window's manage window, leave, confirm (the answer closes the
+        /// guild window and the manage window over it) </summary>
         private void _leaveGuild()
         {
             if (!_guilds.IsGuildMember())
@@ -553,8 +554,7 @@ namespace Game.Tests
             GameStart.press(GUIWndGuildManage.instance.wnd.btnGuildExit);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
-            _m_start.tickUntil(() => !_guilds.IsGuildMember() && !GUIWndGuild.instance.isShow);
-            GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
+            _m_start.tickUntil(() => !_guilds.IsGuildMember() && !GUIWndGuild.instance.isShow && !GUIWndGuildManage.instance.isShow);
         }
 
         /// <summary> a tap on a tab of the guild-less window (its blank view's tabs have no group that turns the others off) </summary>
