@@ -124,8 +124,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             Assert.Equal(SLGLanguageSqlite.instance.getLanguage("BarracksRecruitInstantly", price), GUIWndGeneralConfirm.instance.wnd.txtContent.text);
             Assert.Contains(price.ToString(), GUIWndGeneralConfirm.instance.wnd.txtContent.text);
+            int from = _m_start.log.Count;
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
-            _m_start.tickUntil(() => barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 6);
+            _m_start.tickUntil(() => barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 6 && _m_start.tipShown("BarracksRecuritSuccess", from));
             Assert.Null(barracks.recruiting);
             GameStart.press(wnd.closeBtn);
         }
@@ -153,9 +154,11 @@ namespace Game.Tests
             _type(wnd.readyManageInfo.inputField, 1);
             GameStart.press(wnd.readyManageInfo.doneBtn);
             _m_start.tickUntil(() => barracks.ManageTime > 0);
+            int from = _m_start.log.Count;
             GameStart.press(wnd.managingInfo.speedBtn);
             _goldSpeedUp();
-            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1 && !GuiWndSpeedUp.instance.isShow);
+            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1 && !GuiWndSpeedUp.instance.isShow
+                && _m_start.tipShown("BarracksRecuritSuccess", from));
             GameStart.press(wnd.closeBtn);
         }
 
@@ -170,9 +173,11 @@ namespace Game.Tests
             _type(wnd.readyManageInfo.inputField, 1);
             GameStart.press(wnd.readyManageInfo.doneBtn);
             _m_start.tickUntil(() => barracks.ManageTime > 0);
+            int from = _m_start.log.Count;
             GameStart.press(wnd.managingInfo.speedBtn);
             _itemSpeedUp();
-            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1 && !GuiWndSpeedUp.instance.isShow);
+            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1 && !GuiWndSpeedUp.instance.isShow
+                && _m_start.tipShown("BarracksRecuritSuccess", from));
             Assert.Equal(held - 1, ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID));
             Assert.Contains(_m_start.sent("GC2GS_003_008_SpeedRecruit"), l => l.Contains(StandInMail.SPEED_UP_ITEM_ID.ToString()));
             GameStart.press(wnd.closeBtn);
@@ -195,6 +200,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             Assert.Contains(wnd.readyManageFunction.immediatelyGold.text, GUIWndGeneralConfirm.instance.wnd.txtContent.text);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnCancel);
+            int from = _m_start.log.Count;
             GameStart.press(wnd.readyManageFunction.doneBtn);
             _m_start.tickUntil(() => hospital.ManageTime > 0 && hospital.BuildingState == ArmyBuildingState.Cure);
             // over a new login, which shows the wounded being healed (the hospital's feature data in 1/2)
@@ -203,7 +209,7 @@ namespace Game.Tests
             hospital = _building(EnumBuildingType.Hospital);
             barracks = _building(EnumBuildingType.Barracks);
             Assert.Equal(wounded, hospital.GetCureingAllNum());
-            _m_start.tickUntil(() => hospital.GetWoundedAllNum() == 0 && barracks.GetArmyAllNum() == had + wounded);
+            _m_start.tickUntil(() => hospital.GetWoundedAllNum() == 0 && barracks.GetArmyAllNum() == had + wounded && _m_start.tipShown("HospitalCureSuccess", from));
             GameStart.press(HeroJobTests._menu(EnumBuildingType.Hospital).cureBtn.gameObject);
             _m_start.tickUntil(() => GUIWndHospital.instance.isShow);
             wnd = GUIWndHospital.instance.wnd;
