@@ -126,14 +126,15 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             Assert.Equal(SLGLanguageSqlite.instance.getLanguage("BarracksRecruitInstantly", price), GUIWndGeneralConfirm.instance.wnd.txtContent.text);
             Assert.Contains(price.ToString(), GUIWndGeneralConfirm.instance.wnd.txtContent.text);
+            int from = _m_start.log.Count;
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
-            _m_start.tickUntil(() => barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 6);
+            _m_start.tickUntil(() => barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 6 && _m_start.tipShown("BarracksRecuritSuccess", from));
             Assert.Null(barracks.recruiting);
             GameStart.press(wnd.closeBtn);
         }
 
         // a training cancelled from the barracks (confirm → 3/7) after a new login, which shows it (the barracks' feature data
-        // in 1/2), and one sped up with diamonds from the speed-up window (3/8 → 100/3)
+        // in 1/2), and one sped up with diamonds from the speed-up window (3/8, whose answer, no time left, closes the window → 100/3)
         [Fact]
         public void CancelAndSpeedUpTraining()
         {
@@ -155,15 +156,16 @@ namespace Game.Tests
             _type(wnd.readyManageInfo.inputField, 1);
             GameStart.press(wnd.readyManageInfo.doneBtn);
             _m_start.tickUntil(() => barracks.ManageTime > 0);
+            int from = _m_start.log.Count;
             GameStart.press(wnd.managingInfo.speedBtn);
             _goldSpeedUp();
-            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1);
-            GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
+            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1 && !GuiWndSpeedUp.instance.isShow
+                && _m_start.tipShown("BarracksRecuritSuccess", from));
             GameStart.press(wnd.closeBtn);
         }
 
         // the speed-up window's item: its use window (as a listed item's use button opens it) sends 3/8 with the
-        // speed-up item for the training, which ends at once, the item out of the bag (100/6)
+        // speed-up item for the training, which ends at once (its answer closes the window), the item out of the bag (100/6)
         [Fact]
         public void SpeedUpTrainingWithAnItem()
         {
@@ -173,12 +175,13 @@ namespace Game.Tests
             _type(wnd.readyManageInfo.inputField, 1);
             GameStart.press(wnd.readyManageInfo.doneBtn);
             _m_start.tickUntil(() => barracks.ManageTime > 0);
+            int from = _m_start.log.Count;
             GameStart.press(wnd.managingInfo.speedBtn);
             _itemSpeedUp();
-            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1);
+            _m_start.tickUntil(() => barracks.recruiting == null && barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum == had + 1 && !GuiWndSpeedUp.instance.isShow
+                && _m_start.tipShown("BarracksRecuritSuccess", from));
             Assert.Equal(held - 1, ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID));
             Assert.Contains(_m_start.sent("GC2GS_003_008_SpeedRecruit"), l => l.Contains(StandInMail.SPEED_UP_ITEM_ID.ToString()));
-            GameStart.press(GuiWndSpeedUp.instance.wnd.closeBtn);
             GameStart.press(wnd.closeBtn);
         }
 
@@ -199,6 +202,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             Assert.Contains(wnd.readyManageFunction.immediatelyGold.text, GUIWndGeneralConfirm.instance.wnd.txtContent.text);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnCancel);
+            int from = _m_start.log.Count;
             GameStart.press(wnd.readyManageFunction.doneBtn);
             _m_start.tickUntil(() => hospital.ManageTime > 0 && hospital.BuildingState == ArmyBuildingState.Cure);
             // over a new login, which shows the wounded being healed (the hospital's feature data in 1/2)
@@ -207,7 +211,7 @@ namespace Game.Tests
             hospital = _building(EnumBuildingType.Hospital);
             barracks = _building(EnumBuildingType.Barracks);
             Assert.Equal(wounded, hospital.GetCureingAllNum());
-            _m_start.tickUntil(() => hospital.GetWoundedAllNum() == 0 && barracks.GetArmyAllNum() == had + wounded);
+            _m_start.tickUntil(() => hospital.GetWoundedAllNum() == 0 && barracks.GetArmyAllNum() == had + wounded && _m_start.tipShown("HospitalCureSuccess", from));
             GameStart.press(HeroJobTests._menu(EnumBuildingType.Hospital).cureBtn.gameObject);
             _m_start.tickUntil(() => GUIWndHospital.instance.isShow);
             wnd = GUIWndHospital.instance.wnd;
