@@ -80,8 +80,6 @@ namespace Game.Tests
             _m_start.tickUntil(() => _level() == level + 1 && _time() == 0);
         }
 
-        /// <summary> a research window as its tree item opens it: the building menu's button (_menuBtn) opens the tree (_tree shown),
-        /// whose item opens the research window (_open, until _shown) </summary>
         /// <summary> a research window as a player opens it: each part tapped once the window before it shows (the building's menu, the tree, its item) </summary>
         private Action _researchWindow(params (Func<UnityEngine.GameObject> part, Func<bool> shown)[] _taps)
         {
