@@ -28,7 +28,7 @@ namespace Game.Tests
 
         // main btnMap: the view changes to the world map (stopping on the scene's absent roots,
         // WCGGUISceneMain.cs:173) and the map around the city comes in 5/1, the lord's city with his portrait (the second, chosen before (_enterMap)
-        // in the lord window: 13/5; the map asked again by main btnRadar); the own city's btnHome goes back.
+        // in the lord window: 13/5; the map asked again by main btnRadar, whose tabs and sort orders are each one group); the own city's btnHome goes back.
         [Fact]
         public void EnterTheMapAndGoBack()
         {
@@ -44,6 +44,12 @@ namespace Game.Tests
                 tab.isOn = true;
                 Assert.Equal(tab == radar.tgMonster, radar.MonsterSetting.activeSelf);
             }
+            // its settings' sort: the inverted order tapped, then the native one back: the native order lit alone and kept (one group)
+            GameStart.press(radar.btnSortSetting);
+            radar.tgSortInverted.isOn = true;
+            radar.tgSortNative.isOn = true;
+            Assert.Equal((true, false, (int)RadarSortType.Native), (radar.tgSortNative.isOn, radar.tgSortInverted.isOn, LocalSave.GetInt("SlgRadarMonsterSortType")));
+            GameStart.press(radar.btnSettingClose);
             GUIWndRadar.instance.hideWnd();
             Assert.Equal(SLGUIViewType.WORLDMAP, WCGGUISceneMain.instance.viewType);
             Assert.True(WorldMapResource.instance.UserDic.ContainsKey(_g_otherCity));
