@@ -220,7 +220,8 @@ namespace Game.Tests
         // guild-member row, named after a search's one row and after the tab listed the two new members: 25/5), holds it with
         // the lord's guild; the guild's code is changed (10/18), and he is handed the presidency (10/22 for him and the lord):
         // the lord is a member, the guild counts two. The new president holds the title named as the member list names him,
-        // with the lord's guild and its new code, in the king's window opened again (25/1).
+        // with the lord's guild and its new code, in the king's window opened again (25/1), and the title is taken back from
+        // his slot (25/3), the slot empty again for the titles' other jobs (ShopTaskJobTests.TitlesAreGrantedAndKept).
         [Fact]
         public void ApplicantsAndMemberJobs()
         {
@@ -306,6 +307,18 @@ namespace Game.Tests
             PlayerBaseInfo minister = PlayerTitleMgr.instance.GetOwnTitlePlayer(StandInShop.MINISTER_TITLE);
             Assert.Equal((_guilds.memberList[others[1]].name, CharacterMgr.instance.GuildId, "NEW"), (minister.name, minister.guildId, minister.guildCode));
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
+            _takeMinisterBack(_m_start, others[1]);
+            GameStart.press(GUIWndKing.instance.wnd.btnClose);
+        }
+
+        /// <summary> the minister's title taken back from _uid: its slot's cancel in the titles window, confirmed (25/3) </summary>
+        internal static void _takeMinisterBack(GameStart _start, long _uid)
+        {
+            GameStart.press(_ministerSlot(_start).btnCancle);
+            _start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(_uid) == -1);
+            GameStart.press(GUIWndKingdomPersonalTitle.instance.wnd.btnClose);
         }
 
         /// <summary> the king's titles window opened, its minister's empty slot pressed: the select window shown </summary>

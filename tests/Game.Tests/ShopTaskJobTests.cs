@@ -408,11 +408,7 @@ namespace Game.Tests
             Assert.Equal(StandInShop.GUILD_TITLE, PlayerTitleMgr.instance.GetGuildTitle(guild));
 
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
-            GameStart.press(GuildChatJobTests._ministerSlot(_m_start).btnCancle);
-            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
-            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
-            _m_start.tickUntil(() => PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID) == -1);
-            GameStart.press(GUIWndKingdomPersonalTitle.instance.wnd.btnClose);
+            GuildChatJobTests._takeMinisterBack(_m_start, StandInShop.ARENA_OPPONENT_UID);
             reopen();
             Assert.Equal(-1, PlayerTitleMgr.instance.GetPlayerTitle(StandInShop.ARENA_OPPONENT_UID));
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
