@@ -81,9 +81,10 @@ namespace StandInServers
         /// <summary> the power of a building's level, of a level of research (a science, siege engine, astrology skill or
         /// talent), of a soldier, of a hero's level or star and of an equip </summary>
         public const int BUILDING_POWER = 100, RESEARCH_POWER = 50, SOLDIER_POWER = 2, HERO_POWER = 200, EQUIP_POWER = 100;
-        /// <summary> the level of the other lords, and 900001's power (999's is the world map's, StandInWorldMap.OTHER_POWER) </summary>
+        /// <summary> the level of the other lords, and 900001's power (999's is the world map's, StandInWorldMap.OTHER_POWER), above
+        /// the lord's whatever his jobs raised </summary>
         public const int OTHER_LEVEL = 5;
-        public const long OTHER_POWER = 5000;
+        public const long OTHER_POWER = 50000;
         /// <summary> MilitaryRankDoc key of every lord </summary>
         public const int MILITARY_RANK = 1;
         /// <summary> the war tokens the VIP level holds at most (its Vip row), which a buy fills </summary>

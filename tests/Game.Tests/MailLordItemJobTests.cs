@@ -447,8 +447,9 @@ namespace Game.Tests
             GuiWndRechargeGiftBagList.instance.hideWnd();
         }
 
-        // The bag shows the account's items, its all tab the altar reels with their count; the speed-ups, tapped, are used from its details' use button (6/1) through
-        // the batch window: one fewer is held. The gift, used, leaves the bag and adds its speed-ups. The hero tab's card tab lists the cards.
+        // The bag shows the account's items, its all tab the altar reels with their count. The gift, used, leaves the bag and adds its
+        // speed-ups (so two or more are held, whatever the other jobs used); the speed-ups, tapped, are used from its details' use button
+        // (6/1) through the batch window: one fewer is held. The hero tab's card tab lists the cards.
         [Fact]
         public void AnItemIsUsedFromTheBag()
         {
@@ -457,19 +458,20 @@ namespace Game.Tests
             GUIMonoBackpackView bag = GUIWndBackpackView.instance.wnd;
             Assert.Contains(_bagGrid(), i => i.refId == StandInHeroes.ALTAR_REEL_ID && i.count == StandInHeroes.ALTAR_REELS);
             int held = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
+            _selectInBag(StandInMail.BAG_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemBundleTog);
+            Assert.True(GUIWndBackpackView.instance.wnd.itemDetails.btnUse.activeInHierarchy);
+            GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.BAG_ITEM_ID) == 0
+                && ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held + StandInMail.GIFT_SPEED_UPS);
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+
+            held += StandInMail.GIFT_SPEED_UPS;
             _selectInBag(StandInMail.SPEED_UP_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemSpeedUpTog);
             Assert.True(GUIWndBackpackView.instance.wnd.itemDetails.btnUse.activeInHierarchy);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
             GameStart.press(GUIWndBatchUse.instance.wnd.btnUse);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1);
-
-            _selectInBag(StandInMail.BAG_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemBundleTog);
-            Assert.True(GUIWndBackpackView.instance.wnd.itemDetails.btnUse.activeInHierarchy);
-            GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
-            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.BAG_ITEM_ID) == 0
-                && ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1 + StandInMail.GIFT_SPEED_UPS);
-            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
 
             // the hero tab and its card tab: the item tab goes off with its page (the tabs of one group), the grid lists the cards
             bag.HeroTog.isOn = true;

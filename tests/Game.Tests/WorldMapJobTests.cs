@@ -451,8 +451,11 @@ namespace Game.Tests
                 Singleton<GuildMgr>.instance.Send_GCWriter_010_001_GuildCreate("Tester Guild", "TST", "0:0;0:0;0:0", "GuildLanguage_0", string.Empty, 0);
             _m_start.tickUntil(() => Singleton<GuildMgr>.instance.IsPresident());
             _enterMap();
+            // the holder read from this 5/39's answer, in the mini map shown (the city may hold him already from an earlier list)
+            int cities = _m_start.received("GC2GS_005_039_GetCityInfoListRes").Count;
             GameStart.press(GUIWndMain.instance.wnd.btnMiniMap);
-            _m_start.tickUntil(() => _worldCity().ownGuildId == CharacterMgr.instance.GuildId);
+            _m_start.tickUntil(() => GUIWndMiniMap.instance.isShow && _m_start.received("GC2GS_005_039_GetCityInfoListRes").Count > cities
+                && _worldCity().ownGuildId == CharacterMgr.instance.GuildId);
             GameStart.press(GUIWndMiniMap.instance.wnd.btnClose);
             int from = _m_start.log.Count;
             GameStart.press(GUIWndMain.instance.wnd.btnRadar);
