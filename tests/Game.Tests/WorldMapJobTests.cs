@@ -458,8 +458,12 @@ namespace Game.Tests
                 && _worldCity().ownGuildId == CharacterMgr.instance.GuildId);
             GameStart.press(GUIWndMiniMap.instance.wnd.btnClose);
             int from = _m_start.log.Count;
+            // the grids' holder read from this 5/1's answer, with the radar shown (hidden before it showed, it stayed on the window
+            // stack, and a later close showed the radar again, the main window hidden)
+            int loaded = _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count;
             GameStart.press(GUIWndMain.instance.wnd.btnRadar);
-            _m_start.tickUntil(() => _worldCity().gridInfoList[0].ownGuildId == CharacterMgr.instance.GuildId);
+            _m_start.tickUntil(() => GUIWndRadar.instance.isShow && _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count > loaded
+                && _worldCity().gridInfoList[0].ownGuildId == CharacterMgr.instance.GuildId);
             GUIWndRadar.instance.hideWnd();
             _openWorldCity();
             Assert.True(GUIWndWorldMapSelect.instance.wnd.btnWorldCityGarrison.activeSelf);
