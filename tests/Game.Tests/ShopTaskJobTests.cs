@@ -566,8 +566,8 @@ namespace Game.Tests
         // reward preview shows the rank tiers and rank 2's medals (rank 1's after the won fight); a fight
         // lists the opponents (26/1). A fight not skipped (26/4) is replayed (2/3: the arena's battle stage, team 4's heroes
         // leading the full troops 8/3 gave them), whose battle window's pause quits to the bronze arena, no exception logged; with the battle skipped (26/3) the next fight is won at once and uses the last
-        // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset refills the
-        // challenges (26/6); a further reset is refused (Arena1NoChallenges), none asked. The medals are taken (26/7,
+        // challenge, and its reward is in the bag; its details show the fight's outline (26/10: team 4's hero and the guard's). The reset's popup refills the
+        // challenges (26/6); no further reset is offered (the popup closed, the reset button hidden). The medals are taken (26/7,
         // 100/5); the records list both fights (26/5), and a record's player shows his defence team (26/2), as the lord's own
         // row shows team 4, at his level. With team 4 changed since (its team edit's discharge, 8/4), the first fight's row's statistics (26/10) show the team it fought, and its watch (2/3) replays it against the opponent its record names.
         [Fact]
@@ -646,17 +646,16 @@ namespace Game.Tests
             _rewardPreview(StandInShop.ARENA_TOP_MEDALS);
 
             GUIMonoArenaBronze bronze = GUIWndArenaBronze.instance.wnd;
-            Assert.True(bronze.reSetNumBtn.activeSelf);
+            // the reset's buy in its popup, hidden until the reset button shows it
+            Assert.True(bronze.reSetNumBtn.activeSelf && !bronze.resetUseBtn.activeInHierarchy);
             GameStart.press(bronze.reSetNumBtn);
             GameStart.press(bronze.resetUseBtn);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             _m_start.tickUntil(() => ArenaMgr.instance.RemainChallenge == StandInShop.ARENA_CHALLENGES && bronze.fightBtn.activeSelf);
-            int resets = _m_start.sent("GC2GS_026_006_ResetChallengeTimes").Count, from = _m_start.log.Count;
-            GameStart.press(bronze.resetUseBtn);
-            _m_start.ticks(10);
-            Assert.True(_m_start.tipShown("Arena1NoChallenges", from));
-            Assert.Equal(resets, _m_start.sent("GC2GS_026_006_ResetChallengeTimes").Count);
+            // no further reset offered: its popup closed with the buy, the reset button hidden with no resets left
+            Assert.Equal(0, ArenaMgr.instance.RemainBuy);
+            Assert.False(bronze.resetUseBtn.activeInHierarchy || bronze.reSetNumBtn.activeSelf);
 
             GameStart.press(bronze.getRewardBtn);
             _m_start.tickUntil(() => CurrencyMgr.instance.Medal == StandInShop.ARENA_MEDALS && ArenaMgr.instance.Reward == 0 && bronze.getRewardBtnGray.activeSelf);
