@@ -122,7 +122,7 @@ namespace Game.Tests
         }
 
         // The report's content (11/8) shows the teams' outline as they fought (the lord's team: its leader's row and troops; its
-        // statistics a row for each side's hero); its replay (2/3: the lord's team and the guard's hero, named as the map's
+        // statistics a row for each side's hero, its totals shown without its split values); its replay (2/3: the lord's team and the guard's hero, named as the map's
         // monster it stands for) enters the replay stage, whose sides fight; quitting by the battle window's pause goes back to the city and the report,
         // no exception logged over the replay.
         [Fact]
@@ -140,6 +140,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow);
             Assert.Equal(new[] { 1, 1 }, new[] { GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem, GUIWndArenaDetails.instance.wnd.EnemyArenaHeroDetailsItem }
                 .Select(side => side.Count(row => row.gameObject.activeInHierarchy)));
+            // each in its totals' view (goSpecific), the split values' (goSimple) hidden
+            GUIMonoArenaHeroDetailsItem hero = GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem[0];
+            Assert.True(hero.txtSpecificAtk.gameObject.activeInHierarchy && !hero.txtSimpleAtkNormal.gameObject.activeInHierarchy);
             GUIWndArenaDetails.instance.hideWnd();
             Assert.NotEqual(0, report.detailsID);
 
