@@ -422,7 +422,7 @@ namespace Game.Tests
             _start.tickUntil(() => GUIWndKing.instance.isShow && _start.received("GC2GS_025_001_TitleInfoRes").Count > answered);
         }
 
-        // On a resume the main window asks for the activities (28/1); the activity window lists them, and when it closes the
+        // On a resume the main window asks for the activities (28/1); the activity window lists them (their tips, no point bars), and when it closes the
         // main window puts the newest one's effect on its activity button. The gathering opens its panel (28/14: the lord's
         // score and rank come by 28/9) and marks it clicked (28/6), its red dot gone; the panel's rank button shows the
         // ranking (28/8: the lord) on its reward tab (the lord's rank tier and its reward), its rank tab the lord's row with his guild (one of his own, made first), one page at a time
@@ -446,8 +446,11 @@ namespace Game.Tests
             // the activity's shown row pressed: its window opens, and it is marked clicked (28/6)
             void open(ActivityGroup _activity)
             {
-                GameStart.press(HeroJobTests._part<GUIWndActivityContainer>(GUIWndActivity.instance, "_m_wGUIWndActivityContainer").ItemWndList
-                    .Single(r => r.wnd.gameObject.activeInHierarchy && HeroJobTests._part<ActivityGroup>(r, "data") == _activity).wnd.btnActivity);
+                GUIMonoActivityItem row = HeroJobTests._part<GUIWndActivityContainer>(GUIWndActivity.instance, "_m_wGUIWndActivityContainer").ItemWndList
+                    .Single(r => r.wnd.gameObject.activeInHierarchy && HeroJobTests._part<ActivityGroup>(r, "data") == _activity).wnd;
+                // its tips, not the points bars and marks of the point races (Infernal, Single)
+                Assert.True(row.txtNormalTips.gameObject.activeInHierarchy && !row.sliderFirstStage.gameObject.activeInHierarchy && !row.goCompleted.activeInHierarchy);
+                GameStart.press(row.btnActivity);
             }
             open(activity);
             _m_start.tickUntil(() => GUIWndActivityGeneralCycle.instance.isShow && activity.isClicked
