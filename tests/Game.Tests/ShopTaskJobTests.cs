@@ -20,7 +20,7 @@ namespace Game.Tests
 
         public ShopTaskJobTests(GameStart _start) { _m_start = _start; }
 
-        // The market's menu opens the hero shop, which loads its goods (21/1); a refresh (21/2) uses
+        // The market's menu opens the hero shop, which loads its goods (21/1; its currency row's button shows the coin's sources); a refresh (21/2) uses
         // one free refresh (the paid one's price not shown), and buying the goods (21/3) through the buy window counts the purchase,
         // puts its item in the bag (100/2) and reaches the hero-shop buy task (100/30); with the free refreshes used, a
         // refresh is a paid one, its price shown. The merchant's page shows no currency row. The merchant's goods (21/1, its slot and item shown), locked by its lock button (21/4), stay locked on a
@@ -33,6 +33,11 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndShop.instance.isShow && ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop).Count == 1);
 
             GUIMonoShop shop = GUIWndShop.instance.wnd;
+            // the currency row's button: the source window, showing the coin it lists the sources of
+            GameStart.press(shop.btnCurrency);
+            _m_start.tickUntil(() => GUIWndSource.instance.isShow);
+            Assert.True(GUIWndSource.instance.wnd.monoItem.gameObject.activeInHierarchy);
+            GameStart.press(GUIWndSource.instance.wnd.btnClose);
             // a free refresh left: the paid refresh's cost (its tokens, its diamonds) is not shown
             Assert.False(shop.txtRefresh.gameObject.activeInHierarchy || shop.txtDiaRefresh.gameObject.activeInHierarchy);
             int refreshes = ShopMgr.instance.GetRefreshTimes(EnumShopType.HeroShop);
