@@ -1122,7 +1122,7 @@ namespace Game.Tests
         // The altar draw: the altar window opened from the altar building's menu; its window has no draw button, so
         // the first draw is the call the tree makes (DrawCardMgr.Send_027_002_AltarHero): 27/2 answers the altar's
         // card, the altar's effect plays and the result window shows it, the card in the bag (100/2); the result
-        // window's again button draws once more; a ten-draw gives ten cards. The chest (27/3) is refused below its score
+        // window's again button (its basic reels' count shown alone) draws once more; a ten-draw gives ten cards. The chest (27/3) is refused below its score
         // ("AltarNoIntegral"); a senior ten-draw raises the altar's score to it (27/1), and the chest gives one more card and
         // takes the score.
         [Fact]
@@ -1140,6 +1140,9 @@ namespace Game.Tests
             Assert.True(DrawCardMgr.instance.Send_027_002_AltarHero(EnumAltarType.Normal, DrawTimesType.Once));
             shown(1);
             Assert.Equal(cards + 1, ItemMgr.instance.GetItemCount(HERO));
+            // a basic draw's again row: the basic reels' count, not the senior reels', the diamonds' price or a bonus of none
+            GUIMonoAltarAcquire acquire = GUIWndAltarAcquire.instance.wnd;
+            Assert.True(acquire.txtNormalReel.gameObject.activeInHierarchy && !new[] { acquire.txtAdvanceReel, acquire.txtDiamond, acquire.txtExpStive }.Any(t => t.gameObject.activeInHierarchy));
 
             GameStart.press(GUIWndAltarAcquire.instance.wnd.btnAgain);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(HERO) == cards + 2);
