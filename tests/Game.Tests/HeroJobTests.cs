@@ -415,7 +415,7 @@ namespace Game.Tests
         // A pet's skill in the first team's first skill slot and out of it (8/10, 8/11): the pet school's skill learnt one
         // level first if at level 0 (17/1: the window refuses a skill at level 0; the army's job learns it to its top); the team
         // window's first skill slot opens the pet skills, whose equip puts the skill in the slot (8/9) and whose discharge (shown
-        // for a slot holding one) takes it out (8/9).
+        // for a slot holding one) takes it out (8/9), its name gone with its icon.
         [Fact]
         public void PetSkillInATeamAndOut()
         {
@@ -448,6 +448,9 @@ namespace Game.Tests
             Assert.True(select.wnd.showAstrologyItem.gameObject.activeInHierarchy);
             GameStart.press(select.wnd.btnDischarge);
             _m_start.tickUntil(() => team.WarSkillArrange1 == 0 && !select.isShow);
+            // the slot's add shown again, without the skill's name
+            _m_start.tickUntil(() => edit.wnd.goAddFirstSkill.activeSelf);
+            Assert.False(edit.wnd.txtFirstSkill.gameObject.activeInHierarchy);
             GameStart.press(edit.wnd.btnClosed);
             _m_start.ticks(3);
         }
