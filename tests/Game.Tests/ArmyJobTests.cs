@@ -108,6 +108,8 @@ namespace Game.Tests
             ArmyBuildingModel barracks = _building(EnumBuildingType.Barracks);
             int had = barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum;
             GUIMonoBarracks wnd = _barracks();
+            // nothing training: the training's cancel and speed-up are not shown
+            Assert.False(wnd.managingInfo.cancelBtn.activeInHierarchy || wnd.managingInfo.speedBtn.activeInHierarchy);
             _type(wnd.readyManageInfo.inputField, 5);
             GameStart.press(wnd.readyManageInfo.doneBtn);
             _m_start.tickUntil(() => barracks.recruiting != null && barracks.ManageTime > 0);
@@ -153,7 +155,7 @@ namespace Game.Tests
             int had = barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum;
             _type(wnd.readyManageInfo.inputField, 1);
             GameStart.press(wnd.readyManageInfo.doneBtn);
-            _m_start.tickUntil(() => barracks.ManageTime > 0);
+            _m_start.tickUntil(() => barracks.ManageTime > 0 && wnd.managingInfo.speedBtn.activeInHierarchy);
             int from = _m_start.log.Count;
             GameStart.press(wnd.managingInfo.speedBtn);
             _goldSpeedUp();
@@ -172,7 +174,7 @@ namespace Game.Tests
             int had = barracks.GetArmyModel(StandInStartingCity.SOLDIER_ID).soliderNum, held = ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID);
             _type(wnd.readyManageInfo.inputField, 1);
             GameStart.press(wnd.readyManageInfo.doneBtn);
-            _m_start.tickUntil(() => barracks.ManageTime > 0);
+            _m_start.tickUntil(() => barracks.ManageTime > 0 && wnd.managingInfo.speedBtn.activeInHierarchy);
             int from = _m_start.log.Count;
             GameStart.press(wnd.managingInfo.speedBtn);
             _itemSpeedUp();
