@@ -197,6 +197,8 @@ namespace Game.Tests
             GameStart.press(HeroJobTests._menu(EnumBuildingType.Hospital).cureBtn.gameObject);
             _m_start.tickUntil(() => GUIWndHospital.instance.isShow);
             GUIMonoHospital wnd = GUIWndHospital.instance.wnd;
+            // nothing healing: the healing's cancel and speed-up are not shown
+            Assert.False(wnd.managingFunction.cancelBtn.activeInHierarchy || wnd.managingFunction.speedBtn.activeInHierarchy);
             // healed at once: its confirm asks the price its button shows (cancelled)
             GameStart.press(wnd.readyManageFunction.completeImmediatelyBtn);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
