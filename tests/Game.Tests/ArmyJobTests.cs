@@ -358,6 +358,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => !wall.IsRecover && wall.CurrentDurable == StandInArmy.WALL_MAX_BLOOD && !GuiWndSpeedUp.instance.isShow);
             // the durability window's close goes back to the wall's window, whose close is then shown
             _m_start.tickUntil(() => GUIWndWallHp.instance.wnd.closeBtn.activeInHierarchy);
+            // the wall full: the repair's times, speed-up and instant are not shown
+            Assert.False(GUIWndWallHp.instance.wnd.realTime.gameObject.activeInHierarchy || GUIWndWallHp.instance.wnd.speedBtn.activeInHierarchy
+                || GUIWndWallHp.instance.wnd.immediatelyBtn.activeInHierarchy);
             GameStart.press(GUIWndWallHp.instance.wnd.closeBtn);
             _m_start.tickUntil(() => GUIWndBuildingWall.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
