@@ -277,7 +277,8 @@ namespace Game.Tests
 
         // a science researched twice: the institute's window, its category's tree (its row's enter), the science's window (the tree's item), its research
         // (15/1 type 2: the timer 100/28 before the reply; opened again, the window shows it running; then 100/21), to its top level (2);
-        // the running research's free, cancel, time and bar are not shown with none running, nor the upgrade and instant at the top
+        // the running research's free, cancel, time and bar are not shown with none running, nor the upgrade and instant at the top,
+        // where the tree's item opens the top-level window
         [Fact]
         public void ResearchAScience()
         {
@@ -295,11 +296,19 @@ namespace Game.Tests
                 _upgrade(wnd.readyUpgradeInfo.upgradeBtn, new[] { wnd.readyUpgradeInfo.gradeInstantlyBtn, wnd.readyUpgradeInfo.goldTxt.gameObject, wnd.timeGo.realTime.gameObject }, () => science.UpgradeTime, () => science.RefData.ScienceLv, open, () => wnd.upgradeInfo.parentGo);
             _m_start.tickUntil(() => wnd.maxGo.activeInHierarchy);
             Assert.False(wnd.readyUpgradeInfo.upgradeBtn.activeInHierarchy || wnd.readyUpgradeInfo.gradeInstantlyBtn.activeInHierarchy);
-            // its close goes back to the tree, whose close goes back to the institute's window
+            // its close goes back to the tree, whose item opens the top-level window now: the science's icon and effects shown; its close goes back to the tree
             GameStart.press(wnd.closeBtn);
             _m_start.tickUntil(() => GUIWndScienceTreeSoldier.instance.wnd.closeBtn.activeInHierarchy);
+            GameStart.press(GUIWndScienceTreeSoldier.instance.wnd.monoItemlist[0].enterBtn);
+            _m_start.tickUntil(() => GUIWndScienceLevelMax.instance.isShow);
+            Assert.True(GUIWndScienceLevelMax.instance.wnd.icon.itemNameTxt.gameObject.activeInHierarchy && GUIWndScienceLevelMax.instance.wnd.desc.contentTxt.gameObject.activeInHierarchy);
+            GameStart.press(GUIWndScienceLevelMax.instance.wnd.closeBtn);
+            _m_start.tickUntil(() => GUIWndScienceTreeSoldier.instance.wnd.closeBtn.activeInHierarchy);
+            // whose close goes back to the institute's window, which, with none running, shows neither row's cancel or free
             GameStart.press(GUIWndScienceTreeSoldier.instance.wnd.closeBtn);
             _m_start.tickUntil(() => GUIWndScience.instance.wnd.closeBtn.activeInHierarchy);
+            GUIMonoScience institute = GUIWndScience.instance.wnd;
+            Assert.False(institute.cancelBtn.activeInHierarchy || institute.freeBtn.activeInHierarchy || institute.cancelBtn2.activeInHierarchy || institute.freeBtn2.activeInHierarchy);
             GameStart.press(GUIWndScience.instance.wnd.closeBtn);
         }
 
@@ -331,6 +340,8 @@ namespace Game.Tests
             _researchWindow((() => HeroJobTests._menu(EnumBuildingType.PetSchool).petSchoolBtn.gameObject, () => GUIWndAstrologyTree.instance.isShow),
                 (() => GUIWndAstrologyTree.instance.wnd.monoItemlist[0].enterBtn, () => GUIWndAstrologyLevelMax.instance.isShow))();
             Assert.False(GUIWndAstrologyResearch.instance.isShow);
+            // it shows the skill's icon and text
+            Assert.True(GUIWndAstrologyLevelMax.instance.wnd.icon.itemNameTxt.gameObject.activeInHierarchy && GUIWndAstrologyLevelMax.instance.wnd.desc.contentTxt.gameObject.activeInHierarchy);
             GameStart.press(GUIWndAstrologyLevelMax.instance.wnd.closeBtn);
             _m_start.tickUntil(() => GUIWndAstrologyTree.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
