@@ -658,6 +658,8 @@ namespace Game.Tests
             GUIWndGuild.instance.wnd.togCity.isOn = true;
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 1);
             GUIMonoSubGuildCity tab = GUIWndGuild.instance.wnd.monoGuildCity;
+            // no city tapped: its popup's upgrade, give up and cancel give up are not shown
+            Assert.False(tab.btnUpgrade.activeInHierarchy || tab.btnGiveUp.activeInHierarchy || tab.btnCancelGiveUp.activeInHierarchy);
             long sid = _guilds.guildWorldCityInfoDic.Values.Single().sid;
             Assert.Equal(StandInGuild.CITY_ID, _guilds.guildWorldCityInfoDic[sid].cityId);
 
