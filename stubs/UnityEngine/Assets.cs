@@ -185,11 +185,17 @@ namespace UnityEngine
                         else if ((f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>)
                             ? f.FieldType.GetGenericArguments()[0] : null) is Type item && typeof(Component).IsAssignableFrom(item) && f.GetValue(comp) == null)
                         {
-                            // a list (or an array) of parts: those of the children (of the child of its name, else one further down, if there is one), in order
+                            // a list (or an array) of parts: those of the children (of the child of its name, else one further down, if there is one), in order;
+                            // a child of the named one that holds none is a panel of them (a page's sort tabs): its children's
                             var parts = new List<Component>();
-                            foreach (Transform child in _named(go.transform, f.Name) ?? go.transform)
+                            Transform listed = _named(go.transform, f.Name);
+                            foreach (Transform child in listed ?? go.transform)
                                 if (child.GetComponent(item) is Component part)
                                     parts.Add(part);
+                                else if (null != listed)
+                                    foreach (Transform inPanel in child)
+                                        if (inPanel.GetComponent(item) is Component panelPart)
+                                            parts.Add(panelPart);
                             System.Collections.IList list = f.FieldType.IsArray ? Array.CreateInstance(item, parts.Count) : (System.Collections.IList)Activator.CreateInstance(f.FieldType);
                             for (int i = 0; i < parts.Count; i++)
                                 if (f.FieldType.IsArray) list[i] = parts[i]; else list.Add(parts[i]);

@@ -76,10 +76,14 @@ namespace Game.Tests
             Assert.Equal(GuildJob.President, _guilds.GetMerberInfo(Singleton<CharacterMgr>.instance.PlayerId).guildJob);
             // the more-info tab shows its panel only; the basic tab, tapped back, its own (the two are one group)
             GUIMonoSubGuildMember members = GUIWndGuild.instance.wnd.monoGuildMember;
+            GUIMonoGuildMemberItem row = members.monoMemberGrid.GetComponentsInChildren<GUIMonoGuildMemberItem>().First(r => r != members.monoMemberGrid.itemTemplate);
             foreach (Toggle tab in new[] { members.togMoreInfo, members.togBasicInfo })
             {
                 tab.isOn = true;
                 Assert.Equal(new[] { tab == members.togBasicInfo, tab == members.togMoreInfo }, new[] { members.goBasicInfo.activeSelf, members.goMoreInfo.activeSelf });
+                // its own sort tab shown and selected (the guild job's, the level's), and the row's job in the basic view only
+                Assert.Equal(new[] { tab == members.togBasicInfo, tab == members.togMoreInfo, tab == members.togBasicInfo },
+                    members.monoTabList.Select(t => t.goSelected.activeInHierarchy).Append(row.txtGuildJob.gameObject.activeInHierarchy));
             }
 
             // the info tab shows its page again (the tabs are one group)
