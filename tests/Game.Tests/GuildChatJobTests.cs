@@ -818,7 +818,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM) == items + StandInGuild.CHEST_ITEMS);
 
             gifts.togRare.isOn = true;
-            Assert.False(gifts.togNormal.isOn);
+            Assert.False(gifts.togNormal.isOn || gifts.txtCount.gameObject.activeInHierarchy);
             _m_start.tickUntil(() => _row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate) != null);
             int normalTakes = _m_start.sent("GC2GS_010_080_GetGuildNormalGiftOneKey").Count;
             GameStart.press(gifts.btnOneKeyReceive);
