@@ -568,6 +568,7 @@ namespace Game.Tests
             GameStart.press(_button);
             _m_start.tickUntil(() => GUIWndGeneralTextInput.instance.isShow);
             GUIMonoGeneralTextInput wnd = GUIWndGeneralTextInput.instance.wnd;
+            Assert.Equal(_guilds.IsPresident(), wnd.txtCost.gameObject.activeInHierarchy);
             wnd.inputName.text = "T";
             wnd.inputName.text = _text;
             wnd.inputName.onEndEdit.Invoke(_text);
