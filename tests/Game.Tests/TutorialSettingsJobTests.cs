@@ -49,11 +49,16 @@ namespace Game.Tests
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.playerInfoItem.settingBtn);
             _m_start.tickUntil(() => GUIWndSetUp.instance.isShow);
             GUIMonoSetUp wnd = GUIWndSetUp.instance.wnd;
+            // the main page shows none of its pages' parts (base, push, bug, other, language)
+            Assert.False(wnd.sldMusic.gameObject.activeInHierarchy || wnd.btnPushBack.activeInHierarchy || wnd.btnSubmit.activeInHierarchy
+                || wnd.tgMarchAnimOn.gameObject.activeInHierarchy || wnd.btnUpgradeInstantly.activeInHierarchy);
 
+            GameStart.press(wnd.btnBase);
             wnd.tgMusicOff.isOn = true;
             Assert.False(SettingMgr.instance.musicToggle);
             _m_start.tickUntil(() => _m_start.sent("GC2GS_032_001_ChangeSetting").Count > 0);
             wnd.tgMusicOn.isOn = true;
+            GameStart.press(wnd.btnBaseBack);
 
             GameStart.press(wnd.btnPush);
             // the item of the table's first switch; its off toggle tapped, then its on toggle (its listener: the
@@ -64,6 +69,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => !SettingMgr.instance.GetPushToggle(type));
             item.tgOn.onValueChanged.Invoke(true);
             _m_start.tickUntil(() => SettingMgr.instance.GetPushToggle(type));
+            GameStart.press(wnd.btnPushBack);
 
             GameStart.press(wnd.btnClose);
             _m_start.tickUntil(() => GUIWndPlayerInfoDetail.instance.isShow);
