@@ -356,6 +356,7 @@ namespace Game.Tests
             GameStart.press(GUIWndKing.instance.wnd.btnAnnounce);
             GUIMonoKingdomAnnouncement announce = null;
             _m_start.tickUntil(() => GUIWndKingdomAnnouncement.instance.isShow && null != (announce = GUIWndKingdomAnnouncement.instance.wnd));
+            Assert.False(announce.btnOK.activeInHierarchy || announce.inputAnnouceConfirm.gameObject.activeInHierarchy);
             GameStart.press(announce.btnEdit);
             announce.inputAnnouceConfirm.text = "Hear ye";
             GameStart.press(announce.btnOK);
