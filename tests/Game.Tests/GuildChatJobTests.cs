@@ -76,10 +76,14 @@ namespace Game.Tests
             Assert.Equal(GuildJob.President, _guilds.GetMerberInfo(Singleton<CharacterMgr>.instance.PlayerId).guildJob);
             // the more-info tab shows its panel only; the basic tab, tapped back, its own (the two are one group)
             GUIMonoSubGuildMember members = GUIWndGuild.instance.wnd.monoGuildMember;
+            GUIMonoGuildMemberItem row = members.monoMemberGrid.GetComponentsInChildren<GUIMonoGuildMemberItem>().First(r => r != members.monoMemberGrid.itemTemplate);
             foreach (Toggle tab in new[] { members.togMoreInfo, members.togBasicInfo })
             {
                 tab.isOn = true;
                 Assert.Equal(new[] { tab == members.togBasicInfo, tab == members.togMoreInfo }, new[] { members.goBasicInfo.activeSelf, members.goMoreInfo.activeSelf });
+                // its own sort tab shown and selected (the guild job's, the level's), and the row's job in the basic view only
+                Assert.Equal(new[] { tab == members.togBasicInfo, tab == members.togMoreInfo, tab == members.togBasicInfo },
+                    members.monoTabList.Select(t => t.goSelected.activeInHierarchy).Append(row.txtGuildJob.gameObject.activeInHierarchy));
             }
 
             // the info tab shows its page again (the tabs are one group)
@@ -564,6 +568,7 @@ namespace Game.Tests
             GameStart.press(_button);
             _m_start.tickUntil(() => GUIWndGeneralTextInput.instance.isShow);
             GUIMonoGeneralTextInput wnd = GUIWndGeneralTextInput.instance.wnd;
+            Assert.Equal(_guilds.IsPresident(), wnd.txtCost.gameObject.activeInHierarchy);
             wnd.inputName.text = "T";
             wnd.inputName.text = _text;
             wnd.inputName.onEndEdit.Invoke(_text);
@@ -658,6 +663,8 @@ namespace Game.Tests
             GUIWndGuild.instance.wnd.togCity.isOn = true;
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 1);
             GUIMonoSubGuildCity tab = GUIWndGuild.instance.wnd.monoGuildCity;
+            // no city tapped: its popup's upgrade, give up and cancel give up are not shown
+            Assert.False(tab.btnUpgrade.activeInHierarchy || tab.btnGiveUp.activeInHierarchy || tab.btnCancelGiveUp.activeInHierarchy);
             long sid = _guilds.guildWorldCityInfoDic.Values.Single().sid;
             Assert.Equal(StandInGuild.CITY_ID, _guilds.guildWorldCityInfoDic[sid].cityId);
 
@@ -812,7 +819,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM) == items + StandInGuild.CHEST_ITEMS);
 
             gifts.togRare.isOn = true;
-            Assert.False(gifts.togNormal.isOn);
+            Assert.False(gifts.togNormal.isOn || gifts.txtCount.gameObject.activeInHierarchy);
             _m_start.tickUntil(() => _row(gifts.monoGuildGiftGrid, gifts.monoGuildGiftGrid.itemTemplate) != null);
             int normalTakes = _m_start.sent("GC2GS_010_080_GetGuildNormalGiftOneKey").Count;
             GameStart.press(gifts.btnOneKeyReceive);
