@@ -212,6 +212,8 @@ namespace Game.Tests
             Assert.Equal(2, bars[EWCGBloodBarType.HERO_BLOOD].usedItemList.Count);
             Assert.NotEmpty(bars[EWCGBloodBarType.ENEMY_HERO_BLOOD].usedItemList);
             Assert.True(battle.wnd.myBattlePlayerHalo.btnHalo.activeInHierarchy && battle.wnd.enemyBattlePlayerHalo.btnHalo.activeInHierarchy);
+            // no pet skill in the team, no wall in a level: no skill buttons, no wall bar
+            Assert.DoesNotContain(new[] { battle.wnd.btnSkill1, battle.wnd.btnSkill2, battle.wnd.sldWallHp.gameObject }, p => p.activeInHierarchy);
 
             // a level not cleared yet shows no skip (GUIWndBattle.ShowWnd): the battle is fought to its end
             Assert.False(battle.wnd.btnSkip.activeSelf);
@@ -224,8 +226,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => result.isShow && result.wnd.goScrollItem.activeSelf);
             // a shown row for each hero's exp
             Assert.Equal(LevelMgr.instance.GetActorExpList().Count, result.wnd.monoHeroUpgradeGrid.itemContainer.GetComponentsInChildren<GUIMonoHeroUpgradeItem>().Length);
+            // won: none of the loss's shortcuts to the buildings
+            Assert.DoesNotContain(new[] { result.wnd.btnHero, result.wnd.btnOrdnance, result.wnd.btnCollege, result.wnd.btnAstrology, result.wnd.btnBarracks }, b => b.activeInHierarchy);
             GameStart.press(result.wnd.battleQuitBtn);
             _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain" && GUIWndChapter.instance.isShow, 20);
+            // the normal chapters' page: the elite chapter's card hidden
+            Assert.False(_part<List<GUIWndSubChapter>>(GUIWndChapter.instance, "_m_lEliteItemWndList")[0].wnd.gameObject.activeInHierarchy);
 
             // the level, won with three stars, swept once (16/2): its round shown (Win_RushResult), its attempts counted (16/5)
             int attempts = LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID).attempts;
