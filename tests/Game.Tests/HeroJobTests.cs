@@ -76,6 +76,9 @@ namespace Game.Tests
             GameStart.press(info.wnd.monoHeroSkillInfo.monoActiveSkill.btnGo);
             Assert.True(info.wnd.monoHeroSkillInfo.monoSkilldetail.gameObject.activeInHierarchy);
             Assert.False(info.wnd.monoHeroPreview.gameObject.activeInHierarchy);
+            // its header shows the skill's name
+            Assert.True(info.wnd.monoHeroSkillInfo.monoSkilldetail.monoSkilldetail.txtSkillName.gameObject.activeInHierarchy);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Volley"), info.wnd.monoHeroSkillInfo.monoSkilldetail.monoSkilldetail.txtSkillName.text);
             // its levels listed, a row each of the hero's active skills (ActorLvl, by star)
             Assert.Equal(ActorLvlTable.ActorLvlsByKey(HERO).ActiveSkillIdLength, info.wnd.monoHeroSkillInfo.monoSkilldetail.monoSkillDescList
                 .Count(r => r.gameObject.activeInHierarchy && r.txtAttr.text.Contains("Lv.")));
