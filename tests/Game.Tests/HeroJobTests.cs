@@ -735,6 +735,8 @@ namespace Game.Tests
             GUIWndEquipInfo equip = _openEquipInfo(info, i => i.ownerCardId == 0 && i.level == 0);
             Assert.True(equip.wnd.monoEquipHead.btnClick.activeInHierarchy && equip.wnd.monoEquipWeapon.btnClick.activeInHierarchy && !equip.wnd.btnAscend.activeInHierarchy);
             EquipmentInfo piece = _part<EquipmentInfo>(equip, "selectEquipInfo");
+            // its attribute row shows its value against the worn piece's (coloured), not its bonus a level
+            Assert.True(equip.wnd.monoAttrList[0].gameObject.activeInHierarchy && equip.wnd.monoAttrList[0].txtValue.text.EndsWith(DmConstant.DmColorEnd));
             GameStart.press(equip.wnd.btnWear);
             _m_start.tickUntil(() => piece.ownerCardId == StandInHeroes.SECOND_HERO_ID);
             GameStart.press(equip.wnd.btnCostStrengthen);
