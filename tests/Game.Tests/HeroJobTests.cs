@@ -91,8 +91,8 @@ namespace Game.Tests
         }
 
         // Level up (4/2): the quick level-up asks the exp of the levels up to the lord's, and the hero reaches the lord's level,
-        // its power grown (ActorLvl's growth), and the first team's, which holds it (8/9); at the lord's level the next is
-        // refused (HeroLevelUpTips2).
+        // its power grown (ActorLvl's growth), and the first team's, which holds it (8/9); at the lord's level the level-up's
+        // buttons are hidden, its tip (HeroLevelUpTips2) shown, and nothing more is sent.
         [Fact]
         public void LevelUpThenRefusedAtTheLordsLevel()
         {
@@ -107,12 +107,12 @@ namespace Game.Tests
             Assert.True(HeroModule.BizHero.GetDataHero(HERO).FightPower > power);
             _m_start.tickUntil(() => team.FightingPower > teamPower);
 
-            int from = _m_start.log.Count;
-            // the buttons take a press again once the level-up's bar has filled
+            // once the level-up's bar has filled, the level-up's buttons give way to the lord's level's tip
             _m_start.tickUntil(() => info.wnd.monoHeroRune.btnUpgradeOne.GetComponent<UnityEngine.UI.Button>().interactable);
-            GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
             _m_start.ticks(10);
-            Assert.True(_m_start.tipShown("HeroLevelUpTips2", from));
+            Assert.False(info.wnd.monoHeroRune.btnUpgradeOne.activeInHierarchy || info.wnd.monoHeroRune.btnUpgradeQuick.activeInHierarchy);
+            Assert.True(info.wnd.monoHeroRune.txtMaxLvl.gameObject.activeInHierarchy);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("HeroLevelUpTips2"), info.wnd.monoHeroRune.txtMaxLvl.text);
             Assert.Single(_m_start.sent("GC2GS_004_002_ActorLvlUp"));
             Assert.Equal(CharacterMgr.instance.PlayerLevel, HeroModule.BizHero.GetDataHero(HERO).Level);
             _closeHero(info);
