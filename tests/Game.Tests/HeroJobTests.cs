@@ -76,6 +76,9 @@ namespace Game.Tests
             GameStart.press(info.wnd.monoHeroSkillInfo.monoActiveSkill.btnGo);
             Assert.True(info.wnd.monoHeroSkillInfo.monoSkilldetail.gameObject.activeInHierarchy);
             Assert.False(info.wnd.monoHeroPreview.gameObject.activeInHierarchy);
+            // its header shows the skill's name
+            Assert.True(info.wnd.monoHeroSkillInfo.monoSkilldetail.monoSkilldetail.txtSkillName.gameObject.activeInHierarchy);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Volley"), info.wnd.monoHeroSkillInfo.monoSkilldetail.monoSkilldetail.txtSkillName.text);
             // its levels listed, a row each of the hero's active skills (ActorLvl, by star)
             Assert.Equal(ActorLvlTable.ActorLvlsByKey(HERO).ActiveSkillIdLength, info.wnd.monoHeroSkillInfo.monoSkilldetail.monoSkillDescList
                 .Count(r => r.gameObject.activeInHierarchy && r.txtAttr.text.Contains("Lv.")));
@@ -88,8 +91,8 @@ namespace Game.Tests
         }
 
         // Level up (4/2): the quick level-up asks the exp of the levels up to the lord's, and the hero reaches the lord's level,
-        // its power grown (ActorLvl's growth), and the first team's, which holds it (8/9); at the lord's level the next is
-        // refused (HeroLevelUpTips2).
+        // its power grown (ActorLvl's growth), and the first team's, which holds it (8/9); at the lord's level the level-up's
+        // buttons are hidden, its tip (HeroLevelUpTips2) shown, and nothing more is sent.
         [Fact]
         public void LevelUpThenRefusedAtTheLordsLevel()
         {
@@ -104,12 +107,12 @@ namespace Game.Tests
             Assert.True(HeroModule.BizHero.GetDataHero(HERO).FightPower > power);
             _m_start.tickUntil(() => team.FightingPower > teamPower);
 
-            int from = _m_start.log.Count;
-            // the buttons take a press again once the level-up's bar has filled
+            // once the level-up's bar has filled, the level-up's buttons give way to the lord's level's tip
             _m_start.tickUntil(() => info.wnd.monoHeroRune.btnUpgradeOne.GetComponent<UnityEngine.UI.Button>().interactable);
-            GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
             _m_start.ticks(10);
-            Assert.True(_m_start.tipShown("HeroLevelUpTips2", from));
+            Assert.False(info.wnd.monoHeroRune.btnUpgradeOne.activeInHierarchy || info.wnd.monoHeroRune.btnUpgradeQuick.activeInHierarchy);
+            Assert.True(info.wnd.monoHeroRune.txtMaxLvl.gameObject.activeInHierarchy);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("HeroLevelUpTips2"), info.wnd.monoHeroRune.txtMaxLvl.text);
             Assert.Single(_m_start.sent("GC2GS_004_002_ActorLvlUp"));
             Assert.Equal(CharacterMgr.instance.PlayerLevel, HeroModule.BizHero.GetDataHero(HERO).Level);
             _closeHero(info);
@@ -212,6 +215,8 @@ namespace Game.Tests
             Assert.Equal(2, bars[EWCGBloodBarType.HERO_BLOOD].usedItemList.Count);
             Assert.NotEmpty(bars[EWCGBloodBarType.ENEMY_HERO_BLOOD].usedItemList);
             Assert.True(battle.wnd.myBattlePlayerHalo.btnHalo.activeInHierarchy && battle.wnd.enemyBattlePlayerHalo.btnHalo.activeInHierarchy);
+            // no pet skill in the team, no wall in a level: no skill buttons, no wall bar
+            Assert.DoesNotContain(new[] { battle.wnd.btnSkill1, battle.wnd.btnSkill2, battle.wnd.sldWallHp.gameObject }, p => p.activeInHierarchy);
 
             // a level not cleared yet shows no skip (GUIWndBattle.ShowWnd): the battle is fought to its end
             Assert.False(battle.wnd.btnSkip.activeSelf);
@@ -224,8 +229,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => result.isShow && result.wnd.goScrollItem.activeSelf);
             // a shown row for each hero's exp
             Assert.Equal(LevelMgr.instance.GetActorExpList().Count, result.wnd.monoHeroUpgradeGrid.itemContainer.GetComponentsInChildren<GUIMonoHeroUpgradeItem>().Length);
+            // won: none of the loss's shortcuts to the buildings
+            Assert.DoesNotContain(new[] { result.wnd.btnHero, result.wnd.btnOrdnance, result.wnd.btnCollege, result.wnd.btnAstrology, result.wnd.btnBarracks }, b => b.activeInHierarchy);
             GameStart.press(result.wnd.battleQuitBtn);
             _m_start.tickUntil(() => Host.Program.stageName() == "WCGGStageMain" && GUIWndChapter.instance.isShow, 20);
+            // the normal chapters' page: the elite chapter's card hidden
+            Assert.False(_part<List<GUIWndSubChapter>>(GUIWndChapter.instance, "_m_lEliteItemWndList")[0].wnd.gameObject.activeInHierarchy);
 
             // the level, won with three stars, swept once (16/2): its round shown (Win_RushResult), its attempts counted (16/5)
             int attempts = LevelMgr.instance.GetLevelProgress(StandInHeroes.LEVEL_ID).attempts;
@@ -729,6 +738,8 @@ namespace Game.Tests
             GUIWndEquipInfo equip = _openEquipInfo(info, i => i.ownerCardId == 0 && i.level == 0);
             Assert.True(equip.wnd.monoEquipHead.btnClick.activeInHierarchy && equip.wnd.monoEquipWeapon.btnClick.activeInHierarchy && !equip.wnd.btnAscend.activeInHierarchy);
             EquipmentInfo piece = _part<EquipmentInfo>(equip, "selectEquipInfo");
+            // its attribute row shows its value against the worn piece's (coloured), not its bonus a level
+            Assert.True(equip.wnd.monoAttrList[0].gameObject.activeInHierarchy && equip.wnd.monoAttrList[0].txtValue.text.EndsWith(DmConstant.DmColorEnd));
             GameStart.press(equip.wnd.btnWear);
             _m_start.tickUntil(() => piece.ownerCardId == StandInHeroes.SECOND_HERO_ID);
             GameStart.press(equip.wnd.btnCostStrengthen);
