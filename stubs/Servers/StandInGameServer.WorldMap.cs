@@ -658,7 +658,8 @@ namespace StandInServers
             _account.keepReport(SLGGame.RefData.EnumBattleReport.ScoutTerritory_Success, title.makePackage(), report.makePackage());
         }
 
-        /// <summary> the city of the lord _uid (his name, level, portrait and castle level as his other answers give them) </summary>
+        /// <summary> the city of the lord _uid (his name, level, portrait, castle level and guild as his other answers give them; the flag
+        /// of the lord's guild) </summary>
         private static GC2GS_WorldCityUserInfo _city(StandInAccount _account, long _uid)
         {
             GC2GS_PlayerRankInfo l = _account.lord(_uid);
@@ -670,9 +671,10 @@ namespace StandInServers
             u.setPosY(_uid == _account.uid ? _account.cityY : StandInWorldMap.OTHER_Y);
             u.setCastleLevel(_account.castleLevel(_uid));
             u.setIcon(l.getIcon());
-            u.setGuildCode(string.Empty);
-            u.setGuildName(string.Empty);
-            u.setGuildFlag(string.Empty);
+            u.setGuildId(l.getGuildId());
+            u.setGuildCode(l.getGuildCode());
+            u.setGuildName(l.getGuildName());
+            u.setGuildFlag(l.getGuildId() == _account.guild?.getGuildId() ? _account.guild.getFlagInfo() : string.Empty);
             return u;
         }
 
