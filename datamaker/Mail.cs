@@ -1,6 +1,6 @@
 // Mail, the lord and items: the items of the account's bag and mails (Item; the speed-up's SpeedUp row, the bundle's
-// ResBundle row, the gifts' GiftBundle and Reward rows), the diamonds and resources as their types' ids name them (Item 1-6: the move's confirm and other
-// readers count Item 1, a bought bundle shows its resource so), the war reports of a won fight with a monster or at a lord's city and of a scouting (BattleReport, the kind the report mail names), the lord's second portrait
+// ResBundle row, the gifts' GiftBundle and Reward rows), the diamonds, resources and war tokens as their types' ids name them (Item 1-6, 14: the move's
+// confirm and other readers count Item 1, a bought bundle shows its resource so, the item use window's war tokens are Item 14), the war reports of a won fight with a monster or at a lord's city and of a scouting (BattleReport, the kind the report mail names), the lord's second portrait
 // (MasterIconDoc), the diamonds a rename costs once the first is used (General.RePlayerName) and the leaderboard rows'
 // badges and backgrounds (General.RankIcon1-3, RankBg0-4), the lord's talent (MasterSkillDoc, MasterSkillTypeDoc).
 
@@ -44,7 +44,7 @@ namespace DataMaker
             });
             _addRows(b => new[] { EquipChip.CreateEquipChip(b, id: StandInMail.CHIP_ITEM_ID, chipCount: StandInMail.CHIPS_A_PIECE,
                 needShard: StandInMail.CHIPS_A_PIECE, equipId: StandInHeroes.EQUIP_ID) });
-            _addRows(b => System.Array.ConvertAll(new[] { EnumItemType.Diamond, EnumItemType.Gold, EnumItemType.Wood, EnumItemType.Stone, EnumItemType.Iron, EnumItemType.Grain },
+            _addRows(b => System.Array.ConvertAll(new[] { EnumItemType.Diamond, EnumItemType.Gold, EnumItemType.Wood, EnumItemType.Stone, EnumItemType.Iron, EnumItemType.Grain, EnumItemType.WarToken },
                 t => _resourceItem(b, (int)t, t, t.ToString())));
             // the gifts of the bag and the mail: each its GiftBundle row and the Reward row of what it holds (StandInMail.CONTENTS)
             int[] gifts = { StandInMail.BAG_ITEM_ID, StandInMail.MAIL_ITEM_ID };

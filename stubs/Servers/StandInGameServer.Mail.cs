@@ -570,13 +570,16 @@ namespace StandInServers
                 c.send(push);
                 c.send(replyTo(req));
             });
-            // war tokens bought at once: filled to the VIP limit, the new total pushed before the answer
+            // war tokens bought at once (asked by their ItemType): filled to the VIP limit, the new total pushed before the answer
             answer(7, 7, (c, req, account) =>
             {
-                account.warTokens = StandInLord.WAR_TOKEN_LIMIT;
-                GC2GS_100_015_WarTokenNotice push = new GC2GS_100_015_WarTokenNotice();
-                push.setQuanity(account.warTokens);
-                c.send(push);
+                if (req.read<GC2GS_007_007_OneKeyBuyResource>().getItemType() == (int)EnumItemType.WarToken)
+                {
+                    account.warTokens = StandInLord.WAR_TOKEN_LIMIT;
+                    GC2GS_100_015_WarTokenNotice push = new GC2GS_100_015_WarTokenNotice();
+                    push.setQuanity(account.warTokens);
+                    c.send(push);
+                }
                 c.send(replyTo(req));
             });
             // the daily login: pushed after the user info (which sets the day's hint as given and the streak 0), the hint

@@ -370,14 +370,15 @@ namespace Game.Tests
             Assert.InRange(ProsperityModel.instance.CurrentProsperity, grown, StandInLord.MAX_PROSPERITY);
         }
 
-        // War tokens from the top bar's war-token button: the item window's extra item (its icon shown), its buy confirmed (7/7): the
-        // tokens are filled to the VIP limit (100/15).
+        // War tokens from the top bar's war-token button: the item window's extra item (its icon shown, the war token's row), its buy
+        // confirmed (7/7 of its ItemType): the tokens are filled to the VIP limit (100/15).
         [Fact]
         public void WarTokensAreBought()
         {
             GameStart.press(GUIWndMain.instance.wnd.gUIMonoPlayerInfo.btnAP);
             _m_start.tickUntil(() => GUIWndItemUse.instance.isShow);
             Assert.True(GUIWndItemUse.instance.wnd.monoExtItem.monoItem.gameObject.activeInHierarchy);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(EnumItemType.WarToken.ToString()), GUIWndItemUse.instance.wnd.monoExtItem.txtDes.text);
             GameStart.press(GUIWndItemUse.instance.wnd.monoExtItem.btnBuy);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
