@@ -37,10 +37,11 @@ namespace DataMaker
             // the treasure (forge) building, and what forging the artifact costs: a little gold, a short time
             _addRows(b => new[] { _building(b, StandInHeroes.FORGE_REF_ID, EnumBuildingType.Froge, "Forge"),
                 _building(b, StandInHeroes.ALTAR_REF_ID, EnumBuildingType.Altar, "Altar"), _building(b, StandInHeroes.RECYCLE_REF_ID, EnumBuildingType.RecycleBin, "Recycle") });
-            // the normal and the senior altar: their one library of cards, each as likely; the senior's row holds the chest's score
-            // and the senior draws' diamond prices (within the account's diamonds)
+            // the normal and the senior altar: their one library of cards, each as likely; the senior's row holds the chest's score,
+            // the senior draws' reel prices (a reel a draw, as DrawCardMgr counts them) and diamond prices (within the account's diamonds)
             _addRows(b => new[] { AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Normal, altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 1 })),
-                AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Senior, rewardPoint: StandInHeroes.ALTAR_CHEST_SCORE, item2oncePrice: 10, item2tenTimesPrice: 100,
+                AltarDoc.CreateAltarDoc(b, id: (int)EnumAltarType.Senior, rewardPoint: StandInHeroes.ALTAR_CHEST_SCORE, item1oncePrice: 1, item1tenTimesPrice: 10,
+                    item2oncePrice: 10, item2tenTimesPrice: 100,
                     altarLibraryListOffset: AltarDoc.CreateAltarLibraryListVector(b, new[] { 1 })) });
             _addRows(b =>
             {

@@ -508,11 +508,13 @@ namespace Game.Tests
             int cards = ItemMgr.instance.GetItemCount(StandInHeroes.ALTAR_CARDS[0]);
             open(ActivityMgr.instance.activityDic[(int)EnumActivityType.Altar]);
             _m_start.tickUntil(() => GUIWndActivityAltar.instance.isShow);
-            // the drawing door's: its draws paid with the reels held, not diamonds; its remaining time, not another door's dates
+            // the drawing door's: its draws paid with the senior reels held (a reel a draw), else diamonds; its remaining time, not another door's dates
             GUIMonoActivityAltar altar = GUIWndActivityAltar.instance.wnd;
-            Assert.True(altar.goOnceReel.activeInHierarchy && altar.goRemainTime.activeInHierarchy);
-            Assert.False(altar.txtOnceDiamond.gameObject.activeInHierarchy || altar.txtTenDiamond.gameObject.activeInHierarchy
-                || altar.txtOtherBeginTime.gameObject.activeInHierarchy);
+            int reels = ItemMgr.instance.GetItemCount(DmConstant.SeniorAltarReelId);
+            Assert.Equal((reels >= 1, reels < 1, reels >= 10, reels < 10), (altar.goOnceReel.activeInHierarchy, altar.txtOnceDiamond.gameObject.activeInHierarchy,
+                altar.goTenReel.activeInHierarchy, altar.txtTenDiamond.gameObject.activeInHierarchy));
+            Assert.True(altar.goRemainTime.activeInHierarchy);
+            Assert.False(altar.txtOtherBeginTime.gameObject.activeInHierarchy);
             GameStart.press(GUIWndActivityAltar.instance.wnd.btnOnceDraw);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.ALTAR_CARDS[0]) == cards + 1
                 && ActivityMgr.instance.activityAltarScore == StandInShop.ALTAR_STAGE_POINT + StandInShop.ALTAR_DRAW_POINTS);
