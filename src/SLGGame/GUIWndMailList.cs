@@ -67,13 +67,15 @@ namespace SLGGame
         {
             wnd.mainTypeTogs[_m_eMainType - MailMainType.System].isOn = true;
             RefreshMailList();
-            // the mail manager tells of each change of its mails (taken, kept, deleted)
+            // the mail manager tells of each change of its mails (taken, deleted), the keep's dealers of a mail kept or let go
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_MAIL_MAINTYPE, _onMailsChanged);
+            SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_MAIL_Collect, _onMailsChanged);
         }
 
         protected override void _onHideWnd()
         {
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_MAIL_MAINTYPE, _onMailsChanged);
+            SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_MAIL_Collect, _onMailsChanged);
         }
 
         private void _onMailsChanged(object _obj)

@@ -38,11 +38,17 @@ namespace Game.Tests
         /// <summary> the list's row of the mail (rows in the list's order), which shows its title, its read button pressed </summary>
         private static void _readRow(MailInfo _mail)
         {
-            GUIMonoMailListItem row = GUIWndMailList.instance.wnd.mailListContainer.itemContainer.transform
-                .GetChild(GUIWndMailList.instance.mailList.IndexOf(_mail)).GetComponent<GUIMonoMailListItem>();
+            GUIMonoMailListItem row = _row(_mail);
             Assert.True(row.txtTitle.gameObject.activeInHierarchy);
             Assert.Equal(_mail.title, row.txtTitle.text);
             GameStart.press(row.btnRead);
+        }
+
+        /// <summary> the list's row of the mail (rows in the list's order) </summary>
+        private static GUIMonoMailListItem _row(MailInfo _mail)
+        {
+            return GUIWndMailList.instance.wnd.mailListContainer.itemContainer.transform
+                .GetChild(GUIWndMailList.instance.mailList.IndexOf(_mail)).GetComponent<GUIMonoMailListItem>();
         }
 
         private static void _closeMail()
@@ -97,6 +103,8 @@ namespace Game.Tests
             MailInfo keep = _openMail(StandInMail.KEEP_MAIL);
             GameStart.press(GUIWndSystemMail.instance.wnd.btnCollect);
             _m_start.tickUntil(() => keep.isCollect);
+            // the list, shown again under it, marks it kept at once (11/5's UPDATE_MAIL_Collect)
+            Assert.True(GUIWndMailList.instance.isShow && _row(keep).goCollectCheck.activeInHierarchy);
             _closeMail();
 
             _openMail(StandInMail.OLD_MAIL);
