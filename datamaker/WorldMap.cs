@@ -151,15 +151,15 @@ namespace DataMaker
         }
 
         /// <summary> the world map's guide monster (level 1; its model the common prefab bundle's prefab_1_2, a blank object: its
-        /// prefab_1_1 is the mini map's city), which the config tables' init places </summary>
+        /// prefab_1_1 is the mini map's city; its portrait, which a hunt's report shows), which the config tables' init places </summary>
         private static byte[] _grandMapMonster()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
             StringOffset name = b.CreateString(StandInMail.MONSTER_NAME);
             GrandMapMonster.StartSpriteVector(b, 1);
             StructCommonResource.CreateStructCommonResource(b, 1, 2);
-            VectorOffset sprite = b.EndVector();
-            Offset<GrandMapMonster> monster = GrandMapMonster.CreateGrandMapMonster(b, id: 1, level: 1, spriteOffset: sprite, nameKeyOffset: name);
+            VectorOffset sprite = b.EndVector(), icon = _resource(b);
+            Offset<GrandMapMonster> monster = GrandMapMonster.CreateGrandMapMonster(b, id: 1, level: 1, spriteOffset: sprite, iconOffset: icon, nameKeyOffset: name);
             VectorOffset rows = GrandMapMonster.CreateSortedVectorOfGrandMapMonster(b, new[] { monster });
             GrandMapMonsterRefData.FinishGrandMapMonsterRefDataBuffer(b, GrandMapMonsterRefData.CreateGrandMapMonsterRefData(b, rows));
             return b.SizedByteArray();

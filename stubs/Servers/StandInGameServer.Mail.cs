@@ -237,7 +237,8 @@ namespace StandInServers
         }
 
         /// <summary> the report of a fight with the map's monster at (_x, _y), won by the lord's team _team over the guard's hero,
-        /// standing for the monster, the lord as the account holds him (reportSide): the fight kept, the report kept in the mails </summary>
+        /// standing for the monster, the lord as the account holds him (reportSide): the fight kept, the report kept in the mails, its
+        /// title naming the map's monster </summary>
         public void monsterReport(int _x, int _y, int _team)
         {
             GC2GS_MobBattle_Win_Content report = new GC2GS_MobBattle_Win_Content();
@@ -246,7 +247,9 @@ namespace StandInServers
             report.setTargetY(_y);
             reportSide(uid, report.setAtkIcon, report.setAtkName, report.setAtkLvl, report.setAtkVipLvl, report.setAtkGuildCode, report.setAtkGuildName);
             report.setBattleDetailsId(battleId);
-            keepReport(EnumBattleReport.MobBattle_Win, new byte[0], report.makePackage());
+            GC2GS_MobBattle_Win_Title title = new GC2GS_MobBattle_Win_Title();
+            title.setMonsterId(StandInWorldMap.MONSTER_REF_ID);
+            keepReport(EnumBattleReport.MobBattle_Win, title.makePackage(), report.makePackage());
         }
 
         /// <summary> a report's side (the attacker's, the defender's) by its setters: the lord _uid as lord gives him, his VIP level the start's </summary>

@@ -236,6 +236,10 @@ namespace Game.Tests
                 report.mailDataRecord.MyTeamData.HeroList.Select(h => h.HeroId));
             Assert.Equal(StandInStartingCity.HERO_REF_ID, report.mailDataRecord.EnemyTeamData.HeroList.Single().HeroId);
             Assert.True(GUIWndMailBattleRecord.instance.wnd.myBattleDetailPlayInfo.gameObject.activeInHierarchy);
+            // the enemy's side: the monster its title names (its row's name and level)
+            GrandMapMonster monster = GrandMapMonsterTable.GrandMapMonstersByKey(StandInWorldMap.MONSTER_REF_ID);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(monster.NameKey) + "Lv" + monster.Level,
+                GUIWndMailBattleRecord.instance.wnd.enemyBattleDetailPlayInfo.txtPlayName.text);
             _closeReport();
             Assert.False(_m_start.thrownSince(from));
             _backToCity();
