@@ -217,10 +217,14 @@ namespace Game.Tests
 
         // the monster's tile menu btnAttackMob → the expedition's btnBattle → 5/11: team 0 marches on the monster, fights it (5/16)
         // and comes home. The fight's report (100/17) joins the reports, and opens (11/8) on the monster's point, the lord as the
-        // account holds him, and the fight's outline: the lord's team, the monster's side (the guard's hero)
+        // account holds him (in a guild: 10/1 as the guild window's create sends it, if he is in none), and the fight's outline: the
+        // lord's team, the monster's side (the guard's hero), named as the monster its title gives
         [Fact]
         public void AttackAMonster()
         {
+            if (CharacterMgr.instance.GuildId == 0)
+                Singleton<GuildMgr>.instance.Send_GCWriter_010_001_GuildCreate("Tester Guild", "TST", "0:0;0:0;0:0", "GuildLanguage_0", string.Empty, 0);
+            _m_start.tickUntil(() => CharacterMgr.instance.GuildId != 0);
             _enterMap();
             int from = _m_start.log.Count, reports = _reports(EnumBattleReport.MobBattle_Win);
             _attack(_g_monster, StandInWorldMap.MONSTER_REF_ID + 2000, () => GUIWndWorldMapSelect.instance.wnd.btnAttackMob,
