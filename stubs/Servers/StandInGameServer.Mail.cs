@@ -237,7 +237,8 @@ namespace StandInServers
         }
 
         /// <summary> the report of a fight with the map's monster at (_x, _y), won by the lord's team _team over the guard's hero,
-        /// standing for the monster, the lord as the account holds him (reportSide): the fight kept, the report kept in the mails </summary>
+        /// standing for the monster, the lord as the account holds him (reportSide): the fight kept, the report kept in the mails, its
+        /// title naming the map's monster </summary>
         public void monsterReport(int _x, int _y, int _team)
         {
             GC2GS_MobBattle_Win_Content report = new GC2GS_MobBattle_Win_Content();
@@ -246,7 +247,9 @@ namespace StandInServers
             report.setTargetY(_y);
             reportSide(uid, report.setAtkIcon, report.setAtkName, report.setAtkLvl, report.setAtkVipLvl, report.setAtkGuildCode, report.setAtkGuildName);
             report.setBattleDetailsId(battleId);
-            keepReport(EnumBattleReport.MobBattle_Win, new byte[0], report.makePackage());
+            GC2GS_MobBattle_Win_Title title = new GC2GS_MobBattle_Win_Title();
+            title.setMonsterId(StandInWorldMap.MONSTER_REF_ID);
+            keepReport(EnumBattleReport.MobBattle_Win, title.makePackage(), report.makePackage());
         }
 
         /// <summary> a report's side (the attacker's, the defender's) by its setters: the lord _uid as lord gives him, his VIP level the start's </summary>
@@ -570,13 +573,16 @@ namespace StandInServers
                 c.send(push);
                 c.send(replyTo(req));
             });
-            // war tokens bought at once: filled to the VIP limit, the new total pushed before the answer
+            // war tokens bought at once (asked by their ItemType): filled to the VIP limit, the new total pushed before the answer
             answer(7, 7, (c, req, account) =>
             {
-                account.warTokens = StandInLord.WAR_TOKEN_LIMIT;
-                GC2GS_100_015_WarTokenNotice push = new GC2GS_100_015_WarTokenNotice();
-                push.setQuanity(account.warTokens);
-                c.send(push);
+                if (req.read<GC2GS_007_007_OneKeyBuyResource>().getItemType() == (int)EnumItemType.WarToken)
+                {
+                    account.warTokens = StandInLord.WAR_TOKEN_LIMIT;
+                    GC2GS_100_015_WarTokenNotice push = new GC2GS_100_015_WarTokenNotice();
+                    push.setQuanity(account.warTokens);
+                    c.send(push);
+                }
                 c.send(replyTo(req));
             });
             // the daily login: pushed after the user info (which sets the day's hint as given and the streak 0), the hint

@@ -38,11 +38,17 @@ namespace Game.Tests
         /// <summary> the list's row of the mail (rows in the list's order), which shows its title, its read button pressed </summary>
         private static void _readRow(MailInfo _mail)
         {
-            GUIMonoMailListItem row = GUIWndMailList.instance.wnd.mailListContainer.itemContainer.transform
-                .GetChild(GUIWndMailList.instance.mailList.IndexOf(_mail)).GetComponent<GUIMonoMailListItem>();
+            GUIMonoMailListItem row = _row(_mail);
             Assert.True(row.txtTitle.gameObject.activeInHierarchy);
             Assert.Equal(_mail.title, row.txtTitle.text);
             GameStart.press(row.btnRead);
+        }
+
+        /// <summary> the list's row of the mail (rows in the list's order) </summary>
+        private static GUIMonoMailListItem _row(MailInfo _mail)
+        {
+            return GUIWndMailList.instance.wnd.mailListContainer.itemContainer.transform
+                .GetChild(GUIWndMailList.instance.mailList.IndexOf(_mail)).GetComponent<GUIMonoMailListItem>();
         }
 
         private static void _closeMail()
@@ -97,6 +103,8 @@ namespace Game.Tests
             MailInfo keep = _openMail(StandInMail.KEEP_MAIL);
             GameStart.press(GUIWndSystemMail.instance.wnd.btnCollect);
             _m_start.tickUntil(() => keep.isCollect);
+            // the list, shown again under it, marks it kept at once (11/5's UPDATE_MAIL_Collect)
+            Assert.True(GUIWndMailList.instance.isShow && _row(keep).goCollectCheck.activeInHierarchy);
             _closeMail();
 
             _openMail(StandInMail.OLD_MAIL);
@@ -373,14 +381,15 @@ namespace Game.Tests
             Assert.InRange(ProsperityModel.instance.CurrentProsperity, grown, StandInLord.MAX_PROSPERITY);
         }
 
-        // War tokens from the top bar's war-token button: the item window's extra item (its icon shown), its buy confirmed (7/7): the
-        // tokens are filled to the VIP limit (100/15).
+        // War tokens from the top bar's war-token button: the item window's extra item (its icon shown, the war token's row), its buy
+        // confirmed (7/7 of its ItemType): the tokens are filled to the VIP limit (100/15).
         [Fact]
         public void WarTokensAreBought()
         {
             GameStart.press(GUIWndMain.instance.wnd.gUIMonoPlayerInfo.btnAP);
             _m_start.tickUntil(() => GUIWndItemUse.instance.isShow);
             Assert.True(GUIWndItemUse.instance.wnd.monoExtItem.monoItem.gameObject.activeInHierarchy);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(EnumItemType.WarToken.ToString()), GUIWndItemUse.instance.wnd.monoExtItem.txtDes.text);
             GameStart.press(GUIWndItemUse.instance.wnd.monoExtItem.btnBuy);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);

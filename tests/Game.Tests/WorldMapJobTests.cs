@@ -217,10 +217,14 @@ namespace Game.Tests
 
         // the monster's tile menu btnAttackMob → the expedition's btnBattle → 5/11: team 0 marches on the monster, fights it (5/16)
         // and comes home. The fight's report (100/17) joins the reports, and opens (11/8) on the monster's point, the lord as the
-        // account holds him, and the fight's outline: the lord's team, the monster's side (the guard's hero)
+        // account holds him (in a guild: 10/1 as the guild window's create sends it, if he is in none), and the fight's outline: the
+        // lord's team, the monster's side (the guard's hero), named as the monster its title gives
         [Fact]
         public void AttackAMonster()
         {
+            if (CharacterMgr.instance.GuildId == 0)
+                Singleton<GuildMgr>.instance.Send_GCWriter_010_001_GuildCreate("Tester Guild", "TST", "0:0;0:0;0:0", "GuildLanguage_0", string.Empty, 0);
+            _m_start.tickUntil(() => CharacterMgr.instance.GuildId != 0);
             _enterMap();
             int from = _m_start.log.Count, reports = _reports(EnumBattleReport.MobBattle_Win);
             _attack(_g_monster, StandInWorldMap.MONSTER_REF_ID + 2000, () => GUIWndWorldMapSelect.instance.wnd.btnAttackMob,
@@ -236,6 +240,10 @@ namespace Game.Tests
                 report.mailDataRecord.MyTeamData.HeroList.Select(h => h.HeroId));
             Assert.Equal(StandInStartingCity.HERO_REF_ID, report.mailDataRecord.EnemyTeamData.HeroList.Single().HeroId);
             Assert.True(GUIWndMailBattleRecord.instance.wnd.myBattleDetailPlayInfo.gameObject.activeInHierarchy);
+            // the enemy's side: the monster its title names (its row's name and level)
+            GrandMapMonster monster = GrandMapMonsterTable.GrandMapMonstersByKey(StandInWorldMap.MONSTER_REF_ID);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(monster.NameKey) + "Lv" + monster.Level,
+                GUIWndMailBattleRecord.instance.wnd.enemyBattleDetailPlayInfo.txtPlayName.text);
             _closeReport();
             Assert.False(_m_start.thrownSince(from));
             _backToCity();
@@ -471,6 +479,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndRadar.instance.isShow && _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count > loaded
                 && _worldCity().gridInfoList[0].ownGuildId == CharacterMgr.instance.GuildId);
             GUIWndRadar.instance.hideWnd();
+            // the lord's own city on this 5/1 names his guild in its tile menu
+            _openTile(CharacterMgr.instance.Pos);
+            Assert.Equal("[" + CharacterMgr.instance.GuildName + "]", GUIWndWorldMapSelect.instance.wnd.txtGuildName.text);
             _openWorldCity();
             Assert.True(GUIWndWorldMapSelect.instance.wnd.btnWorldCityGarrison.activeSelf);
             Assert.False(GUIWndWorldMapSelect.instance.wnd.btnWorldCityAttack.activeSelf);
