@@ -51,7 +51,10 @@ namespace Game.Tests
         public void InfoShowsTheBuildingsLevel()
         {
             BaseBuildingModel castle = _building(StandInStartingCity.CASTLE_REF_ID);
-            GameStart.press(_menu(castle).infoBtn.gameObject);
+            CityBuildGuiMonoBuildingFuncMenu menu = _menu(castle);
+            // the castle's menu shows its own kind's action only, not a resource building's collect or the two-button layout's info
+            Assert.False(menu.resourceCollectBtn.gameObject.activeInHierarchy || menu.btnInfo.gameObject.activeInHierarchy);
+            GameStart.press(menu.infoBtn.gameObject);
             _m_start.tickUntil(() => GuiWndBuildingInfo.instance.isShow);
             Assert.Equal(castle.Level + "/2", GuiWndBuildingInfo.instance.wnd.levelProgress.text);
             GameStart.press(GuiWndBuildingInfo.instance.wnd.closeBtn);
