@@ -72,6 +72,8 @@ namespace Game.Tests
             int level = castle.Level, lord = CharacterMgr.instance.PlayerLevel;
             GameStart.press(_menu(castle).updateBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingUpLevel.instance.isShow);
+            // a castle not upgrading: the running upgrade's free finish is not shown
+            Assert.False(GUIWndBuildingUpLevel.instance.wnd.upgradeFunction.freeBtn.activeInHierarchy);
             GameStart.press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeNowBtn);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             Assert.Contains(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.goldTxt.text, GUIWndGeneralConfirm.instance.wnd.txtContent.text);
