@@ -357,6 +357,10 @@ namespace Game.Tests
             GameStart.press(GUIWndWallHp.instance.wnd.closeBtn);
             _m_start.tickUntil(() => GUIWndBuildingWall.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
+            // the main window's queue count (the repair's among them) shows only with a count: with none it goes with its panel
+            _m_start.tickUntil(() => GUIWndMain.instance.isShow);
+            _m_start.ticks(45);
+            Assert.Equal(GUIWndMain.instance.wnd.queueCountTxt.text != "0", GUIWndMain.instance.wnd.queueCountTxt.gameObject.activeInHierarchy);
         }
 
         // the hero's team garrisons the wall, then leaves it: the team's window as the wall's own-defence item opens it, its
