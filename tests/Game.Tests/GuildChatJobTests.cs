@@ -389,9 +389,9 @@ namespace Game.Tests
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
 
-        // In a guild, the upgrade window of a running upgrade (the gold mine's) asks the guild for help (10/38): the
-        // request is the lord's (10/36, with the portrait he chose, 13/5), the guild window's list (10/33) still holds it,
-        // and it goes when the upgrade ends (here cancelled in the building list, 3/5: 10/37).
+        // In a guild, the building list's running upgrade (the gold mine's: the upgrade window closes once it starts) asks the
+        // guild for help (10/38): the request is the lord's (10/36, with the portrait he chose, 13/5), the guild window's list (10/33)
+        // still holds it, and it goes when the upgrade ends (here cancelled in the building list, 3/5: 10/37).
         [Fact]
         public void HelpRequestUntilTheUpgradeEnds()
         {
@@ -403,11 +403,13 @@ namespace Game.Tests
             GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.updateBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingUpLevel.instance.isShow);
             GameStart.press(GUIWndBuildingUpLevel.instance.wnd.upgradeReadyFunction.upgradeBtn);
-            GUIMonoBuildingUpLevel.BuildingUpgradeFunction running = GUIWndBuildingUpLevel.instance.wnd.upgradeFunction;
-            _m_start.tickUntil(() => mine.IsUpgrade && running.helpBtn.activeSelf);
-            GameStart.press(running.helpBtn);
+            _m_start.tickUntil(() => mine.IsUpgrade && !GUIWndBuildingUpLevel.instance.isShow);
+            GameStart.press(GUIWndMain.instance.wnd.btnBuidling);
+            CityJobTests.chooseInTheList(_m_start, mine);
+            GameStart.press(GuiWndBuildingList.instance.wnd.upgradeFunction.helpBtn);
             _m_start.tickUntil(() => _guilds.guildHelpMyAcce.ContainsKey(mine.BuildingUid));
             Assert.Equal(StandInMail.SECOND_ICON_ID, _guilds.guildHelpMyAcce[mine.BuildingUid].getIcon());
+            GameStart.press(GuiWndBuildingList.instance.wnd.closeBtn);
             _openGuild();
             Assert.True(_guilds.guildHelpMyAcce.ContainsKey(mine.BuildingUid));
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
