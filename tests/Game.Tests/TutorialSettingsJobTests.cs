@@ -39,8 +39,8 @@ namespace Game.Tests
             }
         }
 
-        // The lord window's setting button opens the settings: the music switched off is saved (32/1); a push
-        // switch loaded at the login (29/1, one byte each) is switched off and on again (29/2).
+        // The lord window's setting button opens the settings: the music and the march animation switched off are
+        // saved (32/1); a push switch loaded at the login (29/1, one byte each) is switched off and on again (29/2).
         [Fact]
         public void SettingsSaveTheMusicAndAPushSwitch()
         {
@@ -59,6 +59,15 @@ namespace Game.Tests
             _m_start.tickUntil(() => _m_start.sent("GC2GS_032_001_ChangeSetting").Count > 0);
             wnd.tgMusicOn.isOn = true;
             GameStart.press(wnd.btnBaseBack);
+
+            // the other page: the march animation's off tapped turns its on off (the pair's group) and is saved (32/1)
+            GameStart.press(wnd.btnOther);
+            int saves = _m_start.sent("GC2GS_032_001_ChangeSetting").Count;
+            wnd.tgMarchAnimOff.OnPointerClick(null);
+            Assert.False(wnd.tgMarchAnimOn.isOn || SettingMgr.instance.marchAnim);
+            _m_start.tickUntil(() => _m_start.sent("GC2GS_032_001_ChangeSetting").Count > saves);
+            wnd.tgMarchAnimOn.OnPointerClick(null);
+            GameStart.press(wnd.btnOtherBack);
 
             GameStart.press(wnd.btnPush);
             // the item of the table's first switch; its off toggle tapped, then its on toggle (its listener: the
