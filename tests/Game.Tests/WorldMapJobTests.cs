@@ -205,6 +205,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => _reports(EnumBattleReport.ScoutTerritory_Success) == 1);
             MailInfo report = MailLordItemJobTests.openReport(_m_start, EnumBattleReport.ScoutTerritory_Success);
             Assert.True(GUIWndMailBattleRecord.instance.wnd.goSpy.activeSelf);
+            // without a fight's replay and statistics (their list goBtnList hidden)
+            Assert.False(GUIWndMailBattleRecord.instance.wnd.btnRePlay.activeInHierarchy || GUIWndMailBattleRecord.instance.wnd.btnStatistics.activeInHierarchy);
             Assert.Equal(WorldMapResource.instance.UserDic[_g_otherCity].getName(), report.enemyPlayerBaseInfo.Name);
             Assert.Equal(_g_otherCity, report.coordinate);
             Assert.Equal(4, report.resList.Count(r => r.count > 0));
