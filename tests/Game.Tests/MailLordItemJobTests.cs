@@ -69,6 +69,8 @@ namespace Game.Tests
         public void AMailsItemsAreTakenAMailKeptAndOneDeleted()
         {
             MailInfo gift = _openMail(StandInMail.GIFT_MAIL);
+            // a system mail offers no translation (goTranslate: letters from others only)
+            Assert.False(GUIWndSystemMail.instance.wnd.btnTranslate.activeInHierarchy);
             int held = ItemMgr.instance.GetItemCount(StandInMail.MAIL_ITEM_ID);
             GameStart.press(GUIWndSystemMail.instance.wnd.btnRecReward);
             _m_start.tickUntil(() => gift.isGain && ItemMgr.instance.GetItemCount(StandInMail.MAIL_ITEM_ID) == held + StandInMail.MAIL_ITEMS);
