@@ -553,6 +553,8 @@ namespace Game.Tests
                 tab.isOn = true;
                 Assert.Equal(tab == bundles.tgWood ? 1 : 0, bundles.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().Length);
             }
+            // the tab mode shows none of the cost mode's parts (goShowRes: the cost, its icon and its set of resource counts)
+            Assert.False(bundles.txtCostRes.gameObject.activeInHierarchy || bundles.imgIcon.gameObject.activeInHierarchy || bundles.goldNumTxt2.gameObject.activeInHierarchy);
             GUIMonoResBundleUseItem bundle = bundles.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().First();
             int wood = CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood);
             GameStart.press(bundle.btnBuy);
