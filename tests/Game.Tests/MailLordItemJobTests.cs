@@ -276,6 +276,8 @@ namespace Game.Tests
             // the players' tab tapped back lists the lords again (the tabs are one group: the guilds' tab went off)
             board.wnd.tgPerson.isOn = true;
             _m_start.tickUntil(() => row(CharacterMgr.instance.PlayerName) != null && row(StandInSocial.FREE_GUILD_NAME) == null);
+            // the lord's own place below the list shows the lord, not a guild (goGuild hidden)
+            Assert.True(board.wnd.LeaderBoardDetail.txtName.gameObject.activeInHierarchy && !board.wnd.LeaderBoardDetail.txtGuildName.gameObject.activeInHierarchy);
             board.hideWnd();
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
