@@ -472,6 +472,9 @@ namespace Game.Tests
             held += StandInMail.GIFT_SPEED_UPS;
             _selectInBag(StandInMail.SPEED_UP_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemSpeedUpTog);
             Assert.True(GUIWndBackpackView.instance.wnd.itemDetails.btnUse.activeInHierarchy);
+            // its details show none of a card's, a piece of equipment's, a piece's or an artifact's texts (their panels hidden)
+            Assert.DoesNotContain(new[] { bag.itemDetails.txtHeroQuality, bag.itemDetails.txtHeroEnd, bag.itemDetails.txtBaseLevel, bag.itemDetails.txtBaseNumFrag,
+                bag.itemDetails.txtUpgradeSkillInfo, bag.itemDetails.txtUpgradeGrowthSkillInfo }, t => t.gameObject.activeInHierarchy);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
             GameStart.press(GUIWndBatchUse.instance.wnd.btnUse);
