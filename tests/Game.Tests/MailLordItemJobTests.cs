@@ -495,6 +495,8 @@ namespace Game.Tests
             Assert.Equal(SLGLanguageSqlite.instance.getLanguage("EnumHeroQuality_" + quality), bag.itemDetails.txtHeroQuality.text);
             Assert.StartsWith(DmConstant.DmColorStringGreen, bag.itemDetails.itemName.text);
             Assert.Equal(SLGLanguageSqlite.instance.getLanguage(ActorTable.ActorsByKey(StandInStartingCity.SOLDIER_ID).Name), bag.itemDetails.txtHeroArmy.text);
+            // the cards' cells, reused from the bundles and speed-ups, and the card's details show no bundle's or speed-up's label (goSpecial hidden)
+            Assert.DoesNotContain(bag.GetComponentsInChildren<GUIMonoBackpackItem>(), c => c.txtSpecial.gameObject.activeInHierarchy);
             GUIWndBackpackView.instance.hideWnd();
         }
 
