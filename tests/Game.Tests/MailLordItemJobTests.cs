@@ -465,6 +465,8 @@ namespace Game.Tests
             _selectInBag(StandInMail.BAG_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemBundleTog);
             Assert.True(GUIWndBackpackView.instance.wnd.itemDetails.btnUse.activeInHierarchy);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
+            // the last one used, the selection is reset: the details offer no use for it (goBtnList hidden)
+            Assert.False(bag.itemDetails.btnUse.activeInHierarchy);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.BAG_ITEM_ID) == 0
                 && ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held + StandInMail.GIFT_SPEED_UPS);
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
