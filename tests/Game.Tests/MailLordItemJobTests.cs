@@ -75,6 +75,8 @@ namespace Game.Tests
         public void AMailsItemsAreTakenAMailKeptAndOneDeleted()
         {
             MailInfo gift = _openMail(StandInMail.GIFT_MAIL);
+            // a system mail offers no translation (goTranslate: letters from others only)
+            Assert.False(GUIWndSystemMail.instance.wnd.btnTranslate.activeInHierarchy);
             int held = ItemMgr.instance.GetItemCount(StandInMail.MAIL_ITEM_ID);
             GameStart.press(GUIWndSystemMail.instance.wnd.btnRecReward);
             _m_start.tickUntil(() => gift.isGain && ItemMgr.instance.GetItemCount(StandInMail.MAIL_ITEM_ID) == held + StandInMail.MAIL_ITEMS);
@@ -285,6 +287,8 @@ namespace Game.Tests
             // the players' tab tapped back lists the lords again (the tabs are one group: the guilds' tab went off)
             board.wnd.tgPerson.isOn = true;
             _m_start.tickUntil(() => row(CharacterMgr.instance.PlayerName) != null && row(StandInSocial.FREE_GUILD_NAME) == null);
+            // the lord's own place below the list shows the lord, not a guild (goGuild hidden)
+            Assert.True(board.wnd.LeaderBoardDetail.txtName.gameObject.activeInHierarchy && !board.wnd.LeaderBoardDetail.txtGuildName.gameObject.activeInHierarchy);
             board.hideWnd();
             GameStart.press(GUIWndPlayerInfoDetail.instance.wnd.closeBtn);
         }
@@ -476,6 +480,8 @@ namespace Game.Tests
             _selectInBag(StandInMail.BAG_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemBundleTog);
             Assert.True(GUIWndBackpackView.instance.wnd.itemDetails.btnUse.activeInHierarchy);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
+            // the last one used, the selection is reset: the details offer no use for it (goBtnList hidden)
+            Assert.False(bag.itemDetails.btnUse.activeInHierarchy);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.BAG_ITEM_ID) == 0
                 && ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held + StandInMail.GIFT_SPEED_UPS);
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
@@ -483,6 +489,9 @@ namespace Game.Tests
             held += StandInMail.GIFT_SPEED_UPS;
             _selectInBag(StandInMail.SPEED_UP_ITEM_ID, GUIWndBackpackView.instance.wnd.itemTog, GUIWndBackpackView.instance.wnd.itemSpeedUpTog);
             Assert.True(GUIWndBackpackView.instance.wnd.itemDetails.btnUse.activeInHierarchy);
+            // its details show none of a card's, a piece of equipment's, a piece's or an artifact's texts (their panels hidden)
+            Assert.DoesNotContain(new[] { bag.itemDetails.txtHeroQuality, bag.itemDetails.txtHeroEnd, bag.itemDetails.txtBaseLevel, bag.itemDetails.txtBaseNumFrag,
+                bag.itemDetails.txtUpgradeSkillInfo, bag.itemDetails.txtUpgradeGrowthSkillInfo }, t => t.gameObject.activeInHierarchy);
             GameStart.press(GUIWndBackpackView.instance.wnd.itemDetails.btnUse);
             _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
             GameStart.press(GUIWndBatchUse.instance.wnd.btnUse);
@@ -503,6 +512,8 @@ namespace Game.Tests
             Assert.Equal(SLGLanguageSqlite.instance.getLanguage("EnumHeroQuality_" + quality), bag.itemDetails.txtHeroQuality.text);
             Assert.StartsWith(DmConstant.DmColorStringGreen, bag.itemDetails.itemName.text);
             Assert.Equal(SLGLanguageSqlite.instance.getLanguage(ActorTable.ActorsByKey(StandInStartingCity.SOLDIER_ID).Name), bag.itemDetails.txtHeroArmy.text);
+            // the cards' cells, reused from the bundles and speed-ups, and the card's details show no bundle's or speed-up's label (goSpecial hidden)
+            Assert.DoesNotContain(bag.GetComponentsInChildren<GUIMonoBackpackItem>(), c => c.txtSpecial.gameObject.activeInHierarchy);
             GUIWndBackpackView.instance.hideWnd();
         }
 
@@ -566,6 +577,8 @@ namespace Game.Tests
                 tab.isOn = true;
                 Assert.Equal(tab == bundles.tgWood ? 1 : 0, bundles.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().Length);
             }
+            // the tab mode shows none of the cost mode's parts (goShowRes: the cost, its icon and its set of resource counts)
+            Assert.False(bundles.txtCostRes.gameObject.activeInHierarchy || bundles.imgIcon.gameObject.activeInHierarchy || bundles.goldNumTxt2.gameObject.activeInHierarchy);
             GUIMonoResBundleUseItem bundle = bundles.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().First();
             int wood = CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood);
             GameStart.press(bundle.btnBuy);
