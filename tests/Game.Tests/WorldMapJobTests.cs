@@ -180,6 +180,7 @@ namespace Game.Tests
         public void ScoutAnotherLordsCity()
         {
             _enterMap();
+            _groundEntry(_g_otherCity, (int)EnumMapObjectElement.City);
             _openTile(_g_otherCity);
             int from = _m_start.log.Count;
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnInvestigation);
@@ -224,7 +225,7 @@ namespace Game.Tests
             _enterMap();
             int from = _m_start.log.Count, reports = _reports(EnumBattleReport.MobBattle_Win);
             _attack(_g_monster, StandInWorldMap.MONSTER_REF_ID + 2000, () => GUIWndWorldMapSelect.instance.wnd.btnAttackMob,
-                () => GUIWndWorldMapSelect.instance.wnd.txtMobName, () => GUIWndWorldMapSelect.instance.wnd.txtPlayerName);
+                () => GUIWndWorldMapSelect.instance.wnd.txtMobName, () => GUIWndWorldMapSelect.instance.wnd.txtPlayerName, () => GUIWndWorldMapSelect.instance.wnd.btnEnemyAttack);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             Assert.Equal(reports + 1, _reports(EnumBattleReport.MobBattle_Win));
             MailInfo report = MailLordItemJobTests.openReport(_m_start, EnumBattleReport.MobBattle_Win);
@@ -410,7 +411,7 @@ namespace Game.Tests
             _backToCity();
         }
 
-        // another lord's city's tile menu btnAttack → the expedition's btnBattle → 5/17: team 0 marches on his city; the main
+        // another lord's city's tile menu btnEnemyAttack → the expedition's btnBattle → 5/17: team 0 marches on his city; the main
         // window's btnHome → 5/30 → GUIWndTeamArrange, whose team 0 row names the lord attacked and his level, as 5/1 gives them;
         // the team fights there and comes home
         [Fact]
@@ -418,8 +419,8 @@ namespace Game.Tests
         {
             _enterMap();
             int from = _m_start.log.Count, reports = _reports(EnumBattleReport.PCBattle_Win);
-            _attack(_g_otherCity, (int)EnumMapObjectElement.City, () => GUIWndWorldMapSelect.instance.wnd.btnAttack,
-                () => GUIWndWorldMapSelect.instance.wnd.txtPlayerName, () => GUIWndWorldMapSelect.instance.wnd.txtMobName);
+            _attack(_g_otherCity, (int)EnumMapObjectElement.City, () => GUIWndWorldMapSelect.instance.wnd.btnEnemyAttack,
+                () => GUIWndWorldMapSelect.instance.wnd.txtPlayerName, () => GUIWndWorldMapSelect.instance.wnd.txtMobName, () => GUIWndWorldMapSelect.instance.wnd.btnAttackMob);
             GameStart.press(GUIWndMain.instance.wnd.btnHome);
             _m_start.tickUntil(() => GUIWndTeamArrange.instance.isShow);
             GUIMonoArrangeTeamItem team = GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE];
@@ -644,14 +645,14 @@ namespace Game.Tests
             entries[_tile] = new GroundMapRefObj { posX = (short)_tile.x, posY = (short)_tile.y, topObj = (short)_objectId };
         }
 
-        /// <summary> on the map, the tile menu of _tile (its ground entry the map object _objectId), its name _name shown, not _otherName → its attack
+        /// <summary> on the map, the tile menu of _tile (its ground entry the map object _objectId), its name _name shown, not _otherName nor the other kind's attack _otherAttack → its attack
         /// button _button → the expedition's btnBattle: team 0 marches out </summary>
-        private void _attack(Vector2 _tile, int _objectId, Func<GameObject> _button, Func<UnityEngine.UI.Text> _name, Func<UnityEngine.UI.Text> _otherName)
+        private void _attack(Vector2 _tile, int _objectId, Func<GameObject> _button, Func<UnityEngine.UI.Text> _name, Func<UnityEngine.UI.Text> _otherName, Func<GameObject> _otherAttack)
         {
             _groundEntry(_tile, _objectId);
             _openTile(_tile);
-            // the tile's menu shows its own kind's name, not the other kind's (the monster's, a lord's)
-            Assert.True(_name().gameObject.activeInHierarchy && !_otherName().gameObject.activeInHierarchy);
+            // the tile's menu shows its own kind's name and attack, not the other kind's (the monster's, a lord's)
+            Assert.True(_name().gameObject.activeInHierarchy && !_otherName().gameObject.activeInHierarchy && !_otherAttack().activeInHierarchy);
             GameStart.press(_button());
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
@@ -737,6 +738,8 @@ namespace Game.Tests
                 _m_start.ticks(1);
             }
             _m_start.tickUntil(() => WorldMapResource.instance.MonsterDic.ContainsKey(_g_monster));
+            // the lord's city on the map's ground (its tile menu his own city's)
+            _groundEntry(CharacterMgr.instance.Pos, (int)EnumMapObjectElement.City);
         }
 
         /// <summary>
