@@ -150,7 +150,7 @@ namespace DataMaker
                 occupy: _occupy, mapObjectElement: _element, level: 1, relateId: _relateId);
         }
 
-        /// <summary> the world map's guide monster (level 1; its model the common prefab bundle's prefab_1_2, a blank object: its
+        /// <summary> the world map's guide monster (level 1, rank Normal, which the radar's filter lists, with its row's icon; its model the common prefab bundle's prefab_1_2, a blank object: its
         /// prefab_1_1 is the mini map's city), which the config tables' init places </summary>
         private static byte[] _grandMapMonster()
         {
@@ -159,7 +159,7 @@ namespace DataMaker
             GrandMapMonster.StartSpriteVector(b, 1);
             StructCommonResource.CreateStructCommonResource(b, 1, 2);
             VectorOffset sprite = b.EndVector();
-            Offset<GrandMapMonster> monster = GrandMapMonster.CreateGrandMapMonster(b, id: 1, level: 1, spriteOffset: sprite, nameKeyOffset: name);
+            Offset<GrandMapMonster> monster = GrandMapMonster.CreateGrandMapMonster(b, id: 1, rank: EnumMonsterRank.Normal, level: 1, spriteOffset: sprite, iconOffset: _resource(b), nameKeyOffset: name);
             VectorOffset rows = GrandMapMonster.CreateSortedVectorOfGrandMapMonster(b, new[] { monster });
             GrandMapMonsterRefData.FinishGrandMapMonsterRefDataBuffer(b, GrandMapMonsterRefData.CreateGrandMapMonsterRefData(b, rows));
             return b.SizedByteArray();

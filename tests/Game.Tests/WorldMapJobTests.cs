@@ -28,7 +28,8 @@ namespace Game.Tests
 
         // main btnMap: the view changes to the world map (stopping on the scene's absent roots,
         // WCGGUISceneMain.cs:173) and the map around the city comes in 5/1, the lord's city with his portrait (the second, chosen before (_enterMap)
-        // in the lord window: 13/5; the map asked again by main btnRadar, whose tabs and sort orders are each one group); the own city's btnHome goes back.
+        // in the lord window: 13/5; the map asked again by main btnRadar, whose tabs and sort orders are each one group, its monsters' tab listing
+        // the map's monster); the own city's btnHome goes back.
         [Fact]
         public void EnterTheMapAndGoBack()
         {
@@ -46,6 +47,9 @@ namespace Game.Tests
             }
             // its settings' sort: the inverted order tapped, then the native one back: the native order lit alone and kept (one group)
             GameStart.press(radar.btnSortSetting);
+            // the monsters' tab lists the map's monster (its filters, all on), and its settings show the monsters' filters alone
+            _m_start.tickUntil(() => radar.radarContainer.GetComponentsInChildren<GUIMonoRadarGridItem>().Any());
+            Assert.Equal((true, false), (radar.tgShowAllMonster.gameObject.activeInHierarchy, radar.tgShowAllResource.gameObject.activeInHierarchy));
             radar.tgSortInverted.isOn = true;
             radar.tgSortNative.isOn = true;
             Assert.Equal((true, false, (int)RadarSortType.Native), (radar.tgSortNative.isOn, radar.tgSortInverted.isOn, LocalSave.GetInt("SlgRadarMonsterSortType")));
