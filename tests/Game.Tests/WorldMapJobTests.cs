@@ -625,6 +625,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInWorldMap.HEGEMONY_GIFT_ITEM_ID) == held + StandInWorldMap.HEGEMONY_GIFT_ITEMS);
             Assert.Contains("ArenaId: 1", _m_start.sent("GC2GS_005_054_GetArenaOpenGift").Last());
             GUIMonoCityContentionWar wnd = GUIWndCityContentionWar.instance.wnd;
+            // the border area's page, not the dreamland's: its king's button not shown
+            Assert.False(wnd.btnDreamlandKing.activeInHierarchy);
             GameStart.press(wnd.areaTabList.First(t => t.areaType == EnumHegemonyAreaType.Dreamland).goBtn);
             Assert.True(wnd.goDreamland.activeSelf);
             string town = SLGLanguageSqlite.instance.GetLanguage(GrandMapCityTable.GrandMapCitysByKey(StandInWorldMap.ROYAL_SUB_CITY_IDS[1]).Name);
