@@ -399,6 +399,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndMain.instance.wnd.btnHome.activeInHierarchy);
             GameStart.press(GUIWndMain.instance.wnd.btnHome);
             _m_start.tickUntil(() => GUIWndTeamArrange.instance.isShow);
+            // the engine's panel only with an engine in the team shown (the first), and a team that never marched names no target
+            Assert.Equal((BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).OrdnanceID != 0, false), (GUIWndTeamArrange.instance.wnd.txtApparatusName.gameObject.activeInHierarchy,
+                GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[1].txtTargetName.gameObject.activeInHierarchy));
             GameStart.press(GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE].btnSelected);
             from = _m_start.log.Count;
             GameStart.press(GUIWndTeamArrange.instance.wnd.btnGarrison);
