@@ -290,6 +290,8 @@ namespace Game.Tests
             Assert.Equal(1, team.SelectTeam);
             Assert.Equal(0, BattleTeamMgr.instance.GetBattleTeamInfo(1).OrdnanceID);
             Assert.False(team.wnd.teamDetailSiegeItem.btnAdd.activeInHierarchy || team.wnd.teamDetailSiegeItem.btnLock.activeInHierarchy);
+            // nor the engine's name (none in that team)
+            Assert.False(team.wnd.teamDetailSiegeItem.txtHeroName.gameObject.activeInHierarchy);
             int from = _m_start.log.Count, asked = _m_start.sent("GC2GS_008_013_TeamProperty").Count;
             GameStart.press(team.wnd.btnBattleLevel);
             _m_start.ticks(5);
@@ -408,6 +410,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => item.btnDischarge.activeInHierarchy);
             GameStart.press(item.btnDischarge);
             _m_start.tickUntil(() => team.OrdnanceID == 0);
+            // the engine taken off: its add shown again, its name no longer
+            _m_start.tickUntil(() => edit.wnd.teamDetailSiegeItem.btnAdd.activeInHierarchy);
+            Assert.False(edit.wnd.teamDetailSiegeItem.txtHeroName.gameObject.activeInHierarchy);
             GameStart.press(edit.wnd.btnClosed);
             _m_start.ticks(3);
         }

@@ -594,6 +594,8 @@ namespace Game.Tests
                 Assert.Equal(1f, GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList[slot].sldArmy.value);
                 Assert.False(GUIWndArenaTeamEdit.instance.wnd.heroSelectGrid.gameObject.activeInHierarchy || GUIWndArenaTeamEdit.instance.wnd.togAll.gameObject.activeInHierarchy);
             }
+            // the engine slot, with no engine, shows no engine's name
+            Assert.False(GUIWndArenaTeamEdit.instance.wnd.teamDetailSiegeItem.txtHeroName.gameObject.activeInHierarchy);
             // the engine slot's add opens the engine choice, a row for the ordnance's engine; its backdrop closes it
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.teamDetailSiegeItem.btnAdd);
             GUIMonoSiegeEquipMentItem engine = GUIWndArenaTeamEdit.instance.wnd.gUIMonoSiegeEquipMentItem.Single(row => row.gameObject.activeInHierarchy);

@@ -163,6 +163,8 @@ namespace Game.Tests
             Assert.Single(WorldMapMgr.instance.MyGarrisonList);
             GUIMonoTeamDetailSiegeItem siege = GUIWndTeamGarrisonManage.instance.wnd.teamDetailSiegeItem;
             Assert.True(siege.gameObject.activeInHierarchy && !siege.btnAdd.activeInHierarchy);
+            // the garrison brings no engine: the slot names none
+            Assert.False(siege.txtHeroName.gameObject.activeInHierarchy);
             Assert.True(GUIWndTeamGarrisonManage.instance.wnd.teamSkillItem1.gameObject.activeInHierarchy && GUIWndTeamGarrisonManage.instance.wnd.teamSkillItem2.gameObject.activeInHierarchy);
             GameStart.press(GUIWndTeamGarrisonManage.instance.wnd.btnSendBack);
             _m_start.tickUntil(() => !GUIWndTeamGarrisonManage.instance.isShow);
