@@ -28,7 +28,8 @@ namespace Game.Tests
 
         // main btnMap: the view changes to the world map (stopping on the scene's absent roots,
         // WCGGUISceneMain.cs:173) and the map around the city comes in 5/1, the lord's city with his portrait (the second, chosen before (_enterMap)
-        // in the lord window: 13/5; the map asked again by main btnRadar, whose tabs and sort orders are each one group); the own city's btnHome goes back.
+        // in the lord window: 13/5; the map asked again by main btnRadar, whose tabs and sort orders are each one group, its monsters' tab listing
+        // the map's monster); the own city's btnHome goes back.
         [Fact]
         public void EnterTheMapAndGoBack()
         {
@@ -46,6 +47,9 @@ namespace Game.Tests
             }
             // its settings' sort: the inverted order tapped, then the native one back: the native order lit alone and kept (one group)
             GameStart.press(radar.btnSortSetting);
+            // the monsters' tab lists the map's monster (its filters, all on), and its settings show the monsters' filters alone
+            _m_start.tickUntil(() => radar.radarContainer.GetComponentsInChildren<GUIMonoRadarGridItem>().Any());
+            Assert.Equal((true, false), (radar.tgShowAllMonster.gameObject.activeInHierarchy, radar.tgShowAllResource.gameObject.activeInHierarchy));
             radar.tgSortInverted.isOn = true;
             radar.tgSortNative.isOn = true;
             Assert.Equal((true, false, (int)RadarSortType.Native), (radar.tgSortNative.isOn, radar.tgSortInverted.isOn, LocalSave.GetInt("SlgRadarMonsterSortType")));
@@ -159,6 +163,8 @@ namespace Game.Tests
             Assert.Single(WorldMapMgr.instance.MyGarrisonList);
             GUIMonoTeamDetailSiegeItem siege = GUIWndTeamGarrisonManage.instance.wnd.teamDetailSiegeItem;
             Assert.True(siege.gameObject.activeInHierarchy && !siege.btnAdd.activeInHierarchy);
+            // the garrison brings no engine: the slot names none
+            Assert.False(siege.txtHeroName.gameObject.activeInHierarchy);
             Assert.True(GUIWndTeamGarrisonManage.instance.wnd.teamSkillItem1.gameObject.activeInHierarchy && GUIWndTeamGarrisonManage.instance.wnd.teamSkillItem2.gameObject.activeInHierarchy);
             GameStart.press(GUIWndTeamGarrisonManage.instance.wnd.btnSendBack);
             _m_start.tickUntil(() => !GUIWndTeamGarrisonManage.instance.isShow);
@@ -180,6 +186,7 @@ namespace Game.Tests
         public void ScoutAnotherLordsCity()
         {
             _enterMap();
+            _groundEntry(_g_otherCity, (int)EnumMapObjectElement.City);
             _openTile(_g_otherCity);
             int from = _m_start.log.Count;
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnInvestigation);
@@ -230,7 +237,7 @@ namespace Game.Tests
             _enterMap();
             int from = _m_start.log.Count, reports = _reports(EnumBattleReport.MobBattle_Win);
             _attack(_g_monster, StandInWorldMap.MONSTER_REF_ID + 2000, () => GUIWndWorldMapSelect.instance.wnd.btnAttackMob,
-                () => GUIWndWorldMapSelect.instance.wnd.txtMobName, () => GUIWndWorldMapSelect.instance.wnd.txtPlayerName);
+                () => GUIWndWorldMapSelect.instance.wnd.txtMobName, () => GUIWndWorldMapSelect.instance.wnd.txtPlayerName, () => GUIWndWorldMapSelect.instance.wnd.btnEnemyAttack);
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             Assert.Equal(reports + 1, _reports(EnumBattleReport.MobBattle_Win));
             MailInfo report = MailLordItemJobTests.openReport(_m_start, EnumBattleReport.MobBattle_Win);
@@ -420,7 +427,7 @@ namespace Game.Tests
             _backToCity();
         }
 
-        // another lord's city's tile menu btnAttack → the expedition's btnBattle → 5/17: team 0 marches on his city; the main
+        // another lord's city's tile menu btnEnemyAttack → the expedition's btnBattle → 5/17: team 0 marches on his city; the main
         // window's btnHome → 5/30 → GUIWndTeamArrange, whose team 0 row names the lord attacked and his level, as 5/1 gives them;
         // the team fights there and comes home
         [Fact]
@@ -428,8 +435,8 @@ namespace Game.Tests
         {
             _enterMap();
             int from = _m_start.log.Count, reports = _reports(EnumBattleReport.PCBattle_Win);
-            _attack(_g_otherCity, (int)EnumMapObjectElement.City, () => GUIWndWorldMapSelect.instance.wnd.btnAttack,
-                () => GUIWndWorldMapSelect.instance.wnd.txtPlayerName, () => GUIWndWorldMapSelect.instance.wnd.txtMobName);
+            _attack(_g_otherCity, (int)EnumMapObjectElement.City, () => GUIWndWorldMapSelect.instance.wnd.btnEnemyAttack,
+                () => GUIWndWorldMapSelect.instance.wnd.txtPlayerName, () => GUIWndWorldMapSelect.instance.wnd.txtMobName, () => GUIWndWorldMapSelect.instance.wnd.btnAttackMob);
             GameStart.press(GUIWndMain.instance.wnd.btnHome);
             _m_start.tickUntil(() => GUIWndTeamArrange.instance.isShow);
             GUIMonoArrangeTeamItem team = GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE];
@@ -633,6 +640,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInWorldMap.HEGEMONY_GIFT_ITEM_ID) == held + StandInWorldMap.HEGEMONY_GIFT_ITEMS);
             Assert.Contains("ArenaId: 1", _m_start.sent("GC2GS_005_054_GetArenaOpenGift").Last());
             GUIMonoCityContentionWar wnd = GUIWndCityContentionWar.instance.wnd;
+            // the border area's page, not the dreamland's: its king's button not shown
+            Assert.False(wnd.btnDreamlandKing.activeInHierarchy);
             GameStart.press(wnd.areaTabList.First(t => t.areaType == EnumHegemonyAreaType.Dreamland).goBtn);
             Assert.True(wnd.goDreamland.activeSelf);
             string town = SLGLanguageSqlite.instance.GetLanguage(GrandMapCityTable.GrandMapCitysByKey(StandInWorldMap.ROYAL_SUB_CITY_IDS[1]).Name);
@@ -657,14 +666,14 @@ namespace Game.Tests
             entries[_tile] = new GroundMapRefObj { posX = (short)_tile.x, posY = (short)_tile.y, topObj = (short)_objectId };
         }
 
-        /// <summary> on the map, the tile menu of _tile (its ground entry the map object _objectId), its name _name shown, not _otherName → its attack
+        /// <summary> on the map, the tile menu of _tile (its ground entry the map object _objectId), its name _name shown, not _otherName nor the other kind's attack _otherAttack → its attack
         /// button _button → the expedition's btnBattle: team 0 marches out </summary>
-        private void _attack(Vector2 _tile, int _objectId, Func<GameObject> _button, Func<UnityEngine.UI.Text> _name, Func<UnityEngine.UI.Text> _otherName)
+        private void _attack(Vector2 _tile, int _objectId, Func<GameObject> _button, Func<UnityEngine.UI.Text> _name, Func<UnityEngine.UI.Text> _otherName, Func<GameObject> _otherAttack)
         {
             _groundEntry(_tile, _objectId);
             _openTile(_tile);
-            // the tile's menu shows its own kind's name, not the other kind's (the monster's, a lord's)
-            Assert.True(_name().gameObject.activeInHierarchy && !_otherName().gameObject.activeInHierarchy);
+            // the tile's menu shows its own kind's name and attack, not the other kind's (the monster's, a lord's)
+            Assert.True(_name().gameObject.activeInHierarchy && !_otherName().gameObject.activeInHierarchy && !_otherAttack().activeInHierarchy);
             GameStart.press(_button());
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
@@ -750,6 +759,8 @@ namespace Game.Tests
                 _m_start.ticks(1);
             }
             _m_start.tickUntil(() => WorldMapResource.instance.MonsterDic.ContainsKey(_g_monster));
+            // the lord's city on the map's ground (its tile menu his own city's)
+            _groundEntry(CharacterMgr.instance.Pos, (int)EnumMapObjectElement.City);
         }
 
         /// <summary>
