@@ -347,7 +347,7 @@ namespace Game.Tests
             GameStart.press(GUIWndKing.instance.wnd.btnClose);
         }
 
-        // The king's window: the announcement edited (25/2); the minister's title given from the select window that its empty
+        // The king's window: the announcement edited (25/2; the edit hides its read panel); the minister's title given from the select window that its empty
         // slot in the titles window opens, whose search of the other players (25/4) finds the arena's guard, his row's select
         // giving it (25/5), and whose tabs switch between the guild members and the search (its input and button) at one tap; the guild title given from
         // the select window that its add in the guild titles window opens, whose search (10/2) finds the guilds, the first row's select giving it (25/6). Reopened (25/1), the window shows them kept; the minister's title,
@@ -363,6 +363,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndKingdomAnnouncement.instance.isShow && null != (announce = GUIWndKingdomAnnouncement.instance.wnd));
             Assert.False(announce.btnOK.activeInHierarchy || announce.inputAnnouceConfirm.gameObject.activeInHierarchy);
             GameStart.press(announce.btnEdit);
+            Assert.False(announce.btnEdit.activeInHierarchy);
             announce.inputAnnouceConfirm.text = "Hear ye";
             GameStart.press(announce.btnOK);
             _m_start.tickUntil(() => PlayerTitleMgr.instance.Annouce == "Hear ye");
