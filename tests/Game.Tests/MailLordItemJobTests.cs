@@ -369,9 +369,10 @@ namespace Game.Tests
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             _m_start.tickUntil(() => ProsperityModel.instance.CurrentProsperity == StandInLord.MAX_PROSPERITY && !MainCityModel.instance.Fire);
             Assert.False(_m_start.thrownSince(from));
-            // nothing left to pay: the diamond line goes, and its count with it
-            _m_start.tickUntil(() => !GUIWndProsperity.instance.wnd.costDiamondGo.activeInHierarchy);
+            // nothing left to pay: the diamond line goes, and its count with it; nothing left to recover: the time's line, and its time
+            _m_start.tickUntil(() => !GUIWndProsperity.instance.wnd.costDiamondGo.activeInHierarchy && !GUIWndProsperity.instance.wnd.recoveryTimeGo.activeInHierarchy);
             Assert.False(GUIWndProsperity.instance.wnd.recoveryDiamodTxt.gameObject.activeInHierarchy);
+            Assert.False(GUIWndProsperity.instance.wnd.recoveryTimeTxt.gameObject.activeInHierarchy);
             GameStart.press(GUIWndProsperity.instance.wnd.closeBtn);
 
             // a fire left to burn goes out at its end
