@@ -355,6 +355,7 @@ namespace Game.Tests
         {
             WallBuidlingModel wall = (WallBuidlingModel)CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.CityWall);
             Assert.True(wall.IsRecover);
+            string withTheRepair = GUIWndMain.instance.wnd.queueCountTxt.text;
             GameStart.press(HeroJobTests._menu(EnumBuildingType.CityWall).guardBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
             GUIWndWallHp.instance.showWnd();
@@ -375,9 +376,8 @@ namespace Game.Tests
             GameStart.press(GUIWndWallHp.instance.wnd.closeBtn);
             _m_start.tickUntil(() => GUIWndBuildingWall.instance.wnd.closeBtn.activeInHierarchy);
             GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
-            // the main window's queue count (the repair's among them) shows only with a count: with none it goes with its panel
-            _m_start.tickUntil(() => GUIWndMain.instance.isShow);
-            _m_start.ticks(45);
+            // the main window's queue count, once the repair has left it, shows only with a count: with none it goes with its panel
+            _m_start.tickUntil(() => GUIWndMain.instance.isShow && GUIWndMain.instance.wnd.queueCountTxt.text != withTheRepair);
             Assert.Equal(GUIWndMain.instance.wnd.queueCountTxt.text != "0", GUIWndMain.instance.wnd.queueCountTxt.gameObject.activeInHierarchy);
         }
 
