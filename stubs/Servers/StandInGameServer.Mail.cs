@@ -710,14 +710,10 @@ namespace StandInServers
             answer(6, 1, (c, req, account) =>
             {
                 GC2GS_ItemInfo used = req.read<GC2GS_006_001_ItemUse>().getItem();
-                account.addItem(used.getItemId(), -used.getQuanity());
                 _itemUsedOnTheMap(c, account, used.getItemId());
-                GC2GS_100_006_DeleteItemNotice del = new GC2GS_100_006_DeleteItemNotice();
-                del.getItemList().Add(used);
                 GC2GS_006_001_ItemUseRes r = (GC2GS_006_001_ItemUseRes)replyTo(req);
-                r.getItems().AddRange(_give(c, account, _contents(used.getItemId(), used.getQuanity())));
+                r.getItems().AddRange(_spend(c, account, used.getItemId(), used.getQuanity(), _contents(used.getItemId(), used.getQuanity())));
                 c.send(r);
-                c.send(del);
             });
             // an item bought and used at once: what it holds is given
             answer(6, 2, (c, req, account) =>

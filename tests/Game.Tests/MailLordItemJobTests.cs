@@ -484,6 +484,8 @@ namespace Game.Tests
             Assert.False(bag.itemDetails.btnUse.activeInHierarchy);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.BAG_ITEM_ID) == 0
                 && ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held + StandInMail.GIFT_SPEED_UPS);
+            // its answers dealt (the bundle gone, its speed-ups given), the details still name no item and offer no use
+            Assert.True(bag.itemDetails.itemName.text == string.Empty && !bag.itemDetails.btnUse.activeInHierarchy);
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
 
             held += StandInMail.GIFT_SPEED_UPS;
