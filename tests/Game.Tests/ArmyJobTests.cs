@@ -304,11 +304,12 @@ namespace Game.Tests
             Assert.True(GUIWndScienceLevelMax.instance.wnd.icon.itemNameTxt.gameObject.activeInHierarchy && GUIWndScienceLevelMax.instance.wnd.desc.contentTxt.gameObject.activeInHierarchy);
             GameStart.press(GUIWndScienceLevelMax.instance.wnd.closeBtn);
             _m_start.tickUntil(() => GUIWndScienceTreeSoldier.instance.wnd.closeBtn.activeInHierarchy);
-            // whose close goes back to the institute's window, which, with none running, shows neither row's cancel or free
+            // whose close goes back to the institute's window, which, with none running, shows neither row's cancel or free, nor the unlocked category's lock tip
             GameStart.press(GUIWndScienceTreeSoldier.instance.wnd.closeBtn);
             _m_start.tickUntil(() => GUIWndScience.instance.wnd.closeBtn.activeInHierarchy);
             GUIMonoScience institute = GUIWndScience.instance.wnd;
-            Assert.False(institute.cancelBtn.activeInHierarchy || institute.freeBtn.activeInHierarchy || institute.cancelBtn2.activeInHierarchy || institute.freeBtn2.activeInHierarchy);
+            Assert.False(institute.cancelBtn.activeInHierarchy || institute.freeBtn.activeInHierarchy || institute.cancelBtn2.activeInHierarchy || institute.freeBtn2.activeInHierarchy
+                || institute.subSciences[0].lockTxt.gameObject.activeInHierarchy);
             GameStart.press(GUIWndScience.instance.wnd.closeBtn);
         }
 
@@ -421,9 +422,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndMain.instance.wnd.btnHome.activeInHierarchy);
             GameStart.press(GUIWndMain.instance.wnd.btnHome);
             _m_start.tickUntil(() => GUIWndTeamArrange.instance.isShow);
-            // the engine's panel only with an engine in the team shown (the first), and a team that never marched names no target
-            Assert.Equal((BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).OrdnanceID != 0, false), (GUIWndTeamArrange.instance.wnd.txtApparatusName.gameObject.activeInHierarchy,
-                GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[1].txtTargetName.gameObject.activeInHierarchy));
+            // the engine's panel only with an engine in the team shown (the first), a team that never marched names no target, an unlocked skill slot no lock tip
+            Assert.Equal((BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).OrdnanceID != 0, false, false), (GUIWndTeamArrange.instance.wnd.txtApparatusName.gameObject.activeInHierarchy,
+                GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[1].txtTargetName.gameObject.activeInHierarchy, GUIWndTeamArrange.instance.wnd.txtLockSkill1.gameObject.activeInHierarchy));
             GameStart.press(GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE].btnSelected);
             from = _m_start.log.Count;
             GameStart.press(GUIWndTeamArrange.instance.wnd.btnGarrison);

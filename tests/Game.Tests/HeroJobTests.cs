@@ -262,6 +262,8 @@ namespace Game.Tests
             edit = _openTeamEdit(_m_start);
             GameStart.press(_heroInSlotList(edit, 1, StandInHeroes.SECOND_HERO_ID).btnDischarge);
             _m_start.tickUntil(() => team.HeroList[1].HeroID == 0);
+            // his slot no longer names him
+            Assert.False(edit.wnd.teamDetailItemList[1].txtHeroName.gameObject.activeInHierarchy);
             GameStart.press(edit.wnd.btnClosed);
             _m_start.ticks(3);
             // each bundle its windows loaded is in the local version set: the heroes' and the archers' icons (ui/sprite_1001,
@@ -462,9 +464,9 @@ namespace Game.Tests
             Assert.True(select.wnd.showAstrologyItem.gameObject.activeInHierarchy);
             GameStart.press(select.wnd.btnDischarge);
             _m_start.tickUntil(() => team.WarSkillArrange1 == 0 && !select.isShow);
-            // the slot's add shown again, without the skill's name
+            // the slot's add shown again, without the skill's name (nor, the slot unlocked, its lock tip)
             _m_start.tickUntil(() => edit.wnd.goAddFirstSkill.activeSelf);
-            Assert.False(edit.wnd.txtFirstSkill.gameObject.activeInHierarchy);
+            Assert.False(edit.wnd.txtFirstSkill.gameObject.activeInHierarchy || edit.wnd.txtSkillLock1.gameObject.activeInHierarchy);
             GameStart.press(edit.wnd.btnClosed);
             _m_start.ticks(3);
         }

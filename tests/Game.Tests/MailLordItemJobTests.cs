@@ -367,6 +367,8 @@ namespace Game.Tests
             Assert.True(ProsperityModel.instance.CurrentProsperity < StandInLord.MAX_PROSPERITY);
             GameStart.press(GUIWndMain.instance.wnd.btnProsperity);
             _m_start.tickUntil(() => GUIWndProsperity.instance.isShow);
+            // burning, the city recovers nothing: no recovery time shown, nor the bonus's popup's close before its button
+            Assert.False(GUIWndProsperity.instance.wnd.recoveryTimeTxt.gameObject.activeInHierarchy || GUIWndProsperity.instance.wnd.perCloseBtn.activeInHierarchy);
             GameStart.press(GUIWndProsperity.instance.wnd.buyBtn);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             Assert.True(_m_start.tipShown("FireExtinguishingTips1", from));
