@@ -743,7 +743,9 @@ namespace Game.Tests
             _m_start.ticks(3);
             int from = _m_start.log.Count;
             GUIWndEquipInfo equip = _openEquipInfo(info, i => i.ownerCardId == 0 && i.level == 0);
-            Assert.True(equip.wnd.monoEquipHead.btnClick.activeInHierarchy && equip.wnd.monoEquipWeapon.btnClick.activeInHierarchy && !equip.wnd.btnAscend.activeInHierarchy);
+            // the skill's popup closed until its button
+            Assert.True(equip.wnd.monoEquipHead.btnClick.activeInHierarchy && equip.wnd.monoEquipWeapon.btnClick.activeInHierarchy && !equip.wnd.btnAscend.activeInHierarchy
+                && !equip.wnd.goSkillInfo.activeInHierarchy);
             EquipmentInfo piece = _part<EquipmentInfo>(equip, "selectEquipInfo");
             // its attribute row shows its value against the worn piece's (coloured), not its bonus a level
             Assert.True(equip.wnd.monoAttrList[0].gameObject.activeInHierarchy && equip.wnd.monoAttrList[0].txtValue.text.EndsWith(DmConstant.DmColorEnd));
