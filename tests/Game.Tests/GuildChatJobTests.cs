@@ -77,6 +77,8 @@ namespace Game.Tests
             // the more-info tab shows its panel only; the basic tab, tapped back, its own (the two are one group)
             GUIMonoSubGuildMember members = GUIWndGuild.instance.wnd.monoGuildMember;
             GUIMonoGuildMemberItem row = members.monoMemberGrid.GetComponentsInChildren<GUIMonoGuildMemberItem>().First(r => r != members.monoMemberGrid.itemTemplate);
+            // the list's rows only: not the row template, an empty row with accept and reject
+            Assert.False(members.monoMemberGrid.itemTemplate.gameObject.activeInHierarchy);
             foreach (Toggle tab in new[] { members.togMoreInfo, members.togBasicInfo })
             {
                 tab.isOn = true;
@@ -665,8 +667,9 @@ namespace Game.Tests
             GUIWndGuild.instance.wnd.togCity.isOn = true;
             _m_start.tickUntil(() => _guilds.guildWorldCityInfoDic.Count == 1);
             GUIMonoSubGuildCity tab = GUIWndGuild.instance.wnd.monoGuildCity;
-            // no city tapped: its popup's upgrade, give up and cancel give up are not shown
-            Assert.False(tab.btnUpgrade.activeInHierarchy || tab.btnGiveUp.activeInHierarchy || tab.btnCancelGiveUp.activeInHierarchy);
+            // no city tapped: its popup's upgrade, give up and cancel give up are not shown; nor the list's row template, an empty city
+            Assert.False(tab.btnUpgrade.activeInHierarchy || tab.btnGiveUp.activeInHierarchy || tab.btnCancelGiveUp.activeInHierarchy
+                || tab.monoGuildCityContainer.itemTemplate.gameObject.activeInHierarchy);
             long sid = _guilds.guildWorldCityInfoDic.Values.Single().sid;
             Assert.Equal(StandInGuild.CITY_ID, _guilds.guildWorldCityInfoDic[sid].cityId);
 

@@ -103,6 +103,8 @@ namespace Game.Tests
             GUIWndBackpackView.instance.hideWnd();
 
             MailInfo keep = _openMail(StandInMail.KEEP_MAIL);
+            // a mail with no rewards: neither the reward button's label (the gift's "received") nor the rewards' summary
+            Assert.False(GUIWndSystemMail.instance.wnd.txtRecReward.gameObject.activeInHierarchy || GUIWndSystemMail.instance.wnd.txtTotalValue.gameObject.activeInHierarchy);
             GameStart.press(GUIWndSystemMail.instance.wnd.btnCollect);
             _m_start.tickUntil(() => keep.isCollect);
             // the list, shown again under it, marks it kept at once (11/5's UPDATE_MAIL_Collect)
@@ -145,6 +147,8 @@ namespace Game.Tests
             GUIMonoBattleDetailPlayInfo mine = GUIWndMailBattleRecord.instance.wnd.myBattleDetailPlayInfo;
             Assert.True(mine.recordHeroItemList[0].goInfo.activeSelf && mine.recordHeroItemList[0].goHeroIcon.gameObject.activeInHierarchy);
             Assert.Equal(StandInStartingCity.TEAM_SOLDIERS + "/" + StandInStartingCity.TEAM_SOLDIERS, mine.txtTotalArmy.text);
+            // the monster's side has no VIP (goVip hidden): no VIP level beside its name
+            Assert.False(GUIWndMailBattleRecord.instance.wnd.enemyBattleDetailPlayInfo.txtVip.gameObject.activeInHierarchy);
             // its statistics: a row for each hero of each side
             GameStart.press(GUIWndMailBattleRecord.instance.wnd.btnStatistics);
             _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow);

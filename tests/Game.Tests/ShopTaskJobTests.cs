@@ -37,6 +37,8 @@ namespace Game.Tests
             GameStart.press(shop.btnCurrency);
             _m_start.tickUntil(() => GUIWndSource.instance.isShow);
             Assert.True(GUIWndSource.instance.wnd.monoItem.gameObject.activeInHierarchy);
+            // a coin, no bundle or speed-up: no quantity or time label (goSpecial's)
+            Assert.False(GUIWndSource.instance.wnd.monoItem.txtSpecial.gameObject.activeInHierarchy);
             GameStart.press(GUIWndSource.instance.wnd.btnClose);
             // a free refresh left: the paid refresh's cost (its tokens, its diamonds) is not shown
             Assert.False(shop.txtRefresh.gameObject.activeInHierarchy || shop.txtDiaRefresh.gameObject.activeInHierarchy);
@@ -362,6 +364,8 @@ namespace Game.Tests
             GUIMonoKingdomAnnouncement announce = null;
             _m_start.tickUntil(() => GUIWndKingdomAnnouncement.instance.isShow && null != (announce = GUIWndKingdomAnnouncement.instance.wnd));
             Assert.False(announce.btnOK.activeInHierarchy || announce.inputAnnouceConfirm.gameObject.activeInHierarchy);
+            // the translate button's "original" tip shown with it only (no announcement yet: neither)
+            Assert.Equal(announce.btnTranslate.activeInHierarchy, announce.txtTranslateTip.gameObject.activeInHierarchy);
             GameStart.press(announce.btnEdit);
             Assert.False(announce.btnEdit.activeInHierarchy);
             announce.inputAnnouceConfirm.text = "Hear ye";

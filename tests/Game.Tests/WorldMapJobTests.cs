@@ -640,8 +640,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInWorldMap.HEGEMONY_GIFT_ITEM_ID) == held + StandInWorldMap.HEGEMONY_GIFT_ITEMS);
             Assert.Contains("ArenaId: 1", _m_start.sent("GC2GS_005_054_GetArenaOpenGift").Last());
             GUIMonoCityContentionWar wnd = GUIWndCityContentionWar.instance.wnd;
-            // the border area's page, not the dreamland's: its king's button not shown
+            // the border area's page, not the dreamland's: its king's button not shown; its tab alone marked selected
             Assert.False(wnd.btnDreamlandKing.activeInHierarchy);
+            Assert.Equal(new[] { EnumHegemonyAreaType.Border }, wnd.areaTabList.Where(t => t.goSelected.activeInHierarchy).Select(t => t.areaType));
             GameStart.press(wnd.areaTabList.First(t => t.areaType == EnumHegemonyAreaType.Dreamland).goBtn);
             Assert.True(wnd.goDreamland.activeSelf);
             string town = SLGLanguageSqlite.instance.GetLanguage(GrandMapCityTable.GrandMapCitysByKey(StandInWorldMap.ROYAL_SUB_CITY_IDS[1]).Name);
@@ -672,8 +673,12 @@ namespace Game.Tests
         {
             _groundEntry(_tile, _objectId);
             _openTile(_tile);
-            // the tile's menu shows its own kind's name and attack, not the other kind's (the monster's, a lord's)
-            Assert.True(_name().gameObject.activeInHierarchy && !_otherName().gameObject.activeInHierarchy && !_otherAttack().activeInHierarchy);
+            // the tile's menu shows its own kind's name and attack, not the other kind's (the monster's, a lord's), nor a resource's or a world
+            // city's name; the monster's drops with the monster's panel only
+            GUIMonoWorldMapSelect wnd = GUIWndWorldMapSelect.instance.wnd;
+            Assert.True(_name().gameObject.activeInHierarchy && !_otherName().gameObject.activeInHierarchy && !_otherAttack().activeInHierarchy
+                && !wnd.txtResourceName.gameObject.activeInHierarchy && !wnd.txtWorldCityName.gameObject.activeInHierarchy
+                && wnd.itemReceiveGrid.gameObject.activeInHierarchy == wnd.goMob.activeSelf);
             GameStart.press(_button());
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
