@@ -133,7 +133,7 @@ namespace StandInServers
             return g;
         }
 
-        /// <summary> a player as chat and the blacklist show him (the lord, from his account; his portrait, level and power, and
+        /// <summary> a player as chat and the blacklist show him (the lord, from his account; his portrait, level, power and guild, and
         /// another lord's, as 1/6 gives them: lord) </summary>
         public GC2GS_PlayerSimpleInfo simpleInfo(long _uid, string _name)
         {
@@ -150,12 +150,9 @@ namespace StandInServers
             p.setPosX(StandInStartingCity.CITY_POS_X);
             p.setPosY(StandInStartingCity.CITY_POS_Y);
             p.setTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds());
-            if (_uid == uid && guild != null)
-            {
-                p.setGuildId(guild.getGuildId());
-                p.setGuildCode(guild.getGuildCode());
-                p.setGuildName(guild.getGuildName());
-            }
+            p.setGuildId(l.getGuildId());
+            p.setGuildCode(l.getGuildCode());
+            p.setGuildName(l.getGuildName());
             return p;
         }
     }
@@ -640,11 +637,6 @@ namespace StandInServers
                 gift.items.Add(item(StandInShop.REWARD_ITEM, 1));
                 guildGifts.Add(gift);
             }
-            // the other player's chat line names his guild that takes applications
-            GC2GS_PlayerSimpleInfo other = chats[0].getUserInfo();
-            other.setGuildId(listedGuilds[1].getGuildId());
-            other.setGuildCode(listedGuilds[1].getGuildCode());
-            other.setGuildName(listedGuilds[1].getGuildName());
         }
     }
 

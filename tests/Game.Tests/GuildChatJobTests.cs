@@ -782,22 +782,23 @@ namespace Game.Tests
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
 
-        // The other player's chat line names his guild: his player view's guild button asks its info (10/69); the window
-        // shows "Iron Gate" with its member of the level's limit and, the lord being in no guild, its apply (or cancel, once applied) button.
+        // The other player's chat line names his guild, as his info (1/6) does: his player view's guild button asks its info
+        // (10/69); the window shows "Free Riders" with its member of the level's limit and, the lord being in no guild, its join button.
         [Fact]
         public void AnotherGuildsInfo()
         {
             _leaveGuild();
             GUIWndPlayerInfoView.instance.showWnd(null);
             GUIWndPlayerInfoView.instance.InitInfo(_chats().Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID).playerInfo);
+            Assert.Equal("[FRR]" + StandInSocial.FREE_GUILD_NAME, GUIWndPlayerInfoView.instance.wnd.txtGuild.text);
             GameStart.press(GUIWndPlayerInfoView.instance.wnd.btnViewBaseInfo);
             _m_start.tickUntil(() => GUIWndGuildBaseInfo.instance.isShow);
             GUIMonoGuildBaseInfo info = GUIWndGuildBaseInfo.instance.wnd;
-            Assert.Equal("[IRG]" + StandInSocial.APPLY_GUILD_NAME, info.txtGuildName.text);
+            Assert.Equal("[FRR]" + StandInSocial.FREE_GUILD_NAME, info.txtGuildName.text);
             Assert.Equal("1/" + StandInGuild.MEMBER_LIMIT, info.txtGuildMembers.text);
             Assert.True(info.monoFlag.gameObject.activeInHierarchy);
-            Assert.NotEqual(info.btnApply.activeSelf, info.btnCancelApp.activeSelf);
-            Assert.False(info.btnJoin.activeSelf);
+            Assert.False(info.btnApply.activeSelf || info.btnCancelApp.activeSelf);
+            Assert.True(info.btnJoin.activeSelf);
             GameStart.press(info.btnClose);
             GUIWndPlayerInfoView.instance.hideWnd();
         }
