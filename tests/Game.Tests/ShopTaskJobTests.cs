@@ -697,6 +697,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndArenaTeamEdit.instance.isShow);
             GameStart.press(HeroJobTests._heroInSlotList(_m_start, GUIWndArenaTeamEdit.instance, GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList[1], arena[1]).btnDischarge);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetBattleTeamInfo(StandInShop.ARENA_TEAM).GetBattleTeamHeroCount() == 1);
+            // his slot no longer names him
+            Assert.False(GUIWndArenaTeamEdit.instance.wnd.teamDetailItemList[1].txtHeroName.gameObject.activeInHierarchy);
             GameStart.press(GUIWndArenaTeamEdit.instance.wnd.btnBack);
             _m_start.tickUntil(() => GUIWndArenaBronze.instance.isShow && !GUIWndArenaTeamEdit.instance.isShow);
             GameStart.press(bronze.recordBtn);
