@@ -381,6 +381,8 @@ namespace Game.Tests
             GUIMonoSubGuildInfo info = GUIWndGuild.instance.wnd.monoGuildInfo;
             Assert.False(info.btnEditOk.activeInHierarchy);
             Assert.True(info.monoFlag.gameObject.activeInHierarchy);
+            // the translate button's "original" tip shown with it only (no announcement yet: neither)
+            Assert.Equal(info.btnTranslate.activeInHierarchy, info.txtTranslateTip.gameObject.activeInHierarchy);
             GameStart.press(info.btnEdit);
             info.inputAnnounce.text = "Hold the ford";
             GameStart.press(info.btnEditOk);
@@ -774,6 +776,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndGuildDailyGoals.instance.isShow && _guilds.guildTaskDic[StandInGuild.GOAL_ID].rewardState[0] == (int)GoalsStatus.Open);
             GUIMonoGuildDailyGoalsContainer goals = GUIWndGuildDailyGoals.instance.wnd.GuildDailyGoalsContainerMono;
             GUIMonoGuildDailyGoalsItem goal = _row(goals, goals.itemTemplate);
+            // the goals' rows only: not the row template, an empty goal with its reward boxes
+            Assert.False(goals.itemTemplate.gameObject.activeInHierarchy);
             Assert.True(goal.btnRewardOpen[0].gameObject.activeSelf);
             Assert.True(GUIWndGuildDailyGoals.instance.wnd.btnGetRereward.GetComponent<Button>().interactable);
             GameStart.press(GUIWndGuildDailyGoals.instance.wnd.btnGetRereward);

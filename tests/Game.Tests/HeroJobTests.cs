@@ -1213,6 +1213,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndBuildingSetJob.instance.isShow);
             var rows = HeroJobTests._part<List<GUIWndBuildingSetJobItem>>(HeroJobTests._part<GUIWndBuildingSetJobContainer>(GUIWndBuildingSetJob.instance,
                 "_m_wGUIWndBuildingSetJobContainer"), "_m_wItemList");
+            // the posts' rows only: not the list's row template, an empty row with its posts
+            Assert.False(GUIWndBuildingSetJob.instance.wnd.BuildingSetJobContainerMono.itemTemplate.gameObject.activeInHierarchy);
             GameStart.press(HeroJobTests._part<List<GUIWndBuildingSetJobSubItem>>(rows[0], "_m_wSubItemList")[0].wnd.btnSelect);
             _m_start.ticks(3);
         }

@@ -197,6 +197,8 @@ namespace Game.Tests
             GameStart.press(card.heroCardNullGo);
             var heroes = (GUIWndMonthlyCardHeroSelectGrid)typeof(GuiWndMonthlyCard).GetField("heroSelectGrid",
                 System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(GuiWndMonthlyCard.instance);
+            // the heroes' cells only: not the grid's cell template, an empty cell
+            Assert.False(card.heroSelectGrid.itemTemplate.gameObject.activeInHierarchy);
             GameStart.press(heroes.getIndexItem(0).wnd.gameObject);
             int hero = heroes.selectActorId;
             Assert.Contains(hero, new[] { StandInStartingCity.HERO_REF_ID, StandInHeroes.SECOND_HERO_ID });

@@ -275,7 +275,8 @@ namespace Game.Tests
             GameStart.press(GUIWndMarchInformation.instance.wnd.btnSpeedUp);
             _m_start.tickUntil(() => GUIWndItemUse.instance.isShow);
             GUIMonoItemUseItem item = GUIWndItemUse.instance.wnd.ItemUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoItemUseItem>().First();
-            Assert.True(item.monoItem.gameObject.activeInHierarchy);
+            // the item's row, not the list's row template (an empty row with its use and buy)
+            Assert.True(item.monoItem.gameObject.activeInHierarchy && !GUIWndItemUse.instance.wnd.ItemUseContainerMono.itemTemplate.gameObject.activeInHierarchy);
             GameStart.press(item.btnUse);
             _m_start.tickUntil(() => march.acceleCount == 1);
             Assert.Equal(speed * 2, march.stageSpeed);
