@@ -146,6 +146,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => !GuiWndSpeedUp.instance.isShow);
             Assert.Contains(_m_start.sent("GC2GS_003_004_SpeedUpBldg"), l => l.Contains(sawmill.BuildingUid.ToString()));
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", sawmill.BuildingUid));
+            // the end's deal stops at the level-up effect (README), so the game keeps the sawmill at its old level and a later 1/2 on
+            // the same city (a reconnect's, AMarchArrivesWhileTheConnectionIsDown) stops there too: a new login gives back the account's city
+            _m_start.logInAgain();
         }
 
         // Cancel of a running upgrade in the building list (the main window's building button), its confirm, 3/5: the
