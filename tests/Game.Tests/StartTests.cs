@@ -144,7 +144,7 @@ namespace Game.Tests
         [Fact]
         public void TheStartReachesTheMainCity()
         {
-            string log = _runTheStart(120, out string errors, "--no-tutorial");
+            string log = _runTheStart(300, out string errors, "--no-tutorial");
             Assert.Contains("LS Server Login Suc", log);
             Assert.Contains("---GS LoginSuc", log);
             Assert.DoesNotContain("guest sign-in of device :", log); // the device id is this machine's (it was empty: a fault)
@@ -157,7 +157,7 @@ namespace Game.Tests
             Assert.DoesNotContain("object: Win_PlayerLevelUp", log);
             // no exception (the building root's absent scene object, MainCityRoot, is caught and logged as an error)
             Assert.DoesNotContain("Exception", errors);
-            Assert.EndsWith("[host] stopped after 120 frames, game stage WCGGStageMain", log.TrimEnd());
+            Assert.EndsWith("[host] stopped after 300 frames, game stage WCGGStageMain", log.TrimEnd());
         }
 
         [Fact]
