@@ -145,10 +145,16 @@ namespace SLGGame
                 target.readPackage(_mail.getTitle());
                 enemyPlayerBaseInfo = new MailPlayerBaseInfo(target.getTargetLvl(), target.getTargetGuildCode(), target.getTargetName());
             }
-            // a won monster hunt's enemy (the monster's row, which its details read) is its title's
+            // a monster hunt's enemy (the monster's row, which its details read) is its title's, won or lost
             if (mailMainType == MailMainType.WarReport && mailInfoType == (int)EnumBattleReport.MobBattle_Win)
             {
                 GC2GS_MobBattle_Win_Title monster = new GC2GS_MobBattle_Win_Title();
+                monster.readPackage(_mail.getTitle());
+                monsterID = monster.getMonsterId();
+            }
+            if (mailMainType == MailMainType.WarReport && mailInfoType == (int)EnumBattleReport.MobBattle_Lose)
+            {
+                GC2GS_MobBattle_Lose_Title monster = new GC2GS_MobBattle_Lose_Title();
                 monster.readPackage(_mail.getTitle());
                 monsterID = monster.getMonsterId();
             }
