@@ -489,8 +489,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndRadar.instance.isShow && _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count > loaded
                 && _worldCity().gridInfoList[0].ownGuildId == CharacterMgr.instance.GuildId);
             GUIWndRadar.instance.hideWnd();
-            // the lord's own city (its ground entry, which an earlier test may have given) on this 5/1 names his guild in its tile menu
-            _groundEntry(CharacterMgr.instance.Pos, (int)EnumMapObjectElement.City);
+            // the lord's own city (its ground entry _enterMap's) on this 5/1 names his guild in its tile menu
             _openTile(CharacterMgr.instance.Pos);
             Assert.Equal("[" + CharacterMgr.instance.GuildName + "]", GUIWndWorldMapSelect.instance.wnd.txtGuildName.text);
             _openWorldCity();
