@@ -348,7 +348,7 @@ namespace Game.Tests
             GameStart.press(GUIWndAstrologyTree.instance.wnd.closeBtn);
         }
 
-        // the wall's repair sped up: the wall's window, its durability window as its item opens it, its speed-up window's
+        // the wall's repair sped up: the wall's window, its durability window by its durability item's button, its speed-up window's
         // item (19/2 type 2 with the wall's uid: its time off, the repair runs on), then its gold row (19/2 type 1: the
         // repair's time 0, then 100/26 the durability full)
         [Fact]
@@ -359,7 +359,7 @@ namespace Game.Tests
             string withTheRepair = GUIWndMain.instance.wnd.queueCountTxt.text;
             GameStart.press(HeroJobTests._menu(EnumBuildingType.CityWall).guardBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
-            GUIWndWallHp.instance.showWnd();
+            GameStart.press(GUIWndBuildingWall.instance.wnd.wallDurableItem.enterBtn);
             _m_start.tickUntil(() => GUIWndWallHp.instance.isShow);
             GameStart.press(GUIWndWallHp.instance.wnd.speedBtn);
             float left = wall.RecoverTime - _itemSpeedUp();
