@@ -229,7 +229,7 @@ namespace Game.Tests
         }
 
         // The task list (24/1 at the login) shows its main-line and activity tabs' lists apart; it has a reached task; the main window's receive button
-        // takes its reward (24/2) into the bag, and the task leaves the list (100/30): the next one is recommended.
+        // takes its reward (24/2) into the bag, and the task leaves the list (100/30): the next one is recommended; taken too, none is.
         [Fact]
         public void AReachedTasksRewardIsTaken()
         {
@@ -253,6 +253,27 @@ namespace Game.Tests
             _m_start.tickUntil(() => !TaskNewMgr.instance.mainLineTaskDic.ContainsKey(StandInShop.TASK_DONE));
             Assert.Equal(held + 2, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             Assert.Equal(StandInShop.TASK_NEXT, TaskNewMgr.instance.recommendTask.refId);
+            // the next one, reached by a buy in the hero shop (unless an earlier buy there reached it), taken too: no main-line
+            // task is left to recommend, and the task bar's receive button goes with its text
+            if (TaskNewMgr.instance.recommendTask.state == TaskStatusType.UnReach)
+                _buyTheHeroShopsGoods(() => TaskNewMgr.instance.recommendTask.state == TaskStatusType.Reach);
+            GameStart.press(GUIWndMain.instance.wnd.btnTaskReceive);
+            _m_start.tickUntil(() => TaskNewMgr.instance.mainLineTaskDic.Count == 0 && null == TaskNewMgr.instance.recommendTask);
+            Assert.False(GUIWndMain.instance.wnd.btnTaskReceive.activeInHierarchy);
+        }
+
+        /// <summary> the hero shop's goods bought, the shop opened by the market's menu, until _reached (a task the buy reaches) </summary>
+        private void _buyTheHeroShopsGoods(System.Func<bool> _reached)
+        {
+            CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Market), null);
+            GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.marketBtn);
+            _m_start.tickUntil(() => GUIWndShop.instance.isShow && ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop).Count == 1);
+            GameStart.press(GUIWndShop.instance.ShopContainer.ItemList[0].wnd.btnBuy);
+            _m_start.tickUntil(() => GUIWndRechargeShopItemUse.instance.isShow);
+            GameStart.press(GUIWndRechargeShopItemUse.instance.wnd.btnBuy);
+            _m_start.tickUntil(_reached);
+            GameStart.press(GUIWndShop.instance.wnd.btnClose);
+            CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
         }
 
         // The task list (24/1) shows the task activity's box reached; the box opens its rewards, whose receive button takes
@@ -294,15 +315,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => !GUIWndBtnUnLock.instance.isShow && !UnlockFunctionMgr.instance.isUnlocking, 30);
             Assert.False(_m_start.thrownSince(from));
 
-            CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Market), null);
-            GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.marketBtn);
-            _m_start.tickUntil(() => GUIWndShop.instance.isShow && ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop).Count == 1);
-            GameStart.press(GUIWndShop.instance.ShopContainer.ItemList[0].wnd.btnBuy);
-            _m_start.tickUntil(() => GUIWndRechargeShopItemUse.instance.isShow);
-            GameStart.press(GUIWndRechargeShopItemUse.instance.wnd.btnBuy);
-            _m_start.tickUntil(() => TaskNewMgr.instance.guideTaskList.Single().state == TaskStatusType.Reach);
-            GameStart.press(GUIWndShop.instance.wnd.btnClose);
-            CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
+            _buyTheHeroShopsGoods(() => TaskNewMgr.instance.guideTaskList.Single().state == TaskStatusType.Reach);
             GameStart.press(GUIWndMain.instance.wnd.btnTutorial);
             TutorialMgr.instance.chapterAction();
             _m_start.tickUntil(() => GUIWndNoviceGuideChapter.instance.isShow);
