@@ -54,7 +54,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => ShopMgr.instance.GetGoodsList(EnumShopType.HeroShop)[0].purchaseTimes == bought + 1);
             Assert.Equal(held + 1, ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM));
             Assert.Equal(StandInShop.GOODS_ID, goods.goodsId);
-            _m_start.tickUntil(() => TaskNewMgr.instance.mainLineTaskDic[StandInShop.TASK_NEXT].state == TaskStatusType.Reach);
+            // the buy reaches the next main-line task (unless AReachedTasksRewardIsTaken, run first, took it)
+            _m_start.tickUntil(() => !TaskNewMgr.instance.mainLineTaskDic.TryGetValue(StandInShop.TASK_NEXT, out var next) || next.state == TaskStatusType.Reach);
             // the free refreshes used up, the next one is paid: none free is left, and the paid one is counted
             for (int used = ShopMgr.instance.GetRefreshTimes(EnumShopType.HeroShop); used <= StandInShop.FREE_REFRESHES; used++)
             {
