@@ -94,7 +94,7 @@ namespace Game.Tests
         // its power grown (ActorLvl's growth), and the first team's, which holds it (8/9); at the lord's level the level-up's
         // buttons are hidden, its tip (HeroLevelUpTips2) shown, and nothing more is sent.
         [Fact]
-        public void LevelUpThenRefusedAtTheLordsLevel()
+        public void LevelUpThenItsButtonsHideAtTheLordsLevel()
         {
             GUIWndHeroInfoNEW info = _openHero();
             Assert.Equal(1, info.CurHeroData.Level);
