@@ -92,7 +92,8 @@ namespace Game.Tests
 
         // Level up (4/2): the quick level-up asks the exp of the levels up to the lord's, and the hero reaches the lord's level,
         // its power grown (ActorLvl's growth), and the first team's, which holds it (8/9); at the lord's level the level-up's
-        // buttons are hidden, its tip (HeroLevelUpTips2) shown, and nothing more is sent.
+        // buttons are hidden, its tip (HeroLevelUpTips2) shown, and nothing more is sent. The second hero, raised by the one level's
+        // button to one level below the lord's, shows no quick level-up, nor its cost and level count.
         [Fact]
         public void LevelUpThenItsButtonsHideAtTheLordsLevel()
         {
@@ -115,6 +116,18 @@ namespace Game.Tests
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("HeroLevelUpTips2"), info.wnd.monoHeroRune.txtMaxLvl.text);
             Assert.Single(_m_start.sent("GC2GS_004_002_ActorLvlUp"));
             Assert.Equal(CharacterMgr.instance.PlayerLevel, HeroModule.BizHero.GetDataHero(HERO).Level);
+            _closeHero(info);
+
+            info = _openHero(StandInHeroes.SECOND_HERO_ID);
+            for (int level = HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).Level; level < CharacterMgr.instance.PlayerLevel - 1; level++)
+            {
+                GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
+                _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).Level > level);
+            }
+            _m_start.ticks(10);
+            GUIMonoSubHeroRune rune = info.wnd.monoHeroRune;
+            Assert.True(rune.btnUpgradeOne.activeInHierarchy && rune.txtUpgradeOne.gameObject.activeInHierarchy);
+            Assert.False(rune.btnUpgradeQuick.activeInHierarchy || rune.txtUpgradeQuick.gameObject.activeInHierarchy || rune.txtQuickLvl.gameObject.activeInHierarchy);
             _closeHero(info);
         }
 
