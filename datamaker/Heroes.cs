@@ -115,6 +115,8 @@ namespace DataMaker
             // the astrology skill's levels (SkillLevel key: its type * 100 + its level), whose text the team's pet skill window shows
             _addRows(b => System.Array.ConvertAll(new[] { 1, 2 }, level => SkillLevel.CreateSkillLevel(b, id: StandInArmy.ASTROLOGY_TYPE_ID * 100 + level, descOffset: b.CreateString("Stargazing"),
                 nameOffset: b.CreateString("Stargazing"), level: level)));
+            // the artifacts' skill, whose text the equipment window's skill row shows
+            _addRows(b => new[] { SkillLevel.CreateSkillLevel(b, id: StandInHeroes.ARTIFACT_ID, descOffset: b.CreateString("Forged Edge"), nameOffset: b.CreateString("Forged Edge"), level: 1) });
             // the castle's first row of three posts (CastleAppointDoc: the post window shows a row of three)
             _addRows(b => System.Array.ConvertAll(new[] { 1, 2, 3 }, post => CastleAppointDoc.CreateCastleAppointDoc(b, id: post, iconOffset: _resource(b), level: 1,
                 nameOffset: b.CreateString("Post " + post))));
@@ -177,8 +179,8 @@ namespace DataMaker
             return b.SizedByteArray();
         }
 
-        /// <summary> the account's piece of equipment, a head piece of a little defence, and the artifact to forge (no attributes, no skill)
-        /// with its next tier </summary>
+        /// <summary> the account's piece of equipment, a head piece of a little defence, and the artifact to forge (no attributes, a skill
+        /// at its level 0: SkillLevel at its key) with its next tier </summary>
         private static byte[] _equipInfo()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
@@ -195,9 +197,9 @@ namespace DataMaker
             Offset<EquipInfo> equip = EquipInfo.CreateEquipInfo(b, id: StandInHeroes.EQUIP_ID, baseValueOffset: baseValue, upValueOffset: upValue,
                 EquipType: EnumItemType.Equip, Slot: EnumEquipSlot.Head, skillIDOffset: EquipInfo.CreateSkillIDVector(b, new int[0]), decompositionOffset: decomposition);
             Offset<EquipInfo> artifact = EquipInfo.CreateEquipInfo(b, id: StandInHeroes.ARTIFACT_ID, EquipType: EnumItemType.Artifact,
-                skillIDOffset: EquipInfo.CreateSkillIDVector(b, new int[0]), promotedId: StandInHeroes.ARTIFACT_NEXT_ID);
+                skillIDOffset: EquipInfo.CreateSkillIDVector(b, new[] { StandInHeroes.ARTIFACT_ID }), promotedId: StandInHeroes.ARTIFACT_NEXT_ID);
             Offset<EquipInfo> next = EquipInfo.CreateEquipInfo(b, id: StandInHeroes.ARTIFACT_NEXT_ID, EquipType: EnumItemType.Artifact,
-                skillIDOffset: EquipInfo.CreateSkillIDVector(b, new int[0]), degradeId: StandInHeroes.ARTIFACT_ID);
+                skillIDOffset: EquipInfo.CreateSkillIDVector(b, new[] { StandInHeroes.ARTIFACT_ID }), degradeId: StandInHeroes.ARTIFACT_ID);
             EquipInfoRefData.FinishEquipInfoRefDataBuffer(b, EquipInfoRefData.CreateEquipInfoRefData(b, EquipInfo.CreateSortedVectorOfEquipInfo(b, new[] { equip, artifact, next })));
             return b.SizedByteArray();
         }

@@ -1043,7 +1043,7 @@ namespace Game.Tests
         }
 
         // An artifact one tier up: an artifact forged (sped up free); the first hero's artifact tab's slot opens the
-        // equipment window on the artifacts (no slots, no strengthen), whose ascend opens the forge window on the artifact's tiers; its upgrade
+        // equipment window on the artifacts (no slots, no strengthen, the artifact's skill shown), whose ascend opens the forge window on the artifact's tiers; its upgrade
         // (14/4: the window names no piece) promotes the account's artifact to the next tier (14/5); pressed until none of the
         // first tier is held and once more, it is answered with nothing promoted (the connection kept). The promoted piece's
         // ascend opens the forge window on its tier, the second; worn by the hero with a head piece, the one-key strengthen
@@ -1060,6 +1060,8 @@ namespace Game.Tests
             _m_start.ticks(3);
             GUIWndEquipInfo equip = _openArtifacts(info);
             Assert.False(equip.wnd.monoEquipHead.gameObject.activeInHierarchy || equip.wnd.btnCostStrengthen.activeInHierarchy);
+            // its skill row shows the artifact's skill (SkillLevel at its key)
+            Assert.Contains(equip.wnd.monoAttrList, r => r.gameObject.activeInHierarchy && r.txtAttr.text == SLGLanguageSqlite.instance.GetLanguage("Forged Edge"));
             GameStart.press(equip.wnd.btnAscend);
             _m_start.tickUntil(() => forge.isShow);
             GameStart.press(forge.wnd.btnUpgrade);
