@@ -92,9 +92,10 @@ namespace Game.Tests
 
         // Level up (4/2): the quick level-up asks the exp of the levels up to the lord's, and the hero reaches the lord's level,
         // its power grown (ActorLvl's growth), and the first team's, which holds it (8/9); at the lord's level the level-up's
-        // buttons are hidden, its tip (HeroLevelUpTips2) shown, and nothing more is sent.
+        // buttons are hidden, its tip (HeroLevelUpTips2) shown, and nothing more is sent. The second hero, raised by the one level's
+        // button to one level below the lord's, shows no quick level-up, nor its cost and level count.
         [Fact]
-        public void LevelUpThenRefusedAtTheLordsLevel()
+        public void LevelUpThenItsButtonsHideAtTheLordsLevel()
         {
             GUIWndHeroInfoNEW info = _openHero();
             Assert.Equal(1, info.CurHeroData.Level);
@@ -115,6 +116,18 @@ namespace Game.Tests
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("HeroLevelUpTips2"), info.wnd.monoHeroRune.txtMaxLvl.text);
             Assert.Single(_m_start.sent("GC2GS_004_002_ActorLvlUp"));
             Assert.Equal(CharacterMgr.instance.PlayerLevel, HeroModule.BizHero.GetDataHero(HERO).Level);
+            _closeHero(info);
+
+            info = _openHero(StandInHeroes.SECOND_HERO_ID);
+            for (int level = HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).Level; level < CharacterMgr.instance.PlayerLevel - 1; level++)
+            {
+                GameStart.press(info.wnd.monoHeroRune.btnUpgradeOne);
+                _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).Level > level);
+            }
+            _m_start.ticks(10);
+            GUIMonoSubHeroRune rune = info.wnd.monoHeroRune;
+            Assert.True(rune.btnUpgradeOne.activeInHierarchy && rune.txtUpgradeOne.gameObject.activeInHierarchy);
+            Assert.False(rune.btnUpgradeQuick.activeInHierarchy || rune.txtUpgradeQuick.gameObject.activeInHierarchy || rune.txtQuickLvl.gameObject.activeInHierarchy);
             _closeHero(info);
         }
 
@@ -1030,7 +1043,7 @@ namespace Game.Tests
         }
 
         // An artifact one tier up: an artifact forged (sped up free); the first hero's artifact tab's slot opens the
-        // equipment window on the artifacts (no slots, no strengthen), whose ascend opens the forge window on the artifact's tiers; its upgrade
+        // equipment window on the artifacts (no slots, no strengthen, the artifact's skill shown), whose ascend opens the forge window on the artifact's tiers; its upgrade
         // (14/4: the window names no piece) promotes the account's artifact to the next tier (14/5); pressed until none of the
         // first tier is held and once more, it is answered with nothing promoted (the connection kept). The promoted piece's
         // ascend opens the forge window on its tier, the second; worn by the hero with a head piece, the one-key strengthen
@@ -1047,6 +1060,8 @@ namespace Game.Tests
             _m_start.ticks(3);
             GUIWndEquipInfo equip = _openArtifacts(info);
             Assert.False(equip.wnd.monoEquipHead.gameObject.activeInHierarchy || equip.wnd.btnCostStrengthen.activeInHierarchy);
+            // its skill row shows the artifact's skill (SkillLevel at its key)
+            Assert.Contains(equip.wnd.monoAttrList, r => r.gameObject.activeInHierarchy && r.txtAttr.text == SLGLanguageSqlite.instance.GetLanguage("Forged Edge"));
             GameStart.press(equip.wnd.btnAscend);
             _m_start.tickUntil(() => forge.isShow);
             GameStart.press(forge.wnd.btnUpgrade);
