@@ -422,9 +422,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndMain.instance.wnd.btnHome.activeInHierarchy);
             GameStart.press(GUIWndMain.instance.wnd.btnHome);
             _m_start.tickUntil(() => GUIWndTeamArrange.instance.isShow);
-            // the engine's panel only with an engine in the team shown (the first), a team that never marched names no target, an unlocked skill slot no lock tip
-            Assert.Equal((BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).OrdnanceID != 0, false, false), (GUIWndTeamArrange.instance.wnd.txtApparatusName.gameObject.activeInHierarchy,
-                GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[1].txtTargetName.gameObject.activeInHierarchy, GUIWndTeamArrange.instance.wnd.txtLockSkill1.gameObject.activeInHierarchy));
+            // the engine's panel only with an engine in the team shown (the first), a team that never marched names no target and
+            // shows no gather bar, count nor auto mark, an unlocked skill slot no lock tip
+            GUIMonoArrangeTeamItem idle = GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[1];
+            Assert.Equal((BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).OrdnanceID != 0, false, false, false, false), (GUIWndTeamArrange.instance.wnd.txtApparatusName.gameObject.activeInHierarchy,
+                idle.txtTargetName.gameObject.activeInHierarchy, idle.txtGathererProgressCount.gameObject.activeInHierarchy || idle.txtGathererProgressTime.gameObject.activeInHierarchy,
+                idle.goSetAuto.activeInHierarchy, GUIWndTeamArrange.instance.wnd.txtLockSkill1.gameObject.activeInHierarchy));
             GameStart.press(GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE].btnSelected);
             from = _m_start.log.Count;
             GameStart.press(GUIWndTeamArrange.instance.wnd.btnGarrison);
