@@ -154,9 +154,11 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndArenaDetails.instance.isShow);
             Assert.Equal(new[] { 1, 1 }, new[] { GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem, GUIWndArenaDetails.instance.wnd.EnemyArenaHeroDetailsItem }
                 .Select(side => side.Count(row => row.gameObject.activeInHierarchy)));
-            // each in its totals' view (goSpecific), the split values' (goSimple) hidden
+            // each in its totals' view (goSpecific), the split values' (goSimple) hidden; of the two view buttons only the one that
+            // switches to the other view shows (btnSpecificData, as btnSimpleData's press leaves them)
             GUIMonoArenaHeroDetailsItem hero = GUIWndArenaDetails.instance.wnd.MyArenaHeroDetailsItem[0];
             Assert.True(hero.txtSpecificAtk.gameObject.activeInHierarchy && !hero.txtSimpleAtkNormal.gameObject.activeInHierarchy);
+            Assert.True(GUIWndArenaDetails.instance.wnd.btnSpecificData.activeInHierarchy && !GUIWndArenaDetails.instance.wnd.btnSimpleData.activeInHierarchy);
             GUIWndArenaDetails.instance.hideWnd();
             Assert.NotEqual(0, report.detailsID);
 
