@@ -58,9 +58,11 @@ namespace DataMaker
         /// </summary>
         private static void _research()
         {
-            // the siege engine's level L at APPARATUS_ID + L, each up to its top level (the client reads the next level's row)
+            // the siege engine's level L at APPARATUS_ID + L, each up to its top level (the client reads the next level's row), named by
+            // the language row at its first key
             _addRows(b => Enumerable.Range(0, StandInArmy.APPARATUS_TOP_LEVEL + 1).Select(level => ArmyApparatus.CreateArmyApparatus(b,
-                id: StandInArmy.APPARATUS_ID + level, actorId: StandInStartingCity.SOLDIER_ID, appLv: level, appType: EnumAppType.MagicGun, score: 10 * level)).ToArray());
+                id: StandInArmy.APPARATUS_ID + level, actorId: StandInStartingCity.SOLDIER_ID, appLv: level, appType: EnumAppType.MagicGun, score: 10 * level,
+                appname: StandInArmy.APPARATUS_ID)).ToArray());
             _addRows(b =>
             {
                 StringOffset name = b.CreateString("Archery");

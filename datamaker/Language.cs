@@ -3,7 +3,7 @@
 // scene (wcg_plat/plat_language/plat_language.unity3d) and the game table (the asset bundle
 // wcg_game/internal/language/language.unity3d and, as the game reads it with isRefLoadAB off,
 // Data/Resources/Refdata/__LanguageExport). The default language, en_US, with the keys of the login
-// path's prompts, the "Level1" text that rows put before a level and the price confirms' texts with their figure, and the other languages the settings window offers
+// path's prompts, the "Level1" text that rows put before a level, the price confirms' texts with their figure and the siege engine's name, and the other languages the settings window offers
 // without rows; any other key shows as itself.
 using System;
 using System.IO;
@@ -32,6 +32,8 @@ namespace DataMaker
             // a new guild's notice when none is typed (GUIWndSubGuildCreate sends its text to the server)
             { "GuildExternalAnnouceTips", "Welcome to our guild!" },
             { "Level1", "Lv." },
+            // the siege engine's name (ArmyApparatus.Appname, a number key)
+            { StandInArmy.APPARATUS_ID.ToString(), "Magic Gun" },
             // the price confirms of an instant training, healing and upgrade ({0}: the diamonds it costs)
             { "BarracksRecruitInstantly", "Spend {0} diamonds to train them at once?" },
             { "HospitalCureInstantly", "Spend {0} diamonds to heal all the wounded at once?" },

@@ -417,6 +417,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => team.OrdnanceID == (int)engine.RefData.AppType);
             _m_start.ticks(3);
             Assert.False(item.gameObject.activeInHierarchy);
+            // the slot names the engine by its name's language row, not by its number key
+            Assert.Contains("Magic Gun", edit.wnd.teamDetailSiegeItem.txtHeroName.text);
             GameStart.press(edit.wnd.teamDetailSiegeItem.goHeroInfo);
             _m_start.tickUntil(() => item.btnDischarge.activeInHierarchy);
             GameStart.press(item.btnDischarge);
