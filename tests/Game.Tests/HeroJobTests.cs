@@ -495,7 +495,8 @@ namespace Game.Tests
         }
 
         // Rune stage up: the second hero holds the five runes of its next stage; the rune view's stage button opens
-        // the stage window, whose upgrade sends 4/6: the hero reaches stage 1, its runes to activate anew.
+        // the stage window (the stage's rune and its gold cost shown), whose upgrade sends 4/6: the hero reaches stage 1,
+        // its runes to activate anew.
         [Fact]
         public void RuneStageUp()
         {
@@ -503,6 +504,8 @@ namespace Game.Tests
             GameStart.press(info.wnd.monoHeroRune.monoRuneView.btnSkillSelect);
             GUIWndRuneStage stage = SLGBasicUIWnd<GUIWndRuneStage, GUIMonoRuneStage>.instance;
             _m_start.tickUntil(() => stage.isShow);
+            // the stage's rune and its gold cost shown
+            Assert.True(stage.wnd.runeActiveItemMono.gameObject.activeInHierarchy && stage.wnd.condGold.gameObject.activeInHierarchy);
             GameStart.press(stage.wnd.btnUpgrade);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).RundStage == 1);
             Assert.Empty(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).RuneInfoList);
