@@ -15,7 +15,8 @@ namespace SLGGame
         private WCGGuiWndSprite _m_wSptAtk;
         private WCGGuiWndSprite _m_wSptDef;
         private WCGGuiWndSprite _m_wSptAux;
-        private List<GUIWndSubSkillItem> _m_wPassiveSkill;
+        /// <summary> made before the base constructor runs _onWndInitDone, which fills it </summary>
+        private List<GUIWndSubSkillItem> _m_wPassiveSkill = new List<GUIWndSubSkillItem>();
         private RefData.ActorLvl actorLv;
         private GUIWndSubSkillItem _m_wActiveSkill;
         private GUIWndSubSkillItem curSelectSkill;

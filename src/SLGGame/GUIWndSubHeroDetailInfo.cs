@@ -13,7 +13,6 @@ namespace SLGGame
     {
         public GUIWndSubHeroDetailInfo(GUIMonoSubHeroDetailInfo _wnd) : base(_wnd)
         {
-            _m_wPassiveSkill = new List<GUIWndSubSkillItem>();
         }
 
         protected override void _onWndInitDone()

@@ -120,9 +120,9 @@ namespace Game.Tests
 
         // Star up (4/8) of the second hero with its cards, in the first team's first slot (the team window) for it, its details
         // opened after the first hero's (on the star tab), the gold cost's tip and the card cost's details shown at their
-        // press, each with its item's icon: star 2, its second star and its gain shown, its power and accuracy grown, and the
-        // team's (8/9), no exception; the third star costs more gold than the lord has: refused. The first hero takes its slot
-        // back.
+        // press, each with its item's icon, the details' view opening the hero's preview with its active skill: star 2, its
+        // second star and its gain shown, its power and accuracy grown, and the team's (8/9), no exception; the third star
+        // costs more gold than the lord has: refused. The first hero takes its slot back.
         [Fact]
         public void StarUpThenRefusedForGold()
         {
@@ -151,6 +151,13 @@ namespace Game.Tests
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnCondition0);
             _m_start.tickUntil(() => GUIWndCardDetails.instance.isShow);
             Assert.True(GUIWndCardDetails.instance.wnd.monoItem.gameObject.activeInHierarchy);
+            // its view opens the hero's preview, which shows the hero's active skill
+            GameStart.press(GUIWndCardDetails.instance.wnd.btnView);
+            _m_start.tickUntil(() => GUIWndHeroInfoPreviewNEW.instance.isShow);
+            GUIMonoSubSkillItem skill = GUIWndHeroInfoPreviewNEW.instance.wnd.monoSubHeroDetailInfo.monoActiveSkill;
+            Assert.True(skill.txtSkillName.gameObject.activeInHierarchy);
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Volley"), skill.txtSkillName.text);
+            GameStart.press(GUIWndHeroInfoPreviewNEW.instance.wnd.btnClose);
             GUIWndCardDetails.instance.hideWnd();
             int power = HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).FightPower;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
