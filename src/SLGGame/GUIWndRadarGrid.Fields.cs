@@ -13,9 +13,10 @@ namespace SLGGame
     {
         private List<ResourceInfo> resList;
         private Dictionary<int, RadarShowRule> radarShowRuleDic;
-        private int maxMonsterLv;
+        /// <summary> set before the base constructor runs _onWndInitDone, whose InitShowRule sets the rules' top level </summary>
+        private int maxMonsterLv = 1;
         private int monsterRuleLen;
-        private int maxResourceLv;
+        private int maxResourceLv = 1;
         private RadarSearchType radarType;
         private List<MonsterInfo> monsterList;
         private RadarSortType radarSortType;

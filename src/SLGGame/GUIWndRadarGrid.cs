@@ -16,8 +16,6 @@ namespace SLGGame
     {
         public GUIWndRadarGrid(GUIMonoRadarGrid _wnd) : base(_wnd)
         {
-            maxMonsterLv = 1;
-            maxResourceLv = 1;
         }
 
         //================================================================

@@ -29,7 +29,7 @@ namespace Game.Tests
         // main btnMap: the view changes to the world map (stopping on the scene's absent roots,
         // WCGGUISceneMain.cs:173) and the map around the city comes in 5/1, the lord's city with his portrait (the second, chosen before (_enterMap)
         // in the lord window: 13/5; the map asked again by main btnRadar, whose tabs and sort orders are each one group, its monsters' tab listing
-        // the map's monster); the own city's btnHome goes back.
+        // the map's monster, not with its level's filter off); the own city's btnHome goes back.
         [Fact]
         public void EnterTheMapAndGoBack()
         {
@@ -53,6 +53,13 @@ namespace Game.Tests
             radar.tgSortInverted.isOn = true;
             radar.tgSortNative.isOn = true;
             Assert.Equal((true, false, (int)RadarSortType.Native), (radar.tgSortNative.isOn, radar.tgSortInverted.isOn, LocalSave.GetInt("SlgRadarMonsterSortType")));
+            // the monster's level (1) turned off: the list, closed, no longer holds it; the level on again
+            radar.tgShowOtherMonster[2].isOn = false;
+            GameStart.press(radar.btnSettingClose);
+            _m_start.ticks(5);
+            Assert.Empty(radar.radarContainer.GetComponentsInChildren<GUIMonoRadarGridItem>());
+            GameStart.press(radar.btnSortSetting);
+            radar.tgShowOtherMonster[2].isOn = true;
             GameStart.press(radar.btnSettingClose);
             GUIWndRadar.instance.hideWnd();
             Assert.Equal(SLGUIViewType.WORLDMAP, WCGGUISceneMain.instance.viewType);
