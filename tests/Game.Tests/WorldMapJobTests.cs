@@ -376,7 +376,8 @@ namespace Game.Tests
         // a world city's tile menu, with the tile's ground entry (the city's map object, its GrandMapCity key + 1000):
         // btnWorldCityView → 5/26 → GUIWndWorldGridInfo, the grid with all its NPC teams standing. The gold mine's tile
         // menu, with its ground entry: btnGather → the expedition's btnBattle → 5/3, team 0 gathers there; the menu again: 5/55
-        // names the mine's place and the team gathering (GET_GOLD_INFO: the mine's speed, less held, "1/" the mine's team limit),
+        // names the mine's place and the team gathering (GET_GOLD_INFO: the mine's speed, less held, "1/" the mine's team limit;
+        // btnGoldView → GUIWndResourceGoldViewInfo, the team in its first row),
         // while the farmland's 5/36 has nobody gathering; the team comes home with gold, not grain.
         // Another lord's city's menu, with its ground entry (the lord's city object): 13/10, that lord's prosperity and power
         // (5/1 at his level, as 1/6); the lord's own city's: his castle's.
@@ -408,6 +409,12 @@ namespace Game.Tests
             string[] teams = GUIWndWorldMapSelect.instance.wnd.txtResGoldTeamNum.text.Split('/');
             Assert.Equal("1", teams[0]);
             Assert.InRange(1, 1, int.Parse(teams[1]));
+            // its btnGoldView: the mine's view lists that team in its first row alone
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGoldView);
+            _m_start.tickUntil(() => GUIWndResourceGoldViewInfo.instance.isShow);
+            Assert.Equal(new[] { true, false, false, false, false }, GUIWndResourceGoldViewInfo.instance.wnd.resPlayerInfoList.Select(r => r.gameObject.activeInHierarchy));
+            Assert.Contains(CharacterMgr.instance.PlayerName, GUIWndResourceGoldViewInfo.instance.wnd.resPlayerInfoList[0].txtName.text);
+            GUIWndResourceGoldViewInfo.instance.hideWnd();
             SlgMsgResInfo farmland = null;
             MsgCallBack info = _o => farmland = (SlgMsgResInfo)_o;
             SlgMsgSend.RegisterMsg(SlgMsgType.GET_RES_INFO, info);
