@@ -165,14 +165,15 @@ namespace DataMaker
             return b.SizedByteArray();
         }
 
-        /// <summary> the world map's guide resource point, which the config tables' init places: a farmland giving grain at 1 a second </summary>
+        /// <summary> the world map's guide resource point, which the config tables' init places: a farmland giving grain at 1 a second; and the gold mine
+        /// (each with its view's sprite and its reward, the item it gives: the resource point's view shows both) </summary>
         private static byte[] _grandMapResource()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
             Offset<GrandMapResource> resource = GrandMapResource.CreateGrandMapResource(b, id: 1, type: EnumMapObjectElement.Farmland, resouceType: GRAIN_ITEM_ID, speed: 1f, level: 1,
-                iconOffset: _resource(b));
+                spriteNameOffset: _resource(b), iconOffset: _resource(b), rewardId: GRAIN_ITEM_ID);
             Offset<GrandMapResource> goldMine = GrandMapResource.CreateGrandMapResource(b, id: StandInWorldMap.GOLD_MINE_REF_ID, type: EnumMapObjectElement.GoldMine,
-                resouceType: StandInCity.GOLD_ITEM, speed: 1f, level: 1, iconOffset: _resource(b));
+                resouceType: StandInCity.GOLD_ITEM, speed: 1f, level: 1, spriteNameOffset: _resource(b), iconOffset: _resource(b), rewardId: StandInCity.GOLD_ITEM);
             VectorOffset rows = GrandMapResource.CreateSortedVectorOfGrandMapResource(b, new[] { resource, goldMine });
             GrandMapResourceRefData.FinishGrandMapResourceRefDataBuffer(b, GrandMapResourceRefData.CreateGrandMapResourceRefData(b, rows));
             return b.SizedByteArray();

@@ -353,7 +353,8 @@ namespace Game.Tests
         }
 
         // the farmland's tile menu while team 0 gathers there, with the tile's ground entry (the farmland object, as the
-        // map's ground holds it): 5/36, what the team has gathered of what it carries, and the time left at its speed.
+        // map's ground holds it): 5/36, what the team has gathered of what it carries, and the time left at its speed; its
+        // btnViewMine → GUIWndResourceViewInfo, its reward row the grain.
         [Fact]
         public void AResourcePointsInfo()
         {
@@ -368,6 +369,11 @@ namespace Game.Tests
             Assert.InRange(wnd.sldResProgress.value, 0f, 1f);
             Assert.NotEqual(TimeUtil.ConvertSecondsToFormatStringHMS(0), wnd.txtResTime.text);
             Assert.NotEmpty(_m_start.sent("GC2GS_005_036_GetResouceInfo"));
+            // its btnViewMine: the point's view, its reward row the grain it gives
+            GameStart.press(wnd.btnViewMine);
+            _m_start.tickUntil(() => GUIWndResourceViewInfo.instance.isShow);
+            Assert.Contains("grain", GUIWndResourceViewInfo.instance.wnd.rewardList[0].name.text, StringComparison.OrdinalIgnoreCase);
+            GUIWndResourceViewInfo.instance.hideWnd();
             Assert.False(_m_start.thrownSince(from));
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             _backToCity();
