@@ -29,7 +29,7 @@ namespace Game.Tests
         // main btnMap: the view changes to the world map (stopping on the scene's absent roots,
         // WCGGUISceneMain.cs:173) and the map around the city comes in 5/1, the lord's city with his portrait (the second, chosen before (_enterMap)
         // in the lord window: 13/5; the map asked again by main btnRadar, whose tabs and sort orders are each one group, its monsters' tab listing
-        // the map's monster); the own city's btnHome goes back.
+        // the map's monster, not with its level's filter off); the own city's btnHome goes back.
         [Fact]
         public void EnterTheMapAndGoBack()
         {
@@ -53,6 +53,13 @@ namespace Game.Tests
             radar.tgSortInverted.isOn = true;
             radar.tgSortNative.isOn = true;
             Assert.Equal((true, false, (int)RadarSortType.Native), (radar.tgSortNative.isOn, radar.tgSortInverted.isOn, LocalSave.GetInt("SlgRadarMonsterSortType")));
+            // the monster's level (1) turned off: the list, closed, no longer holds it; the level on again
+            radar.tgShowOtherMonster[2].isOn = false;
+            GameStart.press(radar.btnSettingClose);
+            _m_start.ticks(5);
+            Assert.Empty(radar.radarContainer.GetComponentsInChildren<GUIMonoRadarGridItem>());
+            GameStart.press(radar.btnSortSetting);
+            radar.tgShowOtherMonster[2].isOn = true;
             GameStart.press(radar.btnSettingClose);
             GUIWndRadar.instance.hideWnd();
             Assert.Equal(SLGUIViewType.WORLDMAP, WCGGUISceneMain.instance.viewType);
@@ -346,7 +353,8 @@ namespace Game.Tests
         }
 
         // the farmland's tile menu while team 0 gathers there, with the tile's ground entry (the farmland object, as the
-        // map's ground holds it): 5/36, what the team has gathered of what it carries, and the time left at its speed.
+        // map's ground holds it): 5/36, what the team has gathered of what it carries, and the time left at its speed; its
+        // btnViewMine → GUIWndResourceViewInfo, its reward row the grain.
         [Fact]
         public void AResourcePointsInfo()
         {
@@ -361,6 +369,11 @@ namespace Game.Tests
             Assert.InRange(wnd.sldResProgress.value, 0f, 1f);
             Assert.NotEqual(TimeUtil.ConvertSecondsToFormatStringHMS(0), wnd.txtResTime.text);
             Assert.NotEmpty(_m_start.sent("GC2GS_005_036_GetResouceInfo"));
+            // its btnViewMine: the point's view, its reward row the grain it gives
+            GameStart.press(wnd.btnViewMine);
+            _m_start.tickUntil(() => GUIWndResourceViewInfo.instance.isShow);
+            Assert.Contains("grain", GUIWndResourceViewInfo.instance.wnd.rewardList[0].name.text, StringComparison.OrdinalIgnoreCase);
+            GUIWndResourceViewInfo.instance.hideWnd();
             Assert.False(_m_start.thrownSince(from));
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             _backToCity();
@@ -369,7 +382,8 @@ namespace Game.Tests
         // a world city's tile menu, with the tile's ground entry (the city's map object, its GrandMapCity key + 1000):
         // btnWorldCityView → 5/26 → GUIWndWorldGridInfo, the grid with all its NPC teams standing. The gold mine's tile
         // menu, with its ground entry: btnGather → the expedition's btnBattle → 5/3, team 0 gathers there; the menu again: 5/55
-        // names the mine's place and the team gathering (GET_GOLD_INFO: the mine's speed, less held, "1/" the mine's team limit),
+        // names the mine's place and the team gathering (GET_GOLD_INFO: the mine's speed, less held, "1/" the mine's team limit;
+        // btnGoldView → GUIWndResourceGoldViewInfo, the team in its first row),
         // while the farmland's 5/36 has nobody gathering; the team comes home with gold, not grain.
         // Another lord's city's menu, with its ground entry (the lord's city object): 13/10, that lord's prosperity and power
         // (5/1 at his level, as 1/6); the lord's own city's: his castle's.
@@ -401,6 +415,12 @@ namespace Game.Tests
             string[] teams = GUIWndWorldMapSelect.instance.wnd.txtResGoldTeamNum.text.Split('/');
             Assert.Equal("1", teams[0]);
             Assert.InRange(1, 1, int.Parse(teams[1]));
+            // its btnGoldView: the mine's view lists that team in its first row alone
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGoldView);
+            _m_start.tickUntil(() => GUIWndResourceGoldViewInfo.instance.isShow);
+            Assert.Equal(new[] { true, false, false, false, false }, GUIWndResourceGoldViewInfo.instance.wnd.resPlayerInfoList.Select(r => r.gameObject.activeInHierarchy));
+            Assert.Contains(CharacterMgr.instance.PlayerName, GUIWndResourceGoldViewInfo.instance.wnd.resPlayerInfoList[0].txtName.text);
+            GUIWndResourceGoldViewInfo.instance.hideWnd();
             SlgMsgResInfo farmland = null;
             MsgCallBack info = _o => farmland = (SlgMsgResInfo)_o;
             SlgMsgSend.RegisterMsg(SlgMsgType.GET_RES_INFO, info);
