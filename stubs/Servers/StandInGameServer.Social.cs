@@ -169,14 +169,21 @@ namespace StandInServers
                 c.send(black);
             });
             // the chat cache follows the 1/2 answer (the lord entering the game): each line reads the config
-            // tables (ChatMgr._addChat), which the client loads after the login
+            // tables (ChatMgr._addChat), which the client loads after the login; each line's sender as he stands now (his
+            // guild, level...: simpleInfo, as 1/6 gives him), at the line's time
             StandInAnswer userInfo = _m_answers[1 << 8 | 2];
             answer(1, 2, (c, req, account) =>
             {
                 userInfo(c, req, account);
                 GC2GS_018_006_ChatCacheRes cache = new GC2GS_018_006_ChatCacheRes();
                 lock (account)
-                    cache.getChat().AddRange(account.chats);
+                    foreach (GC2GS_ChatInfo line in account.chats)
+                    {
+                        GC2GS_PlayerSimpleInfo sender = account.simpleInfo(line.getUserInfo().getPlayerUid(), line.getUserInfo().getPlayerName());
+                        sender.setTime(line.getUserInfo().getTime());
+                        line.setUserInfo(sender);
+                        cache.getChat().Add(line);
+                    }
                 c.send(cache);
             });
 

@@ -194,7 +194,7 @@ namespace Game.Tests
         }
 
         // The invitations of two of the other player's guilds (10/6) are in the invitation tab: the one of the guild that
-        // takes applications accepted (10/8), the lord is its member; out again, it is used up, and the other one, refused
+        // takes applications accepted (10/8), the lord is its member (the other player's chat line names it once logged in again); out again, it is used up, and the other one, refused
         // (10/7), goes: the next opening lists none.
         [Fact]
         public void InvitationAcceptedAndRefused()
@@ -210,7 +210,12 @@ namespace Game.Tests
                 GameStart.press(accept ? row.btnAccept : row.btnReject);
                 _m_start.tickUntil(() => accept ? _guilds.guildInfo.guildName == StandInSocial.APPLY_GUILD_NAME : _guilds.guildInvitList.Count == 0);
                 if (accept)
+                {
+                    // logged in again, the other player's line (18/6) names his guild that the lord joined, as his info (1/6) does
+                    _m_start.logInAgain();
+                    Assert.Equal(StandInSocial.APPLY_GUILD_NAME, _chats().FindLast(c => c.senderId == StandInSocial.OTHER_PLAYER_UID).senderGuildName);
                     _leaveGuild();
+                }
                 else
                     GameStart.press(none.btnClose);
             }
