@@ -66,7 +66,7 @@ namespace StandInServers
         public const string MONSTER_NAME = "#bandits";
         /// <summary> the bag's equipment pieces (Item 16005, EquipChip row: CHIPS_A_PIECE make the heroes' equipment
         /// StandInHeroes.EQUIP_ID), and what an item of this part sells for in gold (Item.Price) </summary>
-        public const int CHIP_ITEM_ID = 16005, CHIPS = 3, CHIPS_A_PIECE = 2, ITEM_PRICE = 10;
+        public const int CHIP_ITEM_ID = 16005, CHIPS = 5, CHIPS_A_PIECE = 2, ITEM_PRICE = 10;
         /// <summary> the forge's materials (Item 16006 and 16007, their TreasureStuffDoc rows): MATERIALS_A_MERGE of the first
         /// merge into one of the second, which splits back into as many; the bag holds MATERIALS of the first, and the
         /// artifact's forging (its ArtifactUpDoc row) asks one </summary>

@@ -545,9 +545,10 @@ namespace Game.Tests
             GameStart.press(GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == _item).wnd.btnSelect);
         }
 
-        // The equipment pieces (three held): one is sold from the bag's details through the sale window (6/5), its price in
-        // gold (100/5) shown; the two left make one piece of equipment, merged at once from the details (6/3): it joins the
-        // lord's equipment (100/2) and is shown, the pieces are gone (100/6).
+        // The equipment pieces (five held): one is sold from the bag's details through the sale window (6/5), its price in
+        // gold (100/5) shown; the four left make two pieces of equipment: one merged from the merge window, which shows the
+        // pieces, the other, tapped again, at once from the details (6/3): each joins the lord's equipment (100/2) and is shown, the pieces
+        // are gone (100/6).
         [Fact]
         public void APieceIsSoldAndTheOthersMerged()
         {
@@ -565,8 +566,15 @@ namespace Game.Tests
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
 
             GameStart.press(bag.itemDetails.btnCompound);
+            _m_start.tickUntil(() => GUIWndItemMerge.instance.isShow);
+            Assert.True(GUIWndItemMerge.instance.wnd.monoItem.gameObject.activeInHierarchy);
+            GameStart.press(GUIWndItemMerge.instance.wnd.btnMerge);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.CHIP_ITEM_ID) == StandInMail.CHIPS_A_PIECE);
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            _selectInBag(StandInMail.CHIP_ITEM_ID);
+            GameStart.press(bag.itemDetails.btnCompound);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.CHIP_ITEM_ID) == 0
-                && ItemMgr.instance.equipList.Count == equipment + 1);
+                && ItemMgr.instance.equipList.Count == equipment + 2);
             Assert.False(_m_start.thrownSince(from));
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             GUIWndBackpackView.instance.hideWnd();
