@@ -45,7 +45,7 @@ namespace StandInServers
         public const int BAG_ITEM_ID = 16002;
         public const int MAIL_ITEM_ID = 16003;
         public const int BUNDLE_ITEM_ID = 16004;
-        public const int SPEED_UP_ITEMS = 5, BAG_ITEMS = 1, MAIL_ITEMS = 2;
+        public const int SPEED_UP_ITEMS = 5, BAG_ITEMS = 1, MAIL_ITEMS = 2, BUNDLES = 2;
         /// <summary> the wood in the bundle (its ResBundle row), the speed-ups in the bag's gift and in the mail's </summary>
         public const int BUNDLE_WOOD = 100, GIFT_SPEED_UPS = 2, MAIL_GIFT_SPEED_UPS = 3;
         /// <summary> the gifts used at once at most (their GiftBundle rows' UseLimit) </summary>
@@ -216,6 +216,7 @@ namespace StandInServers
             diamonds = StandInMail.DIAMONDS;
             items.Add(item(StandInMail.SPEED_UP_ITEM_ID, StandInMail.SPEED_UP_ITEMS));
             items.Add(item(StandInMail.BAG_ITEM_ID, StandInMail.BAG_ITEMS));
+            items.Add(item(StandInMail.BUNDLE_ITEM_ID, StandInMail.BUNDLES));
             items.Add(item(StandInMail.CHIP_ITEM_ID, StandInMail.CHIPS));
             items.Add(item(StandInMail.MATERIAL_ID, StandInMail.MATERIALS));
             items.Add(item(StandInMail.MATERIAL_BUNDLE_ID, 1));

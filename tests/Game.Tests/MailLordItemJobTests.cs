@@ -580,7 +580,8 @@ namespace Game.Tests
             GUIWndBackpackView.instance.hideWnd();
         }
 
-        // A wood bundle not held is bought and used at once (6/2) from the wood window of the main window:
+        // The wood bundles held are used together (6/1) from the wood window of the main window through their row's batch window,
+        // which shows the bundle; none held, one is bought and used at once (6/2):
         // what it gives is shown (the wood, by its type's Item row) and the wood rises by it (100/5).
         [Fact]
         public void AnItemIsBoughtAndUsed()
@@ -597,7 +598,15 @@ namespace Game.Tests
             // the tab mode shows none of the cost mode's parts (goShowRes: the cost, its icon and its set of resource counts)
             Assert.False(bundles.txtCostRes.gameObject.activeInHierarchy || bundles.imgIcon.gameObject.activeInHierarchy || bundles.goldNumTxt2.gameObject.activeInHierarchy);
             GUIMonoResBundleUseItem bundle = bundles.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().First();
-            int wood = CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood);
+            int wood = CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood), held = ItemMgr.instance.GetItemCount(StandInMail.BUNDLE_ITEM_ID);
+            GameStart.press(bundle.btnBatchUse);
+            _m_start.tickUntil(() => GUIWndResBundleBatchUse.instance.isShow);
+            Assert.True(GUIWndResBundleBatchUse.instance.wnd.guiMonoBackpackItem.gameObject.activeInHierarchy);
+            GameStart.press(GUIWndResBundleBatchUse.instance.wnd.btnAdd);
+            GameStart.press(GUIWndResBundleBatchUse.instance.wnd.btnUse);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.BUNDLE_ITEM_ID) == 0
+                && CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood) == wood + held * StandInMail.BUNDLE_WOOD);
+            wood += held * StandInMail.BUNDLE_WOOD;
             GameStart.press(bundle.btnBuy);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood) == wood + StandInMail.BUNDLE_WOOD);
             GUIMonoBackpackItem shown = GUIWndItemReceive.instance.wnd.itemReceiveGridSingle.itemContainer.GetComponentsInChildren<GUIMonoBackpackItem>(true).Single();
