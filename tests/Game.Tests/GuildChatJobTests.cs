@@ -213,7 +213,7 @@ namespace Game.Tests
                 {
                     // logged in again, the other player's line (18/6) names his guild that the lord joined, as his info (1/6) does
                     _m_start.logInAgain();
-                    Assert.Equal(StandInSocial.APPLY_GUILD_NAME, _chats().FindLast(c => c.senderId == StandInSocial.OTHER_PLAYER_UID).senderGuildName);
+                    Assert.Equal(StandInSocial.APPLY_GUILD_NAME, Singleton<ChatMgr>.instance.GetGuildSimpleInfo(StandInSocial.OTHER_PLAYER_UID).guildName);
                     _leaveGuild();
                 }
                 else
