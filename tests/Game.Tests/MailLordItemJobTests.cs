@@ -547,9 +547,10 @@ namespace Game.Tests
             GameStart.press(GUIWndBackpackView.instance.BackpackGrid.getFirstItemWnd(i => i.ItemRewardData?.refId == _item).wnd.btnSelect);
         }
 
-        // The equipment pieces (three held): one is sold from the bag's details through the sale window (6/5), its price in
-        // gold (100/5) shown; the two left make one piece of equipment, merged at once from the details (6/3): it joins the
-        // lord's equipment (100/2) and is shown, the pieces are gone (100/6).
+        // The equipment pieces (five held): one is sold from the bag's details through the sale window (6/5), its price in
+        // gold (100/5) shown; the four left make two pieces of equipment: one merged from the merge window, which shows the
+        // pieces, the other, tapped again, at once from the details (6/3): each joins the lord's equipment (100/2) and is shown, the pieces
+        // are gone (100/6).
         [Fact]
         public void APieceIsSoldAndTheOthersMerged()
         {
@@ -567,14 +568,22 @@ namespace Game.Tests
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
 
             GameStart.press(bag.itemDetails.btnCompound);
+            _m_start.tickUntil(() => GUIWndItemMerge.instance.isShow);
+            Assert.True(GUIWndItemMerge.instance.wnd.monoItem.gameObject.activeInHierarchy);
+            GameStart.press(GUIWndItemMerge.instance.wnd.btnMerge);
+            _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.CHIP_ITEM_ID) == StandInMail.CHIPS_A_PIECE);
+            GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
+            _selectInBag(StandInMail.CHIP_ITEM_ID);
+            GameStart.press(bag.itemDetails.btnCompound);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && ItemMgr.instance.GetItemCount(StandInMail.CHIP_ITEM_ID) == 0
-                && ItemMgr.instance.equipList.Count == equipment + 1);
+                && ItemMgr.instance.equipList.Count == equipment + 2);
             Assert.False(_m_start.thrownSince(from));
             GameStart.press(GUIWndItemReceive.instance.wnd.btnClose);
             GUIWndBackpackView.instance.hideWnd();
         }
 
-        // A wood bundle not held is bought and used at once (6/2) from the wood window of the main window:
+        // The wood bundles held are used together (6/1) from the wood window of the main window through their row's batch window,
+        // which shows the bundle; none held, one is bought and used at once (6/2):
         // what it gives is shown (the wood, by its type's Item row) and the wood rises by it (100/5).
         [Fact]
         public void AnItemIsBoughtAndUsed()
@@ -591,7 +600,15 @@ namespace Game.Tests
             // the tab mode shows none of the cost mode's parts (goShowRes: the cost, its icon and its set of resource counts)
             Assert.False(bundles.txtCostRes.gameObject.activeInHierarchy || bundles.imgIcon.gameObject.activeInHierarchy || bundles.goldNumTxt2.gameObject.activeInHierarchy);
             GUIMonoResBundleUseItem bundle = bundles.ResBundleUseContainerMono.itemContainer.GetComponentsInChildren<GUIMonoResBundleUseItem>().First();
-            int wood = CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood);
+            int wood = CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood), held = ItemMgr.instance.GetItemCount(StandInMail.BUNDLE_ITEM_ID);
+            GameStart.press(bundle.btnBatchUse);
+            _m_start.tickUntil(() => GUIWndResBundleBatchUse.instance.isShow);
+            Assert.True(GUIWndResBundleBatchUse.instance.wnd.guiMonoBackpackItem.gameObject.activeInHierarchy);
+            GameStart.press(GUIWndResBundleBatchUse.instance.wnd.btnAdd);
+            GameStart.press(GUIWndResBundleBatchUse.instance.wnd.btnUse);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.BUNDLE_ITEM_ID) == 0
+                && CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood) == wood + held * StandInMail.BUNDLE_WOOD);
+            wood += held * StandInMail.BUNDLE_WOOD;
             GameStart.press(bundle.btnBuy);
             _m_start.tickUntil(() => GUIWndItemReceive.instance.isShow && CurrencyMgr.instance.GetItemValue(SLGGame.RefData.EnumItemType.Wood) == wood + StandInMail.BUNDLE_WOOD);
             GUIMonoBackpackItem shown = GUIWndItemReceive.instance.wnd.itemReceiveGridSingle.itemContainer.GetComponentsInChildren<GUIMonoBackpackItem>(true).Single();
