@@ -382,7 +382,7 @@ namespace Game.Tests
             Assert.Equal(GUIWndMain.instance.wnd.queueCountTxt.text != "0", GUIWndMain.instance.wnd.queueCountTxt.gameObject.activeInHierarchy);
         }
 
-        // the hero's team garrisons the wall, then leaves it: the team's window as the wall's own-defence item opens it, its
+        // the hero's team garrisons the wall, then leaves it: the team's window by the wall's own-defence item, its
         // garrison button (13/6, then 100/37 the team on the wall), its retreat button (13/7, then 100/37 none); the same from the
         // team window and from the arrange window
         [Fact]
@@ -390,15 +390,21 @@ namespace Game.Tests
         {
             GameStart.press(HeroJobTests._menu(EnumBuildingType.CityWall).guardBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
-            GUIWndTeamExpedition.instance.showWnd();
-            GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE);
+            // its allies' item asks the garrisons (12/1) and shows them; that window's close shows the wall's again
+            GameStart.press(GUIWndBuildingWall.instance.wnd.helpDefenseItem.enterBtn);
+            _m_start.tickUntil(() => GUIWndTeamGarrisonManage.instance.isShow);
+            GameStart.press(GUIWndTeamGarrisonManage.instance.wnd.btnClosed);
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.wnd.myselfDefenseItem.enterBtn.activeInHierarchy);
+            GameStart.press(GUIWndBuildingWall.instance.wnd.myselfDefenseItem.enterBtn);
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallGarrision);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetGarrisonIndex() == StandInStartingCity.TEAM_TYPE && !GUIWndTeamExpedition.instance.isShow);
             Assert.Equal(MarchingStatus.Garrison, BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).MarchingStatu);
 
-            GUIWndTeamExpedition.instance.showWnd();
-            GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE);
+            // the team's window closed shows the wall's again, whose own-defence item opens the garrisoned team
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.wnd.myselfDefenseItem.enterBtn.activeInHierarchy);
+            GameStart.press(GUIWndBuildingWall.instance.wnd.myselfDefenseItem.enterBtn);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallRetreat);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetGarrisonIndex() == -1 && !GUIWndTeamExpedition.instance.isShow);
             // the wall's window hid the main window when it opened (the team's window hid the wall's); the team's window
