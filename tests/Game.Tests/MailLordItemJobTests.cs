@@ -583,7 +583,7 @@ namespace Game.Tests
         }
 
         // The wood bundles held are used together (6/1) from the wood window of the main window through their row's batch window,
-        // which shows the bundle; none held, one is bought and used at once (6/2):
+        // which shows the bundle and none of the cost mode's parts; none held, one is bought and used at once (6/2):
         // what it gives is shown (the wood, by its type's Item row) and the wood rises by it (100/5).
         [Fact]
         public void AnItemIsBoughtAndUsed()
@@ -604,6 +604,8 @@ namespace Game.Tests
             GameStart.press(bundle.btnBatchUse);
             _m_start.tickUntil(() => GUIWndResBundleBatchUse.instance.isShow);
             Assert.True(GUIWndResBundleBatchUse.instance.wnd.guiMonoBackpackItem.gameObject.activeInHierarchy);
+            // opened from a tab, it shows none of the cost mode's parts (goShowRes: the cost, its icon and the count held)
+            Assert.False(GUIWndResBundleBatchUse.instance.wnd.txtResCost.gameObject.activeInHierarchy || GUIWndResBundleBatchUse.instance.wnd.imgResIcon.gameObject.activeInHierarchy);
             GameStart.press(GUIWndResBundleBatchUse.instance.wnd.btnAdd);
             GameStart.press(GUIWndResBundleBatchUse.instance.wnd.btnUse);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.BUNDLE_ITEM_ID) == 0
