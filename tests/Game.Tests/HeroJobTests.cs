@@ -133,7 +133,7 @@ namespace Game.Tests
 
         // Star up (4/8) of the second hero with its cards, in the first team's first slot (the team window) for it, its details
         // opened after the first hero's (on the star tab), the gold cost's tip and the card cost's details shown at their
-        // press, each with its item's icon, the details' view opening the hero's preview with its active skill: star 2, its
+        // press, each with its item's icon, the details' view opening the hero's preview with its active skill and no fate: star 2, its
         // second star and its gain shown, its power and accuracy grown, and the team's (8/9), no exception; the third star
         // costs more gold than the lord has: refused. The first hero takes its slot back.
         [Fact]
@@ -170,6 +170,8 @@ namespace Game.Tests
             GUIMonoSubSkillItem skill = GUIWndHeroInfoPreviewNEW.instance.wnd.monoSubHeroDetailInfo.monoActiveSkill;
             Assert.True(skill.txtSkillName.gameObject.activeInHierarchy);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Volley"), skill.txtSkillName.text);
+            // the hero has no fate: none of a fate's texts shown
+            Assert.False(GUIWndHeroInfoPreviewNEW.instance.wnd.monoSubHeroDetailInfo.txtFateBuff.gameObject.activeInHierarchy);
             GameStart.press(GUIWndHeroInfoPreviewNEW.instance.wnd.btnClose);
             GUIWndCardDetails.instance.hideWnd();
             int power = HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).FightPower;
