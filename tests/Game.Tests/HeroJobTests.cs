@@ -53,7 +53,7 @@ namespace Game.Tests
         }
 
         // The hero list lists the account's two heroes; an icon opens its hero's details on the rune and
-        // level tab, and the skill tab shows the skill of the hero's star, whose tap opens its detail with its levels, and
+        // level tab, whose army button shows and hides its popup, and the skill tab shows the skill of the hero's star, whose tap opens its detail with its levels, and
         // opens it again once it was closed.
         [Fact]
         public void HeroListDetailsAndSkills()
@@ -67,6 +67,13 @@ namespace Game.Tests
             Assert.True(info.CurHeroData.FightPower > 0);
             Assert.Equal(info.CurHeroData.FightPower.ToString(), info.wnd.monoHeroPreview.txtPower.text);
             Assert.DoesNotContain(new UnityEngine.Component[] { info.wnd.monoHeroUpgradeStar, info.wnd.monoHeroEquip, info.wnd.monoHeroArtifact }, v => v.gameObject.activeInHierarchy);
+            // the army's popup hidden, its button shows it with the soldiers the hero carries, and hides it again
+            GUIMonoSubHeroPreview preview = info.wnd.monoHeroPreview;
+            Assert.False(preview.txtArm.gameObject.activeInHierarchy);
+            GameStart.press(preview.btnArm);
+            Assert.True(preview.txtArm.gameObject.activeInHierarchy);
+            GameStart.press(preview.btnArm);
+            Assert.False(preview.txtArm.gameObject.activeInHierarchy);
 
             info.wnd.togList[(int)HeroInfoTogType.Skill].togType.isOn = true;
             _m_start.ticks(3);
