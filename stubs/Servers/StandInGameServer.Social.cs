@@ -94,6 +94,7 @@ namespace StandInServers
             }
             GC2GS_ChatInfo chat = new GC2GS_ChatInfo();
             chat.setUserInfo(simpleInfo(StandInSocial.OTHER_PLAYER_UID, StandInSocial.OTHER_PLAYER_NAME));
+            chat.setChatType((int)SLGGame.ChatChannel.World);
             chat.setContent(StandInSocial.CHAT_LINE);
             chat.setExpressionId(-1);
             chats.Add(chat);

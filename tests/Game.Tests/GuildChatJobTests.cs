@@ -466,12 +466,12 @@ namespace Game.Tests
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
         }
 
-        // Chat: the other player's line came with the chat cache (18/6); the guild's recruit message, sent from the
+        // Chat: the other player's line came with the chat cache (18/6), in the world channel; the guild's recruit message, sent from the
         // manage window (18/1), comes back as a line of the lord (18/2).
         [Fact]
         public void ChatReceiveAndSend()
         {
-            Assert.Contains(_chats(), c => c.content == StandInSocial.CHAT_LINE && c.senderId == StandInSocial.OTHER_PLAYER_UID);
+            Assert.Contains(_chats(), c => c.content == StandInSocial.CHAT_LINE && c.senderId == StandInSocial.OTHER_PLAYER_UID && c.chatChannel == ChatChannel.World);
             _ownGuild();
             GameStart.press(GUIWndMain.instance.wnd.btnGuild);
             _m_start.tickUntil(() => GUIWndGuild.instance.isShow);
