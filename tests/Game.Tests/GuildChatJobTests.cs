@@ -467,7 +467,7 @@ namespace Game.Tests
         }
 
         // Chat: the other player's line came with the chat cache (18/6), in the world channel; the guild's recruit message, sent from the
-        // manage window (18/1), comes back as a line of the lord (18/2).
+        // manage window (18/1), comes back as a line of the lord (18/2), the main window's last chat line.
         [Fact]
         public void ChatReceiveAndSend()
         {
@@ -484,6 +484,8 @@ namespace Game.Tests
             Assert.Equal(ChatChannel.World, _chats().Find(c => c.isSelf()).chatChannel);
             GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            // the main window's chat lines show it, the newest last, under the lord's name
+            Assert.Equal(_chats().Find(c => c.isSelf()).senderName, GUIWndMain.instance.wnd.monoMainChat.monoMainChatInfoList.Last(l => l.gameObject.activeInHierarchy).txtSendName.text);
             _leaveGuild();
         }
 
