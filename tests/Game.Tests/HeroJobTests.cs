@@ -525,13 +525,15 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // Rune stage up: the second hero holds the five runes of its next stage; the rune view's stage button opens
+        // Rune stage up: the second hero holds the five runes of its next stage (the rune view shows no top stage's mark); the rune view's stage button opens
         // the stage window (the stage's rune and its gold cost shown), whose upgrade sends 4/6: the hero reaches stage 1,
         // its runes to activate anew.
         [Fact]
         public void RuneStageUp()
         {
             GUIWndHeroInfoNEW info = _openHero(StandInHeroes.SECOND_HERO_ID);
+            // below the top stage: no top stage's mark
+            Assert.False(info.wnd.monoHeroRune.monoRuneView.maxStageLevel.activeInHierarchy);
             GameStart.press(info.wnd.monoHeroRune.monoRuneView.btnSkillSelect);
             GUIWndRuneStage stage = SLGBasicUIWnd<GUIWndRuneStage, GUIMonoRuneStage>.instance;
             _m_start.tickUntil(() => stage.isShow);
