@@ -485,7 +485,7 @@ namespace Game.Tests
             GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
             // the main window's chat lines show it, the newest last, under the lord's name
-            Assert.Equal(_chats().Find(c => c.isSelf()).senderName, GUIWndMain.instance.wnd.monoMainChat.monoMainChatInfoList.Last(l => l.gameObject.activeInHierarchy).txtSendName.text);
+            Assert.Equal(_chats().Last(c => c.isSelf()).senderName, GUIWndMain.instance.wnd.monoMainChat.monoMainChatInfoList.Last(l => l.gameObject.activeInHierarchy).txtSendName.text);
             _leaveGuild();
         }
 
