@@ -768,7 +768,7 @@ namespace Game.Tests
         }
 
         // Strengthening in the equipment window (a placeholder Win_EquipInfo with its attribute rows), from the second
-        // hero's head slot (its slots shown, not the artifacts' ascend): a free piece chosen and worn (14/1); its strengthen (14/3) raises it one level (14/5), its auto
+        // hero's head slot (its slots shown, not the artifacts' ascend): a free piece chosen (no wear mark on it or the free pieces' rows) and worn (14/1); its strengthen (14/3) raises it one level (14/5), its auto
         // strengthen (14/7) as many as the lord's gold pays, to twice his level; there the next strengthen is refused
         // ("EquipTemporarilyMaxLevel"). Another free piece worn in its slot (14/1) takes the first off (14/2).
         [Fact]
@@ -783,6 +783,10 @@ namespace Game.Tests
             Assert.True(equip.wnd.monoEquipHead.btnClick.activeInHierarchy && equip.wnd.monoEquipWeapon.btnClick.activeInHierarchy && !equip.wnd.btnAscend.activeInHierarchy
                 && !equip.wnd.goSkillInfo.activeInHierarchy);
             EquipmentInfo piece = _part<EquipmentInfo>(equip, "selectEquipInfo");
+            // neither it nor the free pieces' rows show a wear mark
+            GUIWndEquipInfoGrid grid = _part<GUIWndEquipInfoGrid>(equip, "wndEquipGrid");
+            Assert.DoesNotContain(Enumerable.Range(0, ItemMgr.instance.equipList.Count).Select(grid.getIndexItem).Where(i => null != i?.Info && i.isShow && 0 == i.Info.ownerCardId)
+                .Select(i => i.wnd).Append(equip.wnd.monoSelectEquip), c => c.goWear.activeInHierarchy || c.goSelfWear.activeInHierarchy || c.goOtherWear.activeInHierarchy);
             // its attribute row shows its value against the worn piece's (coloured), not its bonus a level
             Assert.True(equip.wnd.monoAttrList[0].gameObject.activeInHierarchy && equip.wnd.monoAttrList[0].txtValue.text.EndsWith(DmConstant.DmColorEnd));
             GameStart.press(equip.wnd.btnWear);
