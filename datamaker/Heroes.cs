@@ -204,12 +204,12 @@ namespace DataMaker
             return b.SizedByteArray();
         }
 
-        /// <summary> an item of this part: its name and one icon </summary>
+        /// <summary> an item of this part: its name, also its description (the card details show it), and one icon </summary>
         private static Offset<Item> _heroItem(FlatBufferBuilder _b, int _id, EnumItemType _type, string _name, EnumQuality _quality = EnumQuality.white)
         {
             VectorOffset icon = _resource(_b);
-            return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: icon, quality: _quality,
-                nameKeyOffset: _b.CreateString(_name), itemNameOffset: _b.CreateString(_name));
+            StringOffset name = _b.CreateString(_name);
+            return Item.CreateItem(_b, id: _id, itemType: _type, iconOffset: icon, quality: _quality, nameKeyOffset: name, desOffset: name, itemNameOffset: name);
         }
 
         /// <summary> General's art fields by quality (* the quality) </summary>

@@ -182,10 +182,12 @@ namespace DataMaker
             Actor.AddIcon(_b, StructCommonResource.CreateStructCommonResource(_b, _id, 1));
             Actor.AddArmyKindtype(_b, EnumArmyKindType.Archer);
             Actor.AddActorType(_b, _type);
-            // a hero's quality keys its stars (HeroStar); its soldiers are the army's (ArmyType, an Actor key: the card details name them)
+            // a hero's quality keys its stars (HeroStar); its soldiers are the army's (ArmyType, an Actor key: the card details name them);
+            // its camp, whose text the card details show
             if (_type == EnumActorType.HERO)
             {
                 Actor.AddHeroQuality(_b, HERO_QUALITY);
+                Actor.AddActorCampType(_b, EnumActorCampType.History);
                 Actor.AddArmyType(_b, ARMY);
             }
             Actor.AddHeroAttackType(_b, EnumHeroAttackType.Ranged);

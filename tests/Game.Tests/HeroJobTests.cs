@@ -171,6 +171,8 @@ namespace Game.Tests
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnCondition0);
             _m_start.tickUntil(() => GUIWndCardDetails.instance.isShow);
             Assert.True(GUIWndCardDetails.instance.wnd.monoItem.gameObject.activeInHierarchy);
+            // the card's description (its Item row's Des) and its hero's camp (his Actor row's) shown
+            Assert.DoesNotContain(new[] { GUIWndCardDetails.instance.wnd.txtDetail, GUIWndCardDetails.instance.wnd.txtClamp }, t => string.IsNullOrEmpty(t.text));
             // its view opens the hero's preview, which shows the hero's active skill
             GameStart.press(GUIWndCardDetails.instance.wnd.btnView);
             _m_start.tickUntil(() => GUIWndHeroInfoPreviewNEW.instance.isShow);

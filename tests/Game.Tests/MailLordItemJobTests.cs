@@ -477,7 +477,7 @@ namespace Game.Tests
 
         // The bag shows the account's items, its all tab the altar reels with their count. The gift, used, leaves the bag and adds its
         // speed-ups (so two or more are held, whatever the other jobs used); the speed-ups, tapped, are used from its details' use button
-        // (6/1) through the batch window: one fewer is held. The hero tab's card tab lists the cards.
+        // (6/1) through the batch window: one fewer is held. The hero tab's card tab lists the cards; a card's details show its description and its hero's camp.
         [Fact]
         public void AnItemIsUsedFromTheBag()
         {
@@ -523,6 +523,8 @@ namespace Game.Tests
             Assert.Equal(SLGLanguageSqlite.instance.getLanguage("EnumHeroQuality_" + quality), bag.itemDetails.txtHeroQuality.text);
             Assert.StartsWith(DmConstant.DmColorStringGreen, bag.itemDetails.itemName.text);
             Assert.Equal(SLGLanguageSqlite.instance.getLanguage(ActorTable.ActorsByKey(StandInStartingCity.SOLDIER_ID).Name), bag.itemDetails.txtHeroArmy.text);
+            // the card's description (its Item row's Des) and his camp (his Actor row's)
+            Assert.DoesNotContain(new[] { bag.itemDetails.txtHeroDetail, bag.itemDetails.txtHeroClamp }, t => string.IsNullOrEmpty(t.text));
             // the cards' cells, reused from the bundles and speed-ups, and the card's details show no bundle's or speed-up's label (goSpecial hidden)
             Assert.DoesNotContain(bag.GetComponentsInChildren<GUIMonoBackpackItem>(), c => c.txtSpecial.gameObject.activeInHierarchy);
             GUIWndBackpackView.instance.hideWnd();
