@@ -252,11 +252,12 @@ namespace DataMaker
                 barracksType: EnumBarracksType.Barracks, cruitCostOffset: _grainCost(b), cureCostOffset: _grainCost(b), productPram: 1, recruitSpeed: 1f, cureSpeed: 1f, score: 10) });
         }
 
-        // the shot takes 800 ms, the arrow leaves at 300 ms and flies 15 units a second; its text by level, as a hero's skill detail lists it
+        // the shot takes 800 ms, the arrow leaves at 300 ms and flies 15 units a second; its text by level, as a hero's skill detail lists it, and
+        // its description, as the hero's skill tab and preview show it
         private static void _skillLevel()
         {
             _addRows(b => new[] { SkillLevel.CreateSkillLevel(b, id: ATTACK_SKILL, nameOffset: b.CreateString("Volley"), level: 1, actionTime: 800f,
-                iconOffset: _resource(b), growthDescOffset: b.CreateString("A volley of arrows"),
+                iconOffset: _resource(b), descOffset: b.CreateString("Shoots arrows at one enemy"), growthDescOffset: b.CreateString("A volley of arrows"),
                 castDistance: 600f, actionNameOffset: b.CreateString("attack")) });
         }
 

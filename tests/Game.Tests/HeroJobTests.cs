@@ -53,7 +53,7 @@ namespace Game.Tests
         }
 
         // The hero list lists the account's two heroes; an icon opens its hero's details on the rune and
-        // level tab, whose army button shows and hides its popup, and the skill tab shows the skill of the hero's star, whose tap opens its detail with its levels, and
+        // level tab, whose army button shows and hides its popup, and the skill tab shows the skill of the hero's star with its description, whose tap opens its detail with its levels, and
         // opens it again once it was closed.
         [Fact]
         public void HeroListDetailsAndSkills()
@@ -79,6 +79,8 @@ namespace Game.Tests
             _m_start.ticks(3);
             Assert.Equal(HeroInfoTogType.Skill, info.togType);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Volley"), info.wnd.monoHeroSkillInfo.monoActiveSkill.txtSkillName.text);
+            // with its description (its SkillLevel row's Desc)
+            Assert.False(string.IsNullOrEmpty(info.wnd.monoHeroSkillInfo.monoActiveSkill.txtSkillDesc.text));
             // the skill tapped opens its detail, in place of the hero's preview
             GameStart.press(info.wnd.monoHeroSkillInfo.monoActiveSkill.btnGo);
             Assert.True(info.wnd.monoHeroSkillInfo.monoSkilldetail.gameObject.activeInHierarchy);
@@ -140,7 +142,7 @@ namespace Game.Tests
 
         // Star up (4/8) of the second hero with its cards, in the first team's first slot (the team window) for it, its details
         // opened after the first hero's (on the star tab), the gold cost's tip and the card cost's details shown at their
-        // press, each with its item's icon, the details' view opening the hero's preview with its active skill and no fate: star 2, its
+        // press, each with its item's icon (the card's with its description and its hero's camp), the details' view opening the hero's preview with its active skill (and its description) and no fate: star 2, its
         // second star and its gain shown, its power and accuracy grown, and the team's (8/9), no exception; the third star
         // costs more gold than the lord has: refused. The first hero takes its slot back.
         [Fact]
@@ -179,6 +181,7 @@ namespace Game.Tests
             GUIMonoSubSkillItem skill = GUIWndHeroInfoPreviewNEW.instance.wnd.monoSubHeroDetailInfo.monoActiveSkill;
             Assert.True(skill.txtSkillName.gameObject.activeInHierarchy);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Volley"), skill.txtSkillName.text);
+            Assert.False(string.IsNullOrEmpty(skill.txtSkillDesc.text));
             // the hero has no fate: none of a fate's texts shown
             Assert.False(GUIWndHeroInfoPreviewNEW.instance.wnd.monoSubHeroDetailInfo.txtFateBuff.gameObject.activeInHierarchy);
             GameStart.press(GUIWndHeroInfoPreviewNEW.instance.wnd.btnClose);
