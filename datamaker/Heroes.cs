@@ -220,7 +220,7 @@ namespace DataMaker
             typeof(General).GetMethod("Add" + _field).Invoke(null, new object[] { _g, StructGuildFlag.CreateStructGuildFlag(_g, 1, 1) });
         }
 
-        /// <summary> the first two rune stages of a hero (key: the hero's role type * 100 + the stage): each five runes to activate </summary>
+        /// <summary> the first two rune stages of a hero (key: the hero's role type * 100 + the stage), each named: each five runes to activate </summary>
         private static byte[] _heroRuneStage()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
@@ -232,14 +232,24 @@ namespace DataMaker
             // the second stage the same again: a hero at stage 1 still has runes to activate
             Offset<HeroRuneStage>[] stages = new Offset<HeroRuneStage>[2];
             for (int i = 0; i < stages.Length; i++)
-                stages[i] = HeroRuneStage.CreateHeroRuneStage(b, id: (int)EnumHeroType.None * 100 + 1 + i, attributeTypeOffset: attr,
-                    rankTalListOffset: runes, iconOffset: icon, costGold: StandInHeroes.RUNE_STAGE_GOLD);
+            {
+                // the generated builder stops before Name (field 6), which the stage window's rune shows
+                StringOffset name = b.CreateString("Rune Stage " + (1 + i));
+                b.StartObject(7);
+                b.AddOffset(6, name.Value, 0);
+                HeroRuneStage.AddCostGold(b, StandInHeroes.RUNE_STAGE_GOLD);
+                HeroRuneStage.AddIcon(b, icon);
+                HeroRuneStage.AddRankTalList(b, runes);
+                HeroRuneStage.AddAttributeType(b, attr);
+                HeroRuneStage.AddId(b, (int)EnumHeroType.None * 100 + 1 + i);
+                stages[i] = HeroRuneStage.EndHeroRuneStage(b);
+            }
             HeroRuneStageRefData.FinishHeroRuneStageRefDataBuffer(b, HeroRuneStageRefData.CreateHeroRuneStageRefData(b,
                 HeroRuneStage.CreateSortedVectorOfHeroRuneStage(b, stages)));
             return b.SizedByteArray();
         }
 
-        /// <summary> the runes of the first stage: each costs one rune stone and a little exp </summary>
+        /// <summary> the runes of the first stage, each named: each costs one rune stone and a little exp </summary>
         private static byte[] _heroRune()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
@@ -253,8 +263,16 @@ namespace DataMaker
                 StructCostMaterialList.CreateStructCostMaterialList(b, StandInHeroes.RUNE_MATERIAL, 1);
                 VectorOffset cost = b.EndVector();
                 VectorOffset icon = _resource(b);
-                runes[i] = HeroRune.CreateHeroRune(b, id: StandInHeroes.RUNES[i], attributeTypeOffset: attr, costMaterialListOffset: cost,
-                    costGold: StandInHeroes.RUNE_GOLD, iconOffset: icon);
+                // the generated builder stops before Name (field 5), which the rune's activation window shows
+                StringOffset name = b.CreateString("Rune " + (1 + i));
+                b.StartObject(6);
+                b.AddOffset(5, name.Value, 0);
+                HeroRune.AddIcon(b, icon);
+                HeroRune.AddCostGold(b, StandInHeroes.RUNE_GOLD);
+                HeroRune.AddCostMaterialList(b, cost);
+                HeroRune.AddAttributeType(b, attr);
+                HeroRune.AddId(b, StandInHeroes.RUNES[i]);
+                runes[i] = HeroRune.EndHeroRune(b);
             }
             HeroRuneRefData.FinishHeroRuneRefDataBuffer(b, HeroRuneRefData.CreateHeroRuneRefData(b, HeroRune.CreateSortedVectorOfHeroRune(b, runes)));
             return b.SizedByteArray();

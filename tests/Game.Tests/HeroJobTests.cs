@@ -507,7 +507,7 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
-        // Runes: on the rune tab, the stage's first rune tapped opens its activation; activated with a rune stone
+        // Runes: on the rune tab, the stage's first rune tapped opens its activation, which names it; activated with a rune stone
         // (4/5), the hero holds the rune.
         [Fact]
         public void ActivateARune()
@@ -519,6 +519,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => active.isShow);
             // the rune and its two costs, the rune stone and the gold; the gold's tap tips it
             Assert.True(new[] { active.wnd.runeActiveItemMono, active.wnd.condRuneActiveItemOne, active.wnd.condRuneActiveItemTwo }.All(i => i.gameObject.activeInHierarchy));
+            // the rune named (its HeroRune row's Name)
+            Assert.False(string.IsNullOrEmpty(active.wnd.runeActiveItemMono.name.text));
             GameStart.press(active.wnd.condRuneActiveItemTwo.btnSelect);
             _m_start.tickUntil(() => SLGBasicUIWnd<GUIWndItemToolTip, GUIMonoItemToolTip>.instance.isShow);
             GameStart.press(active.wnd.btnActive);
@@ -531,7 +533,7 @@ namespace Game.Tests
         }
 
         // Rune stage up: the second hero holds the five runes of its next stage (the rune view shows no top stage's mark); the rune view's stage button opens
-        // the stage window (the stage's rune and its gold cost shown), whose upgrade sends 4/6: the hero reaches stage 1,
+        // the stage window (the stage's rune, named, and its gold cost shown), whose upgrade sends 4/6: the hero reaches stage 1,
         // its runes to activate anew.
         [Fact]
         public void RuneStageUp()
@@ -544,6 +546,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => stage.isShow);
             // the stage's rune and its gold cost shown
             Assert.True(stage.wnd.runeActiveItemMono.gameObject.activeInHierarchy && stage.wnd.condGold.gameObject.activeInHierarchy);
+            // the stage's rune named (its HeroRuneStage row's Name)
+            Assert.False(string.IsNullOrEmpty(stage.wnd.runeActiveItemMono.name.text));
             GameStart.press(stage.wnd.btnUpgrade);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).RundStage == 1);
             Assert.Empty(HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).RuneInfoList);
