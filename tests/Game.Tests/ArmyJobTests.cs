@@ -444,17 +444,22 @@ namespace Game.Tests
             GameStart.press(GUIWndTeamArrange.instance.wnd.btnClosed);
         }
 
-        // a team with no hero is refused the wall by the garrison's check ("TeamNoHero"), nothing sent
+        // a team with no hero (the second tab of the team's window that the wall's own-defence item opens) is refused the
+        // wall by the garrison's check ("TeamNoHero"), nothing sent
         [Fact]
         public void AnEmptyTeamIsRefusedTheWall()
         {
-            GUIWndTeamExpedition.instance.showWnd();
-            GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE + 1);
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.CityWall).guardBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
+            GameStart.press(GUIWndBuildingWall.instance.wnd.myselfDefenseItem.enterBtn);
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.teamListItemList[StandInStartingCity.TEAM_TYPE + 1].btnTeam);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallGarrision);
             Assert.Equal(SLGLanguageSqlite.instance.getLanguage("TeamNoHero"), _tip());
             Assert.Empty(_m_start.sent("GC2GS_013_006_GarrisonWall").FindAll(l => l.Contains("TeamId: " + (StandInStartingCity.TEAM_TYPE + 1))));
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnClosed);
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.wnd.closeBtn.activeInHierarchy);
+            GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
         }
 
         // more archers than the grain pays for: refused by the window's check, nothing sent
