@@ -800,6 +800,8 @@ namespace Game.Tests
         public void AnotherGuildsInfo()
         {
             _leaveGuild();
+            // the lines as a guild-less lord's login gives them (a line kept from a login in one of the other player's guilds names that one)
+            _m_start.logInAgain();
             GUIWndPlayerInfoView.instance.showWnd(null);
             GUIWndPlayerInfoView.instance.InitInfo(_chats().Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID).playerInfo);
             Assert.Equal("[FRR]" + StandInSocial.FREE_GUILD_NAME, GUIWndPlayerInfoView.instance.wnd.txtGuild.text);
