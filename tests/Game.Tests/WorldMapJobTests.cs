@@ -84,6 +84,7 @@ namespace Game.Tests
             Assert.NotEmpty(_m_start.sent("GC2GS_005_003_MarchCollection"));
             _m_start.tickUntil(() => _team() == MarchingStatus.Collection);
 
+            _groundEntry(_g_resource, StandInWorldMap.FARMLAND_OBJECT_ID);
             _openTile(_g_resource);
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnCallBack);
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
