@@ -172,7 +172,7 @@ namespace Game.Tests
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("Volley"), skill.txtSkillName.text);
             GameStart.press(GUIWndHeroInfoPreviewNEW.instance.wnd.btnClose);
             GUIWndCardDetails.instance.hideWnd();
-            int power = HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).FightPower;
+            int power = HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).FightPower, stars = _m_start.sent("GC2GS_004_008_ActorStar").Count;
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
             _m_start.tickUntil(() => HeroModule.BizHero.GetDataHero(StandInHeroes.SECOND_HERO_ID).StarLevel == 2);
             _m_start.ticks(3);
@@ -191,7 +191,7 @@ namespace Game.Tests
             GameStart.press(info.wnd.monoHeroUpgradeStar.btnUpgradeStar);
             _m_start.ticks(10);
             Assert.True(_m_start.tipShown("InsufficientCondition", from));
-            Assert.Single(_m_start.sent("GC2GS_004_008_ActorStar"));
+            Assert.Equal(stars + 1, _m_start.sent("GC2GS_004_008_ActorStar").Count);
             _closeHero(info);
             edit = _openTeamEdit(_m_start);
             _putInTheFirstSlot(edit, HERO);
@@ -565,6 +565,15 @@ namespace Game.Tests
             return recycle;
         }
 
+        // a row of the recycle's picker picked, its mark shown: a row reused from another pick keeps it picked with no mark,
+        // so the first tap takes the pick off and a second one makes it
+        private static void _pick(GUIWndSelectItem _row)
+        {
+            GameStart.press(_row.wnd.btnSelect);
+            if (!_row.wnd.goSelect.activeSelf)
+                GameStart.press(_row.wnd.btnSelect);
+        }
+
         private void _closeRecycle(GUIWndBuildingRecycle _recycle)
         {
             GameStart.press(_recycle.wnd.btnClose);
@@ -582,7 +591,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndSelect.instance.isShow);
             _m_start.ticks(3);
             GUIWndSelectGrid grid = _part<GUIWndSelectGrid>(GUIWndSelect.instance, "_m_wGUIWndSelectGrid");
-            GameStart.press(grid.getIndexItem(_part<List<ItemReward>>(grid, "_m_lItemDataList").FindIndex(i => i.refId == HERO)).wnd.btnSelect);
+            _pick(grid.getIndexItem(_part<List<ItemReward>>(grid, "_m_lItemDataList").FindIndex(i => i.refId == HERO)));
             GameStart.press(GUIWndSelect.instance.wnd.btnSureSelect);
             _m_start.tickUntil(() => recycle.isShow);
             int cards = ItemMgr.instance.GetItemCount(HERO), tokens = ItemMgr.instance.GetItemCount(StandInHeroes.TOKEN_ID);
@@ -817,7 +826,7 @@ namespace Game.Tests
             GameStart.press(recycle.wnd.monoItemList[0].btnClick);
             _m_start.tickUntil(() => GUIWndSelect.instance.isShow);
             _m_start.ticks(3);
-            GameStart.press(_part<GUIWndSelectGrid>(GUIWndSelect.instance, "_m_wGUIWndSelectGrid").getIndexItem(0).wnd.btnSelect);
+            _pick(_part<GUIWndSelectGrid>(GUIWndSelect.instance, "_m_wGUIWndSelectGrid").getIndexItem(0));
             GameStart.press(GUIWndSelect.instance.wnd.btnSureSelect);
             _m_start.tickUntil(() => recycle.isShow);
             int pieces = ItemMgr.instance.equipList.Count, stones = ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL);
