@@ -34,8 +34,8 @@ namespace StandInServers
         public const int APPARATUS_TOP_LEVEL = 30;
         /// <summary> ScienceTypeDoc key of the science, AstrologyTypeDoc key (AstrologyDoc.PassiveType) of the astrology skill </summary>
         public const int SCIENCE_TYPE_ID = 12200, ASTROLOGY_TYPE_ID = 12300;
-        /// <summary> the city wall's tower, its full durability and the durability it starts with (under repair: its timer pushed after 1/2) </summary>
-        public const int WALL_TOWER_ID = 1, WALL_MAX_BLOOD = 1000, WALL_BLOOD = 500, WALL_REPAIR_SEC = 3600;
+        /// <summary> the city wall's tower (0: none yet, as a new lord's wall, whose window offers its unlock), its full durability and the durability it starts with (under repair: its timer pushed after 1/2) </summary>
+        public const int WALL_TOWER_ID = 0, WALL_MAX_BLOOD = 1000, WALL_BLOOD = 500, WALL_REPAIR_SEC = 3600;
         /// <summary> TimerTypeEnum: BARRACKS_RECRUIT, HOSPITAL_CURE, Ordnance_ApparatusUp, Institute_Study, PetSchool_AstologyUp, CityWall_WallMHPStore </summary>
         public const int TIMER_RECRUIT = 2, TIMER_CURE = 3, TIMER_APPARATUS = 15, TIMER_SCIENCE = 17, TIMER_ASTROLOGY = 18, TIMER_WALL = 20;
         /// <summary> a team's status (MarchingStatus.Garrison) on the wall, as 1/2 lists it </summary>

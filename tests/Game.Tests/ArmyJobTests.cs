@@ -390,6 +390,8 @@ namespace Game.Tests
         {
             GameStart.press(HeroJobTests._menu(EnumBuildingType.CityWall).guardBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
+            // a new lord's wall has no tower yet: the window offers its unlock
+            Assert.Equal(SLGLanguageSqlite.instance.getLanguage("BartizanUnlock"), GUIWndBuildingWall.instance.wnd.levelTxt.text);
             // its allies' item asks the garrisons (12/1) and shows them; that window's close shows the wall's again
             GameStart.press(GUIWndBuildingWall.instance.wnd.helpDefenseItem.enterBtn);
             _m_start.tickUntil(() => GUIWndTeamGarrisonManage.instance.isShow);
@@ -397,6 +399,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndBuildingWall.instance.wnd.myselfDefenseItem.enterBtn.activeInHierarchy);
             GameStart.press(GUIWndBuildingWall.instance.wnd.myselfDefenseItem.enterBtn);
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            // the team not on the wall: no retreat of a garrison offered
+            Assert.False(GUIWndTeamExpedition.instance.wnd.btnRetreatGarrision.activeInHierarchy);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallGarrision);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetGarrisonIndex() == StandInStartingCity.TEAM_TYPE && !GUIWndTeamExpedition.instance.isShow);
             Assert.Equal(MarchingStatus.Garrison, BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).MarchingStatu);
