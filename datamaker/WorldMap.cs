@@ -151,7 +151,7 @@ namespace DataMaker
         }
 
         /// <summary> the world map's guide monster (level 1, rank Normal, which the radar's filter lists; its model the common prefab bundle's prefab_1_2, a blank object: its
-        /// prefab_1_1 is the mini map's city; its portrait, which a hunt's report and the radar's row show), which the config tables' init places </summary>
+        /// prefab_1_1 is the mini map's city; its portrait, which a hunt's report and the radar's row show; one team to beat, the 5/1's remainNum, whose share the radar's row and the tile menu show), which the config tables' init places </summary>
         private static byte[] _grandMapMonster()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
@@ -159,7 +159,7 @@ namespace DataMaker
             GrandMapMonster.StartSpriteVector(b, 1);
             StructCommonResource.CreateStructCommonResource(b, 1, 2);
             VectorOffset sprite = b.EndVector();
-            Offset<GrandMapMonster> monster = GrandMapMonster.CreateGrandMapMonster(b, id: 1, rank: EnumMonsterRank.Normal, level: 1, spriteOffset: sprite, iconOffset: _resource(b), nameKeyOffset: name);
+            Offset<GrandMapMonster> monster = GrandMapMonster.CreateGrandMapMonster(b, id: 1, rank: EnumMonsterRank.Normal, level: 1, queueNum: 1, spriteOffset: sprite, iconOffset: _resource(b), nameKeyOffset: name);
             VectorOffset rows = GrandMapMonster.CreateSortedVectorOfGrandMapMonster(b, new[] { monster });
             GrandMapMonsterRefData.FinishGrandMapMonsterRefDataBuffer(b, GrandMapMonsterRefData.CreateGrandMapMonsterRefData(b, rows));
             return b.SizedByteArray();

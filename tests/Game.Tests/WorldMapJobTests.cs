@@ -49,6 +49,8 @@ namespace Game.Tests
             GameStart.press(radar.btnSortSetting);
             // the monsters' tab lists the map's monster (its filters, all on), and its settings show the monsters' filters alone
             _m_start.tickUntil(() => radar.radarContainer.GetComponentsInChildren<GUIMonoRadarGridItem>().Any());
+            // its row shows the monster's teams left, all of them
+            Assert.Equal("100%", radar.radarContainer.GetComponentsInChildren<GUIMonoRadarGridItem>().Single().txtHp.text);
             Assert.Equal((true, false), (radar.tgShowAllMonster.gameObject.activeInHierarchy, radar.tgShowAllResource.gameObject.activeInHierarchy));
             radar.tgSortInverted.isOn = true;
             radar.tgSortNative.isOn = true;
