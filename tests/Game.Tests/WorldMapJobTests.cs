@@ -170,6 +170,10 @@ namespace Game.Tests
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGarrisionInfo);
             _m_start.tickUntil(() => GUIWndTeamGarrisonManage.instance.isShow);
             Assert.Single(WorldMapMgr.instance.MyGarrisonList);
+            // its list's row names the lord garrisoned, chosen
+            GUIMonoGarrisonListItem row = GUIWndTeamGarrisonManage.instance.wnd.teamListItemList[0];
+            Assert.True(row.txtTeamNum.gameObject.activeInHierarchy && row.goSelected.activeInHierarchy);
+            Assert.Equal(("Lord" + StandInWorldMap.OTHER_UID, StandInWorldMap.OTHER_POWER.ToString()), (row.txtTeamNum.text, row.txtPowerNum.text));
             GUIMonoTeamDetailSiegeItem siege = GUIWndTeamGarrisonManage.instance.wnd.teamDetailSiegeItem;
             Assert.True(siege.gameObject.activeInHierarchy && !siege.btnAdd.activeInHierarchy);
             // the garrison brings no engine: the slot names none
