@@ -401,6 +401,9 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
             // the team not on the wall: no retreat of a garrison offered
             Assert.False(GUIWndTeamExpedition.instance.wnd.btnRetreatGarrision.activeInHierarchy);
+            // nor a march's target or a gathering's count: the wall is no march
+            Assert.False(GUIWndTeamExpedition.instance.wnd.txtTargetName.gameObject.activeInHierarchy || GUIWndTeamExpedition.instance.wnd.txtMarchTime.gameObject.activeInHierarchy
+                || GUIWndTeamExpedition.instance.wnd.txtGatherCount.gameObject.activeInHierarchy);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallGarrision);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetGarrisonIndex() == StandInStartingCity.TEAM_TYPE && !GUIWndTeamExpedition.instance.isShow);
             Assert.Equal(MarchingStatus.Garrison, BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).MarchingStatu);
