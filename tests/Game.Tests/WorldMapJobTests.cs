@@ -49,6 +49,8 @@ namespace Game.Tests
             GameStart.press(radar.btnSortSetting);
             // the monsters' tab lists the map's monster (its filters, all on), and its settings show the monsters' filters alone
             _m_start.tickUntil(() => radar.radarContainer.GetComponentsInChildren<GUIMonoRadarGridItem>().Any());
+            // its row shows the monster's teams left, all of them
+            Assert.Equal("100%", radar.radarContainer.GetComponentsInChildren<GUIMonoRadarGridItem>().Single().txtHp.text);
             Assert.Equal((true, false), (radar.tgShowAllMonster.gameObject.activeInHierarchy, radar.tgShowAllResource.gameObject.activeInHierarchy));
             radar.tgSortInverted.isOn = true;
             radar.tgSortNative.isOn = true;
@@ -169,6 +171,10 @@ namespace Game.Tests
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGarrisionInfo);
             _m_start.tickUntil(() => GUIWndTeamGarrisonManage.instance.isShow);
             Assert.Single(WorldMapMgr.instance.MyGarrisonList);
+            // its list's row names the lord garrisoned, chosen
+            GUIMonoGarrisonListItem row = GUIWndTeamGarrisonManage.instance.wnd.teamListItemList[0];
+            Assert.True(row.txtTeamNum.gameObject.activeInHierarchy && row.goSelected.activeInHierarchy);
+            Assert.Equal(("Lord" + StandInWorldMap.OTHER_UID, StandInWorldMap.OTHER_POWER.ToString()), (row.txtTeamNum.text, row.txtPowerNum.text));
             GUIMonoTeamDetailSiegeItem siege = GUIWndTeamGarrisonManage.instance.wnd.teamDetailSiegeItem;
             Assert.True(siege.gameObject.activeInHierarchy && !siege.btnAdd.activeInHierarchy);
             // the garrison brings no engine: the slot names none
