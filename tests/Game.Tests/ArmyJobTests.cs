@@ -390,6 +390,8 @@ namespace Game.Tests
         {
             GameStart.press(HeroJobTests._menu(EnumBuildingType.CityWall).guardBtn.gameObject);
             _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
+            // a new lord's wall has no tower yet: the window offers its unlock
+            Assert.Equal(SLGLanguageSqlite.instance.getLanguage("BartizanUnlock"), GUIWndBuildingWall.instance.wnd.levelTxt.text);
             // its allies' item asks the garrisons (12/1) and shows them; that window's close shows the wall's again
             GameStart.press(GUIWndBuildingWall.instance.wnd.helpDefenseItem.enterBtn);
             _m_start.tickUntil(() => GUIWndTeamGarrisonManage.instance.isShow);
@@ -397,6 +399,11 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndBuildingWall.instance.wnd.myselfDefenseItem.enterBtn.activeInHierarchy);
             GameStart.press(GUIWndBuildingWall.instance.wnd.myselfDefenseItem.enterBtn);
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            // the team not on the wall: no retreat of a garrison offered
+            Assert.False(GUIWndTeamExpedition.instance.wnd.btnRetreatGarrision.activeInHierarchy);
+            // nor a march's target or a gathering's count: the wall is no march
+            Assert.False(GUIWndTeamExpedition.instance.wnd.txtTargetName.gameObject.activeInHierarchy || GUIWndTeamExpedition.instance.wnd.txtMarchTime.gameObject.activeInHierarchy
+                || GUIWndTeamExpedition.instance.wnd.txtGatherCount.gameObject.activeInHierarchy);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallGarrision);
             _m_start.tickUntil(() => BattleTeamMgr.instance.GetGarrisonIndex() == StandInStartingCity.TEAM_TYPE && !GUIWndTeamExpedition.instance.isShow);
             Assert.Equal(MarchingStatus.Garrison, BattleTeamMgr.instance.GetBattleTeamInfo(StandInStartingCity.TEAM_TYPE).MarchingStatu);
@@ -444,17 +451,22 @@ namespace Game.Tests
             GameStart.press(GUIWndTeamArrange.instance.wnd.btnClosed);
         }
 
-        // a team with no hero is refused the wall by the garrison's check ("TeamNoHero"), nothing sent
+        // a team with no hero (the second tab of the team's window that the wall's own-defence item opens) is refused the
+        // wall by the garrison's check ("TeamNoHero"), nothing sent
         [Fact]
         public void AnEmptyTeamIsRefusedTheWall()
         {
-            GUIWndTeamExpedition.instance.showWnd();
-            GUIWndTeamExpedition.instance.InitCityWallInfo(StandInStartingCity.TEAM_TYPE + 1);
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.CityWall).guardBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
+            GameStart.press(GUIWndBuildingWall.instance.wnd.myselfDefenseItem.enterBtn);
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.teamListItemList[StandInStartingCity.TEAM_TYPE + 1].btnTeam);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnCityWallGarrision);
             Assert.Equal(SLGLanguageSqlite.instance.getLanguage("TeamNoHero"), _tip());
             Assert.Empty(_m_start.sent("GC2GS_013_006_GarrisonWall").FindAll(l => l.Contains("TeamId: " + (StandInStartingCity.TEAM_TYPE + 1))));
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnClosed);
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.wnd.closeBtn.activeInHierarchy);
+            GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
         }
 
         // more archers than the grain pays for: refused by the window's check, nothing sent
