@@ -414,6 +414,24 @@ namespace StandInServers
             answer(12, 1, (c, req, account) =>
             {
                 GC2GS_012_001_GetGarrisonListRes r = (GC2GS_012_001_GetGarrisonListRes)replyTo(req);
+                // each garrison's team: its lord's heroes and soldiers, as his other answers give them
+                foreach (GC2GS_GarrisonUserInfo g in account.garrisons)
+                {
+                    g.getGarrisonTeam().Clear();
+                    foreach (KeyValuePair<GC2GS_ActorInfo, GC2GS_TeamActorInfo> f in _fighters(account, g.getUid(), g.getTeamId()))
+                    {
+                        GC2GS_GarrisonActorInfo hero = new GC2GS_GarrisonActorInfo();
+                        hero.setActorItemId(f.Key.getRefId());
+                        hero.setLevel(f.Key.getLevel());
+                        hero.setStarLevel(f.Key.getStarLevel());
+                        hero.setGrade(f.Key.getGrade());
+                        hero.setPos(f.Value.getIndex());
+                        hero.setSoldierType(f.Value.getType());
+                        hero.setSoldiers(f.Value.getQuanity());
+                        hero.setSoldiersMax(f.Value.getQuanity());
+                        g.getGarrisonTeam().Add(hero);
+                    }
+                }
                 r.getGarrisonList().AddRange(account.garrisons);
                 c.send(r);
             });

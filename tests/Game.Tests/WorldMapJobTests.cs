@@ -180,6 +180,11 @@ namespace Game.Tests
             // the garrison brings no engine: the slot names none
             Assert.False(siege.txtHeroName.gameObject.activeInHierarchy);
             Assert.True(GUIWndTeamGarrisonManage.instance.wnd.teamSkillItem1.gameObject.activeInHierarchy && GUIWndTeamGarrisonManage.instance.wnd.teamSkillItem2.gameObject.activeInHierarchy);
+            // its team: the lord's hero in the first row, his soldiers there and in the total
+            GUIMonoGarrisonHeroItem hero = GUIWndTeamGarrisonManage.instance.wnd.teamDetailItemList[0];
+            Assert.True(hero.txtHeroName.gameObject.activeInHierarchy && hero.txtArmyNum.gameObject.activeInHierarchy && GUIWndTeamGarrisonManage.instance.wnd.txtArmyNum.gameObject.activeInHierarchy);
+            Assert.Contains(SLGLanguageSqlite.instance.GetLanguage(ActorTable.ActorsByKey(StandInStartingCity.HERO_REF_ID).Name), hero.txtHeroName.text);
+            Assert.Equal((StandInStartingCity.TEAM_SOLDIERS.ToString(), StandInStartingCity.TEAM_SOLDIERS.ToString()), (hero.txtArmyNum.text, GUIWndTeamGarrisonManage.instance.wnd.txtArmyNum.text));
             GameStart.press(GUIWndTeamGarrisonManage.instance.wnd.btnSendBack);
             _m_start.tickUntil(() => !GUIWndTeamGarrisonManage.instance.isShow);
             Assert.Contains("Uid: " + StandInWorldMap.OTHER_UID, _m_start.sent("GC2GS_012_003_TeamRepatriated").Last());
