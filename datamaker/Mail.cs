@@ -78,6 +78,7 @@ namespace DataMaker
                 MasterIconDoc.StartMasterIconDoc(b);
                 MasterIconDoc.AddId(b, StandInMail.SECOND_ICON_ID);
                 MasterIconDoc.AddMasterIcon(b, StructCommonResource.CreateStructCommonResource(b, 1, 2));
+                MasterIconDoc.AddHeroId(b, StandInHeroes.SECOND_HERO_ID);
                 return new[] { MasterIconDoc.EndMasterIconDoc(b) };
             });
             // the lord's talent: its levels 0 to its most, no talent before it

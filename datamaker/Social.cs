@@ -39,7 +39,7 @@ namespace DataMaker
                     General.AddWorldChatLevel(g, 1);
                     General.AddWorldChatTime(g, 5);
                     General.AddGuildLanguageCount(g, StandInSocial.GUILD_LANGUAGES);
-                    // the frame of a chat sender's portrait (MasterIconDoc's item, of the first quality)
+                    // the frame of an item of the first quality
                     General.AddItemFrameWhite(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
                     // the icon of a building's help request in the guild help list
                     General.AddQueueListIconBuild(g, StructGuildFlag.CreateStructGuildFlag(g, 1, 1));
@@ -82,6 +82,8 @@ namespace DataMaker
             MasterIconDoc.StartMasterIconDoc(b);
             MasterIconDoc.AddId(b, StandInStartingCity.ICON_ID);
             MasterIconDoc.AddMasterIcon(b, StructCommonResource.CreateStructCommonResource(b, 1, 1));
+            // its hero, whose card item gives its frame's quality
+            MasterIconDoc.AddHeroId(b, StandInStartingCity.HERO_REF_ID);
             return MasterIconDoc.EndMasterIconDoc(b);
         }
 

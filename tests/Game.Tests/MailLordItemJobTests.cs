@@ -441,11 +441,13 @@ namespace Game.Tests
         }
 
         // The portrait that is not the lord's is chosen and sent (13/5): the lord's head is it (the account keeps it for the
-        // next login: LanguageJobTests).
+        // next login: LanguageJobTests); the portraits' frames read their heroes' items, no missing row.
         [Fact]
         public void TheLordsPortraitIsChanged()
         {
+            int from = _m_start.log.Count;
             choosePortrait(_m_start, CharacterMgr.instance.HeadId == StandInMail.SECOND_ICON_ID ? StandInStartingCity.ICON_ID : StandInMail.SECOND_ICON_ID);
+            Assert.DoesNotContain(_m_start.log.Skip(from), l => l.Contains("的数据不存在"));
         }
 
         /// <summary> the portrait _icon chosen in the lord window's portrait window, as the lord's head </summary>
