@@ -211,6 +211,7 @@ namespace SLGGame
             GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtLevel, string.Empty);
             GarvaFen.ALUGUICommon.setGameObjDisable(wnd.goTeam);
             GarvaFen.ALUGUICommon.setGameObjDisable(wnd.goSelect);
+            isSelect = false;
 
             _m_wSptStyle.hideWnd();
             _m_wSptTeam.hideWnd();

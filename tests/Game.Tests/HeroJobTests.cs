@@ -576,15 +576,6 @@ namespace Game.Tests
             return recycle;
         }
 
-        // a row of the recycle's picker picked, its mark shown: a row reused from another pick keeps it picked with no mark,
-        // so the first tap takes the pick off and a second one makes it
-        private static void _pick(GUIWndSelectItem _row)
-        {
-            GameStart.press(_row.wnd.btnSelect);
-            if (!_row.wnd.goSelect.activeSelf)
-                GameStart.press(_row.wnd.btnSelect);
-        }
-
         private void _closeRecycle(GUIWndBuildingRecycle _recycle)
         {
             GameStart.press(_recycle.wnd.btnClose);
@@ -602,7 +593,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndSelect.instance.isShow);
             _m_start.ticks(3);
             GUIWndSelectGrid grid = _part<GUIWndSelectGrid>(GUIWndSelect.instance, "_m_wGUIWndSelectGrid");
-            _pick(grid.getIndexItem(_part<List<ItemReward>>(grid, "_m_lItemDataList").FindIndex(i => i.refId == HERO)));
+            GameStart.press(grid.getIndexItem(_part<List<ItemReward>>(grid, "_m_lItemDataList").FindIndex(i => i.refId == HERO)).wnd.btnSelect);
             GameStart.press(GUIWndSelect.instance.wnd.btnSureSelect);
             _m_start.tickUntil(() => recycle.isShow);
             int cards = ItemMgr.instance.GetItemCount(HERO), tokens = ItemMgr.instance.GetItemCount(StandInHeroes.TOKEN_ID);
@@ -841,7 +832,7 @@ namespace Game.Tests
             GameStart.press(recycle.wnd.monoItemList[0].btnClick);
             _m_start.tickUntil(() => GUIWndSelect.instance.isShow);
             _m_start.ticks(3);
-            _pick(_part<GUIWndSelectGrid>(GUIWndSelect.instance, "_m_wGUIWndSelectGrid").getIndexItem(0));
+            GameStart.press(_part<GUIWndSelectGrid>(GUIWndSelect.instance, "_m_wGUIWndSelectGrid").getIndexItem(0).wnd.btnSelect);
             GameStart.press(GUIWndSelect.instance.wnd.btnSureSelect);
             _m_start.tickUntil(() => recycle.isShow);
             int pieces = ItemMgr.instance.equipList.Count, stones = ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL);
