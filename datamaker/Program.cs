@@ -357,12 +357,12 @@ namespace DataMaker
         }
 
         // the sounds the battle tutorial names: its background music 10003 and the battle's victory sound
-        // 20129; each one clip of the audio bundle audio/audio_1 (audio_1_<id>)
+        // 20129, and the altar draw's card sound 20013; each one clip of the audio bundle audio/audio_1 (audio_1_<id>)
         private static void _audio()
         {
             _addRows(b =>
             {
-                int[] ids = { 10003, 20129 };
+                int[] ids = { 10003, 20013, 20129 };
                 Offset<Audio>[] rows = new Offset<Audio>[ids.Length];
                 for (int i = 0; i < ids.Length; i++)
                 {

@@ -548,8 +548,8 @@ namespace Game.Tests
             GameStart.press(GUIWndActivityAltar.instance.wnd.btnOnceDraw);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInHeroes.ALTAR_CARDS[0]) == cards + 1
                 && ActivityMgr.instance.activityAltarScore == StandInShop.ALTAR_STAGE_POINT + StandInShop.ALTAR_DRAW_POINTS);
-            // the draw's effect played to its end (its skip button hidden again): closed before, its end finds no window and throws
-            _m_start.tickUntil(() => DrawCardMgr.instance.canContinueClick && !altar.btnSkipEffect.activeSelf, 20);
+            // the draw played to its end (its result's summary shown): closed before, its end finds no window and throws
+            _m_start.tickUntil(() => GUIWndAltarAcquire.instance.isShow && !GUIWndAltarAcquire.instance.wnd.btnCollider.activeSelf, 20);
             held = ItemMgr.instance.GetItemCount(StandInShop.REWARD_ITEM);
             GameStart.press(GUIWndActivityAltar.instance.wnd.btnReward);
             _m_start.tickUntil(() => GUIWndActivityAltarReward.instance.isShow && GUIWndActivityAltarReward.instance.wnd.btnFetch.activeSelf);
