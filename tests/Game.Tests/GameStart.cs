@@ -142,12 +142,12 @@ namespace Game.Tests
             }
         }
 
-        /// <summary> the game logs in again (WCGGame.Login, as a language change makes it), back in the main city </summary>
+        /// <summary> the game logs in again (WCGGame.Login, as a language change makes it), back in the main city, its loading over (the stage inited) </summary>
         public void logInAgain()
         {
             SLGGame.Singleton<SLGGame.WCGGame>.instance.Login(null);
             tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
-            tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
+            tickUntil(() => ALGameStageCore.instance.curGameStage is SLGGame.WCGGStageMain && ALGameStageCore.instance.curGameStage.isInited, 30);
             ticks(30);
         }
 
