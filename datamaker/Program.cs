@@ -3,7 +3,7 @@
 // rows: the starting VIP level (Vip), the asset-to-bundle map (assetToAb), and the rows the tutorial battle of
 // two small armies reads (General, MonsterTeam, Monster, Actor, ActorLvl, SoliderDoc, SkillLevel,
 // SkillActiveEffectGroup, SkillActiveEffect, Bullet, Effect, Buff, Sfx, ArtFont, GuildLanguageIndex, GridInfo),
-// and the battle tutorial's sounds and first step (Audio, Tutorial). Every other table that CLRefDataModule
+// the battle tutorial's sounds and the altar draw's (Audio), and the tutorial's first step (Tutorial). Every other table that CLRefDataModule
 // loads gets a generic first row (FirstRows.cs). Output (committed): UnityData/Data/Resources/RefData/V2/Output/fb_data.
 //   dotnet run --project datamaker [-- OUTDIR]
 using System;
