@@ -64,6 +64,12 @@ namespace Game.Tests
             SLGGame.TutorialMgr.instance.tutorialBattleToggle = false;
             SLGGame.TutorialMgr.instance.hideMainUI = false;
             _m_servers = Host.Program.boot(true);
+            _reachTheMainCity();
+        }
+
+        /// <summary> the main city reached, its loading over (the stage inited) </summary>
+        private void _reachTheMainCity()
+        {
             tickUntil(() => ALGameStageCore.instance.curGameStage is SLGGame.WCGGStageMain && ALGameStageCore.instance.curGameStage.isInited, 30);
             ticks(30);
         }
@@ -118,7 +124,7 @@ namespace Game.Tests
 
         /// <summary>
         /// the settings' language (Chinese, then English again as the start had it): the choice applied by its button and
-        /// sent (1/10), and the game logs in again, each time
+        /// sent (1/10), and the game logs in again, each time, back in the main city with its loading over
         /// </summary>
         public void changeLanguage()
         {
@@ -137,8 +143,7 @@ namespace Game.Tests
                 Assert.Equal(language, SLGGame.SettingMgr.instance.Language);
                 tickUntil(() => this.sent("GC2GS_001_010_SetLanguageType").Count > sent);
                 tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
-                tickUntil(() => Host.Program.stageName() == "WCGGStageMain", 30);
-                ticks(30);
+                _reachTheMainCity();
             }
         }
 
@@ -147,8 +152,7 @@ namespace Game.Tests
         {
             SLGGame.Singleton<SLGGame.WCGGame>.instance.Login(null);
             tickUntil(() => Host.Program.stageName() != "WCGGStageMain");
-            tickUntil(() => ALGameStageCore.instance.curGameStage is SLGGame.WCGGStageMain && ALGameStageCore.instance.curGameStage.isInited, 30);
-            ticks(30);
+            _reachTheMainCity();
         }
 
         /// <summary>
