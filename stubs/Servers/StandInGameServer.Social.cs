@@ -64,6 +64,8 @@ namespace StandInServers
         public int guildJob;
         public int guildHelpTimes;
         public readonly List<GC2GS_GuildBase> listedGuilds = new List<GC2GS_GuildBase>();
+        /// <summary> every guild of another lord the stand-in made (the listed and the inviting ones, joined or left): 10/69 finds any </summary>
+        public readonly List<GC2GS_GuildBase> otherGuilds = new List<GC2GS_GuildBase>();
         public readonly HashSet<long> appliedGuilds = new HashSet<long>();
         /// <summary> the invitations the lord holds; by guild id: its members besides the lord and its president, its
         /// applicants, its internal notice; the lord's own help requests </summary>
@@ -131,6 +133,7 @@ namespace StandInServers
             g.setGuildMember(1);
             g.setPresidentUid(StandInSocial.OTHER_PLAYER_UID);
             g.setPresidentName(StandInSocial.OTHER_PLAYER_NAME);
+            otherGuilds.Add(g);
             return g;
         }
 
@@ -764,7 +767,7 @@ namespace StandInServers
             answer(10, 69, (c, req, account) =>
             {
                 long id = req.read<GC2GS_010_069_GuildQueryInfo>().getGuildId();
-                GC2GS_GuildBase g = account.guild != null && account.guild.getGuildId() == id ? account.guild : account.listedGuilds.Find(l => l.getGuildId() == id);
+                GC2GS_GuildBase g = account.guild != null && account.guild.getGuildId() == id ? account.guild : account.otherGuilds.Find(l => l.getGuildId() == id);
                 GC2GS_010_069_GuildQueryInfoRes res = (GC2GS_010_069_GuildQueryInfoRes)replyTo(req);
                 res.setInfo(g);
                 res.setButtonStatus(account.guild != null ? StandInGuild.CHECK_HAVE_GUILD : g.getApplyMode() == StandInSocial.MODE_FREE ? StandInGuild.CHECK_FREE

@@ -193,9 +193,9 @@ namespace Game.Tests
             GameStart.press(none.btnClose);
         }
 
-        // The invitations of two of the other player's guilds (10/6) are in the invitation tab: the one of the guild that
-        // takes applications accepted (10/8), the lord is its member (the other player's chat line names it once logged in again); out again, it is used up, and the other one, refused
-        // (10/7), goes: the next opening lists none.
+        // The invitations of two of the other player's guilds (10/6) are in the invitation tab: the one of the guild the join tab
+        // does not list accepted (10/8), the lord is its member (the other player's chat line names it once logged in again); out again,
+        // it is used up, the line's guild still shows its info (10/69), and the other one, refused (10/7), goes: the next opening lists none.
         [Fact]
         public void InvitationAcceptedAndRefused()
         {
@@ -205,16 +205,20 @@ namespace Game.Tests
                 GUIMonoGuildNoneBehavior none = _reopenGuildless();
                 none.togInvitation.isOn = true;
                 GUIMonoGuildListItem row = none.subMonoInv.monoInviteGrid.GetComponentsInChildren<GUIMonoGuildListItem>()
-                    .Single(r => r.txtGuildName.text.Contains(accept ? StandInSocial.APPLY_GUILD_NAME : StandInSocial.INVITE_GUILD_NAME));
+                    .Single(r => r.txtGuildName.text.Contains(accept ? StandInSocial.INVITE_GUILD_NAME : StandInSocial.APPLY_GUILD_NAME));
                 Assert.Equal(accept ? 2 : 1, _guilds.guildInvitList.Count);
                 GameStart.press(accept ? row.btnAccept : row.btnReject);
-                _m_start.tickUntil(() => accept ? _guilds.guildInfo.guildName == StandInSocial.APPLY_GUILD_NAME : _guilds.guildInvitList.Count == 0);
+                _m_start.tickUntil(() => accept ? _guilds.guildInfo.guildName == StandInSocial.INVITE_GUILD_NAME : _guilds.guildInvitList.Count == 0);
                 if (accept)
                 {
                     // logged in again, the other player's line (18/6) names his guild that the lord joined, as his info (1/6) does
                     _m_start.logInAgain();
-                    Assert.Equal(StandInSocial.APPLY_GUILD_NAME, Singleton<ChatMgr>.instance.GetGuildSimpleInfo(StandInSocial.OTHER_PLAYER_UID).guildName);
+                    Assert.Equal(StandInSocial.INVITE_GUILD_NAME, Singleton<ChatMgr>.instance.GetGuildSimpleInfo(StandInSocial.OTHER_PLAYER_UID).guildName);
                     _leaveGuild();
+                    GUIMonoGuildBaseInfo info = _otherPlayersGuild();
+                    Assert.Equal("[RDB]" + StandInSocial.INVITE_GUILD_NAME, info.txtGuildName.text);
+                    GameStart.press(info.btnClose);
+                    GUIWndPlayerInfoView.instance.hideWnd();
                 }
                 else
                     GameStart.press(none.btnClose);
@@ -611,6 +615,16 @@ namespace Game.Tests
             _m_start.tickUntil(() => !_guilds.IsGuildMember() && !GUIWndGuild.instance.isShow && !GUIWndGuildManage.instance.isShow);
         }
 
+        /// <summary> the guild's info (10/69) the other player's chat line names: his player view's guild button </summary>
+        private GUIMonoGuildBaseInfo _otherPlayersGuild()
+        {
+            GUIWndPlayerInfoView.instance.showWnd(null);
+            GUIWndPlayerInfoView.instance.InitInfo(_chats().Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID).playerInfo);
+            GameStart.press(GUIWndPlayerInfoView.instance.wnd.btnViewBaseInfo);
+            _m_start.tickUntil(() => GUIWndGuildBaseInfo.instance.isShow);
+            return GUIWndGuildBaseInfo.instance.wnd;
+        }
+
         /// <summary> the guild-less window's join tab, once its lists (10/2; applications 10/4, invitations 10/6) are answered </summary>
         private GUIMonoGuildNoneBehavior _reopenGuildless()
         {
@@ -804,12 +818,8 @@ namespace Game.Tests
             _leaveGuild();
             // the lines as a guild-less lord's login gives them (a line kept from a login in one of the other player's guilds names that one)
             _m_start.logInAgain();
-            GUIWndPlayerInfoView.instance.showWnd(null);
-            GUIWndPlayerInfoView.instance.InitInfo(_chats().Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID).playerInfo);
+            GUIMonoGuildBaseInfo info = _otherPlayersGuild();
             Assert.Equal("[FRR]" + StandInSocial.FREE_GUILD_NAME, GUIWndPlayerInfoView.instance.wnd.txtGuild.text);
-            GameStart.press(GUIWndPlayerInfoView.instance.wnd.btnViewBaseInfo);
-            _m_start.tickUntil(() => GUIWndGuildBaseInfo.instance.isShow);
-            GUIMonoGuildBaseInfo info = GUIWndGuildBaseInfo.instance.wnd;
             Assert.Equal("[FRR]" + StandInSocial.FREE_GUILD_NAME, info.txtGuildName.text);
             Assert.Equal("1/" + StandInGuild.MEMBER_LIMIT, info.txtGuildMembers.text);
             Assert.True(info.monoFlag.gameObject.activeInHierarchy);
