@@ -440,6 +440,10 @@ namespace StandInServers
                 GC2GS_012_003_TeamRepatriated q = req.read<GC2GS_012_003_TeamRepatriated>();
                 account.garrisons.RemoveAll(g => g.getUid() == q.getUid() && g.getTeamId() == q.getTeamIndex());
                 c.send(replyTo(req));
+                // the city's garrison count changed (the wall's allies' item reads it)
+                GC2GS_005_050_CityGarrisonChangeNoticeRes n = new GC2GS_005_050_CityGarrisonChangeNoticeRes();
+                n.setGarrisonCount(account.garrisons.Count);
+                c.send(n);
             });
             answer(31, 1, (c, req, account) =>
             {

@@ -162,7 +162,7 @@ namespace Game.Tests
         }
 
         // the own city's tile menu btnGarrisionInfo: 12/1 lists the teams garrisoned there, and the
-        // garrison window's btnSendBack sends one home (12/3); with none left, the menu says so.
+        // garrison window's btnSendBack sends one home (12/3), and the wall's window counts none; with none left, the menu says so.
         [Fact]
         public void GarrisonListAndRepatriate()
         {
@@ -188,6 +188,13 @@ namespace Game.Tests
             GameStart.press(GUIWndTeamGarrisonManage.instance.wnd.btnSendBack);
             _m_start.tickUntil(() => !GUIWndTeamGarrisonManage.instance.isShow);
             Assert.Contains("Uid: " + StandInWorldMap.OTHER_UID, _m_start.sent("GC2GS_012_003_TeamRepatriated").Last());
+            // the wall's allies' item counts none (5/50)
+            _backToCity();
+            GameStart.press(HeroJobTests._menu(EnumBuildingType.CityWall).guardBtn.gameObject);
+            _m_start.tickUntil(() => GUIWndBuildingWall.instance.isShow);
+            Assert.StartsWith("0/", GUIWndBuildingWall.instance.wnd.helpDefenseItem.progressTxt.text);
+            GameStart.press(GUIWndBuildingWall.instance.wnd.closeBtn);
+            _enterMap();
 
             _openTile(CharacterMgr.instance.Pos);
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGarrisionInfo);
