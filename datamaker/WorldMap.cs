@@ -1,6 +1,6 @@
 // World map rows: the guide monster and resource point that the config tables' init places
 // (GrandMapMonster, GrandMapResource: a farmland giving grain), the map objects a lord's city and that
-// farmland stand for (GrandMapObject), the bookmarks' limit and icons, the visits' limits and time and the gold mine's limits (General) and the items: the city-move
+// farmland stand for (GrandMapObject), the bookmarks' limit and icons, the visits' limits and time, the gold mine's limits and the march speed (General) and the items: the city-move
 // scroll, the farmland's grain, the march speed-up, the recall token, the scouting's speed-up (Item; the diamonds that the move's confirm counts
 // are Mail.cs's); the peace shield (Item, BuffEffect, PlayerBuff of Protection); the insight eye that scouts (BuildingInfo, BuildingScout);
 // the hegemony war's areas and their world city (GrandMapHegemonyArea, GrandMapCity).
@@ -98,6 +98,8 @@ namespace DataMaker
             // gives it), the teams a gold mine takes
             _addGeneral(b => g => { General.AddVisitDailyTime(g, VISIT_DAILY_TIMES); General.AddVisitNormalGroupLimit(g, VISIT_GUILD_LIMIT);
                 General.AddVisitTotalTime(g, StandInWorldMap.MARCH_STAGE_MS * 3 / 1000); General.AddGoldMineTeamsLimit(g, GOLD_MINE_TEAMS); });
+            // a team's speed as the stand-in marches it, in the client's units (TransitionUtil.MarchingSToC: a thousandth), which the team window's march estimate divides by
+            _addGeneral(b => g => General.AddMarchInitialSpeed(g, StandInWorldMap.MARCH_SPEED / 1000f));
             int[][] cities = { new[] { StandInWorldMap.WORLD_CITY_ID }, new int[0], new int[0], new[] { StandInWorldMap.ROYAL_CITY_ID } };
             _addRows(b => System.Array.ConvertAll(new[] { 1, 2, 3, 4 }, area =>
             {

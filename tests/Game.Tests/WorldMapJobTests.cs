@@ -76,7 +76,7 @@ namespace Game.Tests
             Assert.Equal(SLGUIViewType.MAINCITY, WCGGUISceneMain.instance.viewType);
         }
 
-        // tile menu btnGather → expedition btnBattle: 5/3, the team marches (5/15) and gathers (5/12
+        // tile menu btnGather → expedition (the team at home: the march's estimate at the stand-in's speed) btnBattle: 5/3, the team marches (5/15) and gathers (5/12
         // stage 2); the tile menu's btnCallBack → expedition btnRetreat → confirm: 5/8, the team
         // comes home (5/12 stages 4 and 8).
         [Fact]
@@ -86,7 +86,6 @@ namespace Game.Tests
             Assert.NotEmpty(_m_start.sent("GC2GS_005_003_MarchCollection"));
             _m_start.tickUntil(() => _team() == MarchingStatus.Collection);
 
-            _groundEntry(_g_resource, StandInWorldMap.FARMLAND_OBJECT_ID);
             _openTile(_g_resource);
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnCallBack);
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
@@ -380,7 +379,6 @@ namespace Game.Tests
             _marchToTheFarmland();
             _m_start.tickUntil(() => _team() == MarchingStatus.Collection);
             _m_start.ticks(45);
-            _groundEntry(_g_resource, StandInWorldMap.FARMLAND_OBJECT_ID);
             int from = _m_start.log.Count;
             _openTile(_g_resource);
             GUIMonoWorldMapSelect wnd = GUIWndWorldMapSelect.instance.wnd;
@@ -419,8 +417,7 @@ namespace Game.Tests
 
             Vector2 mine = new Vector2(StandInWorldMap.GOLD_MINE_X, StandInWorldMap.GOLD_MINE_Y);
             int gold = CurrencyMgr.instance.GetItemValue(EnumItemType.Gold), grain = CurrencyMgr.instance.GetItemValue(EnumItemType.Grain);
-            _groundEntry(mine, StandInWorldMap.GOLD_MINE_OBJECT_ID);
-            _marchToTheFarmland(mine);
+            _marchToTheFarmland(mine, StandInWorldMap.GOLD_MINE_OBJECT_ID);
             _m_start.tickUntil(() => _team() == MarchingStatus.Collection, 20);
             _m_start.ticks(45);
             int dealt = 0;
@@ -770,13 +767,18 @@ namespace Game.Tests
             return GUIWndBookmarksView.instance.wnd.itemGrid.itemContainer.GetComponentsInChildren<GUIMonoBookmarksViewObj>().First();
         }
 
-        /// <summary> the farmland's (or _point's) tile menu btnGather → the expedition's btnBattle: team 0 marches out (5/3) </summary>
-        private void _marchToTheFarmland(Vector2? _point = null)
+        /// <summary> the farmland's (or _point's, its ground entry the map object _objectId) tile menu btnGather → the expedition's btnBattle:
+        /// team 0 marches out (5/3) </summary>
+        private void _marchToTheFarmland(Vector2? _point = null, int _objectId = StandInWorldMap.FARMLAND_OBJECT_ID)
         {
             _enterMap();
+            _groundEntry(_point ?? _g_resource, _objectId);
             _openTile(_point ?? _g_resource);
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnGather);
             _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            // the team at home: the march's estimate is the tile's distance from the lord's city at the speed the stand-in marches
+            int seconds = Mathf.CeilToInt(Vector2.Distance(CharacterMgr.instance.Pos, _point ?? _g_resource) * 1000f / StandInWorldMap.MARCH_SPEED);
+            Assert.Equal(TimeUtil.ConvertSecondsToFormatStringHMS(seconds), GUIWndTeamExpedition.instance.wnd.txtMarchTime.text);
             GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
             _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
         }
