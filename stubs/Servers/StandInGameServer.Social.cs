@@ -94,12 +94,7 @@ namespace StandInServers
                 help.setMaxHelpTimes(5);
                 guildHelps.Add(help);
             }
-            GC2GS_ChatInfo chat = new GC2GS_ChatInfo();
-            chat.setUserInfo(simpleInfo(StandInSocial.OTHER_PLAYER_UID, StandInSocial.OTHER_PLAYER_NAME));
-            chat.setChatType((int)SLGGame.ChatChannel.World);
-            chat.setContent(StandInSocial.CHAT_LINE);
-            chat.setExpressionId(-1);
-            chats.Add(chat);
+            otherPlayersLine();
             foreach (GC2GS_GuildBase g in new[] { listedGuilds[1], _otherGuild(StandInSocial.INVITE_GUILD_NAME, "RDB", StandInSocial.MODE_APPLY) })
             {
                 GC2GS_GuildInvite invite = new GC2GS_GuildInvite();
@@ -135,6 +130,19 @@ namespace StandInServers
             g.setPresidentName(StandInSocial.OTHER_PLAYER_NAME);
             otherGuilds.Add(g);
             return g;
+        }
+
+        /// <summary> the other player's line in the world channel, kept for the chat cache (18/6) </summary>
+        public GC2GS_ChatInfo otherPlayersLine()
+        {
+            GC2GS_ChatInfo chat = new GC2GS_ChatInfo();
+            chat.setUserInfo(simpleInfo(StandInSocial.OTHER_PLAYER_UID, StandInSocial.OTHER_PLAYER_NAME));
+            chat.setChatType((int)SLGGame.ChatChannel.World);
+            chat.setContent(StandInSocial.CHAT_LINE);
+            chat.setExpressionId(-1);
+            lock (this)
+                chats.Add(chat);
+            return chat;
         }
 
         /// <summary> a player as chat and the blacklist show him (the lord, from his account; his portrait, level, power and guild, and
@@ -477,6 +485,16 @@ namespace StandInServers
                 c.send(replyTo(req));
             });
             _registerGuildHoldings();
+        }
+
+        /// <summary> the other player says his line again (the stand-in has no other player who chats: a test calls this): kept and
+        /// pushed (18/2) to the login of _uid, the newest of the chat lines </summary>
+        public void otherPlayerSays(long _uid)
+        {
+            StandInAccount account = _accountOf(_uid);
+            GC2GS_018_002_ChatReceiveRes receive = new GC2GS_018_002_ChatReceiveRes();
+            receive.setChat(account.otherPlayersLine());
+            _loginOf(account).send(receive);
         }
 
         /// <summary> a line of the lord in the channel _chatType: kept and pushed (18/2) </summary>

@@ -211,7 +211,8 @@ namespace Game.Tests
                 _m_start.tickUntil(() => accept ? _guilds.guildInfo.guildName == StandInSocial.INVITE_GUILD_NAME : _guilds.guildInvitList.Count == 0);
                 if (accept)
                 {
-                    // logged in again, the other player's line (18/6) names his guild that the lord joined, as his info (1/6) does
+                    // logged in again, the other player's line (18/6; said again, the newest whatever the lord said) names his guild that the lord joined, as his info (1/6) does
+                    _m_start.gameServer.otherPlayerSays(Singleton<CharacterMgr>.instance.PlayerId);
                     _m_start.logInAgain();
                     Assert.Equal(StandInSocial.INVITE_GUILD_NAME, Singleton<ChatMgr>.instance.GetGuildSimpleInfo(StandInSocial.OTHER_PLAYER_UID).guildName);
                     _leaveGuild();
@@ -498,7 +499,7 @@ namespace Game.Tests
         [Fact]
         public void ChatBlacklist()
         {
-            ChatInfo line = _chats().Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID);
+            ChatInfo line = _otherPlayersLine();
             foreach (bool blocked in new[] { true, false })
             {
                 GUIWndPlayerInfoView.instance.showWnd(null);
@@ -517,7 +518,7 @@ namespace Game.Tests
         [Fact]
         public void ChatTranslate()
         {
-            ChatInfo line = _chats().Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID);
+            ChatInfo line = _otherPlayersLine();
             GUIMonoChatInfoItem cell = new UnityEngine.GameObject("Cell 0", typeof(UnityEngine.RectTransform)).AddComponent<GUIMonoChatInfoItem>();
             typeof(GarvaFen._ATALBasicUIWnd<GUIMonoChatInfoItem>).GetMethod("_fillBlankParts", BindingFlags.NonPublic | BindingFlags.Static)
                 .Invoke(null, new object[] { cell, cell.transform, 3, false });
@@ -528,6 +529,15 @@ namespace Game.Tests
             _m_start.tickUntil(() => line.hasTranslated || _m_start.log.Exists(l => l.StartsWith("Init  for: https://translation.") && l.EndsWith("Fail!")), 30);
             Assert.Contains(StandInSocial.CHAT_LINE, cell.txtContent.text);
             bubble.discard();
+        }
+
+        /// <summary> the other player's line said again (18/2), the newest: among the main window's two chat lines whatever the lord said </summary>
+        private ChatInfo _otherPlayersLine()
+        {
+            int said = _m_start.received("GC2GS_018_002_ChatReceiveRes").Count;
+            _m_start.gameServer.otherPlayerSays(Singleton<CharacterMgr>.instance.PlayerId);
+            _m_start.tickUntil(() => _m_start.received("GC2GS_018_002_ChatReceiveRes").Count > said);
+            return _chats().Last(c => c.senderId == StandInSocial.OTHER_PLAYER_UID);
         }
 
         private static System.Collections.Generic.List<ChatInfo> _chats()
@@ -816,7 +826,9 @@ namespace Game.Tests
         public void AnotherGuildsInfo()
         {
             _leaveGuild();
-            // the lines as a guild-less lord's login gives them (a line kept from a login in one of the other player's guilds names that one)
+            // the lines as a guild-less lord's login gives them (a line kept from a login in one of the other player's guilds names that one),
+            // his said again: the newest, whatever the lord said
+            _m_start.gameServer.otherPlayerSays(Singleton<CharacterMgr>.instance.PlayerId);
             _m_start.logInAgain();
             GUIMonoGuildBaseInfo info = _otherPlayersGuild();
             Assert.Equal("[FRR]" + StandInSocial.FREE_GUILD_NAME, GUIWndPlayerInfoView.instance.wnd.txtGuild.text);
