@@ -397,7 +397,7 @@ namespace Game.Tests
         }
 
         // a world city's tile menu, with the tile's ground entry (the city's map object, its GrandMapCity key + 1000):
-        // btnWorldCityView → 5/26 → GUIWndWorldGridInfo, the grid with all its NPC teams standing. The gold mine's tile
+        // btnWorldCityView → 5/26 → GUIWndWorldGridInfo, the grid with all its NPC teams standing and its garrison places free. The gold mine's tile
         // menu, with its ground entry: btnGather → the expedition's btnBattle → 5/3, team 0 gathers there; the menu again: 5/55
         // names the mine's place and the team gathering (GET_GOLD_INFO: the mine's speed, less held, "1/" the mine's team limit;
         // btnGoldView → GUIWndResourceGoldViewInfo, the team in its first row),
@@ -413,6 +413,11 @@ namespace Game.Tests
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnWorldCityView);
             _m_start.tickUntil(() => GUIWndWorldGridInfo.instance.isShow);
             Assert.Equal(StandInWorldMap.WORLD_CITY_ARMY + "/" + StandInWorldMap.WORLD_CITY_ARMY, GUIWndWorldGridInfo.instance.wnd.txtArmyNum.text);
+            // its garrison places (General), none taken
+            string[] garrisons = GUIWndWorldGridInfo.instance.wnd.txtGarrisonNum.text.Split('/');
+            Assert.True(GUIWndWorldGridInfo.instance.wnd.txtGarrisonNum.gameObject.activeInHierarchy);
+            Assert.Equal("0", garrisons[0]);
+            Assert.InRange(int.Parse(garrisons[1]), 1, int.MaxValue);
             GUIWndWorldGridInfo.instance.hideWnd();
 
             Vector2 mine = new Vector2(StandInWorldMap.GOLD_MINE_X, StandInWorldMap.GOLD_MINE_Y);
