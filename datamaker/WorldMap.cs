@@ -1,6 +1,6 @@
 // World map rows: the guide monster and resource point that the config tables' init places
 // (GrandMapMonster, GrandMapResource: a farmland giving grain), the map objects a lord's city and that
-// farmland stand for (GrandMapObject), the bookmarks' limit and icons, the visits' limits and time, a world city grid's garrison places, the gold mine's limits and the march speed (General) and the items: the city-move
+// farmland stand for (GrandMapObject), the bookmarks' limit and icons, the visits' limits, time and reward boxes, a world city grid's garrison places, the gold mine's limits and the march speed (General) and the items: the city-move
 // scroll, the farmland's grain, the march speed-up, the recall token, the scouting's speed-up (Item; the diamonds that the move's confirm counts
 // are Mail.cs's); the peace shield (Item, BuffEffect, PlayerBuff of Protection); the insight eye that scouts (BuildingInfo, BuildingScout);
 // the hegemony war's areas and their world city (GrandMapHegemonyArea, GrandMapCity).
@@ -98,7 +98,9 @@ namespace DataMaker
             // gives it), the teams a gold mine takes
             _addGeneral(b => g => { General.AddVisitDailyTime(g, VISIT_DAILY_TIMES); General.AddVisitNormalGroupLimit(g, VISIT_GUILD_LIMIT);
                 General.AddVisitTotalTime(g, StandInWorldMap.MARCH_STAGE_MS * 3 / 1000); General.AddGoldMineTeamsLimit(g, GOLD_MINE_TEAMS); });
-            // a world city grid's garrison places (the grid's window counts them; with none, an empty grid of the lord's guild was full)
+            // the visit's reward boxes, each from its blessing rate (a whole 1.0 = 100%, one of the visit window's bars); a world city
+            // grid's garrison places (the grid's window counts them; with none, an empty grid of the lord's guild was full)
+            _addGeneral(b => { VectorOffset boxes = General.CreateVisitPerVector(b, VISIT_BOX_RATES); return g => General.AddVisitPer(g, boxes); });
             _addGeneral(b => g => General.AddGarrisonLimit(g, GRID_GARRISONS));
             // a team's speed as the stand-in marches it, in the client's units (TransitionUtil.MarchingSToC: a thousandth), which the team window's march estimate divides by
             _addGeneral(b => g => General.AddMarchInitialSpeed(g, StandInWorldMap.MARCH_SPEED / 1000f));
@@ -119,7 +121,8 @@ namespace DataMaker
 
         /// <summary> the visits a lord makes a day, a guild's visits to a city, the teams gathering at a gold mine at most </summary>
         private const int VISIT_DAILY_TIMES = 5, VISIT_GUILD_LIMIT = 10, GOLD_MINE_TEAMS = 5;
-        /// <summary> the teams a world city grid takes </summary>
+        /// <summary> the lowest blessing rate of each of the visit's five reward boxes; the teams a world city grid takes </summary>
+        private static readonly int[] VISIT_BOX_RATES = { 0, 1, 2, 3, 4 };
         private const int GRID_GARRISONS = 3;
         /// <summary> a world city's wall, full </summary>
         private const int CITY_WALL_HP = 1000;

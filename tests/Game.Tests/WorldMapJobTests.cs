@@ -504,7 +504,7 @@ namespace Game.Tests
         // Attack, and its btnWorldCityView's grid (5/26) reads the guild. Its btnWorldCityAward → 5/42 → GUIWndBestow (a placeholder Win_Bestow with
         // its tier's row); the row's btnArrange → 10/10, the lord picked, btnArrange → 5/43: he is awarded, and listed so by the
         // next 5/42. The menu's visitBtn → GuiWndVisitCity (5/44); its visitBtn → 5/30 → GuiWndVisitTeamArrange, whose visitBtn
-        // → 5/46: team 0 (chosen by a tap on its item) marches to the city, the arrange window left open through the march's
+        // → 5/46: team 0 (chosen by a tap on its item; its reward box the lowest, at its blessing of 0%) marches to the city, the arrange window left open through the march's
         // stages; the visit window again counts it (5/44, of the General's limits) and its checkBtn lists it (5/45); it
         // visits (its item naming the city and its level, counting the visit's time) and comes home. The guild window's city tab
         // (10/41) counts the visits left as the visit window does. A visit to the Royal City goes there; meanwhile the world
@@ -563,6 +563,10 @@ namespace Game.Tests
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.visitBtn);
             _m_start.tickUntil(() => GuiWndVisitCity.instance.isShow);
             GUIMonoArrangeTeamItem team = _sendVisit();
+            // the team's blessing (no hero's charm counts, General's VisitCityRatio) at 0%: the lowest of the reward boxes (General's VisitPer)
+            GuiMonoVisitTeamArrange arrange = GuiWndVisitTeamArrange.instance.wnd;
+            Assert.True(arrange.boxNameTxt.gameObject.activeInHierarchy);
+            Assert.Equal(("0%", SLGLanguageSqlite.instance.GetLanguage("Boxreward_01")), (arrange.boxRateTxt.text, arrange.boxNameTxt.text));
             _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
             GuiWndVisitCity.instance.hideWnd();
             _openWorldCity();
