@@ -397,7 +397,7 @@ namespace Game.Tests
         }
 
         // a world city's tile menu, with the tile's ground entry (the city's map object, its GrandMapCity key + 1000):
-        // btnWorldCityView → 5/26 → GUIWndWorldGridInfo, the grid with all its NPC teams standing. The gold mine's tile
+        // btnWorldCityView → 5/26 → GUIWndWorldGridInfo, the grid with all its NPC teams standing and its garrison places free. The gold mine's tile
         // menu, with its ground entry: btnGather → the expedition's btnBattle → 5/3, team 0 gathers there; the menu again: 5/55
         // names the mine's place and the team gathering (GET_GOLD_INFO: the mine's speed, less held, "1/" the mine's team limit;
         // btnGoldView → GUIWndResourceGoldViewInfo, the team in its first row),
@@ -413,6 +413,11 @@ namespace Game.Tests
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnWorldCityView);
             _m_start.tickUntil(() => GUIWndWorldGridInfo.instance.isShow);
             Assert.Equal(StandInWorldMap.WORLD_CITY_ARMY + "/" + StandInWorldMap.WORLD_CITY_ARMY, GUIWndWorldGridInfo.instance.wnd.txtArmyNum.text);
+            // its garrison places (General), none taken
+            string[] garrisons = GUIWndWorldGridInfo.instance.wnd.txtGarrisonNum.text.Split('/');
+            Assert.True(GUIWndWorldGridInfo.instance.wnd.txtGarrisonNum.gameObject.activeInHierarchy);
+            Assert.Equal("0", garrisons[0]);
+            Assert.InRange(int.Parse(garrisons[1]), 1, int.MaxValue);
             GUIWndWorldGridInfo.instance.hideWnd();
 
             Vector2 mine = new Vector2(StandInWorldMap.GOLD_MINE_X, StandInWorldMap.GOLD_MINE_Y);
@@ -499,7 +504,7 @@ namespace Game.Tests
         // Attack, and its btnWorldCityView's grid (5/26) reads the guild. Its btnWorldCityAward → 5/42 → GUIWndBestow (a placeholder Win_Bestow with
         // its tier's row); the row's btnArrange → 10/10, the lord picked, btnArrange → 5/43: he is awarded, and listed so by the
         // next 5/42. The menu's visitBtn → GuiWndVisitCity (5/44); its visitBtn → 5/30 → GuiWndVisitTeamArrange, whose visitBtn
-        // → 5/46: team 0 (chosen by a tap on its item) marches to the city, the arrange window left open through the march's
+        // → 5/46: team 0 (chosen by a tap on its item; its reward box the lowest, at its blessing of 0%) marches to the city, the arrange window left open through the march's
         // stages; the visit window again counts it (5/44, of the General's limits) and its checkBtn lists it (5/45); it
         // visits (its item naming the city and its level, counting the visit's time) and comes home. The guild window's city tab
         // (10/41) counts the visits left as the visit window does. A visit to the Royal City goes there; meanwhile the world
@@ -558,6 +563,10 @@ namespace Game.Tests
             GameStart.press(GUIWndWorldMapSelect.instance.wnd.visitBtn);
             _m_start.tickUntil(() => GuiWndVisitCity.instance.isShow);
             GUIMonoArrangeTeamItem team = _sendVisit();
+            // the team's blessing (no hero's charm counts, General's VisitCityRatio) at 0%: the lowest of the reward boxes (General's VisitPer)
+            GuiMonoVisitTeamArrange arrange = GuiWndVisitTeamArrange.instance.wnd;
+            Assert.True(arrange.boxNameTxt.gameObject.activeInHierarchy);
+            Assert.Equal(("0%", SLGLanguageSqlite.instance.GetLanguage("Boxreward_01")), (arrange.boxRateTxt.text, arrange.boxNameTxt.text));
             _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
             GuiWndVisitCity.instance.hideWnd();
             _openWorldCity();
