@@ -3,8 +3,8 @@
 // to find and join (another player's two guilds: one free to enter, one taking applications), the help requests
 // of that player, the chat lines (pushed as the chat cache after the 1/2 answer, one line of that player's at
 // the start) and the players blocked (pushed as the blacklist after the login).
-// Guild: 10/1 makes the guild of the request with the lord as its president, 10/8 joins a listed (or inviting) guild as a
-// member, 10/14 leaves (the reply names the lord), each counted in the guild's members; each is followed by the push 100/16
+// Guild: 10/1 makes the guild of the request with the lord as its president, 10/8 joins any guild made (listed, inviting, or
+// left) as a member (its president if it names him), 10/14 leaves (the reply names the lord), each counted in the guild's members; each is followed by the push 100/16
 // of the lord's guild id. 10/15 and 10/10 answer the guild and its members (as 1/6 gives them), 10/2 the listed guilds whose name or code holds the search
 // (free: join; else apply, or applied once 10/3 asked), 10/19 keeps the flag, 10/33 lists the guild's help
 // requests, 10/34 helps one, 10/35 helps them all.
@@ -64,8 +64,8 @@ namespace StandInServers
         public int guildJob;
         public int guildHelpTimes;
         public readonly List<GC2GS_GuildBase> listedGuilds = new List<GC2GS_GuildBase>();
-        /// <summary> every guild of another lord the stand-in made (the listed and the inviting ones, joined or left): 10/69 finds any </summary>
-        public readonly List<GC2GS_GuildBase> otherGuilds = new List<GC2GS_GuildBase>();
+        /// <summary> every guild the stand-in made (another lord's listed and inviting ones, the lord's own), joined or left: 10/69 finds any </summary>
+        public readonly List<GC2GS_GuildBase> madeGuilds = new List<GC2GS_GuildBase>();
         public readonly HashSet<long> appliedGuilds = new HashSet<long>();
         /// <summary> the invitations the lord holds; by guild id: its members besides the lord and its president, its
         /// applicants, its internal notice; the lord's own help requests </summary>
@@ -133,7 +133,7 @@ namespace StandInServers
             g.setGuildMember(1);
             g.setPresidentUid(StandInSocial.OTHER_PLAYER_UID);
             g.setPresidentName(StandInSocial.OTHER_PLAYER_NAME);
-            otherGuilds.Add(g);
+            madeGuilds.Add(g);
             return g;
         }
 
@@ -209,6 +209,7 @@ namespace StandInServers
                 g.setPresidentUid(account.uid);
                 g.setPresidentName(account.name);
                 account.guild = g;
+                account.madeGuilds.Add(g);
                 account.guildJob = StandInSocial.PRESIDENT;
                 for (long uid = StandInSocial.APPLICANT_UID; uid < StandInSocial.APPLICANT_UID + StandInSocial.APPLICANTS; uid++)
                     account.ofGuild(account.guildApplicants).Add(_member(account, uid, StandInSocial.MEMBER).getMember());
@@ -218,9 +219,9 @@ namespace StandInServers
             answer(10, 8, (c, req, account) =>
             {
                 long id = req.read<GC2GS_010_008_GuildMemberJoin>().getGuildId();
-                account.guild = account.listedGuilds.Concat(account.guildInvites.Select(i => i.getGuildBase())).First(g => g.getGuildId() == id);
+                account.guild = account.madeGuilds.First(g => g.getGuildId() == id);
                 account.guild.setGuildMember(account.guild.getGuildMember() + 1);
-                account.guildJob = StandInSocial.MEMBER;
+                account.guildJob = account.guild.getPresidentUid() == account.uid ? StandInSocial.PRESIDENT : StandInSocial.MEMBER;
                 account.guildInvites.RemoveAll(i => i.getGuildBase().getGuildId() == id);
                 c.send(replyTo(req));
                 c.send(_guildIdChange(account));
@@ -279,7 +280,7 @@ namespace StandInServers
             answer(10, 4, (c, req, account) =>
             {
                 GC2GS_010_004_GuildMemberApplyListRes res = (GC2GS_010_004_GuildMemberApplyListRes)replyTo(req);
-                res.getGuildBase().AddRange(account.listedGuilds.FindAll(g => account.appliedGuilds.Contains(g.getGuildId())));
+                res.getGuildBase().AddRange(account.madeGuilds.FindAll(g => account.appliedGuilds.Contains(g.getGuildId())));
                 c.send(res);
             });
             answer(10, 5, (c, req, account) =>
@@ -587,7 +588,7 @@ namespace StandInServers
     // the normal ones; a take (10/71, 10/73, 10/78, 10/80) gives their items and the gift exp, a clear (10/72, 10/74,
     // 10/79, 10/81) drops the taken ones, 10/75 counts those to take; 10/83 gives the gift level that its exp reaches, the exp and chest,
     // 10/84 the chest's items.
-    // Other guilds: 10/69 answers a guild's base (the lord's, or a listed one) and what the lord may do there
+    // Other guilds: 10/69 answers a guild's base (any it made: the lord's, the other player's, one left) and what the lord may do there
     // (GuildCheckState); the other player's chat line names his guild.
 
     /// <summary> the rows of the guild's holdings (datamaker writes them from these) </summary>
@@ -767,7 +768,7 @@ namespace StandInServers
             answer(10, 69, (c, req, account) =>
             {
                 long id = req.read<GC2GS_010_069_GuildQueryInfo>().getGuildId();
-                GC2GS_GuildBase g = account.guild != null && account.guild.getGuildId() == id ? account.guild : account.otherGuilds.Find(l => l.getGuildId() == id);
+                GC2GS_GuildBase g = account.madeGuilds.Find(l => l.getGuildId() == id);
                 GC2GS_010_069_GuildQueryInfoRes res = (GC2GS_010_069_GuildQueryInfoRes)replyTo(req);
                 res.setInfo(g);
                 res.setButtonStatus(account.guild != null ? StandInGuild.CHECK_HAVE_GUILD : g.getApplyMode() == StandInSocial.MODE_FREE ? StandInGuild.CHECK_FREE

@@ -195,7 +195,8 @@ namespace Game.Tests
 
         // The invitations of two of the other player's guilds (10/6) are in the invitation tab: the one of the guild the join tab
         // does not list accepted (10/8), the lord is its member (the other player's chat line names it once logged in again); out again,
-        // it is used up, the line's guild still shows its info (10/69), and the other one, refused (10/7), goes: the next opening lists none.
+        // it is used up, the line's guild still shows its info (10/69), whose apply (10/3) puts it in the application tab (10/4), cancelled
+        // from its row (10/5); the other one, refused (10/7), goes: the next opening lists none.
         [Fact]
         public void InvitationAcceptedAndRefused()
         {
@@ -217,8 +218,19 @@ namespace Game.Tests
                     _leaveGuild();
                     GUIMonoGuildBaseInfo info = _otherPlayersGuild();
                     Assert.Equal("[RDB]" + StandInSocial.INVITE_GUILD_NAME, info.txtGuildName.text);
+                    // applied to from there (10/3), it is in the application tab (10/4); that row's cancel, confirmed (10/5), drops it
+                    GameStart.press(info.btnApply);
+                    _m_start.tickUntil(() => info.btnCancelApp.activeSelf);
                     GameStart.press(info.btnClose);
                     GUIWndPlayerInfoView.instance.hideWnd();
+                    none = _reopenGuildless();
+                    none.togApplication.isOn = true;
+                    GameStart.press(none.subMonoApp.monoApplyGrid.GetComponentsInChildren<GUIMonoGuildListItem>()
+                        .Single(r => r.txtGuildName.text.Contains(StandInSocial.INVITE_GUILD_NAME)).btnCancelApp);
+                    _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+                    GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+                    _m_start.tickUntil(() => !_guilds.guildApplyList.Values.Any(g => g.guildName == StandInSocial.INVITE_GUILD_NAME));
+                    GameStart.press(none.btnClose);
                 }
                 else
                     GameStart.press(none.btnClose);
@@ -471,7 +483,8 @@ namespace Game.Tests
         }
 
         // Chat: the other player's line came with the chat cache (18/6), in the world channel; the guild's recruit message, sent from the
-        // manage window (18/1), comes back as a line of the lord (18/2), the main window's last chat line.
+        // manage window (18/1), comes back as a line of the lord (18/2), the main window's last chat line. Out of his guild, the line's
+        // tap opens its info (10/69), whose join (10/8) makes him its president again.
         [Fact]
         public void ChatReceiveAndSend()
         {
@@ -490,6 +503,18 @@ namespace Game.Tests
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
             // the main window's chat lines show it, the newest last, under the lord's name
             Assert.Equal(_chats().Last(c => c.isSelf()).senderName, GUIWndMain.instance.wnd.monoMainChat.monoMainChatInfoList.Last(l => l.gameObject.activeInHierarchy).txtSendName.text);
+            string guild = "[" + Singleton<CharacterMgr>.instance.GuildCode + "]" + _guilds.guildInfo.guildName;
+            _leaveGuild();
+            // out of it (its last member), the line's tap (in a bubble, as ChatTranslate makes one) opens the guild's info (10/69); its
+            // join (10/8) makes the lord its president again
+            (GUIMonoChatInfoItem cell, GUIWndChatInfoItem bubble) = _bubble(_chats().Last(c => c.isSelf() && c.clickType == ChatClickType.GuildRecruit));
+            GameStart.press(cell.btnMsgClick);
+            _m_start.tickUntil(() => GUIWndGuildBaseInfo.instance.isShow);
+            Assert.Equal(guild, GUIWndGuildBaseInfo.instance.wnd.txtGuildName.text);
+            GameStart.press(GUIWndGuildBaseInfo.instance.wnd.btnJoin);
+            _m_start.tickUntil(() => _guilds.IsGuildMember() && _guilds.memberList.Count == 1);
+            Assert.True(_guilds.IsPresident());
+            bubble.discard();
             _leaveGuild();
         }
 
@@ -518,16 +543,23 @@ namespace Game.Tests
         public void ChatTranslate()
         {
             ChatInfo line = _chats().Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID);
+            (GUIMonoChatInfoItem cell, GUIWndChatInfoItem bubble) = _bubble(line);
+            GameStart.press(cell.btnTranslate);
+            _m_start.tickUntil(() => line.hasTranslated || _m_start.log.Exists(l => l.StartsWith("Init  for: https://translation.") && l.EndsWith("Fail!")), 30);
+            Assert.Contains(StandInSocial.CHAT_LINE, cell.txtContent.text);
+            bubble.discard();
+        }
+
+        /// <summary> the line _line in a chat bubble on a blank cell of the chat list </summary>
+        private static (GUIMonoChatInfoItem, GUIWndChatInfoItem) _bubble(ChatInfo _line)
+        {
             GUIMonoChatInfoItem cell = new UnityEngine.GameObject("Cell 0", typeof(UnityEngine.RectTransform)).AddComponent<GUIMonoChatInfoItem>();
             typeof(GarvaFen._ATALBasicUIWnd<GUIMonoChatInfoItem>).GetMethod("_fillBlankParts", BindingFlags.NonPublic | BindingFlags.Static)
                 .Invoke(null, new object[] { cell, cell.transform, 3, false });
             GUIWndChatInfoItem bubble = new GUIWndChatInfoItem(cell);
             bubble.showWnd();
-            bubble.RefreshInfo(line, true);
-            GameStart.press(cell.btnTranslate);
-            _m_start.tickUntil(() => line.hasTranslated || _m_start.log.Exists(l => l.StartsWith("Init  for: https://translation.") && l.EndsWith("Fail!")), 30);
-            Assert.Contains(StandInSocial.CHAT_LINE, cell.txtContent.text);
-            bubble.discard();
+            bubble.RefreshInfo(_line, true);
+            return (cell, bubble);
         }
 
         private static System.Collections.Generic.List<ChatInfo> _chats()
@@ -619,7 +651,9 @@ namespace Game.Tests
         private GUIMonoGuildBaseInfo _otherPlayersGuild()
         {
             GUIWndPlayerInfoView.instance.showWnd(null);
-            GUIWndPlayerInfoView.instance.InitInfo(_chats().Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID).playerInfo);
+            // his line among those the chat window lists (the main window's two newest may all be the lord's, from other jobs)
+            GUIWndPlayerInfoView.instance.InitInfo(HeroJobTests._part<System.Collections.Generic.List<ChatInfo>>(Singleton<ChatMgr>.instance, "_m_lAllChats")
+                .Find(c => c.senderId == StandInSocial.OTHER_PLAYER_UID).playerInfo);
             GameStart.press(GUIWndPlayerInfoView.instance.wnd.btnViewBaseInfo);
             _m_start.tickUntil(() => GUIWndGuildBaseInfo.instance.isShow);
             return GUIWndGuildBaseInfo.instance.wnd;
