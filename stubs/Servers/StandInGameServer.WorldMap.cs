@@ -281,16 +281,36 @@ namespace StandInServers
                 r.setCollectingUserTeamCount(r.getCollectingUserTeamInfos().Count);
                 c.send(r);
             });
-            // a world city's grid: held by the city's holder, its NPC teams all stand (the city level's Army)
+            // a world city's grid: held by the city's holder, its NPC teams all stand (the city level's Army), the lord's teams garrisoned there listed
             answer(5, 26, (c, req, account) =>
             {
+                GC2GS_005_026_GetCityGridInfo q = req.read<GC2GS_005_026_GetCityGridInfo>();
                 GC2GS_005_026_GetCityGridInfoRes r = (GC2GS_005_026_GetCityGridInfoRes)replyTo(req);
                 GC2GS_GuildBase holder = _cityHolder(account);
                 r.setGuildId(holder.getGuildId());
                 r.setGuildCode(holder.getGuildCode());
                 r.setGuildName(holder.getGuildName());
                 r.setNpcRemain(StandInWorldMap.WORLD_CITY_ARMY);
+                lock (account.marches)
+                    foreach (GC2GS_WorldCityMarchInfo m in account.marches.FindAll(x => x.getStageType() == 5 && account.targets[x] == q.getCityId() * 100 + q.getGridIndex()))
+                    {
+                        GC2GS_WorldCityGridGarrisonUser user = new GC2GS_WorldCityGridGarrisonUser();
+                        user.setUid(account.uid);
+                        user.setName(account.name);
+                        user.setPower((int)account.lord(account.uid).getValue());
+                        r.getGarrisonList().Add(user);
+                    }
                 c.send(r);
+            });
+            // a world city's grid garrisoned: the team marches to the grid's point (the city's place, its grids laid out row by
+            // row, each row a tile lower in x, as WorldMapCityMgr.GridIDToVector) and stays there (5/12 DefendCity 5)
+            answer(5, 25, (c, req, account) =>
+            {
+                GC2GS_005_025_CityGridGarrison q = req.read<GC2GS_005_025_CityGridGarrison>();
+                c.send(replyTo(req));
+                int[] city = StandInWorldMap.CITIES[q.getCityId()];
+                int grid = q.getGridIndex() - 1;
+                _march(c, account, q.getTeamIdx(), city[0] - grid / city[3], city[1] + grid % city[3], 6, q.getCityId() * 100 + q.getGridIndex());
             });
             answer(5, 3, (c, req, account) =>
             {
@@ -714,9 +734,10 @@ namespace StandInServers
         /// <summary>
         /// A team marches from the city to (_x, _y): 5/15 at once, then at the end of its leg out
         /// (its length over its speed) 5/12 Collection 2 (a gathering, for three stages' time), Visiting 3
-        /// (a visit, as long) or Fighting 9 (with 5/16, a won fight), then 5/12 BackCity 4 and, at the end of the leg home,
-        /// ArrivedHome 8; a step is skipped when the march has changed stage in between (a recall, a
-        /// leg sped up and ended sooner).
+        /// (a visit, as long), DefendCity 5 (a world city grid's garrison, until its recall) or Fighting 9 (with 5/16, a won
+        /// fight), then 5/12 BackCity 4 and, at the end of the leg home, ArrivedHome 8; a step is skipped when the march has
+        /// changed stage in between (a recall, a leg sped up and ended sooner). _target: the lord attacked, the grid garrisoned
+        /// (its city's id × 100 + the grid).
         /// </summary>
         private void _march(StandInConnection _c, StandInAccount _account, int _teamId, int _x, int _y, int _marchType, long _target = 0)
         {
@@ -745,7 +766,7 @@ namespace StandInServers
             later(_account, _legMs(m), c => _legDone(c, _account, m, 1));
         }
 
-        /// <summary> the end of the leg (out 1, home 4) that the march _m was on: it arrives or comes home </summary>
+        /// <summary> the end of the leg (out 1, home 4) that the march _m was on: it arrives (and stays, a garrison) or comes home </summary>
         private void _legDone(StandInConnection _c, StandInAccount _account, GC2GS_WorldCityMarchInfo _m, int _leg)
         {
             if (_leg == 4)
@@ -753,8 +774,8 @@ namespace StandInServers
                 _stage(_c, _account, _m, 4, 8, _m.getFightResult());
                 return;
             }
-            int arrived = _m.getMarchType() == 1 ? 2 : _m.getMarchType() == 7 ? 3 : 9;
-            if (!_stage(_c, _account, _m, 1, arrived, 0))
+            int arrived = _m.getMarchType() == 1 ? 2 : _m.getMarchType() == 7 ? 3 : _m.getMarchType() == 6 ? 5 : 9;
+            if (!_stage(_c, _account, _m, 1, arrived, 0) || arrived == 5)
                 return;
             if (arrived != 9)
             {
@@ -900,12 +921,13 @@ namespace StandInServers
             i.setAcceleCount(_m.getAcceleCount());
             i.setTargetTypeId(_m.getMarchType() == 1 ? (_atMine(_m) ? StandInWorldMap.GOLD_MINE_REF_ID : StandInWorldMap.RESOURCE_REF_ID) : _m.getMarchType() == 3 ? StandInWorldMap.MONSTER_REF_ID : 0);
             i.setExtraData2(StandInWorldMap.GATHER_SPEED + ";" + _store(_account, _m));
-            // a visit names the world city at its target and its level
-            int city = _m.getMarchType() == 7 ? StandInWorldMap.CITIES.First(x => x.Value[0] == _m.getTargetX() && x.Value[1] == _m.getTargetY()).Key : 0;
-            i.setTargetId(city);
+            // a visit names the world city at its target and its level, a grid's garrison its grid (the city's id × 100 + the grid) and its city's level
+            int city = _m.getMarchType() == 7 ? StandInWorldMap.CITIES.First(x => x.Value[0] == _m.getTargetX() && x.Value[1] == _m.getTargetY()).Key
+                : _m.getMarchType() == 6 ? (int)(_account.targets[_m] / 100) : 0;
+            i.setTargetId(_m.getMarchType() == 6 ? _account.targets[_m] : city);
             // an attack names the lord it goes for (5/17's target), his level and guild as 5/1 gives them
             GC2GS_PlayerRankInfo target = _account.lord(_m.getMarchType() == 4 ? _account.targets[_m] : _account.uid);
-            i.setExtraData(_m.getMarchType() == 7 ? StandInWorldMap.CITIES[city][2] : _m.getMarchType() == 4 ? target.getLevel() : 0);
+            i.setExtraData(city != 0 ? StandInWorldMap.CITIES[city][2] : _m.getMarchType() == 4 ? target.getLevel() : 0);
             i.setName(target.getName());
             i.setGuildName(target.getGuildName());
             i.setGuildCode(target.getGuildCode());

@@ -402,14 +402,20 @@ namespace Game.Tests
         [Fact]
         public void WarTokensAreBought()
         {
+            buyWarTokens(_m_start);
+        }
+
+        /// <summary> the war tokens bought from the top bar's war-token button, as WarTokensAreBought does </summary>
+        internal static void buyWarTokens(GameStart _start)
+        {
             GameStart.press(GUIWndMain.instance.wnd.gUIMonoPlayerInfo.btnAP);
-            _m_start.tickUntil(() => GUIWndItemUse.instance.isShow);
+            _start.tickUntil(() => GUIWndItemUse.instance.isShow);
             Assert.True(GUIWndItemUse.instance.wnd.monoExtItem.monoItem.gameObject.activeInHierarchy);
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage(EnumItemType.WarToken.ToString()), GUIWndItemUse.instance.wnd.monoExtItem.txtDes.text);
             GameStart.press(GUIWndItemUse.instance.wnd.monoExtItem.btnBuy);
-            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            _start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
-            _m_start.tickUntil(() => CurrencyMgr.instance.WarToken == StandInLord.WAR_TOKEN_LIMIT);
+            _start.tickUntil(() => CurrencyMgr.instance.WarToken == StandInLord.WAR_TOKEN_LIMIT);
             GUIWndItemUse.instance.hideWnd();
         }
 

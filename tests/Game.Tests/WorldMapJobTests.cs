@@ -508,7 +508,7 @@ namespace Game.Tests
         // stages; the visit window again counts it (5/44, of the General's limits) and its checkBtn lists it (5/45); it
         // visits (its item naming the city and its level, counting the visit's time) and comes home. The guild window's city tab
         // (10/41) counts the visits left as the visit window does. A visit to the Royal City goes there; meanwhile the world
-        // city's visit window counts no team visiting it.
+        // city's visit window counts no team visiting it. The world city's grid garrisoned (5/25) holds team 0 until its recall (5/8).
         [Fact]
         public void AWorldCitysAwardAndVisit()
         {
@@ -626,6 +626,26 @@ namespace Game.Tests
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             GuiWndVisitCity.instance.hideWnd();
             GuiWndVisitTeamArrange.instance.hideWnd();
+            // war tokens bought (the top bar's btnAP); the world city's btnWorldCityGarrison → the expedition's btnBattle → 5/25: team 0
+            // marches to the grid and stays (DefendCity), listed by its grid window (5/26: "1/"); the menu's btnWorldCityCallBack → the
+            // expedition's btnGarrisonRecall → confirm → 5/8: the team comes home
+            MailLordItemJobTests.buyWarTokens(_m_start);
+            _openWorldCity();
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnWorldCityGarrison);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
+            _m_start.tickUntil(() => _team() == MarchingStatus.DefendCity, 20);
+            _openWorldCity();
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnWorldCityView);
+            _m_start.tickUntil(() => GUIWndWorldGridInfo.instance.isShow && GUIWndWorldGridInfo.instance.wnd.txtGarrisonNum.text.StartsWith("1/"));
+            GUIWndWorldGridInfo.instance.hideWnd();
+            _openWorldCity();
+            GameStart.press(GUIWndWorldMapSelect.instance.wnd.btnWorldCityCallBack);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnGarrisonRecall);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             Assert.False(_m_start.thrownSince(from));
             _backToCity();
         }
