@@ -186,9 +186,18 @@ namespace StandInServers
             });
             answer(3, 17, (c, req, account) => { account.armyFeature(account.hospitalUid); _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, false); });
             answer(3, 18, (c, req, account) => _endArmyAction(c, req, account, StandInArmy.TIMER_CURE, account.hospitalUid, true));
-            // a team garrisons the wall (13/6), or leaves it (13/7): the team on the wall (100/37, -1: none), then the reply
+            // a team garrisons the wall (13/6), or leaves it (13/7): the team on the wall (100/37, -1: none), then the reply; a team
+            // garrisoning a guild member's city (march stage Garrison 7, which the client holds as the wall's) leaves it too: it comes home
             answer(13, 6, (c, req, account) => _garrison(c, req, account, req.read<GC2GS_013_006_GarrisonWall>().getTeamId()));
-            answer(13, 7, (c, req, account) => _garrison(c, req, account, -1));
+            answer(13, 7, (c, req, account) =>
+            {
+                _garrison(c, req, account, -1);
+                List<GC2GS_WorldCityMarchInfo> garrisons;
+                lock (account.marches)
+                    garrisons = account.marches.FindAll(m => m.getStageType() == StandInArmy.GARRISON_STATUS);
+                foreach (GC2GS_WorldCityMarchInfo m in garrisons)
+                    _stage(c, account, m, StandInArmy.GARRISON_STATUS, 4, 0);
+            });
             answer(3, 15, (c, req, account) =>
             {
                 GC2GS_003_015_ApparatusInfosRes infos = (GC2GS_003_015_ApparatusInfosRes)replyTo(req);

@@ -32,6 +32,8 @@ namespace StandInServers
         public const int GATHER_SPEED = 1;
         public const long OTHER_UID = 999;
         public const int OTHER_X = 96, OTHER_Y = 100;
+        /// <summary> the place of the first of the lord's guild members' cities that 5/1 lists; each next one MEMBER_STEP tiles up </summary>
+        public const int MEMBER_X = 96, MEMBER_Y = 104, MEMBER_STEP = 4;
         /// <summary> the server id that the tile menu's bookmark names (GUIWndWorldMapSelect), as the starting bookmark does </summary>
         public const int BOOKMARK_SERVER_ID = 1111;
         /// <summary> the other lord's prosperity (of its most) and power (StandInAccount.lord's, as 13/10, 1/6 and 7/4 give it; its garrison's) </summary>
@@ -102,6 +104,8 @@ namespace StandInServers
         /// <summary> the world city's awards given (5/43), and the visits the lord sent to each world city (5/46) </summary>
         public readonly List<GC2GS_WorldCityAward> cityAwards = new List<GC2GS_WorldCityAward>();
         public readonly Dictionary<int, int> cityVisits = new Dictionary<int, int>();
+        /// <summary> the guild members whose cities 5/1 has placed, in the order placed (each keeps his place) </summary>
+        public readonly List<long> memberCities = new List<long>();
 
         partial void _startWorldMap()
         {
@@ -165,19 +169,19 @@ namespace StandInServers
                 }
                 c.send(r);
             });
-            // a city's lord's prosperity and power: the other lord's own prosperity and his power as 1/6 gives it, or the lord's (his
-            // castle's prosperity as it stands, the 13/8 total)
+            // a city's lord's prosperity and power: another lord's (the other lord's, a guild member's) own prosperity and his power as
+            // 1/6 gives it, or the lord's (his castle's prosperity as it stands, the 13/8 total)
             answer(13, 10, (c, req, account) =>
             {
                 GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperityRes r = (GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperityRes)replyTo(req);
                 long uid = req.read<GC2GS.p013_MainCityOp.GC2GS_013_010_UserProsperity>().getUid();
-                if (uid == StandInWorldMap.OTHER_UID)
+                if (uid != account.uid)
                 {
                     r.setProsperity(StandInWorldMap.OTHER_PROSPERITY);
                     r.setMaxProsperity(StandInWorldMap.OTHER_MAX_PROSPERITY);
                     r.setFightPower(account.lord(uid).getValue());
                 }
-                else if (uid == account.uid)
+                else
                 {
                     GC2GS.p003_BldgOp.Extra.GC2GS_Castle_Feature castle = account.castleGrown();
                     r.setProsperity(castle.getProsperity());
@@ -309,6 +313,13 @@ namespace StandInServers
                 GC2GS_005_017_MarchHitCastle q = req.read<GC2GS_005_017_MarchHitCastle>();
                 c.send(replyTo(req));
                 _march(c, account, q.getTeamId(), q.getPosX(), q.getPosY(), 4, q.getTargetUid());
+            });
+            // a guild member's city garrisoned: the team marches there (marchType Garrison 2) and stays
+            answer(5, 18, (c, req, account) =>
+            {
+                GC2GS_005_018_MarchGarrison q = req.read<GC2GS_005_018_MarchGarrison>();
+                c.send(replyTo(req));
+                _march(c, account, q.getTeamId(), q.getPosX(), q.getPosY(), 2, q.getTargetUid());
             });
             answer(5, 8, (c, req, account) =>
             {
@@ -499,13 +510,16 @@ namespace StandInServers
             });
         }
 
-        /// <summary> the one map the stand-in keeps, whatever the request's point: this city (its shield), another lord's city, a monster, a resource point, the marches out </summary>
+        /// <summary> the one map the stand-in keeps, whatever the request's point: this city (its shield), another lord's city, the cities of
+        /// the lord's guild members, a monster, a resource point, the marches out </summary>
         private static GC2GS_005_001_LoadWorldCityRes _worldMap(StandInAccount _account)
         {
             GC2GS_005_001_LoadWorldCityRes r = new GC2GS_005_001_LoadWorldCityRes();
             r.getUserList().Add(_city(_account, _account.uid));
             r.getUserList()[0].setOpenShield(_now() < _account.shieldEnd);
             r.getUserList().Add(_city(_account, StandInWorldMap.OTHER_UID));
+            foreach (GC2GS_GuildMemberInfo member in _account.ofGuild(_account.guildMembers))
+                r.getUserList().Add(_city(_account, member.getMember().getUid()));
             GC2GS_WorldCityMonsterInfo monster = new GC2GS_WorldCityMonsterInfo();
             monster.setMid(StandInWorldMap.MONSTER_X * 1000 + StandInWorldMap.MONSTER_Y);
             monster.setMItemId(StandInWorldMap.MONSTER_REF_ID);
@@ -681,7 +695,8 @@ namespace StandInServers
         }
 
         /// <summary> the city of the lord _uid (his name, level, portrait, castle level and guild as his other answers give them; the flag
-        /// of the lord's guild) </summary>
+        /// of the lord's guild) at its place: the lord's, the other lord's, or a guild member's (the next free one up from MEMBER_Y the
+        /// first time 5/1 lists him, kept) </summary>
         private static GC2GS_WorldCityUserInfo _city(StandInAccount _account, long _uid)
         {
             GC2GS_PlayerRankInfo l = _account.lord(_uid);
@@ -689,8 +704,11 @@ namespace StandInServers
             u.setUid(l.getUid());
             u.setName(l.getName());
             u.setLevel(l.getLevel());
-            u.setPosX(_uid == _account.uid ? _account.cityX : StandInWorldMap.OTHER_X);
-            u.setPosY(_uid == _account.uid ? _account.cityY : StandInWorldMap.OTHER_Y);
+            if (_uid != _account.uid && _uid != StandInWorldMap.OTHER_UID && !_account.memberCities.Contains(_uid))
+                _account.memberCities.Add(_uid);
+            int member = _account.memberCities.IndexOf(_uid);
+            u.setPosX(_uid == _account.uid ? _account.cityX : member < 0 ? StandInWorldMap.OTHER_X : StandInWorldMap.MEMBER_X);
+            u.setPosY(_uid == _account.uid ? _account.cityY : member < 0 ? StandInWorldMap.OTHER_Y : StandInWorldMap.MEMBER_Y + member * StandInWorldMap.MEMBER_STEP);
             u.setCastleLevel(_account.castleLevel(_uid));
             u.setIcon(l.getIcon());
             u.setGuildId(l.getGuildId());
@@ -714,7 +732,8 @@ namespace StandInServers
         /// <summary>
         /// A team marches from the city to (_x, _y): 5/15 at once, then at the end of its leg out
         /// (its length over its speed) 5/12 Collection 2 (a gathering, for three stages' time), Visiting 3
-        /// (a visit, as long) or Fighting 9 (with 5/16, a won fight), then 5/12 BackCity 4 and, at the end of the leg home,
+        /// (a visit, as long), Garrison 7 (a guild member's city's garrison, which stays until recalled)
+        /// or Fighting 9 (with 5/16, a won fight), then 5/12 BackCity 4 and, at the end of the leg home,
         /// ArrivedHome 8; a step is skipped when the march has changed stage in between (a recall, a
         /// leg sped up and ended sooner).
         /// </summary>
@@ -753,8 +772,11 @@ namespace StandInServers
                 _stage(_c, _account, _m, 4, 8, _m.getFightResult());
                 return;
             }
-            int arrived = _m.getMarchType() == 1 ? 2 : _m.getMarchType() == 7 ? 3 : 9;
+            int arrived = _m.getMarchType() == 1 ? 2 : _m.getMarchType() == 7 ? 3 : _m.getMarchType() == 2 ? 7 : 9;
             if (!_stage(_c, _account, _m, 1, arrived, 0))
+                return;
+            // a garrison stays
+            if (arrived == 7)
                 return;
             if (arrived != 9)
             {

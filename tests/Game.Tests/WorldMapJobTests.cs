@@ -471,7 +471,7 @@ namespace Game.Tests
 
         // another lord's city's tile menu btnEnemyAttack → the expedition's btnBattle → 5/17: team 0 marches on his city; the main
         // window's btnHome → 5/30 → GUIWndTeamArrange, whose team 0 row names the lord attacked and his level, as 5/1 gives them;
-        // the team fights there and comes home
+        // the team fights there and comes home. Then a guild member's city is garrisoned, and the team recalled (below)
         [Fact]
         public void AttackAnotherLordsCity()
         {
@@ -495,6 +495,62 @@ namespace Game.Tests
             Assert.Equal(StandInStartingCity.HERO_REF_ID, report.mailDataRecord.EnemyTeamData.HeroList.Single().HeroId);
             Assert.StartsWith(SLGLanguageSqlite.instance.GetLanguage("WarReportShare1"), _shareReport(report).titleContent);
             _closeReport();
+
+            // a guild member's city: the lord's guild (10/1 as the guild window's create sends it, unless he presides one with a
+            // member) with the first applicant of its apply tab accepted (10/12); the next 5/1 (main btnRadar's) lists the member's
+            // city with the lord's guild. Its tile menu (its ground entry a lord's city) is a guild member's (13/10 as the other
+            // lord's), with no call back; btnGarrisonCityGuildMember → the expedition's btnBattle → 5/18: team 0 marches there and
+            // stays garrisoned, and the menu's btnCallBackCityGuildMember opens the expedition on it. That expedition offers no
+            // recall (to the client a team at Garrison is the wall's: its go panel alone); the wall's recall brings it home: main
+            // btnHome → 5/30 → GUIWndTeamArrange, team 0's btnWithdrawGarrison → confirm → 13/7
+            GuildMgr guilds = Singleton<GuildMgr>.instance;
+            if (!guilds.IsPresident() || guilds.memberList.Count < 2)
+            {
+                int made = _m_start.received("GC2GS_010_001_GuildCreateRes").Count;
+                guilds.Send_GCWriter_010_001_GuildCreate("Tester Guild", "TST", "0:0;0:0;0:0", "GuildLanguage_0", string.Empty, 0);
+                _m_start.tickUntil(() => _m_start.received("GC2GS_010_001_GuildCreateRes").Count > made && guilds.IsPresident());
+                GameStart.press(GUIWndMain.instance.wnd.btnGuild);
+                _m_start.tickUntil(() => GUIWndGuild.instance.isShow);
+                GUIWndGuild.instance.wnd.togApply.isOn = true;
+                _m_start.tickUntil(() => guilds.guildApplyMemberList.Count == StandInSocial.APPLICANTS);
+                _m_start.ticks(5);
+                GameStart.press(GUIWndGuild.instance.wnd.monoApplyMember.monoMemberApplyGrid.GetComponentsInChildren<GUIMonoGuildMemberItem>()[0].btnAccept);
+                _m_start.tickUntil(() => guilds.memberList.Count == 2);
+                GameStart.press(GUIWndGuild.instance.wnd.btnClose);
+            }
+            long member = guilds.memberList.Keys.First(k => !guilds.IsMyself(k));
+            GameStart.press(GUIWndMain.instance.wnd.btnRadar);
+            _m_start.tickUntil(() => GUIWndRadar.instance.isShow && WorldMapResource.instance.UserDic.Values.Any(u => u.getUid() == member));
+            GUIWndRadar.instance.hideWnd();
+            GC2GS.GC2GS_WorldCityUserInfo city = WorldMapResource.instance.UserDic.Values.Single(u => u.getUid() == member);
+            Assert.Equal(CharacterMgr.instance.GuildId, city.getGuildId());
+            Vector2 memberCity = new Vector2(city.getPosX(), city.getPosY());
+            _groundEntry(memberCity, (int)EnumMapObjectElement.City);
+            _openTile(memberCity);
+            GUIMonoWorldMapSelect menu = GUIWndWorldMapSelect.instance.wnd;
+            Assert.True(menu.goPlayerCityGuildMember.activeSelf && !menu.btnCallBackCityGuildMember.activeSelf);
+            _m_start.tickUntil(() => menu.txtProsperity.text == StandInWorldMap.OTHER_PROSPERITY + "/" + StandInWorldMap.OTHER_MAX_PROSPERITY);
+            GameStart.press(menu.btnGarrisonCityGuildMember);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GameStart.press(GUIWndTeamExpedition.instance.wnd.btnBattle);
+            _m_start.tickUntil(() => _team() == MarchingStatus.Marching);
+            Assert.Contains("TargetUid: " + member, _m_start.sent("GC2GS_005_018_MarchGarrison").Last());
+            _m_start.tickUntil(() => _team() == MarchingStatus.Garrison);
+            _m_start.ticks(StandInWorldMap.MARCH_STAGE_MS * 3 / 33 + 15);
+            Assert.Equal(MarchingStatus.Garrison, _team());
+            _openTile(memberCity);
+            GameStart.press(menu.btnCallBackCityGuildMember);
+            _m_start.tickUntil(() => GUIWndTeamExpedition.instance.isShow);
+            GUIWndTeamExpedition.instance.hideWnd();
+            GameStart.press(GUIWndMain.instance.wnd.btnHome);
+            _m_start.tickUntil(() => GUIWndTeamArrange.instance.isShow);
+            GameStart.press(GUIWndTeamArrange.instance.wnd.GUIMonoArrangeTeamItemList[StandInStartingCity.TEAM_TYPE].btnSelected);
+            GameStart.press(GUIWndTeamArrange.instance.wnd.btnWithdrawGarrison);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => _team() == MarchingStatus.BackCity);
+            _m_start.tickUntil(() => _team() == MarchingStatus.None);
+            GameStart.press(GUIWndTeamArrange.instance.wnd.btnClosed);
             Assert.False(_m_start.thrownSince(from));
             _backToCity();
         }
