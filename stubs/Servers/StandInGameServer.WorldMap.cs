@@ -695,8 +695,8 @@ namespace StandInServers
         }
 
         /// <summary> the city of the lord _uid (his name, level, portrait, castle level and guild as his other answers give them; the flag
-        /// of the lord's guild) at its place: the lord's, the other lord's, or a guild member's (the next free one up from MEMBER_Y the
-        /// first time 5/1 lists him, kept) </summary>
+        /// of the lord's guild) at its place: the lord's, the other lord's, or a guild member's (the next of the places up from MEMBER_X,
+        /// MEMBER_Y, where nothing else stands, the first time 5/1 lists him; kept) </summary>
         private static GC2GS_WorldCityUserInfo _city(StandInAccount _account, long _uid)
         {
             GC2GS_PlayerRankInfo l = _account.lord(_uid);
