@@ -1,7 +1,7 @@
 // World map rows: the guide monster and resource point that the config tables' init places
 // (GrandMapMonster, GrandMapResource: a farmland giving grain), the map objects a lord's city and that
 // farmland stand for (GrandMapObject), the bookmarks' limit and icons, the visits' limits, time and reward boxes, a world city grid's garrison places, the gold mine's limits and the march speed (General) and the items: the city-move
-// scroll, the farmland's grain, the march speed-up, the recall token, the scouting's speed-up (Item; the diamonds that the move's confirm counts
+// scroll, the farmland's grain, the march speed-up, the recall token, the scouting's speed-up, the random move roll (Item; the diamonds that the move's confirm counts
 // are Mail.cs's); the peace shield (Item, BuffEffect, PlayerBuff of Protection); the insight eye that scouts (BuildingInfo, BuildingScout);
 // the hegemony war's areas and their world city (GrandMapHegemonyArea, GrandMapCity).
 
@@ -55,6 +55,8 @@ namespace DataMaker
                     _resourceItem(b, StandInWorldMap.SHIELD_ITEM_ID, EnumItemType.BuffEffect, "PeaceShield"),
                     _resourceItem(b, StandInWorldMap.RECALL_TOKEN_ITEM_ID, EnumItemType.RecallToken, "RecallToken"),
                     _resourceItem(b, StandInWorldMap.SPY_SPEED_UP_ITEM_ID, EnumItemType.None, "ScoutSpeedUp"),
+                    // used from the bag's details (its use button)
+                    _item(b, StandInWorldMap.RANDOM_MOVE_ITEM_ID, EnumItemType.RandomMoveRoll, "RandomMoveRoll", EnumItemButton.Use),
                 };
             });
             // the shield's effect (keyed by its item): Protection for its time
@@ -142,7 +144,7 @@ namespace DataMaker
         private static byte[] _grandMapObject()
         {
             FlatBufferBuilder b = new FlatBufferBuilder(1024);
-            Offset<GrandMapObject> city = _mapObject(b, CITY_OBJECT_ID, "#LordCity", 2, EnumMapObjectElement.City, 0);
+            Offset<GrandMapObject> city = _mapObject(b, CITY_OBJECT_ID, "#LordCity", StandInWorldMap.CITY_SIDE, EnumMapObjectElement.City, 0);
             Offset<GrandMapObject> farmland = _mapObject(b, FARMLAND_OBJECT_ID, "#Farmland", 1, EnumMapObjectElement.Farmland, 1);
             Offset<GrandMapObject> goldMine = _mapObject(b, StandInWorldMap.GOLD_MINE_OBJECT_ID, "#GoldMine", 1, EnumMapObjectElement.GoldMine, StandInWorldMap.GOLD_MINE_REF_ID);
             VectorOffset rows = GrandMapObject.CreateSortedVectorOfGrandMapObject(b, new[] { city, farmland, goldMine });

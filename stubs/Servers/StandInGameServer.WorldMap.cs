@@ -42,6 +42,10 @@ namespace StandInServers
         public const int MARCH_STAGE_MS = 1500;
         /// <summary> a march's speed, server units (a thousandth of a tile a second): its legs take their length over it </summary>
         public const int MARCH_SPEED = 1000;
+        /// <summary> the random move roll (the account holds one): used from the bag (5/10), it moves the lord's city to a free place </summary>
+        public const int RANDOM_MOVE_ITEM_ID = 14004;
+        /// <summary> a lord's city's side, in tiles (its GrandMapObject row's occupy) </summary>
+        public const int CITY_SIDE = 2;
         /// <summary> the march speed-up item (the account holds one) </summary>
         public const int MARCH_SPEED_UP_ITEM_ID = 14002;
         /// <summary> the account's InsightEye building (BuildingInfo ref id, at level 1), with which the lord scouts </summary>
@@ -110,6 +114,7 @@ namespace StandInServers
             addItem(StandInWorldMap.SHIELD_ITEM_ID, 1);
             addItem(StandInWorldMap.RECALL_TOKEN_ITEM_ID, 1);
             addItem(StandInWorldMap.SPY_SPEED_UP_ITEM_ID, 1);
+            addItem(StandInWorldMap.RANDOM_MOVE_ITEM_ID, 1);
 
             GC2GS_PositionInfo pos = new GC2GS_PositionInfo();
             pos.setServerId(StandInWorldMap.BOOKMARK_SERVER_ID);
@@ -353,11 +358,15 @@ namespace StandInServers
                 account.cityX = q.getPosX();
                 account.cityY = q.getPosY();
                 c.send(replyTo(req));
-                GC2GS_005_014_NoticeCityMove n = new GC2GS_005_014_NoticeCityMove();
-                n.setUid(account.uid);
-                n.setPosX(account.cityX);
-                n.setPosY(account.cityY);
-                c.send(n);
+                c.send(_cityMoved(account));
+            });
+            // a random move (the roll used from the bag): the city at a free place (_freePlace), the roll used up (100/6)
+            answer(5, 10, (c, req, account) =>
+            {
+                _freePlace(account, out account.cityX, out account.cityY);
+                _take(c, account, new[] { StandInAccount.item(StandInWorldMap.RANDOM_MOVE_ITEM_ID, 1) });
+                c.send(replyTo(req));
+                c.send(_cityMoved(account));
             });
             // the hegemony war's calendar: each area's phase, the time left in it, its gift while it opens and is not taken
             answer(5, 53, (c, req, account) =>
@@ -544,6 +553,37 @@ namespace StandInServers
                 r.getMarchList().AddRange(_account.marches);
             r.setMonsterRemainSec(StandInWorldMap.MONSTER_REMAIN_SEC);
             return r;
+        }
+
+        /// <summary> the lord's city at its place (5/14) </summary>
+        private static GC2GS_005_014_NoticeCityMove _cityMoved(StandInAccount _account)
+        {
+            GC2GS_005_014_NoticeCityMove n = new GC2GS_005_014_NoticeCityMove();
+            n.setUid(_account.uid);
+            n.setPosX(_account.cityX);
+            n.setPosY(_account.cityY);
+            return n;
+        }
+
+        /// <summary>
+        /// The place a random move takes the lord's city to: the first north of it, a city's side at a time, whose tiles nothing
+        /// else on the map (5/1) stands on: another lord's city, the monster, the resource points, the world cities. A thing's
+        /// tiles, as the client lays them, run from its place a side's length down in x and up in y.
+        /// </summary>
+        private static void _freePlace(StandInAccount _account, out int _x, out int _y)
+        {
+            GC2GS_005_001_LoadWorldCityRes map = _worldMap(_account);
+            List<int[]> taken = map.getUserList().Where(u => u.getUid() != _account.uid).Select(u => new[] { u.getPosX(), u.getPosY(), StandInWorldMap.CITY_SIDE })
+                .Concat(map.getMonsterList().Select(m => new[] { m.getPosX(), m.getPosY(), 1 }))
+                .Concat(map.getResourceList().Select(r => new[] { r.getPosX(), r.getPosY(), 1 }))
+                .Concat(map.getGoldMineInfoList().Select(g => new[] { g.getPosX(), g.getPosY(), 1 }))
+                .Concat(StandInWorldMap.CITIES.Values.Select(c => new[] { c[0], c[1], c[3] })).ToList();
+            int x = _account.cityX, y = _account.cityY, side = StandInWorldMap.CITY_SIDE;
+            do
+                y += side;
+            while (taken.Any(t => t[0] - t[2] < x && x - side < t[0] && t[1] < y + side && y < t[1] + t[2]));
+            _x = x;
+            _y = y;
         }
 
         /// <summary>

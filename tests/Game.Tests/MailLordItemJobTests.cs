@@ -479,7 +479,7 @@ namespace Game.Tests
 
         // The bag shows the account's items, its all tab the altar reels with their count. The gift, used, leaves the bag and adds its
         // speed-ups (so two or more are held, whatever the other jobs used); the speed-ups, tapped, are used from its details' use button
-        // (6/1) through the batch window: one fewer is held. The hero tab's card tab lists the cards; a card's details show its description and its hero's camp.
+        // (6/1) through the batch window: one fewer is held. The random move roll, used, moves the lord's city. The hero tab's card tab lists the cards; a card's details show its description and its hero's camp.
         [Fact]
         public void AnItemIsUsedFromTheBag()
         {
@@ -509,6 +509,23 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndBatchUse.instance.isShow);
             GameStart.press(GUIWndBatchUse.instance.wnd.btnUse);
             _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInMail.SPEED_UP_ITEM_ID) == held - 1);
+            // the random move roll (the all tab, among the items no other tab lists), used and confirmed (another lord's team is garrisoned in the city): 5/10,
+            // the roll gone (100/6) and the lord's city at the free place north of it (5/14)
+            Vector2 home = CharacterMgr.instance.Pos;
+            bag.itemTog.isOn = true;
+            bag.itemAllTog.isOn = true;
+            _m_start.ticks(2);
+            // the grid (its lines side by side) dragged to the roll's line, which it lays out (and back after)
+            GUIMonoBackpackGrid grid = GUIWndBackpackView.instance.BackpackGrid.wnd;
+            int line = _bagGrid().FindIndex(i => i.refId == StandInWorldMap.RANDOM_MOVE_ITEM_ID);
+            grid.gridAreaUIObj.anchoredPosition = new Vector2(-line * (grid.itemTemplate.width + grid.spaceSize.x), 0);
+            _selectInBag(StandInWorldMap.RANDOM_MOVE_ITEM_ID);
+            GameStart.press(bag.itemDetails.btnUse);
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
+            _m_start.tickUntil(() => ItemMgr.instance.GetItemCount(StandInWorldMap.RANDOM_MOVE_ITEM_ID) == 0 && CharacterMgr.instance.Pos != home);
+            Assert.Equal(home + new Vector2(0, StandInWorldMap.CITY_SIDE), CharacterMgr.instance.Pos);
+            grid.gridAreaUIObj.anchoredPosition = Vector2.zero;
 
             // the hero tab and its card tab: the item tab goes off with its page (the tabs of one group), the grid lists the cards
             bag.HeroTog.isOn = true;
