@@ -891,6 +891,14 @@ namespace Game.Tests
                 _m_start.ticks(1);
             }
             _m_start.tickUntil(() => WorldMapResource.instance.MonsterDic.ContainsKey(_g_monster));
+            // the lord's city moved since the map's last 5/1 (the random move roll; the map's reload on entering stops on the absent
+            // roots): main btnRadar's 5/1 lists it at its place
+            if (!WorldMapResource.instance.UserDic.ContainsKey(CharacterMgr.instance.Pos))
+            {
+                GameStart.press(GUIWndMain.instance.wnd.btnRadar);
+                _m_start.tickUntil(() => GUIWndRadar.instance.isShow && WorldMapResource.instance.UserDic.ContainsKey(CharacterMgr.instance.Pos));
+                GUIWndRadar.instance.hideWnd();
+            }
             // the lord's city on the map's ground (its tile menu his own city's)
             _groundEntry(CharacterMgr.instance.Pos, (int)EnumMapObjectElement.City);
         }
