@@ -45,6 +45,15 @@ public class ALUGUIEventTriggerListener : MonoBehaviour, IPointerDownHandler, IP
 
 	private void Update()
 	{
+		if (_m_bIsPointerDown && !_m_bIsMove && !_m_bLongPressTriggered && null != _m_pCurPointerEventData)
+		{
+			_m_vTempMovDis = (_m_pCurPointerEventData.position - _m_vPressPos);
+			if (Math.Abs(_m_vTempMovDis.x) > Screen.width / 10 || Math.Abs(_m_vTempMovDis.y) > Screen.height / 10)
+			{
+				_m_bIsMove = true;
+			}
+		}
+
 		// Fires the long press at most once per press, and never after the pointer moved; unscaled
 		// time keeps it working while the time scale is zero.
 		if (_m_bIsPointerDown && !_m_bIsMove && !_m_bLongPressTriggered && Time.unscaledTime >= _m_fLongPressTriggerTime)
@@ -207,7 +216,7 @@ public class ALUGUIEventTriggerListener : MonoBehaviour, IPointerDownHandler, IP
 		if (_m_bIsPointerDown && !_m_bIsMove && !_m_bLongPressTriggered)
 		{
 
-			_m_vTempMovDis = (eventData.moveVector - _m_vPressPos);
+			_m_vTempMovDis = (_m_pCurPointerEventData.position - _m_vPressPos);
 			// Moving more than a tenth of the screen cancels the long press; on a 1080-pixel-wide
 			// screen that means over 108 pixels. Integer division drops any remainder.
 			if (Math.Abs(_m_vTempMovDis.x) > Screen.width / 10 || Math.Abs(_m_vTempMovDis.y) > Screen.height / 10)
@@ -288,6 +297,7 @@ public class ALUGUIEventTriggerListener : MonoBehaviour, IPointerDownHandler, IP
 
 		_m_bIsMove = false;
 		_m_iPointerId = eventData.pointerId;
+		_m_pCurPointerEventData = eventData;
 
 		// With the one-second duration, a press at 5.0 seconds fires the long press at 6.0.
 		_m_fLongPressTriggerTime = Time.unscaledTime + _m_fLongPressDuration;
