@@ -356,7 +356,8 @@ public partial class WCGGGUIAddSceneTutorial : _ATWCGBasicAdditionUIScene<WCGGGU
         /// </summary>
         public void hide()
         {
-            // This does nothing until the window object exists.
+            // A queued show is dropped; otherwise this does nothing until the window object exists.
+            _m_dDoneDelegate = (System.Action)Delegate.RemoveAll(_m_dDoneDelegate, new System.Action(show));
             if (_m_wnd == null || null == _m_wnd.wnd)
             {
                 return;
