@@ -338,8 +338,16 @@ namespace GarvaFen
 
             if (_m_Request != null)
             {
-                (_m_Request.downloadHandler as CLDownloadHandlerFile).Dispose();
-                _m_Request.Dispose();
+                try
+                {
+                    (_m_Request.downloadHandler as CLDownloadHandlerFile).Dispose();
+                    _m_Request.Dispose();
+                }
+                catch (Exception)
+                {
+                }
+
+                _m_Request = null;
             }
 
             try
@@ -509,11 +517,12 @@ namespace GarvaFen
             // A dealer that has been disposed is never restarted, even if retries remain.
             if (_m_disposed == false && needReloadFile && _m_retryCount < _m_totalRetryCount)
             {
+                int nDownedLength = (_m_Request.downloadHandler as CLDownloadHandlerFile).DownedLength;
                 (_m_Request.downloadHandler as CLDownloadHandlerFile).Dispose();
                 _m_Request.Dispose();
                 _m_retryCount++;
                 Debug.LogFormat(" {0} 开始第{1}次断点续传 已下载容量: {2}", _m_url, _m_retryCount,
-                    (_m_Request.downloadHandler as CLDownloadHandlerFile).DownedLength);
+                    nDownedLength);
                 _AALMonoMain.instance.StartCoroutine(this.RetryDownload(0.2f));
             }
             else
