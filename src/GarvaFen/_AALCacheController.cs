@@ -103,6 +103,7 @@ namespace GarvaFen
             }
             _m_lTotalCacheList.Clear();
             _m_lEnableCacheList.Clear();
+            _m_lUsedItemList.Clear();
             
             _m_tTemplateObj = default(TEMP);
         }
