@@ -190,6 +190,10 @@ namespace GarvaFen
 			
 			for(int tmpi=0;tmpi<_m_lShowItemList.Count;tmpi++)
 			{
+				if(tmpi+_m_iStartItemIdx >= _m_iTotalCount)
+				{
+					break;
+				}
 				_refreshAction(_m_lShowItemList[tmpi],tmpi+_m_iStartItemIdx);
 			}
 		}

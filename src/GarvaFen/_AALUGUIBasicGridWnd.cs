@@ -142,6 +142,10 @@ namespace GarvaFen
             }
             for (int i = 0; i < _m_lShowItemList.Count; ++i)
             {
+                if (i + _m_iStartItemIdx >= _m_iTotalCount)
+                {
+                    break;
+                }
                 _refreshAction(_m_lShowItemList[i], i + _m_iStartItemIdx);
             }
         }

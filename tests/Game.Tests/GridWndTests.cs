@@ -23,9 +23,10 @@ using Xunit;
     class GridWnd : _AALUGUIBasicGridSubWnd<ItemMono, GridMono, ItemWnd>
     {
         public List<ItemWnd> created = new List<ItemWnd>();
+        public List<int> refreshed = new List<int>();
         public GridWnd(GridMono _mono) : base(_mono) { }
         protected override ItemWnd _createItemWnd(ItemMono _mono) { var w = new ItemWnd(_mono); created.Add(w); return w; }
-        protected override void _refreshItemwnd(ItemWnd _item, int _idx) { _item.shownIdx = _idx; }
+        protected override void _refreshItemwnd(ItemWnd _item, int _idx) { _item.shownIdx = _idx; refreshed.Add(_idx); }
         protected override void _onWndInitDone() { }
         protected override void _onShowWnd() { }
         protected override void _onHideWnd() { }
@@ -59,5 +60,24 @@ using Xunit;
         Assert.Equal(new[] { 0, 1, 2, 3, 4 }, shown.Select(w => w.itemIdx).OrderBy(i => i));
         Assert.All(shown, w => Assert.Equal(w.itemIdx, w.shownIdx));
         Assert.All(grid.created.Where(w => !w.isShow), w => Assert.Equal(-1, w.itemIdx));
+    }
+
+    // A count set smaller than the one shown (5 data items, then 2) refreshes the item windows with
+    // the data indices 0 and 1 only, none past the new count.
+    [Fact]
+    public void ASmallerCountRefreshesNoIndexPastIt()
+    {
+        var mono = new GameObject("grid").AddComponent<GridMono>();
+        mono.layoutStyle = ALGUIListLayoutStyle.VERTICAL;
+        mono.gridAreaMaskObj = Rect("mask", 300, 300);
+        mono.gridAreaUIObj = Rect("content", 300, 300);
+        mono.itemTemplate = Rect("item", 100, 100).gameObject.AddComponent<ItemMono>();
+
+        var grid = new GridWnd(mono);
+        grid.setInitItemCount(5);
+        grid.refreshed.Clear();
+        grid.setItemCount(2);
+
+        Assert.Equal(new[] { 0, 1 }, grid.refreshed.OrderBy(i => i));
     }
 }
