@@ -130,6 +130,8 @@ namespace GarvaFen
         public void setItemCount(int _count)
         {
             _m_iTotalCount = _count;
+            // Invalidates the stored mask size so the next checkWndSize recomputes lines and content size.
+            _m_fWidth = -1;
             _m_bNeedForceRefresh = true;
             refreshAllItem(_refreshItemwnd);
         }
@@ -226,7 +228,7 @@ namespace GarvaFen
         }
 
         /// <summary>
-        /// Recomputes the layout only when the mask rect changes size: items per line, visible
+        /// Recomputes the layout only when the mask rect size differs from the stored one: items per line, visible
         /// lines, content size and the pool of item views. It sets the force flag so the next
         /// _recalculateCurRect rebinds every view.
         /// </summary>
@@ -316,11 +318,15 @@ namespace GarvaFen
                 _removeItemWnd(_m_lTotalItemList[_m_lTotalItemList.Count - 1]);
             }
 
-            // The show list only grows here. It must have at least one slot per pooled view so the
+            // The show list is kept at one slot per pooled view so the
             // index arithmetic in _recalculateCurRect stays in range.
             while (_m_lShowItemList.Count < needItemWndCount)
             {
                 _m_lShowItemList.Add(null);
+            }
+            while (_m_lShowItemList.Count > needItemWndCount)
+            {
+                _m_lShowItemList.RemoveAt(_m_lShowItemList.Count - 1);
             }
             _m_bNeedForceRefresh = true;
         }
