@@ -21,7 +21,7 @@ namespace GarvaFen
 		public void init(Action _doneDelegate, Action<Type> _onFail)
 		{
 			// Any later call, even while the first load is pending, only runs its done callback
-			// and never loads again.
+			// and never loads again unless the asset load failed.
 			if(_m_bInit)
 			{
 				if(null != _doneDelegate)
@@ -43,6 +43,7 @@ namespace GarvaFen
 				{
 					_m_dFailDelegate(typeof(T));
 				}
+				_m_bInit = false;
 				// Callbacks are dropped after every outcome, so each fires at most once.
 				_reset();
 				return;
