@@ -147,7 +147,7 @@ namespace GarvaFen {
             }
 
             // 没有找到合适的界面
-            if (_itemWnd != tWndTemp) {
+            if (null == tWndTemp || _itemWnd != tWndTemp) {
                 return;
             }
 

@@ -85,7 +85,7 @@ namespace GarvaFen {
 				}
 			}
 			// 找不到此对象
-			if (_itemWnd != tmpItemWnd) {
+			if (null == tmpItemWnd || _itemWnd != tmpItemWnd) {
 				return;
 			}
 			_T_ITEM_MONO itemMono = tmpItemWnd.wnd;

@@ -132,7 +132,7 @@ namespace GarvaFen
             }
             // If the loop found nothing, itemWnd holds the last entry checked (or null), so this
             // comparison stops anything that is not the requested item from being discarded.
-            if(_itemWnd != itemWnd)
+            if(null == itemWnd || _itemWnd != itemWnd)
             {
                 return;
             }
