@@ -111,9 +111,9 @@ public class GooglePlayMgr : Singleton<GooglePlayMgr>{
         //未登录
         if (!Authenticated)
         {
-            mAuthenticating = false;
            Social.localUser.Authenticate((bool _success) =>
             {
+                mAuthenticating = false;
                 if (_success)
                 {
                     CheckLoginResult();
@@ -126,6 +126,7 @@ public class GooglePlayMgr : Singleton<GooglePlayMgr>{
         }
         else
         {
+            mAuthenticating = false;
             CheckLoginResult();
         }
     }
