@@ -20,8 +20,8 @@ public partial class HTLiquidSpriteSheet : MonoBehaviour
 
         //play animation  
         float time = (Time.time - _startTime) * framesPerSecond;
-        // Wraps to the grid's cell count, e.g. 4x2 tiles gives 0 to just under 8.
-        time %= uvAnimationTileX * uvAnimationTileY;
+        // Wraps to spriteCount, e.g. 8 frames gives 0 to just under 8.
+        time %= spriteCount;
         if (time == spriteCount)
         {
             _startTime = Time.time;
