@@ -63,16 +63,15 @@ public class LANRARIAGameBeforeNoticeMgr : LANRARIASingleton<LANRARIAGameBeforeN
 
         int dataType = 501;
 
-        // int.Parse throws on a null or non-numeric gameId, so the request is never sent and the
-        // callback never runs.
-        int gameId = int.Parse(LANRARIASingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.gameId);
-        int platformId = LANRARIASingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.platformId;
+        // A null config or a non-numeric gameId skips the request; the callback still runs below.
+        int gameId = 0;
         int language = (int)SLGGame.Singleton<SLGGame.SettingMgr>.instance.Language;
 
-        // This null check comes after three reads of the same config above, which would already
-        // have thrown on null.
-        if (LANRARIASingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig != null)
+        // The config is checked for null before any of its fields are read.
+        if (LANRARIASingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig != null
+            && int.TryParse(LANRARIASingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.gameId, out gameId))
         {
+            int platformId = LANRARIASingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.platformId;
             string reqUrl = string.Format("{0}{1}", LANRARIASingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.userSignUrl, "/Source/index/type/501");
 
             List<IMultipartFormSection> m_dicForm = new List<IMultipartFormSection>();

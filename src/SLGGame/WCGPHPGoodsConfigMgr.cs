@@ -124,7 +124,16 @@ namespace SLGGame
                 return;
             }
 
-            int _gameId = int.Parse(WCGSingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.gameId);
+            // A non-numeric gameId skips the request, as a missing config does.
+            int _gameId;
+            if (!int.TryParse(WCGSingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.gameId, out _gameId))
+            {
+                _m_iTryDownloadIndex = 0;
+                if (_m_dDownloadCallBack != null)
+                    _m_dDownloadCallBack(true);
+
+                return;
+            }
             int _platform = WCGSingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.platformId;
             string _channel = WCGSingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.channel;
             // 根据不同系统 下载
