@@ -118,6 +118,8 @@ namespace SLGGame.RefData
 		{
 			if (null == _m_FakeData.ByteBuffer)
 			{
+				if (null == _m_RefData.ByteBuffer || 0 == _m_RefData.PosEffectsLength)
+					return _m_FakeData;
 				var _data = _m_RefData.PosEffects(0);
 				
 				_m_FakeData = _data.Value;
