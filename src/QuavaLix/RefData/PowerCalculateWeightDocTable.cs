@@ -115,6 +115,8 @@ namespace SLGGame.RefData
 		{
 			if (null == _m_FakeData.ByteBuffer)
 			{
+				if (null == _m_RefData.ByteBuffer)
+					return _m_FakeData;
 				var _data = _m_RefData.PowerCalculateWeightDocs(0);
 				
 				_m_FakeData = _data.Value;
