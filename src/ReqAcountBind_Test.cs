@@ -34,7 +34,7 @@ public class ReqAcountBind_Test : _IWCGSDKCallbackDealer  {
         _m_callback.onFail( _errCode , _res );
     }
     /// <summary>
-    /// Only logs the parsed result; the caller's callback is not told of success here.
+    /// Logs the parsed result and tells the caller's callback of success.
     /// </summary>
     public void onSuc( string _res )
     {
@@ -44,6 +44,7 @@ public class ReqAcountBind_Test : _IWCGSDKCallbackDealer  {
         if( _returnResult != null )
         {
             Debug.LogFormat("**********登录类型:{0}",_returnResult.loginType);
+            _m_callback.onSuc( _res );
         }
         else
         {
