@@ -27,9 +27,9 @@ namespace SLGBattle
 			AttackGetAngerSkillId = _data.AttackGetAngerSkillId;
 			// The table stores the scale ×10000, so 15000 becomes 1.5.
 			ModelScale = _data.ModelScale * 0.0001f;
-	        // Scale is scaled by 0.0001 a second time, so any positive scale gives Size 1 and zero
+	        // Size is the converted scale rounded up, so 1.5 gives Size 2 and zero
 	        // gives 0.
-	        Size = (int)Math.Ceiling(ModelScale * 0.0001);
+	        Size = (int)Math.Ceiling(ModelScale);
             ActiveSkillId = _data.ActiveSkillId(0);
 			Model = _data.Model.Value;
 	        BirthSkillId = _data.BirthSkillId;
