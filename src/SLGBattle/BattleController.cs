@@ -376,9 +376,9 @@ namespace SLGBattle
                 ApparatusItemModel apparatus = ApparatusModel.instance.GetApparatusByType(battleTeamInfo.OrdnanceID);
                 TSVector2 pos = DMBattleConstant.ApparatusPos[0];
                 ActorProperties prop = GetOrdnanceProperties(apparatus.RefData);
-                // The attacker's ordnance uses apparatus position 0, battleground 0 and team index
-                // 0.
-                actorList.Add(GetActorCreateInfo(apparatus.RefData.ActorId, pos, Comp.Attacker, 0, 0, 0, prop));
+                // The attacker's ordnance uses apparatus position 0, battleground 0 and the team
+                // index one past the last hero slot.
+                actorList.Add(GetActorCreateInfo(apparatus.RefData.ActorId, pos, Comp.Attacker, 0, 0, battleTeamInfo.HeroList.Count, prop));
             }
         }
 
