@@ -264,8 +264,8 @@ namespace SLGBattle
         {
             if (IsDone())
             {
-                // Once loading is done this switches the battle to Doing. It repeats every frame
-                // after that, because nothing guards it.
+                // Once loading is done this switches the battle to Doing. It runs only once:
+                // BattleController runs the init systems only while the state is Loading or before.
                 _logic.ReplaceBattleState(BattleState.Doing, false);
                 _logic.ReplaceBattleProces(BattleProces.ActorLoadingCompleted);
             }
