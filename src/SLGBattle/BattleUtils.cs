@@ -160,12 +160,12 @@ namespace SLGBattle
             general = GeneralTable.Instance;
             FP damageCorrectionParameter = general.DamageCorrectionParameter;
 
-            // Both sides read finalDmgBounus, and the target's value is subtracted from the
-            // caster's.
+            // The caster's finalDmgBounus and the target's finalDmgReduction are read, and the
+            // target's value is subtracted from the caster's.
             FP atkDamageBounusPro =
                 _contexts.meta.service.I.SkillUtils.GetCurrentAttribute(_contexts.logic, _casterActorInstId, EnumAttribute.finalDmgBounus);
             FP defDamageReductionPro =
-                _contexts.meta.service.I.SkillUtils.GetCurrentAttribute(_contexts.logic, _targerActorInstId, EnumAttribute.finalDmgBounus);
+                _contexts.meta.service.I.SkillUtils.GetCurrentAttribute(_contexts.logic, _targerActorInstId, EnumAttribute.finalDmgReduction);
             
             
             // The attribute net values are used below as 1 + value, clamped at 0. A net value of

@@ -222,6 +222,36 @@ namespace Game.Tests
             Assert.Equal(10, allyFinal.RemainingSoldier); // monster 101: 10 troops
         }
 
+        // A general's final damage reduction (a hero's stat) lowers each hit it takes: the hit is scaled by
+        // 1 + the attacker's final damage bonus - the target's final damage reduction. The tutorial battle's
+        // enemy general with a reduction of 0.5 takes the ally's first arrow (same seed) lighter than without.
+        [Fact]
+        public void FinalDamageReductionLowersTheHitTaken()
+        {
+            TrueSync.FP plain = _firstHitOnTheDefender(0);
+            TrueSync.FP reduced = _firstHitOnTheDefender(0.5f);
+
+            Assert.True(plain > 0);
+            Assert.True(reduced < plain, $"{reduced} < {plain}");
+        }
+
+        private static TrueSync.FP _firstHitOnTheDefender(TrueSync.FP _reduction)
+        {
+            TrueSync.FP hit = -1;
+            _tutorialBattle(b =>
+            {
+                LogicContext logic = b.Contexts.logic;
+                foreach (ActorCreateInfo a in logic.battle.ActorCreateInfoList.Where(a => a.Comp == Comp.Defender))
+                    a.ActorPropertie.FinalDmgReduction = _reduction;
+                logic.GetGroup(LogicMatcher.Wound).OnEntityAdded += (g, e, i, c) =>
+                {
+                    if (hit < 0 && logic.GetEntityWithActorInstanceInstanceId(e.wound.InjuredInstanceId)?.actorInstance.Comp == Comp.Defender)
+                        hit = e.wound.DamageValue;
+                };
+            });
+            return hit;
+        }
+
         // The record a battle writes is what the game's replay plays back. The tutorial battle's record,
         // as the game server hands a battle report back (the US2FS_BattleRecord body that MailMgr.ShowBattleDetail
         // reads), is played through BattleControllerMono.CreateBattleRecord (ReplayBattleStage's entry): the
