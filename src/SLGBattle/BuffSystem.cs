@@ -455,6 +455,21 @@ namespace SLGBattle
             }
         }
 
+        private bool HasHardControl(LogicEntity _actor)
+        {
+            foreach (var buffInfo in _actor.buffManage.BuffDic)
+            {
+                var effectType = BuffTable.BuffsByKey((int) buffInfo.Key).BuffEffectType;
+                if (effectType == EnumBuffEffectType.stun || effectType == EnumBuffEffectType.frozen
+                    || effectType == EnumBuffEffectType.petrifaction)
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
         #endregion
 
         #region IBuffDisappearNoticeListener
@@ -528,9 +543,9 @@ namespace SLGBattle
                 switch (buff.BuffEffectType)
                 {
                     // Ending a hard control returns the unit to IDLE only when no other buff still
-                    // gives the same control.
+                    // gives a hard control.
                     case EnumBuffEffectType.stun:
-                        if (injured.actorState.ActorState != ESLGActorState.IDLE)
+                        if (injured.actorState.ActorState != ESLGActorState.IDLE && !HasHardControl(injured))
                         {
                             injured.ReplaceActorState(ESLGActorState.IDLE);
                         }
@@ -538,14 +553,14 @@ namespace SLGBattle
                         break;
 
                     case EnumBuffEffectType.frozen:
-                        if (injured.actorState.ActorState != ESLGActorState.IDLE)
+                        if (injured.actorState.ActorState != ESLGActorState.IDLE && !HasHardControl(injured))
                         {
                             injured.ReplaceActorState(ESLGActorState.IDLE);
                         }
 
                         break;
                     case EnumBuffEffectType.petrifaction:
-                        if (injured.actorState.ActorState != ESLGActorState.IDLE)
+                        if (injured.actorState.ActorState != ESLGActorState.IDLE && !HasHardControl(injured))
                         {
                             injured.ReplaceActorState(ESLGActorState.IDLE);
                         }
