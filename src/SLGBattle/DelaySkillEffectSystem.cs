@@ -56,10 +56,14 @@ namespace SLGBattle
             {
                 var _comp = _m_SkillEffectList[i].delaySkillEffect;
 
-                // The caster is assumed to exist. There is no null check before reading
-                // actorInstance.
+                // If the caster no longer exists, the pending effect is dropped.
                 var _attackerEntity =
                     ContextsExtensions.GetEntityWithActorInstanceInstanceId(_m_logic, _comp.CasterID);
+                if (_attackerEntity == null)
+                {
+                    _m_destroyedSkillEntityList.Add(_m_SkillEffectList[i]);
+                    continue;
+                }
                 if (_attackerEntity.actorInstance.Comp == Comp.Defender)
                 {
                     // A Defender's pending effect is dropped whenever preparation is not Ready.
@@ -80,9 +84,9 @@ namespace SLGBattle
                     _comp.IsHited = true;
                 }
 
-                // Entities with a delay of 0.001 or less are never queued for destruction here, so
-                // they stay alive after their single hit.
-                if (_comp.EffectDelayTime > 0.001f)
+                // Entities are queued for destruction once their delay has passed, including those
+                // with a delay of 0.001 or less after their single hit.
+                if (_comp.IsHited || _comp.EffectDelayTime > 0.001f)
                 {
                     if (_during > _comp.EffectDelayTime)
                     {
