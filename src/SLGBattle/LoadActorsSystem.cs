@@ -18,9 +18,10 @@ namespace SLGBattle
 
         public bool LoadLevelViewComplete()
         {
-            // 0.5 is the value LoadLevelSystem writes when the map is loaded, so this means the
-            // map step has finished.
-            bool flag = FloatUtil.Equal(_logic.loading.Progress, 0.5f);
+            // 0.5 is the value LoadLevelSystem writes when the map is loaded, so a value from 0.5
+            // up to, but not reaching, 1.0 means the map step has finished and actors are loading.
+            float p = _logic.loading.Progress;
+            bool flag = (FloatUtil.Equal(p, 0.5f) || p > 0.5f) && !FloatUtil.Equal(p, 1.0f);
             return flag;
         }
 
