@@ -31,10 +31,10 @@ namespace SLGBattle
 
         private Contexts _m_Contexts;
         /// <summary>
-        /// These events are static, so every worker instance shares them.
+        /// These events belong to this worker instance only.
         /// </summary>
-        static readonly AutoResetEvent _workResetEvent = new AutoResetEvent(false);
-        static readonly AutoResetEvent _threadExitEvent = new AutoResetEvent(true);
+        readonly AutoResetEvent _workResetEvent = new AutoResetEvent(false);
+        readonly AutoResetEvent _threadExitEvent = new AutoResetEvent(true);
 
         public PathFindingQueueWorker(Contexts _contexts)
         {
