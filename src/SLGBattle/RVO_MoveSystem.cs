@@ -334,7 +334,10 @@ namespace SLGBattle
             var _ower = _m_Logic.GetEntityWithActorInstanceInstanceId(OwerInstanceId);
             // Every skill cast, whether an attack or a skill, freezes the caster's agent at its
             // current logical position.
-            SuspendRVO(_ower);
+            if (_ower != null)
+            {
+                SuspendRVO(_ower);
+            }
         }
 
         /// <summary>
@@ -355,7 +358,10 @@ namespace SLGBattle
                     var _agentId = RVO.Simulator.Instance.GetAgnetIdByExternalId(normal.actorInstance.InstanceId);
                     // Snaps the agent back to the entity position, so the player's soldiers do not
                     // drift on the next step.
-                    RVO.Simulator.Instance.setAgentPosition(_agentId, new Vector2(normal.position.PosV3.x.AsFloat(), normal.position.PosV3.z.AsFloat()));
+                    if (_agentId != -1)
+                    {
+                        RVO.Simulator.Instance.setAgentPosition(_agentId, new Vector2(normal.position.PosV3.x.AsFloat(), normal.position.PosV3.z.AsFloat()));
+                    }
                     if (normal.hasMove)
                     {
                         normal.RemoveMove();
