@@ -1080,7 +1080,8 @@ namespace SLGBattle
                     }
                 }
                 
-                DoDefiniteEffect(_contexts, _skllID, _effectInfoList[i].effectInfo, _caster, _target, _target, _effectObj,_hurtType,_isCastSkill);
+                LogicEntity effectTarget = _effectInfoList[i].target_type == EWCGEffectTargetType.INS ? _caster : _target;
+                DoDefiniteEffect(_contexts, _skllID, _effectInfoList[i].effectInfo, _caster, _target, effectTarget, _effectObj,_hurtType,_isCastSkill);
             }
         }
         
