@@ -24,6 +24,7 @@ namespace SLGBattle.View
 
         public bool _isServerRevert = false;            //服务器是否已经返回
         private bool _m_isAttackerIsMy = true;
+        private Dictionary<LogicEntity, int> _m_ArmyInitCount = new Dictionary<LogicEntity, int>(); //英雄初始护卫数
 
         public BattleReactiveUiViewSystem(Contexts _contexts)
         {
@@ -116,7 +117,7 @@ namespace SLGBattle.View
             SLGBasicUIWnd<GUIWndBattle, GUIMonoBattleNew>.instance.SetHasCityShow(cityEntities.Count != 0);
 	        // The local player is taken to be the attacker whenever they are not the defender, so
 	        // the skill and hero bars follow that side.
-	        _m_isAttackerIsMy = (_m_logic.battle.DefenceInfo.PlayerID != Singleton<CharacterMgr>.instance.PlayerId);
+	        _m_isAttackerIsMy = (_m_logic.battle.DefenceInfo == null || _m_logic.battle.DefenceInfo.PlayerID != Singleton<CharacterMgr>.instance.PlayerId);
             // Attacker heroes are looked up on battleground 0, while defender heroes start on
             // battleground 1.
             HashSet<LogicEntity> heroEntities = _m_logic.GetEntitiesWithActorMark(_m_Contexts.meta.service.I.SkillUtils.GetActorTypeMark((int) Comp.Attacker, 0, (int) EnumActorType.HERO));
@@ -238,7 +239,13 @@ namespace SLGBattle.View
 
             // Keeps the entries at indices 0 to armyCount. For example, 10 escorts with a loss of
             // 0.3 give armyCount 3, so indices 4 to 9 are removed and 4 escorts remain.
-            int armyCount = (int) (hero.subordinate.ArmySidList.Count * loseLegion);
+            int initCount;
+            if (!_m_ArmyInitCount.TryGetValue(hero, out initCount))
+            {
+                initCount = hero.subordinate.ArmySidList.Count;
+                _m_ArmyInitCount[hero] = initCount;
+            }
+            int armyCount = (int) (initCount * loseLegion);
             // The loop walks backwards so that RemoveAt never shifts indices it has not visited
             // yet. Index 0 is never visited.
             for (int i = hero.subordinate.ArmySidList.Count - 1; i > 0; i--)
