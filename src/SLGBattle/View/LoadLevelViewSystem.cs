@@ -36,7 +36,7 @@ namespace SLGBattle.View
         {
             if (_view.hasLoadLevelProgressView)
             {
-                _view.loadLevelProgressView.Progress = progress;
+                _view.loadLevelProgressView.Progress = progress * 0.5f;
             }
         }
 
@@ -100,7 +100,7 @@ namespace SLGBattle.View
             {
                 // Scene progress fills only 0 to 0.5 of the bar; on completion the stored value
                 // becomes 1, which LoadLevelViewComplete then reports via IsDone.
-                var progress = _view.loadLevelProgressView.Progress * 0.5f;
+                var progress = _view.loadLevelProgressView.Progress;
                 if (_view.loadLevelProgressView.IsDone)
                 {
                     if (!_sceneCamera_flag)
