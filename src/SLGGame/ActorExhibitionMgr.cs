@@ -135,8 +135,8 @@ namespace SLGGame
                 SLGGame.RefData.Actor actor = SLGGame.RefData.ActorTable.ActorsByKey(_heroID);
                 _actorLvlData = SLGGame.RefData.ActorLvlTable.ActorLvlsByKey(_heroID);
                 // Only NewModel == 1 sets the camera parent and picks Tutorial or ActorUI. For
-                // other models both keep their values from the previous load, so _go is ignored
-                // and the tutorial flag does not choose the slot here.
+                // other models the parent keeps its value from the previous load, so _go is
+                // ignored; their slot is chosen below from the tutorial flag.
                 if (actor.NewModel == 1)
                 {
                     _cameraTransform = _go;
@@ -166,9 +166,12 @@ namespace SLGGame
                 }
                 else
                 {
-                    // A tutorial type left over from an earlier load keeps this model in the
-                    // tutorial slot.
-                    if(_m_vExhibitionType != ActorExhibitionType.Tutorial)
+                    // The tutorial flag picks the slot for this model.
+                    if(_isTutorial)
+                    {
+                        _m_vExhibitionType = ActorExhibitionType.Tutorial;
+                    }
+                    else
                     {
                         _m_vExhibitionType = ActorExhibitionType.Model;
                         _m_vCommonExhibitionType = _m_vExhibitionType;
@@ -185,12 +188,18 @@ namespace SLGGame
                 return;
             }
             // Anything already under the parent is cleared from both slots before the new object
-            // is attached. This also resets both hero IDs, so a following LoadActor for the same
-            // hero loads again.
+            // is attached. This also resets the other slot's hero ID, so a following LoadActor
+            // for that hero loads again.
             if (_cameraTransform.transform.childCount > 0)
             {
+                int heroID = _LocalHeroID;
+                int tutorialHeroID = _LocalTutorialHeroID;
                 CleanActorExhibition();
                 CleanTutorialActorExhibition();
+                if (_m_vExhibitionType == ActorExhibitionType.Tutorial)
+                    _LocalTutorialHeroID = tutorialHeroID;
+                else
+                    _LocalHeroID = heroID;
             }
             var _go = _obj.createObj(_m_alResObjList);
             ActorUICallBack(_go);
@@ -216,9 +225,8 @@ namespace SLGGame
 
                 if (showEffect)
                 {
-                    // Effects are requested with _LocalHeroID even in the tutorial slot, where the
-                    // loaded ID is in _LocalTutorialHeroID.
-                    ManekiMgr.instance.PlayNewSfx(_LocalHeroID, _tutorialHero, RefresTutorialManekiObjList);
+                    // Effects are requested with the tutorial slot's ID, _LocalTutorialHeroID.
+                    ManekiMgr.instance.PlayNewSfx(_LocalTutorialHeroID, _tutorialHero, RefresTutorialManekiObjList);
                 }
             }
             else
@@ -383,8 +391,14 @@ namespace SLGGame
             }
             if (_cameraTransform.transform.childCount > 0)
             {
+                int heroID = _LocalHeroID;
+                int tutorialHeroID = _LocalTutorialHeroID;
                 CleanActorExhibition();
                 CleanTutorialActorExhibition();
+                if (_m_vExhibitionType == ActorExhibitionType.Tutorial)
+                    _LocalTutorialHeroID = tutorialHeroID;
+                else
+                    _LocalHeroID = heroID;
             }
 
             var _go = _obj.createObj(_m_alResObjList);
@@ -405,9 +419,9 @@ namespace SLGGame
                     // no rotation.
                     _tutorialHero.transform.localRotation = Quaternion.Euler(new Vector3(0, 180, 0));
 
-                    if (SLGGame.RefData.ActorEffectTable.ContainsKey(_LocalHeroID))
+                    if (SLGGame.RefData.ActorEffectTable.ContainsKey(_LocalTutorialHeroID))
                     {
-                        ManekiMgr.instance.PlaySfx(_LocalHeroID, _tutorialHero, false, RefresTutorialManekiObjList);
+                        ManekiMgr.instance.PlaySfx(_LocalTutorialHeroID, _tutorialHero, false, RefresTutorialManekiObjList);
                     }
                     // Activated after placement and effects, so the object does not show at its
                     // prefab position.
