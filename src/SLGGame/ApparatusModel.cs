@@ -72,9 +72,9 @@ namespace SLGGame
                 ApparatusItemModel info = upgradeQueue[i];
                 if (info.RefData.Id == _info.RefData.Id)
                 {
-                    // The match is by Id, but Remove takes the passed reference, so nothing is
-                    // removed if the queued object is a different instance with that Id.
-                    upgradeQueue.Remove(_info);
+                    // The match is by Id, so the queued entry is removed even if it is a
+                    // different instance with that Id.
+                    upgradeQueue.RemoveAt(i);
                     return;
                 }
             }

@@ -228,9 +228,9 @@ namespace SLGGame
 				AstrologyItemModel astrologyItemModel = this.upgradeQueue[num];
 				if (astrologyItemModel.RefData.Id == _info.RefData.Id)
 				{
-					// The match is by RefData.Id, but Remove uses reference equality on _info; a
-					// different instance with the same id leaves the entry in the queue.
-					this.upgradeQueue.Remove(_info);
+					// The match is by RefData.Id, so the queued entry is removed even if it is a
+					// different instance with that id.
+					this.upgradeQueue.RemoveAt(num);
 					break;
 				}
 				num--;

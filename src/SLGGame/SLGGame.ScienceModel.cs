@@ -512,9 +512,9 @@ namespace SLGGame
                 ScienceItemModel model = upgradeQueue[i];
                 if (model.RefData.Id == _info.RefData.Id)
                 {
-                    // Removal is by reference to _info, so a different object with the same row id
-                    // is matched by the loop but left in the list.
-                    upgradeQueue.Remove(_info);
+                    // The match is by row id, so the queued entry is removed even if it is a
+                    // different object with that id.
+                    upgradeQueue.RemoveAt(i);
                     break;
                 }
             }
