@@ -213,6 +213,7 @@ namespace SLGGame
             if (Mathf.Approximately(upgradeTime, 0))
             {
                 isUpgrade = false;
+                sendFreeMsg = false;
             }
             else
             {

@@ -128,11 +128,11 @@ namespace SLGGame
                 {
                     var require = SLGGame.RefData.AstrologyDocTable.AstrologyDocsByKey(id);
                     var ScienceItem = Singleton<AstrologyModel>.instance.GetCurrentScienceItemModelBySciencId(require.PassiveType);
-                    // A missing model only logs the bad config id; the next line still
-                    // dereferences it and will throw.
+                    // A missing model logs the bad config id and fails the row.
                     if(ScienceItem==null)
                     {
                         Debug.LogError("请检查配置id:"+ require.PassiveType);
+                        return false;
                     }
 
                     if (ScienceItem.RefData.SkillLv < 1)
@@ -244,6 +244,7 @@ namespace SLGGame
             if (Mathf.Approximately(upgradeTime, 0))
             {
                 isUpgrade = false;
+                sendFreeMsg = false;
             }
             else
             {
