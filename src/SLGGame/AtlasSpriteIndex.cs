@@ -19,7 +19,7 @@ namespace SLGGame
         public override string assetPath
         {
             [CSharpCallLua]
-            get { return "ui/atlas_" + mainId; }
+            get { return "ui/map_" + mainId; }
         }
 
         public override string objName
