@@ -139,9 +139,9 @@ namespace SLGGame
                     int index = priorityList.IndexOf(path);
                     if (index != -1)
                     {
-                        // Insert clamps to the list only if index <= Count; a priority index
-                        // larger than the current list length would throw.
-                        abList.Insert(index, path);
+                        // A priority index larger than the current list length is clamped to the
+                        // end of the list.
+                        abList.Insert(Math.Min(index, abList.Count), path);
                     }
                     else
                     {
@@ -284,10 +284,16 @@ namespace SLGGame
                     if (string.IsNullOrEmpty(mBaseURL))
                     {
                         Debug.LogErrorFormat("后台第 {0} 个下载配置地址错误: 没有配置下载地址!", GameResUrlIndex);
-                        // An empty mirror URL still starts another round; each new round advances
-                        // to the next mirror.
-                        StartCoroutine(DownloadFile());
-                        yield break;
+                        // An empty mirror URL is skipped by moving on to the following mirrors.
+                        for (int i = 1; i < WCGSingleton<WCGPHPConfigMgr>.instance.GameResUrlCount && string.IsNullOrEmpty(mBaseURL); ++i)
+                        {
+                            GameResUrlIndex = (GameResUrlIndex + 1) % WCGSingleton<WCGPHPConfigMgr>.instance.GameResUrlCount;
+                            mBaseURL = WCGSingleton<WCGPHPConfigMgr>.instance.GetGameResUrl(GameResUrlIndex);
+                        }
+                        if (string.IsNullOrEmpty(mBaseURL))
+                        {
+                            yield break;
+                        }
                     }
                 }
 
