@@ -478,9 +478,12 @@ namespace SLGGame
 				BaseBuildingModel.__Hotfix0_PlayLevelUpSfx.__Gen_Delegate_Imp6(this);
 				return;
 			}
-			// The view is not null-checked here; a missing view or BuildingGo throws when the
-			// sound is played.
+			// No sound is played when the view or its BuildingGo does not exist yet.
 			CityBuildingView buildingViewById = CityBuildMgr.instance.buildingFactory.GetBuildingViewById(this.ViewId);
+			if (buildingViewById == null || buildingViewById.BuildingGo == null)
+			{
+				return;
+			}
 			if (this.refData.BuildAttributeType == EnumBuildAttributeType.Economy)
 			{
 				Singleton<ManekiMgr>.instance.PlaySfxByMS(Vector3.zero, 6000, 1030, new Action<ManekiObj>(this.OnPlaySfxByMS), EALUIWndLayer.ADDITION, buildingViewById.BuildingGo.transform.parent.gameObject, 0f, 2f, 0f, null);

@@ -60,8 +60,8 @@ namespace Game.Tests
             GameStart.press(GuiWndBuildingInfo.instance.wnd.closeBtn);
         }
 
-        // The upgrade now asks its confirm with its price (cancelled); the upgrade starts (3/2 type 2, its timer 100/28); its end (100/1) is dealt up to the level-up's effect,
-        // which needs the building's view (README), before the castle's model takes its level. The lord's city on the map (5/1,
+        // The upgrade now asks its confirm with its price (cancelled); the upgrade starts (3/2 type 2, its timer 100/28); its end (100/1) gives
+        // the castle's model its level and takes it out of the queue (no level-up effect: no building's view stands). The lord's city on the map (5/1,
         // asked by the main window's radar) stands at the castle's new level. The end gives the lord the castle's exp (100/12):
         // a level up, its window shown, and the rest in the profile's bar, after a new login too (which shows no level-up window: 1/2's
         // last online level is the level 100/12 gave).
@@ -86,6 +86,8 @@ namespace Game.Tests
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", castle.BuildingUid));
             _m_start.tickUntil(() => GUIWndPlayerLevelUp.instance.isShow);
             Assert.Equal(lord + 1, CharacterMgr.instance.PlayerLevel);
+            Assert.Equal(level + 1, castle.Level);
+            Assert.DoesNotContain(castle, CityBuildModel.instance.upgradeQueue);
             GameStart.press(GUIWndPlayerLevelUp.instance.wnd.BtnClosed);
             int loaded = _m_start.received("GC2GS_005_001_LoadWorldCityRes").Count;
             GameStart.press(GUIWndMain.instance.wnd.btnRadar);
@@ -146,8 +148,7 @@ namespace Game.Tests
             _m_start.tickUntil(() => !GuiWndSpeedUp.instance.isShow);
             Assert.Contains(_m_start.sent("GC2GS_003_004_SpeedUpBldg"), l => l.Contains(sawmill.BuildingUid.ToString()));
             _m_start.tickUntil(() => _received("GC2GS_100_001_BldgUpSucNotice", sawmill.BuildingUid));
-            // the end's deal stops at the level-up effect (README), so the game keeps the sawmill at its old level and a later 1/2 on
-            // the same city (a reconnect's, AMarchArrivesWhileTheConnectionIsDown) stops there too: a new login gives back the account's city
+            // a new login gives back the account's city
             _m_start.logInAgain();
         }
 
