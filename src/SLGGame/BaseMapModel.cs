@@ -265,7 +265,10 @@ namespace SLGGame
             else
             {
                 unlockGo.SetActive(false);
-                unlockCloudGo.SetActive(false);
+                if (unlockCloudGo != null)
+                {
+                    unlockCloudGo.SetActive(false);
+                }
             }
         }
 
