@@ -43,8 +43,8 @@ namespace SLGGame
             //----------
             protected override _ATALObjCore<GameObject> _getObjCore()
             {
-                // Records report to WCGGModelResCore, not to BubbleModelResCore.
-                return WCGGModelResCore.instance;
+                // Records report to BubbleModelResCore.
+                return BubbleModelResCore.instance;
             }
             //----------
             protected override _ATALObjResObj<GameObject> _createResObj()
@@ -122,7 +122,7 @@ namespace SLGGame
         //----------
         protected override _ATALLoadedObjInfo<GameObject> _createLoadedObjInfo(int _mainId, int _subId)
         {
-            // This core creates bubble records that name a different core as their owner.
+            // This core creates bubble records that name this core as their owner.
             return new BubbleModelLoadedObjInfo(_mainId, _subId);
         }
 
