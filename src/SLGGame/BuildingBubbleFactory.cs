@@ -161,6 +161,7 @@ namespace SLGGame
                 BubbleModelResCore.instance.loadObj(model, (_ATALObjResObj<GameObject> resObj) =>
                 {
                     this._onModelLoaded(resObj);
+                    if (!resourcesPartCacheMap.TryGetValue(mergeIndex, out tmpCache))
                     {
                         tmpCache = new ResourcesPartCache();
                         resourcesPartCacheMap.Add(mergeIndex, tmpCache);
@@ -222,12 +223,13 @@ namespace SLGGame
                             Debug.LogError("Can not Find bubble preload model for " + model.mainId + "-" + model.subId);
                             return;
                         }
-                        GameObject go = tmpBubble.GetComponent<GameObject>();
+                        GameObject go = tmpBubble;
                         if (null == go)
                         {
                             Debug.LogError("Can not Find GuiMonoResourcesBuildingBubble for" + model.mainId + "-" + model.subId);
                             return;
                         }
+                        tmpCache.init(go);
                         SetResourcesModel(bubble, model, tmpCache.popItem());
                         if (_delegate != null)
                             _delegate(bubble);
@@ -276,6 +278,15 @@ namespace SLGGame
                             Debug.LogError("Can not Find part preload model for " + model.mainId + "-" + model.subId);
                             return;
                         }
+                        tmpCache.init(tmpBubble);
+                        part.setModel(model, tmpCache.popItem());
+                        part.setPosition(pos);
+                        part.setEul(rotating);
+                        if (_delegate != null)
+                            _delegate(part);
+                    }
+                    else
+                    {
                         part.setModel(model, tmpCache.popItem());
                         part.setPosition(pos);
                         part.setEul(rotating);
