@@ -103,6 +103,7 @@ namespace SLGGame
 			if (tempItem != null)
 			{
 				initTempItem = true;
+				tempHeight = tempItem.GetComponent<RectTransform>().rect.height;
 				GUIWndChatItem chatItem = new GUIWndChatItem(tempItem.GetComponent<GUIMonoChatItem>());
 				tempTextHeight = chatItem.GetPerredHeight();
 			}
