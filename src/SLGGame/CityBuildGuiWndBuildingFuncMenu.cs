@@ -401,9 +401,9 @@ public partial class CityBuildGuiWndBuildingFuncMenu
 
                         ALUGUICommon.setGameObjEnable(wnd.btnInfo, _info.RefData.UpdateAble);
                         ALUGUICommon.setGameObjEnable(wnd.btnUpdate, _info.RefData.UpdateAble);
-                        // This uses speedBtn from the three-button group rather than btnSpeed, so
-                        // its visibility follows the same rule as the default layout.
-                        ALUGUICommon.setGameObjEnable(wnd.speedBtn, _info.RefData.UpdateAble && _info.IsUpgrade);
+                        // This uses btnSpeed from the two-button group, and its visibility follows
+                        // the same rule as the default layout.
+                        ALUGUICommon.setGameObjEnable(wnd.btnSpeed, _info.RefData.UpdateAble && _info.IsUpgrade);
                         break;
 
                     default:
