@@ -811,7 +811,7 @@ namespace SLGGame
 
         /// <summary>
         /// Applies a position sent by the server. It handles three cases: the swap partner, the
-        /// building being placed, and any other building, whose MapId is updated by SetMapInfo.
+        /// building being placed, and any other building, whose MapId is taken from the server.
         /// </summary>
         public void UpdateBuildingPos(long _buildingId, int _areanId, int _x, int _z)
         {
@@ -837,7 +837,8 @@ namespace SLGGame
             else
             {
                 BaseBuildingModel _info = CityBuildModel.instance.GetBuildingInfoByUId(_buildingId);
-                SetMapInfo(_info, false, _pos);
+                _info.MapId = _areanId;
+                SetMapInfo(_info, true, _pos);
             }
         }
         //重置视图
