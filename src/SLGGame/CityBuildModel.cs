@@ -381,9 +381,9 @@ namespace SLGGame
             for (var i = upgradeQueue.Count - 1; i >= 0; i--)
             {
                 var model = upgradeQueue[i];
-                if (model.BuildingUid == model.BuildingUid)
+                if (_info.BuildingUid == model.BuildingUid)
                 {
-                    upgradeQueue.Remove(_info);
+                    upgradeQueue.RemoveAt(i);
                     return;
                 }
             }
