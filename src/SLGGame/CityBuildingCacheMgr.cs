@@ -128,13 +128,14 @@ namespace SLGGame
                 {
                     WCGGModelResCore.instance.loadObj(model, (resObj) =>
                     {
+                        __OnModelLoaded(resObj);
                         WCGActor3DModelCache _tempModel3DCache = null;
                         if (!_m_d3DModelCacheMap.TryGetValue(mergeIndex, out _tempModel3DCache))
                         {
                             _tempModel3DCache = new WCGActor3DModelCache(model);
                             _m_d3DModelCacheMap.Add(mergeIndex, _tempModel3DCache);
-                            // Unlike the 2D path, this callback does not pass resObj to
-                            // __OnModelLoaded, so the template must already be in _m_dModelMap.
+                            // Like the 2D path, this callback passes resObj to __OnModelLoaded
+                            // first, so GetModel can read the template from _m_dModelMap.
                             GameObject inGo = GetModel(model);
                             if (null == inGo)
                             {
