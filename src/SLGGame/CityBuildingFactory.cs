@@ -15,8 +15,8 @@ namespace SLGGame
         private Vector2 _m_vScreenPos;                                                              //城市屏幕中心点坐标
         
         /// <summary>
-        /// A single field shared by all creates. If a second create starts before the first model
-        /// loads, both completions invoke the latest callback.
+        /// A single field shared by all creates, holding the latest caller's callback. Each create
+        /// captures its own callback when it starts, so each completion invokes its own.
         /// </summary>
         private Action<BaseBuildingModel, CityBuildingView>                 createBuildingCallBack;
 
@@ -78,8 +78,13 @@ namespace SLGGame
         protected CityBuildingView _setSelectBuilding(BaseBuildingModel buildingInfo,bool _isPreview)
         {
             // The factory always passes its own callback, which registers the view and then
-            // forwards to createBuildingCallBack.
-            CityBuildingView m_sCreateView = CityBuildMgr.instance.buildingCaheMgr.popItem(buildingInfo, _m_vCreatePoint,GetBuildingCallBack);
+            // forwards to the createBuildingCallBack value captured for this create.
+            Action<BaseBuildingModel, CityBuildingView> callBack = createBuildingCallBack;
+            CityBuildingView m_sCreateView = CityBuildMgr.instance.buildingCaheMgr.popItem(buildingInfo, _m_vCreatePoint, (info, view) =>
+            {
+                GetBuildingCallBack(info, view);
+                callBack?.Invoke(info, view);
+            });
             return m_sCreateView;
            
         }
@@ -91,7 +96,6 @@ namespace SLGGame
             // finished is not yet in dictViews.
             dictViews[_m_sCreateView.ColliderGo.GetInstanceID()] = _m_sCreateView;
             RefreshBuilding(_m_sCreateView);
-            createBuildingCallBack?.Invoke(info, _m_sCreateView);
 
         }
 
