@@ -225,6 +225,8 @@ namespace SLGGame
 			// leaves colliderGo null.
 			this.colliderGo = ((!(_model.base_collider != null)) ? null : _model.base_collider.gameObject);
 			this._m_a2DModel = _model;
+			this._m_Renderers = _model.transform.GetComponentsInChildren<Renderer>(true);
+			this.materialList.Clear();
 			if (null != this._m_a2DModel)
 			{
 				this._m_a2DModel.FSM.Set2DAnimState(Actor2DAnimState.Idle);
@@ -235,7 +237,7 @@ namespace SLGGame
 			this.menuPointGo = _model.transform.Find("menuPoint");
 			this.bubblePointGo = _model.transform.Find("bubblePoint");
 			this.levelPointGo = _model.transform.Find("levelPoint");
-			this.arrowGo = _model.transform.Find("Go_Arrow").gameObject;
+			this.arrowGo = ((!(_model.transform.Find("Go_Arrow") != null)) ? null : _model.transform.Find("Go_Arrow").gameObject);
 			if (_model.transform.Find("com/building") != null)
 			{
 				this.buildingGo = _model.transform.Find("com/building").gameObject;
@@ -778,6 +780,8 @@ namespace SLGGame
 		private void ResetRotCalcVar()
 		{
 			this._m_qRotation = Quaternion.identity;
+			this._m_lastCalcRotDirection = EWCGAnimDirection.NONE;
+			this._m_flip = false;
 		}
 
 		public void ShowScaleAnimtion()
