@@ -180,11 +180,18 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// A null resource returns before mapIndex is incremented, so one failed terrain keeps the
-        /// completion callback and LOAD_MAP_END from ever firing.
+        /// A null resource still counts toward mapIndex, so one failed terrain does not keep the
+        /// completion callback and LOAD_MAP_END from firing.
         /// </summary>
         private void OnTerrainLoaded(BaseMapModel info, _ATALObjResObj<SoMap> _terrainResObj) {
             if (_terrainResObj == null) {
+                mapIndex++;
+                if (mapIndex >= CityMapTable.Count) {
+                    if (loadMapOverCallBack != null) {
+                        loadMapOverCallBack();
+                    }
+                    SlgMsgSend.SendMsg(SlgMsgType.LOAD_MAP_END, null);
+                }
                 return;
             }
             SoMap i_soMap = _terrainResObj.createObj(_m_alResObjList, true);
@@ -480,9 +487,9 @@ namespace SLGGame
                 Init();
             }
             float x = position.x;
-            // Recovers the grid depth from world y by dividing by sinA; a camera x rotation of 0
-            // makes sinA zero and this division gives infinity or NaN.
-            float y = position.y / sinA;
+            // Recovers the grid depth from world y by dividing by cosA; a camera x rotation of 90
+            // makes cosA (near) zero and this division gives huge, infinite or NaN values.
+            float y = position.y / cosA;
             // The cast truncates toward zero, so negative fractions round up to 0 rather than
             // down; world points just outside the grid can map onto row or column 0.
             int px = (int)((y / tileHeight) - (x / tileWidth));
@@ -525,8 +532,8 @@ namespace SLGGame
                 mLoadMainCityExternalABCounter.chgTotalStepCount(2);
                 mLoadMainCityExternalABCounter.regAllDoneDelegate(ExternalABLoaded);
 
-                // When UI bundles are off the counter never completes and the stored callback is
-                // never called.
+                // When UI bundles are off nothing is loaded and the stored callback is called at
+                // once.
                 if (ALSOGlobalSetting.Instance.isUILoadAB) {
                     SLGGameResModule.instance.loadAssetBundle(DmConstant.MainCityMapAssetBundlePath, delegate (bool _isSuc, ALAssetBundleObj _assetObj) {
                         try {
@@ -543,6 +550,8 @@ namespace SLGGame
                     SLGGameResModule.instance.LoadExternalUIAssetbundle(delegate () {
                         mLoadMainCityExternalABCounter.addDoneStepCount();
                     });
+                } else {
+                    ExternalABLoaded();
                 }
                 return;
             }
