@@ -365,7 +365,7 @@ namespace SLGGame
 				// Only own-city monsters are searched, so tapping a monster shown for another
 				// player's city does nothing here. It is matched by instance id against the
 				// spawned object.
-				if (_go.GetInstanceID() == cityPatrolMonster.Go.GetInstanceID())
+				if (cityPatrolMonster.Go != null && _go.GetInstanceID() == cityPatrolMonster.Go.GetInstanceID())
 				{
 					cityPatrolMonster.OnClick();
 					break;
@@ -454,6 +454,7 @@ namespace SLGGame
 	{
 		private SLGGame.RefData.CityMap mapRefdata;
 		private BaseMapModel mapModel;
+		private bool discarded;
 		private GameObject go;
 
 		public GameObject Go
@@ -479,6 +480,7 @@ namespace SLGGame
 		{
 			// Clearing mapModel makes later OnClick calls do nothing.
 			this.mapModel = null;
+			this.discarded = true;
 			if (this.go != null)
 			{
 				UnityEngine.Object.Destroy(this.go);
@@ -488,7 +490,7 @@ namespace SLGGame
 
 		private void ActorUICallBack(_ATALObjResObj<GameObject> _obj)
 		{
-			if (_obj == null)
+			if (_obj == null || this.discarded)
 			{
 				return;
 			}
