@@ -95,7 +95,7 @@ namespace SLGGame
         private void resObjCallBack(_ATALObjResObj<GameObject> _obj)
         {
             GameObject prefabObj = _obj.createObj(Singleton<CityPatrolActorMgr>.instance.alResObjList, true);
-            if (prefabObj != null)
+            if (prefabObj != null && this.mapModel != null)
             {
                 GameObject obj3 = UnityEngine.Object.Instantiate<GameObject>(prefabObj);
                 this.actorRace = obj3.transform.GetComponent<WCGActorRace>();
@@ -275,7 +275,7 @@ namespace SLGGame
         {
             // Paths of two points or fewer are ignored, and waitRefreshPath stays set, so the
             // 30-second retry handles it.
-            if ((_calcObj.path == null) || (_calcObj.path.Count <= 2))
+            if ((this.mapModel == null) || (_calcObj.path == null) || (_calcObj.path.Count <= 2))
             {
                 return;
             }

@@ -74,7 +74,7 @@ namespace SLGGame
     private void resObjCallBack(_ATALObjResObj<UnityEngine.GameObject> _obj)
     {
       UnityEngine.GameObject original = _obj.createObj(Singleton<CityPatrolActorMgr>.instance.alResObjList, true);
-      if ((UnityEngine.Object) original == (UnityEngine.Object) null)
+      if (this.mapModel == null || (UnityEngine.Object) original == (UnityEngine.Object) null)
         return;
       UnityEngine.GameObject gameObject = UnityEngine.Object.Instantiate<UnityEngine.GameObject>(original);
       this.actorRace = gameObject.transform.GetComponent<WCGActorRace>();
@@ -256,7 +256,7 @@ namespace SLGGame
     {
       // Paths of two points or fewer are ignored and the flag stays set, so update retries after
       // 30 seconds.
-      if (_calcObj.path == null || _calcObj.path.Count <= 2)
+      if (this.mapModel == null || _calcObj.path == null || _calcObj.path.Count <= 2)
         return;
       this.waitRefreshPath = false;
       System.Collections.Generic.List<UnityEngine.Vector3> vector3List = new System.Collections.Generic.List<UnityEngine.Vector3>();
