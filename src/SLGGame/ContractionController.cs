@@ -107,7 +107,7 @@ public class ContractionController {
         }
         
         // Only the first half of the contraction is computed directly; the second half mirrors it.
-        if (_time - _m_fTotalTime < _m_fContractTime / 2) {
+        if (_time - _m_fTotalTime < _m_fContractTime / 2 || 2 * _m_fTotalTime + _m_fContractTime - _time >= _time) {
             if (_m_bIsMid) {
                 float contractTimeTag = _time - _m_fTotalTime;
                 // Middle elements move by twice the offset and may go either side of the target.
