@@ -20,6 +20,7 @@ namespace SLGGame
     public class DrawCardMgr : Singleton<DrawCardMgr>
     {
         public DrawCardFMS fms = new DrawCardFMS();
+        private bool isTickTaskAdded = false;
         public bool canContinueClick = true;
 
         //兵站
@@ -39,9 +40,12 @@ namespace SLGGame
         //-----------------------------------------兵站事件        
         public void StartDrawCardFSM(List<GC2GS_ItemInfo> _heroListData, EnumAltarType _drawType, int _expStive)
         {
-            // Each call queues another self-requeuing tick task, so repeated starts leave several
-            // tasks ticking the same machine.
-            ALMonoTaskMgr.instance.addMonoTask(new FSMFrameTickTask(this.fms));
+            // The self-requeuing tick task is queued only once, so repeated starts reuse it.
+            if (!isTickTaskAdded)
+            {
+                isTickTaskAdded = true;
+                ALMonoTaskMgr.instance.addMonoTask(new FSMFrameTickTask(this.fms));
+            }
             fms.Init();
             fms.SetData(_heroListData, _drawType, _expStive);
             fms.RestartFSM();
@@ -81,12 +85,12 @@ namespace SLGGame
             }
 
             //免费情况
-            if (_drawType == EnumAltarType.Normal && _drawTimesType == DrawTimesType.Once && remainNormalSec <= 0)
+            if (_drawType == EnumAltarType.Normal && _drawTimesType == DrawTimesType.Once && normalFreeSecTime <= TimeUtil.GetCurrentTimeByClient())
             {
                 WCGGSClientListener.instance.sendMesByLog(GCWriter_027_002_AltarHero.make_027_002_AltarHero(_drawType, _drawTimesType));
                 return true;
             }
-            if (_drawType == EnumAltarType.Senior && _drawTimesType == DrawTimesType.Once && remainSeniorSec <= 0)
+            if (_drawType == EnumAltarType.Senior && _drawTimesType == DrawTimesType.Once && freeSecTime <= TimeUtil.GetCurrentTimeByClient())
             {
                 WCGGSClientListener.instance.sendMesByLog(GCWriter_027_002_AltarHero.make_027_002_AltarHero(_drawType, _drawTimesType));
                 return true;

@@ -226,7 +226,7 @@ namespace SLGGame
                 case SLGTutorialStepConditionCommonType.EXIST_NORMAL_DRAW:
                     // A normal draw is available once its cooldown is done or a basic altar reel
                     // is held.
-                    result = (Singleton<DrawCardMgr>.instance.remainNormalSec <= 0 || Singleton<ItemMgr>.instance.IsEnough(DmConstant.BasicAltarReelId, 1));
+                    result = (Singleton<DrawCardMgr>.instance.normalFreeSecTime <= TimeUtil.GetCurrentTimeByClient() || Singleton<ItemMgr>.instance.IsEnough(DmConstant.BasicAltarReelId, 1));
                     break;
                 case SLGTutorialStepConditionCommonType.CLICK_NORMAL_DRAW:
                     result = Singleton<DrawCardMgr>.instance.clickNormalDraw;
