@@ -376,10 +376,10 @@ namespace SLGGame
             // gives 65536/8/1024*32 = 256 KB.
             double _rateSize = _texture.width * _texture.height * (1.0 / 8) / 1024 * _ratio;
             double _mipMap = _rateSize;
-            // Each mip level after the first adds a quarter of the base-level size.
+            // Each mip level after the first adds a quarter of the previous level's size.
             for (int _i = 1; _i < _texture.mipmapCount; _i++)
             {
-                _rateSize += _mipMap / 4;
+                _rateSize += (_mipMap /= 4);
             }
 
             return (_rateSize);
