@@ -16,7 +16,7 @@ namespace SLGGame
 
         public void deal()
         {
-            if (this.fsm == null)
+            if (this.fsm == null || this.fsm.stateMachine == null)
             {
                 return;
             }
