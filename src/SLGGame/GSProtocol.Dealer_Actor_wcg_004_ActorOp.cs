@@ -70,14 +70,20 @@ namespace SLGGame
 	public class GSSubDealer_004_004_ActorSynthesis : WCGSubDealer<GC2GS_004_004_ActorSynthesisRes>
 	{
 		/// <summary>
-		/// Neither the result code nor a null message is checked, so the success tip and the
-		/// callback run for every reply.
+		/// A null message is not checked. A non-zero result code only logs and skips the success
+		/// tip and the callback.
 		/// </summary>
 		protected override void _dealProtocolByLog(
 			_IALProtocolDealer _dealer,
 			GC2GS_004_004_ActorSynthesisRes _msg
 		)
 		{
+			if (_msg.getResultCode() != 0)
+			{
+				Debug.Log("合成英雄失败");
+				return;
+			}
+
 			SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo(SLGLanguageSqlite.instance.getLanguage("HeroActivationSuccess"));
 			BizHero.OnRequestActorSynthesisRes();
 		}
