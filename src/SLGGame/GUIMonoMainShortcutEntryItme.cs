@@ -743,10 +743,10 @@ namespace SLGGame
                         {
                             ALUGUICommon.setLabelTxt(timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int)hospitalModel.ManageTime));//刷新时间
                             int num = hospitalModel.GetCureingAllNum();
-                            // The label is rewritten only when the count changes. soliderCount is
-                            // shared between the cure and wounded branches, so if both counts are
-                            // equal, switching between them leaves the text as it was.
-                            if(soliderCount !=num)
+                            // The label is rewritten when the count changes or when the row has
+                            // just entered stage 1. soliderCount is shared between the cure and
+                            // wounded branches.
+                            if(!sldContentIsRefresh | soliderCount !=num)
                             {
                                 ALUGUICommon.setLabelTxt(sldContentTxt, SLGLanguageSqlite.instance.getLanguage("Treatmenting2",num));//治疗中2
                                 soliderCount = num;
