@@ -67,8 +67,8 @@ namespace SLGGame
 
         public void SetItemList(List<Task> _itemInfoList, Action<GUIWndTaskListNewItem> _action = null)
         {
-            // A null or empty input changes nothing, so items from the previous call stay visible.
-            if (_itemInfoList == null || _itemInfoList.Count == 0)
+            // A null input changes nothing, so items from the previous call stay visible.
+            if (_itemInfoList == null)
                 return;
             GUIWndTaskListNewItem _itemWndInfo = null;
             for (int i = 0; i < _itemInfoList.Count; i++)
@@ -94,8 +94,8 @@ namespace SLGGame
                 _itemWndInfo.showWnd();
             }
             // Windows beyond the new count are hidden, not discarded, so a shorter list reuses
-            // them on the next call. An empty or null list returns early and leaves the old
-            // entries shown.
+            // them on the next call. A null list returns early and leaves the old entries shown;
+            // an empty list hides them all.
             for (int i = _itemInfoList.Count; i < _m_lItemWndList.Count; i++)
             {
                 _m_lItemWndList[i].hideWnd();
