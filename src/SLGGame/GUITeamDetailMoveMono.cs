@@ -79,6 +79,8 @@ namespace SLGGame
             // After a requested swap the item is hidden, presumably until the team view refreshes.
             // Otherwise it stays visible at its old position.
             this.transform.gameObject.SetActive(!editor.DragRefresh);
+            // The drop, if any, has already read the ID, so the drag is over.
+            editor.DragHeroID = 0;
 
             goEffect.SetActive(false);
         }
