@@ -350,12 +350,22 @@ namespace SLGGame
         {
             // Only the matching event's point total is re-read. Sources and stage items are not
             // refreshed.
+            if (activityData.activityType != EnumActivityType.Infernal)
+            {
+                return;
+            }
+
             curIngegral = Singleton<ActivityMgr>.instance.infernalIntegral;
             SetIntegralInfo();
         }
 
         private void OnRefreshSingle(object _obj)
         {
+            if (activityData.activityType != EnumActivityType.Single)
+            {
+                return;
+            }
+
             curIngegral = Singleton<ActivityMgr>.instance.singleIntegral;
             SetIntegralInfo();
         }
