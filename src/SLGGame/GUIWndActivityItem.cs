@@ -161,10 +161,14 @@ namespace SLGGame
 
         private void OnUpdateDraw(object _obj)
         {
-            // Always reads entry 8 of activityDic, whatever activity this entry was built for. The
-            // red dot is then driven by that entry's isClicked.
-            this.data = Singleton<ActivityMgr>.instance.activityDic[8];
-            ALUGUICommon.setGameObjEnable(base.wnd.goRedIcon, !this.data.isClicked);
+            // Reads entry 8 of activityDic only when it is the activity this entry was built for.
+            // The red dot is then driven by that entry's isClicked.
+            ActivityGroup group;
+            if (Singleton<ActivityMgr>.instance.activityDic.TryGetValue(8, out group) && (group != null) && (group.refActivityId == this.data.refActivityId))
+            {
+                this.data = group;
+                ALUGUICommon.setGameObjEnable(base.wnd.goRedIcon, !this.data.isClicked);
+            }
         }
 
         public void SetData(ActivityGroup _data)
