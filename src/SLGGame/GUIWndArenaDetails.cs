@@ -275,6 +275,11 @@ namespace SLGGame
         private void RefreshHeroInfo()
         {
             // Maxima must be gathered before the loops below, because each item divides by them.
+            List<int> statisticsKeys = new List<int>(_statisticsList.Keys);
+            for (int i = 0; i < statisticsKeys.Count; i++)
+            {
+                _statisticsList[statisticsKeys[i]] = 0;
+            }
             GetMaxVale(_m_EnemyListServerData[_m_TabIndex]);
             GetMaxVale(_m_MyListServerData);
 
