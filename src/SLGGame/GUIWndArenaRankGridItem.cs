@@ -112,9 +112,9 @@ namespace SLGGame
                 return;
             }
 
-            if (_info != null)
+            if (null != titleIcon)
             {
-                // titleIcon is used here without a null check, even though its creation depends on
+                // titleIcon is checked for null here, since its creation depends on
                 // wnd.monoTitleIcon.
                 titleIcon.SetPointInfo(_info.getUid(), true);
             }
