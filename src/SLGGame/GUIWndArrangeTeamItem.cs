@@ -124,9 +124,8 @@ namespace SLGGame
         /// </summary>
         public void StageChange()
         {
-            // The march info can be null when the team has no live server march; the Collection
-            // and Marching/BackCity branches check it, but the DefendCity, DefendFriend and
-            // Visiting branches read it directly.
+            // The march info can be null when the team has no live server march; every branch
+            // that reads it checks it first.
             GC2GS_MyWorldMarchInfo _info = Singleton<BattleTeamMgr>.instance.GetMyMarchInfo(_teamIndex).SeverMarchInfo;
             BattleTeamInfo teamInfo = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(_teamIndex);
             int heroCount = teamInfo.GetBattleTeamHeroCount();
@@ -246,6 +245,10 @@ namespace SLGGame
                     case MarchingStatus.DefendCity:
                         ALUGUICommon.setGameObjEnable(wnd.goPosition, true);
                         ALUGUICommon.setGameObjEnable(wnd.goTargetName, true);
+                        if (_info == null)
+                        {
+                            return;
+                        }
                         Vector2 _pCityDefend = new Vector2(_info.getTargetX(), _info.getTargetY());
 
                         // The target id packs a city id and a building type: id / 100 gives the
@@ -266,6 +269,10 @@ namespace SLGGame
 
                         break;
                     case MarchingStatus.DefendFriend:
+                        if (_info == null)
+                        {
+                            return;
+                        }
                         Vector2 _pCitDefendFriend = new Vector2(_info.getTargetX(), _info.getTargetY());
 
                         ALUGUICommon.setGameObjEnable(wnd.goPosition, true);
@@ -287,6 +294,10 @@ namespace SLGGame
                         ALUGUICommon.setGameObjEnable(wnd.goTargetName, true);
                         ALUGUICommon.setGameObjEnable(wnd.goTime, true);
 
+                        if (_info == null)
+                        {
+                            return;
+                        }
                         WorldCityInfo _visitCity;
                         Singleton<WorldMapCityMgr>.instance.WorldCityDic.TryGetValue((int)_info.getTargetId(), out _visitCity);
                         if (_visitCity != null)
