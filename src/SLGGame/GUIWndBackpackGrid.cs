@@ -194,7 +194,7 @@ namespace SLGGame
         {
             // A count of zero means the selected item was merged or used up, so the selection
             // moves back to the first entry before the grid is scrolled to the top and redrawn.
-            if (_m_vSelectItemReward.count == 0)
+            if (_m_vSelectItemReward != null && _m_vSelectItemReward.count == 0)
             {
                 // clear目前还存在问题，显示会出错，解决方法是重置一下，让它清空并且可用
                 SetSelectItem(true,0);
