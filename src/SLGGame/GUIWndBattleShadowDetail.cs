@@ -48,6 +48,7 @@ namespace SLGGame
         {
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_BUFF_TIME, UpdateBuffTime);
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_PLAYER_LEVELUP, UpdatePlayerLv);
+            SlgMsgSend.UnregisterMsg(SlgMsgType.TimerInSecond, ShowRemainTime);
         }
 
         protected override void _onReset()
@@ -131,7 +132,8 @@ namespace SLGGame
                 ? string.Empty
                 : SLGLanguageSqlite.instance.getLanguage("DurationCountdown", TimeUtil.ConvertSecondsToFormatStringHMS(_m_vRemainTime)));
 
-            // Unregistering on zero covers a countdown left running from an earlier show.
+            // The countdown runs only while the window is shown: _onHideWnd stops it, and a show
+            // starts it again here.
             if (_m_vRemainTime > 0)
             {
                 SlgMsgSend.RegisterMsg(SlgMsgType.TimerInSecond, ShowRemainTime);
