@@ -81,7 +81,7 @@ namespace SLGGame
             {
                 count++;
             }
-            if (!IsShow && count > 0)
+            if (!IsShow && (_active || count > 0))
             {
                 showWnd();
             }
