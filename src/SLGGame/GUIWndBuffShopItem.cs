@@ -161,7 +161,7 @@ namespace SLGGame
             if (index == this.itemInfo.Id)
             {
                 int oldTime = remainTime;
-                remainTime = Singleton<CharacterMgr>.instance.GetBuffTime((int)this.buffInfo.BuffValueType);
+                remainTime = Singleton<CharacterMgr>.instance.GetBuffTime((int)this.buffInfo.BuffType);
                 // Only re-subscribe when the countdown had stopped; if it was still running the
                 // handler is already registered and a second registration would double the tick
                 // rate.
