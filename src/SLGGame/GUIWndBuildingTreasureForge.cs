@@ -13,6 +13,8 @@ namespace SLGGame
 {
     public partial class GUIWndBuildingTreasureForge : SLGBasicUIWnd<GUIWndBuildingTreasureForge, GUIMonoBuildingTreasureForge>
     {
+        private EquipmentInfo _m_enterEquipInfo;
+
         public GUIWndBuildingTreasureForge() : base(GarvaFen.EALUIWndLayer.NORMAL)
         {
             artifactIdList = new List<int>();
@@ -217,10 +219,17 @@ namespace SLGGame
 
         void OnClickArtifact(GUIWndBackpackItem _item)
         {
-            // Builds a fresh level-1 info for the clicked tier instead of reusing the owned item,
-            // so stats and costs are shown for that tier at its first level.
-            this.selectEquipInfo = new EquipmentInfo();
-            this.selectEquipInfo.SetData(_item.ItemRewardData.refId, 1);
+            // Reuses the owned item for the tier it is at (after an upgrade, its new tier). Other
+            // tiers get a fresh level-1 info, so stats and costs are shown for that tier at its first level.
+            if (null != _m_enterEquipInfo && _item.ItemRewardData.refId == _m_enterEquipInfo.refID)
+            {
+                this.selectEquipInfo = _m_enterEquipInfo;
+            }
+            else
+            {
+                this.selectEquipInfo = new EquipmentInfo();
+                this.selectEquipInfo.SetData(_item.ItemRewardData.refId, 1);
+            }
 
             RefreshDetailView();
             RefreshForgeView();
@@ -270,6 +279,7 @@ namespace SLGGame
             }
 
             selectEquipInfo = _info;
+            _m_enterEquipInfo = _info;
             enterSelectId = selectEquipInfo.refID;
 
             OnGetArtifactIdList();

@@ -595,9 +595,8 @@ namespace StandInServers
                     _equipUpdate(c, e, _autoStrengthenLevel(e, account.level, ref gold));
                 c.send(replyTo(req));
             });
-            // an artifact one tier up (its next tier: 14/5 of the piece promoted, kept), then the answer naming it; the forge window
-            // names no piece (EquipSid 0: it shows tiers, not pieces): the account's artifact of a tier that has a next one (none
-            // held: the answer names none)
+            // an artifact one tier up (its next tier: 14/5 of the piece promoted, kept), then the answer naming it; the piece the
+            // forge window names, else the account's artifact of a tier that has a next one (none held: the answer names none)
             answer(14, 4, (c, req, account) =>
             {
                 long sid = req.read<GC2GS_014_004_EquipStarLevelUp>().getEquipSid();

@@ -721,7 +721,8 @@ namespace Game.Tests
             _closeHero(info);
         }
 
-        // the hero details' equipment tab's auto-wear (14/1, answered): the head piece the hero _hero then wears
+        // the hero details' equipment tab's auto-wear (14/1, answered): the head piece the hero _hero then wears, the bag's
+        // (the hero's own is an older object if he wore it before an equipment list, 14/15, and the auto-wear left it on)
         internal EquipmentInfo _autoWearHead(GUIWndHeroInfoNEW _info, int _hero)
         {
             _info.wnd.togList[(int)HeroInfoTogType.Equipment].togType.isOn = true;
@@ -729,7 +730,7 @@ namespace Game.Tests
             GameStart.press(_info.wnd.monoHeroEquip.btnAutoWear);
             _m_start.tickUntil(() => null != HeroModule.BizHero.GetHeroEquipmentInfo(_hero, EnumEquipSlot.Head)
                 && _m_start.received("GC2GS_014_001_EquipPutOnRes").Count == _m_start.sent("GC2GS_014_001_EquipPutOn").Count);
-            return HeroModule.BizHero.GetHeroEquipmentInfo(_hero, EnumEquipSlot.Head);
+            return ItemMgr.instance.equipList[HeroModule.BizHero.GetHeroEquipmentInfo(_hero, EnumEquipSlot.Head).sid];
         }
 
         // the head piece of the hero _hero taken off from the equipment tab's head slot (the equipment window's take off, 14/2)
@@ -1080,8 +1081,8 @@ namespace Game.Tests
 
         // An artifact one tier up: an artifact forged (sped up free); the first hero's artifact tab's slot opens the
         // equipment window on the artifacts (no slots, no strengthen, the artifact's skill shown), whose ascend opens the forge window on the artifact's tiers; its upgrade
-        // (14/4: the window names no piece) promotes the account's artifact to the next tier (14/5); pressed until none of the
-        // first tier is held and once more, it is answered with nothing promoted (the connection kept). The promoted piece's
+        // (14/4, naming the piece) promotes that artifact to the next tier (14/5); pressed once more, the window, now on the
+        // last tier, refuses it and sends nothing; its first tier's slot shows that tier. The promoted piece's
         // ascend opens the forge window on its tier, the second; worn by the hero with a head piece, the one-key strengthen
         // (14/16) raises the head piece and leaves the artifact as it is (no 14/5 of it).
         [Fact]
@@ -1098,19 +1099,22 @@ namespace Game.Tests
             Assert.False(equip.wnd.monoEquipHead.gameObject.activeInHierarchy || equip.wnd.btnCostStrengthen.activeInHierarchy);
             // its skill row shows the artifact's skill (SkillLevel at its key)
             Assert.Contains(equip.wnd.monoAttrList, r => r.gameObject.activeInHierarchy && r.txtAttr.text == SLGLanguageSqlite.instance.GetLanguage("Forged Edge"));
+            EquipmentInfo first = _part<EquipmentInfo>(_pickEquip(equip, i => i.refID == StandInHeroes.ARTIFACT_ID), "selectEquipInfo");
+            int ups = _m_start.sent("GC2GS_014_004_EquipStarLevelUp").Count;
             GameStart.press(equip.wnd.btnAscend);
             _m_start.tickUntil(() => forge.isShow);
             GameStart.press(forge.wnd.btnUpgrade);
             _m_start.tickUntil(() => ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_NEXT_ID).Count == promoted + 1);
-            Assert.Contains("EquipSid: 0", Assert.Single(_m_start.sent("GC2GS_014_004_EquipStarLevelUp")));
-            // upgraded until no artifact of the first tier is held, and once more: answered with nothing promoted
-            for (int left = ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID).Count; left >= 0; left--)
-            {
-                int ups = _m_start.received("GC2GS_014_004_EquipStarLevelUpRes").Count;
-                GameStart.press(forge.wnd.btnUpgrade);
-                _m_start.tickUntil(() => _m_start.received("GC2GS_014_004_EquipStarLevelUpRes").Count > ups);
-            }
-            Assert.Empty(ItemMgr.instance.GetEquipListByRefId(StandInHeroes.ARTIFACT_ID));
+            // the upgrade names the piece the ascend opened on, which is the one promoted
+            Assert.Contains("EquipSid: " + first.sid + ",", Assert.Single(_m_start.sent("GC2GS_014_004_EquipStarLevelUp").Skip(ups)));
+            Assert.Equal(StandInHeroes.ARTIFACT_NEXT_ID, first.refID);
+            // upgraded once more: the window is on the promoted piece, the last tier, and refuses it ("TreasureLess"), sending nothing
+            GameStart.press(forge.wnd.btnUpgrade);
+            _m_start.ticks(3);
+            Assert.Single(_m_start.sent("GC2GS_014_004_EquipStarLevelUp").Skip(ups));
+            // the first tier's slot tapped: that tier is shown, not the piece promoted from it
+            GameStart.press(_part<List<GUIWndBackpackItem>>(forge, "wndArtifactList").Find(s => s.ItemRewardData.refId == StandInHeroes.ARTIFACT_ID).wnd.btnSelect);
+            Assert.Equal(StandInHeroes.ARTIFACT_ID, _part<EquipmentInfo>(forge, "selectEquipInfo").refID);
             GameStart.press(forge.wnd.btnClose);
             _m_start.tickUntil(() => !forge.isShow);
             EquipmentInfo artifact = _part<EquipmentInfo>(_pickEquip(_openArtifacts(info), i => i.refID == StandInHeroes.ARTIFACT_NEXT_ID && i.ownerCardId == 0), "selectEquipInfo");
