@@ -51,17 +51,14 @@ namespace SLGGame
         {
             if (_m_lBlockPlayerInfoList != null)
             {
-                _m_lBlockPlayerInfoList.Clear();
+                _m_lBlockPlayerInfoList = new List<ChatPlayerBaseInfo>();
             }
         }
 
         protected override void _onDiscard()
         {
-            if (_m_lBlockPlayerInfoList != null)
-            {
-                _m_lBlockPlayerInfoList.Clear();
-            }
-            // Dropped after clearing so the grid holds no list after discard.
+            // Dropped, not cleared, so the caller's list is kept and the grid holds no list after
+            // discard.
             _m_lBlockPlayerInfoList = null;
         }
 
