@@ -261,7 +261,14 @@ namespace SLGGame
                 string _url = "https://translation.googleapis.com/language/translate/v2?key={0}&q={1}&target={2}";
                 _url = string.Format(_url, GeneralTable.Instance.GoogleTranslateKey, WWW.EscapeURL(_text), Singleton<SettingMgr>.instance.GetTranslateTarget());
 
-                ChatTranslateDownloadDealer.InitDownload(RefreshTranslateText, _url);
+                ChatInfo _reqInfo = _m_vChatInfo;
+                ChatTranslateDownloadDealer.InitDownload(_res =>
+                {
+                    if (_reqInfo == _m_vChatInfo && _text.Equals(_m_vContent))
+                    {
+                        RefreshTranslateText(_res);
+                    }
+                }, _url);
             }
         }
 
@@ -336,7 +343,7 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.goShareReport, _info.clickType == ChatClickType.Report);
 
             // Icon and board
-            if (_m_vPlayer != null && !_info.isSystem)
+            if (_m_vPlayer != null && !_info.isSystem && _info.playerInfo != null)
             {
                 _m_vPlayer.setTexture(_info.playerInfo.icon);
 
