@@ -89,8 +89,8 @@ namespace SLGGame
             if (null != _obj)
             {
                 var tmpPBI = (PlayerBaseInfo)_obj;
-                // The tip about mailing oneself shows only once. The player's own uid is still
-                // added to the recipient list.
+                // The tip about mailing oneself shows at most once per send attempt. The player's
+                // own uid is still added to the recipient list.
                 if (tmpPBI.uid == Singleton<CharacterMgr>.instance.PlayerId && !_m_vShowIncludeSelf)
                 {
                     _m_vShowIncludeSelf = true;
@@ -163,10 +163,15 @@ namespace SLGGame
                     ClearContent();
                     hideWnd();
                 }
+                else
+                {
+                    _m_vRidList.Clear();
+                }
             });
             // Cleared before the lookups go out so the "not found" tip is shown at most once per
             // send attempt.
             _m_vShowError = false;
+            _m_vShowIncludeSelf = false;
             for (int i = 0; i < tmpArr.Length; ++i)
 			{
                 var msg = GSWriter_001_PlayerOp.make_008_GetOtherBaseByName(tmpArr[i]);
