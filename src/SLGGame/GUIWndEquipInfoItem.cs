@@ -176,7 +176,7 @@ namespace SLGGame
 			case EquipUsageType.ArtifactUpgrade:
 			{
 				ALUGUICommon.setGameObjEnable(this.wnd.goWear, _info.ownerCardId > 0);
-				ALUGUICommon.setGameObjEnable(this.wnd.goSpecial, this.IsUnlockArtifact(_info));
+				ALUGUICommon.setGameObjEnable(this.wnd.goSpecial, !this.IsUnlockArtifact(_info));
 				ALUGUICommon.setLabelTxt(this.wnd.txtSpecial, SLGLanguageSqlite.instance.getLanguage("TreasureUnlock1", Singleton<CityBuildModel>.instance.GetBuildingLevel(_info.equipInfoRef.RequireId)));
 				// The red dot only shows when the wearer is in a battle team (-1 means not found),
 				// a promoted form exists and can be forged, and the artifact is unlocked.
