@@ -273,6 +273,9 @@ namespace SLGGame
                     break;
 
                 case CreateNameType.GuildName:
+					// A rejected name is not submitted. A guild being created passes it on: the create
+					// window marks it illegal and refuses it there.
+					if (nameCheck.checkRes != CheckNameResEnum.Sussess && Singleton<GuildMgr>.instance.IsPresident()) break;
 					if (Singleton<GuildMgr>.instance.IsPresident())
 					{
 						if (Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(EnumItemType.Diamond, GeneralTable.Instance.GuildReNameCost))
@@ -310,6 +313,7 @@ namespace SLGGame
                     break;
 
                 case CreateNameType.GuildCode:
+					if (nameCheck.checkRes != CheckNameResEnum.Sussess && Singleton<GuildMgr>.instance.IsPresident()) break;
 					if (Singleton<GuildMgr>.instance.IsPresident())
 					{
 						if (Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(EnumItemType.Diamond, GeneralTable.Instance.GuildReCodeCost))

@@ -388,6 +388,16 @@ namespace Game.Tests
             Assert.All(new[] { manage.btnChangeName, manage.btnChangeFlag, manage.btnChangeLanguage, manage.tgMode.gameObject }, b => Assert.True(b.activeInHierarchy));
             manage.tgMode.isOn = !manage.tgMode.isOn;
             GuildApplyMode mode = manage.tgMode.isOn ? GuildApplyMode.Free : GuildApplyMode.Apply;
+            // a name the check refuses (too short) is not put to the server: no price to confirm, the input stays open
+            GameStart.press(manage.btnChangeName);
+            _m_start.tickUntil(() => GUIWndGeneralTextInput.instance.isShow);
+            GUIMonoGeneralTextInput input = GUIWndGeneralTextInput.instance.wnd;
+            input.inputName.text = "T";
+            _m_start.tickUntil(() => input.goIllegal.activeSelf);
+            GameStart.press(input.btnSure);
+            _m_start.ticks(5);
+            Assert.False(GUIWndGeneralConfirm.instance.isShow);
+            GameStart.press(input.btnClose);
             _type(manage.btnChangeName, "Renamed Guild", true);
             _m_start.tickUntil(() => Singleton<CharacterMgr>.instance.GuildName == "Renamed Guild" && _guilds.guildInfo.applyMode == mode);
             GameStart.press(manage.btnChangeLanguage);
