@@ -174,6 +174,7 @@ namespace SLGGame
         /// </summary>
         private void SetBasicInfo()
         {
+            bool vImmediateEdit = immediateEdit;
             SetGuildInfo(info);
 
             switch (enterType)
@@ -239,7 +240,7 @@ namespace SLGGame
                     // Mail goes to the president, so a president viewing their own guild gets no
                     // mail button.
                     wnd.btnMail.setGameObjEnable(!(info.presidentUid == Singleton<CharacterMgr>.instance.PlayerId));
-                    if (immediateEdit)
+                    if (vImmediateEdit)
                     {
                         wnd.goEditAnnouce.setGameObjEnable();
                         // An empty announcement starts the editor with the "no announcement" tip
