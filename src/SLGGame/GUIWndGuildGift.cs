@@ -510,8 +510,9 @@ namespace SLGGame
 			}
 			else
 			{
-				ALUGUICommon.setGameObjEnable(wnd.flyExpItemGo, false);
 				SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE, _updateFlyExp);
+				if ((object)wnd != null)
+					ALUGUICommon.setGameObjEnable(wnd.flyExpItemGo, false);
 			}
 		}
 		#endregion
