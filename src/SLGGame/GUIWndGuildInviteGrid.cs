@@ -87,8 +87,9 @@ namespace SLGGame
                 // match its dictionary key.
                 _item.SetItem(_itemInfoList[t.guildSid]);
 
-                // Adds the handler each time the list is set, so after several refreshes one click
-                // runs OnClick several times.
+                // Removes the handler before adding it, so one click runs OnClick once however
+                // often the list is set.
+                _item._m_dClickItemDelegate -= OnClick;
                 _item._m_dClickItemDelegate += OnClick;
                 _item.showWnd();
 
