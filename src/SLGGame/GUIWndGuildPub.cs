@@ -227,9 +227,9 @@ namespace SLGGame
         //检查(检查重置时间刷新后自动重置)
         private void RefreshRemainTime(object _obj)
         {
-            // Exact equality is needed here, so the task list is requested only if a once-a-second
-            // tick lands on the reset instant itself.
-            if (TimeUtil.GetCurrentTimeByClient() == resetTime)
+            // The task list is requested on the first once-a-second tick at or after the reset
+            // instant.
+            if (TimeUtil.GetCurrentTimeByClient() >= resetTime)
             {
                 WCGGSClientListener.instance.sendMesByLog(GCWriter_022_001_PubTaskList.make_022_001_PubTaskList());
                 // Moves the target to the same time next day, so only one request is sent per
