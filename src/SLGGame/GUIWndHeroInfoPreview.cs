@@ -186,8 +186,8 @@ namespace SLGGame
         #endregion
 
         /// <summary>
-        /// Arrows are hidden without a list. If the current hero is not in the list, both arrows
-        /// stay visible and curIndex is -1.
+        /// Arrows are hidden without a list. If the current hero is not in the list, only the right
+        /// arrow stays visible and curIndex is -1.
         /// </summary>
         private void RefreshButton()
         {
@@ -202,6 +202,7 @@ namespace SLGGame
             curIndex = heroIdList.FindIndex(x => x == heroRefId);
             if(curIndex == -1)
             {
+                ALUGUICommon.setGameObjEnable(wnd.btnLeft, false);
                 return;
             }
             ALUGUICommon.setGameObjEnable(wnd.btnLeft, curIndex != 0);
