@@ -218,7 +218,7 @@ namespace SLGGame
         /// <summary>
         /// _heroIds is the list used for paging. If it is null, both arrow buttons are hidden and
         /// only _heroId can be shown. _heroId is expected to appear in _heroIds. If it does not,
-        /// the arrows keep whatever state they had before.
+        /// both arrows are hidden.
         /// </summary>
         public void OpenWnd(int _heroId, List<int> _heroIds = null)
         {
@@ -319,9 +319,11 @@ namespace SLGGame
             // FindIndex returns the first match. If the same id appears twice, paging starts from
             // its first position.
             curIndex = this.heroIdList.FindIndex(x => { return x == this.heroRefId; } );
-            // When the hero is missing from the list, curIndex stays -1 and the arrow buttons keep
-            // their previous visibility.
+            // When the hero is missing from the list, curIndex stays -1 and both arrow buttons
+            // are hidden.
             if (curIndex == -1) {
+                ALUGUICommon.setGameObjDisable(wnd.btnLeft);
+                ALUGUICommon.setGameObjDisable(wnd.btnRight);
                 return;
             }
 
