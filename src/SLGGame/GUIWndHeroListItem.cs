@@ -93,9 +93,9 @@ namespace SLGGame
                 SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("PubHeroMax"));
                 return;
             }
-            // isSelect is the cell's own state; after the grid reuses this cell for another hero
-            // it may not match that hero's entry in selectHeroList.
-            isSelect = !isSelect;
+            // The new state comes from this hero's entry in selectHeroList, since the grid may
+            // reuse this cell for another hero.
+            isSelect = !SLGBasicUIWnd<GUIWndPubTaskConditions, GUIMonoPubTaskConditions>.instance.selectHeroList.Contains(boHero.hero_id);
             SetSelected(isSelect);
             if (isSelect)
             {
