@@ -180,6 +180,7 @@ namespace SLGGame
                 }
                 else
                 {
+                    _value--;
                     break;
                 }
             }
