@@ -60,8 +60,8 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// Toggles the requirement tip. Opening it registers the tip with the icon as the object to
-        /// keep, and closing it removes that registration, so the two calls must stay paired.
+        /// Toggles the requirement tip. Opening it registers the tip with the icon, when present, as the
+        /// object to keep, and closing it removes that registration, so the two calls must stay paired.
         /// </summary>
         void OnClickGo(GameObject _go)
         {
@@ -69,7 +69,10 @@ namespace SLGGame
             {
                 ALUGUICommon.setGameObjEnable(wnd.goDesc);
                 List<GameObject> _m_vNeedList = new List<GameObject>();
-                _m_vNeedList.Add(wnd.imgIcon.gameObject);
+                if (null != wnd.imgIcon)
+                {
+                    _m_vNeedList.Add(wnd.imgIcon.gameObject);
+                }
                 SetSLGGraphicRaycaster(_m_vNeedList, wnd.goDesc);
             }
             else
