@@ -223,6 +223,7 @@ namespace SLGGame
             _m_vIsExt = false;
             _m_vItemID = _info.refId;
             _m_vType = _info.itemRef.ItemType;
+            _m_vPrice = _info.itemRef.DiamondPrice;
         }
 
         /// <summary>
