@@ -116,7 +116,7 @@ namespace SLGGame
                 // Only Guild-type titles are used, in table order, and they fill the items from
                 // the front. For example, if the table holds titles of types Personal, Guild,
                 // Guild, they land in items 0 and 1.
-                for (int i = 0; i < RefData.GrandMapTitleTable.Count; i++)
+                for (int i = 0; i < RefData.GrandMapTitleTable.Count && _index < _m_wItemList.Count; i++)
                 {
                     var _title = RefData.GrandMapTitleTable.GrandMapTitles(i);
                     if (_title.Type != RefData.EnumGrandMapTitleType.Guild)
@@ -148,7 +148,7 @@ namespace SLGGame
                 // The loop walks the table in the same order with the same filter as
                 // RefreshGuildStaticTitle, so each item index matches the title it was filled with
                 // at init.
-                for (int i = 0; i < RefData.GrandMapTitleTable.Count; i++)
+                for (int i = 0; i < RefData.GrandMapTitleTable.Count && _index < _m_wItemList.Count; i++)
                 {
                     var _title = RefData.GrandMapTitleTable.GrandMapTitles(i);
                     if (_title.Type != RefData.EnumGrandMapTitleType.Guild)
