@@ -86,7 +86,7 @@ namespace SLGGame
             // A value of -1 refreshes every row; any other value refreshes only the row holding
             // that title ID.
             if (-1 == tInt.value || tInt.value == _m_vTitleID) {
-                RefreshPlayer(PlayerTitleMgr.instance.GetOwnTitleGuild(tInt.value));
+                RefreshPlayer(PlayerTitleMgr.instance.GetOwnTitleGuild(_m_vTitleID));
             }
         }
 
