@@ -176,6 +176,7 @@ namespace SLGGame
                 if (_m_wIcon != null)
                 {
                     _m_wIcon.setTexture(_king.icon);
+                    _m_wIcon.showWnd();
                 }
                 
                 // A king with guild id 0 is shown with an empty label, name included, and not just
@@ -186,8 +187,8 @@ namespace SLGGame
             {
                 if (_m_wIcon != null)
                 {
-                    // With no king the icon is hidden; RefreshKing sets a texture when a king
-                    // exists but does not show the icon again here.
+                    // With no king the icon is hidden; RefreshKing sets a texture and shows the
+                    // icon again when a king exists.
                     _m_wIcon.hideWnd();
                 }
                 ALUGUICommon.setLabelTxt(wnd.txtGuild, SLGLanguageSqlite.instance.getLanguage("TitleEmpty"));
