@@ -53,6 +53,7 @@ namespace SLGGame
 
         public void RefreshContainer()
         {
+            int _personalIdx = 0;
             for (int i = 1; i < RefData.GrandMapTitleTable.Count; i++)
             {
                 RefData.GrandMapTitle _title = RefData.GrandMapTitleTable.GrandMapTitles(i);
@@ -61,10 +62,9 @@ namespace SLGGame
                     continue;
                 }
 
-                // Items are created lazily and indexed by table row minus one, so item i-1 belongs
-                // to row i. The check assumes every row from 1 on is Personal; a skipped row would
-                // leave a gap and make the later index lookup miss its item.
-                if (_m_wItemList.Count < i)
+                // Items are created lazily and indexed by the count of Personal rows seen so far,
+                // so skipped rows leave no gap in the item list.
+                if (_m_wItemList.Count <= _personalIdx)
                 {
                     GUIWndKingdomPersonalTitleItem _item = addItemWnd();
                     _item.RefreshItem(_title);
@@ -74,7 +74,8 @@ namespace SLGGame
 
                 // The owner is re-read on every refresh, while the title art is set only when the
                 // item is first created.
-                _m_wItemList[i - 1].RefreshPlayer(Singleton<PlayerTitleMgr>.instance.GetOwnTitlePlayer(_title.Id));
+                _m_wItemList[_personalIdx].RefreshPlayer(Singleton<PlayerTitleMgr>.instance.GetOwnTitlePlayer(_title.Id));
+                _personalIdx++;
             }
 
             moveToTop();
