@@ -104,8 +104,8 @@ namespace SLGGame
             // refreshes only the item with that title id.
             if (_id.value == -1 || _id.value == _m_vTitleID)
             {
-                // For -1 this passes -1 as the title id and not this item's own id.
-                RefreshPlayer(Singleton<PlayerTitleMgr>.instance.GetOwnTitlePlayer(_id.value));
+                // The owner is looked up by this item's own title id.
+                RefreshPlayer(Singleton<PlayerTitleMgr>.instance.GetOwnTitlePlayer(_m_vTitleID));
             }
         }
 
