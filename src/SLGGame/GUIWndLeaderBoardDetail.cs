@@ -149,7 +149,7 @@ namespace SLGGame
             // A guild id of 0 means the player has no guild; the window then falls back to the
             // player block with rank 0.
             var _isInGuild = 0 != Singleton<CharacterMgr>.instance.GuildId;
-            ALUGUICommon.setGameObjEnable(wnd.gameObject, _isInGuild);
+            ALUGUICommon.setGameObjEnable(wnd.gameObject, true);
             // The rank is forced to 0 without a guild so Go To shows the no-guild tip instead of
             // jumping.
             _m_vRank = _isInGuild ? _rank : 0;
