@@ -134,8 +134,9 @@ namespace SLGGame
                 case LeaderBoardType.Player:
                     if (_m_vPlayerInfo != null)
                     {
-                        // The callback closes the player-detail window and brings back the
-                        // leaderboard, so the user returns to the list after viewing a player.
+                        // The callback runs on the return from a visit to that player's city:
+                        // it shows the lord's detail window again with the leaderboard over it,
+                        // so the user is back at the list.
                         SLGBasicUIWnd<GUIWndPlayerInfoView, GUIMonoPlayerInfoView>.instance.OpenWindow(this._m_vPlayerInfo.uid, delegate()
                         {
                             Singleton<OtherPlayerCityBuildingMgr>.instance.needRefreshTop = false;
