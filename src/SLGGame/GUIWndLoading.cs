@@ -392,6 +392,10 @@ namespace SLGGame
             // Uses the field heroId rather than the loaded id, so a late callback after another
             // show scales by the newer hero's entry.
             FightloadingHero _loading = FightloadingHeroTable.FightloadingHerosByKey(heroId);
+            if (heroGo != null)
+            {
+                GameObject.Destroy(heroGo);
+            }
             heroGo = GameObject.Instantiate(_go);
             heroGo.transform.SetParent(wnd.heroGo.transform);
             heroGo.transform.localPosition = Vector3.zero;
