@@ -988,7 +988,7 @@ namespace SLGGame
                 {
                     // The troop model is fetched again so the shown count includes the soldiers
                     // just trained.
-                    currentSoliderModel = model.GetCanUseArmyModel(currentSoliderModel.refData.Id);
+                    currentSoliderModel = buildInfo.GetCanUseArmyModel(currentSoliderModel.refData.Id);
                     ALUGUICommon.setLabelTxt(wnd.num, currentSoliderModel.soliderNum);
                 }
                 RefreshManageOrReadyInfo();
@@ -1061,7 +1061,7 @@ namespace SLGGame
             ArmyBuildingModel _armyBuildingModel = (ArmyBuildingModel)model.info;
             if (null != _armyBuildingModel && (_armyBuildingModel.RefData.BuildingType == EnumBuildingType.Barracks || _armyBuildingModel.RefData.BuildingType == EnumBuildingType.MagicBarracks))
             {
-                currentSoliderModel = _armyBuildingModel.GetCanUseArmyModel(currentSoliderModel.refData.Id);
+                currentSoliderModel = buildInfo.GetCanUseArmyModel(currentSoliderModel.refData.Id);
                 RefreshManageOrReadyInfo();
                 ALUGUICommon.setLabelTxt(wnd.num, currentSoliderModel.soliderNum);
             }

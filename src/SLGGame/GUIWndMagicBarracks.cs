@@ -804,7 +804,7 @@ namespace SLGGame
 					} else if (buildingModel.BuildingState == ArmyBuildingState.None) {
 						// When training ends the stored model is replaced with the building's
 						// fresh one, so the troop count shown is current.
-						currentSoliderModel = buildingModel.GetCanUseArmyModel(currentSoliderModel.refData.Id);
+						currentSoliderModel = buildInfo.GetCanUseArmyModel(currentSoliderModel.refData.Id);
 						ALUGUICommon.setLabelTxt(wnd.num, currentSoliderModel.soliderNum);
 					}
 					RefreshManageOrReadyInfo();
@@ -873,7 +873,7 @@ namespace SLGGame
 
 			if (buildingModel != null) {
                 if (buildingModel.RefData.BuildingType == RefData.EnumBuildingType.Barracks || buildingModel.RefData.BuildingType == RefData.EnumBuildingType.MagicBarracks) {
-					currentSoliderModel = buildingModel.GetCanUseArmyModel(currentSoliderModel.refData.Id);
+					currentSoliderModel = buildInfo.GetCanUseArmyModel(currentSoliderModel.refData.Id);
 					RefreshManageOrReadyInfo();
 					ALUGUICommon.setLabelTxt(wnd.num, currentSoliderModel.soliderNum);
 				}
