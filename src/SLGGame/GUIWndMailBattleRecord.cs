@@ -127,22 +127,33 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// Reset only clears the resource and reward lists without discarding their items;
-        /// _onDiscard releases them.
+        /// Reset discards the resource and reward items and clears their lists.
         /// </summary>
         protected override void _onReset()
         {
             if (_m_wSpecIcon != null) _m_wSpecIcon.discardTexture();
             if (_m_wResList != null)
             {
+                for (int i = 0; i < _m_wResList.Count; i++)
+                {
+                    _m_wResList[i].discard();
+                }
                 _m_wResList.Clear();
             }
             if (_m_wRewardList != null)
             {
+                for (int i = 0; i < _m_wRewardList.Count; i++)
+                {
+                    _m_wRewardList[i].discard();
+                }
                 _m_wRewardList.Clear();
             }
             if (_m_wSpyResList != null)
             {
+                for (int i = 0; i < _m_wSpyResList.Count; i++)
+                {
+                    _m_wSpyResList[i].discard();
+                }
                 _m_wSpyResList.Clear();
             }
             if (_m_vSpyPlayInfoList != null)
