@@ -47,6 +47,7 @@ namespace SLGGame
         {
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_MARCH_MYSPEEDCHG, UpdateMarchSpeed);
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_MARCH_STAGECHG, MarchStageChg);
+            SlgMsgSend.UnregisterMsg(SlgMsgType.TimerInSecond, CountDownTime);
         }
 
         protected override void _onReset()
