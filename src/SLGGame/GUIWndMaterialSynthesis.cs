@@ -278,7 +278,7 @@ namespace SLGGame
                     preConvertItem = convertItem;
 
                     convertItem = wndMaterialList[_item.itemIdx];
-                    targetItem = wndMaterialList[_item.itemIdx - 1];
+                    targetItem = wndMaterialList[Mathf.Max(_item.itemIdx - 1, 0)];
 
                     ResetMaterialNum();
                     SetMaterialNum();
