@@ -87,9 +87,11 @@ namespace SLGGame
             //是否有下一章
             var isFinal = RefData.TutorialChapterTaskTable.ContainsKey(_chapter + 1);
             ALUGUICommon.setGameObjEnable(wnd.txtChapter, isFinal);
-            // Reads the next chapter unconditionally, so the table is expected to hold chapter + 1
-            // here.
-            ALUGUICommon.setLabelTxt(wnd.txtChapter, SLGLanguageSqlite.instance.getLanguage("$TheNextChapter", RefData.TutorialChapterTaskTable.TutorialChapterTasksByKey(_chapter+1).UnlockCastleLevel));
+            // Reads the next chapter only when the table holds chapter + 1.
+            if (isFinal)
+            {
+                ALUGUICommon.setLabelTxt(wnd.txtChapter, SLGLanguageSqlite.instance.getLanguage("$TheNextChapter", RefData.TutorialChapterTaskTable.TutorialChapterTasksByKey(_chapter+1).UnlockCastleLevel));
+            }
 
             //设置具体奖励
             List<ItemReward> itemList = new List<ItemReward>();
