@@ -108,7 +108,8 @@ namespace SLGGame {
                 leftAction();
                 leftAction = null;
             }
-            showOption = false;
+            rightAction = null;
+            RefreshOption(false);
             PullTalk();
         }
 
@@ -117,7 +118,8 @@ namespace SLGGame {
                 rightAction();
                 rightAction = null;
             }
-            showOption = false;
+            leftAction = null;
+            RefreshOption(false);
             PullTalk();
         }
 
