@@ -64,10 +64,6 @@ namespace SLGGame
                     }
                 });
             }
-
-            // Reset to the policy view after init, so a window that has not yet been opened
-            // through OpenWnd shows policy bonuses.
-            isIterIor = true;
         }
 
         protected override void _onShowWnd()
