@@ -6,6 +6,8 @@ namespace SLGGame
 {
     public partial class GUIWndPlayerCityPointInfo : _ATALBasicUISubWnd<GUIMonoPlayerCityPointInfo>
     {
+        private string cityOwnerName = string.Empty;
+
         /// <summary>
         /// 初始化相关
         /// </summary>
@@ -136,7 +138,7 @@ namespace SLGGame
                 SlgMsgCreateName msgSetting = (SlgMsgCreateName)_obj;
                 if(msgSetting.nameType == CreateNameType.GuildCode)
                 {
-                    ALUGUICommon.setLabelTxt(wnd.lblName, StringUtil.StringBuild(DmConstant.DmColorStringGuildeCity, "[", msgSetting.name, "]", CharacterMgr.instance.PlayerName, DmConstant.DmColorEnd));
+                    ALUGUICommon.setLabelTxt(wnd.lblName, StringUtil.StringBuild(DmConstant.DmColorStringGuildeCity, "[", msgSetting.name, "]", cityOwnerName, DmConstant.DmColorEnd));
                 }
             }
         }
@@ -196,6 +198,7 @@ namespace SLGGame
             // prosperity for the live message handlers.
             playerSid = _info.getUid();
             guildId = _info.getGuildId();
+            cityOwnerName = _info.getName();
             playerCityPos = _pos;
             ALUGUICommon.setLabelTxt(wnd.lblLv, _info.getCastleLevel());
 
