@@ -273,6 +273,7 @@ namespace SLGGame
 		
 		private void	RefreshShareInfo(Vector2 _pos, RadarSearchType _type)
 		{
+			_m_vShareMsg = string.Empty;
 			string	_serverText	= Singleton<SettingMgr>.instance.showServer
 				? "K:" + Singleton<CharacterMgr>.instance.CurServerId + ", "
 				: string.Empty;
