@@ -65,7 +65,7 @@ namespace SLGGame {
             // means three monster toggles with the second off, then two resource toggles, both on.
             if (LocalSave.HasKey(saveKey)) {
                 string str = LocalSave.GetString(saveKey);
-                for (int i = 0; i < str.Length; i++) {
+                for (int i = 0; i < str.Length && i < radarShowArray.Length; i++) {
                     radarShowArray[i] = byte.Parse(str[i].ToString());
                 }
                 RefreshShowToggle();
