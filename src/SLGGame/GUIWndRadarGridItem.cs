@@ -62,9 +62,10 @@ namespace SLGGame
                 _m_wIconSubWnd.discard();
             }
             _m_wIconSubWnd = null;
-            // The row may still be subscribed from a monster SetData; unregistering here keeps the
+            // The row may still be subscribed from a monster or resource SetData; unregistering here keeps the
             // message system from calling into a discarded row.
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_MONSTER_REFRESH_TIME, RefreshMonsterTime);
+            SlgMsgSend.UnregisterMsg(SlgMsgType.GET_OTHERPLAYER_INFO, OnRecvGetOtherBaseInfo);
 		}
 
         /// <summary>
@@ -112,9 +113,12 @@ namespace SLGGame
                     }
                 case RadarSearchType.Resource:
                     {
+                        // The resource at this coordinate may have gone since the row was filled.
+                        if (!Singleton<WorldMapResource>.instance.ResourceDic.ContainsKey(coordinate))
+                        {
+                            break;
+                        }
                         SLGBasicUIWnd<GUIWndResourceViewInfo, GUIMonoResourceViewInfo>.instance.showWnd(null);
-                        // Indexing the dictionary throws if the resource at this coordinate has
-                        // gone since the row was filled.
                         SLGBasicUIWnd<GUIWndResourceViewInfo, GUIMonoResourceViewInfo>.instance.InitInfo(Singleton<WorldMapResource>.instance.ResourceDic[coordinate]);
                         break;
                     }
@@ -144,6 +148,7 @@ namespace SLGGame
         {
             _m_vRadarType = RadarSearchType.Monster;
             SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE_MONSTER_REFRESH_TIME, RefreshMonsterTime);
+            SlgMsgSend.UnregisterMsg(SlgMsgType.GET_OTHERPLAYER_INFO, OnRecvGetOtherBaseInfo);
 
             ALUGUICommon.setGameObjEnable(wnd.goObjExtend, false);
             ALUGUICommon.setGameObjEnable(wnd.lblGuildName, false);
@@ -222,6 +227,7 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.lblGuildName, false);
             ALUGUICommon.setGameObjEnable(wnd.sldHpProgress, false);
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_MONSTER_REFRESH_TIME, RefreshMonsterTime);
+            SlgMsgSend.UnregisterMsg(SlgMsgType.GET_OTHERPLAYER_INFO, OnRecvGetOtherBaseInfo);
 
             // Looks up the march collecting at this tile; null means nobody is mining it.
             MarchInfo tmpPlayer = Singleton<WorldMapResource>.instance.GetResPlayerID((int)_resourceDic.Pos.x, (int)_resourceDic.Pos.y);
@@ -271,6 +277,7 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.lblGuildName, true);
             ALUGUICommon.setGameObjEnable(wnd.sldHpProgress, false);
             SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE_MONSTER_REFRESH_TIME, RefreshMonsterTime);
+            SlgMsgSend.UnregisterMsg(SlgMsgType.GET_OTHERPLAYER_INFO, OnRecvGetOtherBaseInfo);
 
             ALUGUICommon.setLabelTxt(wnd.lblLv, SLGLanguageSqlite.instance.getLanguage("Level", _userDic.getCastleLevel()));
             ALUGUICommon.setLabelTxt(wnd.lblObjName, _userDic.getName());
