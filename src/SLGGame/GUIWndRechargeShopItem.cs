@@ -152,6 +152,7 @@ namespace SLGGame
 					{
 						ItemReward itemReward2 = new ItemReward(this._m_vGoodsInfo);
 						itemReward2.count = 1;
+						itemReward2.itemType = EnumItemType.Hero;
 						// The single card split off above is taken from this entry, so the two
 						// entries still add up to the bought count.
 						itemReward.count--;
