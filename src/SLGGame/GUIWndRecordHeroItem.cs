@@ -78,13 +78,17 @@ namespace SLGGame
 			string stageString = _data.RundStage <= 0 ? string.Empty : StringUtil.StringBuild("+", _data.RundStage);
 			ALUGUICommon.setLabelTxt(wnd.txtHeroLevel, stageString);
 
-			// An ArmyID of -1 means no army, so the army icon and enchant level keep whatever they
-			// showed before.
+			// An ArmyID of -1 means no army, so the army icon and enchant level are cleared.
 			if (_data.ArmyID != -1)
 			{
 				var _armyActor = SLGGame.RefData.ActorTable.ActorsByKey(_data.ArmyID);
 				_m_wSpecIcon.setTexture(_armyActor.Icon.Value.MainId, _armyActor.Icon.Value.SubId);
 				ALUGUICommon.setLabelTxt(wnd.txtArmyLvl, "+" + _data.ArmyEnchantlvl);
+			}
+			else
+			{
+				_m_wSpecIcon.discardTexture();
+				ALUGUICommon.setLabelTxt(wnd.txtArmyLvl, string.Empty);
 			}
 			_m_Camp.setTexture(HeroModule.BizHero.GetCampTypeSprite(_actor.ActorCampType));
 			ALUGUICommon.setLabelTxt(wnd.txtArmyNum, _data.RemainingSoldier);
