@@ -237,8 +237,8 @@ namespace SLGGame {
                 // 200 gives ceil(3.25)=4.
                 _m_vUseNum = Mathf.CeilToInt((GUIWndResBundleUse.instance.CostNum - Singleton<CurrencyMgr>.instance.GetItemAllValue(refItem.ItemType)) / (float)refItem.Quantity);
                 // Capped to the bundles owned; a shortfall of zero or less yields 0 or a negative
-                // value, which goes unclamped here.
-                _m_vUseNum = _m_vUseNum <= _m_vItemInfo.count ? _m_vUseNum : _m_vItemInfo.count;
+                // value, which is raised to 1 here.
+                _m_vUseNum = Mathf.Clamp(_m_vUseNum, 1, _m_vItemInfo.count);
             }
 			else {
 				_m_vUseNum = 1;
