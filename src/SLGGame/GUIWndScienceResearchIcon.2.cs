@@ -26,7 +26,7 @@ namespace SLGGame
             // MaxLevel is assumed non-zero; the multiply by 1f forces float division, so 3 of 4
             // gives 0.75 rather than 0.
             ALUGUICommon.setSliderScale(wnd.progressSlider, model.CurrentLevel * 1f / model.MaxLevel);
-            ALUGUICommon.setGameObjEnable(wnd.lockGo, model.IsUnLock);
+            ALUGUICommon.setGameObjEnable(wnd.lockGo, !model.IsUnLock);
             ALUGUICommon.setGameObjEnable(wnd.workingGo, model.IsWorlking);
             // The limit marker is hidden once the research reaches its max level.
             ALUGUICommon.setGameObjEnable(wnd.limitGo, model.IsLimit && model.CurrentLevel < model.MaxLevel);
