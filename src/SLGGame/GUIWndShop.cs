@@ -120,7 +120,13 @@ namespace SLGGame
 
             // Tab visibility is applied first, so a locked or guild-less tab falls back before the
             // entry type is used.
+            SLGGame.RefData.EnumShopType _requestedType = _m_vEnterType;
+            bool _hasRequest = _requestedType != CurShopType;
             RefreshShopPage();
+            if (_hasRequest)
+            {
+                _m_vEnterType = _requestedType;
+            }
             GGUIWndResources.instance.showWnd();
 
             // CurShopType is set before the toggle. The toggle's own callback then finds the value

@@ -62,7 +62,8 @@ namespace Game.Tests
         }
 
         // In his guild the lord sees its members (10/10: himself, the president; the basic and more info each their panel), changes its flag from the
-        // manage window (10/19, confirmed as president) and leaves it (10/14 names him; 100/16 clears the id).
+        // manage window (10/19, confirmed as president), opens its shop from the info tab and leaves it (10/14 names him; 100/16 clears the id):
+        // then the arena's shop opens on the arena's tab.
         [Fact]
         public void GuildMembersFlagAndLeave()
         {
@@ -99,11 +100,26 @@ namespace Game.Tests
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             _m_start.tickUntil(() => _guilds.guildInfo.flagInfo == "0:0;0:0;1:1");
             GameStart.press(GUIWndGuildManage.instance.wnd.btnClose);
+            // the info tab's shop button: the shop on the guild's tab (closed again)
+            GameStart.press(GUIWndGuild.instance.wnd.monoGuildInfo.btnShop);
+            _m_start.tickUntil(() => GUIWndShop.instance.isShow && ShopMgr.instance.CurShopType == SLGGame.RefData.EnumShopType.GuildShop);
+            GameStart.press(GUIWndShop.instance.wnd.btnClose);
             GameStart.press(GUIWndGuild.instance.wnd.btnClose);
 
             _leaveGuild();
             Assert.Equal(0, Singleton<CharacterMgr>.instance.GuildId);
             Assert.Empty(_guilds.memberList);
+            // out of it, the arena's shop button opens the shop on the arena's tab, not on the guild tab's fallback
+            CityBuildGuiWndBuildingFuncMenu.instance.openWnd(CityBuildModel.instance.GetBuildingInfoByBuildingType(SLGGame.RefData.EnumBuildingType.Arena), null);
+            GameStart.press(CityBuildGuiWndBuildingFuncMenu.instance.wnd.arenaBtn);
+            _m_start.tickUntil(() => GUIWndArena.instance.isShow);
+            CityBuildGuiWndBuildingFuncMenu.instance.hideWnd();
+            GameStart.press(GUIWndArena.instance.wnd.shopBtn);
+            _m_start.tickUntil(() => GUIWndShop.instance.isShow);
+            Assert.Equal(SLGGame.RefData.EnumShopType.Arena, ShopMgr.instance.CurShopType);
+            Assert.True(GUIWndShop.instance.wnd.tgArena.isOn);
+            GameStart.press(GUIWndShop.instance.wnd.btnClose);
+            GameStart.press(GUIWndArena.instance.wnd.closeBtn);
         }
 
         // The join tab lists the other player's guilds (10/2), a search only the one whose name holds it: one takes
