@@ -152,6 +152,7 @@ namespace SLGGame
                         {
                             ItemReward reward2 = new ItemReward(_m_vGoodsInfo);
                             reward2.count = 1;//一个作为英雄
+                            reward2.itemType = EnumItemType.Hero;
                             reward.count -= 1;
                             list.Add(reward2);
                             list.Add(reward);
