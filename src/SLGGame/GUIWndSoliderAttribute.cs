@@ -175,9 +175,8 @@ namespace SLGGame
                     value = refdata.SoldierPhyAtk;
                     break;
                 case EnumAttribute.soldierMagAtk:
-                    // Magic attack reads the growth field, unlike the other stats, which read
-                    // their base fields.
-                    value = refdata.SoldierGrowMagAtk;
+                    // Magic attack reads its base field, like the other stats.
+                    value = refdata.SoldierMagAtk;
                     break;
                 case EnumAttribute.soldierPhyDef:
                     value = refdata.SoldierPhyDef;
