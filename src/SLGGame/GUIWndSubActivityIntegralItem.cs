@@ -146,9 +146,8 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtTaskTips, SLGLanguageSqlite.instance.GetLanguage("$Activity03_Tips04"));
         }
         /// <summary>
-        /// This overload is the same layout for a public task stage. It does not set refData, so
-        /// the message handlers' SetComplete() relies on refData from an earlier call to the other
-        /// overload.
+        /// This overload is the same layout for a public task stage. It does not set refData; the
+        /// message handlers' SetComplete() uses the stored tarIntegral.
         /// </summary>
         public void SetData(ActivityPubTaskDoc _refData, int _stage, int _curIntegral)
         {
@@ -277,9 +276,8 @@ namespace SLGGame
         }
         private void SetComplete()
         {
-            // The target is re-read from refData's reward list for the current stage instead of
-            // from tarIntegral.
-            SetComplete(curIntegral >= refData.RewardList(stage).Value.Point);
+            // The target is taken from tarIntegral, as stored by the last SetData call.
+            SetComplete(curIntegral >= tarIntegral);
         }
         private void SetComplete(bool _isComplete)
         {
