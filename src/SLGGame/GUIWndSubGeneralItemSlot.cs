@@ -99,7 +99,10 @@ namespace SLGGame
         void Clear()
         {
             wnd.btnItemSign.setGameObjDisable();
-            item.resetWnd();
+            if (item != null)
+            {
+                item.resetWnd();
+            }
         }
     }
 }
