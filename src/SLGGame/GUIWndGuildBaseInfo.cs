@@ -153,7 +153,7 @@ namespace SLGGame
             if (Singleton<GuildMgr>.instance.IsPresident())
             {
                 wnd.goEditAnnouce.setGameObjEnable();
-                wnd.inputAnnounce.text = wnd.txtAnnouncement.text;
+                wnd.inputAnnounce.text = _m_vOriginStr ?? string.Empty;
                 wnd.inputAnnounce.ActivateInputField();
             }
         }
@@ -243,10 +243,9 @@ namespace SLGGame
                     if (vImmediateEdit)
                     {
                         wnd.goEditAnnouce.setGameObjEnable();
-                        // An empty announcement starts the editor with the "no announcement" tip
-                        // text. If the editor is confirmed as is, that tip text is sent as the new
-                        // announcement.
-                        wnd.inputAnnounce.text = info.guildExternalAnnouce != string.Empty ? info.guildExternalAnnouce : SLGLanguageSqlite.instance.GetLanguage("GuildNoAnnounceTips");
+                        // The editor starts with the announcement itself, empty when there is none,
+                        // never the "no announcement" tip.
+                        wnd.inputAnnounce.text = _m_vOriginStr ?? string.Empty;
                         wnd.inputAnnounce.ActivateInputField();
                     }
                     break;
@@ -352,9 +351,9 @@ namespace SLGGame
             if (Singleton<CharacterMgr>.instance.GuildId == info.guildSid && Singleton<GuildMgr>.instance.IsPresident())
             {
                 wnd.goEditAnnouce.setGameObjEnable();
-                // The editor is seeded from the label on screen, so if a translation is currently
-                // showing, the translated text is what gets edited.
-                wnd.inputAnnounce.text = wnd.txtAnnouncement.text;
+                // The editor is seeded with the original announcement, never the translation or
+                // the no-announcement tip on the label.
+                wnd.inputAnnounce.text = _m_vOriginStr ?? string.Empty;
                 wnd.inputAnnounce.ActivateInputField();
             }
         }

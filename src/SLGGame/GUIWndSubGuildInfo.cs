@@ -169,9 +169,9 @@ namespace SLGGame
             if (Singleton<GuildMgr>.instance.IsPresident())
             {
                 ALUGUICommon.setGameObjEnable(wnd.goEditAnnouce);
-                // Seeds the editor with the currently displayed text, which may be the translation
-                // or the no-announcement placeholder.
-                wnd.inputAnnounce.text = wnd.txtInternalAnn.text;
+                // Seeds the editor with the original announcement text, never the translation or
+                // the no-announcement placeholder.
+                wnd.inputAnnounce.text = _m_vOriginStr ?? string.Empty;
                 wnd.inputAnnounce.ActivateInputField();
             }
         }
@@ -442,7 +442,7 @@ namespace SLGGame
             if (Singleton<GuildMgr>.instance.IsPresident())
             {
                 ALUGUICommon.setGameObjEnable(wnd.goEditAnnouce);
-                wnd.inputAnnounce.text = wnd.txtInternalAnn.text;
+                wnd.inputAnnounce.text = _m_vOriginStr ?? string.Empty;
                 wnd.inputAnnounce.ActivateInputField();
             }
         }

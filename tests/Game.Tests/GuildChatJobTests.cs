@@ -432,6 +432,8 @@ namespace Game.Tests
             // the translate button's "original" tip shown with it only (no announcement yet: neither)
             Assert.Equal(info.btnTranslate.activeInHierarchy, info.txtTranslateTip.gameObject.activeInHierarchy);
             GameStart.press(info.btnEdit);
+            // the editor starts with the notice itself (none yet), not the no-notice tip on its label
+            Assert.Equal(_guilds.guildInfo.guildInternalAnnouce ?? "", info.inputAnnounce.text);
             info.inputAnnounce.text = "Hold the ford";
             GameStart.press(info.btnEditOk);
             _m_start.tickUntil(() => _guilds.guildInfo.guildInternalAnnouce == "Hold the ford");
