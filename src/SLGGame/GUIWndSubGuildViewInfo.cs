@@ -100,9 +100,8 @@ namespace SLGGame
         /// </summary>
         public void OnClickSendMail(GameObject _go)
         {
-           // Uses memberInfo only, so this needs the window to have been opened with a
-           // GuildMemberInfo.
-           SLGBasicUIWnd<GUIWndEditMail , GUIMonoEditMail>.instance.OpenWindow( memberInfo.name , memberInfo.uid );
+           // Prefers the basic-info record when one is set, otherwise uses memberInfo.
+           SLGBasicUIWnd<GUIWndEditMail , GUIMonoEditMail>.instance.OpenWindow( basicInfo != null ? basicInfo.name : memberInfo.name , basicInfo != null ? basicInfo.uid : memberInfo.uid );
             hideWnd();
         }
 
