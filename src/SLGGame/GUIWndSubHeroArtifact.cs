@@ -115,9 +115,16 @@ namespace SLGGame
 
                 ALUGUICommon.setLabelTxt(wnd.txtSkillDesc, SLGLanguageSqlite.instance.getLanguage("SkillDesTxt", GetSkillDesc(wndArtifact.Info)));
             }
+            else
+            {
+                for (int i = 0; i < wnd.txtArtifactDetailList.Count; i++)
+                {
+                    ALUGUICommon.setGameObjDisable(wnd.txtArtifactDetailList[i].transform.parent.gameObject);
+                }
+            }
 
-            // With no artifact, the attribute rows keep their last state; only the add marker and
-            // skill text are hidden.
+            // With no artifact, the attribute rows are hidden, as are the add marker and
+            // skill text.
             ALUGUICommon.setGameObjEnable(wnd.goArtifactAdd, wndArtifact.Info != null);
             ALUGUICommon.setGameObjEnable(wnd.txtSkillDesc, wndArtifact.Info != null);
         }
