@@ -748,10 +748,10 @@ namespace SLGGame
                 var equipInfo = BizHero.GetHeroEquipmentInfo(_heroID, (EnumEquipSlot)i);
                 if (equipInfo != null)
                 {
-                    // The target is level + 1 below PlayerLevel * 2. For example, at player level
-                    // 10 the cap is 20, so an item at 18 passes (19 < 20), but one at 19 does not
-                    // (20 < 20 is false).
-                    if (equipInfo.level + 1 < Singleton<CharacterMgr>.instance.PlayerLevel * 2)
+                    // The target is level + 1 up to PlayerLevel * 2. For example, at player level
+                    // 10 the cap is 20, so an item at 19 passes (20 <= 20), but one at 20 does not
+                    // (21 <= 20 is false).
+                    if (equipInfo.level + 1 <= Singleton<CharacterMgr>.instance.PlayerLevel * 2)
                     {
                         isRedLevel = false;
                         break;

@@ -331,15 +331,15 @@ namespace SLGGame
                 if (_info == null)
                     continue;
                 var _playerLvl = Singleton<CharacterMgr>.instance.PlayerLevel;
-                // The level cap is twice the player level. At player level 10, a slot at level 18
-                // passes this check (19 < 20), but a slot at level 19 does not.
-                if (_info.level + 1 < _playerLvl * 2)
+                // The level cap is twice the player level. At player level 10, a slot at level 19
+                // passes this check (20 <= 20), but a slot at level 20 does not.
+                if (_info.level + 1 <= _playerLvl * 2)
                 {
                     _bool2 = false;
                     break;
                 }
             }
-            // Every equipped slot is at or next to the player-level cap, so nothing can be
+            // Every equipped slot is at the player-level cap, so nothing can be
             // strengthened.
             if (_bool2)
             {
