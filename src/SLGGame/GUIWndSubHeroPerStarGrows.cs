@@ -329,7 +329,7 @@ namespace SLGGame
         void SetButtonState()
         {
             ALUGUICommon.setGameObjEnable(wnd.btnLeft, curStarLevel != 0);
-            ALUGUICommon.setGameObjEnable(wnd.btnRight, curStarLevel < DmConstant.MaxStars);
+            ALUGUICommon.setGameObjEnable(wnd.btnRight, curStarLevel < DmConstant.MaxStars && HeroStarTable.ContainsKey(TransitionUtil.GetHeroStarID(heroID, curStarLevel + 1)));
             // Unlike the skill popup, this counter shows the raw 0-based level out of MaxStars.
             ALUGUICommon.setLabelTxt(wnd.txtCurIndex, curStarLevel);
             ALUGUICommon.setLabelTxt(wnd.txtTotalIndex, DmConstant.MaxStars);
