@@ -146,7 +146,7 @@ namespace SLGGame
 
                 string desc1 = string.Empty;
                 int index = 0;
-                // Unlike the active branch, every row is filled here and none are hidden or shown.
+                // Unlike the active branch, every row is filled and shown here and none are hidden.
                 for (int i = 0; i < _m_wSkillDescList.Count; i++)
                 {
                     index = i + 1;
@@ -157,6 +157,7 @@ namespace SLGGame
                     levl = StringUtil.StringBuild(color, StringUtil.StringBuild("Lv.", index), DmConstant.DmColorEnd);
                     desc = StringUtil.StringBuild(color, string.Format(SLGLanguageSqlite.instance.GetLanguage(_item.stratoSkill.ScienceIntroduce),desc1), DmConstant.DmColorEnd);
                     _m_wSkillDescList[i].SetDesc(levl, desc);
+                    _m_wSkillDescList[i].showWnd();
                 }
             }
             showWnd();
