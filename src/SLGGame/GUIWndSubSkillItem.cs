@@ -87,7 +87,7 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtSkillName, _name);
             ALUGUICommon.setLabelTxt(wnd.txtSkillDesc, _desc);
             ALUGUICommon.setLabelTxt(wnd.txtSkillLevel, (StringUtil.StringBuild(SLGLanguageSqlite.instance.GetLanguage("Level1"), _lv)));
-            ALUGUICommon.setGameObjEnable(wnd.goUnlock, _isUnlock);
+            ALUGUICommon.setGameObjEnable(wnd.goUnlock, !_isUnlock);
 
             if (isUnlock)
             {
@@ -207,8 +207,7 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtSkillName, SLGLanguageSqlite.instance.GetLanguage(_stratoSkill.ScienceName));
             ALUGUICommon.setLabelTxt(wnd.txtSkillDesc, SLGLanguageSqlite.instance.getLanguage(_stratoSkill.ScienceIntroduce,scienceValue));
             ALUGUICommon.setLabelTxt(wnd.txtSkillLevel, StringUtil.StringBuild(SLGLanguageSqlite.instance.GetLanguage("Level1"), newStarLevel));
-            // The lock overlay is the inverse of isUnlock, unlike SetData where it follows the
-            // flag directly.
+            // The lock overlay is the inverse of isUnlock, the same as in SetData.
             ALUGUICommon.setGameObjEnable(wnd.goUnlock,isUnlock==false);
 
             name = SLGLanguageSqlite.instance.GetLanguage(_stratoSkill.ScienceName);
