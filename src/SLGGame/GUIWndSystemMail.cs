@@ -27,9 +27,8 @@ namespace SLGGame
 
         private void GetBoxRewardName(int _progress, out string _rewardName, out StructGuildFlag _rewardIcon)
         {
-            // Stays 0 when no threshold exceeds the progress, so a progress past every threshold
-            // falls through to the first box, not the last.
-            int index = 0;
+            // Starts at the last slot, so a progress at or past every threshold gets the last box.
+            int index = GeneralTable.Instance.VisitPerLength - 1;
             // Walks the thresholds in table order and stops at the first one above the progress,
             // then steps back one slot. Example: thresholds 0, 0.3, 0.6 and progress 45 give 30 >
             // 45 false, 60 > 45 true at i = 2, so index 1 and "Boxreward_02".
@@ -83,6 +82,8 @@ namespace SLGGame
             this._m_vMailInfo = _info;
             if (base.isShow)
             {
+                this._m_vHasTranslate = false;
+                this._m_vTranslateStr = string.Empty;
                 this.RefreshMail(this._m_vMailInfo);
             }
             else
@@ -263,7 +264,7 @@ namespace SLGGame
                 this.wnd.scrollReward.verticalNormalizedPosition = 1f;
             }
             // Reset after RefreshMail so each opening starts from the original text; paging
-            // through OpenWnd does not reach this and keeps the old translation cache.
+            // through OpenWnd resets the translation cache there instead.
             this._m_vHasTranslate = false;
             this._m_vTranslateStr = string.Empty;
         }
