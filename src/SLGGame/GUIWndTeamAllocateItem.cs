@@ -94,9 +94,9 @@ namespace SLGGame
 			if (_delta >= 0 && _backup <= 0)
 			{
 				// Bail-out path: the delta is non-negative but the reserve holds nothing to give,
-				// so the slider snaps back to the last committed count. oldNum and maxNum are ints
-				// here, so the ratio is integer division.
-				wnd.sldQuantity.value = oldNum / maxNum;
+				// so the slider snaps back to the last committed count. The ratio is computed in
+				// floating point.
+				wnd.sldQuantity.value = (float)oldNum / maxNum;
 				return;
 			}
 
@@ -141,9 +141,8 @@ namespace SLGGame
 			/// 滑动条算法
 			selectNum = _soliderNum;
 			oldNum = selectNum;
-			// Integer division: any troop count below maxNum yields 0, and only a full allotment
-			// yields 1.
-			wnd.sldQuantity.value = maxNum == 0 ? 0 : selectNum / maxNum;
+			// The slider shows the troop count as a fraction of maxNum.
+			wnd.sldQuantity.value = maxNum == 0 ? 0 : (float)selectNum / maxNum;
 			GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtHasSoldierQuantity, _m_Troop);
 		}
 
@@ -192,7 +191,7 @@ namespace SLGGame
 			selectNum = _m_Troop;
 			oldNum = selectNum;
 			/// 滑动条算法
-			wnd.sldQuantity.value = maxNum == 0 ? 0 : selectNum / maxNum;
+			wnd.sldQuantity.value = maxNum == 0 ? 0 : (float)selectNum / maxNum;
 			GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtMaxSoldierQuantity, maxNum);
 			/// 拥有兵力
 			GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtHasSoldierQuantity, _m_Troop);
@@ -263,9 +262,9 @@ namespace SLGGame
 
 			_m_Troop = _delta;
 
-			// -1 is passed so the right-arrow check in SetArmyInfo starts from the index one
-			// before the current one.
-			SetArmyInfo(-1);
+			// 1 is passed so the right-arrow check in SetArmyInfo looks at the index one
+			// after the current one.
+			SetArmyInfo(1);
 		}
 
 		private void BtnRifhtOnClick(GameObject _go)
