@@ -138,6 +138,7 @@ namespace SLGGame
                         {//匹配模型
                             if (wnd.InstrumentModellList[i].SoilderModel != null)
                             {
+                                _m_AssName = null;
                                 wnd.InstrumentSkeletonGraphic.skeletonDataAsset = wnd.InstrumentModellList[i].SoilderModel;
                                 SetApparatusSkeletonGraphic(_appInfo);
                             }
@@ -179,8 +180,12 @@ namespace SLGGame
         {
             // This uses the _m_AssName and _appInfo fields as they are when the load completes. If
             // InitInfo runs again before then, the model is taken from the later call's fields.
-            // _isSuc is not checked before _assetObj is used.
+            // A failed load, or one made stale by a cached model, is ignored.
+            if (!_isSuc || _assetObj == null || _m_AssName == null)
+                return;
             var data = _assetObj.load(_m_AssName) as Spine.Unity.SkeletonDataAsset;
+            if (data == null)
+                return;
             wnd.InstrumentSkeletonGraphic.skeletonDataAsset = data;
             SetApparatusSkeletonGraphic(_appInfo);
         }
