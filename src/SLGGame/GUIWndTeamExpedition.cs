@@ -38,6 +38,8 @@ namespace SLGGame
             }
         }
 
+        private float _m_GatherCap = float.MaxValue;
+
         /// <summary>
         /// Auto-supply state is not stored separately; it is whatever the tick mark currently
         /// shows.
@@ -739,9 +741,10 @@ namespace SLGGame
 
                         // Elapsed gathering seconds are counted from the stage start time to the
                         // client's current time. The shown amount is floor(speed * seconds), so
-                        // 1.5 per second over 7 s shows 10.
+                        // 1.5 per second over 7 s shows 10, and never more than the cap above.
                         gatherTime = (int)TimeUtil.GetDeltaTimeInSeconds(TimeUtil.GetCurrentTimeByClient(), TimeUtil.GetDataTime(severMarchInfo.getStageStartTm()));
-                        int value3 = Mathf.FloorToInt(gatherSpeed * (float)gatherTime);
+                        _m_GatherCap = (array.Length >= 2) ? num4 : float.MaxValue;
+                        int value3 = Mathf.FloorToInt(Mathf.Min(gatherSpeed * (float)gatherTime, _m_GatherCap));
                         ALUGUICommon.setLabelTxt(wnd.txtGatherCount, value3);
                         ALUGUICommon.setLabelTxt(wnd.txtGatherTime, TimeUtil.ConvertSecondsToFormatStringHMS(gatherTime));
                         GrandMapResource grandMapResource = GrandMapResourceTable.GrandMapResourcesByKey(groundMapObjectRef2.relateId);
@@ -808,7 +811,7 @@ namespace SLGGame
             // Advances the locally tracked gather time by one second per tick instead of asking
             // the server again. It uses the same floor(speed * seconds) rule as TargetInfo.
             gatherTime++;
-            int value = Mathf.FloorToInt(gatherSpeed * (float)gatherTime);
+            int value = Mathf.FloorToInt(Mathf.Min(gatherSpeed * (float)gatherTime, _m_GatherCap));
             ALUGUICommon.setLabelTxt(wnd.txtGatherCount, value);
             ALUGUICommon.setLabelTxt(wnd.txtGatherTime, TimeUtil.ConvertSecondsToFormatStringHMS(gatherTime));
         }
@@ -1239,7 +1242,7 @@ namespace SLGGame
                             // A grid held by the player's own guild is garrisoned, if the city
                             // allows it. Any other grid is attacked if attack is allowed. The
                             // window closes in either case, even when neither request was sent.
-                            if (worldCityGridInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId)
+                            if (worldCityGridInfo.ownGuildId != 0 && worldCityGridInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId)
                             {
                                 if (Singleton<WorldMapCityMgr>.instance.CheckWorldCityGarrison(worldCityInfo, groundMapObjectData.gridID))
                                 {
