@@ -397,12 +397,14 @@ namespace SLGGame
         {
             int storeTime = 0;
 
-            if (resInfo != null)
+            // With no speed yet (no gold info reply, or nobody gathering) no time has gone.
+            if (resInfo != null && resSpeed > 0)
             {
                 // The seconds already gathered are (Store - resRemain) / resSpeed. For example,
                 // (10000 - 7000) / 5 gives 600. Store is then overwritten with the live remainder,
                 // so the gold view receives both the elapsed time and the current stock. A second
-                // click finds Store equal to resRemain and yields 0.
+                // click finds Store equal to resRemain and yields 0: the gold view moves its
+                // collectors' amounts on in place, so each click adds only the time since the last.
                 storeTime = (int)((resInfo.Store - resRemain) / resSpeed);
                 resInfo.Store = resRemain;
             }
@@ -997,11 +999,10 @@ namespace SLGGame
                     }
                     else
                     {
-                        // resInfo is dereferenced here before the null check below, so that check
-                        // only covers a null being stored afterwards.
-                        resInfo.marchInfo = Singleton<WorldMapResource>.instance.GetResPlayerID(slgMsgFlag.posX, slgMsgFlag.posY);
+                        // The march on this tile is refreshed on resInfo when one is selected.
                         if (null != resInfo)
                         {
+                            resInfo.marchInfo = Singleton<WorldMapResource>.instance.GetResPlayerID(slgMsgFlag.posX, slgMsgFlag.posY);
                             if(resInfo.marchInfo == null)
                             {
                                 resState = WorldMapResState.None;
