@@ -100,11 +100,14 @@ namespace SLGGame {
                         _job.Init();
                     } catch (System.Exception _exception) {
                         Debug.LogFormat("初始化游戏数据{0}出错 error:{1}", _job.GetType().Name, _exception.Message);
+                        _job = null;
                     }
                 }
                 m_TodoList.RemoveAt(0);
                 // Started jobs are inserted at the front, but Done walks the whole list anyway.
-                m_DoingList.Insert(0, _job);
+                if (_job != null) {
+                    m_DoingList.Insert(0, _job);
+                }
             }
 
             // 进入完成阶段（做轮询）
