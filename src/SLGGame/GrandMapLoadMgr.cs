@@ -21,6 +21,10 @@ namespace SLGGame
         /// clear.
         /// </summary>
         private Dictionary<int, long> clearDic;
+        /// <summary>
+        /// Maps each merged key that was requested to its main id and sub id.
+        /// </summary>
+        private Dictionary<long, KeyValuePair<int, int>> _m_loadedIds = new Dictionary<long, KeyValuePair<int, int>>();
 
         public void PreLoadAtlasSprites()
         {
@@ -61,6 +65,7 @@ namespace SLGGame
                 this.clearDic = new Dictionary<int, long>();
             }
             long item = ALCommon.mergeInt(_mainId, _subId);
+            this._m_loadedIds[item] = new KeyValuePair<int, int>(_mainId, _subId);
             // Only the first sub id seen for a main id is remembered for the bulk clear.
             if (!this.clearDic.ContainsKey(_mainId))
             {
@@ -105,6 +110,11 @@ namespace SLGGame
         {
             // Release use counts first, while clearDic still lists the loaded maps.
             this.ClearGrandMap((List<int>) null);
+            foreach (KeyValuePair<long, KeyValuePair<int, int>> loaded in this._m_loadedIds)
+            {
+                this.ClearGrandMap(loaded.Value.Key, loaded.Value.Value);
+            }
+            this._m_loadedIds.Clear();
             if (this._m_dGrandMap != null)
             {
                 this._m_dGrandMap.Clear();
@@ -182,9 +192,8 @@ namespace SLGGame
                         this._m_dGrandMap[pair.Value] = null;
                         this._m_dGrandMap.Remove(pair.Value);
                         this._m_grandMapId.mainId = pair.Key;
-                        // The use count is released with sub id 0, whatever sub id was actually
-                        // loaded.
-                        this._m_grandMapId.subId = 0;
+                        // The use count is released with the sub id that was actually loaded.
+                        this._m_grandMapId.subId = this._m_loadedIds[pair.Value].Value;
                         GrandMapResCore.instance.reduceUseCount(this._m_grandMapId);
                     }
                 }
