@@ -103,6 +103,7 @@ namespace SLGGame {
             {
                 Debug.LogErrorFormat("Dev_________________游客登录时,php配置没有下载成功");
                 _callback.onFail(LoginUtils.LoginErrorCode_NoConfinger, "缺少php配置");
+                return;
             }
 
             var loginPlatformInfo = LANRARIASingleton<WCGSDKDataMgr>.instance.getSDKLoginPlatformInfo(EWCGAppLoginPlatformType.GUEST);
