@@ -207,9 +207,9 @@ namespace SLGGame
                          // passed in, so every row is assumed to have the same attribute layout.
                          titles[i] = SLGLanguageSqlite.instance.GetLanguage("Apparatus_" + doc.AppAttribute(i).Value.AppAttributeType.ToString());
                     }
-                    // Equipment always lists levels 2 to 31, thirty rows; a missing key still adds
-                    // whatever the lookup returns, and the row shows level index + 1, not the
-                    // table level.
+                    // Equipment always lists keys 02 to 31, thirty rows; a missing key still adds
+                    // whatever the lookup returns, and the row shows level index + 1, the table
+                    // level (key 01 is level 0, so keys 02 to 31 are levels 1 to 30).
                     for (int i = 2; i <= 31; i++)
                     {
                        infoList.Add (ArmyApparatusTable.ArmyApparatussByKey(doc.Id / 100*100+i));
