@@ -93,12 +93,16 @@ namespace SLGGame
             }
             // For built buildings, the total time is the table cost for the current level after
             // the build-speed effect, rounded up. For example, 100.2 seconds shows as 101. Level 0
-            // skips this and takes the model's own total time when it is upgrading.
+            // skips this and takes the model's own total time.
             if (data.Level > 0)
             {
                 var buildId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(data.RefData.Id, data.Level);
                 var upgrade = BuildingUpgradeTable.BuildingUpgradesByKey(buildId);
                 upgradeTotalTime = Mathf.CeilToInt(Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.BulidSpeed, upgrade.CostTime));
+            }
+            else
+            {
+                upgradeTotalTime = data.UpgradeTotalTime;
             }
             // Max level wins over every other state, so a maxed building shows no timer or
             // progress even if IsUpgrade is set.
@@ -143,9 +147,8 @@ namespace SLGGame
 
                         wnd.updgradeStateTxt.color = DmConstant.DmColorGreen;
                         ALUGUICommon.setLabelTxt(wnd.updgradeStateTxt, SLGLanguageSqlite.instance.getLanguage("StatusBuildUpgrade"));
-                        // upgradeTotalTime is a field and is only recomputed when Level > 0. For a
-                        // level 0 building that is not upgrading, the value left from the previous
-                        // item is shown.
+                        // upgradeTotalTime is a field and is recomputed above for every level
+                        // before it is shown here.
                         ALUGUICommon.setLabelTxt(wnd.needTimeTxt, TimeUtil.ConvertSecondsToStringByActivity((int)upgradeTotalTime));
                     }
                     else if (itemUpgradeState == 0)
