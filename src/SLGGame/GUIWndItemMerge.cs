@@ -103,8 +103,9 @@ namespace SLGGame
         private void UpdateSlider(float _rate)
         {
             // Rounding up maps any slider position above zero to at least one, e.g. rate 0.3 of
-            // max 4 gives 2.
-            curMergeCount = Mathf.CeilToInt(_rate * maxMergeCount);
+            // max 4 gives 2; a value within float error of a whole count is not rounded up.
+            float _scaled = _rate * maxMergeCount;
+            curMergeCount = Mathf.Approximately(_scaled, Mathf.Round(_scaled)) ? Mathf.RoundToInt(_scaled) : Mathf.CeilToInt(_scaled);
 
             // A slider at zero still means one merge, because a request for zero items is never
             // sent.
