@@ -280,8 +280,8 @@ namespace SLGGame
             int index = GetArmyBuildingList(uid);
             InitAllItem(_callBack, index);
             // Converts the row index to a 0..1 scroll rate, e.g. row 2 of 5 gives 2/4 = 0.5. With
-            // a total count of 1 the divisor is 0, so the rate comes out as NaN or infinity.
-            float number = (index * 1.0f / (totalCount - 1));
+            // a total count of 1 or less the rate is 0.
+            float number = totalCount > 1 ? (index * 1.0f / (totalCount - 1)) : 0f;
             moveToVerticalRate(number);
         }
         private int GetArmyBuildingList(long uid)
