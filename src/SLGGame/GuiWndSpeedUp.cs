@@ -230,6 +230,7 @@ namespace SLGGame
             // Remembers whether the task started above the free window, so update() can rebuild
             // the item list only once when the timer crosses into it.
             isNoRefurbishUi = upgradeTime > CharacterMgr.instance.FreeTime;
+            isRefurbishUi = false;
 
             ALUGUICommon.setLabelTxt(wnd.winName, titleName);
 		
