@@ -114,7 +114,7 @@ namespace SLGGame {
 			// differently.
 			bool isOwnGuild = _m_WorldCityInfo.ownGuildId == CharacterMgr.instance.GuildId;//本人势力
 			for (int i = 0; i < rewardList.Count; i++) {
-				// Box slots beyond the city's tier count are left as they were, not hidden.
+				// Reward items of box slots beyond the city's tier count are hidden.
 				if (i < _m_WorldCityInfo.refData.VisitRewardsLength) {
 					SLGGame.RefData.Reward reward = SLGGame.RefData.RewardTable.RewardsByKey(_m_WorldCityInfo.refData.VisitRewards(i));
 					for (int j = 0; j < rewardList[i].Count; j++) {
@@ -129,6 +129,10 @@ namespace SLGGame {
 							rewardList[i][j].showWnd();
 						} else
 							rewardList[i][j].hideWnd();
+					}
+				} else {
+					for (int j = 0; j < rewardList[i].Count; j++) {
+						rewardList[i][j].hideWnd();
 					}
 				}
 			}
