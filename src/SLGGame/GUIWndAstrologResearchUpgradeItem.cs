@@ -123,6 +123,7 @@ namespace SLGGame
                 ALUGUICommon.setGameObjEnable(wnd.conditionItem.enoughIcon);
                 ALUGUICommon.setGameObjDisable(wnd.conditionItem.notEnoughIcon);
                 ALUGUICommon.setGameObjDisable(wnd.conditionItem.speedBtn);
+                ALUGUICommon.setGameObjDisable(wnd.conditionItem.freeBtn);
                 ALUGUICommon.setGameObjDisable(wnd.conditionItem.JumpBtn);
                 ALUGUICommon.setGameObjDisable(wnd.conditionItem.buyBtn);
             }

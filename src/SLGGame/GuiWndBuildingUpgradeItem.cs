@@ -277,6 +277,7 @@ namespace SLGGame
 				ALUGUICommon.setGameObjEnable(this.wnd.conditionItem.enoughIcon);
 				ALUGUICommon.setGameObjDisable(this.wnd.conditionItem.notEnoughIcon);
 				ALUGUICommon.setGameObjDisable(this.wnd.conditionItem.speedBtn);
+				ALUGUICommon.setGameObjDisable(this.wnd.conditionItem.freeBtn);
 				ALUGUICommon.setGameObjDisable(this.wnd.conditionItem.JumpBtn);
 				ALUGUICommon.setGameObjDisable(this.wnd.conditionItem.buyBtn);
 			}

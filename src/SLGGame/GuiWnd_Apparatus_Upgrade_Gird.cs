@@ -338,6 +338,7 @@ namespace SLGGame
                 ALUGUICommon.setGameObjDisable(wnd.conditionItem.notEnoughIcon);
                 //按钮状态
                 ALUGUICommon.setGameObjDisable(wnd.conditionItem.speedBtn);
+                ALUGUICommon.setGameObjDisable(wnd.conditionItem.freeBtn);
                 ALUGUICommon.setGameObjDisable(wnd.conditionItem.JumpBtn);
                 ALUGUICommon.setGameObjDisable(wnd.conditionItem.buyBtn);
             }
