@@ -270,9 +270,9 @@ namespace SLGGame
             targetVec = new Vector2(_info.getX(), _info.getY());
             // The stage end time is narrowed to int before conversion.
             remainTime = TimeUtil.GetDataTime((int)stageEndTime);
-            // Must run after remainTime is set. It records the full stage length that GetProgress
+            // Taken from the stage bounds. It records the full stage length that GetProgress
             // divides by.
-            remainTotalTime = GetRemainTime();
+            remainTotalTime = (int)(stageEndTime - stageStartTime);
             acceleCount = _info.getSpeedUpTimes();
         }
 

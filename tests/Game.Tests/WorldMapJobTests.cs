@@ -224,12 +224,15 @@ namespace Game.Tests
             SpyOnInfo spy = InsightEyeMgr.instance.SpyInfoList.Values.First();
             GuiMonoQueueItem row = GUIWndMain.instance.wnd.queueItemList[0];
             _m_start.tickUntil(() => row.id == spy.id);
+            // sped up with part of its time gone: its progress goes on from there, not back to its start
+            _m_start.tickUntil(() => spy.GetRemainTime() <= StandInWorldMap.SPY_SEC - 2);
             int remain = spy.GetRemainTime();
             GameStart.press(row.speedBtn);
             _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);
             GameStart.press(GUIWndGeneralConfirm.instance.wnd.btnConfirm);
             _m_start.tickUntil(() => spy.acceleCount == 1);
             Assert.True(spy.GetRemainTime() < remain);
+            Assert.InRange(spy.GetProgress(), 0.1f, 1f);
             _m_start.tickUntil(() => InsightEyeMgr.instance.SpyInfoList.Count == 0, StandInWorldMap.SPY_SEC);
 
             // the scouting's report (100/17) joins the reports, and opens on what the client reads of it: the lord scouted (its
