@@ -194,13 +194,16 @@ namespace SLGGame
 
         /// <summary>
         /// Returns the ID of the last open stage in the furthest open chapter, or 0 if its first
-        /// stage is locked. SceneProgress can return -1, and that value is passed straight to
-        /// ChapterDocs.
+        /// stage is locked. When SceneProgress returns -1 (no chapter open), 0 is returned.
         /// </summary>
         public int GetCurrentOpenLevel(SLGGame.RefData.EnumDungeonsType _type)
         {
             int ret = 0;
             int chapterId = SceneProgress(_type);
+            if (chapterId < 0)
+            {
+                return ret;
+            }
             var chapter = SLGGame.RefData.ChapterDocTable.ChapterDocs(chapterId);
             switch (_type)
             {
