@@ -69,9 +69,9 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// Only talents already held by the player are checked, and each non-zero prerequisite must
-        /// have a level of at least 1. A zero entry in RequireId2 means an empty slot and is
-        /// skipped.
+        /// Each non-zero prerequisite must be a talent the player holds, at a level of at least 1;
+        /// one not held logs the bad config id and fails. A zero entry in RequireId2 means an
+        /// empty slot and is skipped.
         /// </summary>
         public bool IsAchieveHorizontalLine()
         {
@@ -85,6 +85,7 @@ namespace SLGGame
                     if (itemModel == null)
                     {
                         Debug.LogError("请检查配置id:" + refData.ScienceId);
+                        return false;
                     }
                     if (itemModel.RefData.ScienceLv<1)
                     {
