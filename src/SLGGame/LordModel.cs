@@ -179,7 +179,7 @@ namespace SLGGame
                     var refData = MasterSkillDocTable.MasterSkillDocsByKey(requireId);
                     // This lookup can return null for a prerequisite the player does not hold.
                     var itemModel = this.GetCurrentScienceItemModelByRefId(requireId);
-                    if (itemModel.IsUnLock() )
+                    if (itemModel != null && itemModel.IsUnLock() )
                     {
                         if (itemModel.RefData.ScienceLv < refData.ScienceLv)
                         {
