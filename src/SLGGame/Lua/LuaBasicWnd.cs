@@ -164,7 +164,10 @@ namespace SLGGame.Lua
                 lua_onWndInitDone = null;
                 lua_onAfterOpen = null;
 
-                _m_scriptEnv.Dispose();
+                if (_m_scriptEnv != null)
+                {
+                    _m_scriptEnv.Dispose();
+                }
                 _m_scriptEnv = null;
             }
             finally
