@@ -91,7 +91,7 @@ namespace SLGGame
 
 		/// <summary>
 		/// The object goes back to the pool whether or not a matching entry exists; only the last
-		/// matching entry for the team is removed.
+		/// entry for the team that holds this object is removed.
 		/// </summary>
 		public void pushBack2DCacheItem(GameObject _go,long _playerID,int _teamID)
 		{
@@ -100,7 +100,7 @@ namespace SLGGame
 			{
 				for (int i = _m_DicMarchingPathGoCache[_playerID].Count - 1; i >= 0; i--)
 				{
-					if (_m_DicMarchingPathGoCache[_playerID][i].TeamIndex == _teamID)
+					if (_m_DicMarchingPathGoCache[_playerID][i].TeamIndex == _teamID && _m_DicMarchingPathGoCache[_playerID][i].Item == _go)
 					{
 						_m_DicMarchingPathGoCache[_playerID].Remove(_m_DicMarchingPathGoCache[_playerID][i]);
 						break;
