@@ -306,10 +306,11 @@ namespace SLGGame
             if (_switch)
                 return;
 
-            foreach (AudioObject audio in _m_dPlayingAudioObjectDic.Values)
+            foreach (AudioObject audio in new List<AudioObject>(_m_dPlayingAudioObjectDic.Values))
             {
                 if (audio.id != _m_lBackgroundAudioObjectId)
                 {
+                    _m_dPlayingAudioObjectDic.Remove(audio.id);
                     _removeClip(audio);
                 }
             }
@@ -415,6 +416,7 @@ namespace SLGGame
 
                 if (_m_dPlayingAudioObjectDic.TryGetValue(_audioIdList[i], out tempAudio))
                 {
+                    _m_dPlayingAudioObjectDic.Remove(_audioIdList[i]);
                     _removeClip(tempAudio);
                 }
             }
@@ -524,7 +526,11 @@ namespace SLGGame
 
         public void stopClipAndCleanCache(RefData.Audio _refdata)
         {
-            stopClip(_refdata.Id);
+            foreach (long tempPlayingId in new List<long>(_m_dPlayingAudioObjectDic.Keys))
+            {
+                if (_m_dPlayingAudioObjectDic[tempPlayingId].refData.Id == _refdata.Id)
+                    stopClip(tempPlayingId, true);
+            }
 
             int tempFront = _refdata.AudioIndex(0).Value.MainId;
             int tempBack = _refdata.AudioIndex(0).Value.SubId;
@@ -581,8 +587,6 @@ namespace SLGGame
                 return;
             }
 
-            playingBackgroundMusic = _id;
-
             // The old track's fade-out time is read before stopBackgroundMusic clears the
             // background id. The new track starts after that delay, so the two do not overlap.
             float time = 0;
@@ -596,6 +600,7 @@ namespace SLGGame
             }
 
             stopBackgroundMusic(false);
+            playingBackgroundMusic = _id;
             // Each request bumps this counter. A delayed start that belongs to an older request
             // sees a mismatch and does nothing.
             fedeingBackgroundAudioIndex++;
