@@ -327,7 +327,7 @@ namespace SLGGame
 
         /// <summary>
         /// A null info removes the title, otherwise it upserts in place. The event always fires
-        /// with the title id. PlayerKing is not touched here.
+        /// with the title id. PlayerKing follows the kingTitleId entry.
         /// </summary>
         public void RecRefreshPlayerTitle(int _title, GC2GS_TitlePlayerInfo _info)
         {
@@ -337,12 +337,20 @@ namespace SLGGame
                 {
                     _m_dPlayerList.Remove(_title);
                 }
+                if (_title == kingTitleId)
+                {
+                    PlayerKing = null;
+                }
             }
             else
             {
                 if (!_m_dPlayerList.ContainsKey(_title))
                 {
                     _m_dPlayerList[_title] = new PlayerBaseInfo();
+                }
+                if (_title == kingTitleId)
+                {
+                    PlayerKing = _m_dPlayerList[_title];
                 }
                 _m_dPlayerList[_title].uid = _info.getUid();
                 _m_dPlayerList[_title].icon = _info.getIcon();
