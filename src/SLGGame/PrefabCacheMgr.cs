@@ -65,9 +65,13 @@ namespace SLGGame
             {
                 // The min and max counts only apply when a pool is first created; later calls for
                 // the same prefab ignore them.
-                pc = new PrefabCache(_minCount, _maxCount, mergeKey.ToString());
                 prefab = GetPrefab(_prefabIndex);
-                if (prefab == null) Debug.LogError("Prefab的包中不包含预制体 : " + _prefabIndex);
+                if (prefab == null)
+                {
+                    Debug.LogError("Prefab的包中不包含预制体 : " + _prefabIndex);
+                    return null;
+                }
+                pc = new PrefabCache(_minCount, _maxCount, mergeKey.ToString());
                 pc.init(prefab);
                 _m_dPrefabCache[mergeKey] = pc;
                 prefab = pc.popItem();
