@@ -192,14 +192,7 @@ namespace SLGGame
             // for that hero loads again.
             if (_cameraTransform.transform.childCount > 0)
             {
-                int heroID = _LocalHeroID;
-                int tutorialHeroID = _LocalTutorialHeroID;
-                CleanActorExhibition();
-                CleanTutorialActorExhibition();
-                if (_m_vExhibitionType == ActorExhibitionType.Tutorial)
-                    _LocalTutorialHeroID = tutorialHeroID;
-                else
-                    _LocalHeroID = heroID;
+                CleanBothKeepingLoadingHero();
             }
             var _go = _obj.createObj(_m_alResObjList);
             ActorUICallBack(_go);
@@ -383,6 +376,21 @@ namespace SLGGame
             }
         }
 
+        /// <summary>
+        /// Clears both slots. The hero ID of the slot being loaded is kept; the other slot's is reset.
+        /// </summary>
+        void CleanBothKeepingLoadingHero()
+        {
+            int heroID = _LocalHeroID;
+            int tutorialHeroID = _LocalTutorialHeroID;
+            CleanActorExhibition();
+            CleanTutorialActorExhibition();
+            if (_m_vExhibitionType == ActorExhibitionType.Tutorial)
+                _LocalTutorialHeroID = tutorialHeroID;
+            else
+                _LocalHeroID = heroID;
+        }
+
         void ResObjCallBack(_ATALObjResObj<GameObject> _obj)
         {
             if (_obj == null)
@@ -391,14 +399,7 @@ namespace SLGGame
             }
             if (_cameraTransform.transform.childCount > 0)
             {
-                int heroID = _LocalHeroID;
-                int tutorialHeroID = _LocalTutorialHeroID;
-                CleanActorExhibition();
-                CleanTutorialActorExhibition();
-                if (_m_vExhibitionType == ActorExhibitionType.Tutorial)
-                    _LocalTutorialHeroID = tutorialHeroID;
-                else
-                    _LocalHeroID = heroID;
+                CleanBothKeepingLoadingHero();
             }
 
             var _go = _obj.createObj(_m_alResObjList);

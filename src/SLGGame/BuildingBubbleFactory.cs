@@ -279,20 +279,12 @@ namespace SLGGame
                             return;
                         }
                         tmpCache.init(tmpBubble);
-                        part.setModel(model, tmpCache.popItem());
-                        part.setPosition(pos);
-                        part.setEul(rotating);
-                        if (_delegate != null)
-                            _delegate(part);
                     }
-                    else
-                    {
-                        part.setModel(model, tmpCache.popItem());
-                        part.setPosition(pos);
-                        part.setEul(rotating);
-                        if (_delegate != null)
-                            _delegate(part);
-                    }
+                    part.setModel(model, tmpCache.popItem());
+                    part.setPosition(pos);
+                    part.setEul(rotating);
+                    if (_delegate != null)
+                        _delegate(part);
                 });
             }
 

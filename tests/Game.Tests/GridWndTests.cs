@@ -41,18 +41,23 @@ using Xunit;
         return rt;
     }
 
-    // A 300x300 area of 100x100 items shows 5 data items as 5 shown item windows, each bound to
-    // its own index 0..4 and refreshed with that index; the rest of the pool stays hidden and free.
-    [Fact]
-    public void GridShowsOneItemWindowPerDataItemRefreshedByIndex()
+    // a grid of 100x100 items in a 300x300 area
+    static GridWnd NewGrid()
     {
         var mono = new GameObject("grid").AddComponent<GridMono>();
         mono.layoutStyle = ALGUIListLayoutStyle.VERTICAL;
         mono.gridAreaMaskObj = Rect("mask", 300, 300);
         mono.gridAreaUIObj = Rect("content", 300, 300);
         mono.itemTemplate = Rect("item", 100, 100).gameObject.AddComponent<ItemMono>();
+        return new GridWnd(mono);
+    }
 
-        var grid = new GridWnd(mono);
+    // A 300x300 area of 100x100 items shows 5 data items as 5 shown item windows, each bound to
+    // its own index 0..4 and refreshed with that index; the rest of the pool stays hidden and free.
+    [Fact]
+    public void GridShowsOneItemWindowPerDataItemRefreshedByIndex()
+    {
+        var grid = NewGrid();
         grid.setInitItemCount(5);
 
         var shown = grid.created.Where(w => w.isShow).ToList();
@@ -67,13 +72,7 @@ using Xunit;
     [Fact]
     public void ASmallerCountRefreshesNoIndexPastIt()
     {
-        var mono = new GameObject("grid").AddComponent<GridMono>();
-        mono.layoutStyle = ALGUIListLayoutStyle.VERTICAL;
-        mono.gridAreaMaskObj = Rect("mask", 300, 300);
-        mono.gridAreaUIObj = Rect("content", 300, 300);
-        mono.itemTemplate = Rect("item", 100, 100).gameObject.AddComponent<ItemMono>();
-
-        var grid = new GridWnd(mono);
+        var grid = NewGrid();
         grid.setInitItemCount(5);
         grid.refreshed.Clear();
         grid.setItemCount(2);
