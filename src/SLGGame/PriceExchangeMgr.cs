@@ -267,9 +267,9 @@ namespace SLGGame
                     return tmp_fImmediatelyCostDiamondByItem;
                 }
             }
-            // A gap above every range is priced by the first matching row whose Max it reaches,
+            // A gap above every range is priced by the last matching row whose Max it reaches,
             // using that row's Min. An item with no matching row costs 0.
-            for (int i = 0; i < RefData.ResourcePriceExchangeTable.Count; i++)
+            for (int i = RefData.ResourcePriceExchangeTable.Count - 1; i >= 0; i--)
             {
                 RefData.ResourcePriceExchange tmp_sExchange = RefData.ResourcePriceExchangeTable.ResourcePriceExchanges(i);
                 if (itemId == tmp_sExchange.ItemId && gapNum >= tmp_sExchange.MaxValue)
