@@ -236,8 +236,8 @@ public class CLRefDataModule
             if(!TextAssetDic.TryGetValue(sname[0], out buffer)&&!TextAssetDic.TryGetValue(sname[0].ToLower(), out buffer))
             {
                 string assetName = sname[0];
-                exceptionDic.TryGetValue(sname[0], out assetName);
-                TextAssetDic.TryGetValue(assetName, out buffer);
+                if (exceptionDic.TryGetValue(sname[0], out assetName))
+                    TextAssetDic.TryGetValue(assetName, out buffer);
             }
 
             if (buffer == null)
