@@ -32,7 +32,7 @@ namespace SLGGame
                 if (spriteIndex == null) spriteIndex = new WCGGSpriteIndex();
                 // readIndex runs again for a null or empty icon, or when the icon differs from the
                 // last one. The same non-empty icon reuses the cached ids.
-                if (string.IsNullOrEmpty(icon) || (!iconStr.Equals(icon)))
+                if (string.IsNullOrEmpty(icon) || (!string.Equals(iconStr, icon)))
                 {
                     spriteIndex.readIndex(icon, string.Empty);
                     iconStr = icon;
@@ -95,6 +95,7 @@ namespace SLGGame
                         spriteIndex.subId = GeneralTable.Instance.ItemFrameRed.Value.SubId;
                         break;
                 }
+                iconStr = string.Empty;
                 SetIcon(iconSprite, spriteIndex);
             }
         }
