@@ -94,11 +94,11 @@ namespace SLGGame
                         string[] dataArr = SeverMarchInfo.getExtraData2().Split(';');
                         if (dataArr.Length >= 2)
                         {
-                            GatherSpeed = float.Parse(dataArr[0]);
+                            GatherSpeed = float.Parse(dataArr[0], System.Globalization.CultureInfo.InvariantCulture);
                             // The load is capped by what the team can carry at this resource's
                             // rate. For example, TotalWeight 1000 with resRate 2 allows at most
                             // 500, even if the server sends 800.
-                            GatherWeight = Math.Min(teamInfo.TotalWeight / resRate, float.Parse(dataArr[1]));
+                            GatherWeight = Math.Min(teamInfo.TotalWeight / resRate, float.Parse(dataArr[1], System.Globalization.CultureInfo.InvariantCulture));
                         }
                     }
                     break;
