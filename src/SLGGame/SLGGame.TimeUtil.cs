@@ -198,9 +198,9 @@ namespace SLGGame
 
         public static string GetOfflineTime(DateTime _time)
         {
-            // The argument order here is given time minus now, the reverse of the int overload, so
-            // a past time gives a negative value that falls through to the just-left text.
-            int offline = (int)GetDeltaTimeInSeconds(_time, GetCurrentTimeByClient());
+            // The argument order here is now minus given time, the same as the int overload, so
+            // a past time gives a positive elapsed value.
+            int offline = (int)GetDeltaTimeInSeconds(GetCurrentTimeByClient(), _time);
             int days, hours, minutes;
             days = offline / 86400;
             hours = offline / 3600 % 24;
