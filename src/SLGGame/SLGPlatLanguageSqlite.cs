@@ -161,12 +161,12 @@ namespace SLGGame
 
 				// The database Id is matched lower-cased and trimmed, so stored Ids are expected
 				// in that form.
-				_key = _key.ToLower();
+				string _lowerKey = _key.ToLower();
 				try
 				{
 					var m_sqlSettingForCN = string.Format("select * from \"{0}\" where Id = ?", SettingMgr.instance.Language.ToString());
 
-					var findDatas = _connection.Query<WCGLanguageObj>(m_sqlSettingForCN, _key.Trim());
+					var findDatas = _connection.Query<WCGLanguageObj>(m_sqlSettingForCN, _lowerKey.Trim());
 					if (findDatas != null && findDatas.Count > 0)
 					{
 						_defaultVal = findDatas[0];
@@ -176,7 +176,7 @@ namespace SLGGame
 						_defaultVal = new WCGLanguageObj(_key, string.Empty);
 					}
 					
-					// The entry is cached under the lower-cased key; Add would throw on a
+					// The entry is cached under the key as given; Add would throw on a
 					// duplicate, but the cache check above rules that out for this key.
 					languageMap.Add(_key, _defaultVal);
 				}
