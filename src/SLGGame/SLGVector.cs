@@ -419,7 +419,7 @@ namespace SLGGame
 					continue;
 				}
 
-				tempList.Add(new SLGVector(float.Parse(tempSplit[0]), float.Parse(tempSplit[1])));
+				tempList.Add(new SLGVector(float.Parse(tempSplit[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(tempSplit[1], System.Globalization.CultureInfo.InvariantCulture)));
 			}
 
 			return tempList;
