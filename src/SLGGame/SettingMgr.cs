@@ -434,10 +434,10 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// Starts as zh_CN, not unknown, so SetLanguage(unknown) keeps zh_CN until a real language
-        /// is set.
+        /// Starts as unknown, so the first SetLanguage call applies a language, falling back to
+        /// the default for unknown.
         /// </summary>
-        private EWCGLanguage _m_language = EWCGLanguage.zh_CN;
+        private EWCGLanguage _m_language = EWCGLanguage.unknown;
 
         public EWCGLanguage Language
         {
