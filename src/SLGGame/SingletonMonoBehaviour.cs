@@ -25,7 +25,10 @@ namespace SLGGame
 
 		void OnDestroy()
 		{
-			instance = null;
+			if (instance == this)
+			{
+				instance = null;
+			}
 		}
 		
 		/// <returns><c>true</c>, if awake was checked, <c>false</c> otherwise.</returns>
