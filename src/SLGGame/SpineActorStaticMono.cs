@@ -44,11 +44,11 @@ public partial class SpineActorStaticMono : MonoBehaviour
     }
 
     /// <summary>
-    /// Effects are requested on every enable, and ClearEffect is not called on disable, so each
-    /// re-enable adds another set.
+    /// Effects are requested on every enable; any set left from an earlier enable is cleared first.
     /// </summary>
     private void OnEnable()
     {
+        ClearEffect();
         AddAndPlayeEffect();
     }
 
