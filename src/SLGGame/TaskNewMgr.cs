@@ -595,7 +595,7 @@ namespace SLGGame
                 List<Task> taskList = new List<Task>();
                 foreach (Task task in mainLineTaskDic.Values)
                 {
-                    if (task.state != TaskStatusType.Recieved)
+                    if (task.state != TaskStatusType.Recieved && !needRemoveTimeRefId.Contains(task.refId))
                     {
                         taskList.Add(task);
                     }
