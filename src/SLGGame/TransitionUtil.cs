@@ -219,9 +219,9 @@ namespace SLGGame
             for(int i = 0; i < HeroStarTable.Count; i++)
             {
                 HeroStar star = HeroStarTable.HeroStars(i);
-                // Matches star ids from quality*1000 up to quality*2000-1. Example: quality 3
-                // covers 3000 to 5999, because of integer division.
-                if(((int)star.Id) / ((sbyte)actor.HeroQuality * 1000) == 1 && Lv < star.SkillLv)
+                // Matches star ids from quality*1000 up to quality*1000+999. Example: quality 3
+                // covers 3000 to 3999, because of integer division.
+                if(((int)star.Id) / 1000 == (sbyte)actor.HeroQuality && Lv < star.SkillLv)
                 {
                     Lv = star.SkillLv;
                 }
@@ -238,7 +238,7 @@ namespace SLGGame
             for(int i = 0; i < HeroStarTable.Count; i++)
             {
                 HeroStar star = HeroStarTable.HeroStars(i);
-                if(((int)star.Id) / ((sbyte)actor.HeroQuality * 1000) == 1 && lv < star.StarLv)
+                if(((int)star.Id) / 1000 == (sbyte)actor.HeroQuality && lv < star.StarLv)
                 {
                     lv = star.StarLv;
                 }
