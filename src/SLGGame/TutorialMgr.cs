@@ -1022,7 +1022,8 @@ namespace SLGGame
 				if (string.IsNullOrEmpty(_info))
 					return;
 				int offset = 0;
-				string[] _strArr = _info.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+				// Empty sections are kept, so each section stays at its place (an empty forced or dialogue section).
+				string[] _strArr = _info.Split(new char[] { ';' }, StringSplitOptions.None);
 				// The forced list is only rebuilt when there is more than one section.
 				if (_strArr.Length > 1)
 				{
@@ -1057,7 +1058,7 @@ namespace SLGGame
 					for (int i = 0; i < offset; i++)
 						CommonTutorialInfo = StringUtil.StringBuild(CommonTutorialInfo, "0");
 				}
-				if (_strArr.Length > 3)
+				if (_strArr.Length > 2)
 				{
 					offset = OptionTutorialInfo.Length - _strArr[2].Length;
 					OptionTutorialInfo = _strArr[2];
