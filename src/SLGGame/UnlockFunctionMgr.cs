@@ -889,6 +889,25 @@ namespace SLGGame
                         }
                     }
                 }
+                else if (hasTask)
+                {
+                    // The target was destroyed mid-run, so the run ends here and the queue goes
+                    // back to idle.
+                    Singleton<UnlockFunctionMgr>.instance.RefreshUnlockSfxState(false);
+                    SLGBasicUIWnd<GUIWndBtnUnLock, GUIMonoBtnUnLock>.instance.hideWnd();
+                    SLGBasicUIWnd<GUIWndBlankMask, GUIMonoBlankMask>.instance.wnd.gameObject.setGameObjEnable(false);
+
+                    if (hadHideTutorial)
+                    {
+                        Singleton<TutorialMgr>.instance.ShowTutorialWnd();
+                    }
+
+                    Singleton<UnlockFunctionMgr>.instance.unlockTypeList.Clear();
+                    Singleton<UnlockFunctionMgr>.instance.curUnlockIndex = -1;
+                    hasTask = false;
+
+                    Singleton<UnlockFunctionMgr>.instance.isUnlocking = false;
+                }
             }
         }
     }
