@@ -190,7 +190,7 @@ namespace SLGGame
         public void SetComponentInfo()
         {
             chgLayerList.Clear();
-            var arrTrans = this.GetComponentsInChildren<Transform>();
+            var arrTrans = this.GetComponentsInChildren<Transform>(true);
             foreach (var item in arrTrans)
             {
                 chgLayerList.Add(item.gameObject);
