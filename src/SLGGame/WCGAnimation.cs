@@ -72,10 +72,10 @@ namespace SLGGame
             get { return _f_playTime; }
             set
             {
-                _f_playTime = value;
                 _f_totalTime = value;
                 _m_iCurFrame = -1;
-                _m_iNeedPlayFrame = (int)(_f_playTime / _AnimationClip.FrameTime);
+                _m_iNeedPlayFrame = (int)(value / _AnimationClip.FrameTime);
+                _f_playTime = value - _m_iNeedPlayFrame * _AnimationClip.FrameTime;
             }
         }
 
