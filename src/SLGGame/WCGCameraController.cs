@@ -32,10 +32,10 @@ namespace SLGGame
         private float _m_tempFieldOfView;
 
         /// <summary>
-        /// Starts false, so a first SetMainCameraEnabled(false) returns early and leaves the mask
-        /// untouched.
+        /// Starts true to match a camera that renders at startup, so a first
+        /// SetMainCameraEnabled(false) clears the mask.
         /// </summary>
-        private bool _m_oldValue;
+        private bool _m_oldValue = true;
 
         // 是否是正交摄像机.
         private bool isOrthogrphicSize = true;
@@ -490,13 +490,13 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// Moves the ray start along the camera's forward direction until y is 0. This assumes a
-        /// tilted camera; a horizontal forward gives a y of 0 and a division by zero.
+        /// Moves the ray start along the ray's own direction until y is 0. This assumes a
+        /// tilted camera; a horizontal ray gives a y of 0 and a division by zero.
         /// </summary>
         protected Vector3 _getGroundPos(Vector2 _uiPos)
         {
             var ray = controlCamera.ScreenPointToRay(_uiPos);
-            var cameraForward = controlCamera.transform.forward;
+            var cameraForward = ray.direction;
             var dirUnit = cameraForward.normalized;
             var startPoint = ray.GetPoint(0);
 
