@@ -143,11 +143,12 @@ namespace SLGGame
             WWW picture = new WWW(_url);
             yield return picture;
             // On a failed download the image area keeps whatever texture it had before.
-            if (string.IsNullOrEmpty(picture.error) && (picture.texture != null))
+            Texture2D pictureTex = string.IsNullOrEmpty(picture.error) ? picture.texture : null;
+            if (pictureTex != null)
             {
                 // The new texture replaces the old one without destroying it, so only the last one
                 // is freed on discard.
-                this.wnd.imageContent.texture = picture.texture;
+                this.wnd.imageContent.texture = pictureTex;
             }
         }
     }
