@@ -115,7 +115,7 @@ namespace SLGGame
             // The type from before this refresh is kept so the root objects are toggled only when
             // the view really changes.
             var cachedType = mainType;
-            if(pushStr == (int)SLGUIViewType.WORLDMAP)
+            if(pushStr == (int)SLGUIViewType.WORLDMAP || pushStr == (int)SLGUIViewType.MAINCITY)
             {
                 mainType = _m_eViewType;
             }

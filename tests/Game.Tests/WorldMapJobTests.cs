@@ -74,6 +74,8 @@ namespace Game.Tests
                 WorldMapResource.instance.UserDic[CharacterMgr.instance.Pos].getOpenShield());
             _backToCity();
             Assert.Equal(SLGUIViewType.MAINCITY, WCGGUISceneMain.instance.viewType);
+            // the scene's main type follows back to the city (the main window's panels and the next map entry's roots read it)
+            Assert.Equal(SLGUIViewType.MAINCITY, WCGGUISceneMain.instance.MainType);
         }
 
         // tile menu btnGather → expedition (the team at home: the march's estimate at the stand-in's speed) btnBattle: 5/3, the team marches (5/15) and gathers (5/12
@@ -880,7 +882,7 @@ namespace Game.Tests
             return march;
         }
 
-        /// <summary> main btnMap, unless the map is shown; the first change of view stops on the scene's absent roots, and so does
+        /// <summary> main btnMap, unless the map is shown; each change of view stops on the scene's absent roots, and so does
         /// the map's first load (WorldMapMgr.LoadMainStageContent, a coroutine that goes on in the next frame, logging it) </summary>
         private void _enterMap()
         {
