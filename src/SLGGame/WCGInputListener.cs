@@ -13,6 +13,8 @@ namespace SLGGame
         };
 
         protected Dictionary<int, MouseOrTouch> mTouches = new Dictionary<int, MouseOrTouch>();
+        // Kept here, not on the touch record, which is removed on each release.
+        private float lastClickTime = -1f;
 
         /// <summary>
         /// The drag threshold is one percent of the larger screen dimension, read once when the
@@ -141,8 +143,6 @@ namespace SLGGame
                 // compares the two to detect moving onto a different object.
                 currentTouch.last = currentTouch.current;
                 currentTouch.current = hoveredObject;
-
-                currentTouch.clickTime = Time.unscaledTime;
 
                 ProcessTouch(justPressed, unpressed);
 
@@ -310,12 +310,12 @@ namespace SLGGame
                         }
 
                         // Double-click
-                        if (currentTouch.clickTime + 0.35f > time && currentTouch.pressed != null)
+                        if (lastClickTime + 0.35f > time && currentTouch.pressed != null)
                         {
                             currentInput.OnDoubleClick(currentTouch.pressed);
                         }
 
-                        currentTouch.clickTime = time;
+                        lastClickTime = time;
                     }
                 }
                 // The drag and press state is reset after release, so the next ProcessTouch pass
