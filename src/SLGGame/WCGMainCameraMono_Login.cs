@@ -138,8 +138,9 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// With SDK login, this waits each frame until the config has downloaded. A failure only
-        /// reports an event every frame and keeps waiting.
+        /// With SDK login, this waits each frame until the config has downloaded. A failure
+        /// reports an event once and stops here: the config manager has already shown the error
+        /// with a retry, which starts the game again.
         /// </summary>
         IEnumerator WaitforPHPInfo()
         {
@@ -150,6 +151,7 @@ namespace SLGGame
                     if (WCGPHPConfigMgr.instance.isDonwloadFail)
                     {
                         WCGSDKMainId004ProtocolMgr.instance.processAD("", EWCGMivitoPHPEventIndex.PHPConfig_Download_Fail);
+                        yield break;
                     }
 
                     yield return null;
