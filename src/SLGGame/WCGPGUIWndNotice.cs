@@ -210,7 +210,10 @@ namespace SLGGame
                 {
                     // Hides and shows the window again around the page change, then advances the
                     // index.
+                    Action onHide = this._m_dOnWndHide;
+                    this._m_dOnWndHide = null;
                     base.hideWnd(() => {
+                        this._m_dOnWndHide = (Action) Delegate.Combine(onHide, this._m_dOnWndHide);
                         base.showWnd();
                         this.showNextNotice();
                     });
