@@ -206,7 +206,16 @@ namespace SLGGame
             // Set before parsing, so it stays true even when _analysis fails.
             _m_bIsDownloadSuc = true;
             // A parse failure gives up at once with false; only transport failures are retried.
-            if (_analysis(_retString))
+            bool _isAnalysisOk = false;
+            try
+            {
+                _isAnalysisOk = _analysis(_retString);
+            }
+            catch (Exception e)
+            {
+                UnityEngine.Debug.LogError("解析后台商品配置异常 ex：" + e.ToString());
+            }
+            if (_isAnalysisOk)
             {
                 _m_iTryDownloadIndex = 0;
                 ALMonoTaskMgr.instance.addNextFrameTask(new WCGGGUIMonoTaskReqSDKShowPrice());
@@ -345,8 +354,8 @@ namespace SLGGame
                 return false;
             }
 
-            // Unlike the feature parser, this has no try/catch, so malformed JSON throws out to
-            // the caller.
+            // Unlike the feature parser, this has no try/catch; malformed JSON throws out to
+            // onDownloadSucCallBack, which reports it as a parse failure.
             JsonData data = JsonMapper.ToObject(_retString);
             if (data == null) return false;
 
