@@ -183,6 +183,10 @@ namespace SLGGame
                                 tSb.Append(_str.Substring(tBeginSearchIdx, tTempIdx - tBeginSearchIdx));
                             }
                         }
+                        else
+                        {
+                            break;
+                        }
                         if (tTempIdx != -1) tSplitChar = _str[tTempIdx];
                     }
                     if (tTempIdx != -1)
@@ -212,9 +216,9 @@ namespace SLGGame
                     tTempObj.trueEnable = tIsTrue;
                     tIsTrue = true;
                     tRes.childConditionList.Add(tTempObj);
-                    // Skips the operator that ended this leaf; at the end of input this is 0, but
-                    // the loop exits on tTempIdx == -1 first.
-                    tBeginSearchIdx = tTempIdx + 1;
+                    // Skips the '|' or '#' that ended this leaf (a '!' is kept for the next pass);
+                    // at the end of input this is 0, but the loop exits on tTempIdx == -1 first.
+                    tBeginSearchIdx = (tTempIdx != -1 && tSplitChar == _g_not) ? tTempIdx : tTempIdx + 1;
                 }
                 else // 剩余最后一段条件: 如: value == 2
                 {
