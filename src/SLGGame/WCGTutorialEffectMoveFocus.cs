@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Globalization;
 
 namespace SLGGame
 {
@@ -55,7 +56,7 @@ namespace SLGGame
                 return Vector3.zero;
             }
             // A non-numeric part throws here, and the caller catches it and logs.
-            var _vec3 = new Vector3(float.Parse(_strs[0]), float.Parse(_strs[1]), float.Parse(_strs[2]));
+            var _vec3 = new Vector3(float.Parse(_strs[0], CultureInfo.InvariantCulture), float.Parse(_strs[1], CultureInfo.InvariantCulture), float.Parse(_strs[2], CultureInfo.InvariantCulture));
 
             return _vec3;
         }
@@ -145,7 +146,7 @@ namespace SLGGame
             {
                 return Vector3.zero;
             }
-            var _vec3 = new Vector3(float.Parse(_strs[0]), float.Parse(_strs[1]), float.Parse(_strs[2]));
+            var _vec3 = new Vector3(float.Parse(_strs[0], CultureInfo.InvariantCulture), float.Parse(_strs[1], CultureInfo.InvariantCulture), float.Parse(_strs[2], CultureInfo.InvariantCulture));
 
             return _vec3;
         }
