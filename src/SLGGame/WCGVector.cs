@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 namespace SLGGame
@@ -424,7 +425,7 @@ namespace SLGGame
                     Debug.LogError("read property info err! : " + _tmp);
                     continue;
                 }
-                _retList.Add(new WCGVector(float.Parse(_tmp[0]), float.Parse(_tmp[1])));
+                _retList.Add(new WCGVector(float.Parse(_tmp[0], CultureInfo.InvariantCulture), float.Parse(_tmp[1], CultureInfo.InvariantCulture)));
             }
             return _retList;
         }
@@ -443,11 +444,11 @@ namespace SLGGame
         }
 
         /// <summary>
-        /// Equals compares coordinates but the hash comes from the base object.
+        /// Equals compares coordinates and the hash is built from the same coordinates.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return x.GetHashCode() ^ (z.GetHashCode() << 2);
         }
     }
 }
