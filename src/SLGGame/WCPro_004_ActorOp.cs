@@ -363,11 +363,11 @@ namespace SLGGame
 
                 int beHeroID = Singleton<BuildingSetJobMgr>.instance.ExistJobConfig(Singleton<BuildingSetJobMgr>.instance.setJobHeroID);
                 int bejobTile = Singleton<BuildingSetJobMgr>.instance.GetSetJob(Singleton<BuildingSetJobMgr>.instance.setJobIndex);
-                // Stops only when both lookups fail; if just one is -1, the swap below still runs
-                // with that -1 value.
-                if ((beHeroID == -1) && (bejobTile == -1))
+                // Stops when either lookup fails, so the swap below never runs with a -1 value.
+                if ((beHeroID == -1) || (bejobTile == -1))
                 {
                     UnityEngine.Debug.LogError("英雄职位交换出错！");
+                    GUIWndBlankMask.instance.CloseWindow();
                     return;
                 }
                 //先把左边的数据换成右边的数据
@@ -386,8 +386,7 @@ namespace SLGGame
                 BaseBuildingModel castleHero = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(RefData.EnumBuildingType.Castle);
                 SlgMsgSend.SendMsg(SlgMsgType.CHANGE_BUILDING_BUBBLE, castleHero);
             }
-            // Reached on error and success, but not after the early return above, which leaves the
-            // lock window shown.
+            // Reached on error and success; the early return above closes the mask itself.
             GUIWndBlankMask.instance.CloseWindow();
         }
     }
