@@ -798,20 +798,23 @@ namespace SLGGame
             int num3 = int.Parse(belong);
             int num4 = 1;
             int num5 = 0;
-            // For "-1", regions are visited as ids 1..Count, and the belong text is rewritten each
-            // pass so that GridCanPlace filters by that region. This assumes region ids are
-            // contiguous from 1, because belongAreaDic[num3] throws for a missing id.
-            if (num3 == -1)
+            // For "-1", each region id present in belongAreaDic (other than 0, no region) is
+            // visited once, and the belong text is rewritten each pass so that GridCanPlace
+            // filters by that region.
+            List<int> list2 = new List<int>(belongAreaDic.Keys);
+            list2.Remove(0);
+            bool flag = num3 == -1;
+            if (flag)
             {
-                num4 = belongAreaDic.Count;
+                num4 = list2.Count;
             }
 
             for (int i = 1; i <= num4; i++)
             {
-                if (num4 > 1)
+                if (flag)
                 {
-                    num3 = i;
-                    belong = string.Empty + i;
+                    num3 = list2[i - 1];
+                    belong = string.Empty + num3;
                 }
 
                 int num6 = 0;
