@@ -437,12 +437,10 @@ namespace SLGGame
             Vector2 vCity = new Vector2(cityX, cityY);
             Vector2 vTarget = new Vector2(targetX, targetY);
             // stageType 1 is the outbound leg, from the stage start to the target. Every other
-            // stage type is timed from the target back to the city, ignoring stageStart.
+            // stage type is timed from the stage start back to the city.
             Vector2 vEnd = stageType == 1 ? vTarget : vCity;
-            // For the return leg the distance is measured from the full target position, not from
-            // where the stage began, so the result is the whole return trip regardless of elapsed
-            // time.
-            Vector2 vStart = stageType == 1 ? new Vector2(stageStartX, stageStartY) : vTarget;
+            // For both legs the distance is measured from where the current stage began.
+            Vector2 vStart = new Vector2(stageStartX, stageStartY);
 
             Vector2 distance = vEnd - vStart;
 
