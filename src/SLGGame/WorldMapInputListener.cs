@@ -19,6 +19,7 @@ namespace SLGGame
     private bool doubleClick;
     private bool isMiniMap;
     private int oldFrame;
+    private bool frameRaised;
     private bool showTip;
     public WorldMapInputListener()
 	{
@@ -79,19 +80,24 @@ namespace SLGGame
     }
 
     /// <summary>
-    /// Call with true before false: the false branch restores whatever oldFrame holds, so calling
-    /// true twice without a false in between would save 60 as the value to restore.
+    /// Call with true before false: the rate is saved only when not already raised, and the false
+    /// branch restores it only once after a raise.
     /// </summary>
     private void RefreshFrame(bool _isMove)
 	{
         if (_isMove)
         {
-            oldFrame = Application.targetFrameRate;
+            if (!frameRaised)
+            {
+                oldFrame = Application.targetFrameRate;
+                frameRaised = true;
+            }
             Application.targetFrameRate = 60;
         }
-        else
+        else if (frameRaised)
         {
             Application.targetFrameRate = oldFrame;
+            frameRaised = false;
         }
     }
 
@@ -172,6 +178,7 @@ namespace SLGGame
                     // finger of a pinch does not start a drag or a tap.
                     this.doubleClick = false;
                     Singleton<WorldMapMgr>.instance.isMoving = false;
+                    this.RefreshFrame(false);
                 }
                 else if (num2 == 2)
                 {
