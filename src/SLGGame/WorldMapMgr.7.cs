@@ -378,11 +378,11 @@ namespace SLGGame
                     break;
                 case MarchingStatus.BackCity:
                     //攻击怪物也有backCity
-                    if(_prevStageState == (int)MarchingStatus.Collection)
+                    if(_prevStageState == (int)MarchingStatus.Colonization)
                     {
                         SlgMsgSend.SendMsg(SlgMsgType.UPDATE_MARCH_STAGECHG, _marchInfo);
                     }
-                    else if (_prevStageState == (int)MarchingStatus.Colonization)
+                    else if (_prevStageState == (int)MarchingStatus.Collection)
                     {
                         SlgMsgSend.SendMsg(SlgMsgType.UPDATE_MARCH_COLLECTIONCHG, new SlgMsgFlag(_marchInfo.uid, _marchInfo.targetX, _marchInfo.targetY, false));
                         CreateMarchingPath(_marchInfo);

@@ -377,7 +377,7 @@ namespace Game.Tests
 
         // the farmland's tile menu while team 0 gathers there, with the tile's ground entry (the farmland object, as the
         // map's ground holds it): 5/36, what the team has gathered of what it carries, and the time left at its speed; its
-        // btnViewMine → GUIWndResourceViewInfo, its reward row the grain.
+        // btnViewMine → GUIWndResourceViewInfo, its reward row the grain; the menu, open when the team comes home full, shows the point empty.
         [Fact]
         public void AResourcePointsInfo()
         {
@@ -397,6 +397,11 @@ namespace Game.Tests
             Assert.Contains("grain", GUIWndResourceViewInfo.instance.wnd.rewardList[0].name.text, StringComparison.OrdinalIgnoreCase);
             GUIWndResourceViewInfo.instance.hideWnd();
             Assert.False(_m_start.thrownSince(from));
+            // the menu, open again when the team, full, comes home: its own-gathering panel turns to the empty point's
+            _openTile(_g_resource);
+            Assert.True(wnd.goResPointMyMine.activeSelf);
+            _m_start.tickUntil(() => _team() == MarchingStatus.BackCity, 20);
+            Assert.Equal((true, false), (wnd.goResPointEmpty.activeSelf, wnd.goResPointMyMine.activeSelf));
             _m_start.tickUntil(() => _team() == MarchingStatus.None, 20);
             _backToCity();
         }
