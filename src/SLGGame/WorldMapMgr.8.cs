@@ -165,6 +165,7 @@ namespace SLGGame
                                 SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.RefreshMoveBg(false);
                             }
                         }
+                        _callBack?.Invoke();
                     }
                 }
                 );
@@ -243,10 +244,9 @@ namespace SLGGame
                     SendLoadWorldCity(-1, null);
                 }
                 GoToCoordinate(Singleton<WorldMapResource>.instance.simulateMonsterVec, true, false, true, 1);
-                if (_m_TaskMonsterCallBack != null)
+                if (_callBack != null)
                 {
-                    _m_TaskMonsterCallBack(Singleton<WorldMapResource>.instance.simulateMonster.RefId);
-                    _m_TaskMonsterCallBack = null;
+                    _callBack(Singleton<WorldMapResource>.instance.simulateMonster.RefId);
                 }
             }
             else
