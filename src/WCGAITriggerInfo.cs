@@ -148,7 +148,7 @@ public class WCGAITriggerObj
 	}
 	
 	/// <summary>
-	/// Splits "type:info;type:info". A part with no colon, or a colon at position 0, or type NULL
+	/// Splits "type:info;type:info". Blank parts are skipped. Any other part with no colon, or a colon at position 0, or type NULL
 	/// makes the whole list null, discarding earlier entries. An unknown type name makes Enum.Parse
 	/// throw.
 	/// </summary>
@@ -160,6 +160,11 @@ public class WCGAITriggerObj
 		string[] splitStr = _str.Split(';');
 		foreach (var data in splitStr) 
 		{
+			if (data.Trim().Length == 0)
+			{
+				continue;
+			}
+			
 			int index = data.IndexOf(':');
 			// 0 >= index covers both a missing colon (-1) and an empty type name.
 			if (0 >= index)
