@@ -89,7 +89,7 @@ public partial class WCGGGUIAddSceneOutCombatTutorial : _ATWCGBasicAdditionUISce
 
     private void _showTutorial(WCGBattleTutorialLevelInfo _info)
     {
-        if (_m_tCurTutorialInfo != null && _m_tCurTutorialInfo.tutorialResInfo != _info)
+        if (_m_tCurTutorialInfo != null)
         {
             _m_tCurTutorialInfo.discard();
         }
