@@ -108,6 +108,7 @@ public class WCGPHPConfigMgr : WCGSingleton<WCGPHPConfigMgr>
                 {
                     Debug.LogErrorFormat("用户尝试了所有的php下载地址,无法正确下载php配置, 开始从第一个地址重试");
                     _m_iPHPURLForLoginIndex = 0;
+                    yield return null;
                     GarvaFen._AALMonoMain.instance.StartCoroutine(DownloadPhpConfigTxtCoroutine(_onDownSucCallBack));
                 }
                 else
