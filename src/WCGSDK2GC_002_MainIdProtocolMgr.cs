@@ -80,20 +80,21 @@ public class WCGSDK2GC_002_002_RetLogin : _IWCGSDKCallbackDealer
     {
         Debug.Log("Cloud-----sdk-WCGSDK2GC_002_002_RetLogin 登录验证成功");
         WCGSDKReturn_LoginSuc _data = null;
+        PHPLoginCallBackData _phpData = null;
         try
         {
             _data = JsonMapper.ToObject<WCGSDKReturn_LoginSuc>(_res);
+            _phpData = JsonMapper.ToObject<PHPLoginCallBackData>(_data.loginResult);
         }
         catch
         {
             Debug.LogErrorFormat("php登录过程成功, 但是无法反序列化字符串:{0}", _res);
         }
 
-        if (_data != null)
+        if (_data != null && _phpData != null)
         {
-            // loginResult is a second JSON string inside the reply and is parsed on its own.
-            // Unlike the outer parse, an exception here is not caught.
-            PHPLoginCallBackData _phpData = JsonMapper.ToObject<PHPLoginCallBackData>(_data.loginResult);
+            // loginResult is a second JSON string inside the reply and is parsed together with
+            // the outer reply above.
             // loginType is taken from the outer reply and written over any value from the inner
             // JSON.
             _phpData.loginType = (EWCGAppLoginPlatformType)_data.loginType;
@@ -155,9 +156,9 @@ public class WCGSDK2GC_002_002_RetLogin : _IWCGSDKCallbackDealer
     {
         Debug.Log("Dev__________________enterSDKLoginForSDKLoginFailCallBack");
 
-        // A guest login failure, or having no network, waits for the player to press Retry. Any
-        // other failure retries straight away as a guest, with no limit on attempts.
-        if((_loginData != null && _loginData.loginType == EWCGAppLoginPlatformType.GUEST)|| Application.internetReachability == NetworkReachability.NotReachable)
+        // A guest login failure, an unparsed reply, or having no network, waits for the player to
+        // press Retry. Any other failure retries straight away as a guest, with no limit on attempts.
+        if(_loginData == null || _loginData.loginType == EWCGAppLoginPlatformType.GUEST || Application.internetReachability == NetworkReachability.NotReachable)
         {
             CYNOTOMesMgr.instance.showOneBtnMes(SLGLanguageSqlite.instance.getLanguage("#loginfail"), SLGLanguageSqlite.instance.getLanguage("#Retry"), () => {
                 // Each retry uses a new handler, so no state is carried over from the failed
