@@ -209,11 +209,10 @@ public class WCGSDKMainId001ProtocolMgr : WCGSingleton<WCGSDKMainId001ProtocolMg
         WCGSingleton<WCGSDKDataMgr>.instance.setLoadSDKRefDataState(_isSuc);
 
         Debug.Log("-----sdk-加载SDKRefData回调 isSuc：" + _isSuc);
-        // The failure dialog also shows on success when no callback is queued, because the else
-        // branch covers a null delegate too.
-        if (_isSuc && _m_dLoadSDKRefDataSuc != null)
+        // Queued callbacks run on success; the failure dialog shows only on failure.
+        if (_isSuc)
         {
-          _m_dLoadSDKRefDataSuc();
+          if (_m_dLoadSDKRefDataSuc != null) _m_dLoadSDKRefDataSuc();
           _m_dLoadSDKRefDataSuc = null;
         }
         else
@@ -265,12 +264,15 @@ public class WCGSDKMainId001ProtocolMgr : WCGSingleton<WCGSDKMainId001ProtocolMg
 		_isSuc = true;	
 		
         WCGSingleton<WCGSDKDataMgr>.instance.setInitSDKState(_isSuc);
-        // With _isSuc forced true, the quit dialog shows only when no callback is queued, for
-        // example on a repeat call.
-        if (_isSuc && _m_dInitSDKSuc != null)
+        // With _isSuc forced true, the quit dialog does not show; queued callbacks run if any
+        // are waiting.
+        if (_isSuc)
         {
-            _m_dInitSDKSuc();
-            _m_dInitSDKSuc = null;
+            if (_m_dInitSDKSuc != null)
+            {
+                _m_dInitSDKSuc();
+                _m_dInitSDKSuc = null;
+            }
 
 			//初始化支付的列表
             WCGSingleton<WCGSDKAPIPayMgr>.instance.init();
@@ -311,14 +313,13 @@ public class WCGSDKMainId001ProtocolMgr : WCGSingleton<WCGSDKMainId001ProtocolMg
     {		
         WCGSingleton<WCGSDKDataMgr>.instance.setUpdateSDKState(_isSuc);
 
-        if (_isSuc && _m_dUpdateSDKSuc != null)
+        if (_isSuc)
         {
-            _m_dUpdateSDKSuc();
+            if (_m_dUpdateSDKSuc != null) _m_dUpdateSDKSuc();
             _m_dUpdateSDKSuc = null;
         }
         else
         {
-            // Shown on failure and also on success when no callback is waiting.
             CYNOTOMesMgr.instance.showOneBtnMes(CYNOTOMesMgr.instance.getSLGLanguageSqlite().getLanguage("#updatesdkfail"),
                 CYNOTOMesMgr.instance.getSLGLanguageSqlite().getLanguage("#Confirm"), () => { WCGGame.Quit(); });
         }
