@@ -30,12 +30,12 @@ public class WCGVariableNum : _AWCGBasicVariableObj
     }
 
 	/// <summary>
-	/// float.Parse uses the current culture and throws on bad input; there is no catch here.
+	/// float.Parse uses the invariant culture and throws on bad input; there is no catch here.
 	/// </summary>
 	public static WCGVariableNum readVariable(string _str)
 	{
 		WCGVariableNum ret = new WCGVariableNum ();
-		ret._m_value = float.Parse(_str); 
+		ret._m_value = float.Parse(_str, System.Globalization.CultureInfo.InvariantCulture); 
 		return ret;
 	}
 }
