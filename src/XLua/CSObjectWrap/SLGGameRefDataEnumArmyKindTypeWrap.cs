@@ -27,12 +27,12 @@ namespace XLua.CSObjectWrap
             // The 7 is the 6 members registered below plus __CastFrom. Keep this count in step
             // with the member list.
             Utils.BeginClassRegister(typeof(SLGGame.RefData.EnumArmyKindType), L, null, 7, 0, 0);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "None", SLGGame.RefData.EnumArmyKindType.None);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "Dwarf", SLGGame.RefData.EnumArmyKindType.Dwarf);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "Raider", SLGGame.RefData.EnumArmyKindType.Raider);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "Wing", SLGGame.RefData.EnumArmyKindType.Wing);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "Archer", SLGGame.RefData.EnumArmyKindType.Archer);
-            Utils.RegisterObject(L, translator, LuaIndexes.LUA_REGISTRYINDEX, "Witch", SLGGame.RefData.EnumArmyKindType.Witch);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "None", SLGGame.RefData.EnumArmyKindType.None);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Dwarf", SLGGame.RefData.EnumArmyKindType.Dwarf);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Raider", SLGGame.RefData.EnumArmyKindType.Raider);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Wing", SLGGame.RefData.EnumArmyKindType.Wing);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Archer", SLGGame.RefData.EnumArmyKindType.Archer);
+            Utils.RegisterObject(L, translator, Utils.CLS_IDX, "Witch", SLGGame.RefData.EnumArmyKindType.Witch);
 
 			// The delegate is created once and cached so native Lua code never calls into a
 			// collected delegate. Later registrations reuse it.
@@ -40,7 +40,7 @@ namespace XLua.CSObjectWrap
 			{
 				enum_cast = new LuaCSFunction(__CastFrom);
 			}
-			Utils.RegisterFunc(L, LuaIndexes.LUA_REGISTRYINDEX, "__CastFrom", enum_cast);
+			Utils.RegisterFunc(L, Utils.CLS_IDX, "__CastFrom", enum_cast);
             Utils.EndClassRegister(typeof(SLGGame.RefData.EnumArmyKindType), L, translator);
         }
         
