@@ -735,8 +735,8 @@ namespace SLGGame
                         string[] array = severMarchInfo.getExtraData2().Split(';');
                         if (array.Length >= 2)
                         {
-                            gatherSpeed = float.Parse(array[0]);
-                            num4 = Math.Min(_m_Teaminfo.TotalWeight, float.Parse(array[1]));
+                            gatherSpeed = float.Parse(array[0], System.Globalization.CultureInfo.InvariantCulture);
+                            num4 = Math.Min(_m_Teaminfo.TotalWeight, float.Parse(array[1], System.Globalization.CultureInfo.InvariantCulture));
                         }
 
                         // Elapsed gathering seconds are counted from the stage start time to the
