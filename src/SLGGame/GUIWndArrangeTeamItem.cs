@@ -220,11 +220,11 @@ namespace SLGGame
                                 {
                                     // Extra data 2 is read as "speed;weight". With fewer than two
                                     // fields the previous speed and weight values are kept.
-                                    _gatherSpeed = float.Parse(_extDatas[0]);
+                                    _gatherSpeed = float.Parse(_extDatas[0], System.Globalization.CultureInfo.InvariantCulture);
                                     // The displayed total is capped at what the team can carry,
                                     // e.g. a carry weight of 800 against a node holding 1200 shows
                                     // "/800".
-                                    _m_GatherWeight = Math.Min(teamInfo.TotalWeight, float.Parse(_extDatas[1]));
+                                    _m_GatherWeight = Math.Min(teamInfo.TotalWeight, float.Parse(_extDatas[1], System.Globalization.CultureInfo.InvariantCulture));
                                 }
 
                                 //收集资源消耗时间
