@@ -11,13 +11,10 @@ public class WCGFloatRange
         _m_fMax = _max;
     }
 
-    /// <summary>
-    /// float.Parse follows the current culture, so decimal separators depend on it.
-    /// </summary>
     public WCGFloatRange(string _minStr, string _maxStr)
     {
-        _m_fMin = float.Parse(_minStr);
-        _m_fMax = float.Parse(_maxStr);
+        _m_fMin = float.Parse(_minStr, System.Globalization.CultureInfo.InvariantCulture);
+        _m_fMax = float.Parse(_maxStr, System.Globalization.CultureInfo.InvariantCulture);
     }
     
     /// <summary>
@@ -28,11 +25,11 @@ public class WCGFloatRange
         string[] splitStr = _str.Split(':');
         if (splitStr.Length > 0)
         {
-            _m_fMin = float.Parse(splitStr[0]);
+            _m_fMin = float.Parse(splitStr[0], System.Globalization.CultureInfo.InvariantCulture);
         }
         if (splitStr.Length > 1)
         {
-            _m_fMax = float.Parse(splitStr[1]);
+            _m_fMax = float.Parse(splitStr[1], System.Globalization.CultureInfo.InvariantCulture);
         }
     }
     
