@@ -26,9 +26,7 @@ namespace SLGGame
                 // An empty or null string keeps the default of zero seconds instead of failing.
                 if(!string.IsNullOrEmpty(_str))
                 {
-                    // float.Parse uses the current culture, so a comma decimal separator may be
-                    // required on some locales.
-                    _add_effect._m_vSecond = float.Parse(_str);
+                    _add_effect._m_vSecond = float.Parse(_str, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 return _add_effect;
