@@ -1,4 +1,4 @@
-using RENNOTIA;
+using SG;
 using GarvaFen;
 using UnityEngine.UI;
 using UnityEngine;

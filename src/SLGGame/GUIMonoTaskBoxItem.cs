@@ -1,5 +1,5 @@
 using GarvaFen;
-using RENNOTIA;
+using SG;
 using Facebook.Unity;
 using UnityEngine.UI;
 using UnityEngine;

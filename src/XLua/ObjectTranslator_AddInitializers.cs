@@ -423,7 +423,7 @@ namespace XLua
                 translator.RegisterPushAndGetAndUpdate<SLGGame.MarchingPathType>(translator.PushSLGGameMarchingPathType, translator.Get, translator.UpdateSLGGameMarchingPathType);
                 translator.RegisterPushAndGetAndUpdate<SLGGame.PosShareType>(translator.PushSLGGamePosShareType, translator.Get, translator.UpdateSLGGamePosShareType);
                 // SG.PoolInflationType takes the SG prefix, giving PushSGPoolInflationType.
-                translator.RegisterPushAndGetAndUpdate<RENNOTIA.PoolInflationType>(translator.PushSGPoolInflationType, translator.Get, translator.UpdateSGPoolInflationType);
+                translator.RegisterPushAndGetAndUpdate<SG.PoolInflationType>(translator.PushSGPoolInflationType, translator.Get, translator.UpdateSGPoolInflationType);
                 translator.RegisterPushAndGetAndUpdate<SLGGame.BuildingPropertyType>(translator.PushSLGGameBuildingPropertyType, translator.Get, translator.UpdateSLGGameBuildingPropertyType);
                 translator.RegisterPushAndGetAndUpdate<SLGGame.BuildingBubbleType>(translator.PushSLGGameBuildingBubbleType, translator.Get, translator.UpdateSLGGameBuildingBubbleType);
                 translator.RegisterPushAndGetAndUpdate<SLGGame.WallItemType>(translator.PushSLGGameWallItemType, translator.Get, translator.UpdateSLGGameWallItemType);

@@ -1,5 +1,5 @@
 using System;
-using RENNOTIA;
+using SG;
 using XLua;
 using LuaAPI = XLua.LuaDLL.Lua;
 using LuaCSFunction = XLua.LuaDLL.lua_CSFunction;
@@ -20,16 +20,16 @@ namespace XLua.CSObjectWrap
 		public static void __Register(IntPtr L)
 		{
 			ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-			Utils.BeginObjectRegister(typeof(RENNOTIA.PoolInflationType), L, translator, 0, 0, 0, 0);
-			Utils.EndObjectRegister(typeof(RENNOTIA.PoolInflationType), L, translator, null, null, null, null, null);
+			Utils.BeginObjectRegister(typeof(SG.PoolInflationType), L, translator, 0, 0, 0, 0);
+			Utils.EndObjectRegister(typeof(SG.PoolInflationType), L, translator, null, null, null, null, null);
 
             // 3 is the 2 enum values plus __CastFrom.
-            Utils.BeginClassRegister(typeof(RENNOTIA.PoolInflationType), L, null, 3, 0, 0);
-			Utils.RegisterObject(L, translator, -4, "INCREMENT", RENNOTIA.PoolInflationType.INCREMENT);
-			Utils.RegisterObject(L, translator, -4, "DOUBLE", RENNOTIA.PoolInflationType.DOUBLE);
+            Utils.BeginClassRegister(typeof(SG.PoolInflationType), L, null, 3, 0, 0);
+			Utils.RegisterObject(L, translator, -4, "INCREMENT", SG.PoolInflationType.INCREMENT);
+			Utils.RegisterObject(L, translator, -4, "DOUBLE", SG.PoolInflationType.DOUBLE);
 
 			Utils.RegisterFunc(L, -4, "__CastFrom", __CastFrom);
-			Utils.EndClassRegister(typeof(RENNOTIA.PoolInflationType), L, translator);
+			Utils.EndClassRegister(typeof(SG.PoolInflationType), L, translator);
 		}
 		
 		
@@ -41,7 +41,7 @@ namespace XLua.CSObjectWrap
 			if (lua_type == LuaTypes.LUA_TNUMBER)
 			{
 				// An out-of-range number is not rejected. It is cast as is to PoolInflationType.
-				translator.PushSGPoolInflationType(L, (RENNOTIA.PoolInflationType)LuaAPI.xlua_tointeger(L, 1));
+				translator.PushSGPoolInflationType(L, (SG.PoolInflationType)LuaAPI.xlua_tointeger(L, 1));
 			}
 			else if(lua_type == LuaTypes.LUA_TSTRING)
 			{
@@ -50,11 +50,11 @@ namespace XLua.CSObjectWrap
 					// names.
 					if(LuaAPI.xlua_is_eq_str(L, 1, "INCREMENT"))
 					{
-						translator.PushSGPoolInflationType(L, RENNOTIA.PoolInflationType.INCREMENT);
+						translator.PushSGPoolInflationType(L, SG.PoolInflationType.INCREMENT);
 					}
 					else if(LuaAPI.xlua_is_eq_str(L, 1, "DOUBLE"))
 					{
-						translator.PushSGPoolInflationType(L, RENNOTIA.PoolInflationType.DOUBLE);
+						translator.PushSGPoolInflationType(L, SG.PoolInflationType.DOUBLE);
 					}
 					else
 					{

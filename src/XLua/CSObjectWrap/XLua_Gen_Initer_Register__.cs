@@ -555,7 +555,7 @@ namespace XLua.CSObjectWrap
             translator.DelayWrapLoader(typeof(SLGGame.PosShareType), SLGGamePosShareTypeWrap.__Register);
             // SG.PoolInflationType sits among the SLGGame types, but its wrapper name follows its
             // own namespace: SGPoolInflationTypeWrap.
-            translator.DelayWrapLoader(typeof(RENNOTIA.PoolInflationType), SGPoolInflationTypeWrap.__Register);
+            translator.DelayWrapLoader(typeof(SG.PoolInflationType), SGPoolInflationTypeWrap.__Register);
             translator.DelayWrapLoader(typeof(SLGGame.BuildingPropertyType), SLGGameBuildingPropertyTypeWrap.__Register);
             translator.DelayWrapLoader(typeof(SLGGame.BuildingBubbleType), SLGGameBuildingBubbleTypeWrap.__Register);
             translator.DelayWrapLoader(typeof(SLGGame.WallItemType), SLGGameWallItemTypeWrap.__Register);

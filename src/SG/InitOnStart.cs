@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-namespace RENNOTIA
+namespace SG
 {
 [RequireComponent (typeof (LoopScrollRect))]
 [DisallowMultipleComponent]

@@ -1,4 +1,4 @@
-namespace RENNOTIA
+namespace SG
 {
     /// <summary>
     /// INCREMENT is 0 and DOUBLE is 1; inserting a member before DOUBLE shifts its value.

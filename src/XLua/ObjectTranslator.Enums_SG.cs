@@ -1,5 +1,5 @@
 // Push/Get/Update for the enums that ObjectTranslator_AddInitializers registers but no generated part
-// defined (RENNOTIA); same form as the generated ObjectTranslator.2-8.
+// defined (SG); same form as the generated ObjectTranslator.2-8.
 using XLua;
 using LuaAPI = XLua.LuaDLL.Lua;
 using RealStatePtr = System.IntPtr;
@@ -8,15 +8,15 @@ namespace XLua
 {
 	public partial class ObjectTranslator
 	{
-		public void PushSGPoolInflationType(RealStatePtr L, RENNOTIA.PoolInflationType val)
+		public void PushSGPoolInflationType(RealStatePtr L, SG.PoolInflationType val)
 		{
 			bool is_first;
 			if (SGPoolInflationType_TypeID == -1)
 			{
-				SGPoolInflationType_TypeID = getTypeId(L, typeof(RENNOTIA.PoolInflationType), out is_first, XLua.ObjectTranslator.LOGLEVEL.WARN);
+				SGPoolInflationType_TypeID = getTypeId(L, typeof(SG.PoolInflationType), out is_first, XLua.ObjectTranslator.LOGLEVEL.WARN);
 				if (SGPoolInflationType_EnumRef == -1)
 				{
-					Utils.LoadCSTable(L, typeof(RENNOTIA.PoolInflationType));
+					Utils.LoadCSTable(L, typeof(SG.PoolInflationType));
 					SGPoolInflationType_EnumRef = LuaAPI.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
 				}
 			}
@@ -27,7 +27,7 @@ namespace XLua
 			RealStatePtr buff = LuaAPI.xlua_pushstruct(L, 4, SGPoolInflationType_TypeID);
 			if (!CopyByValue.Pack(buff, 0, (int)val))
 			{
-				throw new System.Exception("pack fail fail for RENNOTIA.PoolInflationType ,value=" + val);
+				throw new System.Exception("pack fail fail for SG.PoolInflationType ,value=" + val);
 			}
 			LuaAPI.lua_getref(L, SGPoolInflationType_EnumRef);
 			LuaAPI.lua_pushvalue(L, -2);
@@ -35,41 +35,41 @@ namespace XLua
 			LuaAPI.lua_pop(L, 1);
 		}
 
-		public void Get(RealStatePtr L, int index, out RENNOTIA.PoolInflationType val)
+		public void Get(RealStatePtr L, int index, out SG.PoolInflationType val)
 		{
 			LuaTypes type = LuaAPI.lua_type(L, index);
 			if (type == LuaTypes.LUA_TUSERDATA)
 			{
 				if (LuaAPI.xlua_gettypeid(L, index) != SGPoolInflationType_TypeID)
 				{
-					throw new System.Exception("invalid userdata for RENNOTIA.PoolInflationType");
+					throw new System.Exception("invalid userdata for SG.PoolInflationType");
 				}
 				RealStatePtr buff = LuaAPI.lua_touserdata(L, index);
 				int tmp_val;
 				if (!CopyByValue.UnPack(buff, 0, out tmp_val))
 				{
-					throw new System.Exception("unpack fail for RENNOTIA.PoolInflationType");
+					throw new System.Exception("unpack fail for SG.PoolInflationType");
 				}
-				val = (RENNOTIA.PoolInflationType)tmp_val;
+				val = (SG.PoolInflationType)tmp_val;
 			}
 			else
 			{
-				val = (RENNOTIA.PoolInflationType)objectCasters.GetCaster(typeof(RENNOTIA.PoolInflationType))(L, index, null);
+				val = (SG.PoolInflationType)objectCasters.GetCaster(typeof(SG.PoolInflationType))(L, index, null);
 			}
 		}
 
-		public void UpdateSGPoolInflationType(RealStatePtr L, int index, RENNOTIA.PoolInflationType val)
+		public void UpdateSGPoolInflationType(RealStatePtr L, int index, SG.PoolInflationType val)
 		{
 			if (LuaAPI.lua_type(L, index) == LuaTypes.LUA_TUSERDATA)
 			{
 				if (LuaAPI.xlua_gettypeid(L, index) != SGPoolInflationType_TypeID)
 				{
-					throw new System.Exception("invalid userdata for RENNOTIA.PoolInflationType");
+					throw new System.Exception("invalid userdata for SG.PoolInflationType");
 				}
 				RealStatePtr buff = LuaAPI.lua_touserdata(L, index);
 				if (!CopyByValue.Pack(buff, 0, (int)val))
 				{
-					throw new System.Exception("pack fail for RENNOTIA.PoolInflationType ,value=" + val);
+					throw new System.Exception("pack fail for SG.PoolInflationType ,value=" + val);
 				}
 			}
 			else
