@@ -4,5 +4,5 @@
 namespace SLGGame.Data { }
 namespace SLGGame.HeroData { }
 namespace SLGGame.Module.ConfigManager { }
-// The platform layer names this one too (WCGAppLoginPlatformRefObj.2.cs).
+// The platform layer names this one too (WCGAppLoginPlatformRefObj.PlatformInit.cs).
 namespace WCG004Protocol { }
