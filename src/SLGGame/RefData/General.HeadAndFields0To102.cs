@@ -4,7 +4,7 @@ using FlatBuffers;
 namespace SLGGame.RefData {
 /// <summary>
 /// The one row of game-wide settings: the table head, the accessors of fields 0 to 102
-/// (vtable slots 4 to 208), and the end of the builder. The other fields are in General.cs to General.8.cs.
+/// (vtable slots 4 to 208), and the end of the builder. The other fields are in General.cs and the other General.*.cs files.
 /// </summary>
 public partial struct General : IFlatbufferObject {
   private Table __p;
