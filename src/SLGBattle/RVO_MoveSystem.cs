@@ -18,9 +18,9 @@ namespace SLGBattle
         private List<LogicEntity> _tempList;
         private bool _m_RvoFlag;
         
-        // （第三期）AI进攻塔时因速度过快绕过塔，怀疑RVO种类过多导致
+        // AI进攻塔时因速度过快绕过塔，怀疑RVO种类过多导致
         private int _m_MaxNeighborNum = 10;
-        // （第三期）AI进攻时压制兵不动一段时间
+        // AI进攻时压制兵不动一段时间
         private Dictionary<long, int> _forceAtkCountDic = new Dictionary<long, int>();
 
         public RVO_MoveSystem(Contexts _contexts)
@@ -215,7 +215,7 @@ namespace SLGBattle
                 _result = true;
             }
 
-            // （第三期）AI进攻塔时因速度过快绕过塔，现无法体现出RVO兵移动
+            // AI进攻塔时因速度过快绕过塔，现无法体现出RVO兵移动
             if (_m_RvoFlag && !_result && _actorEntity.actorInstance.ActorRef.ActorType == EnumActorType.NORMAL)
             {
                 var _offset = TSVector.Distance(selfPos, _tsVecr3);

@@ -91,7 +91,7 @@ namespace SLGGame
             //只模拟测试行军集结
             if (Singleton<WorldMapResource>.instance.showSimulateResource() && Singleton<WorldMapResource>.instance.simulateResourceVec == _pos.ToVector2())
             {
-                #region 第108步:模拟测试资源集结(已完成服务器质检、客户端质检)
+                #region 模拟测试资源集结
                 // Fires the same UPDATE_MARCH_START a real server reply would, so listeners react
                 // as they do for a live gather.
                 Singleton<WorldMapMgr>.instance.OnRecvMarchCollection();
@@ -211,7 +211,7 @@ namespace SLGGame
             //模拟击杀怪物
             if (Singleton<WorldMapResource>.instance.showSimulateMonster() && Singleton<WorldMapResource>.instance.simulateMonsterVec == _pos.ToVector2())
             {
-                #region 第109步:模拟测试击杀怪物(已完成服务器质检、客户端质检)
+                #region 模拟测试击杀怪物
                 // The monster script, unlike the gather script, refuses to start while another
                 // tutorial march is still in progress.
                 if (Singleton<WorldMapResource>.instance.simulateStatus != MarchingStatus.None)
