@@ -1,4 +1,4 @@
-// Bridge methods that DelegateBridge.18.cs binds but no generated part defined; same form as the
+// Bridge methods that DelegateBridge.GetDelegateByType.cs binds but no generated part defined; same form as the
 // generated ones (written from the delegate types there).
 using System;
 using XLua;
