@@ -1,5 +1,5 @@
 // Push/Get/Update for the enums that ObjectTranslator_AddInitializers registers but no generated part
-// defined (SG); same form as the generated ObjectTranslator.2-8.
+// defined (SG); same form as the generated ObjectTranslator.Enums_SLGGame_RefData_*_to_*.
 using XLua;
 using LuaAPI = XLua.LuaDLL.Lua;
 using RealStatePtr = System.IntPtr;
