@@ -121,18 +121,18 @@ public class VKMgr : SLGGame.Singleton<VKMgr>
 		LitJson.JsonData jsonData = new LitJson.JsonData ();
 		jsonData ["UID"] = UserId;
 		jsonData ["token"] = "none";
-		string str = WWW.EscapeURL (jsonData.ToJson ());
+		string loginData = WWW.EscapeURL (jsonData.ToJson ());
 		string uniqueIdentifier = SLGGame.LoginUtils.GetUDID ();
-		string text = GetPHPPostData (loginPlatformInfo, uniqueIdentifier, UserId, UserName);
-		string str2 = WWW.EscapeURL (text);
-		string @string = str + str2 + string.Empty + KeyUtils.SignKey;
-		string str3 = CryptoUtils.getMD5 (@string).ToLower ();
+		string playerInfoJson = GetPHPPostData (loginPlatformInfo, uniqueIdentifier, UserId, UserName);
+		string playerInfo = WWW.EscapeURL (playerInfoJson);
+		string @string = loginData + playerInfo + string.Empty + KeyUtils.SignKey;
+		string sign = CryptoUtils.getMD5 (@string).ToLower ();
 		List<IMultipartFormSection> list = new List<IMultipartFormSection> 
 		{
-			new MultipartFormDataSection("login_data", str),
-			new MultipartFormDataSection("player_info", str2),
+			new MultipartFormDataSection("login_data", loginData),
+			new MultipartFormDataSection("player_info", playerInfo),
 			new MultipartFormDataSection("sign_type", "md5"),
-			new MultipartFormDataSection("sign", str3),
+			new MultipartFormDataSection("sign", sign),
 		};
 		UnityWebRequest unityWebRequest = UnityWebRequest.Post (this.mLoginURL, list);
 		UnityWebRequestAsyncOperation unityWebRequestAsyncOperation =  unityWebRequest.SendWebRequest ();
@@ -149,11 +149,11 @@ public class VKMgr : SLGGame.Singleton<VKMgr>
 		} 
 		else 
 		{
-			string text = webRequest.downloadHandler.text;
-			Debug.LogFormat ("Ken_________________尝试绑定VK账号到PHP过程，返回信息为{0}", text);
+			string responseText = webRequest.downloadHandler.text;
+			Debug.LogFormat ("Ken_________________尝试绑定VK账号到PHP过程，返回信息为{0}", responseText);
 			try
 			{
-				SLGGame.GuestLoginPHPResultData guestLoginPHPResultData = LitJson.JsonMapper.ToObject<SLGGame.GuestLoginPHPResultData>(text);
+				SLGGame.GuestLoginPHPResultData guestLoginPHPResultData = LitJson.JsonMapper.ToObject<SLGGame.GuestLoginPHPResultData>(responseText);
 				if (guestLoginPHPResultData.state == 1000)
 				{
 					if (this.mCallback != null)
@@ -161,7 +161,7 @@ public class VKMgr : SLGGame.Singleton<VKMgr>
 						Debug.Log (guestLoginPHPResultData.msg);
 						LitJson.JsonData jsonData = new LitJson.JsonData ();
 						jsonData ["loginType"] = 2;
-						jsonData ["loginResult"] = text;
+						jsonData ["loginResult"] = responseText;
 						mCallback.onSuc (jsonData.ToJson());
 						Debug.LogFormat ("Ken_________________尝试绑定VK账号到PHP过程，网络连接正常，登陆成功 state:   {0}", guestLoginPHPResultData.state);
 					}
@@ -179,7 +179,7 @@ public class VKMgr : SLGGame.Singleton<VKMgr>
 			}
 			catch (Exception ex)
 			{
-				Debug.LogError("Ken_________________绑定失败，尝试绑定VK账号到PHP返回数据:   " +  text);
+				Debug.LogError("Ken_________________绑定失败，尝试绑定VK账号到PHP返回数据:   " +  responseText);
 				Debug.LogError("Ken_________________绑定失败，尝试绑定VK账号到PHP异常信息:   "+ ex.Message);
 				AuthenticateFail (SLGGame.LoginUtils.LoginErrorCode_ResultData_Unknown, SLGGame.LoginUtils.LoginErrorCode_ResultData_Unknown.ToString());
 			}
@@ -198,9 +198,9 @@ public class VKMgr : SLGGame.Singleton<VKMgr>
 		{
 			phpLoginPostData.carrier = WCGSingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.carrier;
 			phpLoginPostData.platform = WCGSingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.platformId;
-			int num = 0;
-			int.TryParse (WCGSingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.gameId, out num);
-			phpLoginPostData.gameid = num;
+			int gameId = 0;
+			int.TryParse (WCGSingleton<WCGPHPConfigMgr>.instance.phpUrlForLoginConfig.gameId, out gameId);
+			phpLoginPostData.gameid = gameId;
 		}
 		if (_loginPlatformInfo != null) 
 		{
