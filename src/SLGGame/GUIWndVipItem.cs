@@ -72,7 +72,7 @@ namespace SLGGame
         /// </summary>
         public void InitializeInfo(string _context, bool _active, string _activeColor, string _noActiveColor)
         {
-            string str2;
+            string colorTag;
             DelegateBridge __Hotfix0_InitializeInfo = GUIWndVipItem.__Hotfix0_InitializeInfo;
             if (__Hotfix0_InitializeInfo != null)
             {
@@ -82,15 +82,15 @@ namespace SLGGame
             {
                 if (!_active)
                 {
-                    str2 = _noActiveColor;
+                    colorTag = _noActiveColor;
                 }
                 else
                 {
-                    str2 = _activeColor;
+                    colorTag = _activeColor;
                 }
                 // The chosen colour tag opens the text and DmColorEnd closes it, so the colour
                 // strings must be opening rich-text tags.
-                ALUGUICommon.setLabelTxt(base.wnd.txtContent, StringUtil.StringBuild(str2, _context, DmConstant.DmColorEnd));
+                ALUGUICommon.setLabelTxt(base.wnd.txtContent, StringUtil.StringBuild(colorTag, _context, DmConstant.DmColorEnd));
                 // The sign tint follows the same active flag as the text colour, so both always
                 // agree.
                 base.wnd.imgSign.color = !_active ? DmConstant.DmColorGray : DmConstant.DmColorWhite;

@@ -195,7 +195,7 @@ namespace SLGGame
 			ALUGUICommon.setGameObjEnable(this.wnd.conditionItem.parentGo);
 			// The icon comes from uInfo, the building being upgraded, not from info.
 			this.buildingIcon.setTexture(uInfo.GetIcon());
-			string str = string.Empty;
+			string upgradeDes = string.Empty;
 			// An existing building shows the level it is upgrading to. For example, Level 4 shows
 			// 5. Level 0 means it is still being built.
 			if (uInfo.Level > 0)
@@ -204,18 +204,18 @@ namespace SLGGame
 				string label = "BuildingBeingUpgrade";
 				SLGLanguageSqlite sqlite2 = SLGLanguageSqlite.instance;
 				BuildingInfo refData = uInfo.RefData;
-				str = instance.getLanguage(label, sqlite2.GetLanguage(refData.BuildingName), uInfo.Level + 1);
+				upgradeDes = instance.getLanguage(label, sqlite2.GetLanguage(refData.BuildingName), uInfo.Level + 1);
 			}
 			else
 			{
 				SLGLanguageSqlite sqlite3 = SLGLanguageSqlite.instance;
-				string str3 = "BuildingBeingBuild";
+				string label = "BuildingBeingBuild";
 				SLGLanguageSqlite sqlite4 = SLGLanguageSqlite.instance;
 				BuildingInfo info3 = uInfo.RefData;
-				str = sqlite3.getLanguage(str3, sqlite4.GetLanguage(info3.BuildingName));
+				upgradeDes = sqlite3.getLanguage(label, sqlite4.GetLanguage(info3.BuildingName));
 			}
 			this.wnd.conditionItem.upgradeDes.color = DmConstant.DmColorRed;
-			ALUGUICommon.setLabelTxt(this.wnd.conditionItem.upgradeDes, str);
+			ALUGUICommon.setLabelTxt(this.wnd.conditionItem.upgradeDes, upgradeDes);
 			ALUGUICommon.setLabelTxt(this.wnd.conditionItem.updgrageTime, TimeUtil.ConvertSecondsToStringByActivity((int)uInfo.UpgradeTime, false));
 			ALUGUICommon.setGameObjEnable(this.wnd.conditionItem.notEnoughIcon);
 			ALUGUICommon.setGameObjDisable(this.wnd.conditionItem.enoughIcon);

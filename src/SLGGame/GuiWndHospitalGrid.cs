@@ -128,11 +128,11 @@ namespace SLGGame
                     // Runs in sorted order and each call subtracts what earlier types already
                     // reserved in costResourceDict, so earlier types in the list get first claim
                     // on resources.
-                    var num = GetRecruitNum(model.refData, model.soliderNum);
-                    cureNumDict[model.refData.Id] = num;
-                    if(num > 0)
+                    var cureNum = GetRecruitNum(model.refData, model.soliderNum);
+                    cureNumDict[model.refData.Id] = cureNum;
+                    if(cureNum > 0)
                     {
-                        CalculationCostResourceDict(model.refData.Id, num);
+                        CalculationCostResourceDict(model.refData.Id, cureNum);
                     }
                 }
             }
@@ -154,7 +154,7 @@ namespace SLGGame
         /// </summary>
         private int GetRecruitNum(RefData.SoliderDoc refData, int maxNum)
         {
-            var num = 0;
+            var recruitNum = 0;
 
             for (int i = 0; i < refData.CureCostLength; i++)
             {
@@ -167,18 +167,18 @@ namespace SLGGame
                 var singleCost = Mathf.CeilToInt(curePercent);
                 // A cost that rounds to 0 yields 0 affordable, which then becomes the minimum and
                 // blocks the prefill for this type.
-                var num2 =  (singleCost != 0) ? (hasNum / singleCost):0;
+                var affordableNum =  (singleCost != 0) ? (hasNum / singleCost):0;
 
-                // The first cost seeds the minimum, so a starting num of 0 does not win every
+                // The first cost seeds the minimum, so a starting recruitNum of 0 does not win every
                 // comparison.
-                if(num2 <= num || i == 0)
+                if(affordableNum <= recruitNum || i == 0)
                 {
-                    num = num2;
+                    recruitNum = affordableNum;
                 }
             }
-            num = (num <= maxNum) ? num : maxNum;
+            recruitNum = (recruitNum <= maxNum) ? recruitNum : maxNum;
 
-            return num;
+            return recruitNum;
         }
 
         private int GetCostResNum(int itemId)
@@ -195,9 +195,9 @@ namespace SLGGame
         /// Any change recomputes all costs from every type's current count, so totals never drift
         /// from repeated increments.
         /// </summary>
-        private void _onSelSoliderNumCallBack(int id,int num)
+        private void _onSelSoliderNumCallBack(int id,int cureNum)
         {
-            cureNumDict[id] = num;
+            cureNumDict[id] = cureNum;
             costResourceDict.Clear();
             foreach (int key in this.cureNumDict.Keys)
             {
@@ -210,7 +210,7 @@ namespace SLGGame
             }
         }
 
-        private void CalculationCostResourceDict(int id, int num)
+        private void CalculationCostResourceDict(int id, int cureNum)
         {
             var refData = RefData.SoliderDocTable.SoliderDocsByKey(id);
             for (int i = 0; i < refData.CureCostLength; i++)
@@ -218,7 +218,7 @@ namespace SLGGame
                 var curePercent = MainCityModel.instance.GetPassiveEffectValueFormula(RefData.EnumPassiveEffectType.SoldierCost, refData.CureCost(i).Value.ItemNum);
                 // Per-unit cost is rounded up before multiplying, e.g. 2.4 per unit for 10 units
                 // costs 30, not 24.
-                var costNum = Mathf.CeilToInt(curePercent) * num;
+                var costNum = Mathf.CeilToInt(curePercent) * cureNum;
                 var itemId = refData.CureCost(i).Value.ItemId;
                 if (costResourceDict.ContainsKey(itemId))
                 {

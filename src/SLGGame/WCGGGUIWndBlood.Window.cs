@@ -77,7 +77,7 @@ namespace SLGGame
 			if (base.wnd.specialHurt_tip_obj_List != null)
 			{
 				WCGGGUIMonoSpecialHurtTipUI wcgggguimonoSpecialHurtTipUI = null;
-				WCGGGUIWndBlood.WCGSpecialHurtUICahceData item2 = null;
+				WCGGGUIWndBlood.WCGSpecialHurtUICahceData cacheData = null;
 				for (int i = 0; i < base.wnd.specialHurt_tip_obj_List.Count; i++)
 				{
 					wcgggguimonoSpecialHurtTipUI = base.wnd.specialHurt_tip_obj_List[i];
@@ -85,8 +85,8 @@ namespace SLGGame
 					{
 						// Null tip templates are skipped; an entry whose type is NONE is still
 						// added, but with no cache.
-						item2 = new WCGGGUIWndBlood.WCGSpecialHurtUICahceData(base.wnd.transform, wcgggguimonoSpecialHurtTipUI);
-						this._m_ucSpecialHurtTipCacheList.Add(item2);
+						cacheData = new WCGGGUIWndBlood.WCGSpecialHurtUICahceData(base.wnd.transform, wcgggguimonoSpecialHurtTipUI);
+						this._m_ucSpecialHurtTipCacheList.Add(cacheData);
 					}
 				}
 			}
