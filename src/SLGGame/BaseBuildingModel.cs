@@ -373,17 +373,17 @@ namespace SLGGame
 				result = 2;
 				return result;
 			}
-			bool flag = this.IsAchieveRequireLevel(isNeedCalculateAgain);
-			bool flag2 = this.IsAchieveRequireItem(isNeedCalculateAgain);
-			if (flag && flag2)
+			bool isLevelAchieved = this.IsAchieveRequireLevel(isNeedCalculateAgain);
+			bool isItemAchieved = this.IsAchieveRequireItem(isNeedCalculateAgain);
+			if (isLevelAchieved && isItemAchieved)
 			{
 				result = 2;
 			}
-			else if (!flag)
+			else if (!isLevelAchieved)
 			{
 				result = 0;
 			}
-			else if (!flag2)
+			else if (!isItemAchieved)
 			{
 				result = 1;
 			}

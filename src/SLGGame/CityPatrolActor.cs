@@ -97,17 +97,17 @@ namespace SLGGame
             GameObject prefabObj = _obj.createObj(Singleton<CityPatrolActorMgr>.instance.alResObjList, true);
             if (prefabObj != null && this.mapModel != null)
             {
-                GameObject obj3 = UnityEngine.Object.Instantiate<GameObject>(prefabObj);
-                this.actorRace = obj3.transform.GetComponent<WCGActorRace>();
+                GameObject actorObj = UnityEngine.Object.Instantiate<GameObject>(prefabObj);
+                this.actorRace = actorObj.transform.GetComponent<WCGActorRace>();
                 this.actorRace.enabled = false;
-                obj3.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
-                obj3.transform.localRotation = Quaternion.Euler(new Vector3(0f, 180f, 0f));
-                obj3.transform.SetParent(Singleton<CityPatrolActorMgr>.instance.RootGo.transform);
-                obj3.transform.position = this.GetBornPos();
-                obj3.SetActive(true);
+                actorObj.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
+                actorObj.transform.localRotation = Quaternion.Euler(new Vector3(0f, 180f, 0f));
+                actorObj.transform.SetParent(Singleton<CityPatrolActorMgr>.instance.RootGo.transform);
+                actorObj.transform.position = this.GetBornPos();
+                actorObj.SetActive(true);
                 this.actorRace.animator.SetBool("move", true);
                 this.actorRace.animator.SetFloat("mov_s", 0.3f);
-                SpriteRenderer component = obj3.transform.Find("Shadow").GetComponent<SpriteRenderer>();
+                SpriteRenderer component = actorObj.transform.Find("Shadow").GetComponent<SpriteRenderer>();
                 component.sortingOrder = 300;
                 // The first path request is made before updates are registered, so the figure
                 // waits for a path instead of walking an empty one.

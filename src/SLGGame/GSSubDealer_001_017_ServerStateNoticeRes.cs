@@ -8,14 +8,14 @@ namespace SLGGame
         {
             DateTime time;
             DateTime time2;
-            int num2;
+            int secondsToMinute;
             time2 = DateTime.Now;
             // The end time is rounded to the nearest whole minute. For example, 10:00:40 becomes
             // 10:01:00, and 10:00:20 becomes 10:00:00.
             if ((time = time2.AddSeconds((double) _msg.getRemainSec())).Second >= 30)
             {
-                num2 = 60 - time.Second;
-                time = time.AddSeconds((double) num2);
+                secondsToMinute = 60 - time.Second;
+                time = time.AddSeconds((double) secondsToMinute);
             }
             else
             {

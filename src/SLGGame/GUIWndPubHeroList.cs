@@ -138,45 +138,45 @@ namespace SLGGame
             // Army kind ascending, then fight power descending, then hero_id descending. Reversing
             // the operands (_hero2 against _hero1) makes a key descend, so power 500 comes before
             // 300.
-            int num = _hero1.ActorRefdata.ArmyKindtype.CompareTo(_hero2.ActorRefdata.ArmyKindtype);
-            if (num == 0)
+            int result = _hero1.ActorRefdata.ArmyKindtype.CompareTo(_hero2.ActorRefdata.ArmyKindtype);
+            if (result == 0)
             {
-                num = _hero2.FightPower.CompareTo(_hero1.FightPower);
-                if (num == 0)
+                result = _hero2.FightPower.CompareTo(_hero1.FightPower);
+                if (result == 0)
                 {
                     // The hero_id tie-break gives every pair a fixed order. List.Sort is unstable,
                     // so without it heroes with equal keys could swap places on every re-sort.
-                    num = _hero2.hero_id.CompareTo(_hero1.hero_id);
+                    result = _hero2.hero_id.CompareTo(_hero1.hero_id);
                 }
             }
-            return num;
+            return result;
         }
 
         private static int SortHeroListByPower(DataHero _hero1, DataHero _hero2)
         {
             // Power descending, then hero_id descending, so equal-power heroes keep a fixed order
             // across re-sorts.
-            int num = _hero2.FightPower.CompareTo(_hero1.FightPower);
-            if (num == 0)
+            int result = _hero2.FightPower.CompareTo(_hero1.FightPower);
+            if (result == 0)
             {
-                num = _hero2.hero_id.CompareTo(_hero1.hero_id);
+                result = _hero2.hero_id.CompareTo(_hero1.hero_id);
             }
-            return num;
+            return result;
         }
 
         private static int SortHeroListByStarLevel(DataHero _hero1, DataHero _hero2)
         {
             // Star level descending, then power descending, then hero_id descending.
-            int num = _hero2.StarLevel.CompareTo(_hero1.StarLevel);
-            if (num == 0)
+            int result = _hero2.StarLevel.CompareTo(_hero1.StarLevel);
+            if (result == 0)
             {
-                num = _hero2.FightPower.CompareTo(_hero1.FightPower);
-                if (num == 0)
+                result = _hero2.FightPower.CompareTo(_hero1.FightPower);
+                if (result == 0)
                 {
-                    num = _hero2.hero_id.CompareTo(_hero1.hero_id);
+                    result = _hero2.hero_id.CompareTo(_hero1.hero_id);
                 }
             }
-            return num;
+            return result;
         }
 
         private void SortValueChanged(int _index)
@@ -192,14 +192,14 @@ namespace SLGGame
             }
             else if (_index == 1)
             {
-                List<DataHero> list2 = this.heroList;
-                list2.Sort(new Comparison<DataHero>(GUIWndPubHeroList.SortHeroListByStarLevel));
+                List<DataHero> heroList = this.heroList;
+                heroList.Sort(new Comparison<DataHero>(GUIWndPubHeroList.SortHeroListByStarLevel));
                 this.wndHeroGrid.setItemsList(this.heroList);
             }
             else if (_index == 2)
             {
-                List<DataHero> list3 = this.heroList;
-                list3.Sort(new Comparison<DataHero>(GUIWndPubHeroList.SortHeroListByPower));
+                List<DataHero> heroList = this.heroList;
+                heroList.Sort(new Comparison<DataHero>(GUIWndPubHeroList.SortHeroListByPower));
                 this.wndHeroGrid.setItemsList(this.heroList);
             }
         }

@@ -72,8 +72,8 @@ namespace SLGGame
             Vip vipTmpData = VipTable.VipsByKey(Singleton<CharacterMgr>.instance.VipLevel);
             if (vipTmpData.VipMarchSpeedUpTimes <= _info.acceleCount)
             {
-                string str1 = SLGLanguageSqlite.instance.GetLanguage("SpeedupMarchFail02");
-                SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(str1, delegate ()
+                string failTip = SLGLanguageSqlite.instance.GetLanguage("SpeedupMarchFail02");
+                SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(failTip, delegate ()
                 {
                     SLGBasicUIWnd<GUIWndVip, GUIMonoVip>.instance.showWnd();
                 });
@@ -84,8 +84,8 @@ namespace SLGGame
             Item itemTempData = ItemTable.ItemsByKey(29);
             if (itemCount < 1)
             {
-                string str1 = SLGLanguageSqlite.instance.getLanguage("SpeedupMarchFail01", SLGLanguageSqlite.instance.getLanguage(itemTempData.NameKey));
-                SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(str1, delegate ()
+                string failTip = SLGLanguageSqlite.instance.getLanguage("SpeedupMarchFail01", SLGLanguageSqlite.instance.getLanguage(itemTempData.NameKey));
+                SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(failTip, delegate ()
                 {
                     GoodsInfo buyGood = new GoodsInfo();
                     buyGood.goodsId = GeneralTable.Instance.MarchSpeedUpGoodId;
@@ -100,9 +100,9 @@ namespace SLGGame
             // The count of speed-ups left is clamped to 0, although the check above already
             // guarantees it is positive.
             int usetTimes = Mathf.Max(vipTmpData.VipMarchSpeedUpTimes - _info.acceleCount, 0);
-            string str = SLGLanguageSqlite.instance.getLanguage("ConfirmSpeedupMarch", SLGLanguageSqlite.instance.getLanguage(itemTempData.NameKey), itemCount,
+            string confirmTip = SLGLanguageSqlite.instance.getLanguage("ConfirmSpeedupMarch", SLGLanguageSqlite.instance.getLanguage(itemTempData.NameKey), itemCount,
                 usetTimes);
-            SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(str, delegate ()
+            SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(confirmTip, delegate ()
             {
                 ReqSpeedUp(_info.id);
             });

@@ -224,8 +224,8 @@ namespace SLGGame
                 if (!this._m_lSfxMap.ContainsKey(index))
                 {
                     WCGSfxMono mono;
-                    GameObject obj2 = _resObj.createObj(this._m_alResObjList, true);
-                    if (null == obj2)
+                    GameObject sfxObj = _resObj.createObj(this._m_alResObjList, true);
+                    if (null == sfxObj)
                     {
                         // A failed load is stored as null rather than left out, so later loads of
                         // the same index skip it, and GetSfx reports it as found with a null
@@ -234,7 +234,7 @@ namespace SLGGame
                     }
                     else
                     {
-                        mono = obj2.GetComponent<WCGSfxMono>();
+                        mono = sfxObj.GetComponent<WCGSfxMono>();
                         if (null == mono)
                         {
                             Debug.LogError(string.Concat(new object[] { "Sfx: ", _resObj.mainId, " - ", _resObj.subId, " GetComponent<WCGSfxMono> Error!" }));
@@ -270,19 +270,19 @@ namespace SLGGame
                 return null;
             }
             long index = ALCommon.mergeInt(_modelIndex.mainId, _modelIndex.subId);
-            GameObject obj2 = null;
-            this._m_dModelMap.TryGetValue(index, out obj2);
+            GameObject model = null;
+            this._m_dModelMap.TryGetValue(index, out model);
             // Model ids with mainId 0 or below mean there is no model and return null without
             // logging.
-            if ((_modelIndex.mainId > 0) && (null == obj2))
+            if ((_modelIndex.mainId > 0) && (null == model))
             {
                 if (_log)
                 {
                     Debug.LogError(_modelIndex + "模型资源不存在");
                 }
-                return obj2;
+                return model;
             }
-            return obj2;
+            return model;
         }
 
         public bool GetSfx(StructCommonResource _sfx, out WCGSfxMono _go)
