@@ -55,30 +55,30 @@ namespace SLGGame {
                     if ((ref2.condition_group_obj != null) && ref2.condition_group_obj.hasCondition()) {
                         // A first end node with stage NONE matches any main-city or world-map
                         // view. Otherwise one of the end nodes must equal the current node.
-                        bool flag = (ref2.end_node_id[0].eStageType == SLGStageType.NONE) && ((checkID.eViewType == SLGUIViewType.MAINCITY) || (checkID.eViewType == SLGUIViewType.WORLDMAP));
-                        int num2 = 0;
-                        while (num2 < ref2.end_node_id.Count) {
-                            if (ref2.end_node_id[num2] == checkID) {
-                                flag = true;
+                        bool isAtEndNode = (ref2.end_node_id[0].eStageType == SLGStageType.NONE) && ((checkID.eViewType == SLGUIViewType.MAINCITY) || (checkID.eViewType == SLGUIViewType.WORLDMAP));
+                        int nodeIndex = 0;
+                        while (nodeIndex < ref2.end_node_id.Count) {
+                            if (ref2.end_node_id[nodeIndex] == checkID) {
+                                isAtEndNode = true;
                                 break;
                             }
-                            num2++;
+                            nodeIndex++;
                         }
                         // If the main window counts as shown but its object is inactive, no
                         // conditioned tutorial can start.
                         if (SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.isShow && ((SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.wnd != null) && !SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.wnd.gameObject.activeSelf)) {
-                            flag = false;
+                            isAtEndNode = false;
                         } else {
                             if ((checkID.eViewType == SLGUIViewType.MAINCITY) || (checkID.eViewType == SLGUIViewType.WORLDMAP)) {
                                 // On the main city or world map, the main window must be at the
                                 // top of the UI stack.
                                 if (!SlgUIMgr.instance.UiContext.Peek().Equals(SLGBasicUIWnd<GUIWndMain, GUIMonoMain>.instance.UIName)) {
-                                    flag = false;
+                                    isAtEndNode = false;
                                     continue;
                                 }
                             }
                         }
-                        if (!flag) {
+                        if (!isAtEndNode) {
                             continue;
                         }
                     }
@@ -98,15 +98,15 @@ namespace SLGGame {
         }
 
         public void setTutorialEnd(List<long> _ids) {
-            int num = 0;
+            int newlyDoneCount = 0;
             for (int i = 0; i < _ids.Count; i++) {
                 if (!this.isTutorialDone(_ids[i])) {
-                    num++;
+                    newlyDoneCount++;
                     this._setTutorialDone(_ids[i]);
                 }
             }
             // All newly finished ids are saved at once, in a single write.
-            if (num > 0) {
+            if (newlyDoneCount > 0) {
                 base.saveData();
             }
         }
@@ -128,13 +128,13 @@ namespace SLGGame {
             if (_id > 0x400L) {
                 return true;
             }
-            int num = ((int) _id) / 0x40;
-            int num2 = ((int) _id) % 0x40;
-            if (this._m_lFinishIdList.Count <= num) {
+            int longIndex = ((int) _id) / 0x40;
+            int bitIndex = ((int) _id) % 0x40;
+            if (this._m_lFinishIdList.Count <= longIndex) {
                 return false;
             }
             // Uses > 0, so bit 63 sets the sign and reads as not done.
-            return ((this._m_lFinishIdList[num] & (((long) 1L) << num2)) > 0L);
+            return ((this._m_lFinishIdList[longIndex] & (((long) 1L) << bitIndex)) > 0L);
         }
 
         protected void _setTutorialDone(long _id) {

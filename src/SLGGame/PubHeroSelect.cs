@@ -31,21 +31,21 @@ namespace SLGGame
 
 		public int SelectSort(DataHero _hero1, DataHero _hero2)
 		{
-			int num = 0;
+			int result = 0;
 			// Selected heroes map to -1 and unselected to 1, so selected heroes sort first; then
 			// higher FightPower, then lower hero_id for a stable total order.
-			int num2 = (!GUIWndPubTaskConditions.instance.selectHeroList.Contains(_hero1.hero_id)) ? 1 : (-1);
-			int num3 = (!GUIWndPubTaskConditions.instance.selectHeroList.Contains(_hero2.hero_id)) ? 1 : (-1);
-			num = num2.CompareTo(num3);
-			if (num == 0)
+			int selectOrder1 = (!GUIWndPubTaskConditions.instance.selectHeroList.Contains(_hero1.hero_id)) ? 1 : (-1);
+			int selectOrder2 = (!GUIWndPubTaskConditions.instance.selectHeroList.Contains(_hero2.hero_id)) ? 1 : (-1);
+			result = selectOrder1.CompareTo(selectOrder2);
+			if (result == 0)
 			{
-				num = _hero2.FightPower.CompareTo(_hero1.FightPower);
+				result = _hero2.FightPower.CompareTo(_hero1.FightPower);
 			}
-			if (num == 0)
+			if (result == 0)
 			{
-				num = _hero1.hero_id.CompareTo(_hero2.hero_id);
+				result = _hero1.hero_id.CompareTo(_hero2.hero_id);
 			}
-			return num;
+			return result;
 		}
 
 		/// <summary>

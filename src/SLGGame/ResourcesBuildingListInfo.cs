@@ -21,9 +21,9 @@ namespace SLGGame
 			ALUGUICommon.setGameObjEnable(wnd.info.propertyGo, true);
 			// Target level for the gain column: level 0 shows level 1, otherwise the next level,
 			// capped at MaxLevel. At level 4 of 10 this is 5; at level 10 it stays 10.
-			int num = (info.Level <= 0) ? 1 : (info.Level + 1);
-			num = ((num >= info.RefData.MaxLevel) ? info.RefData.MaxLevel : num);
-			int buildingUpgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, num);
+			int targetLevel = (info.Level <= 0) ? 1 : (info.Level + 1);
+			targetLevel = ((targetLevel >= info.RefData.MaxLevel) ? info.RefData.MaxLevel : targetLevel);
+			int buildingUpgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, targetLevel);
 			BuildingResource buildingResource = BuildingResourceTable.BuildingResourcesByKey(buildingUpgradeId);
 			for (int i = 0; i < wnd.info.propertyTxtName.Count; i++)
 			{
@@ -36,23 +36,23 @@ namespace SLGGame
 				{
 					ALUGUICommon.setGameObjEnable(go, true);
 					ALUGUICommon.setLabelTxt(mText, SLGLanguageSqlite.instance.GetLanguage(info.RefData.UpgradeDes(i)));
-					int num2 = 1;
+					int curUpgradeId = 1;
 					// The current-level row falls back to level 1 data for an unbuilt building.
-					num2 = ((info.Level <= 0) ? Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, 1) : Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level));
-					BuildingResource buildingResource2 = BuildingResourceTable.BuildingResourcesByKey(num2);
+					curUpgradeId = ((info.Level <= 0) ? Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, 1) : Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level));
+					BuildingResource buildingResource2 = BuildingResourceTable.BuildingResourcesByKey(curUpgradeId);
 					string empty = string.Empty;
 					string empty2 = string.Empty;
 					if (i == 0)
 					{
 						// ProductionSpeed is per second, so times 3600 gives per hour, truncated:
 						// 0.5 becomes 1800.
-						int num3 = (int)(buildingResource.ProductionSpeed * 3600f);
-						int num4 = (int)(buildingResource2.ProductionSpeed * 3600f);
-						empty = num4.ToString();
+						int targetSpeed = (int)(buildingResource.ProductionSpeed * 3600f);
+						int curSpeed = (int)(buildingResource2.ProductionSpeed * 3600f);
+						empty = curSpeed.ToString();
 						// The gain is left blank at level 0 and at max level.
 						if (info.Level < info.RefData.MaxLevel && info.Level > 0)
 						{
-							empty2 = "+" + (num3 - num4).ToString();
+							empty2 = "+" + (targetSpeed - curSpeed).ToString();
 						}
 					}
 					else if (info.Level < info.RefData.MaxLevel)
@@ -78,9 +78,9 @@ namespace SLGGame
 			ALUGUICommon.setGameObjEnable(wnd.info.propertyGo, true);
 			// Same level choice as the list panel: 0 maps to 1, otherwise one above the current
 			// level, capped at MaxLevel.
-			int num = (info.Level <= 0) ? 1 : (info.Level + 1);
-			num = ((num >= info.RefData.MaxLevel) ? info.RefData.MaxLevel : num);
-			int buildingUpgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, num);
+			int targetLevel = (info.Level <= 0) ? 1 : (info.Level + 1);
+			targetLevel = ((targetLevel >= info.RefData.MaxLevel) ? info.RefData.MaxLevel : targetLevel);
+			int buildingUpgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, targetLevel);
 			BuildingResource buildingResource = BuildingResourceTable.BuildingResourcesByKey(buildingUpgradeId);
 			for (int i = 0; i < wnd.info.propertyTxtName.Count; i++)
 			{
@@ -92,19 +92,19 @@ namespace SLGGame
 				{
 					ALUGUICommon.setGameObjEnable(go, true);
 					ALUGUICommon.setLabelTxt(mText, SLGLanguageSqlite.instance.GetLanguage(info.RefData.UpgradeDes(i)));
-					int num2 = 1;
-					num2 = ((info.Level <= 0) ? Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, 1) : Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level));
-					BuildingResource buildingResource2 = BuildingResourceTable.BuildingResourcesByKey(num2);
+					int curUpgradeId = 1;
+					curUpgradeId = ((info.Level <= 0) ? Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, 1) : Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level));
+					BuildingResource buildingResource2 = BuildingResourceTable.BuildingResourcesByKey(curUpgradeId);
 					string empty = string.Empty;
 					string empty2 = string.Empty;
 					if (i == 0)
 					{
-						int num3 = (int)(buildingResource.ProductionSpeed * 3600f);
-						int num4 = (int)(buildingResource2.ProductionSpeed * 3600f);
-						empty = num4.ToString();
+						int targetSpeed = (int)(buildingResource.ProductionSpeed * 3600f);
+						int curSpeed = (int)(buildingResource2.ProductionSpeed * 3600f);
+						empty = curSpeed.ToString();
 						if (info.Level < info.RefData.MaxLevel && info.Level > 0)
 						{
-							empty2 = "+" + (num3 - num4).ToString();
+							empty2 = "+" + (targetSpeed - curSpeed).ToString();
 						}
 					}
 					else if (info.Level < info.RefData.MaxLevel && info.Level > 0)

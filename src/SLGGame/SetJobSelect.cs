@@ -28,7 +28,7 @@ namespace SLGGame
 
 		public int SelectSort(DataHero _hero1, DataHero _hero2)
 		{
-			int num = 0;
+			int result = 0;
 			// The hero already holding the current job always sorts first.
 			int setJob = Singleton<BuildingSetJobMgr>.instance.GetSetJob(Singleton<BuildingSetJobMgr>.instance.setJobIndex);
 			if (_hero1.hero_id == setJob)
@@ -39,45 +39,45 @@ namespace SLGGame
 			{
 				return 1;
 			}
-			int num2 = Singleton<BuildingSetJobMgr>.instance.ExistJobConfig(_hero1.hero_id);
-			int num3 = Singleton<BuildingSetJobMgr>.instance.ExistJobConfig(_hero2.hero_id);
+			int jobConfig1 = Singleton<BuildingSetJobMgr>.instance.ExistJobConfig(_hero1.hero_id);
+			int jobConfig2 = Singleton<BuildingSetJobMgr>.instance.ExistJobConfig(_hero2.hero_id);
 			// ExistJobConfig values other than -1 are flattened to 0, so heroes with a job config
 			// sort before those without (0 < -1 is false, -1 sorts first only when absent...
 			// comparing -1 vs 0 puts configless heroes first).
-			if (num2 != -1)
+			if (jobConfig1 != -1)
 			{
-				num2 = 0;
+				jobConfig1 = 0;
 			}
-			if (num3 != -1)
+			if (jobConfig2 != -1)
 			{
-				num3 = 0;
+				jobConfig2 = 0;
 			}
-			num = num2.CompareTo(num3);
-			if (num == 0)
+			result = jobConfig1.CompareTo(jobConfig2);
+			if (result == 0)
 			{
-				int num4 = Singleton<BattleTeamMgr>.instance.IsHeroInBattleTeam(_hero1.hero_id);
-				int num5 = Singleton<BattleTeamMgr>.instance.IsHeroInBattleTeam(_hero2.hero_id);
+				int teamIndex1 = Singleton<BattleTeamMgr>.instance.IsHeroInBattleTeam(_hero1.hero_id);
+				int teamIndex2 = Singleton<BattleTeamMgr>.instance.IsHeroInBattleTeam(_hero2.hero_id);
 				// Heroes outside any team become 99 so team members sort ahead, ordered by team
 				// index.
-				if (num4 == -1)
+				if (teamIndex1 == -1)
 				{
-					num4 = 99;
+					teamIndex1 = 99;
 				}
-				if (num5 == -1)
+				if (teamIndex2 == -1)
 				{
-					num5 = 99;
+					teamIndex2 = 99;
 				}
-				num = num4.CompareTo(num5);
+				result = teamIndex1.CompareTo(teamIndex2);
 			}
-			if (num == 0)
+			if (result == 0)
 			{
-				num = _hero2.FightPower.CompareTo(_hero1.FightPower);
+				result = _hero2.FightPower.CompareTo(_hero1.FightPower);
 			}
-			if (num == 0)
+			if (result == 0)
 			{
-				num = _hero1.hero_id.CompareTo(_hero2.hero_id);
+				result = _hero1.hero_id.CompareTo(_hero2.hero_id);
 			}
-			return num;
+			return result;
 		}
 
 		public bool PredicateHero(DataHero _hero)
