@@ -168,8 +168,8 @@ namespace SLGGame
             }
             else
             {
-                string str4 = SLGLanguageSqlite.instance.GetLanguage("ConfirmLackOfDiamond");
-                SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(str4, new System.Action(GUIWndBuildingUpLevel.OpenRechargeGiftBagList), null, true);
+                string confirmTip = SLGLanguageSqlite.instance.GetLanguage("ConfirmLackOfDiamond");
+                SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(confirmTip, new System.Action(GUIWndBuildingUpLevel.OpenRechargeGiftBagList), null, true);
             }
         }
 
@@ -511,15 +511,15 @@ namespace SLGGame
                 // of under it. The offset grows with aspect ratio and is capped at 4.2; at
                 // 1920x1080 it is 4.2*1.778/1.815 ≈ 4.11, and on screens wider than 1.815:1 the
                 // cap applies.
-                float num = ((4.2f * UnityEngine.Screen.width) / ((float) UnityEngine.Screen.height)) / 1.815f;
-                if (num > 4.2f)
+                float focusOffsetX = ((4.2f * UnityEngine.Screen.width) / ((float) UnityEngine.Screen.height)) / 1.815f;
+                if (focusOffsetX > 4.2f)
                 {
-                    num = 4.2f;
+                    focusOffsetX = 4.2f;
                 }
                 // Registers a drag operation with the camera control before the programmatic move,
                 // so the focus tween is serialized with user drags.
                 Singleton<CityBuildCameraControl>.instance.addDragOpSerialize();
-                Singleton<CityBuildCameraControl>.instance.MoveFocusToBuilding(buildingViewById.ColliderGo.transform.position + new Vector3(num, 0f, 0f), 0.5f);
+                Singleton<CityBuildCameraControl>.instance.MoveFocusToBuilding(buildingViewById.ColliderGo.transform.position + new Vector3(focusOffsetX, 0f, 0f), 0.5f);
             }
             if (info.IsUpgrade)
             {
@@ -555,8 +555,8 @@ namespace SLGGame
             else
             {
                 this.isUpgrade = false;
-                int num3 = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level);
-                BuildingUpgrade upgrade3 = BuildingUpgradeTable.BuildingUpgradesByKey(num3);
+                int upgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(info.RefData.Id, info.Level);
+                BuildingUpgrade upgrade3 = BuildingUpgradeTable.BuildingUpgradesByKey(upgradeId);
                 this.InitBuildingInfo(info, upgrade3);
                 this.InitMax();
                 this.upgradeGird.RefreshListData(info, upgrade3);
@@ -769,12 +769,12 @@ namespace SLGGame
                 this.processTime += Time.unscaledDeltaTime;
                 // Clamping the progress to 1 makes the final frame land exactly on the target size
                 // even when a frame overshoots.
-                float num = this.processTime / this.totalTime;
-                if (num > 1f)
+                float progress = this.processTime / this.totalTime;
+                if (progress > 1f)
                 {
-                    num = 1f;
+                    progress = 1f;
                 }
-                WCGCameraController.instance.controlCamera.orthographicSize = this.curSize + (this.distance * num);
+                WCGCameraController.instance.controlCamera.orthographicSize = this.curSize + (this.distance * progress);
                 // The task re-queues itself each frame until the elapsed time reaches totalTime.
                 if (this.processTime < this.totalTime)
                 {

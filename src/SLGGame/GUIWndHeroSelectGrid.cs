@@ -125,28 +125,28 @@ namespace SLGGame
             if (this.__Hotfix0_GetHeroVisitRecommendVale != null) {
                 return this.__Hotfix0_GetHeroVisitRecommendVale.__Gen_Delegate_Imp1911(this, _cityInfo, _heroID);
             }
-            float num = 0f;
+            float recommendValue = 0f;
             BoHeroAttribute boHeroAttribute = BizHero.GetBoHeroAttribute(_heroID);
             for (int i = 0; i < _cityInfo.refData.VisitAbilityLength; i++) {
                 switch (_cityInfo.refData.VisitAbility(i)) {
                     case EnumAttribute.physique:
-                        num += boHeroAttribute.Physique;
+                        recommendValue += boHeroAttribute.Physique;
                         break;
 
                     case EnumAttribute.strength:
-                        num += boHeroAttribute.Strength;
+                        recommendValue += boHeroAttribute.Strength;
                         break;
 
                     case EnumAttribute.intellect:
-                        num += boHeroAttribute.Intellect;
+                        recommendValue += boHeroAttribute.Intellect;
                         break;
 
                     case EnumAttribute.charm:
-                        num += boHeroAttribute.Charm;
+                        recommendValue += boHeroAttribute.Charm;
                         break;
                 }
             }
-            return num;
+            return recommendValue;
         }
 
         /// <summary>
@@ -206,8 +206,8 @@ namespace SLGGame
             for (int i = 0; i < _boHeroList.Count; i++) {
                 // A negative value means the hero is in no battle team; otherwise it is compared
                 // as a team order below.
-                int num2 = Singleton<BattleTeamMgr>.instance.IsHeroInBattleTeam(_boHeroList[i].hero_id);
-                if ((_boHeroList[i].Level == 1) && (num2 < 0)) {
+                int teamIndex = Singleton<BattleTeamMgr>.instance.IsHeroInBattleTeam(_boHeroList[i].hero_id);
+                if ((_boHeroList[i].Level == 1) && (teamIndex < 0)) {
                     this._m_LevelOneHeroList.Add(_boHeroList[i]);
                 }
                 else {
@@ -282,8 +282,8 @@ namespace SLGGame
             this._m_LevelOneHeroList.Clear();
             this._m_BattleHeroList.Clear();
             for (int i = 0; i < _boHeroList.Count; i++) {
-                bool flag = Singleton<BattleTeamMgr>.instance.IsHeroInArenaTeam(_boHeroList[i].hero_id);
-                if ((_boHeroList[i].Level == 1) && !flag) {
+                bool isInArenaTeam = Singleton<BattleTeamMgr>.instance.IsHeroInArenaTeam(_boHeroList[i].hero_id);
+                if ((_boHeroList[i].Level == 1) && !isInArenaTeam) {
                     this._m_LevelOneHeroList.Add(_boHeroList[i]);
                 }
                 else {
@@ -340,8 +340,8 @@ namespace SLGGame
             // earlier call.
             float maxValue = 0f;
             for (int i = 0; i < _boHeroList.Count; i++) {
-                int num3 = Singleton<BattleTeamMgr>.instance.IsHeroInBattleTeam(_boHeroList[i].hero_id);
-                if (num3 < 0) {
+                int teamIndex = Singleton<BattleTeamMgr>.instance.IsHeroInBattleTeam(_boHeroList[i].hero_id);
+                if (teamIndex < 0) {
                     float heroVisitRecommendVale = this.GetHeroVisitRecommendVale(_cityInfo, _boHeroList[i].hero_id);
                     if (heroVisitRecommendVale > maxValue) {
                         this._m_RecHeroID = _boHeroList[i].hero_id;

@@ -169,47 +169,47 @@ namespace SLGGame
         /// </summary>
         string GetTip()
         {
-            string text = string.Empty;
+            string tip = string.Empty;
             switch (SLGBasicUIWnd<GUIWndLeaderBoard, GUIMonoLeaderBoard>.instance.CurToggle)
             {
                 case RankSystemType.PlayerFightPowerRank:
                     if (_m_vPlayerInfo != null)
                     {
-                        text = _m_vPlayerInfo.power.ToString();
+                        tip = _m_vPlayerInfo.power.ToString();
                     }
                     break;
                 case RankSystemType.PlayerStrengthRank:
                     if (_m_vPlayerInfo != null)
                     {
-                        text = _m_vPlayerInfo.power.ToString();
+                        tip = _m_vPlayerInfo.power.ToString();
                     }
                     break;
                 case RankSystemType.PlayerMilitaryPowerRank:
                     if (_m_vPlayerInfo != null)
                     {
-                        text = _m_vPlayerInfo.power.ToString();
+                        tip = _m_vPlayerInfo.power.ToString();
                     }
                     break;
                 case RankSystemType.GuildStrengthRank:
                     if (_m_vGuildInfo != null)
                     {
-                        text = _m_vGuildInfo.rank.ToString();
+                        tip = _m_vGuildInfo.rank.ToString();
                     }
                     break;
                 case RankSystemType.GuildForceRank:
                     if (_m_vGuildInfo != null)
                     {
-                        text = _m_vGuildInfo.guildProsperity.ToString();
+                        tip = _m_vGuildInfo.guildProsperity.ToString();
                     }
                     break;
                 case RankSystemType.BronzeArena:
                     if (_m_vArenaInfo!=null)
                     {
-                        text = _m_vArenaInfo.getPower().ToString();
+                        tip = _m_vArenaInfo.getPower().ToString();
                     }
                     break;
             }
-            return text;
+            return tip;
         }
 
         /// <summary>
@@ -429,31 +429,31 @@ namespace SLGGame
         /// </summary>
         string UintConversionReal(long _count)
         {
-            float num = _count;
-            string str = string.Empty;
-            float num2 = 0f;
+            float count = _count;
+            string countText = string.Empty;
+            float scaledCount = 0f;
             // Values below 1000, including zero and negatives, skip every branch and are printed
             // unscaled.
             if (_count >= 1000000000L)
             {
-                num2 = (num / 1000000000);
-                str = StringUtil.StringBuild(num2.ToString("f2"), "B");
+                scaledCount = (count / 1000000000);
+                countText = StringUtil.StringBuild(scaledCount.ToString("f2"), "B");
             }
             else if (_count >= 1000000L)
             {
-                num2 = (num / 1000000);
-                str = StringUtil.StringBuild(num2.ToString("f2"), "M");
+                scaledCount = (count / 1000000);
+                countText = StringUtil.StringBuild(scaledCount.ToString("f2"), "M");
             }
             else if (_count >= 1000)
             {
-                num2 = (num / 1000);
-                str = StringUtil.StringBuild(num2.ToString("f2"), "K");
+                scaledCount = (count / 1000);
+                countText = StringUtil.StringBuild(scaledCount.ToString("f2"), "K");
             }
             else
             {
-                str = num.ToString();
+                countText = count.ToString();
             }
-            return str;
+            return countText;
         }
     }
 }
