@@ -38,7 +38,7 @@ namespace SLGGame
         /// Overwrites the count for this troop id rather than adding to it, so repeated calls with
         /// the same id leave the last number.
         /// </summary>
-        public void AddArmyModel(int id, int num)
+        public void AddArmyModel(int id, int count)
         {
             RecruitOrCureModel model = null;
             if (this.armyDict.ContainsKey(id))
@@ -50,10 +50,10 @@ namespace SLGGame
                 model = new RecruitOrCureModel(id);
                 this.armyDict[id] = model;
             }
-            model.soliderNum = num;
+            model.soliderNum = count;
         }
 
-        public void AddCanUseArmyModel(int id, int num)
+        public void AddCanUseArmyModel(int id, int count)
         {
             RecruitOrCureModel model = null;
             if (this.canUseArmyDict.ContainsKey(id))
@@ -65,14 +65,14 @@ namespace SLGGame
                 model = new RecruitOrCureModel(id);
                 this.canUseArmyDict[id] = model;
             }
-            model.soliderNum = num;
+            model.soliderNum = count;
         }
 
         /// <summary>
         /// Ids of zero or below are ignored. An id already in the healing list only has its count
         /// replaced, and the building running count is refreshed only when a new entry is appended.
         /// </summary>
-        public void AddCureModel(int id, int num)
+        public void AddCureModel(int id, int count)
         {
             if (id > 0)
             {
@@ -83,20 +83,20 @@ namespace SLGGame
                     model = this.cureingList[index];
                     if (id == model.refData.Id)
                     {
-                        model.soliderNum = num;
+                        model.soliderNum = count;
                         return;
                     }
                     index--;
                 }
                 model = new RecruitOrCureModel(id) {
-                    soliderNum = num
+                    soliderNum = count
                 };
                 this.cureingList.Add(model);
                 Singleton<CityBuildModel>.instance.RefreshArmsBuildingRuningCount();
             }
         }
 
-        public void AddWoundedModel(int id, int num)
+        public void AddWoundedModel(int id, int count)
         {
             RecruitOrCureModel model = null;
             if (this.woundedDict.ContainsKey(id))
@@ -108,7 +108,7 @@ namespace SLGGame
                 model = new RecruitOrCureModel(id);
                 this.woundedDict[id] = model;
             }
-            model.soliderNum = num;
+            model.soliderNum = count;
         }
 
         [DoNotGen]
@@ -137,13 +137,13 @@ namespace SLGGame
 
         public int GetArmyAllNum()
         {
-            int num = 0;
+            int total = 0;
             foreach (KeyValuePair<int, RecruitOrCureModel> pair in this.armyDict)
             {
                 RecruitOrCureModel model = this.armyDict[pair.Key];
-                num += model.soliderNum;
+                total += model.soliderNum;
             }
-            return num;
+            return total;
         }
 
         /// <summary>
@@ -163,13 +163,13 @@ namespace SLGGame
 
         public int GetCanUseArmyAllNum()
         {
-            int num = 0;
+            int total = 0;
             foreach (KeyValuePair<int, RecruitOrCureModel> pair in this.canUseArmyDict)
             {
                 RecruitOrCureModel model = this.canUseArmyDict[pair.Key];
-                num += model.soliderNum;
+                total += model.soliderNum;
             }
-            return num;
+            return total;
         }
 
         public ArmyBuildingModel.RecruitOrCureModel GetCanUseArmyModel(int id)
@@ -185,15 +185,15 @@ namespace SLGGame
 
         public int GetCureingAllNum()
         {
-            int num = 0;
+            int total = 0;
             int index = this.cureingList.Count - 1;
             while (index >= 0)
             {
                 RecruitOrCureModel model = this.cureingList[index];
-                num += model.soliderNum;
+                total += model.soliderNum;
                 index--;
             }
-            return num;
+            return total;
         }
 
         /// <summary>
@@ -246,10 +246,10 @@ namespace SLGGame
             {
                 if (this.recruiting != null)
                 {
-                    float num2 = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierProSpeed, this.recruiting.refData.RecruitSpeed);
+                    float recruitSpeed = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierProSpeed, this.recruiting.refData.RecruitSpeed);
                     // Multiplying by 1f forces float division, so a count smaller than the speed
                     // still gives a fractional time instead of zero.
-                    f += (1f * this.recruiting.soliderNum) / num2;
+                    f += (1f * this.recruiting.soliderNum) / recruitSpeed;
                 }
             }
             else if (this.RefData.BuildingType == EnumBuildingType.Hospital)
@@ -262,8 +262,8 @@ namespace SLGGame
                         break;
                     }
                     RecruitOrCureModel model = this.cureingList[index];
-                    float num4 = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierHealSpeed, model.refData.CureSpeed);
-                    f += (1f * model.soliderNum) / num4;
+                    float cureSpeed = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierHealSpeed, model.refData.CureSpeed);
+                    f += (1f * model.soliderNum) / cureSpeed;
                     index--;
                 }
             }
@@ -274,18 +274,18 @@ namespace SLGGame
         /// Same rule as the whole-building total, but for a given troop type and count, rounded up
         /// to whole seconds.
         /// </summary>
-        public int GetRecruitOrCureTotalTime(SLGGame.RefData.SoliderDoc refData, int num)
+        public int GetRecruitOrCureTotalTime(SLGGame.RefData.SoliderDoc refData, int count)
         {
             float f = 0f;
             if ((this.RefData.BuildingType == EnumBuildingType.Barracks) || (this.RefData.BuildingType == EnumBuildingType.MagicBarracks))
             {
-                float num2 = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierProSpeed, refData.RecruitSpeed);
-                f = (1f * num) / num2;
+                float recruitSpeed = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierProSpeed, refData.RecruitSpeed);
+                f = (1f * count) / recruitSpeed;
             }
             else if (this.RefData.BuildingType == EnumBuildingType.Hospital)
             {
-                float num3 = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierHealSpeed, refData.CureSpeed);
-                f = (1f * num) / num3;
+                float cureSpeed = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierHealSpeed, refData.CureSpeed);
+                f = (1f * count) / cureSpeed;
             }
             return Mathf.CeilToInt(f);
         }
@@ -293,31 +293,31 @@ namespace SLGGame
         /// <summary>
         /// Unrounded form of the same time, for callers that need the fraction.
         /// </summary>
-        public float GetRecruitOrCureTotalTimeByFloat(SLGGame.RefData.SoliderDoc refData, int num)
+        public float GetRecruitOrCureTotalTimeByFloat(SLGGame.RefData.SoliderDoc refData, int count)
         {
             float f = 0f;
             if ((this.RefData.BuildingType == EnumBuildingType.Barracks) || (this.RefData.BuildingType == EnumBuildingType.MagicBarracks))
             {
-                float num2 = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierProSpeed, refData.RecruitSpeed);
-                f = (1f * num) / num2;
+                float recruitSpeed = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierProSpeed, refData.RecruitSpeed);
+                f = (1f * count) / recruitSpeed;
             }
             else if (this.RefData.BuildingType == EnumBuildingType.Hospital)
             {
-                float num3 = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierHealSpeed, refData.CureSpeed);
-                f = (1f * num) / num3;
+                float cureSpeed = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierHealSpeed, refData.CureSpeed);
+                f = (1f * count) / cureSpeed;
             }
             return f;
         }
 
         public int GetWoundedAllNum()
         {
-            int num = 0;
+            int total = 0;
             foreach (KeyValuePair<int, RecruitOrCureModel> pair in this.woundedDict)
             {
                 RecruitOrCureModel model = this.woundedDict[pair.Key];
-                num += model.soliderNum;
+                total += model.soliderNum;
             }
-            return num;
+            return total;
         }
 
         public ArmyBuildingModel.RecruitOrCureModel GetWoundedModel(int id)
@@ -404,13 +404,13 @@ namespace SLGGame
                 float f = 0f;
                 if ((_type == EnumBuildingType.Barracks) || (_type == EnumBuildingType.MagicBarracks))
                 {
-                    float num2 = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierProSpeed, this.refData.RecruitSpeed);
-                    f = (1f * this.soliderNum) / num2;
+                    float recruitSpeed = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierProSpeed, this.refData.RecruitSpeed);
+                    f = (1f * this.soliderNum) / recruitSpeed;
                 }
                 else if (_type == EnumBuildingType.Hospital)
                 {
-                    float num3 = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierHealSpeed, this.refData.CureSpeed);
-                    f = (1f * this.soliderNum) / num3;
+                    float cureSpeed = Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierHealSpeed, this.refData.CureSpeed);
+                    f = (1f * this.soliderNum) / cureSpeed;
                 }
                 return Mathf.CeilToInt(f);
             }

@@ -42,13 +42,13 @@ namespace SLGGame
                     index++;
                 }
             }
-            int num2 = 0;
+            int rightIndex = 0;
             if (this._m_RightVipItem.Count == 0)
             {
-                while (num2 < base.wnd.txtVipRightList.Count)
+                while (rightIndex < base.wnd.txtVipRightList.Count)
                 {
-                    this._m_RightVipItem.Add(new GUIWndVipItem(base.wnd.txtVipRightList[num2]));
-                    num2++;
+                    this._m_RightVipItem.Add(new GUIWndVipItem(base.wnd.txtVipRightList[rightIndex]));
+                    rightIndex++;
                 }
             }
             this.InitInfo();
@@ -249,16 +249,16 @@ namespace SLGGame
             {
                 return __Hotfix0_GetTip.__Gen_Delegate_Imp960(this, _curLevel, _showLevel);
             }
-            string str = string.Empty;
+            string vipState = string.Empty;
             if (_curLevel == _showLevel)
             {
-                str = SLGLanguageSqlite.instance.GetLanguage("vipState_1");
+                vipState = SLGLanguageSqlite.instance.GetLanguage("vipState_1");
             }
             else if (_showLevel > _curLevel)
             {
-                str = SLGLanguageSqlite.instance.GetLanguage("vipState_2");
+                vipState = SLGLanguageSqlite.instance.GetLanguage("vipState_2");
             }
-            return str;
+            return vipState;
         }
 
         protected override string _monoAssetPath
@@ -310,7 +310,7 @@ namespace SLGGame
                 Vip vip2 = VipTable.VipsByKey(_rightLevel);
                 ALUGUICommon.setLabelTxt(base.wnd.txtLeftVipLevel, SLGLanguageSqlite.instance.GetLanguage(vip.VipName));
                 ALUGUICommon.setLabelTxt(base.wnd.txtRightVipLevel, SLGLanguageSqlite.instance.GetLanguage(vip2.VipName));
-                string str = string.Empty;
+                string privilegeValueText = string.Empty;
                 int index = 0;
                 while (index < base.wnd.txtVipRightList.Count)
                 {
@@ -318,27 +318,27 @@ namespace SLGGame
                     {
                         // The free speed-up privilege is stored in seconds and shown in minutes,
                         // for example 300 becomes 5.
-                        float num3 = (vip2.VipPrivilegeType(index) != "vipFreeSpeedUpTime") ? vip2.VipPrivilegeValue(index) : (((float) vip2.VipPrivilegeValue(index)) / 60f);
+                        float rightValue = (vip2.VipPrivilegeType(index) != "vipFreeSpeedUpTime") ? vip2.VipPrivilegeValue(index) : (((float) vip2.VipPrivilegeValue(index)) / 60f);
                         if (index < this.curData.VipPrivilegeValueLength)
                         {
                             // A value above the player's current one is highlighted blue;
                             // privileges beyond the player's list are always blue.
                             if (this.curData.VipPrivilegeValue(index) < vip2.VipPrivilegeValue(index))
                             {
-                                str = StringUtil.StringBuild(DmConstant.DmColorStringBlue, num3, DmConstant.DmColorEnd);
+                                privilegeValueText = StringUtil.StringBuild(DmConstant.DmColorStringBlue, rightValue, DmConstant.DmColorEnd);
                             }
                             else
                             {
-                                str = num3.ToString();
+                                privilegeValueText = rightValue.ToString();
                             }
                         }
                         else if (index >= this.curData.VipPrivilegeValueLength)
                         {
-                            str = StringUtil.StringBuild(DmConstant.DmColorStringBlue, num3, DmConstant.DmColorEnd);
+                            privilegeValueText = StringUtil.StringBuild(DmConstant.DmColorStringBlue, rightValue, DmConstant.DmColorEnd);
                         }
                         // The localized privilege text is a format string whose {0} receives the
                         // value.
-                        this._m_RightVipItem[index].InitializeInfo(string.Format(SLGLanguageSqlite.instance.GetLanguage(vip2.VipPrivilegeType(index)), str), _rightLevel <= this.curData.VipLv, this._m_ActivateColor.RgbValue, this._m_NoActivateColor.RgbValue);
+                        this._m_RightVipItem[index].InitializeInfo(string.Format(SLGLanguageSqlite.instance.GetLanguage(vip2.VipPrivilegeType(index)), privilegeValueText), _rightLevel <= this.curData.VipLv, this._m_ActivateColor.RgbValue, this._m_NoActivateColor.RgbValue);
                         ALUGUICommon.setGameObjEnable(base.wnd.txtVipRightList[index], true);
                     }
                     else
@@ -349,37 +349,37 @@ namespace SLGGame
                     }
                     index++;
                 }
-                int num2 = 0;
+                int leftIndex = 0;
                 // The left column follows the same rules as the right, compared against the
                 // player's level.
-                while (num2 < base.wnd.txtVipLeftList.Count)
+                while (leftIndex < base.wnd.txtVipLeftList.Count)
                 {
-                    if (num2 < vip.VipPrivilegeTypeLength)
+                    if (leftIndex < vip.VipPrivilegeTypeLength)
                     {
-                        float num5 = (vip.VipPrivilegeType(num2) != "vipFreeSpeedUpTime") ? vip.VipPrivilegeValue(num2) : (((float) vip.VipPrivilegeValue(num2)) / 60f);
-                        if (num2 < this.curData.VipPrivilegeValueLength)
+                        float leftValue = (vip.VipPrivilegeType(leftIndex) != "vipFreeSpeedUpTime") ? vip.VipPrivilegeValue(leftIndex) : (((float) vip.VipPrivilegeValue(leftIndex)) / 60f);
+                        if (leftIndex < this.curData.VipPrivilegeValueLength)
                         {
-                            if (this.curData.VipPrivilegeValue(num2) < vip.VipPrivilegeValue(num2))
+                            if (this.curData.VipPrivilegeValue(leftIndex) < vip.VipPrivilegeValue(leftIndex))
                             {
-                                str = StringUtil.StringBuild(DmConstant.DmColorStringBlue, num5, DmConstant.DmColorEnd);
+                                privilegeValueText = StringUtil.StringBuild(DmConstant.DmColorStringBlue, leftValue, DmConstant.DmColorEnd);
                             }
                             else
                             {
-                                str = num5.ToString();
+                                privilegeValueText = leftValue.ToString();
                             }
                         }
-                        else if (num2 >= this.curData.VipPrivilegeValueLength)
+                        else if (leftIndex >= this.curData.VipPrivilegeValueLength)
                         {
-                            str = StringUtil.StringBuild(DmConstant.DmColorStringBlue, num5, DmConstant.DmColorEnd);
+                            privilegeValueText = StringUtil.StringBuild(DmConstant.DmColorStringBlue, leftValue, DmConstant.DmColorEnd);
                         }
-                        this._m_LeftVipItem[num2].InitializeInfo(string.Format(SLGLanguageSqlite.instance.GetLanguage(vip.VipPrivilegeType(num2)), str), _leftLevel <= this.curData.VipLv, this._m_ActivateColor.RgbValue, this._m_NoActivateColor.RgbValue);
-                        ALUGUICommon.setGameObjEnable(base.wnd.txtVipLeftList[num2], true);
+                        this._m_LeftVipItem[leftIndex].InitializeInfo(string.Format(SLGLanguageSqlite.instance.GetLanguage(vip.VipPrivilegeType(leftIndex)), privilegeValueText), _leftLevel <= this.curData.VipLv, this._m_ActivateColor.RgbValue, this._m_NoActivateColor.RgbValue);
+                        ALUGUICommon.setGameObjEnable(base.wnd.txtVipLeftList[leftIndex], true);
                     }
                     else
                     {
-                        ALUGUICommon.setGameObjEnable(base.wnd.txtVipLeftList[num2], false);
+                        ALUGUICommon.setGameObjEnable(base.wnd.txtVipLeftList[leftIndex], false);
                     }
-                    num2++;
+                    leftIndex++;
                 }
             }
         }

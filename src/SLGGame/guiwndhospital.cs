@@ -300,9 +300,9 @@ namespace SLGGame
         }
         private void RefreshReadyManageInfo()
         {
-            int num = 0;
+            int originTime = 0;
             this.upgradeTotalTime = 0;
-            float num2 = 0f;
+            float realTime = 0f;
             BuildingInfo _refData = this.currentInfo.RefData;
             if (_refData.BuildingType == EnumBuildingType.Hospital)
             {
@@ -317,18 +317,18 @@ namespace SLGGame
                 foreach (int current2 in this.GetCureDict().Keys)
                 {
                     SoliderDoc _refData2 = SoliderDocTable.SoliderDocsByKey(current2);
-                    int num3 = this.GetCureDict()[current2];
-                    float num4 = this.currentInfo.GetRecruitOrCureTotalTimeByFloat(_refData2, num3);
-                    num2 += num4;
+                    int cureNum = this.GetCureDict()[current2];
+                    float cureTime = this.currentInfo.GetRecruitOrCureTotalTimeByFloat(_refData2, cureNum);
+                    realTime += cureTime;
                     // Ceiling of count over CureSpeed per soldier type gives the unboosted time
                     // shown as orginTime. For example, 25 wounded at CureSpeed 10 count as 3
                     // seconds, and the per-type ceilings are summed.
-                    num += Mathf.CeilToInt(num3 * 1f / (float)_refData2.CureSpeed);
-                    this.currentSliderNum += num3;
+                    originTime += Mathf.CeilToInt(cureNum * 1f / (float)_refData2.CureSpeed);
+                    this.currentSliderNum += cureNum;
                 }
                 // Real time sums the model's float times for every type, then rounds up once.
                 // Fractions therefore add up before rounding: 1.2 + 1.2 gives 3, not 4.
-                this.upgradeTotalTime = Mathf.CeilToInt(num2);
+                this.upgradeTotalTime = Mathf.CeilToInt(realTime);
                 this.GetCostResourceList();
                 for (int num5 = 0; num5 < this.resourcesList.Count; num5++)
                 {
@@ -358,9 +358,9 @@ namespace SLGGame
             BuildingSoldiers buildingSoldiers = BuildingSoldiersTable.BuildingSoldierssByKey(buildingUpgradeId);
             // Displayed capacity is the capacity for this building level, adjusted by the player's
             // SoldierHealCapc passive effect.
-            int num6 = (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierHealCapc, buildingSoldiers.Capacity);
-            ALUGUICommon.setLabelTxt(this.wnd.readyManageInfo.totalTxt, num6);
-            ALUGUICommon.setLabelTxt(this.wnd.readyManageInfo.orginTime, TimeUtil.ConvertSecondsToStringByActivity(num, false));
+            int capacity = (int)Singleton<MainCityModel>.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.SoldierHealCapc, buildingSoldiers.Capacity);
+            ALUGUICommon.setLabelTxt(this.wnd.readyManageInfo.totalTxt, capacity);
+            ALUGUICommon.setLabelTxt(this.wnd.readyManageInfo.orginTime, TimeUtil.ConvertSecondsToStringByActivity(originTime, false));
             ALUGUICommon.setLabelTxt(this.wnd.readyManageInfo.realTime, TimeUtil.ConvertSecondsToStringByActivity(this.upgradeTotalTime, false));
         }
         private void InitReadyManageInfo()
@@ -444,11 +444,11 @@ namespace SLGGame
             {
                 foreach (int current in GetCostResourceDict().Keys)
                 {
-                    int num = GetCostResourceDict()[current];
+                    int costNum = GetCostResourceDict()[current];
                     Item item = ItemTable.ItemsByKey(current);
                     // Returns false at the first resource the player cannot cover. An empty cost
                     // dictionary counts as enough.
-                    if (!Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(item.ItemType, num))
+                    if (!Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(item.ItemType, costNum))
                     {
                         bool result = false;
                         return result;
