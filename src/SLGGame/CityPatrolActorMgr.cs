@@ -100,7 +100,7 @@ namespace SLGGame
 					list.Add(this.boherolist[i].ActorRefdata);
 				}
 			}
-			int num = 0;
+			int unlockedCount = 0;
 			using (Dictionary<int, BaseMapModel>.Enumerator enumerator = Singleton<CityMapModel>.instance.CityMapIdDict.GetEnumerator())
 			{
 				KeyValuePair<int, BaseMapModel> kvp;
@@ -115,7 +115,7 @@ namespace SLGGame
 					else
 					{
 						// The district currently waiting to be unlocked gets no heroes, but it
-						// still counts towards num.
+						// still counts towards unlockedCount.
 						if (Singleton<CityMapModel>.instance.NeedUnlockMapId != kvp.Value.RefData.Id)
 						{
 							List<SLGGame.RefData.Actor> randomList = this.GetRandomList(list, 3);
@@ -125,16 +125,16 @@ namespace SLGGame
 								this.CreatActor(actor.Id, kvp.Value.RefData.Id);
 							}
 						}
-						// num counts unlocked districts, including the one waiting to be unlocked.
-						num++;
+						// unlockedCount counts unlocked districts, including the one waiting to be unlocked.
+						unlockedCount++;
 					}
 				}
 			}
 			for (int i = 0; i < 3; i++)
 			{
 				// The int overload of Random.Range excludes its upper bound, so each sheep lands
-				// on a map id from 1 to num. If num is 0, every sheep gets map id 1.
-				this.CreatSheep(UnityEngine.Random.Range(1, num + 1));
+				// on a map id from 1 to unlockedCount. If unlockedCount is 0, every sheep gets map id 1.
+				this.CreatSheep(UnityEngine.Random.Range(1, unlockedCount + 1));
 			}
 		}
 
@@ -254,28 +254,28 @@ namespace SLGGame
 			// picked ones from list, so repeated calls on the same list never hand out the same
 			// hero twice. If list holds count or fewer entries, or count is not positive, all
 			// entries are returned and list is left empty.
-			List<SLGGame.RefData.Actor> list2 = new List<SLGGame.RefData.Actor>();
+			List<SLGGame.RefData.Actor> picked = new List<SLGGame.RefData.Actor>();
 			if (list == null || list.Count <= count || count <= 0)
 			{
-				list2.AddRange(list);
+				picked.AddRange(list);
 				list.Clear();
-				return list2;
+				return picked;
 			}
 			// Total weight is the sum of HeroQuality + 1. For qualities 2, 3 and 4 the weights are
-			// 3, 4 and 5, so num is 12.
-			int num = 0;
+			// 3, 4 and 5, so totalWeight is 12.
+			int totalWeight = 0;
 			for (int i = 0; i < list.Count; i++)
 			{
-				num += (int)list[i].HeroQuality + 1;
+				totalWeight += (int)list[i].HeroQuality + 1;
 			}
 			this.wlist.Clear();
 			for (int j = 0; j < list.Count; j++)
 			{
-				// Score is the actor's own weight plus a roll in [0, num). With num 12, a
+				// Score is the actor's own weight plus a roll in [0, totalWeight). With totalWeight 12, a
 				// quality-4 actor scores 5..16 and a quality-2 actor 3..14, so better heroes win
 				// more often but not always.
-				int num2 = (int)list[j].HeroQuality + 1 + this.ran.Next(0, num);
-				this.wlist.Add(new KeyValuePair<int, int>(j, num2));
+				int score = (int)list[j].HeroQuality + 1 + this.ran.Next(0, totalWeight);
+				this.wlist.Add(new KeyValuePair<int, int>(j, score));
 			}
 			// Sorts by score from highest to lowest; the first count keys are the winners.
 			this.wlist.Sort((KeyValuePair<int, int> kvp1, KeyValuePair<int, int> kvp2) => kvp2.Value - kvp1.Value);
@@ -283,13 +283,13 @@ namespace SLGGame
 			for (int k = 0; k < count; k++)
 			{
 				SLGGame.RefData.Actor item = list[this.wlist[k].Key];
-				list2.Add(item);
+				picked.Add(item);
 			}
-			for (int l = 0; l < list2.Count; l++)
+			for (int l = 0; l < picked.Count; l++)
 			{
-				list.Remove(list2[l]);
+				list.Remove(picked[l]);
 			}
-			return list2;
+			return picked;
 		}
 
 		private void CreatActor(int _actorId, int _mapId)

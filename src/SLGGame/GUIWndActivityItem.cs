@@ -194,7 +194,7 @@ namespace SLGGame
                 ALUGUICommon.setGameObjEnable(base.wnd.goIntegral, this.IsShowIntegralProgress());
                 ALUGUICommon.setGameObjEnable(base.wnd.goNormal, !this.IsShowIntegralProgress());
                 string content = string.Empty;
-                string text2 = string.Empty;
+                string tips = string.Empty;
                 EnumActivityType activityType = _data.refActivity.ActivityType;
                 switch (activityType)
                 {
@@ -208,7 +208,7 @@ namespace SLGGame
                     {
                         ActivityHuntDoc doc = ActivityHuntDocTable.ActivityHuntDocsByKey(_data.refDefiniteId);
                         content = SLGLanguageSqlite.instance.GetLanguage(_data.refActivity.Name);
-                        text2 = SLGLanguageSqlite.instance.GetLanguage(doc.Tips);
+                        tips = SLGLanguageSqlite.instance.GetLanguage(doc.Tips);
                         break;
                     }
                     case EnumActivityType.Resource:
@@ -218,7 +218,7 @@ namespace SLGGame
                     {
                         ActivityCycleDoc doc2 = ActivityCycleDocTable.ActivityCycleDocsByKey(_data.refDefiniteId);
                         content = SLGLanguageSqlite.instance.GetLanguage(doc2.Name);
-                        text2 = SLGLanguageSqlite.instance.GetLanguage(doc2.Tips);
+                        tips = SLGLanguageSqlite.instance.GetLanguage(doc2.Tips);
                         // Cycle activities replace the activity icon set above with the icon from
                         // their own cycle document.
                         if (this._m_wIcon != null)
@@ -227,10 +227,10 @@ namespace SLGGame
                             WCGGuiWndSprite sprite2 = this._m_wIcon;
                             StructCommonResource? nullable = doc2.Icon(0);
                             StructCommonResource resource = nullable.Value;
-                            int num2 = resource.MainId;
+                            int mainId = resource.MainId;
                             nullable = doc2.Icon(0);
                             resource = nullable.Value;
-                            sprite2.setTexture(num2, resource.SubId);
+                            sprite2.setTexture(mainId, resource.SubId);
                         }
                         break;
                     }
@@ -238,23 +238,23 @@ namespace SLGGame
                     {
                         ActivityFestivalShopDoc doc3 = ActivityFestivalShopDocTable.ActivityFestivalShopDocsByKey(_data.refDefiniteId);
                         content = SLGLanguageSqlite.instance.GetLanguage(doc3.Name);
-                        text2 = SLGLanguageSqlite.instance.GetLanguage(doc3.Tips);
+                        tips = SLGLanguageSqlite.instance.GetLanguage(doc3.Tips);
                         break;
                     }
                     case EnumActivityType.FestivalExchange:
                     {
                         ActivityFestivalExchangeDoc doc4 = ActivityFestivalExchangeDocTable.ActivityFestivalExchangeDocsByKey(_data.refDefiniteId);
                         content = SLGLanguageSqlite.instance.GetLanguage(doc4.Name);
-                        text2 = SLGLanguageSqlite.instance.GetLanguage(doc4.Tips);
+                        tips = SLGLanguageSqlite.instance.GetLanguage(doc4.Tips);
                         break;
                     }
                     default:
                         content = SLGLanguageSqlite.instance.GetLanguage(_data.refActivity.Name);
-                        text2 = SLGLanguageSqlite.instance.GetLanguage(_data.refActivity.Tips);
+                        tips = SLGLanguageSqlite.instance.GetLanguage(_data.refActivity.Tips);
                         break;
                 }
                 ALUGUICommon.setLabelTxt(base.wnd.txtActivityName, content);
-                ALUGUICommon.setLabelTxt(base.wnd.txtNormalTips, text2);
+                ALUGUICommon.setLabelTxt(base.wnd.txtNormalTips, tips);
                 this.RefreshRemainTime(null);
                 ALUGUICommon.setGameObjEnable(base.wnd.goRedIcon, !_data.isClicked);
             }
@@ -327,10 +327,10 @@ namespace SLGGame
                     // Index 0 is the first tier, so this divides by its Point. A tier with 0
                     // points would give infinity or NaN.
                     Slider sliderFirstStage = base.wnd.sliderFirstStage;
-                    float num2 = this.curIngegral;
+                    float integral = this.curIngegral;
                     StructPointRewardList? nullable = this.reward.RewardList(0);
-                    StructPointRewardList list = nullable.Value;
-                    sliderFirstStage.value = num2 / ((float) list.Point);
+                    StructPointRewardList rewardTier = nullable.Value;
+                    sliderFirstStage.value = integral / ((float) rewardTier.Point);
                     base.wnd.sliderSecondStage.value = 0f;
                     base.wnd.sliderThirdStage.value = 0f;
                     break;
@@ -339,16 +339,16 @@ namespace SLGGame
                 {
                     base.wnd.sliderFirstStage.value = 1f;
                     Slider sliderSecondStage = base.wnd.sliderSecondStage;
-                    float num = this.curIngegral;
+                    float integral = this.curIngegral;
                     StructPointRewardList? nullable2 = this.reward.RewardList(0);
-                    StructPointRewardList list2 = nullable2.Value;
-                    float num3 = num - list2.Point;
+                    StructPointRewardList rewardTier = nullable2.Value;
+                    float stageIntegral = integral - rewardTier.Point;
                     nullable2 = this.reward.RewardList(1);
-                    list2 = nullable2.Value;
-                    int point = list2.Point;
+                    rewardTier = nullable2.Value;
+                    int point = rewardTier.Point;
                     nullable2 = this.reward.RewardList(0);
-                    list2 = nullable2.Value;
-                    sliderSecondStage.value = num3 / ((float) (point - list2.Point));
+                    rewardTier = nullable2.Value;
+                    sliderSecondStage.value = stageIntegral / ((float) (point - rewardTier.Point));
                     base.wnd.sliderThirdStage.value = 0f;
                     break;
                 }
@@ -359,16 +359,16 @@ namespace SLGGame
                     base.wnd.sliderFirstStage.value = 1f;
                     base.wnd.sliderSecondStage.value = 1f;
                     Slider sliderThirdStage = base.wnd.sliderThirdStage;
-                    float num5 = this.curIngegral;
+                    float integral = this.curIngegral;
                     StructPointRewardList? nullable3 = this.reward.RewardList(1);
-                    StructPointRewardList list3 = nullable3.Value;
-                    float num7 = num5 - list3.Point;
+                    StructPointRewardList rewardTier = nullable3.Value;
+                    float stageIntegral = integral - rewardTier.Point;
                     nullable3 = this.reward.RewardList(2);
-                    list3 = nullable3.Value;
-                    int num8 = list3.Point;
+                    rewardTier = nullable3.Value;
+                    int point = rewardTier.Point;
                     nullable3 = this.reward.RewardList(1);
-                    list3 = nullable3.Value;
-                    sliderThirdStage.value = num7 / ((float) (num8 - list3.Point));
+                    rewardTier = nullable3.Value;
+                    sliderThirdStage.value = stageIntegral / ((float) (point - rewardTier.Point));
                     break;
                 }
             }

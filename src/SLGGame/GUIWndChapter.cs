@@ -281,19 +281,19 @@ namespace SLGGame
 
         public GameObject GetEntrance(EnumDungeonsType _type, int _chapter, int _index)
         {
-            GameObject obj = null;
+            GameObject entrance = null;
             // Both branches read the shared pooled level list, which holds the levels of the
             // currently displayed chapter. _chapter is not consulted.
             if (_type == EnumDungeonsType.Normal && _m_lNormalItemWndList != null&&_m_lItemWndList!=null && _m_lItemWndList.Count > _index)
             {
-                obj = _m_lItemWndList[_index].wnd.btnGo;
+                entrance = _m_lItemWndList[_index].wnd.btnGo;
             }
             if (_type == EnumDungeonsType.Elite && _m_lEliteItemWndList != null&&_m_lItemWndList!=null && _m_lItemWndList.Count > _index)
             {
-                obj = _m_lItemWndList[_index].wnd.btnGo;
+                entrance = _m_lItemWndList[_index].wnd.btnGo;
             }
 
-            return obj;
+            return entrance;
         }
         #endregion
 
@@ -476,8 +476,8 @@ namespace SLGGame
         {
             foreach (KeyValuePair<ChapterStruct, List<int>> dic in LevelMgr.instance.levelStarStatusDic)
             {
-                var struct1 = dic.Key;
-                if (struct1.adventureType != _adventureType)
+                var chapterKey = dic.Key;
+                if (chapterKey.adventureType != _adventureType)
                 {
                     continue;
                 }
@@ -758,14 +758,14 @@ namespace SLGGame
             ChapterDoc chapterReflast = ChapterDocTable.ChapterDocs(curChapterIndex);
             for (int i = 0; i < wndRewardBoxList.Count; i++)
             {
-                ChapterStruct struct1 = new ChapterStruct();
-                struct1.chapterId = chapterReflast.Id;
-                struct1.adventureType = adventureType;
+                ChapterStruct chapterKey = new ChapterStruct();
+                chapterKey.chapterId = chapterReflast.Id;
+                chapterKey.adventureType = adventureType;
                 rewardBoxList[i].rewardId = adventureType != EnumDungeonsType.Normal ? chapterReflast.ChapterHeroReward(i) : chapterReflast.ChapterNormalReward(i);
                 // Each box takes its state from the server status list at the same position, cast
                 // straight to RewardBoxState. A chapter with no entry in levelStarStatusDic shows
                 // every box as UNACHIEVED.
-                rewardBoxList[i].state = !LevelMgr.instance.levelStarStatusDic.ContainsKey(struct1) ? RewardBoxState.UnReach : (RewardBoxState)LevelMgr.instance.levelStarStatusDic[struct1][i];
+                rewardBoxList[i].state = !LevelMgr.instance.levelStarStatusDic.ContainsKey(chapterKey) ? RewardBoxState.UnReach : (RewardBoxState)LevelMgr.instance.levelStarStatusDic[chapterKey][i];
                 wndRewardBoxList[i].SetData(rewardBoxList[i]);
             }
         }
