@@ -92,9 +92,9 @@ namespace SLGGame
             {
                 for (num = 0; num < this.wnd.monoRewardList.Count; num++)
                 {
-                    GUIWndBackpackItem item2 = new GUIWndBackpackItem(this.wnd.monoRewardList[num]);
-                    item2._m_dClickItemDelegate += new Action<GUIWndBackpackItem>(this.OnClickItem);
-                    this.rewardList.Add(item2);
+                    GUIWndBackpackItem rewardItem = new GUIWndBackpackItem(this.wnd.monoRewardList[num]);
+                    rewardItem._m_dClickItemDelegate += new Action<GUIWndBackpackItem>(this.OnClickItem);
+                    this.rewardList.Add(rewardItem);
                 }
             }
             ALUGUICommon.combineBtnClick(this.wnd.btnClose, new Action<GameObject>(this.OnClickClose));
@@ -248,16 +248,16 @@ namespace SLGGame
         public void SetSelectedHeroInfo()
         {
             this.boHeroList.Clear();
-            int num = 0;
+            int totalPower = 0;
             for (int i = 0; i < this.selectHeroList.Count; i++)
             {
                 DataHero dataHero = BizHero.GetDataHero(this.selectHeroList[i]);
                 this.boHeroList.Add(dataHero);
-                num += dataHero.FightPower;
+                totalPower += dataHero.FightPower;
             }
-            ALUGUICommon.setLabelTxt(this.wnd.txtPower, Singleton<ItemMgr>.instance.GetBasicHaveCount(num, this.task.taskRef.PubTaskNeedPowers));
+            ALUGUICommon.setLabelTxt(this.wnd.txtPower, Singleton<ItemMgr>.instance.GetBasicHaveCount(totalPower, this.task.taskRef.PubTaskNeedPowers));
             this.isCanStart = this.selectHeroList.Count == this.task.taskRef.PubTaskNeedHeros;
-            this.isCanStart &= num >= this.task.taskRef.PubTaskNeedPowers;
+            this.isCanStart &= totalPower >= this.task.taskRef.PubTaskNeedPowers;
             // Uses &= on a method call, so SetTaskCondition always runs and updates the condition
             // marks even when the earlier checks failed.
             this.isCanStart &= this.SetTaskCondition();
@@ -306,25 +306,25 @@ namespace SLGGame
         /// </summary>
         private bool SetTaskCondition()
         {
-            bool flag = true;
+            bool allSatisfied = true;
             for (int i = 0; i < this.task.taskRef.PubTaskRequireLength; i++)
             {
-                bool flag2 = false;
+                bool satisfied = false;
                 for (int j = 0; j < this.boHeroList.Count; j++)
                 {
                     if (IsSatisfied(this.taskConditionList[i].type, this.boHeroList[j]))
                     {
-                        flag2 = true;
+                        satisfied = true;
                         break;
                     }
                 }
-                this.taskConditionList[i].SetSign(flag2);
-                if (!flag2)
+                this.taskConditionList[i].SetSign(satisfied);
+                if (!satisfied)
                 {
-                    flag = false;
+                    allSatisfied = false;
                 }
             }
-            return flag;
+            return allSatisfied;
         }
 
         /// <summary>
@@ -334,7 +334,7 @@ namespace SLGGame
         /// </summary>
         private bool IsSatisfied(EnumPubTaskRequire _type, DataHero _boHero)
         {
-            bool flag = false;
+            bool satisfied = false;
             switch (_type)
             {
                 case EnumPubTaskRequire.OneStar:
@@ -346,7 +346,7 @@ namespace SLGGame
                 case EnumPubTaskRequire.SevenStars:
                     if (_boHero.StarLevel >= ((sbyte) _type))
                     {
-                        flag = true;
+                        satisfied = true;
                     }
                     break;
 
@@ -359,7 +359,7 @@ namespace SLGGame
                     EnumArmyKindType armyType = _boHero.ArmyType;
                     if (armyType.ToString() == _type.ToString())
                     {
-                        flag = true;
+                        satisfied = true;
                         break;
                     }
                     break;
@@ -373,12 +373,12 @@ namespace SLGGame
                     EnumActorCampType actorCampType = actorRefdata.ActorCampType;
                     if (actorCampType.ToString() == _type.ToString())
                     {
-                        flag = true;
+                        satisfied = true;
                     }
                     break;
                 }
             }
-            return flag;
+            return satisfied;
         }
 
         /// <summary>
@@ -427,14 +427,14 @@ namespace SLGGame
             for (int m = 0; m < this.rewardList.Count; m++)
             {
                 ItemInfo itemdata = null;
-                StructRewardItemlList? num2;
+                StructRewardItemlList? reward;
                 if (m < taskRef.PubTaskRewardLength)
                 {
-                    num2 = taskRef.PubTaskReward(m);
-                    StructRewardItemlList list = num2.Value;
+                    reward = taskRef.PubTaskReward(m);
+                    StructRewardItemlList list = reward.Value;
                     int itemId = list.ItemId;
-                    num2 = taskRef.PubTaskReward(m);
-                    StructRewardItemlList list2 = num2.Value;
+                    reward = taskRef.PubTaskReward(m);
+                    StructRewardItemlList list2 = reward.Value;
                     itemdata = new ItemInfo(itemId, list2.ItemNum);
                     this.rewardList[m].SetItemData(itemdata, false, true);
                     this.rewardList[m].showWnd();
@@ -444,12 +444,12 @@ namespace SLGGame
                     int index = m - taskRef.PubTaskRewardLength;
                     if (index < taskRef.PubTaskGuildRewardLength)
                     {
-                        num2 = taskRef.PubTaskGuildReward(index);
-                        StructRewardItemlList list3 = num2.Value;
-                        int num6 = list3.ItemId;
-                        num2 = taskRef.PubTaskGuildReward(index);
-                        StructRewardItemlList list4 = num2.Value;
-                        itemdata = new ItemInfo(num6, list4.ItemNum);
+                        reward = taskRef.PubTaskGuildReward(index);
+                        StructRewardItemlList list3 = reward.Value;
+                        int itemId = list3.ItemId;
+                        reward = taskRef.PubTaskGuildReward(index);
+                        StructRewardItemlList list4 = reward.Value;
+                        itemdata = new ItemInfo(itemId, list4.ItemNum);
                         this.rewardList[m].SetItemData(itemdata, false, true);
                         this.rewardList[m].showWnd();
                     }
@@ -481,22 +481,22 @@ namespace SLGGame
         private void SetResetTime(int _remainTime)
         {
             DateTime currentTimeByClient = TimeUtil.GetCurrentTimeByClient();
-            int num = GeneralTable.Instance.PublicResetTime / 0xe10;
-            int num2 = (GeneralTable.Instance.PublicResetTime % 0xe10) / 60;
-            int num3 = (GeneralTable.Instance.PublicResetTime % 0xe10) % 60;
-            this.resetTime = new DateTime(currentTimeByClient.Year, currentTimeByClient.Month, currentTimeByClient.Day, num, num2, num3);
+            int hour = GeneralTable.Instance.PublicResetTime / 0xe10;
+            int minute = (GeneralTable.Instance.PublicResetTime % 0xe10) / 60;
+            int second = (GeneralTable.Instance.PublicResetTime % 0xe10) % 60;
+            this.resetTime = new DateTime(currentTimeByClient.Year, currentTimeByClient.Month, currentTimeByClient.Day, hour, minute, second);
             if (currentTimeByClient > this.resetTime)
             {
                 this.resetTime = this.resetTime.AddDays(1.0);
             }
-            int num4 = (int) TimeUtil.GetDeltaTimeInSeconds(this.resetTime, currentTimeByClient);
+            int secondsToReset = (int) TimeUtil.GetDeltaTimeInSeconds(this.resetTime, currentTimeByClient);
             // The task counts as refreshable when its duration is longer than the time left until
             // reset, i.e. it would not finish before the reset.
-            this.isCanRefreshed = _remainTime > num4;
+            this.isCanRefreshed = _remainTime > secondsToReset;
             ALUGUICommon.setGameObjEnable(this.wnd.txtRefreshTime, this.isCanRefreshed);
             if (this.isCanRefreshed)
             {
-                ALUGUICommon.setLabelTxt(this.wnd.txtRefreshTime, string.Format(SLGLanguageSqlite.instance.GetLanguage("PubTaskDisappear"), TimeUtil.ConvertSecondsToFormatStringHMS(num4)));
+                ALUGUICommon.setLabelTxt(this.wnd.txtRefreshTime, string.Format(SLGLanguageSqlite.instance.GetLanguage("PubTaskDisappear"), TimeUtil.ConvertSecondsToFormatStringHMS(secondsToReset)));
             }
         }
 
@@ -507,12 +507,12 @@ namespace SLGGame
         private GUIWndImgText addItemWnd()
         {
             GUIMonoImgText item = UnityEngine.Object.Instantiate<GUIMonoImgText>(this.wnd.monoTaskCondition);
-            GUIWndImgText text2 = new GUIWndImgText(item);
-            text2.wnd.transform.SetParent(this.wnd.goParent.transform);
-            text2.wnd.transform.localPosition = Vector3.zero;
-            text2.wnd.transform.localScale = Vector3.one;
-            text2.showWnd();
-            return text2;
+            GUIWndImgText imgText = new GUIWndImgText(item);
+            imgText.wnd.transform.SetParent(this.wnd.goParent.transform);
+            imgText.wnd.transform.localPosition = Vector3.zero;
+            imgText.wnd.transform.localScale = Vector3.one;
+            imgText.showWnd();
+            return imgText;
         }
 
         private void OnClickItem(GUIWndBackpackItem _item)
@@ -537,8 +537,8 @@ namespace SLGGame
                 }
                 // Assumes a PubTask timer entry exists for this task while it is processing; the
                 // indexer throws if it does not.
-                int num2 = (int) TimeUtil.GetDeltaTimeInSeconds(Singleton<UserInfoTimerMgr>.instance.timerEndTime[new TimerKey(TimerTypeEnum.PubTask, this.task.taskSid)], TimeUtil.GetCurrentTimeByClient());
-                ALUGUICommon.setLabelTxt(this.wnd.txtConditionTime, TimeUtil.ConvertSecondsToFormatStringHMS(num2));
+                int remainTime = (int) TimeUtil.GetDeltaTimeInSeconds(Singleton<UserInfoTimerMgr>.instance.timerEndTime[new TimerKey(TimerTypeEnum.PubTask, this.task.taskSid)], TimeUtil.GetCurrentTimeByClient());
+                ALUGUICommon.setLabelTxt(this.wnd.txtConditionTime, TimeUtil.ConvertSecondsToFormatStringHMS(remainTime));
             }
             ALUGUICommon.setGameObjEnable(this.wnd.btnStart, this.task.taskStatus == PubTaskStatusType.Undone);
         }
@@ -550,8 +550,8 @@ namespace SLGGame
         {
             if (Singleton<UserInfoTimerMgr>.instance.timerEndTime.ContainsKey(new TimerKey(TimerTypeEnum.PubTask, this.task.taskSid)))
             {
-                int num = (int) TimeUtil.GetDeltaTimeInSeconds(Singleton<UserInfoTimerMgr>.instance.timerEndTime[new TimerKey(TimerTypeEnum.PubTask, this.task.taskSid)], TimeUtil.GetCurrentTimeByClient());
-                ALUGUICommon.setLabelTxt(this.wnd.txtConditionTime, TimeUtil.ConvertSecondsToFormatStringHMS(num));
+                int remainTime = (int) TimeUtil.GetDeltaTimeInSeconds(Singleton<UserInfoTimerMgr>.instance.timerEndTime[new TimerKey(TimerTypeEnum.PubTask, this.task.taskSid)], TimeUtil.GetCurrentTimeByClient());
+                ALUGUICommon.setLabelTxt(this.wnd.txtConditionTime, TimeUtil.ConvertSecondsToFormatStringHMS(remainTime));
             }
         }
 
@@ -571,15 +571,15 @@ namespace SLGGame
 
         private void OnSelectHeroIdList(object _obj)
         {
-            SlgMsgInt num = (SlgMsgInt) _obj;
-            this.SetSelectedHeroItemAdd(num.value);
+            SlgMsgInt msg = (SlgMsgInt) _obj;
+            this.SetSelectedHeroItemAdd(msg.value);
             this.SetSelectedHeroInfo();
         }
 
         private void OnSelectHeroIdDel(object _obj)
         {
-            SlgMsgInt num = (SlgMsgInt) _obj;
-            this.SetSelectedHeroItemDel(num.value);
+            SlgMsgInt msg = (SlgMsgInt) _obj;
+            this.SetSelectedHeroItemDel(msg.value);
             this.SetSelectedHeroInfo();
         }
     }

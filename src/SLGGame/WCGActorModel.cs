@@ -341,10 +341,10 @@ namespace SLGGame
         /// </summary>
         public void changeAnimSpeed(EWCGActorState _animType, float _speed)
         {
-            float num = this._m_arrAniSpeedArr[(int)_animType];
+            float oldSpeed = this._m_arrAniSpeedArr[(int)_animType];
             // Changes smaller than 0.001 are ignored, which avoids walking every component on
             // repeated calls.
-            if (Math.Abs((float)(num - _speed)) >= 0.001f)
+            if (Math.Abs((float)(oldSpeed - _speed)) >= 0.001f)
             {
                 this._m_arrAniSpeedArr[(int)_animType] = _speed;
                 // _g_iDirectCount is set in the static constructor from the number of
@@ -374,8 +374,8 @@ namespace SLGGame
         /// </summary>
         public void changeAnimSpeed(float _speed)
         {
-            float num = this._m_fGlobalSpeed;
-            if (Math.Abs((float)(num - _speed)) >= 0.001f)
+            float oldSpeed = this._m_fGlobalSpeed;
+            if (Math.Abs((float)(oldSpeed - _speed)) >= 0.001f)
             {
                 this._m_fGlobalSpeed = _speed;
                 for (int i = 0; i < componentList.Count; i++)
