@@ -120,10 +120,10 @@ namespace SLGGame
         {
             ActorLvl level = ActorLvlTable.ActorLvlsByKey(_armyID);
             int soliderTopLv = TransitionUtil.GetSoliderTopLv(_armyID);
-            float num2 = level.SoldierWeight + (soliderTopLv * level.GrowWeight);
+            float weight = level.SoldierWeight + (soliderTopLv * level.GrowWeight);
             // The passive value is used as a fraction added to 1, so 0.25 means +25%.
             float valueByPassiveEffectType = Singleton<MainCityModel>.instance.GetValueByPassiveEffectType(EnumPassiveEffectType.SoldierWeight, BuffValueType.Percent);
-            return (num2 * (1f + valueByPassiveEffectType));
+            return (weight * (1f + valueByPassiveEffectType));
         }
 
         /// <summary>
@@ -149,8 +149,8 @@ namespace SLGGame
         /// </summary>
         public bool GetTeamRedpoint(int _teamIndex)
         {
-            int num = GeneralTable.Instance.ArrayUnlockLevel(_teamIndex);
-            if (Singleton<CharacterMgr>.instance.PlayerLevel < num)
+            int unlockLevel = GeneralTable.Instance.ArrayUnlockLevel(_teamIndex);
+            if (Singleton<CharacterMgr>.instance.PlayerLevel < unlockLevel)
             {
                 return false;
             }
@@ -159,28 +159,28 @@ namespace SLGGame
                 BaseBuildingModel buildingInfoByBuildingType = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Ordnance);
                 // A missing Ordnance building counts as locked, so no flag is raised for an empty
                 // ordnance slot.
-                bool flag = (buildingInfoByBuildingType != null) && (buildingInfoByBuildingType.Level >= 1);
-                if (flag && (this.BattleTeamInfoList[_teamIndex].OrdnanceID == 0))
+                bool hasOrdnanceBuilding = (buildingInfoByBuildingType != null) && (buildingInfoByBuildingType.Level >= 1);
+                if (hasOrdnanceBuilding && (this.BattleTeamInfoList[_teamIndex].OrdnanceID == 0))
                 {
                     return true;
                 }
                 BaseBuildingModel model2 = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.PetSchool);
-                int num3 = GeneralTable.Instance.AstrologyUnlockLevel(0);
-                bool flag2 = (model2 != null) && (model2.Level >= num3);
-                if (flag2 && (this.BattleTeamInfoList[_teamIndex].WarSkillArrange1 == 0))
+                int skillOneUnlockLevel = GeneralTable.Instance.AstrologyUnlockLevel(0);
+                bool skillOneUnlocked = (model2 != null) && (model2.Level >= skillOneUnlockLevel);
+                if (skillOneUnlocked && (this.BattleTeamInfoList[_teamIndex].WarSkillArrange1 == 0))
                 {
                     return true;
                 }
-                int num4 = GeneralTable.Instance.AstrologyUnlockLevel(1);
-                bool flag3 = (model2 != null) && (model2.Level >= num4);
-                if (flag3 && (this.BattleTeamInfoList[_teamIndex].WarSkillArrange2 == 0))
+                int skillTwoUnlockLevel = GeneralTable.Instance.AstrologyUnlockLevel(1);
+                bool skillTwoUnlocked = (model2 != null) && (model2.Level >= skillTwoUnlockLevel);
+                if (skillTwoUnlocked && (this.BattleTeamInfoList[_teamIndex].WarSkillArrange2 == 0))
                 {
                     return true;
                 }
                 for (int i = 0; i < this.BattleTeamInfoList[_teamIndex].HeroList.Count; i++)
                 {
-                    bool flag4 = Singleton<CharacterMgr>.instance.PlayerLevel >= GeneralTable.Instance.HeroUnlockLevel(i);
-                    if (flag4 && (this.BattleTeamInfoList[_teamIndex].HeroList[i].HeroID == 0))
+                    bool heroUnlocked = Singleton<CharacterMgr>.instance.PlayerLevel >= GeneralTable.Instance.HeroUnlockLevel(i);
+                    if (heroUnlocked && (this.BattleTeamInfoList[_teamIndex].HeroList[i].HeroID == 0))
                     {
                         return true;
                     }
@@ -207,17 +207,17 @@ namespace SLGGame
 
         public long RefreshMaxPower()
         {
-            long num = 0L;
+            long maxPower = 0L;
             for (int i = 0; i <= 3; i++)
             {
                 // The Count check lets this run safely before InitServerTeam has filled the list.
-                if ((this.BattleTeamInfoList.Count > i) && (num < this.BattleTeamInfoList[i].FightingPower))
+                if ((this.BattleTeamInfoList.Count > i) && (maxPower < this.BattleTeamInfoList[i].FightingPower))
                 {
-                    num = this.BattleTeamInfoList[i].FightingPower;
+                    maxPower = this.BattleTeamInfoList[i].FightingPower;
                 }
             }
-            Singleton<CharacterMgr>.instance.PlayerPower(num);
-            return num;
+            Singleton<CharacterMgr>.instance.PlayerPower(maxPower);
+            return maxPower;
         }
 
         /// <summary>
@@ -240,22 +240,22 @@ namespace SLGGame
         /// </summary>
         public int GetCanUseArmy(SoliderDoc _data)
         {
-            int num = 0;
+            int soliderNum = 0;
             if (_data.BarracksType == EnumBarracksType.Barracks)
             {
                 ArmyBuildingModel buildingInfoByBuildingType = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Barracks) as ArmyBuildingModel;
                 if (buildingInfoByBuildingType != null)
                 {
-                    num = buildingInfoByBuildingType.GetCanUseArmyModel(_data.Id).soliderNum;
+                    soliderNum = buildingInfoByBuildingType.GetCanUseArmyModel(_data.Id).soliderNum;
                 }
-                return num;
+                return soliderNum;
             }
             ArmyBuildingModel model2 = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.MagicBarracks) as ArmyBuildingModel;
             if (model2 != null)
             {
-                num = model2.GetCanUseArmyModel(_data.Id).soliderNum;
+                soliderNum = model2.GetCanUseArmyModel(_data.Id).soliderNum;
             }
-            return num;
+            return soliderNum;
         }
 
         /// <summary>
@@ -342,16 +342,16 @@ namespace SLGGame
                 if (battleTeamInfo.HeroList[i].HeroID != 0)
                 {
                     int key = battleTeamInfo.HeroList[i].ArmyType;
-                    int num3 = battleTeamInfo.HeroList[i].ArmyQuanity;
+                    int armyQuanity = battleTeamInfo.HeroList[i].ArmyQuanity;
                     if (!_dic.ContainsKey(key))
                     {
-                        _dic.Add(key, num3);
+                        _dic.Add(key, armyQuanity);
                     }
                     else
                     {
                         Dictionary<int, int> dictionary;
                         int num4;
-                        (dictionary = _dic)[num4 = key] = dictionary[num4] + num3;
+                        (dictionary = _dic)[num4 = key] = dictionary[num4] + armyQuanity;
                     }
                 }
             }
@@ -417,7 +417,7 @@ namespace SLGGame
         /// </summary>
         public int GetTeamCanAddSoldier()
         {
-            int num = -1;
+            int teamIndex = -1;
             ArmyBuildingModel buildingInfoByBuildingType = Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Barracks) as ArmyBuildingModel;
             if (buildingInfoByBuildingType == null)
             {
@@ -436,19 +436,19 @@ namespace SLGGame
                         float maxTroops = HeroModule.BizHero.GetMaxTroops(team.HeroList[j].HeroID);
                         if ((armyQuanity < maxTroops) && (soldierNum > 0))
                         {
-                            num = i;
-                            // The break only leaves the hero loop; the check on num below ends the
+                            teamIndex = i;
+                            // The break only leaves the hero loop; the check on teamIndex below ends the
                             // team loop too.
                             break;
                         }
                     }
                 }
-                if (num != -1)
+                if (teamIndex != -1)
                 {
                     break;
                 }
             }
-            return num;
+            return teamIndex;
         }
 
         public int GetGarrisonIndex()
@@ -465,15 +465,15 @@ namespace SLGGame
 
         public int GetGarrisonNum()
         {
-            int num = 0;
+            int garrisonNum = 0;
             for (int i = 0; i < this.BattleTeamInfoList.Count; i++)
             {
                 if (this.BattleTeamInfoList[i].MarchingStatu == MarchingStatus.Garrison)
                 {
-                    num++;
+                    garrisonNum++;
                 }
             }
-            return num;
+            return garrisonNum;
         }
 
         /// <summary>
@@ -515,16 +515,16 @@ namespace SLGGame
         /// </summary>
         public int GetSkillEquipTeam(int _skill)
         {
-            int num = -1;
+            int teamIndex = -1;
             for (int i = 0; i <= 3; i++)
             {
                 if ((this.BattleTeamInfoList[i].WarSkillArrange1 == _skill) || (this.BattleTeamInfoList[i].WarSkillArrange2 == _skill))
                 {
-                    num = i;
+                    teamIndex = i;
                     break;
                 }
             }
-            return num;
+            return teamIndex;
         }
 
         /// <summary>
@@ -532,16 +532,16 @@ namespace SLGGame
         /// </summary>
         public int GetOrdnanceIDTeam(int _ordnance)
         {
-            int num = -1;
+            int teamIndex = -1;
             for (int i = 0; i <= 3; i++)
             {
                 if (this.BattleTeamInfoList[i].OrdnanceID == _ordnance)
                 {
-                    num = i;
+                    teamIndex = i;
                     break;
                 }
             }
-            return num;
+            return teamIndex;
         }
 
         /// <summary>
@@ -566,19 +566,19 @@ namespace SLGGame
         /// </summary>
         public int IsHeroInBattleTeam(int _heroID)
         {
-            int num = -1;
+            int teamIndex = -1;
             for (int i = 0; i <= 3; i++)
             {
                 for (int j = 0; j < this.BattleTeamInfoList[i].HeroList.Count; j++)
                 {
                     if (this.BattleTeamInfoList[i].HeroList[j].HeroID == _heroID)
                     {
-                        num = i;
-                        return num;
+                        teamIndex = i;
+                        return teamIndex;
                     }
                 }
             }
-            return num;
+            return teamIndex;
         }
 
         /// <summary>
@@ -613,9 +613,9 @@ namespace SLGGame
         /// </summary>
         public void GetTeamHaloList(ref List<int> _hasHaloList, List<SLGBattle.HeroServerData> _heroListID)
         {
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int historyCount = 0;
+            int mythCount = 0;
+            int fantasyCount = 0;
             _hasHaloList.Clear();
             for (int i = 0; i < _heroListID.Count; i++)
             {
@@ -625,15 +625,15 @@ namespace SLGGame
                     switch (actor.ActorCampType)
                     {
                         case EnumActorCampType.Fantasy:
-                            num3++;
+                            fantasyCount++;
                             break;
 
                         case EnumActorCampType.History:
-                            num++;
+                            historyCount++;
                             break;
 
                         case EnumActorCampType.Myth:
-                            num2++;
+                            mythCount++;
                             break;
 
                         default:
@@ -645,25 +645,25 @@ namespace SLGGame
             for (int j = 1; j < HaloDocTable.Count; j++)
             {
                 HaloDoc doc = HaloDocTable.HaloDocsByKey(j);
-                bool flag = false;
+                bool haloReached = false;
                 switch ((EnumActorCampType)doc.HaloCamp)
                 {
                     case EnumActorCampType.History:
-                        flag = num >= doc.HaloNum;
+                        haloReached = historyCount >= doc.HaloNum;
                         break;
 
                     case EnumActorCampType.Myth:
-                        flag = num2 >= doc.HaloNum;
+                        haloReached = mythCount >= doc.HaloNum;
                         break;
 
                     case EnumActorCampType.Fantasy:
-                        flag = num3 >= doc.HaloNum;
+                        haloReached = fantasyCount >= doc.HaloNum;
                         break;
 
                     default:
                         break;
                 }
-                if (flag)
+                if (haloReached)
                 {
                     _hasHaloList.Add(j);
                 }
@@ -873,7 +873,7 @@ namespace SLGGame
                     List<GC2GS_TeamActorInfo> list = _teamInfo[i].getActorList();
                     for (int j = 0; j < battleTeamInfo.HeroList.Count; j++)
                     {
-                        bool flag = false;
+                        bool found = false;
                         for (int k = 0; k < list.Count; k++)
                         {
                             int index = list[k].getIndex();
@@ -883,11 +883,11 @@ namespace SLGGame
                                 battleTeamInfo.HeroList[index].ArmyType = list[k].getType();
                                 battleTeamInfo.HeroList[index].ArmyQuanity = list[k].getQuanity();
                                 battleTeamInfo.HeroList[index].SoldierStrengthenLv = list[k].getSoldierStrengthenLv();
-                                flag = true;
+                                found = true;
                                 break;
                             }
                         }
-                        if (!flag && (battleTeamInfo.HeroList[j].HeroID != 0))
+                        if (!found && (battleTeamInfo.HeroList[j].HeroID != 0))
                         {
                             battleTeamInfo.HeroList[j].Reset();
                         }
@@ -903,14 +903,14 @@ namespace SLGGame
                         battleTeamInfo.FightingPower = _teamInfo[i].getPower();
                         SlgMsgSend.SendMsg(SlgMsgType.UPDATE_TEAM_FIGHTPOWER, null);
                     }
-                    int num6 = _teamInfo[i].getSkillOne();
-                    if (battleTeamInfo.WarSkillArrange1 != num6)
+                    int skillOne = _teamInfo[i].getSkillOne();
+                    if (battleTeamInfo.WarSkillArrange1 != skillOne)
                     {
                         battleTeamInfo.WarSkillArrange1 = _teamInfo[i].getSkillOne();
                         SlgMsgSend.SendMsg(SlgMsgType.UPDATE_TEAM_ASTROLOGYCHGONE, null);
                     }
-                    int num7 = _teamInfo[i].getSkillTwo();
-                    if (battleTeamInfo.WarSkillArrange2 != num7)
+                    int skillTwo = _teamInfo[i].getSkillTwo();
+                    if (battleTeamInfo.WarSkillArrange2 != skillTwo)
                     {
                         battleTeamInfo.WarSkillArrange2 = _teamInfo[i].getSkillTwo();
                         SlgMsgSend.SendMsg(SlgMsgType.UPDATE_TEAM_ASTROLOGYCHGTWO, null);

@@ -50,13 +50,13 @@ namespace SLGGame
         }
         if (this.GetRealPressCount() == 2)
         {
-            bool flag = Singleton<WCGGame>.instance.isInTutorial;
-            if (!flag)
+            bool isInTutorial = Singleton<WCGGame>.instance.isInTutorial;
+            if (!isInTutorial)
             {
                 MouseOrTouch touch = Singleton<WCGInputListener>.instance.GetTouch(GarvaFen.EALGUIOpButtonType.OP_BTN);
                 MouseOrTouch touch2 = Singleton<WCGInputListener>.instance.GetTouch(GarvaFen.EALGUIOpButtonType.ASSIST_BTN);
-                bool flag2 = !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow;
-                if (flag2)
+                bool isMiniMapHidden = !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow;
+                if (isMiniMapHidden)
                 {
                     // Re-checked here because the early return above only fires when both the main
                     // camera is off and the mini-map is hidden.
@@ -103,8 +103,8 @@ namespace SLGGame
 
     public override void OnPress(GameObject _go,bool _press)
     {
-        bool flag1 = Singleton<WCGGame>.instance.isInTutorial;
-        if (!flag1)
+        bool isInTutorial = Singleton<WCGGame>.instance.isInTutorial;
+        if (!isInTutorial)
         {
             bool flag2 = !WCGCameraController.instance.MainCameraEnable && !MiniWorldMapMgr.instance.IsEnter;
             if (!flag2)
@@ -128,7 +128,7 @@ namespace SLGGame
                 {
                     this.pressCount++;
                 }
-                int num2 = this.GetRealPressCount();
+                int realPressCount = this.GetRealPressCount();
                 if (_press)
                 {
                     // Only a press, not a release, opens a new drag operation; a release clears
@@ -139,7 +139,7 @@ namespace SLGGame
                 {
                     this._m_bIsLongPressTrigger = false;
                 }
-                if (num2 == 1)
+                if (realPressCount == 1)
                 {
                     this._isClick = true;
                     // Remembers whichever of the two touches is down, falling back to ASSIST_BTN
@@ -154,12 +154,12 @@ namespace SLGGame
                         Singleton<WorldMapMgr>.instance.isMoving = true;
                     }
                 }
-                else if (num2 == 0)
+                else if (realPressCount == 0)
                 {
                     // A release counts as a tap only if no drag cleared _isClick and no second
                     // finger marked the gesture as a multi-touch.
-                    bool flag7 = this._isClick && !this.doubleClick;
-                    if (flag7)
+                    bool isSingleClick = this._isClick && !this.doubleClick;
+                    if (isSingleClick)
                     {
                         Vector2 pos = this.touchBegin.pos;
                         bool flag8 = !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow && !this.isMiniMap;
@@ -180,7 +180,7 @@ namespace SLGGame
                     Singleton<WorldMapMgr>.instance.isMoving = false;
                     this.RefreshFrame(false);
                 }
-                else if (num2 == 2)
+                else if (realPressCount == 2)
                 {
                     this._isClick = false;
                     this.doubleClick = true;
@@ -199,11 +199,11 @@ namespace SLGGame
 
     public override void OnDragStart(GameObject _go,MouseOrTouch _touchInfo)
 	{
-        bool flag = Singleton<WCGGame>.instance.isInTutorial;
-        if (!flag)
+        bool isInTutorial = Singleton<WCGGame>.instance.isInTutorial;
+        if (!isInTutorial)
         {
-            bool flag2 = this.doubleClick;
-            if (!flag2)
+            bool isDoubleClick = this.doubleClick;
+            if (!isDoubleClick)
             {
                 // Once a drag starts, the later release is no longer treated as a tap.
                 this._isClick = false;
@@ -226,16 +226,16 @@ namespace SLGGame
 
     public override void OnDrag(GameObject _go,Vector2 _delta,MouseOrTouch _touchInfo)
 	{
-        bool flag = Singleton<WCGGame>.instance.isInTutorial;
-        if (!flag)
+        bool isInTutorial = Singleton<WCGGame>.instance.isInTutorial;
+        if (!isInTutorial)
         {
-            bool flag2 = this.doubleClick;
-            if (!flag2)
+            bool isDoubleClick = this.doubleClick;
+            if (!isDoubleClick)
             {
                 // With two fingers down, Update handles the gesture as a zoom, so panning is
                 // skipped.
-                bool flag3 = this.GetRealPressCount() >= 2;
-                if (!flag3)
+                bool isMultiTouch = this.GetRealPressCount() >= 2;
+                if (!isMultiTouch)
                 {
                     Singleton<WorldMapCameraControl>.instance.ChangeMousePos(_touchInfo.pos);
                 }
@@ -245,17 +245,17 @@ namespace SLGGame
 
     public override void OnDragEnd(GameObject _go)
 	{
-        bool flag = Singleton<WCGGame>.instance.isInTutorial;
-        if (!flag)
+        bool isInTutorial = Singleton<WCGGame>.instance.isInTutorial;
+        if (!isInTutorial)
         {
-            bool flag2 = this.GetRealPressCount() >= 2;
-            if (!flag2)
+            bool isMultiTouch = this.GetRealPressCount() >= 2;
+            if (!isMultiTouch)
             {
-                bool flag3 = this.doubleClick;
-                if (!flag3)
+                bool isDoubleClick = this.doubleClick;
+                if (!isDoubleClick)
                 {
-                    bool flag4 = !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow;
-                    if (flag4)
+                    bool isMiniMapHidden = !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow;
+                    if (isMiniMapHidden)
                     {
                         Singleton<WorldMapCameraControl>.instance.onDragEnd();
                     }
@@ -273,8 +273,8 @@ namespace SLGGame
 
     public override void OnClick(GameObject _go)
 	{
-        bool flag = this.GetRealPressCount() >= 2;
-        if (!flag)
+        bool isMultiTouch = this.GetRealPressCount() >= 2;
+        if (!isMultiTouch)
         {
         }
     }
@@ -295,8 +295,8 @@ namespace SLGGame
 
     public override void OnHold(GameObject _go)
 	{
-        bool flag = this.GetRealPressCount() >= 2;
-        if (!flag)
+        bool isMultiTouch = this.GetRealPressCount() >= 2;
+        if (!isMultiTouch)
         {
         }
     }
