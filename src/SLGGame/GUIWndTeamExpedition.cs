@@ -87,10 +87,10 @@ namespace SLGGame
         {
             // The message payload is the selected team index. Nothing is redone when the same team
             // is selected again.
-            int num = (int)_objs;
-            if (selectTeam != num)
+            int teamIndex = (int)_objs;
+            if (selectTeam != teamIndex)
             {
-                selectTeam = num;
+                selectTeam = teamIndex;
                 _m_Teaminfo = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(selectTeam);
                 TeamSelectShowEvent();
                 switch (_m_ViewMarchingType)
@@ -287,18 +287,18 @@ namespace SLGGame
             }
             else
             {
-                int num = (int)_objs;
+                int cityId = (int)_objs;
                 // Only reacts when the updated city is the one currently targeted. The payload is
                 // that city's id.
-                if (groundMapObjectData.mapObjectElement == MapObjectElement.WorldCity && num == groundMapObjectData.relateId)
+                if (groundMapObjectData.mapObjectElement == MapObjectElement.WorldCity && cityId == groundMapObjectData.relateId)
                 {
                     WorldCityInfo worldCityInfo = Singleton<WorldMapCityMgr>.instance.WorldCityDic[groundMapObjectData.relateId];
-                    int num2 = GeneralTable.Instance.AttackCityCostNum;
+                    int costNum = GeneralTable.Instance.AttackCityCostNum;
                     // While the wall still has durability, the wall cost replaces the normal
                     // attack cost.
                     if (worldCityInfo.wallRemainDurable > 0)
                     {
-                        num2 = GeneralTable.Instance.CityWallCost;
+                        costNum = GeneralTable.Instance.CityWallCost;
                     }
 
                     Text txtExpend = wnd.txtExpend;
@@ -312,7 +312,7 @@ namespace SLGGame
                     }
                     else
                     {
-                        value = num2;
+                        value = costNum;
                     }
 
                     ALUGUICommon.setLabelTxt(txtExpend, value);
@@ -419,21 +419,21 @@ namespace SLGGame
         {
             for (int j = 0; j < teamListItemList.Count; j++)
             {
-                bool flag = false;
+                bool hasTeam = false;
                 for (int k = 0; k < _teamIDList.Count; k++)
                 {
                     // Slot position equals team index: slot j is shown only if some listed march
                     // belongs to team j.
                     if (_teamIDList[k].teamId == j)
                     {
-                        flag = true;
+                        hasTeam = true;
                         break;
                     }
                 }
 
-                teamListItemList[j].go.SetActive(flag);
+                teamListItemList[j].go.SetActive(hasTeam);
 
-                if (flag)
+                if (hasTeam)
                 {
                     teamListItemList[j].RefreshInfo(j);
                 }
@@ -479,13 +479,13 @@ namespace SLGGame
             // Each skill slot unlocks once the PetSchool building reaches the level read from
             // GeneralTable. Without that building both slots stay locked. A level of 0 (table too
             // short) unlocks as soon as the building exists.
-            bool flag = buildingInfoByBuildingType != null && buildingInfoByBuildingType.Level >= _m_Skill1LockLevel;
-            bool flag2 = buildingInfoByBuildingType != null && buildingInfoByBuildingType.Level >= _m_Skill2LockLevel;
-            ALUGUICommon.setGameObjEnable(wnd.btnFirstSkillLock, !flag);
-            ALUGUICommon.setGameObjEnable(wnd.btnSecondSkillLock, !flag2);
-            ALUGUICommon.setGameObjEnable(wnd.imgFirstSkill, flag);
-            ALUGUICommon.setGameObjEnable(wnd.imgSecondSkill, flag2);
-            if (flag)
+            bool isSkill1Unlocked = buildingInfoByBuildingType != null && buildingInfoByBuildingType.Level >= _m_Skill1LockLevel;
+            bool isSkill2Unlocked = buildingInfoByBuildingType != null && buildingInfoByBuildingType.Level >= _m_Skill2LockLevel;
+            ALUGUICommon.setGameObjEnable(wnd.btnFirstSkillLock, !isSkill1Unlocked);
+            ALUGUICommon.setGameObjEnable(wnd.btnSecondSkillLock, !isSkill2Unlocked);
+            ALUGUICommon.setGameObjEnable(wnd.imgFirstSkill, isSkill1Unlocked);
+            ALUGUICommon.setGameObjEnable(wnd.imgSecondSkill, isSkill2Unlocked);
+            if (isSkill1Unlocked)
             {
                 // An unlocked slot with no arranged skill (id 0) hides its icon rather than
                 // showing a stale texture.
@@ -498,7 +498,7 @@ namespace SLGGame
                 }
             }
 
-            if (flag2)
+            if (isSkill2Unlocked)
             {
                 ALUGUICommon.setGameObjEnable(wnd.imgSecondSkill, _m_Teaminfo.WarSkillArrange2 != 0);
                 if (_m_Teaminfo.WarSkillArrange2 != 0)
@@ -569,16 +569,16 @@ namespace SLGGame
                             // gridID is 1-based while gridInfoList is 0-based, so grid 1 maps to
                             // index 0.
                             WorldCityGridInfo worldCityGridInfo = worldCityInfo.gridInfoList[groundMapObjectData.gridID - 1];
-                            int num = GeneralTable.Instance.AttackCityCostNum;
+                            int costNum = GeneralTable.Instance.AttackCityCostNum;
                             if (worldCityInfo.wallRemainDurable > 0)
                             {
-                                num = GeneralTable.Instance.CityWallCost;
+                                costNum = GeneralTable.Instance.CityWallCost;
                             }
 
                             // Here ownership is checked per grid rather than per city, so a grid
                             // held by the player's guild is priced as defence even when the rest
                             // of the city is not.
-                            this._m_ExpendItemNum = ((worldCityGridInfo.ownGuildId != 0 && worldCityGridInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId) ? GeneralTable.Instance.DefenseCityCostNum : num);
+                            this._m_ExpendItemNum = ((worldCityGridInfo.ownGuildId != 0 && worldCityGridInfo.ownGuildId == Singleton<CharacterMgr>.instance.GuildId) ? GeneralTable.Instance.DefenseCityCostNum : costNum);
                             break;
                         }
 
@@ -623,12 +623,12 @@ namespace SLGGame
                         // Speed is recomputed first so the estimate reflects the team's current
                         // heroes and troops.
                         _m_Teaminfo.RefreshTeamSpeed();
-                        Vector2 vector = myCityCentrePos - _m_WorldEndPos;
-                        // March time in whole seconds is the straight-line distance from the home
-                        // city centre divided by team speed, rounded up. A distance of 25 at speed
+                        Vector2 offset = myCityCentrePos - _m_WorldEndPos;
+                        // March time in whole seconds is the straight-line offset from the home
+                        // city centre divided by team speed, rounded up. A offset of 25 at speed
                         // 10 shows 3 s, never 2.
-                        int num2 = Mathf.CeilToInt(vector.magnitude / _m_Teaminfo.MoveSpeed);
-                        ALUGUICommon.setLabelTxt(wnd.txtMarchTime, TimeUtil.ConvertSecondsToFormatStringHMS(num2));
+                        int marchTime = Mathf.CeilToInt(offset.magnitude / _m_Teaminfo.MoveSpeed);
+                        ALUGUICommon.setLabelTxt(wnd.txtMarchTime, TimeUtil.ConvertSecondsToFormatStringHMS(marchTime));
                     }
 
                     break;
@@ -671,8 +671,8 @@ namespace SLGGame
                             case MarchTypeEnum.OtherCastles:
                                 {
                                     value = StringUtil.StringBuild(SLGLanguageSqlite.instance.GetLanguage("Level1"), severMarchInfo.getExtraData());
-                                    string text = ((!string.IsNullOrEmpty(severMarchInfo.getGuildCode())) ? StringUtil.StringBuild("[", severMarchInfo.getGuildCode(), "]") : string.Empty);
-                                    value2 = StringUtil.StringBuild(text, severMarchInfo.getName());
+                                    string guildTag = ((!string.IsNullOrEmpty(severMarchInfo.getGuildCode())) ? StringUtil.StringBuild("[", severMarchInfo.getGuildCode(), "]") : string.Empty);
+                                    value2 = StringUtil.StringBuild(guildTag, severMarchInfo.getName());
                                     break;
                                 }
 
@@ -711,14 +711,14 @@ namespace SLGGame
 
                         ALUGUICommon.setLabelTxt(wnd.txtTargetLevel, value);
                         ALUGUICommon.setLabelTxt(wnd.txtTargetName, value2);
-                        Vector2 vector2 = vec - myCityCentrePos;
+                        Vector2 offset = vec - myCityCentrePos;
                         // The server stage speed is scaled by 1000, so 2000 means 2 map units per
                         // second. A 10-unit trip then shows 5 s. The result is also kept for the
                         // monster attack timing.
-                        int num3 = Mathf.CeilToInt(vector2.magnitude / (severMarchInfo.getStageSpeed() / 1000f));
-                        _m_AttackMonsterTime = num3;
+                        int marchTime = Mathf.CeilToInt(offset.magnitude / (severMarchInfo.getStageSpeed() / 1000f));
+                        _m_AttackMonsterTime = marchTime;
                         ALUGUICommon.setLabelTxt(wnd.txtTargetPos, StringUtil.StringBuild(vec.x, ",", vec.y));
-                        ALUGUICommon.setLabelTxt(wnd.txtMarchTime, TimeUtil.ConvertSecondsToFormatStringHMS(num3));
+                        ALUGUICommon.setLabelTxt(wnd.txtMarchTime, TimeUtil.ConvertSecondsToFormatStringHMS(marchTime));
                     }
 
                     break;
@@ -728,7 +728,7 @@ namespace SLGGame
                         // Collection status assumes the server march info and a matching ground
                         // object reference are present.
                         GroundMapObjectRef groundMapObjectRef2 = Singleton<WorldMapMgr>.instance.GetGroundMapObjectRef(severMarchInfo.getTargetTypeId(), true);
-                        float num4 = 0f;
+                        float gatherCap = 0f;
                         // The server packs gather data as "speed;cap" separated by ';', e.g.
                         // "1.5;3000". With fewer than two parts, gatherSpeed keeps whatever value
                         // it already had.
@@ -736,20 +736,20 @@ namespace SLGGame
                         if (array.Length >= 2)
                         {
                             gatherSpeed = float.Parse(array[0], System.Globalization.CultureInfo.InvariantCulture);
-                            num4 = Math.Min(_m_Teaminfo.TotalWeight, float.Parse(array[1], System.Globalization.CultureInfo.InvariantCulture));
+                            gatherCap = Math.Min(_m_Teaminfo.TotalWeight, float.Parse(array[1], System.Globalization.CultureInfo.InvariantCulture));
                         }
 
                         // Elapsed gathering seconds are counted from the stage start time to the
                         // client's current time. The shown amount is floor(speed * seconds), so
                         // 1.5 per second over 7 s shows 10, and never more than the cap above.
                         gatherTime = (int)TimeUtil.GetDeltaTimeInSeconds(TimeUtil.GetCurrentTimeByClient(), TimeUtil.GetDataTime(severMarchInfo.getStageStartTm()));
-                        _m_GatherCap = (array.Length >= 2) ? num4 : float.MaxValue;
+                        _m_GatherCap = (array.Length >= 2) ? gatherCap : float.MaxValue;
                         int value3 = Mathf.FloorToInt(Mathf.Min(gatherSpeed * (float)gatherTime, _m_GatherCap));
                         ALUGUICommon.setLabelTxt(wnd.txtGatherCount, value3);
                         ALUGUICommon.setLabelTxt(wnd.txtGatherTime, TimeUtil.ConvertSecondsToFormatStringHMS(gatherTime));
                         GrandMapResource grandMapResource = GrandMapResourceTable.GrandMapResourcesByKey(groundMapObjectRef2.relateId);
-                        Item item2 = ItemTable.ItemsByKey(grandMapResource.ResouceType);
-                        _m_ImgResource.setTexture(item2.Icon(0).Value.MainId, item2.Icon(0).Value.SubId);
+                        Item resourceItem = ItemTable.ItemsByKey(grandMapResource.ResouceType);
+                        _m_ImgResource.setTexture(resourceItem.Icon(0).Value.MainId, resourceItem.Icon(0).Value.SubId);
                         // Unregistering before registering keeps at most one per-second
                         // subscription, even when TargetInfo runs again for the same team. Without
                         // this the counter could advance more than once per tick.
@@ -766,7 +766,7 @@ namespace SLGGame
                         ALUGUICommon.setGameObjEnable(wnd.goGOInfo, true);
                         if (severMarchInfo != null)
                         {
-                            Vector2 vector3 = new Vector2(severMarchInfo.getTargetX(), severMarchInfo.getTargetY());
+                            Vector2 targetPos = new Vector2(severMarchInfo.getTargetX(), severMarchInfo.getTargetY());
                             // Only the city id is taken from the packed target id (id / 100). The
                             // grid part is not needed to show level and name.
                             int key3 = (int)(severMarchInfo.getTargetId() / 100L);
@@ -780,13 +780,13 @@ namespace SLGGame
                             // Defending a city always shows the fixed defence cost here, replacing
                             // any cost computed above.
                             ALUGUICommon.setLabelTxt(wnd.txtExpend, GeneralTable.Instance.DefenseCityCostNum);
-                            ALUGUICommon.setLabelTxt(wnd.txtTargetPos, StringUtil.StringBuild(vector3.x, ",", vector3.y));
-                            Vector2 vector4 = new Vector2(severMarchInfo.getCityX(), severMarchInfo.getCityY()) - vector3;
-                            // Same speed scaling as the marching case, but the distance is
+                            ALUGUICommon.setLabelTxt(wnd.txtTargetPos, StringUtil.StringBuild(targetPos.x, ",", targetPos.y));
+                            Vector2 offset = new Vector2(severMarchInfo.getCityX(), severMarchInfo.getCityY()) - targetPos;
+                            // Same speed scaling as the marching case, but the offset is
                             // measured from the city position reported by the server rather than
                             // the local city centre.
-                            int num5 = Mathf.CeilToInt(vector4.magnitude / (severMarchInfo.getStageSpeed() / 1000f));
-                            ALUGUICommon.setLabelTxt(wnd.txtMarchTime, TimeUtil.ConvertSecondsToFormatStringHMS(num5));
+                            int marchTime = Mathf.CeilToInt(offset.magnitude / (severMarchInfo.getStageSpeed() / 1000f));
+                            ALUGUICommon.setLabelTxt(wnd.txtMarchTime, TimeUtil.ConvertSecondsToFormatStringHMS(marchTime));
                         }
                     }
                     else

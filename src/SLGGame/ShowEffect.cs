@@ -158,16 +158,16 @@ namespace SLGGame
 					{
 						// 0 and 1 choose the two PlaySolider modes, 2 plays the death state after
 						// 0.5 seconds, and other values do nothing.
-						int num = int.Parse(effectInfo.ParamList[0]);
-						if (num == 0)
+						int soliderMode = int.Parse(effectInfo.ParamList[0]);
+						if (soliderMode == 0)
 						{
 							Singleton<TutorialMapMgr>.instance.PlaySolider(true);
 						}
-						else if (num == 1)
+						else if (soliderMode == 1)
 						{
 							Singleton<TutorialMapMgr>.instance.PlaySolider(false);
 						}
-						else if (num == 2)
+						else if (soliderMode == 2)
 						{
 							ALMonoTaskMgr.instance.addMonoTask(new ALCommonActionMonoTask(delegate
 							{
@@ -188,15 +188,15 @@ namespace SLGGame
 				case SLGTutorialEffectSpecialType.TUTORIAL_FILL_ENERGY:
 					if (effectInfo.ParamList != null && effectInfo.ParamList.Count > 0)
 					{
-						int num2 = 0;
+						int fillHeroId = 0;
 						// TryParse leaves 0 on bad text, which is logged and still sent as the
 						// hero id.
-						int.TryParse(effectInfo.ParamList[0], out num2);
-						if (num2 == 0)
+						int.TryParse(effectInfo.ParamList[0], out fillHeroId);
+						if (fillHeroId == 0)
 						{
 							Debug.LogError("给英雄加满能量的配置英雄填错 ： " + effectInfo.ParamList[0]);
 						}
-						SlgMsgSend.SendMsg(SlgMsgType.TUTORIAL_FILL_ENERGY, new SlgMsgInt(num2));
+						SlgMsgSend.SendMsg(SlgMsgType.TUTORIAL_FILL_ENERGY, new SlgMsgInt(fillHeroId));
 					}
 					// Advances after 0.5 seconds even when no parameter was given.
 					ALMonoTaskMgr.instance.addMonoTask(new ALCommonActionMonoTask(delegate
@@ -207,13 +207,13 @@ namespace SLGGame
 				case SLGTutorialEffectSpecialType.TUTORIAL_CLEAR_DEBUFF:
 					if (effectInfo.ParamList != null && effectInfo.ParamList.Count > 0)
 					{
-						int num3 = 0;
-						int.TryParse(effectInfo.ParamList[0], out num3);
-						if (num3 == 0)
+						int clearHeroId = 0;
+						int.TryParse(effectInfo.ParamList[0], out clearHeroId);
+						if (clearHeroId == 0)
 						{
 							Debug.LogError("给英雄清除Debuff的配置英雄填错 ： " + effectInfo.ParamList[0]);
 						}
-						SlgMsgSend.SendMsg(SlgMsgType.TUTORIAL_CLEAR_DEBUFF, new SlgMsgInt(num3));
+						SlgMsgSend.SendMsg(SlgMsgType.TUTORIAL_CLEAR_DEBUFF, new SlgMsgInt(clearHeroId));
 					}
 					break;
 				case SLGTutorialEffectSpecialType.TUTORIAL_PLAY_ASTROLOGY:
@@ -429,8 +429,8 @@ namespace SLGGame
 					{
 						// Parameter 0 shows the focus effect; any other value removes the one
 						// shown earlier, if any.
-						bool flag = int.Parse(effectInfo.ParamList[0]) == 0;
-						if (flag)
+						bool showFocus = int.Parse(effectInfo.ParamList[0]) == 0;
+						if (showFocus)
 						{
 							RectTransform component = SLGBasicUIWnd<GUIWndPlayerSKill, GUIMonoPlayerSKill>.instance.wnd.strategySKillTog.transform as RectTransform;
 							// Offset from the pivot to the rect centre in local units; with pivot
