@@ -84,7 +84,7 @@ namespace SLGGame
                     belongColor.Add(key, grandMapAscription.CountyId);
                 }
 
-                string text = string.Empty;
+                string errorText = string.Empty;
                 // The loops run from -1 to include the border ring. The first colour that matches
                 // no terrain stops both loops, so only one bad pixel is reported and the rest of
                 // the map stays 0.
@@ -92,26 +92,26 @@ namespace SLGGame
                 {
                     for (int k = -1; k < map_Height + 1; k++)
                     {
-                        int num = (int)startPoint.x + j;
-                        int num2 = (int)startPoint.y + k;
-                        Color pixel = t2d.GetPixel(num, num2);
+                        int x = (int)startPoint.x + j;
+                        int y = (int)startPoint.y + k;
+                        Color pixel = t2d.GetPixel(x, y);
                         map[j + 1, k + 1] = GetColorCorrespondingEnum(pixel);
                         if (map[j + 1, k + 1] == -1)
                         {
-                            text = $"{text}坐标{new Vector2(j + 1, k + 1)}读取颜色出错，该颜色{pixel}不存在与已知类型\n";
+                            errorText = $"{errorText}坐标{new Vector2(j + 1, k + 1)}读取颜色出错，该颜色{pixel}不存在与已知类型\n";
                             break;
                         }
                     }
 
-                    if (!string.IsNullOrEmpty(text))
+                    if (!string.IsNullOrEmpty(errorText))
                     {
                         break;
                     }
                 }
 
-                if (!string.IsNullOrEmpty(text))
+                if (!string.IsNullOrEmpty(errorText))
                 {
-                    Debug.LogError(text);
+                    Debug.LogError(errorText);
                 }
             }
 
@@ -132,9 +132,9 @@ namespace SLGGame
             foreach (object value2 in Enum.GetValues(typeof(MapElementLevel)))
             {
                 MapElementLevel mapElementLevel = (MapElementLevel)value2;
-                int num3 = (int)Enum.Parse(typeof(MapElement), mapElementLevel.ToString());
-                mapToElementDic.Add((int)mapElementLevel, num3);
-                mapToElementDic.Add(-num3, (int)mapElementLevel);
+                int elementValue = (int)Enum.Parse(typeof(MapElement), mapElementLevel.ToString());
+                mapToElementDic.Add((int)mapElementLevel, elementValue);
+                mapToElementDic.Add(-elementValue, (int)mapElementLevel);
             }
         }
 
@@ -220,20 +220,20 @@ namespace SLGGame
             {
                 // Only inner cells are visited, because the border ring exists only to supply
                 // neighbours for GetSpriteCode.
-                for (short num = 1; num < map.GetLength(0) - 1; num++)
+                for (short x = 1; x < map.GetLength(0) - 1; x++)
                 {
-                    for (short num2 = 1; num2 < map.GetLength(1) - 1; num2++)
+                    for (short y = 1; y < map.GetLength(1) - 1; y++)
                     {
-                        MapElementLevel mapElementLevel = (MapElementLevel)map[num, num2];
-                        short num3 = (short)(startPoint.x + num - 1f);
-                        short num4 = (short)(startPoint.y + num2 - 1f);
-                        short num5 = 0;
+                        MapElementLevel mapElementLevel = (MapElementLevel)map[x, y];
+                        short pixelX = (short)(startPoint.x + x - 1f);
+                        short pixelY = (short)(startPoint.y + y - 1f);
+                        short belongId = 0;
                         // A cell outside the region texture gets region 0, the same result as a
                         // colour that matches no region.
-                        if (num3 >= 0 && num3 < texture2D.width && num4 >= 0 && num4 < texture2D.height)
+                        if (pixelX >= 0 && pixelX < texture2D.width && pixelY >= 0 && pixelY < texture2D.height)
                         {
-                            Color pixel = texture2D.GetPixel(num3, num4);
-                            num5 = GetBelongColorCorrespondingEnum(pixel);
+                            Color pixel = texture2D.GetPixel(pixelX, pixelY);
+                            belongId = GetBelongColorCorrespondingEnum(pixel);
                         }
 
                         // Only the five known terrain levels produce a cell. Any other value
@@ -253,25 +253,25 @@ namespace SLGGame
 
                         GroundMapRefObj groundMapRefObj = new GroundMapRefObj
                         {
-                            id = (num - 1) * (map.GetLength(1) - 2) + num2,
-                            posX = (short)(num - 1),
-                            posY = (short)(num2 - 1),
-                            bottomRefObj = GetGroundMapSurfaceRefObj(GetSpriteCode(num, num2)),
+                            id = (x - 1) * (map.GetLength(1) - 2) + y,
+                            posX = (short)(x - 1),
+                            posY = (short)(y - 1),
+                            bottomRefObj = GetGroundMapSurfaceRefObj(GetSpriteCode(x, y)),
                             topObj = 0
                         };
                         GrandMapSurface grandMapSurface = GrandMapSurfaceTable.GrandMapSurfacesByKey(groundMapRefObj.bottomRefObj);
                         groundMapRefObj.isPlace = grandMapSurface.IsPlace;
-                        groundMapRefObj.belong = num5;
+                        groundMapRefObj.belong = belongId;
                         groundMapRefObj.RangeInCity = 0;
                         // Vector2.one is subtracted to convert the padded index into the 0-based
                         // key used everywhere else.
-                        mapObjsRef[new Vector2(num, num2) - Vector2.one] = groundMapRefObj;
-                        if (!belongAreaDic.ContainsKey(num5))
+                        mapObjsRef[new Vector2(x, y) - Vector2.one] = groundMapRefObj;
+                        if (!belongAreaDic.ContainsKey(belongId))
                         {
-                            belongAreaDic.Add(num5, new List<Vector2>());
+                            belongAreaDic.Add(belongId, new List<Vector2>());
                         }
 
-                        belongAreaDic[num5].Add(new Vector2(num, num2) - Vector2.one);
+                        belongAreaDic[belongId].Add(new Vector2(x, y) - Vector2.one);
                     }
                 }
 
@@ -280,18 +280,18 @@ namespace SLGGame
                 for (int i = 0; i < GrandMapCityTable.Count; i++)
                 {
                     GrandMapCity grandMapCity = GrandMapCityTable.GrandMapCitys(i);
-                    Vector2 vector = new Vector2(grandMapCity.PosX, grandMapCity.PosY);
+                    Vector2 cityPos = new Vector2(grandMapCity.PosX, grandMapCity.PosY);
                     GroundMapObjectRef groundMapObjectRef = GetGroundMapObjectRef(grandMapCity.Id + 1000);
-                    if (GridCanPlace(vector, groundMapObjectRef.id, groundMapObjectRef) >= 1)
+                    if (GridCanPlace(cityPos, groundMapObjectRef.id, groundMapObjectRef) >= 1)
                     {
-                        mapObjsRef[vector].topObj = (short)groundMapObjectRef.id;
-                        SetTopObj(vector);
-                        RefreshIsPlace(vector, groundMapObjectRef.isPlace, groundMapObjectRef.occupy,
+                        mapObjsRef[cityPos].topObj = (short)groundMapObjectRef.id;
+                        SetTopObj(cityPos);
+                        RefreshIsPlace(cityPos, groundMapObjectRef.isPlace, groundMapObjectRef.occupy,
                             groundMapObjectRef.mapObjectElement);
                     }
                     else
                     {
-                        Debug.LogError(string.Format("点:{0},{1}   不可放置{2}", vector.x, vector.y,
+                        Debug.LogError(string.Format("点:{0},{1}   不可放置{2}", cityPos.x, cityPos.y,
                             groundMapObjectRef.name));
                     }
 
@@ -300,12 +300,12 @@ namespace SLGGame
                     // occupy 2 and a range of 10, the square runs from (x-5, y-4) and is 12 cells
                     // wide. Cities that fail placement still add their square here.
                     // RefreshWorldMapCity skips them instead.
-                    Vector2 vector2 = vector + new Vector2(-groundMapObjectRef.occupy - 3, -4f);
+                    Vector2 dangerStart = cityPos + new Vector2(-groundMapObjectRef.occupy - 3, -4f);
                     for (int j = 0; j < DmConstant.MapDangerRange + groundMapObjectRef.occupy; j++)
                     {
                         for (int k = 0; k < DmConstant.MapDangerRange + groundMapObjectRef.occupy; k++)
                         {
-                            dangerArea.Add(vector2 + new Vector2(j, k));
+                            dangerArea.Add(dangerStart + new Vector2(j, k));
                         }
                     }
                 }
@@ -337,13 +337,13 @@ namespace SLGGame
                     // danger square as on the fresh-build path.
                     if (groundMapRefObj2.topObj >= 1000)
                     {
-                        Vector2 vector3 = new Vector2(groundMapRefObj2.posX - groundMapObjectRef2.occupy - 3,
+                        Vector2 dangerStart = new Vector2(groundMapRefObj2.posX - groundMapObjectRef2.occupy - 3,
                             groundMapRefObj2.posY - 4);
                         for (int m = 0; m < DmConstant.MapDangerRange + groundMapObjectRef2.occupy; m++)
                         {
                             for (int n = 0; n < DmConstant.MapDangerRange + groundMapObjectRef2.occupy; n++)
                             {
-                                dangerArea.Add(vector3 + new Vector2(m, n));
+                                dangerArea.Add(dangerStart + new Vector2(m, n));
                             }
                         }
                     }
@@ -385,11 +385,11 @@ namespace SLGGame
         /// </summary>
         private short GetBelongColorCorrespondingEnum(Color _c)
         {
-            float num = 0.01f;
+            float tolerance = 0.01f;
             foreach (KeyValuePair<Color, int> item in belongColor)
             {
-                if (item.Key.r - num < _c.r && _c.r < item.Key.r + num && item.Key.g - num < _c.g && _c.g < item.Key.g + num &&
-                    item.Key.b - num < _c.b && _c.b < item.Key.b + num && item.Key.a - num < _c.a && _c.a < item.Key.a + num)
+                if (item.Key.r - tolerance < _c.r && _c.r < item.Key.r + tolerance && item.Key.g - tolerance < _c.g && _c.g < item.Key.g + tolerance &&
+                    item.Key.b - tolerance < _c.b && _c.b < item.Key.b + tolerance && item.Key.a - tolerance < _c.a && _c.a < item.Key.a + tolerance)
                 {
                     return (short)item.Value;
                 }
@@ -411,15 +411,15 @@ namespace SLGGame
             {
                 for (int j = -showHeight / 2; j < showHeight / 2; j++)
                 {
-                    int num = (int)_centerCoordinate.x + i;
-                    int num2 = (int)_centerCoordinate.y + j;
+                    int x = (int)_centerCoordinate.x + i;
+                    int y = (int)_centerCoordinate.y + j;
                     GameObject gameObject = Instantiate(prefab_MapGrid, detailMapRoot);
-                    gameObject.transform.name = num + " : " + num2;
+                    gameObject.transform.name = x + " : " + y;
                     gameObject.SetActive(false);
-                    mapObjs[new Vector2(num, num2)] = gameObject;
+                    mapObjs[new Vector2(x, y)] = gameObject;
                     GameObject gameObject2 = gameObject.transform.Find("topSprite").gameObject;
                     gameObject2.SetActive(false);
-                    mapTopObjs[new Vector2(num, num2)] = gameObject2;
+                    mapTopObjs[new Vector2(x, y)] = gameObject2;
                 }
             }
         }
@@ -430,101 +430,101 @@ namespace SLGGame
             {
                 for (int j = -showHeight / 2; j < showHeight / 2; j++)
                 {
-                    int num = (int)_centerCoordinate.x + i;
-                    int num2 = (int)_centerCoordinate.y + j;
-                    GameObject gameObject = mapObjs[new Vector2(num, num2)];
+                    int x = (int)_centerCoordinate.x + i;
+                    int y = (int)_centerCoordinate.y + j;
+                    GameObject gameObject = mapObjs[new Vector2(x, y)];
                     // Isometric projection: column and row add along x and subtract along y. For
                     // example, cell (2, 3) is placed at (5 * width, 1 * height). This must stay
                     // the inverse of GetArrayCoordinates.
-                    Vector3 localPosition = new Vector3((num + num2) * width, (num2 - num) * height);
-                    string text = string.Empty;
+                    Vector3 localPosition = new Vector3((x + y) * width, (y - x) * height);
+                    string spriteName = string.Empty;
                     // Cells outside the data, or with no ground surface, show the default base
                     // sprite.
-                    if (!mapObjsRef.ContainsKey(new Vector2(num, num2)) ||
-                        mapObjsRef[new Vector2(num, num2)].bottomRefObj == 0)
+                    if (!mapObjsRef.ContainsKey(new Vector2(x, y)) ||
+                        mapObjsRef[new Vector2(x, y)].bottomRefObj == 0)
                     {
-                        text = prefabSptName;
+                        spriteName = prefabSptName;
                     }
                     else
                     {
-                        text = GrandMapSurfaceTable
-                                   .GrandMapSurfacesByKey(mapObjsRef[new Vector2(num, num2)].bottomRefObj).SpriteName(0)
+                        spriteName = GrandMapSurfaceTable
+                                   .GrandMapSurfacesByKey(mapObjsRef[new Vector2(x, y)].bottomRefObj).SpriteName(0)
                                    .Value.MainId + "||" +
-                               GrandMapSurfaceTable.GrandMapSurfacesByKey(mapObjsRef[new Vector2(num, num2)].bottomRefObj)
+                               GrandMapSurfaceTable.GrandMapSurfacesByKey(mapObjsRef[new Vector2(x, y)].bottomRefObj)
                                    .SpriteName(0).Value.SubId;
                     }
 
-                    gameObject.GetComponent<SpriteRenderer>().sprite = loadSprite(text);
+                    gameObject.GetComponent<SpriteRenderer>().sprite = loadSprite(spriteName);
                     gameObject.SetActive(true);
                     gameObject.transform.localPosition = localPosition;
-                    SetTopObj(new Vector2(num, num2));
+                    SetTopObj(new Vector2(x, y));
                 }
             }
         }
 
         /// <summary>
         /// Scrolling recycles the tiles on the trailing edge instead of rebuilding everything. For
-        /// each axis, num3 and num4 are the direction (-1, 0 or 1). num5 and num6 shift the edge by
+        /// each axis, dirX and dirY are the direction (-1, 0 or 1). edgeShiftX and edgeShiftY shift the edge by
         /// one when moving in the negative direction, so the correct row is picked under the
         /// half-open range -n/2 .. n/2 - 1. Each loop is capped at showWidth or showHeight, so a
         /// jump larger than the view still moves every tile only once.
         /// </summary>
         private void RefreshMap(Vector2 _centerCoordinate)
         {
-            Vector2 vector = lastCenterCoordinate;
+            Vector2 lastCenter = lastCenterCoordinate;
             lastCenterCoordinate = _centerCoordinate;
-            int num = (int)(_centerCoordinate.x - vector.x);
-            int num2 = (int)(_centerCoordinate.y - vector.y);
-            int num3 = ((num != 0) ? (num / Mathf.Abs(num)) : 0);
-            int num4 = ((num2 != 0) ? (num2 / Mathf.Abs(num2)) : 0);
-            int num5 = ((num3 > 0) ? 0 : (-1));
-            int num6 = ((num4 > 0) ? 0 : (-1));
-            if (num != 0)
+            int deltaX = (int)(_centerCoordinate.x - lastCenter.x);
+            int deltaY = (int)(_centerCoordinate.y - lastCenter.y);
+            int dirX = ((deltaX != 0) ? (deltaX / Mathf.Abs(deltaX)) : 0);
+            int dirY = ((deltaY != 0) ? (deltaY / Mathf.Abs(deltaY)) : 0);
+            int edgeShiftX = ((dirX > 0) ? 0 : (-1));
+            int edgeShiftY = ((dirY > 0) ? 0 : (-1));
+            if (deltaX != 0)
             {
-                for (int i = 0; i < Mathf.Abs(num) && i < showWidth; i++)
+                for (int i = 0; i < Mathf.Abs(deltaX) && i < showWidth; i++)
                 {
                     for (int j = -showHeight / 2; j < showHeight / 2; j++)
                     {
-                        int num7 = (int)(vector.x - (float)(num3 * (showWidth / 2 - i))) + num5;
-                        int num8 = (int)vector.y + j;
+                        int num7 = (int)(lastCenter.x - (float)(dirX * (showWidth / 2 - i))) + edgeShiftX;
+                        int num8 = (int)lastCenter.y + j;
                         Vector2 oldCoordinate = new Vector2(num7, num8);
                         // On a diagonal move, a column tile whose row is also leaving the view is
                         // sent to the row it will occupy after the vertical shift. The second pass
                         // then skips these cells (num12 > 0), so no tile is moved twice.
-                        if (num2 != 0)
+                        if (deltaY != 0)
                         {
-                            int num9 = num4 * ((int)_centerCoordinate.y - num8 + num6) - showHeight / 2;
+                            int num9 = dirY * ((int)_centerCoordinate.y - num8 + edgeShiftY) - showHeight / 2;
                             if (num9 > 0)
                             {
-                                num8 = (int)vector.y + num4 * (showHeight / 2 + num9) - 1 - num6;
+                                num8 = (int)lastCenter.y + dirY * (showHeight / 2 + num9) - 1 - edgeShiftY;
                             }
                         }
 
-                        num7 = (int)_centerCoordinate.x + num3 * (showWidth / 2 - i - 1) + num5;
+                        num7 = (int)_centerCoordinate.x + dirX * (showWidth / 2 - i - 1) + edgeShiftX;
                         ReplaceGameObjectByPosition(oldCoordinate, new Vector2(num7, num8));
                     }
                 }
             }
 
-            if (num2 != 0)
+            if (deltaY != 0)
             {
-                for (int k = 0; k < Mathf.Abs(num2) && k < showHeight; k++)
+                for (int k = 0; k < Mathf.Abs(deltaY) && k < showHeight; k++)
                 {
                     for (int l = -showWidth / 2; l < showWidth / 2; l++)
                     {
-                        int num10 = (int)vector.x + l;
-                        int num11 = (int)(vector.y - (float)(num4 * (showHeight / 2 - k))) + num6;
+                        int num10 = (int)lastCenter.x + l;
+                        int num11 = (int)(lastCenter.y - (float)(dirY * (showHeight / 2 - k))) + edgeShiftY;
                         Vector2 oldCoordinate2 = new Vector2(num10, num11);
-                        if (num != 0)
+                        if (deltaX != 0)
                         {
-                            int num12 = num3 * ((int)_centerCoordinate.x - num10 + num5) - showWidth / 2;
+                            int num12 = dirX * ((int)_centerCoordinate.x - num10 + edgeShiftX) - showWidth / 2;
                             if (num12 > 0)
                             {
                                 continue;
                             }
                         }
 
-                        num11 = (int)_centerCoordinate.y + num4 * (showHeight / 2 - k - 1) + num6;
+                        num11 = (int)_centerCoordinate.y + dirY * (showHeight / 2 - k - 1) + edgeShiftY;
                         ReplaceGameObjectByPosition(oldCoordinate2, new Vector2(num10, num11));
                     }
                 }
@@ -538,19 +538,19 @@ namespace SLGGame
         /// </summary>
         private void ReplaceGameObjectByPosition(Vector2 oldCoordinate, Vector2 newCoordinate)
         {
-            int num = (int)newCoordinate.x;
-            int num2 = (int)newCoordinate.y;
-            Vector3 localPosition = new Vector3((num + num2) * width, (num2 - num) * height);
-            string text = string.Empty;
-            if (!mapObjsRef.ContainsKey(new Vector2(num, num2)) || mapObjsRef[new Vector2(num, num2)].bottomRefObj == 0)
+            int x = (int)newCoordinate.x;
+            int y = (int)newCoordinate.y;
+            Vector3 localPosition = new Vector3((x + y) * width, (y - x) * height);
+            string spriteName = string.Empty;
+            if (!mapObjsRef.ContainsKey(new Vector2(x, y)) || mapObjsRef[new Vector2(x, y)].bottomRefObj == 0)
             {
-                text = prefabSptName;
+                spriteName = prefabSptName;
             }
             else
             {
-                text = GrandMapSurfaceTable.GrandMapSurfacesByKey(mapObjsRef[new Vector2(num, num2)].bottomRefObj).SpriteName(0)
+                spriteName = GrandMapSurfaceTable.GrandMapSurfacesByKey(mapObjsRef[new Vector2(x, y)].bottomRefObj).SpriteName(0)
                            .Value.MainId + "||" +
-                       GrandMapSurfaceTable.GrandMapSurfacesByKey(mapObjsRef[new Vector2(num, num2)].bottomRefObj).SpriteName(0)
+                       GrandMapSurfaceTable.GrandMapSurfacesByKey(mapObjsRef[new Vector2(x, y)].bottomRefObj).SpriteName(0)
                            .Value.SubId;
             }
 
@@ -561,12 +561,12 @@ namespace SLGGame
             }
             catch (Exception ex)
             {
-                Debug.LogWarning(oldCoordinate + " 移动到 " + new Vector2(num, num2) + " 时发生错误 ： " + ex.Message);
+                Debug.LogWarning(oldCoordinate + " 移动到 " + new Vector2(x, y) + " 时发生错误 ： " + ex.Message);
                 return;
             }
 
-            gameObject.transform.name = num + " : " + num2;
-            gameObject.GetComponent<SpriteRenderer>().sprite = loadSprite(text);
+            gameObject.transform.name = x + " : " + y;
+            gameObject.GetComponent<SpriteRenderer>().sprite = loadSprite(spriteName);
             gameObject.transform.localPosition = localPosition;
             mapObjs[newCoordinate] = gameObject;
             // The old key must be removed after the new one is written. Otherwise two keys would
@@ -667,26 +667,26 @@ namespace SLGGame
             {
                 for (int j = 0; j < groundMapObjectRef.occupy; j++)
                 {
-                    int num = i * groundMapObjectRef.occupy + j;
-                    if (subBottom.Count < num + 1)
+                    int bottomIndex = i * groundMapObjectRef.occupy + j;
+                    if (subBottom.Count < bottomIndex + 1)
                     {
                         GameObject gameObject =
                             Instantiate(bottomSprite, detailMapRoot);
-                        gameObject.name = "Bottom_" + num;
+                        gameObject.name = "Bottom_" + bottomIndex;
                         subBottom.Add(gameObject);
                     }
 
-                    subBottom[num].GetComponent<SpriteRenderer>().sprite = loadSprite("1000||4444");
-                    subBottom[num].GetComponent<SpriteRenderer>().color = Color.green;
+                    subBottom[bottomIndex].GetComponent<SpriteRenderer>().sprite = loadSprite("1000||4444");
+                    subBottom[bottomIndex].GetComponent<SpriteRenderer>().color = Color.green;
                     Vector2 arrayToScreenCoordinates =
                         GetArrayToScreenCoordinates(new Vector2(_coordinate.x - (float)i,
                             _coordinate.y + (float)j));
-                    subBottom[num].transform.localPosition =
+                    subBottom[bottomIndex].transform.localPosition =
                         new Vector3(arrayToScreenCoordinates.x, arrayToScreenCoordinates.y, -1.5f);
-                    subBottom[num].SetActive(true);
+                    subBottom[bottomIndex].SetActive(true);
                     // Resetting the animation time restarts the marker animation each time the
                     // footprint is checked.
-                    subBottom[num].GetComponent<Animation>()["bottomAnim"].time = 0f;
+                    subBottom[bottomIndex].GetComponent<Animation>()["bottomAnim"].time = 0f;
                 }
             }
 
@@ -695,63 +695,63 @@ namespace SLGGame
                 subBottom[k].SetActive(false);
             }
 
-            int num2 = 1;
+            int placeResult = 1;
             for (int l = 0; l < groundMapObjectRef.occupy; l++)
             {
                 for (int m = 0; m < groundMapObjectRef.occupy; m++)
                 {
-                    Vector2 vector = new Vector2(_coordinate.x - l, _coordinate.y + m);
-                    GrandMapSurface grandMapSurface = mapObjsRef.ContainsKey(vector)
-                        ? GrandMapSurfaceTable.GrandMapSurfacesByKey(mapObjsRef[vector].bottomRefObj)
+                    Vector2 gridPos = new Vector2(_coordinate.x - l, _coordinate.y + m);
+                    GrandMapSurface grandMapSurface = mapObjsRef.ContainsKey(gridPos)
+                        ? GrandMapSurfaceTable.GrandMapSurfacesByKey(mapObjsRef[gridPos].bottomRefObj)
                         : default(GrandMapSurface);
                     // A cell fails if it is missing, if it is not placeable, if the object
                     // requires a terrain the cell lacks (0 means any terrain), if the cell is
                     // outside the requested region (belong "0" means any region), or if the object
                     // is a resource building and the cell is inside a city's range. belong must be
                     // numeric here, or int.Parse throws.
-                    if (!mapObjsRef.ContainsKey(vector) || !mapObjsRef[vector].isPlace || (groundMapObjectRef.mapElement != 0 &&
+                    if (!mapObjsRef.ContainsKey(gridPos) || !mapObjsRef[gridPos].isPlace || (groundMapObjectRef.mapElement != 0 &&
                             groundMapObjectRef.mapElement != grandMapSurface.MapElement) || (int.Parse(belong) != 0 &&
-                            mapObjsRef[vector].belong != int.Parse(belong)) || (IsBelongToResource(groundMapObjectRef.mapObjectElement) &&
-                            mapObjsRef[vector].RangeInCity > 0))
+                            mapObjsRef[gridPos].belong != int.Parse(belong)) || (IsBelongToResource(groundMapObjectRef.mapObjectElement) &&
+                            mapObjsRef[gridPos].RangeInCity > 0))
                     {
-                        if (!mapObjsRef.ContainsKey(vector))
+                        if (!mapObjsRef.ContainsKey(gridPos))
                         {
-                            Debug.Log($"字典中不存在{vector}该点");
+                            Debug.Log($"字典中不存在{gridPos}该点");
                         }
-                        else if (!mapObjsRef[vector].isPlace)
+                        else if (!mapObjsRef[gridPos].isPlace)
                         {
-                            Debug.Log($"{vector}点不可放置");
+                            Debug.Log($"{gridPos}点不可放置");
                         }
                         else if (groundMapObjectRef.mapElement != 0 && groundMapObjectRef.mapElement != grandMapSurface.MapElement)
                         {
-                            Debug.Log($"前置地形为{groundMapObjectRef.mapElement}，{vector}点地形为{grandMapSurface.MapElement}");
+                            Debug.Log($"前置地形为{groundMapObjectRef.mapElement}，{gridPos}点地形为{grandMapSurface.MapElement}");
                         }
-                        else if (int.Parse(belong) != 0 && mapObjsRef[vector].belong != int.Parse(belong))
+                        else if (int.Parse(belong) != 0 && mapObjsRef[gridPos].belong != int.Parse(belong))
                         {
-                            Debug.Log($"要求区域为{int.Parse(belong)}，{vector}点区域为{mapObjsRef[vector].belong}");
+                            Debug.Log($"要求区域为{int.Parse(belong)}，{gridPos}点区域为{mapObjsRef[gridPos].belong}");
                         }
                         else
                         {
-                            Debug.Log($"对象类型为{groundMapObjectRef.mapObjectElement}，{vector}点为城市范围内");
+                            Debug.Log($"对象类型为{groundMapObjectRef.mapObjectElement}，{gridPos}点为城市范围内");
                         }
 
-                        num2 = 0;
+                        placeResult = 0;
                         subBottom[l * groundMapObjectRef.occupy + m].GetComponent<SpriteRenderer>().color = Color.red;
                     }
-                    else if (dangerArea.Contains(vector))
+                    else if (dangerArea.Contains(gridPos))
                     {
                         subBottom[l * groundMapObjectRef.occupy + m].GetComponent<SpriteRenderer>().color = Color.yellow;
                         // A failure (0) already recorded is never turned back into the danger
                         // code.
-                        if (num2 > 0)
+                        if (placeResult > 0)
                         {
-                            num2 = dangerId;
+                            placeResult = dangerId;
                         }
                     }
                 }
             }
 
-            return num2;
+            return placeResult;
         }
 
         private bool IsBelongToResource(MapObjectElement _element)
@@ -793,86 +793,86 @@ namespace SLGGame
                 _refId = refId;
             }
 
-            int num = map_Width;
-            int num2 = map_Height;
-            int num3 = int.Parse(belong);
-            int num4 = 1;
-            int num5 = 0;
+            int maxX = map_Width;
+            int maxY = map_Height;
+            int belongId = int.Parse(belong);
+            int areaCount = 1;
+            int totalPlaced = 0;
             // For "-1", each region id present in belongAreaDic (other than 0, no region) is
             // visited once, and the belong text is rewritten each pass so that GridCanPlace
             // filters by that region.
-            List<int> list2 = new List<int>(belongAreaDic.Keys);
-            list2.Remove(0);
-            bool flag = num3 == -1;
-            if (flag)
+            List<int> belongIds = new List<int>(belongAreaDic.Keys);
+            belongIds.Remove(0);
+            bool isAllAreas = belongId == -1;
+            if (isAllAreas)
             {
-                num4 = list2.Count;
+                areaCount = belongIds.Count;
             }
 
-            for (int i = 1; i <= num4; i++)
+            for (int i = 1; i <= areaCount; i++)
             {
-                if (flag)
+                if (isAllAreas)
                 {
-                    num3 = list2[i - 1];
-                    belong = string.Empty + num3;
+                    belongId = belongIds[i - 1];
+                    belong = string.Empty + belongId;
                 }
 
-                int num6 = 0;
-                int num7 = 0;
+                int tries = 0;
+                int placed = 0;
                 for (int j = 0; j < _num; j++)
                 {
-                    // num6 is not reset for each item, so the 500 attempts are shared by all items
+                    // tries is not reset for each item, so the 500 attempts are shared by all items
                     // in one region. Candidates in a danger area are rejected here, even though
                     // manual placement accepts them.
-                    for (; num6 < 500; num6++)
+                    for (; tries < 500; tries++)
                     {
-                        Vector2 vector2;
-                        if (num3 == 0)
+                        Vector2 pos;
+                        if (belongId == 0)
                         {
-                            vector2 = new Vector2(UnityEngine.Random.Range(0, num),
-                                UnityEngine.Random.Range(0, num2));
+                            pos = new Vector2(UnityEngine.Random.Range(0, maxX),
+                                UnityEngine.Random.Range(0, maxY));
                         }
                         else
                         {
-                            List<Vector2> list = belongAreaDic[num3];
-                            vector2 = list[UnityEngine.Random.Range(0, list.Count)];
+                            List<Vector2> list = belongAreaDic[belongId];
+                            pos = list[UnityEngine.Random.Range(0, list.Count)];
                         }
 
-                        int num8 = GridCanPlace(vector2, _refId);
-                        if (num8 <= 0 || num8 == dangerId)
+                        int placeResult = GridCanPlace(pos, _refId);
+                        if (placeResult <= 0 || placeResult == dangerId)
                         {
                             continue;
                         }
 
-                        Debug.Log($"**********Random {j}: {vector2}************");
+                        Debug.Log($"**********Random {j}: {pos}************");
                         GroundMapObjectRef groundMapObjectRef = GroundMapObjectRef.Clone(GetGroundMapObjectRef(_refId));
-                        mapObjsRef[vector2].topObj = (short)groundMapObjectRef.id;
-                        SetTopObj(vector2);
-                        RefreshIsPlace(vector2, groundMapObjectRef.isPlace, groundMapObjectRef.occupy,
+                        mapObjsRef[pos].topObj = (short)groundMapObjectRef.id;
+                        SetTopObj(pos);
+                        RefreshIsPlace(pos, groundMapObjectRef.isPlace, groundMapObjectRef.occupy,
                             groundMapObjectRef.mapObjectElement);
-                        num7++;
+                        placed++;
                         break;
                     }
 
-                    if (num6 >= 500)
+                    if (tries >= 500)
                     {
-                        Debug.LogError($"{num3}区域随机布置尝试次数大于{500}次，停止放置");
+                        Debug.LogError($"{belongId}区域随机布置尝试次数大于{500}次，停止放置");
                         break;
                     }
 
                     // Stops once more items have been placed than the region has cells.
-                    if (num3 != 0 && num7 > belongAreaDic[num3].Count)
+                    if (belongId != 0 && placed > belongAreaDic[belongId].Count)
                     {
-                        Debug.LogError($"超过区域{num3}可放置个数，停止放置");
+                        Debug.LogError($"超过区域{belongId}可放置个数，停止放置");
                         break;
                     }
                 }
 
-                Debug.LogWarning($"实际在区域{num3}随机布置{num7}个");
-                num5 += num7;
+                Debug.LogWarning($"实际在区域{belongId}随机布置{placed}个");
+                totalPlaced += placed;
             }
 
-            Debug.LogWarning($"----实际总随机布置{num5}个-----");
+            Debug.LogWarning($"----实际总随机布置{totalPlaced}个-----");
         }
 
         /// <summary>
@@ -889,28 +889,28 @@ namespace SLGGame
             {
                 for (int j = 0; j < _occupy; j++)
                 {
-                    Vector2 vector = new Vector2(-i, j) + _coordinate;
+                    Vector2 gridPos = new Vector2(-i, j) + _coordinate;
                     // Every footprint cell must exist in mapObjsRef, which GridCanPlace checks
                     // beforehand on the placement paths.
-                    mapObjsRef[vector].isPlace = _isPlace;
+                    mapObjsRef[gridPos].isPlace = _isPlace;
                     if (i + j == 0 && !_isPlace)
                     {
                         continue;
                     }
 
-                    if (mapTopObjs.ContainsKey(vector) && mapObjsRef[vector].topObj > 0)
+                    if (mapTopObjs.ContainsKey(gridPos) && mapObjsRef[gridPos].topObj > 0)
                     {
-                        mapTopObjs[vector].SetActive(_isPlace);
+                        mapTopObjs[gridPos].SetActive(_isPlace);
                     }
                 }
             }
 
             if (IsBelongToCity(_mapObjectElement))
             {
-                int num = 15;
-                for (int k = -num; k <= num; k++)
+                int radius = 15;
+                for (int k = -radius; k <= radius; k++)
                 {
-                    for (int l = -num; l <= num; l++)
+                    for (int l = -radius; l <= radius; l++)
                     {
                         Vector2 key = new Vector2(k, l) + _coordinate;
                         if (!mapObjsRef.ContainsKey(key))
@@ -1090,19 +1090,19 @@ namespace SLGGame
         /// </summary>
         public Vector2 GetArrayCoordinates(Vector2 _pos, bool _isWorldPoint = false)
         {
-            Vector2 vector = Vector2.zero;
-            vector = ((!_isWorldPoint) ? ((Vector2)camera.ScreenToWorldPoint(_pos)) : _pos);
-            float num = 1E-06f;
-            vector.x = ((!(vector.x < 0f)) ? (vector.x + num) : (vector.x - num));
-            vector.y = ((!(vector.y < 0f)) ? (vector.y + num) : (vector.y - num));
-            float num2 = (int)(vector.x / width) * width;
-            if (vector.x < 0f)
+            Vector2 point = Vector2.zero;
+            point = ((!_isWorldPoint) ? ((Vector2)camera.ScreenToWorldPoint(_pos)) : _pos);
+            float epsilon = 1E-06f;
+            point.x = ((!(point.x < 0f)) ? (point.x + epsilon) : (point.x - epsilon));
+            point.y = ((!(point.y < 0f)) ? (point.y + epsilon) : (point.y - epsilon));
+            float num2 = (int)(point.x / width) * width;
+            if (point.x < 0f)
             {
                 num2 -= width;
             }
 
-            float num3 = (int)(vector.y / height) * height;
-            if (vector.y < 0f)
+            float num3 = (int)(point.y / height) * height;
+            if (point.y < 0f)
             {
                 num3 -= height;
             }
@@ -1111,9 +1111,9 @@ namespace SLGGame
             // by the rising one. This follows from the diamond layout.
             if ((int)(Mathf.Round(Mathf.Abs(num2) / width) % 2f + Mathf.Round(Mathf.Abs(num3) / height) % 2f) % 2 == 0)
             {
-                float num4 = num2 + width - vector.x;
+                float num4 = num2 + width - point.x;
                 float num5 = num4 * height / width + num3;
-                if (num5 < vector.y)
+                if (num5 < point.y)
                 {
                     num2 += width;
                     num3 += height;
@@ -1121,9 +1121,9 @@ namespace SLGGame
             }
             else
             {
-                float num6 = vector.x - num2;
+                float num6 = point.x - num2;
                 float num7 = num6 * height / width + num3;
-                if (num7 < vector.y)
+                if (num7 < point.y)
                 {
                     num3 += height;
                 }
@@ -1172,9 +1172,9 @@ namespace SLGGame
         {
             for (int i = 0; i < GrandMapSurfaceTable.Count; i++)
             {
-                int num = int.Parse(spriteName);
+                int subId = int.Parse(spriteName);
                 GrandMapSurface grandMapSurface = GrandMapSurfaceTable.GrandMapSurfaces(i);
-                if (num == grandMapSurface.SpriteName(0).Value.SubId)
+                if (subId == grandMapSurface.SpriteName(0).Value.SubId)
                 {
                     GrandMapSurface grandMapSurface2 = GrandMapSurfaceTable.GrandMapSurfaces(i);
                     return (short)grandMapSurface2.Id;
@@ -1191,19 +1191,19 @@ namespace SLGGame
         /// </summary>
         private void FillMap()
         {
-            int num = 200;
+            int blockSize = 200;
             Debug.Log("WaitForEnd");
             foreach (KeyValuePair<Vector2, GroundMapRefObj> item in mapObjsRef)
             {
-                if ((item.Key.x < (float)num && item.Key.y < (float)num) || !item.Value.isPlace)
+                if ((item.Key.x < (float)blockSize && item.Key.y < (float)blockSize) || !item.Value.isPlace)
                 {
                     continue;
                 }
 
-                Vector2 vector = new Vector2(item.Key.x % (float)num, item.Key.y % (float)num);
-                if (mapObjsRef[vector].isPlace && mapObjsRef[vector].topObj != 0)
+                Vector2 gridPos = new Vector2(item.Key.x % (float)blockSize, item.Key.y % (float)blockSize);
+                if (mapObjsRef[gridPos].isPlace && mapObjsRef[gridPos].topObj != 0)
                 {
-                    item.Value.topObj = mapObjsRef[vector].topObj;
+                    item.Value.topObj = mapObjsRef[gridPos].topObj;
                 }
             }
 
@@ -1258,26 +1258,26 @@ namespace SLGGame
             for (int j = 0; j < GrandMapCityTable.Count; j++)
             {
                 GrandMapCity grandMapCity = GrandMapCityTable.GrandMapCitys(j);
-                Vector2 vector = new Vector2(grandMapCity.PosX, grandMapCity.PosY);
+                Vector2 cityPos = new Vector2(grandMapCity.PosX, grandMapCity.PosY);
                 GroundMapObjectRef groundMapObjectRef2 = GetGroundMapObjectRef(grandMapCity.Id + 1000);
-                if (GridCanPlace(vector, groundMapObjectRef2.id, groundMapObjectRef2) >= 1)
+                if (GridCanPlace(cityPos, groundMapObjectRef2.id, groundMapObjectRef2) >= 1)
                 {
-                    mapObjsRef[vector].topObj = (short)groundMapObjectRef2.id;
-                    SetTopObj(vector);
-                    RefreshIsPlace(vector, groundMapObjectRef2.isPlace, groundMapObjectRef2.occupy, groundMapObjectRef2.mapObjectElement);
+                    mapObjsRef[cityPos].topObj = (short)groundMapObjectRef2.id;
+                    SetTopObj(cityPos);
+                    RefreshIsPlace(cityPos, groundMapObjectRef2.isPlace, groundMapObjectRef2.occupy, groundMapObjectRef2.mapObjectElement);
                 }
                 else
                 {
-                    Debug.LogError($"点:{vector.x},{vector.y}   不可放置{groundMapObjectRef2.name}");
+                    Debug.LogError($"点:{cityPos.x},{cityPos.y}   不可放置{groundMapObjectRef2.name}");
                     continue;
                 }
 
-                Vector2 vector2 = vector + new Vector2(-groundMapObjectRef2.occupy - 3, -4f);
+                Vector2 dangerStart = cityPos + new Vector2(-groundMapObjectRef2.occupy - 3, -4f);
                 for (int k = 0; k < DmConstant.MapDangerRange + groundMapObjectRef2.occupy; k++)
                 {
                     for (int l = 0; l < DmConstant.MapDangerRange + groundMapObjectRef2.occupy; l++)
                     {
-                        dangerArea.Add(vector2 + new Vector2(k, l));
+                        dangerArea.Add(dangerStart + new Vector2(k, l));
                     }
                 }
             }
@@ -1363,40 +1363,40 @@ namespace SLGGame
             }
 
             GUI.color = Color.black;
-            int num = 10;
-            int num2 = 10;
-            int num3 = 500;
-            int num4 = 40 * Screen.height / 640;
-            GUI.Label(new Rect(num, num2, num3, num4),
+            int x = 10;
+            int y = 10;
+            int labelWidth = 500;
+            int lineHeight = 40 * Screen.height / 640;
+            GUI.Label(new Rect(x, y, labelWidth, lineHeight),
                 $"鼠标位置：{mouseCoordinate}， 所属区域：{(mapObjsRef.ContainsKey(mouseCoordinate) ? mapObjsRef[mouseCoordinate].belong : 0)}, RangeInCity:{(mapObjsRef.ContainsKey(mouseCoordinate) ? mapObjsRef[mouseCoordinate].RangeInCity : 0)}");
-            GUI.Label(new Rect(num + 350, num2, num3, num4), $"屏幕中心位置：{centerCoordinate}");
-            num2 += num4;
-            GUI.Label(new Rect(num, num2, num3, num4), $"Z键：放置， X键：取消放置， C键：隐藏/显示, P键：列表显隐");
-            num2 += num4;
-            GUI.Label(new Rect(num, num2, num3, num4), "选择定点目标位置，x:            y:");
-            appointX = GUI.TextField(new Rect(num + 130, num2, 40f, 20f), appointX);
-            appointY = GUI.TextField(new Rect(num + 190, num2, 40f, 20f), appointY);
+            GUI.Label(new Rect(x + 350, y, labelWidth, lineHeight), $"屏幕中心位置：{centerCoordinate}");
+            y += lineHeight;
+            GUI.Label(new Rect(x, y, labelWidth, lineHeight), $"Z键：放置， X键：取消放置， C键：隐藏/显示, P键：列表显隐");
+            y += lineHeight;
+            GUI.Label(new Rect(x, y, labelWidth, lineHeight), "选择定点目标位置，x:            y:");
+            appointX = GUI.TextField(new Rect(x + 130, y, 40f, 20f), appointX);
+            appointY = GUI.TextField(new Rect(x + 190, y, 40f, 20f), appointY);
             // Keeps the target inside the map. The fields are expected to hold integers.
             appointX = string.Empty + Mathf.Clamp(int.Parse(appointX), 0, map_Width - 1);
             appointY = string.Empty + Mathf.Clamp(int.Parse(appointY), 0, map_Height - 1);
-            if (GUI.Button(new Rect(num + 250, num2, 40f, 20f), "确定"))
+            if (GUI.Button(new Rect(x + 250, y, 40f, 20f), "确定"))
             {
                 camera.transform.position =
                     GetArrayToScreenCoordinates(new Vector2(float.Parse(appointX), float.Parse(appointY)));
                 turnStep = "0";
             }
 
-            num2 += num4;
-            GUI.Label(new Rect(num, num2, num3, num4), "选择随机数量，num : ");
-            rangeNum = GUI.TextField(new Rect(num + 130, num2, 40f, 20f), rangeNum);
-            GUI.Label(new Rect(num + 180, num2, num3, num4), "指定区域，Area : ");
-            belong = GUI.TextField(new Rect(num + 290, num2, 40f, 20f), belong);
-            if (GUI.Button(new Rect(num + 340, num2, 80f, 20f), "随机生成"))
+            y += lineHeight;
+            GUI.Label(new Rect(x, y, labelWidth, lineHeight), "选择随机数量，num : ");
+            rangeNum = GUI.TextField(new Rect(x + 130, y, 40f, 20f), rangeNum);
+            GUI.Label(new Rect(x + 180, y, labelWidth, lineHeight), "指定区域，Area : ");
+            belong = GUI.TextField(new Rect(x + 290, y, 40f, 20f), belong);
+            if (GUI.Button(new Rect(x + 340, y, 80f, 20f), "随机生成"))
             {
                 RandomPlace(int.Parse(rangeNum));
             }
 
-            if (GUI.Button(new Rect(num + 440, num2, 80f, 20f), "跳转区域"))
+            if (GUI.Button(new Rect(x + 440, y, 80f, 20f), "跳转区域"))
             {
                 int result = 0;
                 int.TryParse(belong, out result);
@@ -1412,47 +1412,47 @@ namespace SLGGame
                 }
             }
 
-            num2 += num4;
-            GUI.Label(new Rect(num, num2, 100f, num4), "跳转步速，step : ");
-            turnStep = GUI.TextField(new Rect(num + 130, num2, 40f, 20f), turnStep);
-            GUI.Label(new Rect(num + 180, num2, 100f, num4), "间隔，DeltaX : ");
-            turnDeltaX = GUI.TextField(new Rect(num + 290, num2, 40f, 20f), turnDeltaX);
-            GUI.Label(new Rect(num + 340, num2, 50f, num4), "DeltaY : ");
-            turnDeltaY = GUI.TextField(new Rect(num + 400, num2, 40f, 20f), turnDeltaY);
-            if (GUI.Button(new Rect(num + 450, num2, 30f, 20f), "左"))
+            y += lineHeight;
+            GUI.Label(new Rect(x, y, 100f, lineHeight), "跳转步速，step : ");
+            turnStep = GUI.TextField(new Rect(x + 130, y, 40f, 20f), turnStep);
+            GUI.Label(new Rect(x + 180, y, 100f, lineHeight), "间隔，DeltaX : ");
+            turnDeltaX = GUI.TextField(new Rect(x + 290, y, 40f, 20f), turnDeltaX);
+            GUI.Label(new Rect(x + 340, y, 50f, lineHeight), "DeltaY : ");
+            turnDeltaY = GUI.TextField(new Rect(x + 400, y, 40f, 20f), turnDeltaY);
+            if (GUI.Button(new Rect(x + 450, y, 30f, 20f), "左"))
             {
                 TurnPos(false);
             }
 
-            if (GUI.Button(new Rect(num + 490, num2, 30f, 20f), "右"))
+            if (GUI.Button(new Rect(x + 490, y, 30f, 20f), "右"))
             {
                 TurnPos(true);
             }
 
-            num2 += num4;
-            if (GUI.Button(new Rect(num, num2, 100f, 20f), "生成地图txt"))
+            y += lineHeight;
+            if (GUI.Button(new Rect(x, y, 100f, 20f), "生成地图txt"))
             {
                 MapScriptObjectToTxt();
             }
 
-            if (GUI.Button(new Rect(num + 110, num2, 100f, 20f), "生成资源点txt"))
+            if (GUI.Button(new Rect(x + 110, y, 100f, 20f), "生成资源点txt"))
             {
                 SourceScriptObjectToTxt();
             }
 
-            num2 += num4;
-            if (GUI.Button(new Rect(num, num2, 100f, 20f), "覆盖"))
+            y += lineHeight;
+            if (GUI.Button(new Rect(x, y, 100f, 20f), "覆盖"))
             {
                 FillMap();
             }
 
-            if (GUI.Button(new Rect(num + 110, num2, 100f, 20f), "更新世界城市"))
+            if (GUI.Button(new Rect(x + 110, y, 100f, 20f), "更新世界城市"))
             {
                 RefreshWorldMapCity();
             }
 
-            num2 += num4;
-            if (GUI.Button(new Rect(num, num2, 40f, 20f), "隐藏"))
+            y += lineHeight;
+            if (GUI.Button(new Rect(x, y, 40f, 20f), "隐藏"))
             {
                 isShow = false;
             }
@@ -1473,34 +1473,34 @@ namespace SLGGame
         /// </summary>
         private void MapToTxt()
         {
-            string text = "[";
+            string mapText = "[";
             SOGrandMapRefSet gRef = SOGrandMapRefSet.GetGrandMapRef();
             for (int i = 0; i < 10000; i++)
             {
                 TestData testData = new TestData();
                 testData.id = gRef.refList[i].id;
-                text = text + testData.id + ",";
+                mapText = mapText + testData.id + ",";
                 testData.posX = gRef.refList[i].posX;
-                text = text + testData.posX + ",";
+                mapText = mapText + testData.posX + ",";
                 testData.posY = gRef.refList[i].posY;
-                text = text + testData.posY + ",";
+                mapText = mapText + testData.posY + ",";
                 testData.bottomRefObj = gRef.refList[i].bottomRefObj;
-                text = text + testData.bottomRefObj + ",";
+                mapText = mapText + testData.bottomRefObj + ",";
                 testData.topObj = gRef.refList[i].topObj;
-                text = text + testData.topObj + ",";
+                mapText = mapText + testData.topObj + ",";
                 testData.belong = gRef.refList[i].belong;
-                text = text + testData.belong + ",";
+                mapText = mapText + testData.belong + ",";
                 testData.isPlace = gRef.refList[i].isPlace;
-                text = text + testData.isPlace + ",";
+                mapText = mapText + testData.isPlace + ",";
                 testData.RangeInCity = gRef.refList[i].RangeInCity;
-                text = text + testData.RangeInCity;
-                text += "|";
+                mapText = mapText + testData.RangeInCity;
+                mapText += "|";
             }
 
             // Removes the trailing "|" left by the final cell.
-            text = text.Remove(text.Length - 1, 1);
-            text += "]";
-            WriteToTxtFile("test", text);
+            mapText = mapText.Remove(mapText.Length - 1, 1);
+            mapText += "]";
+            WriteToTxtFile("test", mapText);
         }
 
         private void WriteToTxtFile(string _fileName, string _json)
