@@ -102,7 +102,7 @@ public class AppsFlyerMgr : SLGGame.Singleton<AppsFlyerMgr>
                 break;
             default:
                 // Thrown for values outside StepType; None is a valid value that does nothing.
-                throw new System.ArgumentOutOfRangeException("_type", (object)_type, (string)null);
+                throw new System.ArgumentOutOfRangeException("_type", _type, null);
         }
     }
 
@@ -123,7 +123,7 @@ public class AppsFlyerMgr : SLGGame.Singleton<AppsFlyerMgr>
         }
         catch (System.Exception ex)
         {
-            Debug.LogErrorFormat("StepAnalysisSyncPHP埋点时异常:{0}", (object)ex.Message);
+            Debug.LogErrorFormat("StepAnalysisSyncPHP埋点时异常:{0}", ex.Message);
         }
         if (!string.IsNullOrEmpty(_content))
             str = str + ";" + _content;
@@ -158,7 +158,7 @@ public class AppsFlyerMgr : SLGGame.Singleton<AppsFlyerMgr>
         {
             if (string.IsNullOrEmpty(AppsFlyerCallbacks.AFCoversionData))
                 return string.Empty;
-            return ((object)LitJson.JsonMapper.ToObject(AppsFlyerCallbacks.AFCoversionData)["af_status"]).ToString();
+            return LitJson.JsonMapper.ToObject(AppsFlyerCallbacks.AFCoversionData)["af_status"].ToString();
         }
         catch
         {

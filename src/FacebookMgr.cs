@@ -183,7 +183,7 @@ public class FacebookMgr : Singleton<FacebookMgr>
         formData.Add(new MultipartFormDataSection("sign", signature));
         UnityWebRequest webRequest = UnityWebRequest.Post( mLoginURL, formData);
         //PHP请求
-        UnityWebRequestAsyncOperation op = webRequest.SendWebRequest() as UnityWebRequestAsyncOperation;
+        UnityWebRequestAsyncOperation op = webRequest.SendWebRequest();
         op.completed += PostCallBack;
     }
     void PostCallBack(AsyncOperation _asyncOp)

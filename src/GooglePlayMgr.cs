@@ -194,7 +194,7 @@ public class GooglePlayMgr : Singleton<GooglePlayMgr>{
         formData.Add(new MultipartFormDataSection("sign", signature));
         UnityWebRequest webRequest = UnityWebRequest.Post(mLoginURL, formData);
 
-        UnityWebRequestAsyncOperation op = webRequest.SendWebRequest() as UnityWebRequestAsyncOperation;
+        UnityWebRequestAsyncOperation op = webRequest.SendWebRequest();
         op.completed += PostCallBack;
     }
     void PostCallBack(AsyncOperation _asyncOp)

@@ -18,7 +18,7 @@ namespace GarvaFen
                 return canvas;
 
             GameObject go = new GameObject(_layer.ToString(), typeof(RectTransform));
-            Transform root = null != uiRootRectTrans ? (Transform)uiRootRectTrans : (null != fullCanvas ? fullCanvas.transform : transform);
+            Transform root = null != uiRootRectTrans ? uiRootRectTrans : (null != fullCanvas ? fullCanvas.transform : transform);
             go.transform.SetParent(root, false);
             canvas = go.AddComponent<Canvas>();
             canvas.overrideSorting = true;

@@ -64,17 +64,17 @@ namespace SLGGame
     public void Discard(bool isPlaySfx = true)
     {
       SlgMsgSend.UnregisterMsg(SlgMsgType.UPDATE, new MsgCallBack(this.update));
-      if ((UnityEngine.Object) this.actorRace != (UnityEngine.Object) null)
-        UnityEngine.Object.Destroy((UnityEngine.Object) this.actorRace.gameObject);
-      this.mapModel = (BaseMapModel) null;
-      this.aStar = (AStarFindPath) null;
+      if (this.actorRace != null)
+        UnityEngine.Object.Destroy(this.actorRace.gameObject);
+      this.mapModel = null;
+      this.aStar = null;
       this.curDLPath.Clear();
     }
 
     private void resObjCallBack(_ATALObjResObj<UnityEngine.GameObject> _obj)
     {
       UnityEngine.GameObject original = _obj.createObj(Singleton<CityPatrolActorMgr>.instance.alResObjList, true);
-      if (this.mapModel == null || (UnityEngine.Object) original == (UnityEngine.Object) null)
+      if (this.mapModel == null || original == null)
         return;
       UnityEngine.GameObject gameObject = UnityEngine.Object.Instantiate<UnityEngine.GameObject>(original);
       this.actorRace = gameObject.transform.GetComponent<WCGActorRace>();
@@ -88,7 +88,7 @@ namespace SLGGame
       gameObject.SetActive(true);
       this.actorRace.animator.SetBool("move", true);
       this.actorRace.animator.SetFloat("mov_s", 0.3f);
-      UnityEngine.SpriteRenderer component = ((UnityEngine.Component) gameObject.transform.Find("Shadow")).GetComponent<UnityEngine.SpriteRenderer>();
+      UnityEngine.SpriteRenderer component = gameObject.transform.Find("Shadow").GetComponent<UnityEngine.SpriteRenderer>();
       component.sortingOrder = 300;
       // A path search starts before the UPDATE callback is registered, so the first frame already
       // has a search pending.
@@ -100,18 +100,18 @@ namespace SLGGame
     {
       if (!_isSuc)
       {
-        UnityEngine.Debug.LogError((object) (this.matName + "   Basic Ref Download err!"));
+        UnityEngine.Debug.LogError(this.matName + "   Basic Ref Download err!");
       }
       else
       {
         UnityEngine.Material original = _assetObj.load(this.matName) as UnityEngine.Material;
-        if ((UnityEngine.Object) null == (UnityEngine.Object) original)
+        if (null == original)
         {
-          UnityEngine.Debug.LogError((object) (this.matName + " Actor In City Material Load err!"));
+          UnityEngine.Debug.LogError(this.matName + " Actor In City Material Load err!");
         }
         else
         {
-          UnityEngine.Material material = UnityEngine.Object.Instantiate<UnityEngine.Object>((UnityEngine.Object) original) as UnityEngine.Material;
+          UnityEngine.Material material = UnityEngine.Object.Instantiate<UnityEngine.Object>(original) as UnityEngine.Material;
           this.actorRace.ActorMeshRenderer.material = material;
         }
       }
@@ -275,7 +275,7 @@ namespace SLGGame
     public void SetActive(bool _active)
     {
       // Returns quietly until the model has loaded.
-      if (!((UnityEngine.Object) this.actorRace != (UnityEngine.Object) null) || !((UnityEngine.Object) this.actorRace.gameObject != (UnityEngine.Object) null))
+      if (!(this.actorRace != null) || !(this.actorRace.gameObject != null))
         return;
       this.actorRace.gameObject.SetActive(_active);
     }

@@ -12,7 +12,7 @@ namespace SLGGame
         private float calculationTime = 1f;
         public CrystalItemModel()
         {
-            SlgMsgSend.RegisterMsg(SlgMsgType.UPGRADE_CRYSTALOUTPUT_CALLBACK, (MsgCallBack) _onCalculationOutPut);
+            SlgMsgSend.RegisterMsg(SlgMsgType.UPGRADE_CRYSTALOUTPUT_CALLBACK, _onCalculationOutPut);
             // Seeds the rate right away, because the callback registered above only fires on later
             // upgrades.
             _onCalculationOutPut(null);

@@ -57,7 +57,7 @@ namespace SLGGame
     /// </summary>
     public void discard()
     {
-      this.stateMachine = (Machine) null;
+      this.stateMachine = null;
       this._onDiscard();
     }
   }

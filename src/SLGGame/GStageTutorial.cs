@@ -69,7 +69,7 @@ namespace SLGGame
             // Progress shows 70% here and is raised to 90% once the scene is entered.
             EnterMainStageProgress.SetProgress(0.7f, "70%", "#createTheGame");
 
-            zstring.IsNullOrEmpty((zstring)null);
+            zstring.IsNullOrEmpty(null);
 
             Singleton<CityBuildCameraControl>.instance.Clear();
             Singleton<WorldMapCameraControl>.instance.Clear();

@@ -62,7 +62,7 @@ namespace SLGGame
             if (_m_SkeletonGraphic == null)
             {
                 // The SkeletonGraphic is looked up once and kept for reuse.
-                _m_SkeletonGraphic = transform.GetComponent<SkeletonGraphic>() as SkeletonGraphic;
+                _m_SkeletonGraphic = transform.GetComponent<SkeletonGraphic>();
             }
             //set skeletongraphic by soilder ID
             SetSpriteRenderer(_soilderID);

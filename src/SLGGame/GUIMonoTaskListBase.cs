@@ -306,7 +306,7 @@ namespace SLGGame
                 return null;
             // The prefab's scale is read before reparenting and then set again, so SetParent
             // cannot change the item's size.
-            GUIMonoBackpackItem _itemMonoInfo = GameObject.Instantiate(wnd.monoItemReward) as GUIMonoBackpackItem;
+            GUIMonoBackpackItem _itemMonoInfo = GameObject.Instantiate(wnd.monoItemReward);
             Vector3 _vec = _itemMonoInfo.transform.localScale;
             GUIWndBackpackItem _itemWndInfo = new GUIWndBackpackItem(_itemMonoInfo);
             _itemWndInfo.wnd.transform.SetParent(wnd.goParent.transform);
@@ -499,7 +499,7 @@ namespace SLGGame
         {
             if (wnd.monoItemReward == null)
                 return null;
-            GUIMonoBackpackItem _itemMonoInfo = GameObject.Instantiate(wnd.monoItemReward) as GUIMonoBackpackItem;
+            GUIMonoBackpackItem _itemMonoInfo = GameObject.Instantiate(wnd.monoItemReward);
             Vector3 _vec = _itemMonoInfo.transform.localScale;
             GUIWndBackpackItem _itemWndInfo = new GUIWndBackpackItem(_itemMonoInfo);
             _itemWndInfo.wnd.transform.SetParent(wnd.goParent.transform);

@@ -46,7 +46,7 @@ namespace SLGGame
             isResponse = battle.IsMarchingFree();
             if (!isResponse)
             {
-                var tip = (GUIWndTipMessage)SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance;
+                var tip = SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance;
                 tip.showTextInfo(SLGLanguageSqlite.instance.GetLanguage(battle.GetMarchingStatusTip()));
                 return;
             }
@@ -58,7 +58,7 @@ namespace SLGGame
             // Saved so OnEndDrag can snap the item back to where it started.
             _oldPos = this.transform.position;
 
-            GUIWndTeamEdit editor = (GUIWndTeamEdit)SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
+            GUIWndTeamEdit editor = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
             // The drop target reads this ID. Zero means no drag is in progress.
             editor.DragHeroID = heroID;
             // Cleared here and set by a drop that requests a swap, which OnEndDrag then reads.
@@ -75,7 +75,7 @@ namespace SLGGame
 
             this.transform.position = _oldPos;
 
-            GUIWndTeamEdit editor = (GUIWndTeamEdit)SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
+            GUIWndTeamEdit editor = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
             // After a requested swap the item is hidden, presumably until the team view refreshes.
             // Otherwise it stays visible at its old position.
             this.transform.gameObject.SetActive(!editor.DragRefresh);

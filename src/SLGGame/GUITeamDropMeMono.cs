@@ -23,7 +23,7 @@ namespace SLGGame
         public void OnDrop(PointerEventData eventData)
         {
             // DragHeroID was set by GUITeamDetailMoveMono.OnBeginDrag when the drag started.
-            GUIWndTeamEdit editor = (GUIWndTeamEdit)SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
+            GUIWndTeamEdit editor = SLGBasicUIWnd<GUIWndTeamEdit, GUIMonoTeamEdit>.instance;
             var heroID = editor.DragHeroID;
 
             //没有拖拽英雄就退出
@@ -43,7 +43,7 @@ namespace SLGGame
                 // A slot of type 1 shows "ExchangeTips2", and any other type shows
                 // "ExchangeTips1".
                 var langeuge = (sbyte)attackType == 1 ? "ExchangeTips2" : "ExchangeTips1";
-                var tip = (GUIWndTipMessage)SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance;
+                var tip = SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance;
                 tip.showTextInfo(SLGLanguageSqlite.instance.GetLanguage(langeuge));
                 return;
             }

@@ -466,7 +466,7 @@ namespace SLGGame
                     // existing clones.
                     if (_m_vSpyPlayInfoList.Count <= i)
                     {
-                        GameObject _go = GameObject.Instantiate(wnd.goSpyDetail) as GameObject;
+                        GameObject _go = GameObject.Instantiate(wnd.goSpyDetail);
                         _go.transform.parent = wnd.goSpy.transform;
                         _go.transform.localPosition = Vector3.zero;
                         ALUGUICommon.setUIObjScale(_go, 1.0f);

@@ -292,7 +292,7 @@ namespace SLGGame
                 {
                     if (this._m_wItem != null)
                     {
-                        this._m_wItem.SetItemData((ItemInfo) _info, true, true);
+                        this._m_wItem.SetItemData(_info, true, true);
                     }
                     SLGGame.RefData.SpeedUp up = SLGGame.RefData.SpeedUpTable.SpeedUpsByKey(_info.itemRef.Id);
                     quantity = up.Time;
@@ -303,7 +303,7 @@ namespace SLGGame
                 {
                     if (this._m_wItem != null)
                     {
-                        this._m_wItem.SetItemData((ItemInfo) _info, true, true);
+                        this._m_wItem.SetItemData(_info, true, true);
                     }
                     if (this._m_wGoods != null)
                     {

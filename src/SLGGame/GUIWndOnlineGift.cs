@@ -148,7 +148,7 @@ namespace SLGGame
         {
             // The template's scale is captured before reparenting and restored afterwards, so the
             // copy keeps the template's size under the new parent.
-            var mono = (GUIMonoBackpackItem)GameObject.Instantiate(wnd.monoRewardItem);
+            var mono = GameObject.Instantiate(wnd.monoRewardItem);
             var scale = mono.transform.localScale;
             var itemWnd = new GUIWndBackpackItem(mono);
             itemWnd.wnd.transform.SetParent(wnd.goReward.transform);

@@ -87,7 +87,7 @@ namespace SLGGame
             if (type == EnumBuffValueType.Percent)
             {
                 value = value * 100.0f; 
-                ret = StringUtil.StringBuild((object)value.ToString("f2"), "%");
+                ret = StringUtil.StringBuild(value.ToString("f2"), "%");
             }
             else
             {
@@ -107,7 +107,7 @@ namespace SLGGame
             if (type == EnumBuffValueType.Percent)
             {
                 value = value / 100.0f;
-                ret = StringUtil.StringBuild((object)value.ToString("f2"), "%");
+                ret = StringUtil.StringBuild(value.ToString("f2"), "%");
             }
             else
             {

@@ -104,7 +104,7 @@ namespace SLGGame
         {
             if (!isGray)
             {
-                var tips = SLGLanguageSqlite.instance.getLanguage("BuyCrystalTips", (object)GeneralTable.Instance.CostReset);
+                var tips = SLGLanguageSqlite.instance.getLanguage("BuyCrystalTips", GeneralTable.Instance.CostReset);
                 // The last argument tells the confirm dialog whether the player can currently
                 // afford the cost of CostReset.
                 SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(tips,

@@ -249,7 +249,7 @@ namespace SLGGame
                 {
                     resInfo = Singleton<WorldMapResource>.instance.ResourceDic[refreshPos];
                 }
-                GrandMapResource? resRefData = resInfo != null ? resInfo.SourceRef : (GrandMapResource?)null;
+                GrandMapResource? resRefData = resInfo != null ? resInfo.SourceRef : null;
                 bool _isSwitchFlag = resRefData != null && resRefData.Value.Type == EnumMapObjectElement.GoldMine;
                 if (_isSwitchFlag)
                 {

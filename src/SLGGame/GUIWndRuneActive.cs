@@ -241,11 +241,11 @@ namespace SLGGame
 
 			if (isCanActive)
 			{
-				SLGGameCommonInfo.disgrayImage((Image)wnd.btnActive.GetComponent<Image>());
+				SLGGameCommonInfo.disgrayImage(wnd.btnActive.GetComponent<Image>());
 			}
 			else
 			{
-				SLGGameCommonInfo.grayImage((Image)wnd.btnActive.GetComponent<Image>());
+				SLGGameCommonInfo.grayImage(wnd.btnActive.GetComponent<Image>());
 			}
 			GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtActive, !IsActivated(index, hero) ? SLGLanguageSqlite.instance.GetLanguage("RuneActivat") : SLGLanguageSqlite.instance.GetLanguage("RuneActivated"));
 		}

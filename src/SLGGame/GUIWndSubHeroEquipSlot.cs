@@ -70,7 +70,7 @@ namespace SLGGame
                     item.SetItemData(_info);
                 }
 
-                switch ((EnumEquipSlot)_slot)
+                switch (_slot)
                 {
                     case EnumEquipSlot.Head:
                     case EnumEquipSlot.Body:

@@ -120,7 +120,7 @@ namespace SLGGame
         /// position, with z forced to zero.
         /// </summary>
         private GUIWndSubHeroFate addItemWnd(GUIMonoSubHeroFate _mono,HeroFateNumType _type) {
-            GUIMonoSubHeroFate monoGrid = (GUIMonoSubHeroFate)GameObject.Instantiate(_mono);
+            GUIMonoSubHeroFate monoGrid = GameObject.Instantiate(_mono);
             GUIWndSubHeroFate itemWnd = new GUIWndSubHeroFate(monoGrid,_type);
             Vector3 offset = new Vector3(itemWnd.wnd.transform.localPosition.x,itemWnd.wnd.transform.localPosition.y, 0);
             itemWnd.wnd.transform.SetParent(wnd.goParent.transform);

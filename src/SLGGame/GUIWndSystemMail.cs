@@ -398,7 +398,7 @@ namespace SLGGame
                 }
                 if (this.wnd.verticalLayout != null)
                 {
-                    ((LayoutGroup) this.wnd.verticalLayout).padding.left = 0;
+                    this.wnd.verticalLayout.padding.left = 0;
                 }
                 ALUGUICommon.setLabelTxt(this.wnd.txtTitle, SLGLanguageSqlite.instance.getLanguage("SystemNotice"));
                 ALUGUICommon.setLabelTxt(this.wnd.txtSendName, Singleton<MailMgr>.instance.GetSystemMailSendName((SysMailSubType) _info.mailInfoType));
@@ -423,7 +423,7 @@ namespace SLGGame
                 ALUGUICommon.setLabelTxt(this.wnd.txtSendStatic, SLGLanguageSqlite.instance.GetLanguage(mine ? "$Win_MailList_01" : "$Win_MailList_02"));
                 if (this.wnd.verticalLayout != null)
                 {
-                    ((LayoutGroup) this.wnd.verticalLayout).padding.left = 100;
+                    this.wnd.verticalLayout.padding.left = 100;
                 }
                 if ((_info.mailMainType == MailMainType.Letter) && (_info.mailSpecType == MailSpecType.GuildGroup))
                 {

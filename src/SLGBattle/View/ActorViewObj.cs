@@ -179,7 +179,7 @@ namespace SLGBattle.View
 				
                 // The instance is placed at the origin with no local offset under the model root,
                 // so it takes the root's world position and rotation.
-                _m_actorGo = UnityEngine.Object.Instantiate(_obj.obj, Vector3.zero, Quaternion.identity) as GameObject;
+                _m_actorGo = UnityEngine.Object.Instantiate(_obj.obj, Vector3.zero, Quaternion.identity);
                 _m_actorGo.transform.SetParent(_m_modelGo.transform, false);
                 // The model root is attached after the actor is parented, and the world position
                 // is kept because SetParent defaults to true.
@@ -381,7 +381,7 @@ namespace SLGBattle.View
 
 			// The nullable only carries each entry from SkillInfoList. Entries with skill id 0 are
 			// skipped.
-			RefData.StructSkillInfoList? _skillList = null as RefData.StructSkillInfoList?;
+			RefData.StructSkillInfoList? _skillList = null;
 			//获取技能列表里的主动技能
 			for (int _i = 0; _i < _actorLevel.SkillInfoListLength; _i++)
 			{
@@ -626,7 +626,7 @@ namespace SLGBattle.View
 
             // Each actor gets an instance of the material so its dissolve value can change without
             // affecting other actors that share the asset.
-            var _temp = UnityEngine.Object.Instantiate(_m_LoadMaterial) as Material;
+            var _temp = UnityEngine.Object.Instantiate(_m_LoadMaterial);
 
             _mActorModel3D.ActorMeshRenderer.material = _temp;
         }
