@@ -207,7 +207,7 @@ namespace SLGGame
         {
             for (int i = 0; i < _m_TeamInfo.HeroList.Count; i++)
             {
-                ALUGUICommon.setGameObjEnable((MonoBehaviour)wnd.teamAllocateItemList[i], _m_TeamInfo.HeroList[i].HeroID != 0);
+                ALUGUICommon.setGameObjEnable(wnd.teamAllocateItemList[i], _m_TeamInfo.HeroList[i].HeroID != 0);
                 _m_TeamAllocateItemList[i].InitInfo(_m_TeamInfo, _m_TeamInfo.HeroList[i].HeroID, _m_TeamInfo.HeroList[i].ArmyType, _m_TeamInfo.HeroList[i].ArmyQuanity);
             }
         }

@@ -279,9 +279,9 @@ namespace SLGGame
 
                 // The "+level" suffix appears only for levels above 0, so level 0 shows the name
                 // alone.
-                string levelStr = (apparatusData.RefData.AppLv > 0) ? TransitionUtil.GetQualityString((EnumQuality)apparatusData.RefData.AppQuality, StringUtil.StringBuild("+", apparatusData.RefData.AppLv)) : string.Empty;
+                string levelStr = (apparatusData.RefData.AppLv > 0) ? TransitionUtil.GetQualityString(apparatusData.RefData.AppQuality, StringUtil.StringBuild("+", apparatusData.RefData.AppLv)) : string.Empty;
 
-                ALUGUICommon.setLabelTxt(wnd.txtApparatusName, TransitionUtil.GetQualityString((EnumQuality)apparatusData.RefData.AppQuality, SLGLanguageSqlite.instance.GetLanguage(apparatusData.RefData.Appname)));
+                ALUGUICommon.setLabelTxt(wnd.txtApparatusName, TransitionUtil.GetQualityString(apparatusData.RefData.AppQuality, SLGLanguageSqlite.instance.GetLanguage(apparatusData.RefData.Appname)));
                 ALUGUICommon.setLabelTxt(wnd.txtApparatusLvl, levelStr);
                 RefIcon.SetIcon(_m_ApparatusIcon, actorRefData.Icon.Value.MainId, actorRefData.Icon.Value.SubId);
             }

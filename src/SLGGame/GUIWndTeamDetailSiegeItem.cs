@@ -121,10 +121,10 @@ namespace SLGGame
                 _appInfo = Singleton<ApparatusModel>.instance.GetApparatusByType(_ordnanceID);
                 ArmyApparatus refArmyApparatus = _appInfo.RefData;
                 Actor actor = ActorTable.ActorsByKey(refArmyApparatus.ActorId);
-                string lvl = (_appInfo.RefData.AppLv > 0) ? TransitionUtil.GetQualityString((EnumQuality)_appInfo.RefData.AppQuality, StringUtil.StringBuild("+", _appInfo.RefData.AppLv)) : string.Empty;
+                string lvl = (_appInfo.RefData.AppLv > 0) ? TransitionUtil.GetQualityString(_appInfo.RefData.AppQuality, StringUtil.StringBuild("+", _appInfo.RefData.AppLv)) : string.Empty;
 				
 
-                ALUGUICommon.setLabelTxt(wnd.txtHeroName, TransitionUtil.GetQualityString((EnumQuality)_appInfo.RefData.AppQuality, SLGLanguageSqlite.instance.GetLanguage(_appInfo.RefData.Appname)));
+                ALUGUICommon.setLabelTxt(wnd.txtHeroName, TransitionUtil.GetQualityString(_appInfo.RefData.AppQuality, SLGLanguageSqlite.instance.GetLanguage(_appInfo.RefData.Appname)));
                 ALUGUICommon.setLabelTxt(wnd.txtHeroLevel, lvl);
 
                 RefIcon.SetIcon(_apparatusIcon, actor.Icon.Value.MainId, actor.Icon.Value.SubId);
@@ -203,9 +203,9 @@ namespace SLGGame
                 Actor actor = ActorTable.ActorsByKey(refArmyApparatusLevel.ActorId);
                 // Level 0 or below shows no "+N" text. Otherwise the level text is coloured like
                 // the name, e.g. level 3 shows "+3".
-                string lvl = _ordnanceLvl <= 0 ? string.Empty : TransitionUtil.GetQualityString((EnumQuality)refArmyApparatusLevel.AppQuality, StringUtil.StringBuild("+", _ordnanceLvl));
+                string lvl = _ordnanceLvl <= 0 ? string.Empty : TransitionUtil.GetQualityString(refArmyApparatusLevel.AppQuality, StringUtil.StringBuild("+", _ordnanceLvl));
 
-                ALUGUICommon.setLabelTxt(wnd.txtHeroName, TransitionUtil.GetQualityString((EnumQuality)refArmyApparatusLevel.AppQuality, SLGLanguageSqlite.instance.GetLanguage(refArmyApparatusLevel.Appname)));
+                ALUGUICommon.setLabelTxt(wnd.txtHeroName, TransitionUtil.GetQualityString(refArmyApparatusLevel.AppQuality, SLGLanguageSqlite.instance.GetLanguage(refArmyApparatusLevel.Appname)));
                 ALUGUICommon.setLabelTxt(wnd.txtHeroLevel, lvl);
 
                 RefIcon.SetIcon(_apparatusIcon, actor.Icon.Value.MainId, actor.Icon.Value.SubId);

@@ -227,13 +227,13 @@ namespace SLGGame
                     // hidden.
                     base.wnd.sldExp.value = 1f;
                 }
-                ALUGUICommon.setLabelTxt(base.wnd.txtContinuousLandingNum, SLGLanguageSqlite.instance.getLanguage("DailyLogin2", (object) Singleton<CharacterMgr>.instance.ContinuousLandingNum));
+                ALUGUICommon.setLabelTxt(base.wnd.txtContinuousLandingNum, SLGLanguageSqlite.instance.getLanguage("DailyLogin2", Singleton<CharacterMgr>.instance.ContinuousLandingNum));
                 // The login streak is capped at 6, so streaks of 7 days or more reuse the seventh
                 // table entry.
                 int index = Mathf.Clamp(Singleton<CharacterMgr>.instance.ContinuousLandingNum, 0, 6);
                 if (index < GeneralTable.Instance.SignVipExpLength)
                 {
-                    ALUGUICommon.setLabelTxt(base.wnd.txtTomorrowExp, SLGLanguageSqlite.instance.getLanguage("DailyLogin3", (object) GeneralTable.Instance.SignVipExp(index)));
+                    ALUGUICommon.setLabelTxt(base.wnd.txtTomorrowExp, SLGLanguageSqlite.instance.getLanguage("DailyLogin3", GeneralTable.Instance.SignVipExp(index)));
                 }
             }
         }

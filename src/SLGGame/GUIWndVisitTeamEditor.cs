@@ -849,7 +849,7 @@ namespace SLGGame
                 // per hero. Attributes outside these four add nothing.
                 for (int o = 0; o < _m_CityInfo.refData.VisitAbilityLength; o++)
                 {
-                    switch ((EnumAttribute)_m_CityInfo.refData.VisitAbility(o))
+                    switch (_m_CityInfo.refData.VisitAbility(o))
                     {
                         case EnumAttribute.charm:
                             psrcent += heroAttr.Charm * ratio;

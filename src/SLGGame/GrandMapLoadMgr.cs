@@ -109,7 +109,7 @@ namespace SLGGame
         public void ClearCache()
         {
             // Release use counts first, while clearDic still lists the loaded maps.
-            this.ClearGrandMap((List<int>) null);
+            this.ClearGrandMap(null);
             foreach (KeyValuePair<long, KeyValuePair<int, int>> loaded in this._m_loadedIds)
             {
                 this.ClearGrandMap(loaded.Value.Key, loaded.Value.Value);

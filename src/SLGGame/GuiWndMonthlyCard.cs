@@ -417,7 +417,7 @@ namespace SLGGame
                 // the widgets as they were.
                 if (monthlyCardStage == 0)
                 {
-                    ALUGUICommon.setGameObjEnable((MaskableGraphic) this.wnd.heroMonthlyCardRewardCountTxt, false);
+                    ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardRewardCountTxt, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardBuyBtn, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardRewardBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardGetGo, false);
@@ -426,7 +426,7 @@ namespace SLGGame
                 }
                 else if (monthlyCardStage == 1)
                 {
-                    ALUGUICommon.setGameObjEnable((MaskableGraphic) this.wnd.heroMonthlyCardRewardCountTxt, true);
+                    ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardRewardCountTxt, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardBuyBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardRewardBtn, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardGetGo, false);
@@ -436,7 +436,7 @@ namespace SLGGame
                 }
                 else if (monthlyCardStage == 2)
                 {
-                    ALUGUICommon.setGameObjEnable((MaskableGraphic) this.wnd.heroMonthlyCardRewardCountTxt, true);
+                    ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardRewardCountTxt, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardBuyBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardRewardBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardGetGo, true);
@@ -449,7 +449,7 @@ namespace SLGGame
                 ALUGUICommon.setLabelTxt(this.wnd.heroMonthlyCardDiamondNumTxt, this.heroMonthlyCardRefdata.DiamondNum);
                 if (monthlyCardStage == 0)
                 {
-                    ALUGUICommon.setGameObjEnable((MaskableGraphic) this.wnd.heroMonthlyCardRewardCountTxt, false);
+                    ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardRewardCountTxt, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardBuyBtn, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardRewardBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardGetGo, false);
@@ -458,7 +458,7 @@ namespace SLGGame
                 }
                 else if (monthlyCardStage == 1)
                 {
-                    ALUGUICommon.setGameObjEnable((MaskableGraphic) this.wnd.heroMonthlyCardRewardCountTxt, true);
+                    ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardRewardCountTxt, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardBuyBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardRewardBtn, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardGetGo, false);
@@ -467,7 +467,7 @@ namespace SLGGame
                 }
                 else if (monthlyCardStage == 2)
                 {
-                    ALUGUICommon.setGameObjEnable((MaskableGraphic) this.wnd.heroMonthlyCardRewardCountTxt, true);
+                    ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardRewardCountTxt, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardBuyBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardRewardBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.heroMonthlyCardGetGo, true);
@@ -497,7 +497,7 @@ namespace SLGGame
                 ALUGUICommon.setLabelTxt(this.wnd.kingMonthlyCardDiamondNumTxt, this.kingMonthlyCardGoodsInfo.gem_count);
                 if (monthlyCardStage == 0)
                 {
-                    ALUGUICommon.setGameObjEnable((MaskableGraphic) this.wnd.kingMonthlyCardRewardCountTxt, false);
+                    ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardRewardCountTxt, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardBuyBtn, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardRewardBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardGetGo, false);
@@ -508,7 +508,7 @@ namespace SLGGame
                 }
                 else if (monthlyCardStage == 1)
                 {
-                    ALUGUICommon.setGameObjEnable((MaskableGraphic) this.wnd.kingMonthlyCardRewardCountTxt, true);
+                    ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardRewardCountTxt, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardBuyBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardRewardBtn, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardGetGo, false);
@@ -517,7 +517,7 @@ namespace SLGGame
                 }
                 else if (monthlyCardStage == 2)
                 {
-                    ALUGUICommon.setGameObjEnable((MaskableGraphic) this.wnd.kingMonthlyCardRewardCountTxt, true);
+                    ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardRewardCountTxt, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardBuyBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardRewardBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardGetGo, true);
@@ -530,7 +530,7 @@ namespace SLGGame
                 ALUGUICommon.setLabelTxt(this.wnd.kingMonthlyCardDiamondNumTxt, this.kingMonthlyCardRefdata.DiamondNum);
                 if (monthlyCardStage == 0)
                 {
-                    ALUGUICommon.setGameObjEnable((MaskableGraphic) this.wnd.kingMonthlyCardRewardCountTxt, false);
+                    ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardRewardCountTxt, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardBuyBtn, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardRewardBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardGetGo, false);
@@ -539,7 +539,7 @@ namespace SLGGame
                 }
                 else if (monthlyCardStage == 1)
                 {
-                    ALUGUICommon.setGameObjEnable((MaskableGraphic) this.wnd.kingMonthlyCardRewardCountTxt, true);
+                    ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardRewardCountTxt, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardBuyBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardRewardBtn, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardGetGo, false);
@@ -548,7 +548,7 @@ namespace SLGGame
                 }
                 else if (monthlyCardStage == 2)
                 {
-                    ALUGUICommon.setGameObjEnable((MaskableGraphic) this.wnd.kingMonthlyCardRewardCountTxt, true);
+                    ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardRewardCountTxt, true);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardBuyBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardRewardBtn, false);
                     ALUGUICommon.setGameObjEnable(this.wnd.kingMonthlyCardGetGo, true);

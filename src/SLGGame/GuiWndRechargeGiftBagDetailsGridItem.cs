@@ -20,7 +20,7 @@ namespace SLGGame
             if (this.item == null)
                 return;
             this.item.discard();
-            this.item = (GUIWndBackpackItem)null;
+            this.item = null;
         }
 
         protected override void _onHideWnd()
@@ -41,7 +41,7 @@ namespace SLGGame
         /// </summary>
         protected override void _onWndInitDone()
         {
-            if (!((Object)null != (Object)this.wnd))
+            if (!(null != this.wnd))
                 return;
             this.item = new GUIWndBackpackItem(this.wnd.item);
             this.item._m_dClickItemDelegate = new System.Action<GUIWndBackpackItem>(this.OnClickRewardItem);
@@ -54,7 +54,7 @@ namespace SLGGame
         /// </summary>
         public void setItem(int _itemId, int _num, bool _isShowName = true, bool _isShowExtraGift = true)
         {
-            if ((Object)null == (Object)this.wnd)
+            if (null == this.wnd)
                 return;
             // Nothing here checks for null, so an id missing from ItemTable throws when forKey.Id
             // is read.

@@ -26,37 +26,37 @@ namespace SLGGame
             if (this.firstPayWnd != null)
             {
                 this.firstPayWnd.discard();
-                this.firstPayWnd = (GuiWndSubFirstPay) null;
+                this.firstPayWnd = null;
             }
 
             if (this.rechargeGiftWnd != null)
             {
                 this.rechargeGiftWnd.discard();
-                this.rechargeGiftWnd = (GuiWndSubRechargeGift) null;
+                this.rechargeGiftWnd = null;
             }
 
             if (this.monthCardWnd != null)
             {
                 this.monthCardWnd.discard();
-                this.monthCardWnd = (GuiWndSubMonthCard) null;
+                this.monthCardWnd = null;
             }
 
             if (this.diamondGiftWnd != null)
             {
                 this.diamondGiftWnd.discard();
-                this.diamondGiftWnd = (GuiWndSubDiamondGift) null;
+                this.diamondGiftWnd = null;
             }
 
             if (this.weekGiftWnd != null)
             {
                 this.weekGiftWnd.discard();
-                this.weekGiftWnd = (GuiWndSubWeekGift) null;
+                this.weekGiftWnd = null;
             }
 
             if (this.monthGiftWnd != null)
             {
                 this.monthGiftWnd.discard();
-                this.monthGiftWnd = (GuiWndSubMonthGift) null;
+                this.monthGiftWnd = null;
             }
 
             this.curTabType = RechargeGiftBagListWndTabType.None;
@@ -102,7 +102,7 @@ namespace SLGGame
         /// </summary>
         protected override void _onWndInitDone()
         {
-            if (!((Object) null != (Object) this.wnd))
+            if (!(null != this.wnd))
                 return;
             this.firstPayWnd = new GuiWndSubFirstPay(this.wnd.firstPayWnd);
             this.rechargeGiftWnd = new GuiWndSubRechargeGift(this.wnd.rechargeGiftWnd);

@@ -315,13 +315,13 @@ namespace SLGGame
                 // ordnance quality.
                 if (apparatusModel.RefData.AppLv > 0)
                 {
-                    levelStr = TransitionUtil.GetQualityString((EnumQuality)apparatusModel.RefData.AppQuality, StringUtil.StringBuild(new object[] { "+", apparatusModel.RefData.AppLv }));
+                    levelStr = TransitionUtil.GetQualityString(apparatusModel.RefData.AppQuality, StringUtil.StringBuild(new object[] { "+", apparatusModel.RefData.AppLv }));
                 }
                 else
                 {
                     levelStr = string.Empty;
                 }
-                ALUGUICommon.setLabelTxt(wnd.txtApparatusName, TransitionUtil.GetQualityString((EnumQuality)apparatusModel.RefData.AppQuality, SLGLanguageSqlite.instance.GetLanguage(apparatusModel.RefData.Appname)));
+                ALUGUICommon.setLabelTxt(wnd.txtApparatusName, TransitionUtil.GetQualityString(apparatusModel.RefData.AppQuality, SLGLanguageSqlite.instance.GetLanguage(apparatusModel.RefData.Appname)));
                 ALUGUICommon.setLabelTxt(wnd.txtApparatusLvl, levelStr);
                 RefIcon.SetIcon(_m_ApparatusIcon, actor.Icon.Value.MainId, actor.Icon.Value.SubId);
             }

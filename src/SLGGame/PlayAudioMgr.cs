@@ -231,7 +231,7 @@ namespace SLGGame
             // The shared click object is built from the prefab on first use and then reused.
             if (null != CYNOTOLoginCommonInfo.instance.obj.commonClickSoundPrefab && _m_aCommonBtnClickAudio == null)
             {
-                _m_aCommonBtnClickAudio = UnityEngine.Object.Instantiate(CYNOTOLoginCommonInfo.instance.obj.commonClickSoundPrefab) as  GameObject;
+                _m_aCommonBtnClickAudio = UnityEngine.Object.Instantiate(CYNOTOLoginCommonInfo.instance.obj.commonClickSoundPrefab);
                 _m_aCommonBtnClickAudio.SetActive(false);
                 _m_aCommonBtnClickAudio.transform.parent = _m_goRootGo.transform;
                 _m_aCommonBtnClickAudio.transform.position = Vector3.zero;

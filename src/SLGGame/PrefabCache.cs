@@ -46,7 +46,7 @@ namespace SLGGame
                 return null;
             }
 
-            GameObject obj = GameObject.Instantiate(_template) as GameObject;
+            GameObject obj = GameObject.Instantiate(_template);
             // Every instance takes the pool's name rather than the template's, so all items from
             // one pool share a single name.
             obj.name = objName;

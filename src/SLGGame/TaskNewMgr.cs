@@ -873,7 +873,7 @@ namespace SLGGame
                     requireList[i] = task.taskRef.RequireList(i).ToString();
                 }
             }
-            return SLGLanguageSqlite.instance.getLanguage(task.taskBaseRef.TaskDes, (object[])requireList);
+            return SLGLanguageSqlite.instance.getLanguage(task.taskBaseRef.TaskDes, requireList);
         }
         
         /// <summary>

@@ -737,7 +737,7 @@ namespace SLGGame
                 {
                     for (int i = 0; i < soldierDic[actorid].Count; i++)
                     {
-                        var actor = UnityEngine.Object.Instantiate(resObj.obj) as GameObject;
+                        var actor = UnityEngine.Object.Instantiate(resObj.obj);
                         actor.SetActive(false);
                         if (!actorDic.ContainsKey(actorid) || actorDic[actorid] == null)
                         {

@@ -27,7 +27,7 @@ namespace SLGGame {
                 return item;
             } else {
                 // The pool has no upper limit; a new icon is created whenever none are free.
-                GameObject item = GameObject.Instantiate(SLGGameCommonInfo.instance.obj.FlyItemPrefab) as GameObject;
+                GameObject item = GameObject.Instantiate(SLGGameCommonInfo.instance.obj.FlyItemPrefab);
                 // Parented to the fly root and rescaled to one so UI parenting keeps the prefab's
                 // size.
                 item.transform.SetParent(parent);

@@ -24,7 +24,7 @@ namespace SLGGame
                 return null;
             }
 
-            var c = instance as WCGBuildingAreaView;
+            var c = instance;
             // Layer 11 is set only when a marker is created, not each time it is reused.
             c.setLayer(11);
 
@@ -41,7 +41,7 @@ namespace SLGGame
 
         protected override void _discardItem(WCGBuildingAreaView _item)
         {
-            ALCommon.releaseGameObj(_item as WCGBuildingAreaView);
+            ALCommon.releaseGameObj(_item);
         }
 
         protected override void _onInit(WCGBuildingAreaView _template)

@@ -314,7 +314,7 @@ namespace SLGGame
         /// </summary>
         public void chgOrthographicSize(float _deltaSize)
         {
-            if ((UnityEngine.Object) controlCamera == (UnityEngine.Object) null)
+            if (controlCamera == null)
             {
                 return;
             }
@@ -330,7 +330,7 @@ namespace SLGGame
 
         public void setOrthographicSize(float _size, float _minSize, float _maxSize)
         {
-            if ((UnityEngine.Object) controlCamera == (UnityEngine.Object) null)
+            if (controlCamera == null)
             {
                 return;
             }
@@ -354,7 +354,7 @@ namespace SLGGame
 
         public void ScaleOrthographicSize(float _scale, float _minSize, float _maxSize)
         {
-            if ((UnityEngine.Object) controlCamera == (UnityEngine.Object) null)
+            if (controlCamera == null)
             {
                 return;
             }
@@ -390,7 +390,7 @@ namespace SLGGame
 
         public void chgFieldOfView(float _deltaSize)
         {
-            if ((UnityEngine.Object) controlCamera == (UnityEngine.Object) null)
+            if (controlCamera == null)
             {
                 return;
             }
@@ -405,7 +405,7 @@ namespace SLGGame
 
         public void setFieldOfView(float _size, float _minSize, float _maxSize)
         {
-            if ((UnityEngine.Object) controlCamera == (UnityEngine.Object) null)
+            if (controlCamera == null)
             {
                 return;
             }
@@ -428,7 +428,7 @@ namespace SLGGame
 
         public void ScaleFieldOfView(float _scale, float _minSize, float _maxSize)
         {
-            if ((UnityEngine.Object) controlCamera == (UnityEngine.Object) null)
+            if (controlCamera == null)
             {
                 return;
             }
@@ -507,7 +507,7 @@ namespace SLGGame
 
         protected void _setViewSize(float _viewSize)
         {
-            if ((UnityEngine.Object) controlCamera == (UnityEngine.Object) null)
+            if (controlCamera == null)
             {
                 return;
             }

@@ -54,14 +54,14 @@ namespace SLGGame
         public WallBuidlingModel(GC2GS_BldgInfo info, BuildingInfo _refData)
                             : base(info, _refData)
         {
-            SlgMsgSend.RegisterMsg(SlgMsgType.UPGRADE_WALLHPOUTPUT_CALLBACK, (MsgCallBack)_onCalculationOutPut);
+            SlgMsgSend.RegisterMsg(SlgMsgType.UPGRADE_WALLHPOUTPUT_CALLBACK, _onCalculationOutPut);
             GeTWallRefData();
 
         }
         public WallBuidlingModel(BuildingInfo _refData)
             : base(_refData)
         {
-            SlgMsgSend.RegisterMsg(SlgMsgType.UPGRADE_WALLHPOUTPUT_CALLBACK, (MsgCallBack)_onCalculationOutPut);
+            SlgMsgSend.RegisterMsg(SlgMsgType.UPGRADE_WALLHPOUTPUT_CALLBACK, _onCalculationOutPut);
         }
 
 

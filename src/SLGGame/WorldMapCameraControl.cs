@@ -617,7 +617,7 @@ namespace SLGGame
             // the ray origin is used.
             this._m_pPlane.Raycast(_m_rCenterRay, out _distance);
 
-            Vector3 res = (Vector3)this._m_rCenterRay.GetPoint(_distance);
+            Vector3 res = this._m_rCenterRay.GetPoint(_distance);
 
             return res;
         }

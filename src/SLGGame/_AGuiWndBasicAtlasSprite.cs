@@ -141,24 +141,24 @@ namespace SLGGame
             var assetObj = loadSprite(_spriteIndex);
             
             // Assumes the subclass renderer is not null; this throws if it is.
-            _getSpriteRenderer().sprite = assetObj as Sprite;
+            _getSpriteRenderer().sprite = assetObj;
         }
 
         private void _onSpriteLoaded(int _mainId, int _subId)
         {
             var assetObj = loadSprite(_mainId, _subId);
             
-            _getSpriteRenderer().sprite = assetObj as Sprite;
+            _getSpriteRenderer().sprite = assetObj;
         }
 
         public Sprite GetSprite(AtlasSpriteIndex _spriteIndex)
         {
-            return loadSprite(_spriteIndex) as Sprite;
+            return loadSprite(_spriteIndex);
         }
 
         public Sprite GetSprite(int _mainId, int _subId)
         {
-            return loadSprite(_mainId, _subId) as Sprite;
+            return loadSprite(_mainId, _subId);
         }
         #endregion
 

@@ -51,7 +51,7 @@ namespace SLGGame
 		{
 			get
 			{
-				return SLGGameResModule.instance as ALResourceCore;
+				return SLGGameResModule.instance;
 			}
 		}
 		/// <summary>
@@ -366,7 +366,7 @@ namespace SLGGame
 		{
 			get
 			{
-				return SLGGameResModule.instance as ALResourceCore;
+				return SLGGameResModule.instance;
 			}
 		}
 		protected override void _onWndInitDone()
@@ -621,7 +621,7 @@ namespace SLGGame
 		{
 			get
 			{
-				return SLGGameResModule.instance as ALResourceCore;
+				return SLGGameResModule.instance;
 			}
 		}
 		protected override void _onWndInitDone()

@@ -13,8 +13,8 @@ namespace fsm
         public TimerTransition()
         {
             // The timer restarts every time the transition starts.
-            this.onStart += (Action) (() => this.timer = 0.0f);
-            this.onTransition = (Func<bool>) (() =>
+            this.onStart += () => this.timer = 0.0f;
+            this.onTransition = () =>
             {
                 // Time.deltaTime is added once per call, so calling more than once per frame
                 // speeds the timer up.
@@ -22,7 +22,7 @@ namespace fsm
                 if (this.onTick != null)
                     this.onTick(this.timer / this.duration);
                 return (double) this.timer >= (double) this.duration;
-            });
+            };
         }
     }
 }

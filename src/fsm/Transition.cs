@@ -10,8 +10,8 @@ namespace fsm
         /// <summary>
         /// By default the transition never fires. Once checked, it completes at once.
         /// </summary>
-        public Func<bool> onCheck = (Func<bool>) (() => false);
-        public Func<bool> onTransition = (Func<bool>) (() => true);
+        public Func<bool> onCheck = () => false;
+        public Func<bool> onTransition = () => true;
         public Action onStart;
         public Action onEnd;
 
@@ -24,7 +24,7 @@ namespace fsm
             {
                 if (this.source != null)
                     return this.source.machine;
-                return (Machine) null;
+                return null;
             }
         }
     }

@@ -33,7 +33,7 @@ namespace Unity.Networking
             mDestPath = Path.Combine(Application.persistentDataPath, config.destPath);
             mWebRequest.downloadHandler = new DownloadHandlerFile(path);
 
-            mAsyncOp = mWebRequest.SendWebRequest() as UnityWebRequestAsyncOperation;
+            mAsyncOp = mWebRequest.SendWebRequest();
             mAsyncOp.completed += DownloadComplete;
          
         }
