@@ -65,7 +65,7 @@ public class SlgResourceUpdateMonitor : _IALBaseMonoTask
             {
                 // Averages download and unpack, e.g. loaded 100, unzip 95, total 100 gives 0.975,
                 // so the stall timer starts.
-                float fLoadedProgress = (float)(_m_dmDownloadMgr.loadedSize + _m_dmDownloadMgr.unzipSize) / (float)_m_dmDownloadMgr.totalSize / 2.0f;
+                float fLoadedProgress = (_m_dmDownloadMgr.loadedSize + _m_dmDownloadMgr.unzipSize) / (float)_m_dmDownloadMgr.totalSize / 2.0f;
                 if (fLoadedProgress > 0.97f)
                 {
                     mTimeout += Time.unscaledDeltaTime;

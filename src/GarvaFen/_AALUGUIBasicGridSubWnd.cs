@@ -449,7 +449,7 @@ namespace GarvaFen
 				// The content is offset by the number of whole lines beyond one pool's worth, and
 				// the scroll rect is then pinned to its bottom.
 				wnd.gridAreaUIObj.anchoredPosition =
-					new Vector2(vecTmp.x, (int)(_m_iTotalCount-_m_iPerUnitItemCount*_m_iShowLineCount)/_m_iPerUnitItemCount*(wnd.itemTemplate.height + wnd.spaceSize.y));
+					new Vector2(vecTmp.x, (_m_iTotalCount-_m_iPerUnitItemCount*_m_iShowLineCount)/_m_iPerUnitItemCount*(wnd.itemTemplate.height + wnd.spaceSize.y));
 				
 				moveToBottom();
 			}

@@ -58,7 +58,7 @@ namespace SLGBattle
                 for (var j = 0; j < skillLvlData.IntoSkillTriggerEffectLength; j++)
                 {
                     var triggerEffect = SkillTriggerEffectTable.SkillTriggerEffectsByKey(skillLvlData.IntoSkillTriggerEffect(j));
-                    int type = (int)triggerEffect.TriggerType;
+                    int type = triggerEffect.TriggerType;
                     if (!ActorPassiveSkills.ContainsKey(type))
                     {
                         ActorPassiveSkills.Add(type, new List<SkillTriggerEffect>());

@@ -481,7 +481,7 @@ namespace SLGBattle
             AddAttackActors(ref actorList, _teamID, attackInfo.PlayerItemID);
             // The maximum battle number equals the number of monster groups, one round for each
             // battleground.
-            entity.AddBattle(0, 0, _hasView, _levelId, _teamID, _levelDoc.MonsterIdsListLength, (sbyte)3
+            entity.AddBattle(0, 0, _hasView, _levelId, _teamID, _levelDoc.MonsterIdsListLength, 3
                 , actorList
                 , attackInfo
                 , enemyInfo
@@ -608,7 +608,7 @@ namespace SLGBattle
             enemyInfo.SkillOneLvl = monsterTeam.FirstSkillLevel;
             enemyInfo.SkillTwoLvl = monsterTeam.SecondSkillLevel;
 
-            entity.AddBattle(0, _cityMap.Id, _hasView, 0, _myTeamID, 1, (sbyte)3
+            entity.AddBattle(0, _cityMap.Id, _hasView, 0, _myTeamID, 1, 3
                 , actorList
                 , attackInfo
                 , enemyInfo
@@ -649,7 +649,7 @@ namespace SLGBattle
             defenceInfo.SkillTwo = defenceMonsterTeam.SecondSkillType;
             defenceInfo.SkillOneLvl = defenceMonsterTeam.FirstSkillLevel;
             defenceInfo.SkillTwoLvl = defenceMonsterTeam.SecondSkillLevel;
-            entity.AddBattle(0, 0, _hasView, 0, 0, 1, (sbyte)3
+            entity.AddBattle(0, 0, _hasView, 0, 0, 1, 3
                 , actorList
                 , attackInfo
                 , defenceInfo

@@ -1569,8 +1569,8 @@ namespace SLGBattle
             for (int i = 0; i < infoList.Count; i++)
             {
                 uint id = infoList[i].target_type == EWCGEffectTargetType.INS
-                    ? (uint) _caster.actorInstance.InstanceId
-                    : (uint) _target.actorInstance.InstanceId;
+                    ? _caster.actorInstance.InstanceId
+                    : _target.actorInstance.InstanceId;
                 switch (infoList[i].effectInfo.effectType)
                 {
                     case EWCGEffectType.HEAL:

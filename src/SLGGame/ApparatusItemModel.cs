@@ -176,7 +176,7 @@ namespace SLGGame
                 int cost = item.CostNum;
 
                 // The total is truncated to int before comparing with the cost.
-                int num = (int)Singleton<CurrencyMgr>.instance.GetItemAllValue(itemType.ItemType);
+                int num = Singleton<CurrencyMgr>.instance.GetItemAllValue(itemType.ItemType);
                 if (num < cost)
                 {
                     return false;

@@ -192,7 +192,7 @@ namespace SLGGame
                 var item = this.RefData.CostType(i).Value;
                 int cost = item.CostNum;
 
-                int num = (int)Singleton<CurrencyMgr>.instance.GetItemAllValue(itemType.ItemType);
+                int num = Singleton<CurrencyMgr>.instance.GetItemAllValue(itemType.ItemType);
                 if (num < cost)
                 {
                     return false;

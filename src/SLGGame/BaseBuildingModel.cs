@@ -257,7 +257,7 @@ namespace SLGGame
 			}
 			// Sends one bubble refresh when the remaining time drops inside the free-finish
 			// window; sendFreeMsg blocks repeats until the upgrade ends.
-			if (this.upgradeTime <= (float)Singleton<CharacterMgr>.instance.FreeTime && !this.sendFreeMsg)
+			if (this.upgradeTime <= Singleton<CharacterMgr>.instance.FreeTime && !this.sendFreeMsg)
 			{
 				SlgMsgSend.SendMsg(SlgMsgType.CHANGE_BUILDING_BUBBLE, this);
 				this.sendFreeMsg = true;
@@ -452,7 +452,7 @@ namespace SLGGame
 			}
 			// Fraction done, for example 30 s left of 120 gives 0.75. It returns 0 when the total
 			// is unknown instead of dividing by zero.
-			return 1f - this.upgradeTime / (float)this.upgradeTotalTime;
+			return 1f - this.upgradeTime / this.upgradeTotalTime;
 		}
 
 		private void SetBuildingGoActive(bool _active)

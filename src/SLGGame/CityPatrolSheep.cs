@@ -128,7 +128,7 @@ namespace SLGGame
         if (this.waitRefreshPath)
         {
           this.waitRefreshPathTime += UnityEngine.Time.deltaTime;
-          if ((double) this.waitRefreshPathTime >= 30.0)
+          if (this.waitRefreshPathTime >= 30.0)
           {
             this.waitRefreshPathTime = 0.0f;
             this.waitRefreshPath = false;
@@ -153,7 +153,7 @@ namespace SLGGame
               this.actorRace.gameObject.transform.position = UnityEngine.Vector3.Lerp(this.curPath[this.curPathIndex], this.curPath[this.curPathIndex + 1], this.time / 2f) + this.offect;
               this.tarForward = this.curPath[this.curPathIndex + 1] - this.curPath[this.curPathIndex];
             }
-            if ((double) this.time <= 2.0)
+            if (this.time <= 2.0)
               return;
             this.time = 0.0f;
             ++this.curPathIndex;
@@ -181,7 +181,7 @@ namespace SLGGame
           this.isPlayVictory = false;
           this.actorRace.animator.Play("Victory");
         }
-        if ((double) this.waitTime > 0.0)
+        if (this.waitTime > 0.0)
           return;
         this.waitTime = 0.0f;
         this.isMove = true;
@@ -196,7 +196,7 @@ namespace SLGGame
       this.angle = UnityEngine.Vector3.Angle(this.actorRace.gameObject.transform.forward, this.tarForward);
       // Turns past 90 degrees snap at once, and smaller ones are smoothed over a 0.02 second time
       // constant.
-      if ((double) this.angle > 90.0)
+      if (this.angle > 90.0)
         this.actorRace.gameObject.transform.forward = this.tarForward;
       else
         this.actorRace.gameObject.transform.forward = UnityEngine.Vector3.SmoothDamp(this.actorRace.gameObject.transform.forward, this.tarForward, ref this.currentVelocity, 0.02f);

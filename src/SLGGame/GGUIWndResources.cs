@@ -134,10 +134,10 @@ namespace SLGGame
                 int buildingUpgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(buildingInfoByBuildingType.RefData.Id, buildingInfoByBuildingType.Level);
                 BuildingWarehouse warehouse = BuildingWarehouseTable.BuildingWarehousesByKey(buildingUpgradeId);
                 // Fill is amount over capacity, e.g. 7,500 wood in a 10,000 store gives 0.75.
-                this.wnd.sliderWood.value = (((float) Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood)) * 1f) / ((float) warehouse.Capacity);
-                this.wnd.sliderStone.value = (((float) Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone)) * 1f) / ((float) warehouse.Capacity);
-                this.wnd.sliderIron.value = (((float) Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Iron)) * 1f) / ((float) warehouse.Capacity);
-                this.wnd.sliderGrain.value = (((float) Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Grain)) * 1f) / ((float) warehouse.Capacity);
+                this.wnd.sliderWood.value = (Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) * 1f) / warehouse.Capacity;
+                this.wnd.sliderStone.value = (Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone) * 1f) / warehouse.Capacity;
+                this.wnd.sliderIron.value = (Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Iron) * 1f) / warehouse.Capacity;
+                this.wnd.sliderGrain.value = (Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Grain) * 1f) / warehouse.Capacity;
                 // The full marker shows only when the slider value is exactly 1; a Unity Slider
                 // clamps to its max, so any amount at or above capacity counts as full under the
                 // default 0 to 1 range.
@@ -173,7 +173,7 @@ namespace SLGGame
             {
                 int buildingUpgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(buildingInfoByBuildingType.RefData.Id, buildingInfoByBuildingType.Level);
                 BuildingWarehouse warehouse = BuildingWarehouseTable.BuildingWarehousesByKey(buildingUpgradeId);
-                this.wnd.sliderGrain.value = (((float) Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Grain)) * 1f) / ((float) warehouse.Capacity);
+                this.wnd.sliderGrain.value = (Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Grain) * 1f) / warehouse.Capacity;
                 ALUGUICommon.setGameObjEnable(this.wnd.goMaxGrain, this.wnd.sliderGrain.value == 1f);
             }
         }
@@ -186,7 +186,7 @@ namespace SLGGame
             {
                 int buildingUpgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(buildingInfoByBuildingType.RefData.Id, buildingInfoByBuildingType.Level);
                 BuildingWarehouse warehouse = BuildingWarehouseTable.BuildingWarehousesByKey(buildingUpgradeId);
-                this.wnd.sliderIron.value = (((float) Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Iron)) * 1f) / ((float) warehouse.Capacity);
+                this.wnd.sliderIron.value = (Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Iron) * 1f) / warehouse.Capacity;
                 ALUGUICommon.setGameObjEnable(this.wnd.goMaxIron, this.wnd.sliderIron.value == 1f);
             }
         }
@@ -199,7 +199,7 @@ namespace SLGGame
             {
                 int buildingUpgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(buildingInfoByBuildingType.RefData.Id, buildingInfoByBuildingType.Level);
                 BuildingWarehouse warehouse = BuildingWarehouseTable.BuildingWarehousesByKey(buildingUpgradeId);
-                this.wnd.sliderStone.value = (((float) Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone)) * 1f) / ((float) warehouse.Capacity);
+                this.wnd.sliderStone.value = (Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone) * 1f) / warehouse.Capacity;
                 ALUGUICommon.setGameObjEnable(this.wnd.goMaxStone, this.wnd.sliderStone.value == 1f);
             }
         }
@@ -212,7 +212,7 @@ namespace SLGGame
             {
                 int buildingUpgradeId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(buildingInfoByBuildingType.RefData.Id, buildingInfoByBuildingType.Level);
                 BuildingWarehouse warehouse = BuildingWarehouseTable.BuildingWarehousesByKey(buildingUpgradeId);
-                this.wnd.sliderWood.value = (((float) Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood)) * 1f) / ((float) warehouse.Capacity);
+                this.wnd.sliderWood.value = (Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) * 1f) / warehouse.Capacity;
                 ALUGUICommon.setGameObjEnable(this.wnd.goMaxWood, this.wnd.sliderWood.value == 1f);
             }
         }

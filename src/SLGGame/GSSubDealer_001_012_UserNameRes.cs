@@ -12,7 +12,7 @@ namespace SLGGame
             {
                 SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("NamedSuccess"));
                 // The rename count is cast to int before it is stored.
-                Singleton<CharacterMgr>.instance.ChangePlayerName(_msg.getNewName(), (int) _msg.getRenameTimes());
+                Singleton<CharacterMgr>.instance.ChangePlayerName(_msg.getNewName(), _msg.getRenameTimes());
                 SlgMsgSend.SendMsg(SlgMsgType.UPDATE_CREATE_NAME, new SlgMsgCreateName(CreateNameType.RoleName, _msg.getNewName()));
             }
             else

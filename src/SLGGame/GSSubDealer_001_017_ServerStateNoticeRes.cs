@@ -12,14 +12,14 @@ namespace SLGGame
             time2 = DateTime.Now;
             // The end time is rounded to the nearest whole minute. For example, 10:00:40 becomes
             // 10:01:00, and 10:00:20 becomes 10:00:00.
-            if ((time = time2.AddSeconds((double) _msg.getRemainSec())).Second >= 30)
+            if ((time = time2.AddSeconds(_msg.getRemainSec())).Second >= 30)
             {
                 secondsToMinute = 60 - time.Second;
-                time = time.AddSeconds((double) secondsToMinute);
+                time = time.AddSeconds(secondsToMinute);
             }
             else
             {
-                time = time.AddSeconds((double) -time.Second);
+                time = time.AddSeconds(-time.Second);
             }
             // The time is shown in local time, since it comes from DateTime.Now. Confirming the
             // dialog quits the game.

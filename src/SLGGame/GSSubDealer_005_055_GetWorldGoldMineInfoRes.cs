@@ -14,7 +14,7 @@ namespace SLGGame
 			}
 			// Resources are keyed by float grid position, so the int coordinates are converted to
 			// build the same key.
-			Vector2 key = new Vector2((float)_msg.getPosX(), (float)_msg.getPosY());
+			Vector2 key = new Vector2(_msg.getPosX(), _msg.getPosY());
 			// Replies for a tile not in the cache are ignored, and no GET_GOLD_INFO is sent for
 			// them.
 			if (WorldMapResource.instance.ResourceDic.ContainsKey(key))

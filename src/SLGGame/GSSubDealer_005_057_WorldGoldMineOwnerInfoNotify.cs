@@ -8,7 +8,7 @@ namespace SLGGame
 		{
 			// The key uses the same float position as the resource cache, and tiles not in the
 			// cache are ignored.
-			Vector2 key = new Vector2((float)_msg.getPosX(), (float)_msg.getPosY());
+			Vector2 key = new Vector2(_msg.getPosX(), _msg.getPosY());
 			if (WorldMapResource.instance.ResourceDic.ContainsKey(key))
 			{
 				ResourceInfo resourceInfo = WorldMapResource.instance.ResourceDic[key];

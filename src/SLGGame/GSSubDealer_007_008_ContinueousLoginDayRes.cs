@@ -9,7 +9,7 @@ namespace SLGGame
     public class GSSubDealer_007_008_ContinueousLoginDayRes : WCGSubDealer<GC2GS_007_008_ContinueousLoginDayRes> {
         protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS_007_008_ContinueousLoginDayRes _msg)
         {
-            CharacterMgr.instance.SetEveryDayVipExp((int)_msg.getDay(), _msg.getIsHintDailyLogIn());
+            CharacterMgr.instance.SetEveryDayVipExp(_msg.getDay(), _msg.getIsHintDailyLogIn());
         }
     }
 }

@@ -92,7 +92,7 @@ namespace SLGGame
         protected override void _dealProtocolByLog(ALBasicProtocolPack._IALProtocolDealer _dealer, GC2GS_031_007_BeSpiedBroadcastNotify _msg)
         {
             // The map tile is found by position, so the integer coordinates become a Vector2.
-            Singleton<WorldMapResource>.instance.RefreshBeSpied(new Vector2((float) _msg.getX(), (float) _msg.getY()), _msg.getBeSpied());
+            Singleton<WorldMapResource>.instance.RefreshBeSpied(new Vector2(_msg.getX(), _msg.getY()), _msg.getBeSpied());
         }
     }
 }

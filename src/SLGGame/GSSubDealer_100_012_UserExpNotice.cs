@@ -17,7 +17,7 @@ namespace SLGGame
                 Debug.Log("玩家当前等级" + _msg.getLevel());
                 Debug.Log("玩家当前经验" + _msg.getExp());
                 // Level and exp are cast to int before they reach CharacterMgr.
-                Singleton<CharacterMgr>.instance.PlayerLevelUp((int) _msg.getLevel(), (int) _msg.getExp());
+                Singleton<CharacterMgr>.instance.PlayerLevelUp(_msg.getLevel(), _msg.getExp());
             }
         }
     }

@@ -18,7 +18,7 @@ namespace SLGGame
                 Debug.Log("玩家当前VIP等级" + _msg.getLevel());
                 Debug.Log("玩家当前VIP经验" + _msg.getExp());
                 // The VIP level and exp are cast to int for CharacterMgr.
-                Singleton<CharacterMgr>.instance.PlayerVipLevelUp((int) _msg.getLevel(), (int) _msg.getExp());
+                Singleton<CharacterMgr>.instance.PlayerVipLevelUp(_msg.getLevel(), _msg.getExp());
             }
         }
     }

@@ -73,13 +73,13 @@ namespace SLGGame
                     var severMarchInfo = Singleton<BattleTeamMgr>.instance.GetMyMarchInfo(index).SeverMarchInfo;
                     var curMarchingState = (MarchingStatus)severMarchInfo.getStageType();
                     //当前阶段目标坐标
-                    var targetCoordinate = new Vector2((float)severMarchInfo.getCityX(), (float)severMarchInfo.getCityY());
-                    var targetCoordinate1 = new Vector2((float)severMarchInfo.getTargetX(), (float)severMarchInfo.getTargetY());
+                    var targetCoordinate = new Vector2(severMarchInfo.getCityX(), severMarchInfo.getCityY());
+                    var targetCoordinate1 = new Vector2(severMarchInfo.getTargetX(), severMarchInfo.getTargetY());
                     var targetPos1 = curMarchingState == MarchingStatus.Marching ? targetCoordinate1 : targetCoordinate;
                     // On the way back, the stage starts at the server's stage start point; on the
                     // way out, the city coordinate is used as the start. The stage target is
                     // picked the opposite way just above.
-                    var stageStartPos = curMarchingState != MarchingStatus.Marching ? new Vector2((float)severMarchInfo.getStageStartX(), (float)severMarchInfo.getStageStartY()) : targetCoordinate;
+                    var stageStartPos = curMarchingState != MarchingStatus.Marching ? new Vector2(severMarchInfo.getStageStartX(), severMarchInfo.getStageStartY()) : targetCoordinate;
                     //当前经过时间
 
                     float passSeconds = (float)TimeUtil.GetDeltaTimeInSeconds(TimeUtil.GetCurrentTimeByClient(), TimeUtil.GetDataTime(severMarchInfo.getStageStartTm()));
@@ -641,7 +641,7 @@ namespace SLGGame
                             int oneTime = (int)TimeUtil.GetDeltaTimeInSeconds(Singleton<DrawCardMgr>.instance.normalFreeSecTime, TimeUtil.GetCurrentTimeByClient());
                             if (oneTime>0)
                             {
-                                ALUGUICommon.setLabelTxt(donateTimesTxt, TimeUtil.ConvertSecondsToStringByActivity((int)oneTime));//刷新Item内容
+                                ALUGUICommon.setLabelTxt(donateTimesTxt, TimeUtil.ConvertSecondsToStringByActivity(oneTime));//刷新Item内容
                                 ALUGUICommon.setGameObjEnable(donateTimesTxt, true);
                                 ALUGUICommon.setGameObjEnable(slider, false);
                                 ALUGUICommon.setGameObjEnable(unlockTxt, false);
@@ -676,7 +676,7 @@ namespace SLGGame
                             int secondTime = (int)TimeUtil.GetDeltaTimeInSeconds(Singleton<DrawCardMgr>.instance.freeSecTime, TimeUtil.GetCurrentTimeByClient());
                             if (secondTime>0)
                             {
-                                ALUGUICommon.setLabelTxt(donateTimesTxt, TimeUtil.ConvertSecondsToStringByActivity((int)secondTime));//刷新Item内容
+                                ALUGUICommon.setLabelTxt(donateTimesTxt, TimeUtil.ConvertSecondsToStringByActivity(secondTime));//刷新Item内容
                                 ALUGUICommon.setGameObjEnable(donateTimesTxt, true);
                                 ALUGUICommon.setGameObjEnable(slider, false);
                                 ALUGUICommon.setGameObjEnable(unlockTxt, false);

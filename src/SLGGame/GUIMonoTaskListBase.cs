@@ -232,7 +232,7 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.txtCompleteness, _task.state != TaskStatusType.Recieved && !isGuiding);
             // If finishValue is 0 this float division gives infinity or NaN rather than throwing;
             // progress 3 of 10 gives 0.3.
-            ALUGUICommon.setSliderScale(wnd.slider, (float)_task.progress / (float)_task.finishValue);
+            ALUGUICommon.setSliderScale(wnd.slider, _task.progress / (float)_task.finishValue);
             if (null != wnd.scrollRect)
             {
                 // This list is filled but not read anywhere in the shown code.
@@ -436,7 +436,7 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.btnReceive, _task.state == TaskStatusType.Reach && !isGuiding);
             ALUGUICommon.setGameObjEnable(wnd.btnCompleted, _task.state == TaskStatusType.Recieved && !isGuiding);
             ALUGUICommon.setGameObjEnable(wnd.txtCompleteness, _task.state != TaskStatusType.Recieved && !isGuiding);
-            ALUGUICommon.setSliderScale(wnd.slider, (float)_task.progress / (float)_task.finishValue);
+            ALUGUICommon.setSliderScale(wnd.slider, _task.progress / (float)_task.finishValue);
             // Rewards are filled only when the scroll view exists; without it, the reward pool is
             // left untouched.
             if (null != wnd.scrollRect)

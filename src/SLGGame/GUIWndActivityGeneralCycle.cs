@@ -199,7 +199,7 @@ namespace SLGGame
             {
                 _m_wIcon.showWnd();
                 // Uses only the first icon entry; a config with no icons would fail on Value.
-                _m_wIcon.setTexture(_activity.refActivity.Icon(0).Value.MainId, (int)_activity.refActivity.Icon(0).Value.SubId);
+                _m_wIcon.setTexture(_activity.refActivity.Icon(0).Value.MainId, _activity.refActivity.Icon(0).Value.SubId);
             }
 
             //积分奖励更新
@@ -236,7 +236,7 @@ namespace SLGGame
             // shows the current rank rewards.
             for (int i = 0; i < act_reward.RankRewardLength; i++)
             {
-                rewardListId.Add((int)act_reward.RankReward(i));
+                rewardListId.Add(act_reward.RankReward(i));
             }
             //我是第几名            
             string _str_rank = (_activity.rank <= 0 || _activity.rank > Max_RANK_NUM) ? SLGLanguageSqlite.instance.GetLanguage("RankNotOnTheList") : SLGLanguageSqlite.instance.getLanguage("ActivityRank", _activity.rank);
@@ -262,7 +262,7 @@ namespace SLGGame
             if (_m_wIcon != null)
             {
                 _m_wIcon.showWnd();
-                _m_wIcon.setTexture(_activity.refActivity.Icon(0).Value.MainId, (int)_activity.refActivity.Icon(0).Value.SubId);
+                _m_wIcon.setTexture(_activity.refActivity.Icon(0).Value.MainId, _activity.refActivity.Icon(0).Value.SubId);
             }
 
             // Hunt configs keep their own name, explanation and icon in the hunt table. For Hunt
@@ -275,7 +275,7 @@ namespace SLGGame
                 if (_m_wIcon != null)
                 {
                     _m_wIcon.showWnd();
-                    _m_wIcon.setTexture(act_hunt.Icon(0).Value.MainId, (int)act_hunt.Icon(0).Value.SubId);
+                    _m_wIcon.setTexture(act_hunt.Icon(0).Value.MainId, act_hunt.Icon(0).Value.SubId);
                 }
             }            
 
@@ -307,7 +307,7 @@ namespace SLGGame
             rewardListId.Clear();
             for (int i = 0; i < act_reward.RankRewardLength; i++)
             {
-                rewardListId.Add((int)act_reward.RankReward(i));
+                rewardListId.Add(act_reward.RankReward(i));
             }
             //我是第几名            
             string _str_rank = (_activity.rank <= 0 || _activity.rank > Max_RANK_NUM) ? SLGLanguageSqlite.instance.GetLanguage("RankNotOnTheList") : SLGLanguageSqlite.instance.getLanguage("ActivityRank", _activity.rank);
@@ -334,7 +334,7 @@ namespace SLGGame
             if (_m_wIcon != null)
             {
                 _m_wIcon.showWnd();
-                _m_wIcon.setTexture(_activity.refActivity.Icon(0).Value.MainId, (int)_activity.refActivity.Icon(0).Value.SubId);
+                _m_wIcon.setTexture(_activity.refActivity.Icon(0).Value.MainId, _activity.refActivity.Icon(0).Value.SubId);
             }
 
             //积分奖励更新

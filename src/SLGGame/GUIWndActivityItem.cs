@@ -330,7 +330,7 @@ namespace SLGGame
                     float integral = this.curIngegral;
                     StructPointRewardList? nullable = this.reward.RewardList(0);
                     StructPointRewardList rewardTier = nullable.Value;
-                    sliderFirstStage.value = integral / ((float) rewardTier.Point);
+                    sliderFirstStage.value = integral / rewardTier.Point;
                     base.wnd.sliderSecondStage.value = 0f;
                     base.wnd.sliderThirdStage.value = 0f;
                     break;
@@ -348,7 +348,7 @@ namespace SLGGame
                     int point = rewardTier.Point;
                     nullable2 = this.reward.RewardList(0);
                     rewardTier = nullable2.Value;
-                    sliderSecondStage.value = stageIntegral / ((float) (point - rewardTier.Point));
+                    sliderSecondStage.value = stageIntegral / (point - rewardTier.Point);
                     base.wnd.sliderThirdStage.value = 0f;
                     break;
                 }
@@ -368,7 +368,7 @@ namespace SLGGame
                     int point = rewardTier.Point;
                     nullable3 = this.reward.RewardList(1);
                     rewardTier = nullable3.Value;
-                    sliderThirdStage.value = stageIntegral / ((float) (point - rewardTier.Point));
+                    sliderThirdStage.value = stageIntegral / (point - rewardTier.Point);
                     break;
                 }
             }
