@@ -453,9 +453,9 @@ namespace SLGGame
 
             // Keys 0, 3 and 6 are the totals. Example: 400 damage against a maximum of 1600 gives
             // a bar value of 0.25.
-            wnd.sldSpecificAtk.value = _statisticsList[0] != 0 ? ((float)_info.ExportDamage / (float)_statisticsList[0]) : 0;
-            wnd.sldSpecificCure.value = _statisticsList[3] != 0 ? ((float)_info.TotalHealShield / (float)_statisticsList[3]) : 0;
-            wnd.sldSpecificBeHurt.value = _statisticsList[6] != 0 ? ((float)_info.BearDamage / (float)_statisticsList[6]) : 0;
+            wnd.sldSpecificAtk.value = _statisticsList[0] != 0 ? (_info.ExportDamage / (float)_statisticsList[0]) : 0;
+            wnd.sldSpecificCure.value = _statisticsList[3] != 0 ? (_info.TotalHealShield / (float)_statisticsList[3]) : 0;
+            wnd.sldSpecificBeHurt.value = _statisticsList[6] != 0 ? (_info.BearDamage / (float)_statisticsList[6]) : 0;
 
             int normalAttack = _info.ExportDamage - _info.SkillExportDamage;
             GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtSimpleAtkNormal, normalAttack);
@@ -471,12 +471,12 @@ namespace SLGGame
 
             // Keys 1, 2, 4, 5, 7 and 8 are the split values. The pairs must match the keys written
             // in GetMaxVale.
-            wnd.sldSimpleAtkNormal.value = _statisticsList[1] != 0 ? ((float)normalAttack / (float)_statisticsList[1]) : 0;
-            wnd.sldSimpleAtkSkill.value = _statisticsList[2] != 0 ? ((float)_info.SkillExportDamage / (float)_statisticsList[2]) : 0;
-            wnd.sldSimpleCureShield.value = _statisticsList[5] != 0 ? ((float)shield / (float)_statisticsList[5]) : 0;
-            wnd.sldSimpleCureCure.value = _statisticsList[4] != 0 ? ((float)_info.TotalHeal / (float)_statisticsList[4]) : 0;
-            wnd.sldSimpleBeHurtPhysics.value = _statisticsList[8] != 0 ? ((float)physics / (float)_statisticsList[8]) : 0;
-            wnd.sldSimpleBeHurtMagic.value = _statisticsList[7] != 0 ? ((float)_info.TotalMagicBeHurt / (float)_statisticsList[7]) : 0;
+            wnd.sldSimpleAtkNormal.value = _statisticsList[1] != 0 ? (normalAttack / (float)_statisticsList[1]) : 0;
+            wnd.sldSimpleAtkSkill.value = _statisticsList[2] != 0 ? (_info.SkillExportDamage / (float)_statisticsList[2]) : 0;
+            wnd.sldSimpleCureShield.value = _statisticsList[5] != 0 ? (shield / (float)_statisticsList[5]) : 0;
+            wnd.sldSimpleCureCure.value = _statisticsList[4] != 0 ? (_info.TotalHeal / (float)_statisticsList[4]) : 0;
+            wnd.sldSimpleBeHurtPhysics.value = _statisticsList[8] != 0 ? (physics / (float)_statisticsList[8]) : 0;
+            wnd.sldSimpleBeHurtMagic.value = _statisticsList[7] != 0 ? (_info.TotalMagicBeHurt / (float)_statisticsList[7]) : 0;
 
             _m_HeroIconItem.SetItemInfo(_info.HeroId, _info.Level, _info.StarLevel);
 

@@ -207,7 +207,7 @@ namespace SLGGame
 				// not at max.
 				ALUGUICommon.setGameObjEnable(wnd.timeGo.parentGo, currentModel.IsAchieveRequireLevel() && !isLevelMax);
 				ALUGUICommon.setLabelTxt(wnd.timeGo.orginTime, TimeUtil.ConvertSecondsToStringByActivity(currentModel.RefData.CostTime));
-				ALUGUICommon.setLabelTxt(wnd.timeGo.realTime, TimeUtil.ConvertSecondsToStringByActivity((int) upgradeTime));
+				ALUGUICommon.setLabelTxt(wnd.timeGo.realTime, TimeUtil.ConvertSecondsToStringByActivity(upgradeTime));
 			}
 
 			ChangeBtn();

@@ -815,7 +815,7 @@ namespace SLGGame
                 currentSliderNum = 1;
                 // The slider is moved to the position for one unit, so the bar matches the count
                 // shown.
-                ALUGUICommon.setSliderScale(wnd.readyManageInfo.manageSilder, (float)currentSliderNum / (float)maxSliderNum);
+                ALUGUICommon.setSliderScale(wnd.readyManageInfo.manageSilder, currentSliderNum / (float)maxSliderNum);
             }
             RefreshReadyManageInfo(soliderRefData);
         }
@@ -852,14 +852,14 @@ namespace SLGGame
                     currentSliderNum = 1;
                     wnd.readyManageInfo.inputField.text = currentSliderNum.ToString();
                 }
-                float _rate = ((float)currentSliderNum) / (float)maxSliderNum;
+                float _rate = currentSliderNum / (float)maxSliderNum;
                 ALUGUICommon.setSliderScale(wnd.readyManageInfo.manageSilder, _rate);
                 RefreshReadyManageInfo(soliderRefData);
             }
             else
             {
                 wnd.readyManageInfo.inputField.text = "1";
-                ALUGUICommon.setSliderScale(wnd.readyManageInfo.manageSilder, (float)currentSliderNum / (float)maxSliderNum);
+                ALUGUICommon.setSliderScale(wnd.readyManageInfo.manageSilder, currentSliderNum / (float)maxSliderNum);
                 currentSliderNum = 1;
                 RefreshReadyManageInfo(soliderRefData);
             }
@@ -1018,7 +1018,7 @@ namespace SLGGame
             // This is the base duration shown before reductions: units divided by the recruit
             // speed, rounded up. For example, 10 units at speed 3 give 4 seconds. The reduced time
             // comes from GetRecruitOrCureTotalTime.
-            initTime = Mathf.CeilToInt((float)currentSliderNum /  refData.RecruitSpeed);
+            initTime = Mathf.CeilToInt(currentSliderNum /  refData.RecruitSpeed);
 
             // The diamond price for instant training depends on the reduced total time and the
             // unit count. This value must be computed before _refreshDiamond further down, which

@@ -183,7 +183,7 @@ namespace SLGGame
 
             if (curUseNum >= maxUseNum)
             {
-                curUseNum = (int)maxUseNum;
+                curUseNum = maxUseNum;
             }
 
             // Snaps the slider to the exact step of the chosen count; setting it may trigger this
@@ -209,7 +209,7 @@ namespace SLGGame
         private void _onAdd(GameObject go)
         {
             // Jumps to the maximum rather than going up one step.
-            curUseNum = (int)maxUseNum;
+            curUseNum = maxUseNum;
             UpdateSlider(curUseNum / (float)maxUseNum);
         }
 

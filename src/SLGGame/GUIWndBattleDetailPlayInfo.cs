@@ -330,7 +330,7 @@ public partial class GUIWndBattleDetailPlayInfo : _ATALBasicUISubWnd<GUIMonoBatt
     ALUGUICommon.setLabelTxt(wnd.txtInjuredArmy, StringUtil.StringBuild(SLGLanguageSqlite.instance.GetLanguage("WoundedSoldierNum"), _woundSum));
     // An empty army gives an empty bar and avoids dividing by zero. For example, 300 remaining of
     // 1200 gives 0.25.
-    wnd.sldTotal.value = _maxArmySum == 0 ? 0 : (float)_remainArmySum / (float)_maxArmySum;
+    wnd.sldTotal.value = _maxArmySum == 0 ? 0 : _remainArmySum / (float)_maxArmySum;
     ALUGUICommon.setLabelTxt(wnd.txtTotalArmy, StringUtil.StringBuild(_remainArmySum, "/", _maxArmySum));
 
   }

@@ -372,7 +372,7 @@ namespace SLGGame
                     ALUGUICommon.setLabelTxt(wnd.apparatusReadyUpgradeInfo.orginTime,
                         TimeUtil.ConvertSecondsToStringByActivity(model.RefData.CostTime));
                     ALUGUICommon.setLabelTxt(wnd.apparatusReadyUpgradeInfo.realTime,
-                        TimeUtil.ConvertSecondsToStringByActivity((int) upgradeTime));
+                        TimeUtil.ConvertSecondsToStringByActivity(upgradeTime));
                     // Passing null is fine because the handler ignores its argument. It relies on
                     // currentCostGold already being set by RefreshApparatusInfo.
                     _refreshDiamond(null);

@@ -132,7 +132,7 @@ namespace SLGGame
 			var _equipmentInfo = ArtifactUpDocTable.ArtifactUpDocsByKey(_equipmentId);
 			// Progress is the elapsed fraction of the item's full cost time. For example, CostTime
 			// 3600 with 900 seconds remaining gives (3600-900)/3600 = 0.75.
-			wnd.sliderProgress.value = (float)(_equipmentInfo.CostTime - _remainTime)/(float)_equipmentInfo.CostTime;
+			wnd.sliderProgress.value = (_equipmentInfo.CostTime - _remainTime)/(float)_equipmentInfo.CostTime;
 			var _vip = VipTable.VipsByKey(CharacterMgr.instance.VipLevel);
 			var _needInstant = _vip.VipFreeSpeedUpTime;
 			// Exactly one of the two buttons is shown. Free appears once the remaining time is

@@ -444,7 +444,7 @@ namespace SLGGame
             // Progress is elapsed over total: with CostTime 600 and 150 seconds left the bar reads
             // 450/600 = 0.75. This uses the unmodified CostTime, while the forge panel shows the
             // time after the ArtifactSpeed passive effect.
-            wnd.sliderProgress.value = (float)(docInfo.CostTime - _remainTime) / (float)docInfo.CostTime;
+            wnd.sliderProgress.value = (docInfo.CostTime - _remainTime) / (float)docInfo.CostTime;
 
             // When the remaining time falls within the VIP free speed-up allowance, the
             // free-finish button replaces the paid accelerate button. Exactly one of the two is

@@ -511,7 +511,7 @@ namespace SLGGame
                 // of under it. The offset grows with aspect ratio and is capped at 4.2; at
                 // 1920x1080 it is 4.2*1.778/1.815 ≈ 4.11, and on screens wider than 1.815:1 the
                 // cap applies.
-                float focusOffsetX = ((4.2f * UnityEngine.Screen.width) / ((float) UnityEngine.Screen.height)) / 1.815f;
+                float focusOffsetX = ((4.2f * UnityEngine.Screen.width) / UnityEngine.Screen.height) / 1.815f;
                 if (focusOffsetX > 4.2f)
                 {
                     focusOffsetX = 4.2f;

@@ -413,7 +413,7 @@ namespace SLGGame
             {
                 for (int j = 0; j < levelRef.FirstRewardLength; j++)
                 {
-                    ItemReward item = new ItemReward((int)levelRef.FirstReward(j).Value.ItemType, levelRef.FirstReward(j).Value.ItemNum);
+                    ItemReward item = new ItemReward(levelRef.FirstReward(j).Value.ItemType, levelRef.FirstReward(j).Value.ItemNum);
                     itemReward.Add(item);
                 }
             }

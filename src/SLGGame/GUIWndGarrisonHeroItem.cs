@@ -97,7 +97,7 @@ namespace SLGGame
                 _m_ImgFrame.setTexture(_structFlag.MainId, _structFlag.SubId);
                 // A zero maximum gives an empty bar instead of dividing by zero; 300 of 1200
                 // soldiers gives 0.25.
-                float _slderProgValue = _info.getSoldiersMax() == 0 ? 0 : (float)_info.getSoldiers() / (float)_info.getSoldiersMax();
+                float _slderProgValue = _info.getSoldiersMax() == 0 ? 0 : _info.getSoldiers() / (float)_info.getSoldiersMax();
                 wnd.sldArmy.value = _slderProgValue;
             }
         }

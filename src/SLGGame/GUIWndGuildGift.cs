@@ -324,7 +324,7 @@ namespace SLGGame
 			{
 				_guildGiftLevelInfoNext = SLGGame.RefData.GuildGiftLevelTable.GuildGiftLevelsByKey(_level);
 				ALUGUICommon.setLabelTxt(wnd.txtTarExp, _guildGiftLevelInfoNext.Exp);
-				ALUGUICommon.setSliderScale(wnd.slider, (float)Singleton<GuildMgr>.instance.curGuildGiftExp / (float)_guildGiftLevelInfoNext.Exp);
+				ALUGUICommon.setSliderScale(wnd.slider, Singleton<GuildMgr>.instance.curGuildGiftExp / (float)_guildGiftLevelInfoNext.Exp);
 			}
 			else
 			{

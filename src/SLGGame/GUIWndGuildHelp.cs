@@ -125,7 +125,7 @@ namespace SLGGame
 
             // If the limit or the per-help reward is 0 this divides by zero and the float result
             // is NaN or infinity.
-            wnd.sliderProgress.value = (float)helpReward / (float)helpMaxReward;
+            wnd.sliderProgress.value = helpReward / (float)helpMaxReward;
             ALUGUICommon.setLabelTxt(wnd.txtProgress, strHelpReward);
 
             RefreshMyItemGrid();

@@ -74,7 +74,7 @@ namespace SLGGame
                 var heroExp = HeroExpTable.HeroExpsByKey(_actorExp.getNowLevel());
                 // Target fill of the bar at the end of the animation, as a fraction of the current
                 // level's requirement.
-                _m_FinallyVale = ((float)_actorExp.getNowExp()) / ((float)heroExp.Exp);
+                _m_FinallyVale = _actorExp.getNowExp() / ((float)heroExp.Exp);
                 int showExp = 0;
                 _m_AddLevel = _actorExp.getNowLevel() - _actorExp.getPreLevel();
                 // On a level gain the bar first fills to 1 from the old fraction, then
@@ -83,7 +83,7 @@ namespace SLGGame
                 if (_m_AddLevel > 0)
                 {
                     heroExp = HeroExpTable.HeroExpsByKey(_actorExp.getPreLevel());
-                    var nowValue = ((float)_actorExp.getPreExp()) / ((float)heroExp.Exp);
+                    var nowValue = _actorExp.getPreExp() / ((float)heroExp.Exp);
                     // Gained experience across levels is the remainder of the old level plus the
                     // new level's progress; with old level needing 100, 80 held before and 30 now,
                     // this shows +50. Levels in between are not counted.
@@ -97,7 +97,7 @@ namespace SLGGame
                     showExp = _actorExp.getNowExp() - _actorExp.getPreExp();
                     // heroExp still refers to the current level here, which is also the previous
                     // level since no level was gained.
-                    var nowValue = ((float)_actorExp.getPreExp()) / ((float)heroExp.Exp);
+                    var nowValue = _actorExp.getPreExp() / ((float)heroExp.Exp);
                     wnd.sldExp.value = nowValue;
                     DOTween.To(() => wnd.sldExp.value, x => wnd.sldExp.value = x,
                         _m_FinallyVale, 1f);

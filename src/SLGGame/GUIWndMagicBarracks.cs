@@ -882,7 +882,7 @@ namespace SLGGame
 
 		private int GetRecruitLimit(SLGGame.RefData.SoliderDoc refData)
 		{
-			int BuildingId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(buildInfo.RefData.Id, (int)buildInfo.Level);
+			int BuildingId = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(buildInfo.RefData.Id, buildInfo.Level);
 
             SLGGame.RefData.BuildingSoldiers buildingSoldiere = SLGGame.RefData.BuildingSoldiersTable.BuildingSoldierssByKey(BuildingId);
 

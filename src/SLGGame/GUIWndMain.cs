@@ -1874,7 +1874,7 @@ namespace SLGGame
 			var tempData = MasterIconDocTable.MasterIconDocsByKey(Singleton<CharacterMgr>.instance.HeadId);
 			// Assumes the head id is in MasterIconDocTable and has a MasterIcon; otherwise this
 			// throws.
-			headIcon.setTexture((int)tempData.MasterIcon.Value.MainId, (int)tempData.MasterIcon.Value.SubId);
+			headIcon.setTexture(tempData.MasterIcon.Value.MainId, tempData.MasterIcon.Value.SubId);
 			ALUGUICommon.setGameObjEnable(wnd.headRedPoint, Singleton<LordModel>.instance.IteriorNum > 0 || Singleton<LordModel>.instance.MilitaryNum > 0);
 		}
 
@@ -1896,10 +1896,10 @@ namespace SLGGame
 				var warehouseRefData = BuildingWarehouseTable.BuildingWarehousesByKey(warehouseBuildingInfo);
 				// Fill is stock divided by warehouse capacity, e.g. 5000 out of 10000 gives 0.5.
 				// The max badge shows only when the float is exactly 1.
-				wnd.sliderWood.value = (float)Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) / (float)warehouseRefData.Capacity;
-				wnd.sliderStone.value = (float)Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone) / (float)warehouseRefData.Capacity;
-				wnd.sliderIron.value = (float)Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Iron) / (float)warehouseRefData.Capacity;
-				wnd.sliderGrain.value = (float)Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Grain) / (float)warehouseRefData.Capacity;
+				wnd.sliderWood.value = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) / (float)warehouseRefData.Capacity;
+				wnd.sliderStone.value = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone) / (float)warehouseRefData.Capacity;
+				wnd.sliderIron.value = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Iron) / (float)warehouseRefData.Capacity;
+				wnd.sliderGrain.value = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Grain) / (float)warehouseRefData.Capacity;
 				ALUGUICommon.setGameObjEnable(wnd.goMaxWood, wnd.sliderWood.value == 1);
 				ALUGUICommon.setGameObjEnable(wnd.goMaxStone, wnd.sliderStone.value == 1);
 				ALUGUICommon.setGameObjEnable(wnd.goMaxIron, wnd.sliderIron.value == 1);
@@ -1980,7 +1980,7 @@ namespace SLGGame
 			{
 				var warehouseBuildingInfo = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(warehouseModel.RefData.Id, warehouseModel.Level);
 				var warehouseRefData = BuildingWarehouseTable.BuildingWarehousesByKey(warehouseBuildingInfo);
-				wnd.sliderIron.value = (float)Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Iron) / (float)warehouseRefData.Capacity;
+				wnd.sliderIron.value = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Iron) / (float)warehouseRefData.Capacity;
 				ALUGUICommon.setGameObjEnable(wnd.goMaxIron, wnd.sliderIron.value == 1);
 			}
 		}
@@ -1994,7 +1994,7 @@ namespace SLGGame
 			{
 				var warehouseBuildingInfo = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(warehouseModel.RefData.Id, warehouseModel.Level);
 				var warehouseRefData = BuildingWarehouseTable.BuildingWarehousesByKey(warehouseBuildingInfo);
-				wnd.sliderGrain.value = (float)Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Grain) / (float)warehouseRefData.Capacity;
+				wnd.sliderGrain.value = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Grain) / (float)warehouseRefData.Capacity;
 				ALUGUICommon.setGameObjEnable(wnd.goMaxGrain, wnd.sliderGrain.value == 1);
 			}
 		}
@@ -2008,7 +2008,7 @@ namespace SLGGame
 			{
 				var warehouseBuildingInfo = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(warehouseModel.RefData.Id, warehouseModel.Level);
 				var warehouseRefData = BuildingWarehouseTable.BuildingWarehousesByKey(warehouseBuildingInfo);
-				wnd.sliderStone.value = (float)Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone) / (float)warehouseRefData.Capacity;
+				wnd.sliderStone.value = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Stone) / (float)warehouseRefData.Capacity;
 				ALUGUICommon.setGameObjEnable(wnd.goMaxStone, wnd.sliderStone.value == 1);
 			}
 		}
@@ -2022,7 +2022,7 @@ namespace SLGGame
 			{
 				var warehouseBuildingInfo = Singleton<CityBuildModel>.instance.GetBuildingUpgradeId(warehouseModel.RefData.Id, warehouseModel.Level);
 				var warehouseRefData = BuildingWarehouseTable.BuildingWarehousesByKey(warehouseBuildingInfo);
-				wnd.sliderWood.value = (float)Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) / (float)warehouseRefData.Capacity;
+				wnd.sliderWood.value = Singleton<CurrencyMgr>.instance.GetItemAllValue(EnumItemType.Wood) / (float)warehouseRefData.Capacity;
 				ALUGUICommon.setGameObjEnable(wnd.goMaxWood, wnd.sliderWood.value == 1);
 			}
 		}

@@ -110,7 +110,7 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtSpeedUpChance, StringUtil.StringBuild(info.acceleCount, "/", vipData.VipMarchSpeedUpTimes));
             // The new remaining time takes effect on the next tick; needTime is left unchanged, so
             // the slider fraction drops straight away.
-            remainTime = (int)_msg.overTime;
+            remainTime = _msg.overTime;
         }
 
         private void CountDownTime(object _objs)

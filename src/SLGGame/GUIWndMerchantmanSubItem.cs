@@ -126,7 +126,7 @@ namespace SLGGame
                 if (this.isSpecialGift)
                 {
                     SLGGame.RefData.SpecialGift gift = SLGGame.RefData.SpecialGiftTable.SpecialGiftsByKey(this._m_vGoodsInfo.goodsId);
-                    WCGPHPGameGoodsInfoConfig goodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo((long) gift.PayId);
+                    WCGPHPGameGoodsInfoConfig goodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(gift.PayId);
                     // The payment call goes out only when the store config has an entry for the
                     // pay id and the timeout protection for that id is not active. Otherwise no
                     // purchase starts and only an error is logged.
@@ -319,7 +319,7 @@ namespace SLGGame
             else
             {
                 SLGGame.RefData.SpecialGift key = SLGGame.RefData.SpecialGiftTable.SpecialGiftsByKey(_info.goodsId);
-                WCGPHPGameGoodsInfoConfig goodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo((long) key.PayId);
+                WCGPHPGameGoodsInfoConfig goodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(key.PayId);
                 // If no SDK goods entry exists, the price label keeps its previous text and only
                 // an error is logged.
                 if (goodsInfo != null)

@@ -550,8 +550,8 @@ namespace SLGGame
                 MiniWorldMapMgr.instance.SetScale(_scale);
                 RefreshMapDeltaPos(Vector3.zero);
                 ALUGUICommon.setUIObjScale(wnd.miniMapImg, _scale);
-                ALUGUICommon.setUIObjScale(wnd.goHomeFlag, ((float)1) / _scale);
-                ALUGUICommon.setUIObjScale(wnd.goPointFlag, ((float)1) / _scale);
+                ALUGUICommon.setUIObjScale(wnd.goHomeFlag, 1 / _scale);
+                ALUGUICommon.setUIObjScale(wnd.goPointFlag, 1 / _scale);
                 RefreshMiniMap();
                 SlgMsgSend.SendMsg(SlgMsgType.UPDATE_MINIMAP_SCALE);
 

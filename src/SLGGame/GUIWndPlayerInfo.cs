@@ -161,7 +161,7 @@ namespace SLGGame
                 {
                     // The bar fill is current experience over the level's requirement. For
                     // example, 300 of 1200 gives 0.25.
-                    float ratio = ((float) Singleton<CharacterMgr>.instance.PlayerExp) / ((float) this.playerData.Exp);
+                    float ratio = Singleton<CharacterMgr>.instance.PlayerExp / ((float) this.playerData.Exp);
                     ALUGUICommon.setSliderScale(base.wnd.sldPlayerExp, ratio);
                 }
             }
@@ -226,7 +226,7 @@ namespace SLGGame
                 }
                 else
                 {
-                    base.wnd.sldPlayerExp.value = ((float) Singleton<CharacterMgr>.instance.PlayerExp) / ((float) this.playerData.Exp);
+                    base.wnd.sldPlayerExp.value = Singleton<CharacterMgr>.instance.PlayerExp / ((float) this.playerData.Exp);
                 }
             }
         }

@@ -82,7 +82,7 @@ namespace SLGGame
 			ALUGUICommon.setLabelTxt(this.wnd.recoverySpeedTxt, 60);
 			// The timer is shown only while recovering, i.e. below max and the city is not on
 			// fire.
-			ALUGUICommon.setGameObjEnable(this.wnd.recoveryTimeGo, (currentProsperity < (float)num && !Singleton<MainCityModel>.instance.Fire));
+			ALUGUICommon.setGameObjEnable(this.wnd.recoveryTimeGo, (currentProsperity < num && !Singleton<MainCityModel>.instance.Fire));
 			ALUGUICommon.setLabelTxt(this.wnd.recoveryTimeTxt, TimeUtil.ConvertSecondsToStringByActivity((int)Singleton<ProsperityModel>.instance.ReversionTime, false));
 			ALUGUICommon.setGameObjEnable(this.wnd.fireTipGo, Singleton<MainCityModel>.instance.Fire);
 			// Labels beyond the table's list length keep whatever text they had.
@@ -113,7 +113,7 @@ namespace SLGGame
 		{
 			int refIndex = Singleton<ProsperityModel>.instance.GetRefIndex(Singleton<ProsperityModel>.instance.MaxProsperity);
 			int num = (int)Singleton<ProsperityModel>.instance.GetCurrentPer(refIndex);
-			int losePer = Singleton<ProsperityModel>.instance.GetLosePer((float)Singleton<ProsperityModel>.instance.CurrentProsperity * 1f / (float)Singleton<ProsperityModel>.instance.MaxProsperity * 10000f);
+			int losePer = Singleton<ProsperityModel>.instance.GetLosePer((float)Singleton<ProsperityModel>.instance.CurrentProsperity * 1f / Singleton<ProsperityModel>.instance.MaxProsperity * 10000f);
 			num -= losePer;
 			// The sign decides colour and whether "+" is added; negative numbers already carry
 			// their own minus.
@@ -268,10 +268,10 @@ namespace SLGGame
 			this.SetCurrentProsperityBonusInfo();
 			float currentProsperity = Singleton<ProsperityModel>.instance.CurrentProsperity;
 			int num = (Singleton<ProsperityModel>.instance.MaxProsperity > 0) ? Singleton<ProsperityModel>.instance.MaxProsperity : 1;
-			float losePer = Singleton<ProsperityModel>.instance.GetLosePer(currentProsperity * 1f / (float)num * 10000f);
+			float losePer = Singleton<ProsperityModel>.instance.GetLosePer(currentProsperity * 1f / num * 10000f);
 			SLGGame.RefData.General instance = SLGGame.RefData.GeneralTable.Instance;
 			// Cost is ceil((max - current) * ProsperityCostFix), e.g. (1000 - 750.5) * 2 = 499.
-			this.currentCostGold = Mathf.CeilToInt(((float)num - currentProsperity) * instance.ProsperityCostFix);
+			this.currentCostGold = Mathf.CeilToInt((num - currentProsperity) * instance.ProsperityCostFix);
 			// While the city is on fire, the extinguishing price is added on top of the restore
 			// cost.
 			if (Singleton<MainCityModel>.instance.Fire)
@@ -288,8 +288,8 @@ namespace SLGGame
 				num
 			}));
 			// The slider value is the 0..1 fill ratio.
-			this.wnd.progressSlider.value = currentProsperity * 1f / (float)num;
-			ALUGUICommon.setGameObjEnable(this.wnd.buyBtn, currentProsperity < (float)num);
+			this.wnd.progressSlider.value = currentProsperity * 1f / num;
+			ALUGUICommon.setGameObjEnable(this.wnd.buyBtn, currentProsperity < num);
 		}
 		/// <summary>
 		/// Refreshes every second while recovering. isUpdate allows one last refresh after recovery
@@ -297,7 +297,7 @@ namespace SLGGame
 		/// </summary>
 		private void _update(object _objs)
 		{
-			if ((float)Singleton<ProsperityModel>.instance.CurrentProsperity < (float)Singleton<ProsperityModel>.instance.MaxProsperity && !Singleton<MainCityModel>.instance.Fire)
+			if ((float)Singleton<ProsperityModel>.instance.CurrentProsperity < Singleton<ProsperityModel>.instance.MaxProsperity && !Singleton<MainCityModel>.instance.Fire)
 			{
 				this.isUpdate = true;
 				ALUGUICommon.setGameObjEnable(this.wnd.recoveryTimeGo);
@@ -316,7 +316,7 @@ namespace SLGGame
 		private void _cityFireCallback(object _obj)
 		{
 			int num = (Singleton<ProsperityModel>.instance.MaxProsperity > 0) ? Singleton<ProsperityModel>.instance.MaxProsperity : 1;
-			ALUGUICommon.setGameObjEnable(this.wnd.recoveryTimeGo, Singleton<ProsperityModel>.instance.CurrentProsperity < (float)num && !Singleton<MainCityModel>.instance.Fire);
+			ALUGUICommon.setGameObjEnable(this.wnd.recoveryTimeGo, Singleton<ProsperityModel>.instance.CurrentProsperity < num && !Singleton<MainCityModel>.instance.Fire);
 			ALUGUICommon.setGameObjEnable(this.wnd.fireTipGo, Singleton<MainCityModel>.instance.Fire);
 			// Forces the next tick to refresh, so the cost picks up the fire surcharge change even
 			// when recovery is not running.
@@ -340,7 +340,7 @@ namespace SLGGame
 		/// </summary>
 		private void _onClickBuyBtn(GameObject _go)
 		{
-			if (Singleton<ProsperityModel>.instance.CurrentProsperity >= (float)Singleton<ProsperityModel>.instance.MaxProsperity)
+			if (Singleton<ProsperityModel>.instance.CurrentProsperity >= Singleton<ProsperityModel>.instance.MaxProsperity)
 			{
 				GUIWndTipMessage.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("TipProsperityMax"));
 				return;

@@ -188,7 +188,7 @@ namespace SLGGame
                         DOTween.To(() => { return wnd.scrollRect.verticalNormalizedPosition; }, x => { if (isFinish) { wnd.scrollRect.verticalNormalizedPosition = 0; } else { wnd.scrollRect.verticalNormalizedPosition = x; } }, 0, 0.5f);
                     }));
                     _m_lItemList[temp].showWnd();
-                }), (float)(temp) / wnd.relativeTime);                
+                }), temp / wnd.relativeTime);                
             }
 
             // Bonus items are filled immediately but their block stays hidden until its scheduled
@@ -212,7 +212,7 @@ namespace SLGGame
                         DOTween.To(() => { return wnd.scrollRect.verticalNormalizedPosition; }, x => { if (isFinish) { wnd.scrollRect.verticalNormalizedPosition = 0; } else { wnd.scrollRect.verticalNormalizedPosition = x; } isAniEnd = true; }, 0, 0.5f);
                     }));
                     ALUGUICommon.setGameObjEnable(wnd.goExtraReward);
-                }), (float)(rewardList.Count) / wnd.relativeTime);
+                }), rewardList.Count / wnd.relativeTime);
                 
             }
         }
