@@ -213,12 +213,12 @@ namespace SLGGame
 				// stored value, so it must be set before any currency message arrives, or the
 				// diamond price is computed from a stale or zero time.
 				this.upgradeTime = (int)MainCityModel.instance.GetPassiveEffectValueFormula(EnumPassiveEffectType.ResearchSpeed, this.currentModel.RefData.CostTime);
-				this.currentCostGold = PriceExchangeMgr.instance.getImmediatelyCostDiamond(PriceExchangeType.SciencePriceExchange, this.currentModel.RefData, (float)this.upgradeTime, true, 1);
+				this.currentCostGold = PriceExchangeMgr.instance.getImmediatelyCostDiamond(PriceExchangeType.SciencePriceExchange, this.currentModel.RefData, this.upgradeTime, true, 1);
 				this._refreshDiamond(null);
 				// Times are shown only when the required level is met and the cap is not reached.
 				GarvaFen.ALUGUICommon.setGameObjEnable(this.wnd.timeGo.parentGo, this.currentModel.IsAchieveRequireLevel() && !flag);
 				GarvaFen.ALUGUICommon.setLabelTxt(this.wnd.timeGo.orginTime, TimeUtil.ConvertSecondsToStringByActivity(this.currentModel.RefData.CostTime, false));
-				GarvaFen.ALUGUICommon.setLabelTxt(this.wnd.timeGo.realTime, TimeUtil.ConvertSecondsToStringByActivity((int)this.upgradeTime, false));
+				GarvaFen.ALUGUICommon.setLabelTxt(this.wnd.timeGo.realTime, TimeUtil.ConvertSecondsToStringByActivity(this.upgradeTime, false));
 			}
 			// This runs on both branches so the help, free and speed buttons match the current
 			// guild state and remaining time.
@@ -401,7 +401,7 @@ namespace SLGGame
 		
 		private void refreshCost(object _objs)
 		{
-			this.currentCostGold = PriceExchangeMgr.instance.getImmediatelyCostDiamond(PriceExchangeType.SciencePriceExchange, this.currentModel.RefData, (float)this.upgradeTime, true, 1);
+			this.currentCostGold = PriceExchangeMgr.instance.getImmediatelyCostDiamond(PriceExchangeType.SciencePriceExchange, this.currentModel.RefData, this.upgradeTime, true, 1);
 			this._refreshDiamond(null);
 		}
 		

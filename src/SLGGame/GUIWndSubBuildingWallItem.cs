@@ -50,7 +50,7 @@ namespace SLGGame
             // and the slider value is 3.
             maxValue = (maxValue > 0) ? maxValue : 1;
             ALUGUICommon.setLabelTxt(wnd.progressTxt, StringUtil.StringBuild(currentValue, "/", maxValue));
-            ALUGUICommon.setSliderScale(wnd.progressSlider, (float)(currentValue) / (float)maxValue);
+            ALUGUICommon.setSliderScale(wnd.progressSlider, currentValue / (float)maxValue);
         }
 
         void _onClickEnterBtn(GameObject _go)

@@ -390,7 +390,7 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.txtExp, StringUtil.StringBuild(_info.guildExperience, "/", _curLevel.Exp));
             // Fill ratio, e.g. 300 exp of a 1200 requirement gives 0.25; a level row with Exp 0
             // divides by zero.
-            wnd.sliderExp.value = (float)_info.guildExperience / (float)_curLevel.Exp;
+            wnd.sliderExp.value = _info.guildExperience / (float)_curLevel.Exp;
             // 公告             
             SetAnnouncement(_info.guildInternalAnnouce);
 

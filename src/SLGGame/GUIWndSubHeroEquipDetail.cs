@@ -66,7 +66,7 @@ namespace SLGGame
 
             GUIWndSubEquipResonance _wnd = null;
             // Tier keys are one-based, so table row i uses key i + 1.
-            for (int i = 0, count = (int)EquipResTable.Count; i < count; i++)
+            for (int i = 0, count = EquipResTable.Count; i < count; i++)
             {
                 if (i >= _m_lItemWndList.Count)
                 {

@@ -108,7 +108,7 @@ namespace SLGGame
 
                 // The new count is the smaller of the hero's maximum and what the pool has of that
                 // type. For example, max 4000 with 2500 left takes 2500.
-                var _maxTroop = (int)Mathf.Min (HeroModule.BizHero.GetMaxTroops(_m_HeroID), (float)SLGBasicUIWnd<GUIWndTeamSwitchSolider, GUIMonoTeamSwitchSolider>.instance.GetTeamCanUseArm(_obj.SoliderID));
+                var _maxTroop = (int)Mathf.Min (HeroModule.BizHero.GetMaxTroops(_m_HeroID), SLGBasicUIWnd<GUIWndTeamSwitchSolider, GUIMonoTeamSwitchSolider>.instance.GetTeamCanUseArm(_obj.SoliderID));
 
                 // The negative amount takes the assigned troops out of the pool so other heroes
                 // cannot take them again.

@@ -96,7 +96,7 @@ namespace SLGGame
 				// Bail-out path: the delta is non-negative but the reserve holds nothing to give,
 				// so the slider snaps back to the last committed count. The ratio is computed in
 				// floating point.
-				wnd.sldQuantity.value = (float)oldNum / maxNum;
+				wnd.sldQuantity.value = oldNum / maxNum;
 				return;
 			}
 
@@ -142,7 +142,7 @@ namespace SLGGame
 			selectNum = _soliderNum;
 			oldNum = selectNum;
 			// The slider shows the troop count as a fraction of maxNum.
-			wnd.sldQuantity.value = maxNum == 0 ? 0 : (float)selectNum / maxNum;
+			wnd.sldQuantity.value = maxNum == 0 ? 0 : selectNum / maxNum;
 			GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtHasSoldierQuantity, _m_Troop);
 		}
 
@@ -191,7 +191,7 @@ namespace SLGGame
 			selectNum = _m_Troop;
 			oldNum = selectNum;
 			/// 滑动条算法
-			wnd.sldQuantity.value = maxNum == 0 ? 0 : (float)selectNum / maxNum;
+			wnd.sldQuantity.value = maxNum == 0 ? 0 : selectNum / maxNum;
 			GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtMaxSoldierQuantity, maxNum);
 			/// 拥有兵力
 			GarvaFen.ALUGUICommon.setLabelTxt(wnd.txtHasSoldierQuantity, _m_Troop);

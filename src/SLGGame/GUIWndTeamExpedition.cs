@@ -560,12 +560,12 @@ namespace SLGGame
                 {
                     case MapObjectElement.Monster:
                         enumItemType = SLGGame.RefData.EnumItemType.HuntToken;
-                        GrandMapMonster grandMapMonster = GrandMapMonsterTable.GrandMapMonstersByKey((int)groundMapObjectData.relateId);
+                        GrandMapMonster grandMapMonster = GrandMapMonsterTable.GrandMapMonstersByKey(groundMapObjectData.relateId);
                         this._m_ExpendItemNum = ((grandMapMonster.Rank == EnumMonsterRank.Normal) ? GeneralTable.Instance.NormalMonsterCostNum : GeneralTable.Instance.EliteMonsterCostNum);
                         break;
                     case MapObjectElement.WorldCity:
                         {
-                            WorldCityInfo worldCityInfo = Singleton<WorldMapCityMgr>.instance.WorldCityDic[(int)groundMapObjectData.relateId];
+                            WorldCityInfo worldCityInfo = Singleton<WorldMapCityMgr>.instance.WorldCityDic[groundMapObjectData.relateId];
                             // gridID is 1-based while gridInfoList is 0-based, so grid 1 maps to
                             // index 0.
                             WorldCityGridInfo worldCityGridInfo = worldCityInfo.gridInfoList[groundMapObjectData.gridID - 1];
@@ -744,7 +744,7 @@ namespace SLGGame
                         // 1.5 per second over 7 s shows 10, and never more than the cap above.
                         gatherTime = (int)TimeUtil.GetDeltaTimeInSeconds(TimeUtil.GetCurrentTimeByClient(), TimeUtil.GetDataTime(severMarchInfo.getStageStartTm()));
                         _m_GatherCap = (array.Length >= 2) ? gatherCap : float.MaxValue;
-                        int value3 = Mathf.FloorToInt(Mathf.Min(gatherSpeed * (float)gatherTime, _m_GatherCap));
+                        int value3 = Mathf.FloorToInt(Mathf.Min(gatherSpeed * gatherTime, _m_GatherCap));
                         ALUGUICommon.setLabelTxt(wnd.txtGatherCount, value3);
                         ALUGUICommon.setLabelTxt(wnd.txtGatherTime, TimeUtil.ConvertSecondsToFormatStringHMS(gatherTime));
                         GrandMapResource grandMapResource = GrandMapResourceTable.GrandMapResourcesByKey(groundMapObjectRef2.relateId);
@@ -811,7 +811,7 @@ namespace SLGGame
             // Advances the locally tracked gather time by one second per tick instead of asking
             // the server again. It uses the same floor(speed * seconds) rule as TargetInfo.
             gatherTime++;
-            int value = Mathf.FloorToInt(Mathf.Min(gatherSpeed * (float)gatherTime, _m_GatherCap));
+            int value = Mathf.FloorToInt(Mathf.Min(gatherSpeed * gatherTime, _m_GatherCap));
             ALUGUICommon.setLabelTxt(wnd.txtGatherCount, value);
             ALUGUICommon.setLabelTxt(wnd.txtGatherTime, TimeUtil.ConvertSecondsToFormatStringHMS(gatherTime));
         }

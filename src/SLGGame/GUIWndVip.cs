@@ -217,7 +217,7 @@ namespace SLGGame
                     // Experience is shown as a fraction of the current level's requirement, for
                     // example 300 of 1000 gives 0.3; a requirement of 0 would give infinity or
                     // NaN.
-                    base.wnd.sldExp.value = ((float) vipExp) / ((float) this.curData.VipExp);
+                    base.wnd.sldExp.value = vipExp / ((float) this.curData.VipExp);
                 }
                 else
                 {
@@ -318,7 +318,7 @@ namespace SLGGame
                     {
                         // The free speed-up privilege is stored in seconds and shown in minutes,
                         // for example 300 becomes 5.
-                        float rightValue = (vip2.VipPrivilegeType(index) != "vipFreeSpeedUpTime") ? vip2.VipPrivilegeValue(index) : (((float) vip2.VipPrivilegeValue(index)) / 60f);
+                        float rightValue = (vip2.VipPrivilegeType(index) != "vipFreeSpeedUpTime") ? vip2.VipPrivilegeValue(index) : (vip2.VipPrivilegeValue(index) / 60f);
                         if (index < this.curData.VipPrivilegeValueLength)
                         {
                             // A value above the player's current one is highlighted blue;
@@ -356,7 +356,7 @@ namespace SLGGame
                 {
                     if (leftIndex < vip.VipPrivilegeTypeLength)
                     {
-                        float leftValue = (vip.VipPrivilegeType(leftIndex) != "vipFreeSpeedUpTime") ? vip.VipPrivilegeValue(leftIndex) : (((float) vip.VipPrivilegeValue(leftIndex)) / 60f);
+                        float leftValue = (vip.VipPrivilegeType(leftIndex) != "vipFreeSpeedUpTime") ? vip.VipPrivilegeValue(leftIndex) : (vip.VipPrivilegeValue(leftIndex) / 60f);
                         if (leftIndex < this.curData.VipPrivilegeValueLength)
                         {
                             if (this.curData.VipPrivilegeValue(leftIndex) < vip.VipPrivilegeValue(leftIndex))

@@ -139,7 +139,7 @@ namespace SLGGame
             // Straight-line distance over move speed, rounded up to whole seconds: from (0,0) to
             // (30,40) at speed 4 gives 50 / 4 = 12.5, shown as 13 seconds. Speed comes from battle
             // team 0.
-            int needTime = Mathf.CeilToInt(vDt.magnitude / (float)battle_team_info.MoveSpeed);
+            int needTime = Mathf.CeilToInt(vDt.magnitude / battle_team_info.MoveSpeed);
             ALUGUICommon.setLabelTxt(wnd.txtMarchTime, TimeUtil.ConvertSecondsToFormatStringHMS(needTime));
         }
 

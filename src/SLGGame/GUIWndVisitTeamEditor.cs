@@ -690,7 +690,7 @@ namespace SLGGame
             UpdateTeamOrdnancechg(null);
             SlgMsgTeamEdit _batInfo = (SlgMsgTeamEdit) _objs;
             selcetSolt = _batInfo.slot;
-            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_TEAM_SELECTBATTLESLOT, (int)selcetSolt);
+            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_TEAM_SELECTBATTLESLOT, selcetSolt);
             ALUGUICommon.setGameObjEnable(wnd.goHeroSelect, true);
             ALUGUICommon.setGameObjEnable(wnd.btnClosedHeroSelect, true);
             if(_m_HeroSelectGrid != null)
@@ -708,7 +708,7 @@ namespace SLGGame
             ALUGUICommon.setGameObjEnable(wnd.goHeroSelect, false);
             ALUGUICommon.setGameObjEnable(wnd.btnClosedHeroSelect, false);
             // A slot of -1 tells listeners that no battle slot is selected.
-            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_TEAM_SELECTBATTLESLOT, (int)-1);
+            SlgMsgSend.SendMsg(SlgMsgType.UPDATE_TEAM_SELECTBATTLESLOT, -1);
             
             wnd.togAll.isOn = false;
             wnd.togHistory.isOn = false;

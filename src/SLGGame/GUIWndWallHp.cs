@@ -83,15 +83,15 @@ namespace SLGGame
         {
             // This is the durability still missing, such as max 1000 with 400 current, which gives
             // 600.
-            int needtime = (int)maxDur - (int)currentModel.CurrentDurable;
+            int needtime = maxDur - (int)currentModel.CurrentDurable;
             //等待时间
-            orginNeedTime = (int)(needtime / currentModel.WallRefData.ReWallDur);
+            orginNeedTime = needtime / currentModel.WallRefData.ReWallDur;
             ALUGUICommon.setLabelTxt(wnd.orginTime, TimeUtil.ConvertSecondsToStringByActivity(orginNeedTime,false));
             ALUGUICommon.setLabelTxt(wnd.realTime, TimeUtil.ConvertSecondsToStringByActivity((int)currentModel.RecoverTime, false));
             //HP值
             ALUGUICommon.setLabelTxt(wnd.progressTxt, StringUtil.StringBuild((int)currentModel.CurrentDurable, "/", maxDur));
             // There is no clamp here, so a maxDur of 0 makes the slider value non-finite.
-            ALUGUICommon.setSliderScale(wnd.progressSilder, (float)(currentModel.CurrentDurable) / (float)maxDur);
+            ALUGUICommon.setSliderScale(wnd.progressSilder, (float)(currentModel.CurrentDurable) / maxDur);
             //消费钻石值
             if (scienceItemModel != null)
             {

@@ -355,7 +355,7 @@ namespace SLGGame
 				// The VIP level caps how many times a march can be accelerated. Once the count
 				// used reaches the cap, the player gets a message that opens the VIP window
 				// instead of the item window.
-				if(vip.VipMarchSpeedUpTimes <= (int)severMarchInfo.getAcceleCount())
+				if(vip.VipMarchSpeedUpTimes <= severMarchInfo.getAcceleCount())
 				{
 					string _str = SLGLanguageSqlite.instance.GetLanguage("SpeedupMarchFail02");
 					SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(_str, delegate

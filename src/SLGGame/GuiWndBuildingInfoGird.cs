@@ -69,7 +69,7 @@ public partial class GuiWndBuildingInfoGird : _AALUGUIBasicGridSubWnd<GuiMonoBui
         if (info.Level != 0 && count != 0) {
             // Row index of the current level over row count, e.g. level 5 of 20 rows gives 4 / 20
             // = 0.2; above 0.9 the list is pinned to the end.
-            float rate = (float)(info.Level - 1) / (float)count;
+            float rate = (info.Level - 1) / (float)count;
             if (rate > 0.9f) {
                 this.moveToVerticalRate(1f);
             }

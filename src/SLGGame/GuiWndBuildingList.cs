@@ -297,7 +297,7 @@ namespace SLGGame
             // computed.
             _refreshDiamond(null);
             ALUGUICommon.setLabelTxt(wnd.upgradeReadyFunction.orginTime, TimeUtil.ConvertSecondsToStringByActivity((int)upgradeRefData.CostTime));
-            ALUGUICommon.setLabelTxt(wnd.upgradeReadyFunction.realTime, TimeUtil.ConvertSecondsToStringByActivity((int)upgradeTime));
+            ALUGUICommon.setLabelTxt(wnd.upgradeReadyFunction.realTime, TimeUtil.ConvertSecondsToStringByActivity(upgradeTime));
             ALUGUICommon.setGameObjEnable(wnd.upgradeReadyParentGo);
             ALUGUICommon.setGameObjEnable(wnd.upgradeReadyFunction.parentGo);
             // The time row is shown only when the level requirements are met.

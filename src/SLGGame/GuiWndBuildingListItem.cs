@@ -149,7 +149,7 @@ namespace SLGGame
                         ALUGUICommon.setLabelTxt(wnd.updgradeStateTxt, SLGLanguageSqlite.instance.getLanguage("StatusBuildUpgrade"));
                         // upgradeTotalTime is a field and is recomputed above for every level
                         // before it is shown here.
-                        ALUGUICommon.setLabelTxt(wnd.needTimeTxt, TimeUtil.ConvertSecondsToStringByActivity((int)upgradeTotalTime));
+                        ALUGUICommon.setLabelTxt(wnd.needTimeTxt, TimeUtil.ConvertSecondsToStringByActivity(upgradeTotalTime));
                     }
                     else if (itemUpgradeState == 0)
                     {
@@ -159,7 +159,7 @@ namespace SLGGame
 
                         wnd.updgradeStateTxt.color = DmConstant.DmColorRed;
                         ALUGUICommon.setLabelTxt(wnd.updgradeStateTxt, SLGLanguageSqlite.instance.getLanguage("StatusBuildPrepare"));
-                        ALUGUICommon.setLabelTxt(wnd.needTimeTxt, TimeUtil.ConvertSecondsToStringByActivity((int)upgradeTotalTime));
+                        ALUGUICommon.setLabelTxt(wnd.needTimeTxt, TimeUtil.ConvertSecondsToStringByActivity(upgradeTotalTime));
                     }
                 }
             }

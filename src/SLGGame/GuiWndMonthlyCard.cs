@@ -404,7 +404,7 @@ namespace SLGGame
             // Both the table row and the goods info are reloaded on every refresh, and the buy and
             // reward preview handlers use these cached values.
             this.heroMonthlyCardRefdata = SLGGame.RefData.MonthGiftTable.MonthGiftsByKey(this.heroMonthlyCardId);
-            this.heroMonthlyCardGoodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo((long) this.heroMonthlyCardId);
+            this.heroMonthlyCardGoodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(this.heroMonthlyCardId);
             int monthlyCardStage = Singleton<RechargeGiftMgr>.instance.GetMonthlyCardStage(this.heroMonthlyCardId);
             int monthlyCardRewardCount = Singleton<RechargeGiftMgr>.instance.GetMonthlyCardRewardCount(this.heroMonthlyCardId);
             // When no store goods info exists, the diamond count comes from the table row and the
@@ -489,7 +489,7 @@ namespace SLGGame
                 return;
             }
             this.kingMonthlyCardRefdata = SLGGame.RefData.MonthGiftTable.MonthGiftsByKey(this.kingMonthlyCardId);
-            this.kingMonthlyCardGoodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo((long) this.kingMonthlyCardId);
+            this.kingMonthlyCardGoodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(this.kingMonthlyCardId);
             int monthlyCardStage = Singleton<RechargeGiftMgr>.instance.GetMonthlyCardStage(this.kingMonthlyCardId);
             int monthlyCardRewardCount = Singleton<RechargeGiftMgr>.instance.GetMonthlyCardRewardCount(this.kingMonthlyCardId);
             if (this.kingMonthlyCardGoodsInfo != null)

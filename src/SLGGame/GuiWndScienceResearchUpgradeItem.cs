@@ -386,11 +386,11 @@ namespace SLGGame
                 // passes requireId, which state 3 sets to the required science id.
                 if (state == 2)
                 {
-                    jumpClickAction((int)state, buildingInfo.BuildingUid);
+                    jumpClickAction(state, buildingInfo.BuildingUid);
                 }
                 else
                 {
-                    jumpClickAction((int)state, (long)requireId);
+                    jumpClickAction(state, requireId);
                 }
             }
         }

@@ -297,7 +297,7 @@ namespace SLGGame
                 ALUGUICommon.setLabelTxt(wnd.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int)_retTime));
                 // The slider shows the fraction done, e.g. 300 s left of 1200 s total gives 1 -
                 // 300/1200 = 0.75.
-                ALUGUICommon.setSliderScale(wnd.progressSlider, 1f -_retTime/(float)totalTime);
+                ALUGUICommon.setSliderScale(wnd.progressSlider, 1f -_retTime/totalTime);
             }
             else
             {
@@ -322,7 +322,7 @@ namespace SLGGame
                     if (totalUpdateTime >= 1f)
                     {
                         ALUGUICommon.setLabelTxt(wnd.timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int)upgradeTime));
-                        ALUGUICommon.setSliderScale(wnd.progressSlider, 1f - upgradeTime/(float)totalTime);
+                        ALUGUICommon.setSliderScale(wnd.progressSlider, 1f - upgradeTime/totalTime);
                         totalUpdateTime = 0;
                     }
                 }

@@ -116,7 +116,7 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.totalNum, this.maxNum);
             // With maxNum zero (an empty stack) this divides by zero and the slider gets a
             // non-finite value.
-            ALUGUICommon.setSliderScale(wnd.numSlider, ((float)this.currentNum / (float)this.maxNum));
+            ALUGUICommon.setSliderScale(wnd.numSlider, (this.currentNum / (float)this.maxNum));
             setUpgradeTotalTime();
         }
 
@@ -239,7 +239,7 @@ namespace SLGGame
         {
             isChangeCurrentNumByBtn = true;
             currentNum = currentNum <= 0 ? 0 : currentNum - 1;
-            ALUGUICommon.setSliderScale(wnd.numSlider, ((float)this.currentNum / (float)this.maxNum));
+            ALUGUICommon.setSliderScale(wnd.numSlider, (this.currentNum / (float)this.maxNum));
             isChangeCurrentNumByBtn = false;
         }
 
@@ -247,7 +247,7 @@ namespace SLGGame
         {
             isChangeCurrentNumByBtn = true;
             currentNum = currentNum >= maxNum ? maxNum : currentNum + 1;
-            ALUGUICommon.setSliderScale(wnd.numSlider, ((float)this.currentNum / (float)this.maxNum));
+            ALUGUICommon.setSliderScale(wnd.numSlider, (this.currentNum / (float)this.maxNum));
             isChangeCurrentNumByBtn = false;
         }
 

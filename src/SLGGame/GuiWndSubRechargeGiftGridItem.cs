@@ -67,7 +67,7 @@ namespace SLGGame
             // The buy path needs both the table entry and the SDK goods entry; a missing or
             // timed-out pack only logs an error and nothing is bought.
             RefData.GiftDoc doc = RefData.GiftDocTable.GiftDocsByKey(this.giftId1);
-            WCGPHPGameGoodsInfoConfig goodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo((long) this.giftId1);
+            WCGPHPGameGoodsInfoConfig goodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(this.giftId1);
             if ((goodsInfo != null) && !Singleton<RechargeGiftMgr>.instance.IsRechargeGiftTimeOut(doc.Id))
             {
                 LANRARIASingleton<WCGSDKAPIPayMgr>.instance.buy(goodsInfo.recharge_price, doc.DiamondNum.ToString(), doc.Id.ToString(), SLGLanguageSqlite.instance.getLanguage(doc.Name), goodsInfo.sdkGoodsId, string.Empty, new Action<bool, string>(this.BuyGiftCallBack));
@@ -154,7 +154,7 @@ namespace SLGGame
                 }
                 // Price and gem count prefer the SDK goods entry, falling back to the table's
                 // diamond number when none exists.
-                WCGPHPGameGoodsInfoConfig goodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo((long) this.giftId1);
+                WCGPHPGameGoodsInfoConfig goodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(this.giftId1);
                 if (goodsInfo != null)
                 {
                     ALUGUICommon.setLabelTxt(base.wnd.priceTxt, goodsInfo.getShowPrice());

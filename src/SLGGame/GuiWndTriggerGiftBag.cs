@@ -274,7 +274,7 @@ namespace SLGGame
             this.giftId = this.giftInfo.getGiftId();
             this.refdata = RefData.TriggerGiftDocTable.TriggerGiftDocsByKey(this.giftInfo.getGiftId());
             this.bg.setTexture(this.refdata.Background(0).Value.MainId, this.refdata.Background(0).Value.SubId);
-            this.sdkGoodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo((long)this.giftInfo.getGiftId());
+            this.sdkGoodsInfo = LANRARIASingleton<WCGPHPGoodsConfigMgr>.instance.getGoodsInfo(this.giftInfo.getGiftId());
             this.isTwoReward = true;
             List<int> list = new List<int>();
             List<int> list2 = new List<int>();

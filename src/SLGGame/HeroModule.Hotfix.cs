@@ -498,7 +498,7 @@ namespace SLGGame {
                 this.ArmData.Properties[SLGGame.RefData.EnumAttribute.soldierHp] = (armData1.SoldierHp 
                             + (armData1.SoldierGrowHP * this.ArmData.ArmyLevel));
                 for (int i = 0; (i < armData1.SkillIdListLength); i++) {
-                    armData.SkillList.Add(((long)(armData1.SkillIdList(i))));
+                    armData.SkillList.Add(armData1.SkillIdList(i));
                 }
             }
             

@@ -311,7 +311,7 @@ namespace SLGGame
         /// </summary>
         private void AddAttibuteItem(Dictionary<int, RefData.EnumScienceType> dict, List<AttibuteItem> list, RefData.SkillSummaryDoc refData)
         {
-            int type = (int)refData.PassiveSkillType;
+            int type = refData.PassiveSkillType;
             if (!dict.ContainsKey(type))
             {
                 AttibuteItem titleItem = new AttibuteItem();
