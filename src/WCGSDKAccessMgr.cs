@@ -106,8 +106,8 @@ public class WCGSDKAccessMgr : LANRARIASingleton<WCGSDKAccessMgr> {
     string _makeRealData(byte _mainId, byte _subId, int _callbackSerialize, System.Object _obj) {
 
         LitJson.JsonData _uRLWithQueryJsonObject = new JsonData();
-        _uRLWithQueryJsonObject["mainId"] = (int)_mainId;
-        _uRLWithQueryJsonObject["subId"] = (int)_subId;
+        _uRLWithQueryJsonObject["mainId"] = _mainId;
+        _uRLWithQueryJsonObject["subId"] = _subId;
         _uRLWithQueryJsonObject["callback"] = _callbackSerialize;
         if (_obj == null) {
             // Without an argument object, data is an empty string rather than null.

@@ -134,7 +134,7 @@ namespace SLGGame {
                 return false;
             }
             // Uses > 0, so bit 63 sets the sign and reads as not done.
-            return ((this._m_lFinishIdList[longIndex] & (((long) 1L) << bitIndex)) > 0L);
+            return ((this._m_lFinishIdList[longIndex] & (1L << bitIndex)) > 0L);
         }
 
         protected void _setTutorialDone(long _id) {

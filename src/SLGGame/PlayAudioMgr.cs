@@ -682,11 +682,11 @@ namespace SLGGame
             {
                 if (_m_lBackgroundAudioRefdataId == _audioObject.refData.Id)
                 {
-                    GarvaFen.ALMonoTaskMgr.instance.addMonoTask(new AudioVolueFadeInTask(_audioObject, _audioObject.refData.FadeInTime,(float)Singleton<SettingMgr>.instance.musicVolume / (float)100.0,null));
+                    GarvaFen.ALMonoTaskMgr.instance.addMonoTask(new AudioVolueFadeInTask(_audioObject, _audioObject.refData.FadeInTime,Singleton<SettingMgr>.instance.musicVolume / (float)100.0,null));
                 }
                 else
                 {
-                    GarvaFen.ALMonoTaskMgr.instance.addMonoTask(new AudioVolueFadeInTask(_audioObject, _audioObject.refData.FadeInTime, (float)Singleton<SettingMgr>.instance.audioVolume / (float)100.0, null));
+                    GarvaFen.ALMonoTaskMgr.instance.addMonoTask(new AudioVolueFadeInTask(_audioObject, _audioObject.refData.FadeInTime, Singleton<SettingMgr>.instance.audioVolume / (float)100.0, null));
                 }
             }
             else
@@ -695,11 +695,11 @@ namespace SLGGame
                 {
                     if (_m_lBackgroundAudioRefdataId == _audioObject.refData.Id)
                     {
-                        tempSource.volume *= (float)Singleton<SettingMgr>.instance.musicVolume / (float)100.0;
+                        tempSource.volume *= Singleton<SettingMgr>.instance.musicVolume / (float)100.0;
                     }
                     else
                     {
-                        tempSource.volume *= (float)Singleton<SettingMgr>.instance.audioVolume / (float)100.0;
+                        tempSource.volume *= Singleton<SettingMgr>.instance.audioVolume / (float)100.0;
                     }
                 }
 

@@ -359,7 +359,7 @@ namespace SLGGame
 
         public void OneKeyBuyGoods(int _type)
         {
-            WCGGSClientListener.instance.sendMesByLog(GCWriter_007_007_OneKeyBuyResource.make_007_007_OneKeyBuyResource((int)_type));
+            WCGGSClientListener.instance.sendMesByLog(GCWriter_007_007_OneKeyBuyResource.make_007_007_OneKeyBuyResource(_type));
         }
 
         public void ReqGoodsAction(Action _action)

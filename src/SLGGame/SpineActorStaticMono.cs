@@ -99,7 +99,7 @@ public partial class SpineActorStaticMono : MonoBehaviour
                 {
                     for (int i = 0; i < _m_AudioList.Count; i++)
                     {
-                        Singleton<PlayAudioMgr>.instance.stopClip((long)_m_AudioList[i]);
+                        Singleton<PlayAudioMgr>.instance.stopClip(_m_AudioList[i]);
                     }
                     _m_AudioList.Clear();
                 }

@@ -98,7 +98,7 @@ namespace SLGGame
 		public static string UintConversion(int _count)
 		{
 			//存储_count的浮点数
-			double _countF = (double)_count;
+			double _countF = _count;
 			//存储_count统一单位之后的字符串
 			string _nuit = string.Empty;
 			//先把浮点理的数据都赋值为0
@@ -138,7 +138,7 @@ namespace SLGGame
 		public static string UintConversion(long _count)
 		{
 			//存储_count的浮点数
-			double _countF = (double)_count;
+			double _countF = _count;
 			//存储_count统一单位之后的字符串
 			string _nuit = string.Empty;
 			//先把浮点理的数据都赋值为0
@@ -180,7 +180,7 @@ namespace SLGGame
 		public static string UintConversionWithoutK(int _count)
 		{
 			//存储_count的浮点数
-			double _countF = (double)_count;
+			double _countF = _count;
 			//存储_count统一单位之后的字符串
 			string _nuit = string.Empty;
 			//先把浮点理的数据都赋值为0

@@ -221,7 +221,7 @@ namespace SLGGame
                 HeroStar star = HeroStarTable.HeroStars(i);
                 // Matches star ids from quality*1000 up to quality*1000+999. Example: quality 3
                 // covers 3000 to 3999, because of integer division.
-                if(((int)star.Id) / 1000 == (sbyte)actor.HeroQuality && Lv < star.SkillLv)
+                if(star.Id / 1000 == (sbyte)actor.HeroQuality && Lv < star.SkillLv)
                 {
                     Lv = star.SkillLv;
                 }
@@ -238,7 +238,7 @@ namespace SLGGame
             for(int i = 0; i < HeroStarTable.Count; i++)
             {
                 HeroStar star = HeroStarTable.HeroStars(i);
-                if(((int)star.Id) / 1000 == (sbyte)actor.HeroQuality && lv < star.StarLv)
+                if(star.Id / 1000 == (sbyte)actor.HeroQuality && lv < star.StarLv)
                 {
                     lv = star.StarLv;
                 }
@@ -748,7 +748,7 @@ namespace SLGGame
                     HeroScoreDoc scoreDoc = HeroScoreDocTable.HeroScoreDocs(i);
                     // Key is level*1000 + type. Example: level 5, type 2 gives 5002. Type values
                     // must stay below 1000 or keys would collide.
-                    int id = scoreDoc.Index * 1000 + (int)scoreDoc.Type;
+                    int id = scoreDoc.Index * 1000 + scoreDoc.Type;
                     heroScoreDic[id] = scoreDoc.Score;
                 }
             }

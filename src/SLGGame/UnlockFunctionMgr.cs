@@ -752,7 +752,7 @@ namespace SLGGame
                     // of 500 and a speed of 1000 per second, so a flight distance of 600 takes 0.6
                     // seconds. If from is (0, 0), the speed is zero and limitTime becomes infinite
                     // or NaN.
-                    minSpeed = (float)(Mathf.Sqrt(unlockObj.from.x * unlockObj.from.x + unlockObj.from.y * unlockObj.from.y) / 0.5f);
+                    minSpeed = Mathf.Sqrt(unlockObj.from.x * unlockObj.from.x + unlockObj.from.y * unlockObj.from.y) / 0.5f;
                     limitTime = Singleton<WorldMapResource>.instance.GetDistance(unlockObj.from, unlockObj.to) / minSpeed;
 
 
@@ -862,7 +862,7 @@ namespace SLGGame
                             hasTask = true;
                             _m_fProcessTime = 0;
 
-                            minSpeed = (float)(Mathf.Sqrt(unlockObj.from.x * unlockObj.from.x + unlockObj.from.y * unlockObj.from.y) / 0.5f);
+                            minSpeed = Mathf.Sqrt(unlockObj.from.x * unlockObj.from.x + unlockObj.from.y * unlockObj.from.y) / 0.5f;
                             limitTime = Singleton<WorldMapResource>.instance.GetDistance(unlockObj.from, unlockObj.to) / minSpeed;
 
                             Singleton<UnlockFunctionMgr>.instance.InitSfxMono(step);

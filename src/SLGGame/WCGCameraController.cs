@@ -195,10 +195,10 @@ namespace SLGGame
                 controlCamera.orthographic = _settingInfo.isOrthographic;
 
                 // 设置相机裁剪面.
-                if ((double) _settingInfo.clippingNear != 0.0)
+                if (_settingInfo.clippingNear != 0.0)
                     controlCamera.nearClipPlane = _settingInfo.clippingNear;
                 // A clip value of 0 means keep the camera's current plane.
-                if ((double) _settingInfo.clippingFar != 0.0)
+                if (_settingInfo.clippingFar != 0.0)
                     controlCamera.farClipPlane = _settingInfo.clippingFar;
 
                 // Child cameras are kept in the same projection mode and clip range as the main
@@ -210,9 +210,9 @@ namespace SLGGame
                     {
                         cameras[i].orthographic = _settingInfo.isOrthographic;
                         // 设置相机裁剪面.
-                        if ((double) _settingInfo.clippingNear != 0.0)
+                        if (_settingInfo.clippingNear != 0.0)
                             cameras[i].nearClipPlane = _settingInfo.clippingNear;
-                        if ((double) _settingInfo.clippingFar != 0.0)
+                        if (_settingInfo.clippingFar != 0.0)
                             cameras[i].farClipPlane = _settingInfo.clippingFar;
                     }
                 }

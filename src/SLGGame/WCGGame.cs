@@ -222,17 +222,17 @@ namespace SLGGame
 				int height = currentResolution.height;
 				int iDesignWidth = 960;
 				int iDesignHeight = 640;
-				float fWidthRadio = (float)iDesignWidth / (float)iDesignHeight;
-				float fScreenRatio = (float)width / (float)height;
+				float fWidthRadio = iDesignWidth / (float)iDesignHeight;
+				float fScreenRatio = width / (float)height;
 				if (fWidthRadio < fScreenRatio)
 				{
-					iDesignWidth = Mathf.FloorToInt((float)iDesignHeight * fScreenRatio);
+					iDesignWidth = Mathf.FloorToInt(iDesignHeight * fScreenRatio);
 				}
 				else if (fWidthRadio > fScreenRatio)
 				{
-					iDesignHeight = Mathf.FloorToInt((float)iDesignWidth / fScreenRatio);
+					iDesignHeight = Mathf.FloorToInt(iDesignWidth / fScreenRatio);
 				}
-				float fScaleRatio = (float)iDesignWidth / (float)width;
+				float fScaleRatio = iDesignWidth / (float)width;
 				// When the reduction would be small (ratio above 0.8), nothing is stored, so a
 				// later call computes it again.
 				if (fScaleRatio <= 0.8f)
@@ -364,8 +364,8 @@ namespace SLGGame
 			// Loaded plus unzipped bytes over total, halved, so the bar spans 0..1 once both
 			// download and unzip are complete. For example, total 100, loaded 100 and unzip 40
 			// give 0.7.
-			double progress = (double)(_loadedSize + _unzipSize);
-			progress /= (double)_totalSize;
+			double progress = _loadedSize + _unzipSize;
+			progress /= _totalSize;
 			progress /= 2.0;
 			float fProgress = (float)progress;
 			double percent = progress * 100.0;

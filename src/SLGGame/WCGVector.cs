@@ -109,8 +109,8 @@ namespace SLGGame
             {
                 return;
             }
-            x = (float)_pos.x;
-            z = (float)_pos.z;
+            x = _pos.x;
+            z = _pos.z;
         }
 
         public void setValue( float _x , float _y )
@@ -237,12 +237,12 @@ namespace SLGGame
 
         public static float Dot(WCGVector _pointA , DLMapPos _pointB)
         {
-            return _pointA.x * (float)_pointB.x + _pointA.z * (float)_pointB.z;
+            return _pointA.x * _pointB.x + _pointA.z * _pointB.z;
         }
 
         public static float Dot(DLMapPos _pointA, DLMapPos _pointB)
         {
-            return (float)_pointA.x * (float)_pointB.x + (float)_pointA.z * (float)_pointB.z;
+            return _pointA.x * (float)_pointB.x + _pointA.z * (float)_pointB.z;
         }
 
         /// <summary>
@@ -255,22 +255,22 @@ namespace SLGGame
 
         public static WCGVector CrossPoint(DLMapPos _pointA, DLMapPos _pointB, WCGVector _crossPoint)
         {
-            return CrossPoint( (float)_pointA.x , (float)_pointA.z , (float)_pointB.x , (float)_pointB.z, _crossPoint.x, _crossPoint.z);
+            return CrossPoint(_pointA.x, _pointA.z, _pointB.x, _pointB.z, _crossPoint.x, _crossPoint.z);
         }
 
         public static WCGVector CrossPoint(WCGVector _pointA, WCGVector _pointB, DLMapPos _crossPoint)
         {
-            return CrossPoint(_pointA.x, _pointA.z, _pointB.x, _pointB.z, (float)_crossPoint.x, (float)_crossPoint.z);
+            return CrossPoint(_pointA.x, _pointA.z, _pointB.x, _pointB.z, _crossPoint.x, _crossPoint.z);
         }
 
         public static WCGVector CrossPoint(DLMapPos _pointA, WCGVector _pointB, DLMapPos _crossPoint)
         {
-            return CrossPoint((float)_pointA.x, (float)_pointA.z, _pointB.x, _pointB.z, (float)_crossPoint.x, (float)_crossPoint.z);
+            return CrossPoint(_pointA.x, _pointA.z, _pointB.x, _pointB.z, _crossPoint.x, _crossPoint.z);
         }
 
         public static WCGVector CrossPoint(DLMapPos _pointA, DLMapPos _pointB, DLMapPos _crossPoint)
         {
-            return CrossPoint((float)_pointA.x, (float)_pointA.z, (float)_pointB.x, (float)_pointB.z, (float)_crossPoint.x, (float)_crossPoint.z);
+            return CrossPoint(_pointA.x, _pointA.z, _pointB.x, _pointB.z, _crossPoint.x, _crossPoint.z);
         }
 
         /// <summary>

@@ -79,8 +79,8 @@ namespace SLGGame
                     GrandMapAscription grandMapAscription = GrandMapAscriptionTable.GrandMapAscriptions(i);
                     // The table stores 0–255 channel bytes. They are scaled to 0–1 here so they
                     // can be compared with Texture2D.GetPixel results. Alpha is fixed at 1.
-                    Color key = new Color((float)grandMapAscription.RValue * 1f / 255f, (float)grandMapAscription.GValue * 1f / 255f,
-                        (float)grandMapAscription.BValue * 1f / 255f, 1f);
+                    Color key = new Color(grandMapAscription.RValue * 1f / 255f, grandMapAscription.GValue * 1f / 255f,
+                        grandMapAscription.BValue * 1f / 255f, 1f);
                     belongColor.Add(key, grandMapAscription.CountyId);
                 }
 
@@ -485,7 +485,7 @@ namespace SLGGame
                 {
                     for (int j = -showHeight / 2; j < showHeight / 2; j++)
                     {
-                        int num7 = (int)(lastCenter.x - (float)(dirX * (showWidth / 2 - i))) + edgeShiftX;
+                        int num7 = (int)(lastCenter.x - dirX * (showWidth / 2 - i)) + edgeShiftX;
                         int num8 = (int)lastCenter.y + j;
                         Vector2 oldCoordinate = new Vector2(num7, num8);
                         // On a diagonal move, a column tile whose row is also leaving the view is
@@ -513,7 +513,7 @@ namespace SLGGame
                     for (int l = -showWidth / 2; l < showWidth / 2; l++)
                     {
                         int num10 = (int)lastCenter.x + l;
-                        int num11 = (int)(lastCenter.y - (float)(dirY * (showHeight / 2 - k))) + edgeShiftY;
+                        int num11 = (int)(lastCenter.y - dirY * (showHeight / 2 - k)) + edgeShiftY;
                         Vector2 oldCoordinate2 = new Vector2(num10, num11);
                         if (deltaX != 0)
                         {
@@ -679,8 +679,8 @@ namespace SLGGame
                     subBottom[bottomIndex].GetComponent<SpriteRenderer>().sprite = loadSprite("1000||4444");
                     subBottom[bottomIndex].GetComponent<SpriteRenderer>().color = Color.green;
                     Vector2 arrayToScreenCoordinates =
-                        GetArrayToScreenCoordinates(new Vector2(_coordinate.x - (float)i,
-                            _coordinate.y + (float)j));
+                        GetArrayToScreenCoordinates(new Vector2(_coordinate.x - i,
+                            _coordinate.y + j));
                     subBottom[bottomIndex].transform.localPosition =
                         new Vector3(arrayToScreenCoordinates.x, arrayToScreenCoordinates.y, -1.5f);
                     subBottom[bottomIndex].SetActive(true);
@@ -1195,12 +1195,12 @@ namespace SLGGame
             Debug.Log("WaitForEnd");
             foreach (KeyValuePair<Vector2, GroundMapRefObj> item in mapObjsRef)
             {
-                if ((item.Key.x < (float)blockSize && item.Key.y < (float)blockSize) || !item.Value.isPlace)
+                if ((item.Key.x < blockSize && item.Key.y < blockSize) || !item.Value.isPlace)
                 {
                     continue;
                 }
 
-                Vector2 gridPos = new Vector2(item.Key.x % (float)blockSize, item.Key.y % (float)blockSize);
+                Vector2 gridPos = new Vector2(item.Key.x % blockSize, item.Key.y % blockSize);
                 if (mapObjsRef[gridPos].isPlace && mapObjsRef[gridPos].topObj != 0)
                 {
                     item.Value.topObj = mapObjsRef[gridPos].topObj;

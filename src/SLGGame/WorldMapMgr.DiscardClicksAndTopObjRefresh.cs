@@ -588,7 +588,7 @@ namespace SLGGame
                 // Removing a top object frees its footprint's placement lock and decoration, then
                 // returns its window and prefab to the pools. It also closes the menu if that menu
                 // was anchored on this tile.
-                GroundMapObjectRef tempRef = GetGroundMapObjectRef((int)mapObjsRef[_coordinate].topObj, false);
+                GroundMapObjectRef tempRef = GetGroundMapObjectRef(mapObjsRef[_coordinate].topObj, false);
                 if (tempRef != null)
                 {
                     WorldMapMenuResType _type = BelongType(tempRef.mapObjectElement);

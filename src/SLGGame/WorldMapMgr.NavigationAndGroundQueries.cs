@@ -360,9 +360,9 @@ namespace SLGGame
                 curRef = findObj;
             }
             GroundMapObjectRef retVal = null;
-            if (curRef != null && refObjDic.ContainsKey((int)curRef.topObj))
+            if (curRef != null && refObjDic.ContainsKey(curRef.topObj))
             {
-                retVal = refObjDic[(int)curRef.topObj];
+                retVal = refObjDic[curRef.topObj];
             }
             // This check uses the redirected anchor coordinate. It also writes gridID onto the
             // shared entry in refObjDic, which every caller of that object sees.
@@ -385,7 +385,7 @@ namespace SLGGame
             var findObj = FindGrandMap(index, _coordinate);
             if (findObj != null)
             {
-                var findObjUnit = GetGroundMapObjectRef((int)findObj.topObj);
+                var findObjUnit = GetGroundMapObjectRef(findObj.topObj);
                 _call.Invoke(findObjUnit);
             }
             else
@@ -406,7 +406,7 @@ namespace SLGGame
                 var groundObj = lstGround[i];
                 if (groundObj.posX == _coordinate.x && groundObj.posY == _coordinate.y)
                 {
-                    _call.Invoke(GetGroundMapObjectRef((int)groundObj.topObj));
+                    _call.Invoke(GetGroundMapObjectRef(groundObj.topObj));
                     GrandMapLoadMgr.instance.ClearGrandMap(_mainId, _subId);
                     break;
                 }
@@ -467,7 +467,7 @@ namespace SLGGame
             var findObj = FindGrandMap(index, _coordinate);
             if (findObj != null)
             {
-                return (int)findObj.belong;
+                return findObj.belong;
             }
             // Zero is returned when the chunk holding the tile is not loaded.
             return 0;
@@ -487,7 +487,7 @@ namespace SLGGame
             var findObj = FindGrandMap(index, _coordinate);
             if (findObj != null)
             {
-                _call.Invoke((int)findObj.belong);
+                _call.Invoke(findObj.belong);
             }
             else
             {
@@ -507,7 +507,7 @@ namespace SLGGame
                 var groundObj = lstGround[i];
                 if (groundObj.posX == _coordinate.x && groundObj.posY == _coordinate.y)
                 {
-                    _call.Invoke((int)groundObj.belong);
+                    _call.Invoke(groundObj.belong);
                     GrandMapLoadMgr.instance.ClearGrandMap(_mainId, _subId);
                     break;
                 }

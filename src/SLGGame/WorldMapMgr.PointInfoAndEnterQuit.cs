@@ -43,7 +43,7 @@ namespace SLGGame
 
             if (mapObjsRef.ContainsKey(_coordinate))
             {
-                GroundMapObjectRef objRef = GetGroundMapObjectRef((int)mapObjsRef[_coordinate].topObj);
+                GroundMapObjectRef objRef = GetGroundMapObjectRef(mapObjsRef[_coordinate].topObj);
                 if (objRef != null)
                 {
                     occupy = objRef.occupy;
@@ -136,7 +136,7 @@ namespace SLGGame
 
             if (mapObjsRef.ContainsKey(_coordinate))
             {
-                GroundMapObjectRef objRef = GetGroundMapObjectRef((int)mapObjsRef[_coordinate].topObj);
+                GroundMapObjectRef objRef = GetGroundMapObjectRef(mapObjsRef[_coordinate].topObj);
                 if (objRef != null)
                 {
                     occupy = objRef.occupy;
@@ -237,7 +237,7 @@ namespace SLGGame
 
             if (mapObjsRef.ContainsKey(_coordinate))
             {
-                GroundMapObjectRef objRef = GetGroundMapObjectRef((int)mapObjsRef[_coordinate].topObj);
+                GroundMapObjectRef objRef = GetGroundMapObjectRef(mapObjsRef[_coordinate].topObj);
                 if (objRef != null)
                 {
                     occupy = objRef.occupy;
@@ -353,7 +353,7 @@ namespace SLGGame
                 GroundMapRefObj map = FindGrandMap(index, _coordinate);
                 if (map != null)
                 {
-                    GroundMapObjectRef objRef = GetGroundMapObjectRef((int)map.topObj);
+                    GroundMapObjectRef objRef = GetGroundMapObjectRef(map.topObj);
                     if (objRef != null)
                     {
                         occupy = objRef.occupy;
@@ -439,9 +439,9 @@ namespace SLGGame
             // These are the screen positions of the four map corners, used as the camera bounds.
             // They are listed in the order left, top, right, bottom.
             Vector2 left = GetArrayToScreenCoordinates(new Vector2(0, 0));
-            Vector2 top = GetArrayToScreenCoordinates(new Vector2((float)(DmConstant.MapWidth - 1), 0));
-            Vector2 bottom = GetArrayToScreenCoordinates(new Vector2(0, (float)(DmConstant.MapHeight - 1)));
-            Vector2 right = GetArrayToScreenCoordinates(new Vector2((float)(DmConstant.MapWidth - 1), (float)(DmConstant.MapHeight - 1)));
+            Vector2 top = GetArrayToScreenCoordinates(new Vector2(DmConstant.MapWidth - 1, 0));
+            Vector2 bottom = GetArrayToScreenCoordinates(new Vector2(0, DmConstant.MapHeight - 1));
+            Vector2 right = GetArrayToScreenCoordinates(new Vector2(DmConstant.MapWidth - 1, DmConstant.MapHeight - 1));
 
             List<Vector2> lt = new List<Vector2>();
             lt.Add(left);

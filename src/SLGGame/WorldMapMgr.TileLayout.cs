@@ -345,7 +345,7 @@ namespace SLGGame
                     // A copy for each loop turn is needed because the queued task runs later, when
                     // mapIdx has already moved on.
                     int mIdx = mapIdx;//mapIdx是闭包变量，在ALMonoTaskMgr会导致每个里面的mapIdx都采取同一个计数，搞笑嘛，必须拷贝到一个新变量中
-                    int mGrandIdx = (int)(idx / DmConstant.MapDataNum) * DmConstant.MapDataNum + (int)(idx % DmConstant.MapDataNum);
+                    int mGrandIdx = idx / DmConstant.MapDataNum * DmConstant.MapDataNum + idx % DmConstant.MapDataNum;
                     ALMonoTaskMgr.instance.addMonoTask(new ALCommonActionMonoTask(() =>
                     {
                         GrandMapLoadMgr.instance.onLoadMap(isFirstTime, lastIdx, centerIndex, mGrandIdx, mIdx, (int mainId, int subId) =>

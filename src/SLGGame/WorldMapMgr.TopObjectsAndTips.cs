@@ -26,7 +26,7 @@ namespace SLGGame
             {
                 if (_topObjId != -1)
                 {
-                    data.topObj = (short)_topObjId;
+                    data.topObj = _topObjId;
                 }
                 else
                 {
@@ -87,7 +87,7 @@ namespace SLGGame
                 }
             }
 
-            var objData = (data != null) ? GetGroundMapObjectRef((int)data.topObj, false) : null;
+            var objData = (data != null) ? GetGroundMapObjectRef(data.topObj, false) : null;
 
             // 判断具体类型 
             WorldMapMenuResType showType = WorldMapMenuResType.None;
@@ -728,7 +728,7 @@ namespace SLGGame
 
             int occupy = 1;
             if (mapObjsRef.ContainsKey(_coordinate)) {
-                var info = GetGroundMapObjectRef((int)mapObjsRef[_coordinate].topObj, false);
+                var info = GetGroundMapObjectRef(mapObjsRef[_coordinate].topObj, false);
                 if (info != null) {
                     occupy = info.occupy;   
                 }

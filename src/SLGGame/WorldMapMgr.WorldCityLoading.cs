@@ -80,7 +80,7 @@ namespace SLGGame
         {
             // Converts the screen position into cacheTrans local space now, before the effect
             // loads, so the lambda uses this position.
-            Vector2 tempPos = cacheTrans.WorldPositionToLocalPosition(camera.ViewportToWorldPoint(camera.ScreenToViewportPoint(new UnityEngine.Vector2((float)value.pos.x, (float)value.pos.y))));
+            Vector2 tempPos = cacheTrans.WorldPositionToLocalPosition(camera.ViewportToWorldPoint(camera.ScreenToViewportPoint(new UnityEngine.Vector2(value.pos.x, value.pos.y))));
 
             TransitionUtil.PlaySfx(DmConstant.MoveCitySfxTutorialMainId, DmConstant.MoveCitySfxTutorialSubId, 108f,
                 (obj) =>
@@ -297,7 +297,7 @@ namespace SLGGame
             GroundMapRefObj _refObj = mapObjsRef.ContainsKey(_vec) ? mapObjsRef[_vec] : null;
             if (null != _refObj)
             {
-                GroundMapObjectRef objRef = GetGroundMapObjectRef((int)_refObj.topObj);
+                GroundMapObjectRef objRef = GetGroundMapObjectRef(_refObj.topObj);
                 if (null != objRef)
                 { // town(uid 0 ==> npc), player, award, worldCity
                     _menuType = BelongType(objRef.mapObjectElement);

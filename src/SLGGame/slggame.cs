@@ -456,7 +456,7 @@ namespace SLGGame
             }
             // costGold is copied from the table in RefreshWnd, so a click before the first refresh
             // compares against its default value.
-            if ((long)Singleton<ItemMgr>.instance.GetItemCount(2) < (long)this.costGold)
+            if (Singleton<ItemMgr>.instance.GetItemCount(2) < (long)this.costGold)
             {
                 SLGGame.RefData.Item currency = SLGGame.RefData.ItemTable.ItemsByKey(2);
                 string language = SLGLanguageSqlite.instance.getLanguage(currency.NameKey);
@@ -488,7 +488,7 @@ namespace SLGGame
             }
             // The advanced donation is checked against the diamond balance, not an item count. A
             // shortfall offers the recharge list instead of the resource bundle window.
-            if ((long)Singleton<CurrencyMgr>.instance.Diamond < (long)this.costDiamond)
+            if (Singleton<CurrencyMgr>.instance.Diamond < (long)this.costDiamond)
             {
                 SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(SLGLanguageSqlite.instance.getLanguage("ConfirmLackOfDiamond"), delegate
                 {

@@ -21,7 +21,7 @@ namespace fsm
                 this.timer += Time.deltaTime;
                 if (this.onTick != null)
                     this.onTick(this.timer / this.duration);
-                return (double) this.timer >= (double) this.duration;
+                return this.timer >= (double)this.duration;
             };
         }
     }
