@@ -44,7 +44,7 @@ namespace SLGBattle
             for (int i = 0; i < _data.AttackActorTypeLength; i++)
             {
                 // Each entry goes through sbyte before int, so values above 127 become negative.
-                AttackActorTypeList.Add((int)(sbyte)_data.AttackActorType(i));
+                AttackActorTypeList.Add((sbyte)_data.AttackActorType(i));
             }
             ArmyKindtype = _data.ArmyKindtype;
         }

@@ -74,7 +74,7 @@ public partial class GuiWndBuildingInfoGird : _AALUGUIBasicGridSubWnd<GuiMonoBui
                 this.moveToVerticalRate(1f);
             }
             else {
-                this.moveToVerticalRate((float)(info.Level - 1) / (float)count);
+                this.moveToVerticalRate((info.Level - 1) / (float)count);
             }
         }
     }

@@ -1342,7 +1342,7 @@ namespace SLGGame {
                 _soliderDic.Clear();
                 foreach (object v in Enum.GetValues(typeof(SLGGame.RefData.EnumArmyKindType))) {
                     SLGGame.RefData.EnumArmyKindType item = ((SLGGame.RefData.EnumArmyKindType)(v));
-                    int key = ((int)(((sbyte)(item))));
+                    int key = ((sbyte)(item));
                     _soliderDic[key] = TransitionUtil.GetTopSolider(item);
                 }
             }
@@ -1352,7 +1352,7 @@ namespace SLGGame {
                 if ((_soliderDic == null)) {
                     return -1;
                 }
-                return _soliderDic[((int)(((sbyte)(_type))))];
+                return _soliderDic[((sbyte)(_type))];
             }
             
             [XLua.HotfixAttribute()]
