@@ -24,8 +24,7 @@ public partial class WCGRangeTagCache : _AALCacheController<_AWCGBasicRangeTagMo
             return null;
         }
 
-        _AWCGBasicRangeTagMono goItem = UnityEngine.Object.Instantiate(_template);
-        return goItem;
+        return UnityEngine.Object.Instantiate(_template);
 
     }
     protected override string _warningTxt

@@ -115,8 +115,7 @@ public class WCGSDKAccessMgr : LANRARIASingleton<WCGSDKAccessMgr> {
         } else {
             _uRLWithQueryJsonObject["data"] = JsonMapper.ToJson(_obj);
         }
-        string _str = _uRLWithQueryJsonObject.ToJson();
-        return _str;
+        return _uRLWithQueryJsonObject.ToJson();
     }
 
 

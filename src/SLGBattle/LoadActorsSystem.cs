@@ -21,8 +21,7 @@ namespace SLGBattle
             // 0.5 is the value LoadLevelSystem writes when the map is loaded, so a value from 0.5
             // up to, but not reaching, 1.0 means the map step has finished and actors are loading.
             float p = _logic.loading.Progress;
-            bool flag = (FloatUtil.Equal(p, 0.5f) || p > 0.5f) && !FloatUtil.Equal(p, 1.0f);
-            return flag;
+            return (FloatUtil.Equal(p, 0.5f) || p > 0.5f) && !FloatUtil.Equal(p, 1.0f);
         }
 
         public void UpdateLoadActorProgress()

@@ -9,8 +9,7 @@ namespace SLGBattle
     {
         public string ToJson(object obj)
         {
-            var __json_strin = JsonUtility.ToJson(obj);
-            return __json_strin;
+            return JsonUtility.ToJson(obj);
         }
 
         public T FromJson<T>(string json)

@@ -81,8 +81,7 @@ namespace SLGBattle
 							}
 							outputStream.Write(m_buffer, 0, readCount);
 						}
-						var tStr = Encoding.UTF8.GetString(outputStream.ToArray());
-						return tStr;
+						return Encoding.UTF8.GetString(outputStream.ToArray());
 					}
 				}
 			}

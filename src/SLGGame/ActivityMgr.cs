@@ -105,8 +105,7 @@ namespace SLGGame
 
         private int SortActivityTime(ActivityAltar _a1, ActivityAltar _a2)
         {
-            var i = _a1.beginTime.CompareTo(_a2.beginTime);
-            return i;
+            return _a1.beginTime.CompareTo(_a2.beginTime);
         }
 
         //服务器消息

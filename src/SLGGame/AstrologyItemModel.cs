@@ -160,8 +160,7 @@ namespace SLGGame
         //能否升级,建筑需达条件
         public bool IsAchieveRequireLevel()
         {
-            bool flag = this.IsAchieveRequireBuildingLevel();
-            return flag;
+            return this.IsAchieveRequireBuildingLevel();
         }
 
         private bool IsAchieveRequireBuildingLevel()

@@ -135,8 +135,7 @@ namespace SLGGame
 			// Converts a table ref id to its PassiveType and looks that up as a science id;
 			// returns null if no item is stored yet and never creates one.
 			AstrologyDoc astrologyDoc = AstrologyDocTable.AstrologyDocsByKey(refId);
-			AstrologyItemModel currentScienceItemModelBySciencId = this.GetCurrentScienceItemModelBySciencId(astrologyDoc.PassiveType);
-			return currentScienceItemModelBySciencId;
+			return this.GetCurrentScienceItemModelBySciencId(astrologyDoc.PassiveType);
 		}
 
 		/// <summary>

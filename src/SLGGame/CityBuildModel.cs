@@ -665,23 +665,20 @@ namespace SLGGame
             // Packs a building id and level into one upgrade id. For example, building 5 at level
             // 12 gives 10000 + 500 + 12 = 10512. The level must stay below 100 and the building id
             // below 100, or the fields overlap.
-            var num = 10000 + buildingId * 100 + level;
-            return num;
+            return 10000 + buildingId * 100 + level;
         }
 
         public int GetBuildingId(int buildingId)
         {
             // Reverses the packing in GetBuildingUpgradeId. For example, 10512 / 100 = 105, and
             // 105 % 100 = 5.
-            var num = (buildingId / 100 % 100);
-            return num;
+            return buildingId / 100 % 100;
         }
 
         public int GetBuildingLevel(int buildingId)
         {
             // Takes the last two digits as the level. For example, 10512 % 100 = 12.
-            var result = buildingId % 100;
-            return result;
+            return buildingId % 100;
         }
 
         public int GetBuildingLevelById(int buildingId)

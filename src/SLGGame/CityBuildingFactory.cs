@@ -53,8 +53,7 @@ namespace SLGGame
             // Picks the nearest free cell around the screen centre, then creates the view there.
             _m_vCreatePoint = GetPosBySpiralTraversal(info);
             createBuildingCallBack = _delegate;
-            CityBuildingView view = _setSelectBuilding(info,true);
-            return view;
+            return _setSelectBuilding(info,true);
         }
         /// <summary>
         /// 主城创建建筑用
@@ -63,8 +62,7 @@ namespace SLGGame
         {
             _m_vCreatePoint = position;
             createBuildingCallBack = _delegate;
-            CityBuildingView view = _setSelectBuilding(info, false);
-            return view;
+            return _setSelectBuilding(info, false);
         }
 
         public void RemoveBuilding(long _instanceID)

@@ -494,8 +494,7 @@ namespace SLGGame
             // down; world points just outside the grid can map onto row or column 0.
             int px = (int)((y / tileHeight) - (x / tileWidth));
             int pz = (int)((y / tileHeight) + (x / tileWidth));
-            DLMapPos tmpPos = new DLMapPos(px, pz);
-            return tmpPos;
+            return new DLMapPos(px, pz);
         }
 
         private Action mExternalABLoadedCallback;

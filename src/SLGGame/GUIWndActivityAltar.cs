@@ -344,8 +344,7 @@ namespace SLGGame
         }
         private int SortActivityTime(ActivityAltar _a1, ActivityAltar _a2)
         {
-            int num = _a1.beginTime.CompareTo(_a2.beginTime);
-            return num;
+            return _a1.beginTime.CompareTo(_a2.beginTime);
         }
 
         private void SetInitDoor(int _index) {

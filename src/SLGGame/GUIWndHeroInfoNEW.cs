@@ -763,8 +763,7 @@ namespace SLGGame
                 return false;
             }
             //是否能支付强化扣除
-            var result = IsEnoughOneKeyEquipCost(_heroID);
-            return result;
+            return IsEnoughOneKeyEquipCost(_heroID);
         }
 
         /// <summary>

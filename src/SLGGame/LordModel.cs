@@ -120,8 +120,7 @@ namespace SLGGame
         public LordItemModel GetCurrentScienceItemModelByRefId(int refId)
         {
             var masterSkillDoc = MasterSkillDocTable.MasterSkillDocsByKey(refId);
-            LordItemModel temp = GetCurrentScienceItemModelBySciencId(masterSkillDoc.ScienceId);
-            return temp;
+            return GetCurrentScienceItemModelBySciencId(masterSkillDoc.ScienceId);
         }
         /// <summary>
         /// 获取科技model

@@ -421,8 +421,7 @@ namespace SLGGame
         public ScienceItemModel GetCurrentScienceItemModelByRefId(int refId)
         {
             ScienceDoc refData = ScienceDocTable.ScienceDocsByKey(refId);
-            var val = GetCurrentScienceItemModelBySciencId(refData.ScienceId);
-            return val;
+            return GetCurrentScienceItemModelBySciencId(refData.ScienceId);
         }
 
         /// <summary>

@@ -376,8 +376,7 @@ namespace SLGGame
             // Seconds since the epoch by the device clock in its own zone, independent of server
             // sync.
             TimeSpan cha = (DateTime.Now - TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)));
-            long t = (long)cha.TotalSeconds;
-            return t;
+            return (long)cha.TotalSeconds;
         }
         public static  DateTime GetLocalTime()
         {

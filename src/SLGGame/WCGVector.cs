@@ -361,13 +361,11 @@ namespace SLGGame
         {
             if (_pointA.x == _pointB.x)
             {
-                float _diff = Mathf.Abs(_crossPoint.x - _pointA.x);
-                return _diff;
+                return Mathf.Abs(_crossPoint.x - _pointA.x);
             }
             else if (_pointA.z == _pointB.z)
             {
-                float _diff = Mathf.Abs(_crossPoint.z - _pointA.z);
-                return _diff;
+                return Mathf.Abs(_crossPoint.z - _pointA.z);
             }
             else
             {
