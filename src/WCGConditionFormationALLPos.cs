@@ -15,8 +15,7 @@ public class WCGConditionFormationALLPos : _AWCGBasicSingleCondition
 	/// </summary>
 	public static WCGConditionFormationALLPos readCond(string _str)
 	{
-		WCGConditionFormationALLPos info = new WCGConditionFormationALLPos();
-        return info;
+		return new WCGConditionFormationALLPos();
 	}
 
 }

@@ -20,8 +20,7 @@ namespace  SLGGame
 
         protected override GUIWndArenaRankGridItem _createItemWnd(GUIMonoArenaRankGridItem _itemMono)
         {
-            GUIWndArenaRankGridItem itemWnd = new GUIWndArenaRankGridItem(_itemMono);
-            return itemWnd;
+            return new GUIWndArenaRankGridItem(_itemMono);
         }
 
         protected override void _onDiscard()

@@ -14,8 +14,7 @@ namespace SLGGame
 
         protected override GUIWndBuffShopItem _createItemWnd(GUIMonoBuffShopItem _itemMono)
         {
-            var _wndActInfo = new GUIWndBuffShopItem(_itemMono);
-            return _wndActInfo;
+            return new GUIWndBuffShopItem(_itemMono);
         }
 
         protected override void _onWndInitDone()

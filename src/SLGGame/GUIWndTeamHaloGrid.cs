@@ -21,8 +21,7 @@ namespace SLGGame
 
         protected override GUIWndHaloItem _createItemWnd(GUIMonoHaloItem _itemMono)
         {
-            GUIWndHaloItem temp = new GUIWndHaloItem(_itemMono);
-            return temp;
+            return new GUIWndHaloItem(_itemMono);
         }
 
         protected override void _onWndInitDone()

@@ -16,8 +16,7 @@ namespace SLGGame
         }
         protected override GUIWndSoliderQueryItem _createItemWnd(GUIMonoSoliderQueryItem _itemMono)
         {
-            var _wnd = new GUIWndSoliderQueryItem(_itemMono);
-            return _wnd;
+            return new GUIWndSoliderQueryItem(_itemMono);
         }
         protected override void _onWndInitDone()
         {

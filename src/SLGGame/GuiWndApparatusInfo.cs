@@ -154,8 +154,7 @@ namespace SLGGame
 
         protected override GuiWndApparatusInfoItem _createItemWnd(GuiMonoBuildingInfoItem _itemMono)
         {
-            GuiWndApparatusInfoItem itemWnd = new GuiWndApparatusInfoItem(_itemMono);
-            return itemWnd;
+            return new GuiWndApparatusInfoItem(_itemMono);
         }
 
         protected override void _onDiscard()

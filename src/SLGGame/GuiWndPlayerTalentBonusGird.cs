@@ -15,8 +15,7 @@ namespace SLGGame
         
 		protected override GUIWndPlayerTalentBonusItem _createItemWnd(GUIMonoPlayerTalentBonusItem _itemMono)
 		{
-            var _wnd= new GUIWndPlayerTalentBonusItem(_itemMono);
-			return _wnd;
+            return new GUIWndPlayerTalentBonusItem(_itemMono);
 		}
 		
 		protected override void _onDiscard ()

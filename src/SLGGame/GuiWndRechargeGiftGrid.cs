@@ -22,8 +22,7 @@ namespace SLGGame
 
         protected override GuiWndRechargeGiftGridItem _createItemWnd(GuiMonoRechargeGiftGridItem _itemMono)
         {
-            var _item = new GuiWndRechargeGiftGridItem(_itemMono);
-            return _item;
+            return new GuiWndRechargeGiftGridItem(_itemMono);
         }
 
         protected override void _onDiscard()

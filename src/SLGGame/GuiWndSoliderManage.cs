@@ -210,8 +210,7 @@ namespace SLGGame
 
         protected override GuiWndSoliderManageItem _createItemWnd(GuiMonoSoliderManageItem _itemMono)
         {
-            GuiWndSoliderManageItem item = new GuiWndSoliderManageItem(_itemMono,_onItemClick);
-            return item;
+            return new GuiWndSoliderManageItem(_itemMono,_onItemClick);
         }
         protected override void _onDiscard() 
         { 

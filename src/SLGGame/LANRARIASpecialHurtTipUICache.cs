@@ -27,8 +27,7 @@ namespace SLGGame
 			faultMono.transform.localPosition = Vector3.zero;
 			faultMono.transform.localScale    = Vector3.one;
 
-			WCGGGUIWndSpecialHurtTipItem faultWnd = new WCGGGUIWndSpecialHurtTipItem( faultMono );
-			return	faultWnd;
+			return new WCGGGUIWndSpecialHurtTipItem( faultMono );
         }
 
 		protected override string	_warningTxt

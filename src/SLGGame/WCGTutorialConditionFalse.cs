@@ -16,8 +16,7 @@ namespace SLGGame
         /// </summary>
         public static WCGTutorialConditionFalse readCond(string _str)
         {
-            var _obj = new WCGTutorialConditionFalse();
-            return _obj;
+            return new WCGTutorialConditionFalse();
         }
     }
 }

@@ -125,8 +125,7 @@ namespace SLGGame
 
         public static SLGTutorialEffectEndAdventure readVariable(string _str)
         {
-            SLGTutorialEffectEndAdventure tRet = new SLGTutorialEffectEndAdventure();
-            return tRet;
+            return new SLGTutorialEffectEndAdventure();
         }
     }
 
@@ -141,8 +140,7 @@ namespace SLGGame
 
         public static SLGTutorialEffectEnterAdventure readVariable(string _str)
         {
-            SLGTutorialEffectEnterAdventure tRet = new SLGTutorialEffectEnterAdventure();
-            return tRet;
+            return new SLGTutorialEffectEnterAdventure();
         }
     }
 
