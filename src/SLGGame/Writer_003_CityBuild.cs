@@ -215,8 +215,7 @@ namespace SLGGame
                 return Writer_003_CityBuild.__Hotfix0_make_017_CancelCure.__Gen_Delegate_Imp1380();
             }
 
-            GC2GS_003_017_CancelCure gc2GS0031017CancelCure = new GC2GS_003_017_CancelCure();
-            return gc2GS0031017CancelCure;
+            return new GC2GS_003_017_CancelCure();
         }
         
         public static  GC2GS_003_018_SpeedCure make_018_SpeedCure(int type, int itemId = -1, int num = 0)

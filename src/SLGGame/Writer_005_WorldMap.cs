@@ -97,8 +97,7 @@ namespace SLGGame
         }
         public static GC2GS_005_010_MarchMoveCityRandomRes make_010_MarchMoveCityRandomRes()
         {
-            var rq = new GC2GS_005_010_MarchMoveCityRandomRes();
-            return rq;
+            return new GC2GS_005_010_MarchMoveCityRandomRes();
         }
         public static GC2GS_005_024_CityGridAttack make_024_CityGridAttack(int _teamIdx, int _cityIdx, int _gridIdx)
         {
@@ -139,13 +138,11 @@ namespace SLGGame
         }
         public static GC2GS_005_038_GetMarchedFutureList make_005_038_GetMarchedFutureList()
         {
-            var rq = new GC2GS_005_038_GetMarchedFutureList();
-            return rq;
+            return new GC2GS_005_038_GetMarchedFutureList();
         }
         public static GC2GS_005_039_GetCityInfoList make_005_039_GetCityInfoList()
         {
-            var rq = new GC2GS_005_039_GetCityInfoList();
-            return rq;
+            return new GC2GS_005_039_GetCityInfoList();
         }
         public static GC2GS_005_040_GetCityFirstDamageRank make_005_040_GetCityFirstDamageRank(int _cityId)
         {
@@ -155,8 +152,7 @@ namespace SLGGame
         }
         public static GC2GS_005_041_GetCityCommonInfo make_005_041_GetCityCommonInfo()
         {
-            var rq = new GC2GS_005_041_GetCityCommonInfo();
-            return rq;
+            return new GC2GS_005_041_GetCityCommonInfo();
         }
         public static GC2GS_005_042_WorldCityAwardInfo make_005_042_WorldCityAwardInfo(int _serverId, int _cityId)
         {
@@ -244,8 +240,7 @@ namespace SLGGame
         }
         public static GC2GS_005_056_GetWorldCityRecord make_005_056_GetWorldCityRecord()
         {
-            var rq = new GC2GS_005_056_GetWorldCityRecord();
-            return rq;
+            return new GC2GS_005_056_GetWorldCityRecord();
         }
 
     }

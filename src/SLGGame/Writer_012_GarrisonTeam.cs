@@ -12,8 +12,7 @@ namespace SLGGame
     {
         public static GC2GS_012_001_GetGarrisonList make_001_GetGarrisonList()
         {
-            var rq = new GC2GS_012_001_GetGarrisonList();
-            return rq;
+            return new GC2GS_012_001_GetGarrisonList();
         }
         /// <summary>
         /// The team is sent in the TeamIndex field; the uid chooses whose garrison the team leaves.
@@ -36,8 +35,7 @@ namespace SLGGame
         /// </summary>
         public static GC2GS_013_007_WithdrawGarrisonWall make_013_007_WithdrawGarrisonWall()
         {
-            var rq = new GC2GS_013_007_WithdrawGarrisonWall();
-            return rq;
+            return new GC2GS_013_007_WithdrawGarrisonWall();
         }
     }
 }

@@ -11,15 +11,13 @@ namespace SLGGame
         
         public static GC2GS_013_001_RestoreProsperity make_013_001_RestoreProsperity()
         {
-            var rq = new GC2GS_013_001_RestoreProsperity();
-            return rq;
+            return new GC2GS_013_001_RestoreProsperity();
 
         }
 
         public static GC2GS_013_002_PassiveEffectInfos make_013_002_PassiveEffectInfos()
         {
-            var rq = new GC2GS_013_002_PassiveEffectInfos();
-            return rq;
+            return new GC2GS_013_002_PassiveEffectInfos();
 
         }
 
@@ -70,8 +68,7 @@ namespace SLGGame
 
         public static GC2GS_013_012_FinishCastleFire make_013_012_FinishCastleFire()
         {
-            var rq = new GC2GS_013_012_FinishCastleFire();
-            return rq;
+            return new GC2GS_013_012_FinishCastleFire();
         }
     }
 

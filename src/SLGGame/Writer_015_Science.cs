@@ -38,8 +38,7 @@ namespace SLGGame
         }
         public static GC2GS_015_004_ScienceInfos make_015_004_ScienceInfos()
         {
-            var rq = new GC2GS_015_004_ScienceInfos();
-            return rq;
+            return new GC2GS_015_004_ScienceInfos();
         }
     }
 }

@@ -29,8 +29,7 @@ namespace SLGGame
 		/// </summary>
 		public static GC2GS.p026_ArenaOp.GC2GS_026_001_GetOpponentList make_001_GetOpponentList()
 		{
-			GC2GS.p026_ArenaOp.GC2GS_026_001_GetOpponentList cmd = new GC2GS.p026_ArenaOp.GC2GS_026_001_GetOpponentList();
-			return cmd;
+			return new GC2GS.p026_ArenaOp.GC2GS_026_001_GetOpponentList();
 		}
 
 		#endregion
@@ -97,8 +96,7 @@ namespace SLGGame
 		/// </summary>
 		public static GC2GS.p026_ArenaOp.GC2GS_026_006_ResetChallengeTimes make_006_ResetChallengeTimes()
 		{
-			GC2GS.p026_ArenaOp.GC2GS_026_006_ResetChallengeTimes cmd = new GC2GS.p026_ArenaOp.GC2GS_026_006_ResetChallengeTimes();
-			return cmd;
+			return new GC2GS.p026_ArenaOp.GC2GS_026_006_ResetChallengeTimes();
 		}
 
 		#endregion
@@ -107,8 +105,7 @@ namespace SLGGame
 
 		public static GC2GS.p026_ArenaOp.GC2GS_026_007_ReceiveReward make_007_ReceiveReward()
 		{
-			GC2GS.p026_ArenaOp.GC2GS_026_007_ReceiveReward cmd = new GC2GS.p026_ArenaOp.GC2GS_026_007_ReceiveReward();
-			return cmd;
+			return new GC2GS.p026_ArenaOp.GC2GS_026_007_ReceiveReward();
 		}
 
 		#endregion
@@ -117,8 +114,7 @@ namespace SLGGame
 
 		public static GC2GS.p026_ArenaOp.GC2GS_026_008_GetRankList make_008_GetRankList()
 		{
-			GC2GS.p026_ArenaOp.GC2GS_026_008_GetRankList cmd = new GC2GS.p026_ArenaOp.GC2GS_026_008_GetRankList();
-			return cmd;
+			return new GC2GS.p026_ArenaOp.GC2GS_026_008_GetRankList();
 		}
 
 		#endregion

@@ -13,8 +13,7 @@ namespace SLGGame
 		/// </summary>
 		public static GC2GS.p030_GiftOp.GC2GS_030_001_GiftInfoList make_001_GiftInfoList()
 		{
-			GC2GS.p030_GiftOp.GC2GS_030_001_GiftInfoList cmd = new GC2GS.p030_GiftOp.GC2GS_030_001_GiftInfoList();
-			return cmd;
+			return new GC2GS.p030_GiftOp.GC2GS_030_001_GiftInfoList();
 		}
 
 		#endregion
@@ -68,8 +67,7 @@ namespace SLGGame
 		/// </summary>
 		public static GC2GS.p030_GiftOp.GC2GS_030_005_GainDailyLimitGift make_005_GainDailyLimitGift()
 		{
-			GC2GS.p030_GiftOp.GC2GS_030_005_GainDailyLimitGift cmd = new GC2GS.p030_GiftOp.GC2GS_030_005_GainDailyLimitGift();
-			return cmd;
+			return new GC2GS.p030_GiftOp.GC2GS_030_005_GainDailyLimitGift();
 		}
 
 		#endregion
