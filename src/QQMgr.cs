@@ -281,9 +281,9 @@ public class QQMgr : Singleton<QQMgr>
         // guestuid is only set when binding. Login and ThirdBind leave it at its default.
         if (OperationType == PHPEnumLoginOperationType.bind)
         {
-            // The saved account uid is sent only when the current login type is neither 0 nor
+            // The saved account uid is sent only when the current login type is neither NONE nor
             // GUEST. Otherwise an empty string is sent.
-            if (WCGSDKDataMgr.instance.nowLoginType != 0 && WCGSDKDataMgr.instance.nowLoginType != EWCGAppLoginPlatformType.GUEST)
+            if (WCGSDKDataMgr.instance.nowLoginType != EWCGAppLoginPlatformType.NONE && WCGSDKDataMgr.instance.nowLoginType != EWCGAppLoginPlatformType.GUEST)
             {
                 phpLoginPostData.guestuid = WCGSDKLocalSave.instance.MivitoAccountUid.ToString();
                 Debug.LogWarning("Nolan_________________准备进入绑定流程，当前MivitoAccountUid为：   " + WCGSDKLocalSave.instance.MivitoAccountUid.ToString());

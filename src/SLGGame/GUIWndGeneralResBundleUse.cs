@@ -106,7 +106,7 @@ namespace SLGGame
             if (wndContainer != null)
             {
                 SLGGame.RefData.ArtifactAccessDoc _doc = ArtifactAccessDocTable.ArtifactAccessDocsByKey(refID);
-                if ((sbyte) _doc.Access == 0)
+                if (_doc.Access == EnumArtifactAccess.Item)
                 {
                     // The list is cleared before refilling because it is reused across refreshes;
                     // without the clear, ids from an earlier item or refresh would pile up.

@@ -1295,7 +1295,7 @@ namespace SLGGame
                         }
                         else if (Singleton<WorldMapResource>.instance.showSimulateResource() && _m_WorldEndPos == Singleton<WorldMapResource>.instance.simulateResourceVec)
                         {
-                            if (Singleton<WorldMapResource>.instance.simulateStatus != 0)
+                            if (Singleton<WorldMapResource>.instance.simulateStatus != MarchingStatus.None)
                             {
                                 Debug.LogError("已经有模拟行军的");
                                 return;

@@ -709,7 +709,7 @@ namespace SLGGame
                     // outside the requested region (belong "0" means any region), or if the object
                     // is a resource building and the cell is inside a city's range. belong must be
                     // numeric here, or int.Parse throws.
-                    if (!mapObjsRef.ContainsKey(gridPos) || !mapObjsRef[gridPos].isPlace || (groundMapObjectRef.mapElement != 0 &&
+                    if (!mapObjsRef.ContainsKey(gridPos) || !mapObjsRef[gridPos].isPlace || (groundMapObjectRef.mapElement != EnumMapElement.None &&
                             groundMapObjectRef.mapElement != grandMapSurface.MapElement) || (int.Parse(belong) != 0 &&
                             mapObjsRef[gridPos].belong != int.Parse(belong)) || (IsBelongToResource(groundMapObjectRef.mapObjectElement) &&
                             mapObjsRef[gridPos].RangeInCity > 0))
@@ -722,7 +722,7 @@ namespace SLGGame
                         {
                             Debug.Log($"{gridPos}点不可放置");
                         }
-                        else if (groundMapObjectRef.mapElement != 0 && groundMapObjectRef.mapElement != grandMapSurface.MapElement)
+                        else if (groundMapObjectRef.mapElement != EnumMapElement.None && groundMapObjectRef.mapElement != grandMapSurface.MapElement)
                         {
                             Debug.Log($"前置地形为{groundMapObjectRef.mapElement}，{gridPos}点地形为{grandMapSurface.MapElement}");
                         }

@@ -238,7 +238,7 @@ namespace SLGBattle.View
             ActorViewObj _viewObj = actorViewDic[_logicObj.actorInstance.InstanceId];
             if (HurtTipType == EWCGSpecialHurtTipType.Skill)
             {
-                long _playID = _logicObj.actorInstance.Comp != 0 ? _m_Contexts.logic.battle.DefenceInfo.PlayerID : _m_Contexts.logic.battle.AttackInfo.PlayerID; 
+                long _playID = _logicObj.actorInstance.Comp != Comp.Attacker ? _m_Contexts.logic.battle.DefenceInfo.PlayerID : _m_Contexts.logic.battle.AttackInfo.PlayerID; 
                 if (_playID == SLGGame.Singleton<SLGGame.CharacterMgr>.instance.PlayerId)
                 {
                     int _soundID = SLGGame.TransitionUtil.GetBattleHeroShoutSound(_logicObj.actorInstance.ActorRef.Id, _m_LangInde.AudioFirstId);
@@ -913,7 +913,7 @@ namespace SLGBattle.View
             }
             var _lvRef = SLGGame.RefData.ActorLvlTable.ActorLvlsByKey(_logicEntity.actorInstance.ActorRef.Id);
 
-            var _comp = _logicEntity.actorInstance.Comp != 0 ? EWCGRelationType.Enemy : EWCGRelationType.Self;
+            var _comp = _logicEntity.actorInstance.Comp != Comp.Attacker ? EWCGRelationType.Enemy : EWCGRelationType.Self;
 
             TrueSync.FP _hpV = _logicEntity.actorInstance.Properties.Hp == 0 ? 0 : _logicEntity.actorHp.Hp / _logicEntity.actorInstance.Properties.Hp;
             TrueSync.FP _spV = (float)_logicEntity.actorSp.Sp / SLGGame.RefData.GeneralTable.Instance.HeroAngerMaxValue;
@@ -1467,12 +1467,12 @@ namespace SLGBattle.View
                 {
                     case EWCGSpecialHurtTipType.CRIT:
                         {
-                            HurtTipType = _injuredObj.actorInstance.Comp == 0 ? EWCGSpecialHurtTipType.BECrit : EWCGSpecialHurtTipType.CRIT;
+                            HurtTipType = _injuredObj.actorInstance.Comp == Comp.Attacker ? EWCGSpecialHurtTipType.BECrit : EWCGSpecialHurtTipType.CRIT;
                         }
                         break;
                     case EWCGSpecialHurtTipType.DODGE:
                         {
-                            HurtTipType = _injuredObj.actorInstance.Comp == 0 ? EWCGSpecialHurtTipType.BEDODGE : EWCGSpecialHurtTipType.DODGE;
+                            HurtTipType = _injuredObj.actorInstance.Comp == Comp.Attacker ? EWCGSpecialHurtTipType.BEDODGE : EWCGSpecialHurtTipType.DODGE;
                         }
                         break;
                 }
