@@ -1,4 +1,4 @@
-// Bridge methods that the hotfix hooks of SLGGame/slggame.cs call but no generated part defined; same form as
+// Bridge methods that the hotfix hooks of SLGGame/GUIWndGuildDailyGoalsRewardDonateFlag.cs call but no generated part defined; same form as
 // the generated ones (parameters as object, return type from the hooked method).
 using System;
 using System.Collections.Generic;
