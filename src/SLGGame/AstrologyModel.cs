@@ -193,7 +193,7 @@ namespace SLGGame
 			{
 				return;
 			}
-			bool flag = false;
+			bool alreadyQueued = false;
 			int num = this.upgradeQueue.Count - 1;
 			while (num >= 0)
 			{
@@ -202,12 +202,12 @@ namespace SLGGame
 				// queued twice.
 				if (astrologyItemModel.RefData.Id == _info.RefData.Id)
 				{
-					flag = true;
+					alreadyQueued = true;
 					break;
 				}
 				num--;
 			}
-			if (!flag)
+			if (!alreadyQueued)
 			{
 				this.upgradeQueue.Add(_info);
 			}

@@ -96,8 +96,8 @@ namespace SLGGame
 				{
 					// Only buildings the factory accepts get a bubble; a null result, such as when
 					// the building view is missing, is not stored.
-					bool flag = this.bubbleFactory.IsNeedCreateBubble(buildingInfoByUId);
-					if (flag)
+					bool needCreateBubble = this.bubbleFactory.IsNeedCreateBubble(buildingInfoByUId);
+					if (needCreateBubble)
 					{
 						BuildingBubble value = this.CreateResourcesBubble(buildingInfoByUId);
 						if (value != null)
@@ -219,45 +219,45 @@ namespace SLGGame
 		/// </summary>
 		public int GetResourcesFlyBubbleCount(EnumBuildingType _type, int _resourcesNum)
 		{
-			int num = 0;
+			int bubbleCount = 0;
 			switch (_type)
 			{
 			case EnumBuildingType.GoldMine:
 				if (_resourcesNum > 0 && _resourcesNum < 50)
 				{
-					num = 3;
+					bubbleCount = 3;
 				}
 				else if (_resourcesNum >= 50 && _resourcesNum < 100)
 				{
-					num = 4;
+					bubbleCount = 4;
 				}
 				else if (_resourcesNum >= 100 && _resourcesNum < 500)
 				{
-					num = 5;
+					bubbleCount = 5;
 				}
 				else if (_resourcesNum >= 500 && _resourcesNum < 1000)
 				{
-					num = 6;
+					bubbleCount = 6;
 				}
 				else if (_resourcesNum >= 1000 && _resourcesNum < 5000)
 				{
-					num = 7;
+					bubbleCount = 7;
 				}
 				else if (_resourcesNum >= 5000 && _resourcesNum < 10000)
 				{
-					num = 10;
+					bubbleCount = 10;
 				}
 				else if (_resourcesNum >= 10000 && _resourcesNum < 50000)
 				{
-					num = 12;
+					bubbleCount = 12;
 				}
 				else if (_resourcesNum >= 50000 && _resourcesNum < 100000)
 				{
-					num = 15;
+					bubbleCount = 15;
 				}
 				else if (_resourcesNum >= 100000)
 				{
-					num = 15;
+					bubbleCount = 15;
 				}
 				break;
 			case EnumBuildingType.Sawmill:
@@ -266,43 +266,43 @@ namespace SLGGame
 			case EnumBuildingType.Farm:
 				if (_resourcesNum > 0 && _resourcesNum < 500)
 				{
-					num = 3;
+					bubbleCount = 3;
 				}
 				else if (_resourcesNum >= 500 && _resourcesNum < 1000)
 				{
-					num = 4;
+					bubbleCount = 4;
 				}
 				else if (_resourcesNum >= 1000 && _resourcesNum < 5000)
 				{
-					num = 5;
+					bubbleCount = 5;
 				}
 				else if (_resourcesNum >= 5000 && _resourcesNum < 10000)
 				{
-					num = 6;
+					bubbleCount = 6;
 				}
 				else if (_resourcesNum >= 10000 && _resourcesNum < 50000)
 				{
-					num = 7;
+					bubbleCount = 7;
 				}
 				else if (_resourcesNum >= 50000 && _resourcesNum < 100000)
 				{
-					num = 10;
+					bubbleCount = 10;
 				}
 				else if (_resourcesNum >= 100000 && _resourcesNum < 500000)
 				{
-					num = 12;
+					bubbleCount = 12;
 				}
 				else if (_resourcesNum >= 500000 && _resourcesNum < 1000000)
 				{
-					num = 15;
+					bubbleCount = 15;
 				}
 				else if (_resourcesNum >= 1000000)
 				{
-					num = 15;
+					bubbleCount = 15;
 				}
 				break;
 			}
-			return num;
+			return bubbleCount;
 		}
 
 		/// <summary>
@@ -343,8 +343,8 @@ namespace SLGGame
 			if (baseBuildingModel != null)
 			{
 				this.RemoveBubbleByUid(baseBuildingModel.BuildingUid);
-				bool flag = this.bubbleFactory.IsNeedCreateBubble(baseBuildingModel);
-				if (flag)
+				bool needCreateBubble = this.bubbleFactory.IsNeedCreateBubble(baseBuildingModel);
+				if (needCreateBubble)
 				{
 					BuildingBubble value = this.CreateResourcesBubble(baseBuildingModel);
 					if (value != null)

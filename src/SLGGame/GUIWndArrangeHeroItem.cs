@@ -37,10 +37,10 @@ namespace SLGGame
             // labels, bar or icons are touched, so they keep whatever the slot showed before.
             ALUGUICommon.setGameObjEnable(wnd.goInfo, _info.HeroID != 0);
             General ins = GeneralTable.Instance;
-            int num = ins.HeroUnlockLevel(_index);
+            int unlockLevel = ins.HeroUnlockLevel(_index);
             // The lock depends only on the slot index and player level, so an empty slot can still
             // show as locked.
-            bool isLock = Singleton<CharacterMgr>.instance.PlayerLevel < num;
+            bool isLock = Singleton<CharacterMgr>.instance.PlayerLevel < unlockLevel;
             ALUGUICommon.setGameObjEnable(wnd.goLock, isLock);
 
             if (_info.HeroID != 0)
@@ -55,8 +55,8 @@ namespace SLGGame
                 ALUGUICommon.setLabelTxt(wnd.txtArmyNum, _info.ArmyQuanity.ToString());
                 // Rank bonus shows as "+N" in the hero's quality colour, e.g. stage 3 gives "+3";
                 // zero or less shows nothing.
-                string str = data.RundStage <= 0 ? string.Empty : TransitionUtil.GetHeroQualityString(actorHero.HeroQuality, "+" + data.RundStage);
-                ALUGUICommon.setLabelTxt(wnd.txtLevel,str);
+                string rankBonus = data.RundStage <= 0 ? string.Empty : TransitionUtil.GetHeroQualityString(actorHero.HeroQuality, "+" + data.RundStage);
+                ALUGUICommon.setLabelTxt(wnd.txtLevel,rankBonus);
                 float maxValue = BizHero.GetMaxTroops(_info.HeroID);
                 // Fill ratio, e.g. 1500 troops of a 3000 maximum gives 0.5; a zero maximum shows
                 // an empty bar instead of dividing by zero.

@@ -389,21 +389,21 @@ namespace SLGGame
 				soliderRefData = currentSoliderModel.refData;
 
 				for (int i = 0; i < wnd.starsList.Count; i++) {
-					float num = GetStarAttributeValue(i);
+					float starValue = GetStarAttributeValue(i);
 					RefIcon.SetIcon(attributeIconList [i], GetStarAttributeIcon(i, currentSoliderModel.actorRefData.ArmyKindtype));
 					for (int j = 0; j < wnd.starsList [i].stars.Count; j++) {
 						// Each star shows up to one unit, and whatever is left is a partial fill.
 						// A value of 2.5 fills two stars fully, half fills the third and leaves
 						// the rest empty.
-						if (num >= 1.0f) {
+						if (starValue >= 1.0f) {
 							wnd.starsList [i].stars [j].fillAmount = 1.0f;
-							num--;
-							if (num <= 0) {
-								num = 0;
+							starValue--;
+							if (starValue <= 0) {
+								starValue = 0;
 							}
 						} else {
-							wnd.starsList [i].stars [j].fillAmount = num;
-							num = 0;
+							wnd.starsList [i].stars [j].fillAmount = starValue;
+							starValue = 0;
 						}
 					}
 				}
@@ -731,9 +731,9 @@ namespace SLGGame
                 int itemType = soliderRefData.CruitCost(i).Value.ItemType;
                 // Rounds up the total for the whole batch, the same way the displayed cost is
                 // computed, so the check matches the numbers shown.
-                int num = Mathf.CeilToInt(rate * this.currentSliderNum);
+                int cost = Mathf.CeilToInt(rate * this.currentSliderNum);
                 SLGGame.RefData.Item item = SLGGame.RefData.ItemTable.ItemsByKey(itemType);
-				if (!Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(item.ItemType, num)) {
+				if (!Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(item.ItemType, cost)) {
 					return false;
 				}
 			}
@@ -850,8 +850,8 @@ namespace SLGGame
 				if (i < refData.CruitCostLength) {
                     SLGGame.RefData.StructCostMaterialList costItem = refData.CruitCost(i).Value;
 					float rate = GetPassiveEffectValueFormula(costItem.ItemNum);
-					int num = Mathf.CeilToInt(rate * currentSliderNum);
-					item.InitWnd(refData.CruitCost(i).Value.ItemType, num);
+					int cost = Mathf.CeilToInt(rate * currentSliderNum);
+					item.InitWnd(refData.CruitCost(i).Value.ItemType, cost);
 				}
 			}
 			// Redrawn here because currentCostGold has just changed, not only when the diamond
@@ -896,7 +896,7 @@ namespace SLGGame
 
 		private int GetRecruitNum(SLGGame.RefData.SoliderDoc refData, int maxNum)
 		{
-			int num = 0;
+			int recruitNum = 0;
 			for (int i = 0; i < refData.CruitCostLength; i++) {
                 SLGGame.RefData.Item item = SLGGame.RefData.ItemTable.ItemsByKey(refData.CruitCost(i).Value.ItemType);
                 float rate = GetPassiveEffectValueFormula(refData.CruitCost(i).Value.ItemNum);
@@ -907,25 +907,25 @@ namespace SLGGame
                 int v = (rate != 0) ? (int)(itemAllValue / rate) : 0;
                 // Keeps the smallest count over all cost lines, and the first line always seeds
                 // it, so the result is what the scarcest resource allows.
-                if (v <= num || i == 0)
+                if (v <= recruitNum || i == 0)
                 {
-                    num = v;
+                    recruitNum = v;
                 }
 			}
 
 			// The affordable count is then capped at the capacity limit and floored at one, so the
 			// default pick is never zero even with no resources.
-			num = (num > maxNum) ? maxNum : num;
+			recruitNum = (recruitNum > maxNum) ? maxNum : recruitNum;
 
-			if (num <= 0) {
-				num = 1;
+			if (recruitNum <= 0) {
+				recruitNum = 1;
 			}
-			return num;
+			return recruitNum;
 		}
 
 		private float GetPassiveEffectValueFormula(int _num)
 		{
-            float num = 0;
+            float adjustedCost = 0;
 			float percent = 0;
 			float fixiedValue = 0;
 
@@ -974,8 +974,8 @@ namespace SLGGame
 			}
 			// Cost per troop after effects: a base of 100 with a 0.2 percent effect and a fixed 5
 			// gives 100 * 0.8 - 5 = 75. Callers multiply by the count and round up.
-			num = (_num * (1 - percent) - fixiedValue);
-			return num;
+			adjustedCost = (_num * (1 - percent) - fixiedValue);
+			return adjustedCost;
 		}
 
 		private void SetHeroModel()

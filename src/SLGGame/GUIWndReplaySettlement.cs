@@ -60,8 +60,8 @@ namespace SLGGame
 			ALUGUICommon.setGameObjEnable(base.wnd.goWin, this._m_IsVictory);
 			// The tip is shown only after a won seignior battle, judged by the stage type captured
 			// when the window opened.
-			bool flag = this._m_OldStageType == SLGStageType.SEIGNIOR && this._m_IsVictory;
-			ALUGUICommon.setGameObjEnable(base.wnd.goTip, flag);
+			bool showTip = this._m_OldStageType == SLGStageType.SEIGNIOR && this._m_IsVictory;
+			ALUGUICommon.setGameObjEnable(base.wnd.goTip, showTip);
 		}
 
 		/// <summary>
@@ -144,24 +144,24 @@ namespace SLGGame
 				MailInfo curPlayMailInfo = Singleton<MailMgr>.instance.CurPlayMailInfo;
 				if (curPlayMailInfo != null)
 				{
-					string text = string.Empty;
+					string enemyName = string.Empty;
 					// A monsterID of -1 marks a player opponent; the city garrison and other
 					// monsters get a localized name, the latter with "Lv" and the monster level.
 					if (curPlayMailInfo.monsterID == -1)
 					{
 						if (null != curPlayMailInfo.enemyPlayerBaseInfo)
 						{
-							text = curPlayMailInfo.enemyPlayerBaseInfo.Name;
+							enemyName = curPlayMailInfo.enemyPlayerBaseInfo.Name;
 						}
 					}
 					else if (curPlayMailInfo.monsterID == DmConstant.CityDefendingTroopsId)
 					{
-						text = SLGLanguageSqlite.instance.GetLanguage("WorldCityArmy");
+						enemyName = SLGLanguageSqlite.instance.GetLanguage("WorldCityArmy");
 					}
 					else
 					{
 						GrandMapMonster grandMapMonster = RefData.GrandMapMonsterTable.GrandMapMonstersByKey(curPlayMailInfo.monsterID);
-						text = StringUtil.StringBuild(new object[]
+						enemyName = StringUtil.StringBuild(new object[]
 						{
 							SLGLanguageSqlite.instance.GetLanguage(grandMapMonster.NameKey),
 							"Lv",
@@ -170,7 +170,7 @@ namespace SLGGame
 					}
 					// Enemy heroes go in the first list and own heroes in the second, matching the
 					// seignior branch below.
-					SLGBasicUIWnd<GUIWndArenaDetails, GUIMonoArenaDetails>.instance.ShowWin(this._m_IsVictory, text, curPlayMailInfo.mailDataRecord.EnemyTeamData.HeroList, curPlayMailInfo.mailDataRecord.MyTeamData.HeroList, true, null);
+					SLGBasicUIWnd<GUIWndArenaDetails, GUIMonoArenaDetails>.instance.ShowWin(this._m_IsVictory, enemyName, curPlayMailInfo.mailDataRecord.EnemyTeamData.HeroList, curPlayMailInfo.mailDataRecord.MyTeamData.HeroList, true, null);
 				}
 			}
 			else
@@ -212,8 +212,8 @@ namespace SLGGame
 				MonsterTeam monsterTeam = RefData.MonsterTeamTable.MonsterTeamsByKey(cityMap.RankId);
 				for (int j = 0; j < monsterTeam.MonsterIdLength; j++)
 				{
-					int num = monsterTeam.MonsterId(j);
-					if (num != 0)
+					int monsterId = monsterTeam.MonsterId(j);
+					if (monsterId != 0)
 					{
 						Monster monster = RefData.MonsterTable.MonstersByKey(monsterTeam.MonsterId(j));
 						HeroServerData heroServerData5 = new HeroServerData();

@@ -764,49 +764,49 @@ namespace SLGGame {
             
             [XLua.HotfixAttribute()]
             private float GetAdditionValue(SLGGame.RefData.HeroStar _refData, SLGGame.RefData.EnumAttribute _attrType) {
-                float num = 0;
+                float additionValue = 0;
                 for (int i = 0; i <= _refData.StarLv; i++) {
                     SLGGame.RefData.HeroStar _refdata = SLGGame.RefData.HeroStarTable.HeroStarsByKey(TransitionUtil.GetHeroStarID(hero_id, i));
                     switch (_attrType) {
                         
                         #region 兵力
                         case SLGGame.RefData.EnumAttribute.troops:
-                            num += _refdata.Troops;
+                            additionValue += _refdata.Troops;
                             break;
                         #endregion
 
                         #region 怒气上限
                         case SLGGame.RefData.EnumAttribute.anger:
-                            num += _refdata.Anger;
+                            additionValue += _refdata.Anger;
                             break;
                         #endregion
 
                         #region 会心
                         case SLGGame.RefData.EnumAttribute.critValue:
-                            num += _refdata.CritValue;
+                            additionValue += _refdata.CritValue;
                             break;
                         #endregion
 
                         #region 命中
                         case SLGGame.RefData.EnumAttribute.percisionValue:
-                            num += _refdata.PercisionValue;
+                            additionValue += _refdata.PercisionValue;
                             break;
                         #endregion
 
                         #region 会心抵抗
                         case SLGGame.RefData.EnumAttribute.critResistValue:
-                            num += _refdata.CritResistValue;
+                            additionValue += _refdata.CritResistValue;
                             break;
                         #endregion
 
                         #region 闪避
                         case SLGGame.RefData.EnumAttribute.dodgeValue:
-                            num += _refdata.DodgeValue;
+                            additionValue += _refdata.DodgeValue;
                             break;
                         #endregion
                     }
                 }
-                return num;
+                return additionValue;
             }
             
             [XLua.HotfixAttribute()]
@@ -1523,7 +1523,7 @@ namespace SLGGame {
             
             [XLua.HotfixAttribute()]
             public static int GetSortDataHeroCount(SLGGame.RefData.EnumHeroAttackType _type, int _heroID = 0, bool _only_actived = true) {
-                int num = 0;
+                int heroCount = 0;
                 foreach (KeyValuePair<int, SLGGame.HeroModule.DataHero> kv in HeroModule.HeroPersistent.HaveHeroDict) {
                     if ((_heroID != 0) 
                                 && (_heroID == kv.Key)) {
@@ -1534,9 +1534,9 @@ namespace SLGGame {
                     if ((actorRefdata.HeroAttackType != _type)) {
                         continue;
                     }
-                    num++;
+                    heroCount++;
                 }
-                return num;
+                return heroCount;
             }
             
             [XLua.HotfixAttribute()]

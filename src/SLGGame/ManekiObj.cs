@@ -21,8 +21,8 @@ namespace SLGGame
         {
             this._m_sSfxMgr = _mgr;
             // Gives each object a process-wide increasing serial number.
-            long num = _g_lSerialize++;
-            this._m_lSfxSerialize = num;
+            long serial = _g_lSerialize++;
+            this._m_lSfxSerialize = serial;
             this._m_srSfxRef = _refObj;
             SLGGame.RefData.StructCommonResource? sfxIndex = this._m_srSfxRef.SfxIndex;
             // The cache key comes from SfxIndex, which must have a value or the read throws.
@@ -30,10 +30,10 @@ namespace SLGGame
             this._m_sfxMono = _go;
             this._m_sfxMono.manekiObj = this;
             this.isRandomIdleSfx = false;
-            string str = _refObj.SfxIndex.Value.SubId.ToString();
+            string subIdText = _refObj.SfxIndex.Value.SubId.ToString();
             // The effect counts as a random idle when the last two digits of the sub id are 10 or
             // more; for example, 3012 ends in 12. Sub ids below 10 never qualify.
-            if ((str.Length >= 2) && (int.Parse(str.Substring(str.Length - 2, 2)) >= 10))
+            if ((subIdText.Length >= 2) && (int.Parse(subIdText.Substring(subIdText.Length - 2, 2)) >= 10))
             {
                 this.isRandomIdleSfx = true;
             }
@@ -44,14 +44,14 @@ namespace SLGGame
         public ManekiObj(ManekiMgr _mgr, int _sfxMainId, int _sfxSubId, WCGSfxMono _go, bool _IdleOnly = false)
         {
             this._m_sSfxMgr = _mgr;
-            long num = _g_lSerialize++;
-            this._m_lSfxSerialize = num;
+            long serial = _g_lSerialize++;
+            this._m_lSfxSerialize = serial;
             this._m_lSfxIndex = ALCommon.mergeInt(_sfxMainId, _sfxSubId);
             this._m_sfxMono = _go;
             this._m_sfxMono.manekiObj = this;
             this.isRandomIdleSfx = false;
-            string str = _sfxSubId.ToString();
-            if ((str.Length >= 2) && (int.Parse(str.Substring(str.Length - 2, 2)) >= 10))
+            string subIdText = _sfxSubId.ToString();
+            if ((subIdText.Length >= 2) && (int.Parse(subIdText.Substring(subIdText.Length - 2, 2)) >= 10))
             {
                 this.isRandomIdleSfx = true;
             }

@@ -444,16 +444,16 @@ namespace SLGGame
                 {
                     // Moving the window to the last sibling draws it above the screens already
                     // open.
-                    var obj = _ui.getGameObj();
-                    if (obj != null)
-                        obj.transform.SetAsLastSibling();
+                    var gameObj = _ui.getGameObj();
+                    if (gameObj != null)
+                        gameObj.transform.SetAsLastSibling();
                 }
                 else if (EALUIWndLayer.NOTICE == _ui.wndLayer)
                 {
-                    var obj = _ui.getGameObj();
-                    if (obj != null)
+                    var gameObj = _ui.getGameObj();
+                    if (gameObj != null)
                     {
-                        obj.transform.SetAsLastSibling();
+                        gameObj.transform.SetAsLastSibling();
                     }
                 }
 

@@ -918,17 +918,17 @@ namespace SLGGame
                         if (_tutorialID == 20 && ALSOGlobalSetting.Instance.isBackgroundDownload)
                         {
                             var progress = BackgroundDownloadMgr.Instance.Progress * 100.0f;
-                            var text = progress.ToString("F2") + "%";
-                            Debug.LogFormat("第一次引导战斗结束, 记录后台下载进度 {0}", text);
-                            WCGSingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(string.Empty, EWCGMivitoPHPEventIndex.BackGroundDownload_1, text);
+                            var progressText = progress.ToString("F2") + "%";
+                            Debug.LogFormat("第一次引导战斗结束, 记录后台下载进度 {0}", progressText);
+                            WCGSingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(string.Empty, EWCGMivitoPHPEventIndex.BackGroundDownload_1, progressText);
                         }
 
                         if (_tutorialID == 130 && ALSOGlobalSetting.Instance.isBackgroundDownload)
                         {
                             var progress = BackgroundDownloadMgr.Instance.Progress * 100.0f;
-                            var text = progress.ToString("F2") + "%";
-                            Debug.LogFormat("第一次副本完成, 记录后台下载进度 {0}", text);
-                            WCGSingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(string.Empty, EWCGMivitoPHPEventIndex.BackGroundDownload_3, text);
+                            var progressText = progress.ToString("F2") + "%";
+                            Debug.LogFormat("第一次副本完成, 记录后台下载进度 {0}", progressText);
+                            WCGSingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(string.Empty, EWCGMivitoPHPEventIndex.BackGroundDownload_3, progressText);
                         }
 
 
@@ -942,11 +942,11 @@ namespace SLGGame
                             if (ALSOGlobalSetting.Instance.isBackgroundDownload)
                             {
                                 var progress = BackgroundDownloadMgr.Instance.Progress * 100.0f;
-                                var text = progress.ToString("F2") + "%";
+                                var progressText = progress.ToString("F2") + "%";
 
-                                Debug.LogFormat("强制引导完成, 记录后台下载进度 {0}", text);
+                                Debug.LogFormat("强制引导完成, 记录后台下载进度 {0}", progressText);
 
-                                WCGSingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(Singleton<CharacterMgr>.instance.PlayerId.ToString(), EWCGMivitoPHPEventIndex.UI4002_STAGE_CHG, text + " ping: " + TimeUtil.Ping.ToString());
+                                WCGSingleton<WCGSDKMainId004ProtocolMgr>.instance.processAD(Singleton<CharacterMgr>.instance.PlayerId.ToString(), EWCGMivitoPHPEventIndex.UI4002_STAGE_CHG, progressText + " ping: " + TimeUtil.Ping.ToString());
                             }
                             else
                             {
