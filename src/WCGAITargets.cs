@@ -704,10 +704,10 @@ public class WCGBothConditionObj
         if (idx <= 0)
             return null;
 
-        string str = _str.Substring(0, idx);
+        string typeName = _str.Substring(0, idx);
 
         // An unknown type name throws here, and the caller does not catch it.
-        EWCGBothConditionType parsedType = (EWCGBothConditionType)Enum.Parse(typeof(EWCGBothConditionType), str, true);
+        EWCGBothConditionType parsedType = (EWCGBothConditionType)Enum.Parse(typeof(EWCGBothConditionType), typeName, true);
         string desStr = _str.Substring(idx+1);
         if (parsedType == EWCGBothConditionType.NONE)
             return null;

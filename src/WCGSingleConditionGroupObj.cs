@@ -188,7 +188,7 @@ public class WCGSingleConditionGroupObj
 	/// -1.
 	/// </summary>
 	protected static int _readStringToEnd(string _str, int _startIndex, System.Text.StringBuilder _recBuilder, string _err ){
-		int num = 1;
+		int bracketDepth = 1;
 
 		int idx = _startIndex;
 		char c = '\0';
@@ -214,13 +214,13 @@ public class WCGSingleConditionGroupObj
 
 			c = _str [idx];
 			if (c == _g_bracket_e) {
-				num--;
+				bracketDepth--;
 			}
 			else{
-				num++;
+				bracketDepth++;
 			}
 
-		}while(num > 0);
+		}while(bracketDepth > 0);
 
 		return idx;
 	}

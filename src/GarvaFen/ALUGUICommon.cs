@@ -35,15 +35,15 @@ namespace GarvaFen
             {
                 return;
             }
-            string str = null == _value ? string.Empty : Convert.ToString(_value, CultureInfo.InvariantCulture);
+            string valueText = null == _value ? string.Empty : Convert.ToString(_value, CultureInfo.InvariantCulture);
             if (_label is Text)
             {
-                ((Text)_label).text = str;
+                ((Text)_label).text = valueText;
                 return;
             }
             if (_label is InputField)
             {
-                ((InputField)_label).text = str;
+                ((InputField)_label).text = valueText;
                 return;
             }
             setLabelTxt(_label.gameObject, _value);
@@ -55,23 +55,23 @@ namespace GarvaFen
             {
                 return;
             }
-            string str = null == _value ? string.Empty : Convert.ToString(_value, CultureInfo.InvariantCulture);
+            string valueText = null == _value ? string.Empty : Convert.ToString(_value, CultureInfo.InvariantCulture);
             Text txt = _go.GetComponent<Text>();
             if (null != txt)
             {
-                txt.text = str;
+                txt.text = valueText;
                 return;
             }
             InputField input = _go.GetComponent<InputField>();
             if (null != input)
             {
-                input.text = str;
+                input.text = valueText;
                 return;
             }
             txt = _go.GetComponentInChildren<Text>(true);
             if (null != txt)
             {
-                txt.text = str;
+                txt.text = valueText;
             }
         }
         #endregion

@@ -121,7 +121,7 @@ namespace SLGGame
         //能否升级,依赖科技需达到满级
         public bool IsAchieveRequireLevel()
         {
-            bool flag = false;
+            bool isLow = false;
             // Zero entries in RequireApp are empty slots and are skipped; every real prerequisite
             // must sit exactly one level below this item's level.
             for (int i = 0; i < this.RefData.RequireAppLength; i++)
@@ -136,8 +136,8 @@ namespace SLGGame
                     }
                 }
             }
-            flag = GetApparatusIsLowApparatusBuilding();
-            return flag;
+            isLow = GetApparatusIsLowApparatusBuilding();
+            return isLow;
         }
 
         /// <summary>
@@ -176,8 +176,8 @@ namespace SLGGame
                 int cost = item.CostNum;
 
                 // The total is truncated to int before comparing with the cost.
-                int num = Singleton<CurrencyMgr>.instance.GetItemAllValue(itemType.ItemType);
-                if (num < cost)
+                int ownedCount = Singleton<CurrencyMgr>.instance.GetItemAllValue(itemType.ItemType);
+                if (ownedCount < cost)
                 {
                     return false;
                 }

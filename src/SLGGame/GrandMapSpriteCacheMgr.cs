@@ -13,8 +13,8 @@ namespace SLGGame
         {
             // The pool is sized to one sprite per visible map cell, for both its initial and its
             // maximum count.
-            int num = DmConstant.MapShowWidth * DmConstant.MapShowHeight;
-            this._m_d2DSpriteCache = new GrandMap2DSpriteCache(num, num);
+            int spriteCount = DmConstant.MapShowWidth * DmConstant.MapShowHeight;
+            this._m_d2DSpriteCache = new GrandMap2DSpriteCache(spriteCount, spriteCount);
             this._m_d2DSpriteCache.init(SLGGameCommonInfo.instance.obj.mapSpriteGo);
         }
 

@@ -733,15 +733,15 @@ public int GetUndonePubTaskNum()
             }
             // This count uses the same CanAccept test as GetRefreshTaskCost, so cost =
             // GetUndonePubTaskNum() × PubRefreshCost.
-            int num = 0;
+            int undoneCount = 0;
             foreach (var temp in pubTaskDic)
             {
                 if (temp.Value.taskStatus == PubTaskStatusType.Undone)
                 {
-                    num++;
+                    undoneCount++;
                 }
             }
-            return num;
+            return undoneCount;
         }
 
         #endregion

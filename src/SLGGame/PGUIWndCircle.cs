@@ -84,8 +84,8 @@ namespace SLGGame
                 // included, to the lookup; any other text is shown as given.
                 if(_msg[0] == '#')
                 {
-                    string str = SLGLanguageSqlite.instance.getLanguage(_msg);
-                    _m_monoWnd.msg.text = str;
+                    string localizedMsg = SLGLanguageSqlite.instance.getLanguage(_msg);
+                    _m_monoWnd.msg.text = localizedMsg;
                 }
                 else
                 {

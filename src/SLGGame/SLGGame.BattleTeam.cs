@@ -298,15 +298,15 @@ namespace SLGGame
         /// </summary>
         public int GetBattleTeamHeroCount()
         {
-            int num = 0;
+            int heroCount = 0;
             for (int i = 0; i < HeroList.Count; i++)
             {
                 if (HeroList[i].HeroID != 0)
                 {
-                    num++;
+                    heroCount++;
                 }
             }
-            return num;
+            return heroCount;
         }
 
         /// <summary>

@@ -106,8 +106,8 @@ namespace SLGGame
         bool isInTutorial = Singleton<WCGGame>.instance.isInTutorial;
         if (!isInTutorial)
         {
-            bool flag2 = !WCGCameraController.instance.MainCameraEnable && !MiniWorldMapMgr.instance.IsEnter;
-            if (!flag2)
+            bool isMapInactive = !WCGCameraController.instance.MainCameraEnable && !MiniWorldMapMgr.instance.IsEnter;
+            if (!isMapInactive)
             {
                 // A release decrements and a press increments; the clamp absorbs extra releases,
                 // for example from a press that began while input was ignored.
@@ -118,13 +118,13 @@ namespace SLGGame
                 this.pressCount = 0;
                 MouseOrTouch touch = Singleton<WCGInputListener>.instance.GetTouch(GarvaFen.EALGUIOpButtonType.OP_BTN);
                 MouseOrTouch touch2 = Singleton<WCGInputListener>.instance.GetTouch(GarvaFen.EALGUIOpButtonType.ASSIST_BTN);
-                bool flag3 = touch.pressStarted;
-                if (flag3)
+                bool isOpBtnPressed = touch.pressStarted;
+                if (isOpBtnPressed)
                 {
                     this.pressCount++;
                 }
-                bool flag4 = touch2.pressStarted;
-                if (flag4)
+                bool isAssistBtnPressed = touch2.pressStarted;
+                if (isAssistBtnPressed)
                 {
                     this.pressCount++;
                 }
@@ -148,8 +148,8 @@ namespace SLGGame
                     // Captured at press time so the release can tell whether the gesture started
                     // on the mini-map, even if the mini-map was toggled in between.
                     this.isMiniMap = SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow;
-                    bool flag6 = !this.isMiniMap;
-                    if (flag6)
+                    bool isOffMiniMap = !this.isMiniMap;
+                    if (isOffMiniMap)
                     {
                         Singleton<WorldMapMgr>.instance.isMoving = true;
                     }
@@ -162,8 +162,8 @@ namespace SLGGame
                     if (isSingleClick)
                     {
                         Vector2 pos = this.touchBegin.pos;
-                        bool flag8 = !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow && !this.isMiniMap;
-                        if (flag8)
+                        bool isWorldMapClick = !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow && !this.isMiniMap;
+                        if (isWorldMapClick)
                         {
                             Singleton<WorldMapCameraControl>.instance.RecordBegin(pos, !SLGBasicUIWnd<GUIWndMiniMap, GUIMonoMiniMap>.instance.isShow);
                             Singleton<WorldMapMgr>.instance.OnClick();
@@ -286,8 +286,8 @@ namespace SLGGame
     public override void OnContinuePress(GameObject _go,float _time)
 	{
         // Latches on the first continued-press event; only a release in OnPress clears it.
-        bool flag = !this._m_bIsLongPressTrigger;
-        if (flag)
+        bool isLongPressUntriggered = !this._m_bIsLongPressTrigger;
+        if (isLongPressUntriggered)
         {
             this._m_bIsLongPressTrigger = true;
         }
