@@ -119,8 +119,8 @@ namespace SLGGame
             LoadActorCallBack = _callback;
             // Reloading the hero already shown in the same slot (tutorial or normal) does nothing,
             // but the index, effect flag and callback above are still replaced.
-            var flag = (_isTutorial && _LocalTutorialHeroID == _heroID) || (!_isTutorial && _LocalHeroID == _heroID);
-            if (!flag)
+            var isSameHero = (_isTutorial && _LocalTutorialHeroID == _heroID) || (!_isTutorial && _LocalHeroID == _heroID);
+            if (!isSameHero)
             {
                 if (_isTutorial)
                 {

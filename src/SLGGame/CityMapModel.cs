@@ -247,8 +247,8 @@ namespace SLGGame
             }
             // Free-tile checks run only in check mode; a real write overwrites whatever occupies
             // the tiles.
-            bool flag = !isCheck || IsCanSetByPosition(info, mapInfo, originPos);
-            if (flag) {
+            bool canSet = !isCheck || IsCanSetByPosition(info, mapInfo, originPos);
+            if (canSet) {
                 int[,] mapTerrains = mapInfo.MapTerrains;
                 long[,] buildingTerrains = mapInfo.BuildingTerrains;
                 for (int s = 0; s < info.RefData.SizeX; s++) {

@@ -58,8 +58,8 @@ namespace SLGGame
         /// </summary>
         public void RefresContainer()
         {
-            int num = CastleAppointDocTable.Count / 3;
-            for (int i = 0; i < num; i++)
+            int rowCount = CastleAppointDocTable.Count / 3;
+            for (int i = 0; i < rowCount; i++)
             {
                 // Rows are created only when needed and reused afterward; rows beyond the current
                 // count are hidden, not removed.
@@ -71,7 +71,7 @@ namespace SLGGame
                 _m_wItemList[i].RefreshItem(i * 3);
                 _m_wItemList[i].showWnd();
             }
-            for (int i = num; i < _m_wItemList.Count; i++)
+            for (int i = rowCount; i < _m_wItemList.Count; i++)
             {
                 _m_wItemList[i].hideWnd();
             }

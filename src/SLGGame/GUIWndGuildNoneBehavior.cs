@@ -262,19 +262,19 @@ namespace SLGGame
                 case NoneGuildTogType.CreateGuild:
                     // Default flag text for a new guild: frame, colour and icon entries at index
                     // 0, each written as "MainId:SubId" and separated by ";".
-                    string str = string.Empty;
-                    str += RefData.GeneralTable.Instance.GuildFlagFrame(0).Value.MainId + ":" +
+                    string defaultFlag = string.Empty;
+                    defaultFlag += RefData.GeneralTable.Instance.GuildFlagFrame(0).Value.MainId + ":" +
                            RefData.GeneralTable.Instance.GuildFlagFrame(0).Value.SubId + ";";
-                    str += RefData.GeneralTable.Instance.GuildFlagColor(0).Value.MainId + ":" +
+                    defaultFlag += RefData.GeneralTable.Instance.GuildFlagColor(0).Value.MainId + ":" +
                            RefData.GeneralTable.Instance.GuildFlagColor(0).Value.SubId + ";";
-                    str += RefData.GeneralTable.Instance.GuildFlagIcon(0).Value.MainId + ":" +
+                    defaultFlag += RefData.GeneralTable.Instance.GuildFlagIcon(0).Value.MainId + ":" +
                            RefData.GeneralTable.Instance.GuildFlagIcon(0).Value.SubId;
                     // The default guild language follows the client's language setting, looked up
                     // by its integer value.
                     RefData.GuildLanguageIndex _lan =
                         RefData.GuildLanguageIndexTable.GuildLanguageIndexsByKey((int) Singleton<SettingMgr>.instance
                             .Language);
-                    subWndCreate.RefreshWnd(str,_lan.GuildLanguage);
+                    subWndCreate.RefreshWnd(defaultFlag,_lan.GuildLanguage);
                     break;
                 case NoneGuildTogType.JoinGuild:
 

@@ -95,18 +95,18 @@ namespace SLGGame
         private void refreshWnd(List<int> _itemIdList, List<int> _itemDropNum, int _firstDropNum)
         {
             List<ItemReward> itemRewardList = new List<ItemReward>();
-            int num = 0;
+            int dropNum = 0;
             for (int i = 0; i < _itemIdList.Count; i++)
             {
                 if (i < _itemDropNum.Count)
                 {
-                    num = _itemDropNum[i];
+                    dropNum = _itemDropNum[i];
                 }
                 else
                 {
-                    num = 1;
+                    dropNum = 1;
                 }
-                itemRewardList.Add(new ItemReward(_itemIdList[i], num));
+                itemRewardList.Add(new ItemReward(_itemIdList[i], dropNum));
             }
 
             if (null != _m_wRewardGrid)

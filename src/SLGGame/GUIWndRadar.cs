@@ -64,9 +64,9 @@ namespace SLGGame {
             // The stored string holds one digit per toggle, in array order. For example, "10111"
             // means three monster toggles with the second off, then two resource toggles, both on.
             if (LocalSave.HasKey(saveKey)) {
-                string str = LocalSave.GetString(saveKey);
-                for (int i = 0; i < str.Length && i < radarShowArray.Length; i++) {
-                    radarShowArray[i] = byte.Parse(str[i].ToString());
+                string savedToggles = LocalSave.GetString(saveKey);
+                for (int i = 0; i < savedToggles.Length && i < radarShowArray.Length; i++) {
+                    radarShowArray[i] = byte.Parse(savedToggles[i].ToString());
                 }
                 RefreshShowToggle();
             }

@@ -207,14 +207,14 @@ namespace SLGGame
             {
                 return;
             }
-            string text = string.Empty;
+            string cancelTip = string.Empty;
             BuildingInfo bInfo = currentInfo.RefData;
             if (bInfo.BuildingType == EnumBuildingType.Barracks)
             {
-                text = SLGLanguageSqlite.instance.GetLanguage("BarrackRecuitCancel");
+                cancelTip = SLGLanguageSqlite.instance.GetLanguage("BarrackRecuitCancel");
                 // The cancel request is sent only from the confirm action. Closing the dialog
                 // sends nothing.
-                GUIWndGeneralConfirm.instance.OpenShowInfoWnd(text, () =>
+                GUIWndGeneralConfirm.instance.OpenShowInfoWnd(cancelTip, () =>
                 {
                     // currentInfo is read when the player confirms, not when the button is
                     // clicked.

@@ -594,13 +594,13 @@ namespace SLGGame
                 if ((((this._m_vMailInfo.senderId != Singleton<CharacterMgr>.instance.PlayerId) ? this._m_vMailInfo.senderId : this._m_vMailInfo.receiverId) == info.uid) == true)
                 {
                     this._m_vPlayerInfo = info;
-                    string str = string.Empty;
+                    string guildTag = string.Empty;
                     if (info.guildId != 0L)
                     {
                         // The guild tag is added only when the player is in a guild.
-                        str = StringUtil.StringBuild("[", info.guildCode, "]");
+                        guildTag = StringUtil.StringBuild("[", info.guildCode, "]");
                     }
-                    ALUGUICommon.setLabelTxt(this.wnd.txtSendName, StringUtil.StringBuild(str, info.name));
+                    ALUGUICommon.setLabelTxt(this.wnd.txtSendName, StringUtil.StringBuild(guildTag, info.name));
                     SlgMsgSend.UnregisterMsg(SlgMsgType.GET_OTHERPLAYER_INFO, new MsgCallBack(this.OnRecvGetOtherBaseInfo));
                 }
             }

@@ -623,16 +623,16 @@ namespace SLGGame
                     continue ;
                 }
 
-                int num = _m_AllotSoliderInfoList[i].getQuanity();
-                // armyNum + num, because this hero's first soldier was already taken from the
+                int quantity = _m_AllotSoliderInfoList[i].getQuanity();
+                // armyNum + quantity, because this hero's first soldier was already taken from the
                 // pool. For example, a pool of 10 and two heroes with a cap of 6: the first pass
                 // leaves 8, hero A gets min(6, 9) = 6 and the pool drops by 5 to 3, then hero B
                 // gets min(6, 4) = 4 and the pool drops to 0.
                 int allocateNum = Mathf.Min((int)HeroModule.BizHero.GetMaxTroops(_m_AllotSoliderInfoList[i].getActorId()), 
-                                            armyNum + num);
+                                            armyNum + quantity);
                 _m_AllotSoliderInfoList[i].setQuanity(allocateNum);
 
-                SetTeamCanUseArm(armyType, allocateNum - num);
+                SetTeamCanUseArm(armyType, allocateNum - quantity);
             }
             
             if(_m_AllotSoliderInfoList.Count != 0)

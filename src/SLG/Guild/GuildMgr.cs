@@ -1089,13 +1089,13 @@ namespace SLG.Guild
 
         private static int _countReach(Dictionary<long, SLGGame.GuildGift> _dic)
         {
-            int num = 0;
+            int reachCount = 0;
             foreach (SLGGame.GuildGift gift in _dic.Values)
             {
                 if (gift.state == GuildGiftState.Reach)
-                    num++;
+                    reachCount++;
             }
-            return num;
+            return reachCount;
         }
 
         private void _giftsChanged()
