@@ -112,22 +112,22 @@ public class AppsFlyerMgr : SLGGame.Singleton<AppsFlyerMgr>
     /// </summary>
     public void StepAnalysisSyncPHP(EWCGMivitoPHPEventIndex _index, string _content = "")
     {
-        string num = ((int)_index).ToString();
-        string str = string.Empty;
+        string eventIndex = ((int)_index).ToString();
+        string eventContent = string.Empty;
         // A failure while reading the client version is logged and the event is still sent, with
         // an empty version.
         try
         {
             if (!string.IsNullOrEmpty(WCGSDKDataMgr.instance.clientVersion))
-                str = WCGSDKDataMgr.instance.clientVersion;
+                eventContent = WCGSDKDataMgr.instance.clientVersion;
         }
         catch (System.Exception ex)
         {
             Debug.LogErrorFormat("StepAnalysisSyncPHP埋点时异常:{0}", ex.Message);
         }
         if (!string.IsNullOrEmpty(_content))
-            str = str + ";" + _content;
-        this.SetEventValue(num, "af_content", str);
+            eventContent = eventContent + ";" + _content;
+        this.SetEventValue(eventIndex, "af_content", eventContent);
     }
 
     /// <summary>
@@ -137,10 +137,10 @@ public class AppsFlyerMgr : SLGGame.Singleton<AppsFlyerMgr>
     {
         try
         {
-            string str = AppsFlyer.getAppsFlyerId();
-            if (string.IsNullOrEmpty(str))
+            string appsFlyerId = AppsFlyer.getAppsFlyerId();
+            if (string.IsNullOrEmpty(appsFlyerId))
                 return string.Empty;
-            return str;
+            return appsFlyerId;
         }
         catch
         {

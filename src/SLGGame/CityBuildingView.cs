@@ -576,9 +576,9 @@ namespace SLGGame
 			}
 			if (this._m_a2DModel != null)
 			{
-				bool flag = true;
-				EWCGAnimDirection direction = this.GetDirection(_direction, out flag);
-				this._m_a2DModel.FSM.setFlip(flag);
+				bool flip = true;
+				EWCGAnimDirection direction = this.GetDirection(_direction, out flip);
+				this._m_a2DModel.FSM.setFlip(flip);
 				this._m_a2DModel.FSM.setDirection(direction);
 			}
 			if (this._m_a3DModel != null)
@@ -629,26 +629,26 @@ namespace SLGGame
 			Vector3 forward = WCGCameraController.instance.controlCamera.transform.forward;
 			forward.y = 0f;
 			Vector3 vector = Vector3.Cross(forward, _direction);
-			float num = Vector3.Angle(forward, _direction);
+			float angle = Vector3.Angle(forward, _direction);
 			float y = vector.y;
 			if (y > 0f)
 			{
-				if (num < 22.5f)
+				if (angle < 22.5f)
 				{
 					_flip = true;
 					return EWCGAnimDirection.UP;
 				}
-				if (num < 67.5f)
+				if (angle < 67.5f)
 				{
 					_flip = true;
 					return EWCGAnimDirection.UP_RIGHT;
 				}
-				if (num < 112.5f)
+				if (angle < 112.5f)
 				{
 					_flip = true;
 					return EWCGAnimDirection.RIGHT;
 				}
-				if (num < 157.5f)
+				if (angle < 157.5f)
 				{
 					_flip = true;
 					return EWCGAnimDirection.DOWN_RIGHT;
@@ -658,22 +658,22 @@ namespace SLGGame
 			}
 			else if (y < 0f)
 			{
-				if (num < 22.5f)
+				if (angle < 22.5f)
 				{
 					_flip = true;
 					return EWCGAnimDirection.UP;
 				}
-				if (num < 67.5f)
+				if (angle < 67.5f)
 				{
 					_flip = false;
 					return EWCGAnimDirection.UP_RIGHT;
 				}
-				if (num < 112.5f)
+				if (angle < 112.5f)
 				{
 					_flip = false;
 					return EWCGAnimDirection.RIGHT;
 				}
-				if (num < 157.5f)
+				if (angle < 157.5f)
 				{
 					_flip = false;
 					return EWCGAnimDirection.DOWN_RIGHT;
@@ -683,7 +683,7 @@ namespace SLGGame
 			}
 			else
 			{
-				if (num < 90f)
+				if (angle < 90f)
 				{
 					_flip = true;
 					return EWCGAnimDirection.UP;
@@ -694,60 +694,60 @@ namespace SLGGame
 		}
 
 		/// <summary>
-		/// num is the unsigned angle, from 0 to 180, between the flattened camera forward and world
+		/// cameraAngle is the unsigned angle, from 0 to 180, between the flattened camera forward and world
 		/// forward. Each direction is offset from it, and flip mirrors the offset. For example,
-		/// with num = 45, DOWN_RIGHT without a flip gives a yaw of -90 and with a flip gives 180.
+		/// with cameraAngle = 45, DOWN_RIGHT without a flip gives a yaw of -90 and with a flip gives 180.
 		/// </summary>
 		private Quaternion DirectionToRotation(EWCGAnimDirection direction, bool flip)
 		{
 			Vector3 forward = WCGCameraController.instance.controlCamera.transform.forward;
 			forward.y = 0f;
-			float num = Vector3.Angle(forward, Vector3.forward);
+			float cameraAngle = Vector3.Angle(forward, Vector3.forward);
 			EWCGAnimDirection ewcganimDirection = direction;
 			switch (ewcganimDirection)
 			{
 			case EWCGAnimDirection.NONE:
 				return Quaternion.identity;
 			case EWCGAnimDirection.DOWN:
-				return Quaternion.Euler(0f, num - 180f, 0f);
+				return Quaternion.Euler(0f, cameraAngle - 180f, 0f);
 			case EWCGAnimDirection.DOWN_RIGHT:
 				if (!flip)
 				{
-					return Quaternion.Euler(0f, num - 135f, 0f);
+					return Quaternion.Euler(0f, cameraAngle - 135f, 0f);
 				}
-				return Quaternion.Euler(0f, num + 135f, 0f);
+				return Quaternion.Euler(0f, cameraAngle + 135f, 0f);
 			case EWCGAnimDirection.RIGHT:
 				if (!flip)
 				{
-					return Quaternion.Euler(0f, num - 90f, 0f);
+					return Quaternion.Euler(0f, cameraAngle - 90f, 0f);
 				}
-				return Quaternion.Euler(0f, num + 90f, 0f);
+				return Quaternion.Euler(0f, cameraAngle + 90f, 0f);
 			case EWCGAnimDirection.UP_RIGHT:
 				if (!flip)
 				{
-					return Quaternion.Euler(0f, num - 45f, 0f);
+					return Quaternion.Euler(0f, cameraAngle - 45f, 0f);
 				}
-				return Quaternion.Euler(0f, num + 45f, 0f);
+				return Quaternion.Euler(0f, cameraAngle + 45f, 0f);
 			case EWCGAnimDirection.UP:
-				return Quaternion.Euler(0f, num, 0f);
+				return Quaternion.Euler(0f, cameraAngle, 0f);
 			case EWCGAnimDirection.UP_LEFT:
 				if (!flip)
 				{
-					return Quaternion.Euler(0f, num - 45f, 0f);
+					return Quaternion.Euler(0f, cameraAngle - 45f, 0f);
 				}
-				return Quaternion.Euler(0f, num + 45f, 0f);
+				return Quaternion.Euler(0f, cameraAngle + 45f, 0f);
 			case EWCGAnimDirection.LEFT:
 				if (!flip)
 				{
-					return Quaternion.Euler(0f, num - 90f, 0f);
+					return Quaternion.Euler(0f, cameraAngle - 90f, 0f);
 				}
-				return Quaternion.Euler(0f, num + 90f, 0f);
+				return Quaternion.Euler(0f, cameraAngle + 90f, 0f);
 			case EWCGAnimDirection.DOWN_LEFT:
 				if (!flip)
 				{
-					return Quaternion.Euler(0f, num - 135f, 0f);
+					return Quaternion.Euler(0f, cameraAngle - 135f, 0f);
 				}
-				return Quaternion.Euler(0f, num + 135f, 0f);
+				return Quaternion.Euler(0f, cameraAngle + 135f, 0f);
 			default:
 				return Quaternion.identity;
 			}

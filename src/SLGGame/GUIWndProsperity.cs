@@ -78,11 +78,11 @@ namespace SLGGame
 			float currentProsperity = Singleton<ProsperityModel>.instance.CurrentProsperity;
 			// A max of zero or less is treated as 1 so ratios and the "x/max" text never divide by
 			// zero.
-			int num = (Singleton<ProsperityModel>.instance.MaxProsperity > 0) ? Singleton<ProsperityModel>.instance.MaxProsperity : 1;
+			int maxProsperity = (Singleton<ProsperityModel>.instance.MaxProsperity > 0) ? Singleton<ProsperityModel>.instance.MaxProsperity : 1;
 			ALUGUICommon.setLabelTxt(this.wnd.recoverySpeedTxt, 60);
 			// The timer is shown only while recovering, i.e. below max and the city is not on
 			// fire.
-			ALUGUICommon.setGameObjEnable(this.wnd.recoveryTimeGo, (currentProsperity < num && !Singleton<MainCityModel>.instance.Fire));
+			ALUGUICommon.setGameObjEnable(this.wnd.recoveryTimeGo, (currentProsperity < maxProsperity && !Singleton<MainCityModel>.instance.Fire));
 			ALUGUICommon.setLabelTxt(this.wnd.recoveryTimeTxt, TimeUtil.ConvertSecondsToStringByActivity((int)Singleton<ProsperityModel>.instance.ReversionTime, false));
 			ALUGUICommon.setGameObjEnable(this.wnd.fireTipGo, Singleton<MainCityModel>.instance.Fire);
 			// Labels beyond the table's list length keep whatever text they had.
@@ -112,22 +112,22 @@ namespace SLGGame
 		private void SetCurrentProsperityBonusInfo()
 		{
 			int refIndex = Singleton<ProsperityModel>.instance.GetRefIndex(Singleton<ProsperityModel>.instance.MaxProsperity);
-			int num = (int)Singleton<ProsperityModel>.instance.GetCurrentPer(refIndex);
+			int bonusPer = (int)Singleton<ProsperityModel>.instance.GetCurrentPer(refIndex);
 			int losePer = Singleton<ProsperityModel>.instance.GetLosePer((float)Singleton<ProsperityModel>.instance.CurrentProsperity * 1f / Singleton<ProsperityModel>.instance.MaxProsperity * 10000f);
-			num -= losePer;
+			bonusPer -= losePer;
 			// The sign decides colour and whether "+" is added; negative numbers already carry
 			// their own minus.
-			if (num >= 0)
+			if (bonusPer >= 0)
 			{
 				ALUGUICommon.setLabelTxt(this.wnd.currentTxt, StringUtil.StringBuild(new object[]
 				{
-					100 + num,
+					100 + bonusPer,
 					"%"
 				}));
 				ALUGUICommon.setLabelTxt(this.wnd.currentPerTxt, StringUtil.StringBuild(new object[]
 				{
 					"+",
-					num,
+					bonusPer,
 					"%"
 				}));
 				ALUGUICommon.setUIObjColor(this.wnd.currentTxt, DmConstant.DmColorGreen);
@@ -137,12 +137,12 @@ namespace SLGGame
 			{
 				ALUGUICommon.setLabelTxt(this.wnd.currentTxt, StringUtil.StringBuild(new object[]
 				{
-					100 + num,
+					100 + bonusPer,
 					"%"
 				}));
 				ALUGUICommon.setLabelTxt(this.wnd.currentPerTxt, StringUtil.StringBuild(new object[]
 				{
-					num,
+					bonusPer,
 					"%"
 				}));
 				ALUGUICommon.setUIObjColor(this.wnd.currentTxt, DmConstant.DmColorRed);
@@ -151,18 +151,18 @@ namespace SLGGame
 			// The build and science rows use the tier of the current prosperity, unlike the first
 			// row, which uses the max.
 			refIndex = Singleton<ProsperityModel>.instance.GetRefIndex(Singleton<ProsperityModel>.instance.CurrentProsperity);
-			num = (int)Singleton<ProsperityModel>.instance.GetCurrentPerByBuild(refIndex);
-			if (num >= 0)
+			bonusPer = (int)Singleton<ProsperityModel>.instance.GetCurrentPerByBuild(refIndex);
+			if (bonusPer >= 0)
 			{
 				ALUGUICommon.setLabelTxt(this.wnd.currentBuildTxt, StringUtil.StringBuild(new object[]
 				{
-					100 + num,
+					100 + bonusPer,
 					"%"
 				}));
 				ALUGUICommon.setLabelTxt(this.wnd.currentBuildPerTxt, StringUtil.StringBuild(new object[]
 				{
 					"+",
-					num,
+					bonusPer,
 					"%"
 				}));
 				ALUGUICommon.setUIObjColor(this.wnd.currentBuildTxt, DmConstant.DmColorGreen);
@@ -172,29 +172,29 @@ namespace SLGGame
 			{
 				ALUGUICommon.setLabelTxt(this.wnd.currentBuildTxt, StringUtil.StringBuild(new object[]
 				{
-					100 + num,
+					100 + bonusPer,
 					"%"
 				}));
 				ALUGUICommon.setLabelTxt(this.wnd.currentBuildPerTxt, StringUtil.StringBuild(new object[]
 				{
-					num,
+					bonusPer,
 					"%"
 				}));
 				ALUGUICommon.setUIObjColor(this.wnd.currentBuildTxt, DmConstant.DmColorRed);
 				ALUGUICommon.setUIObjColor(this.wnd.currentBuildPerTxt, DmConstant.DmColorRed);
 			}
-			num = (int)Singleton<ProsperityModel>.instance.GetCurrentPerByScience(refIndex);
-			if (num >= 0)
+			bonusPer = (int)Singleton<ProsperityModel>.instance.GetCurrentPerByScience(refIndex);
+			if (bonusPer >= 0)
 			{
 				ALUGUICommon.setLabelTxt(this.wnd.currentScienceTxt, StringUtil.StringBuild(new object[]
 				{
-					100 + num,
+					100 + bonusPer,
 					"%"
 				}));
 				ALUGUICommon.setLabelTxt(this.wnd.currentSciencePerTxt, StringUtil.StringBuild(new object[]
 				{
 					"+",
-					num,
+					bonusPer,
 					"%"
 				}));
 				ALUGUICommon.setUIObjColor(this.wnd.currentScienceTxt, DmConstant.DmColorGreen);
@@ -204,12 +204,12 @@ namespace SLGGame
 			{
 				ALUGUICommon.setLabelTxt(this.wnd.currentScienceTxt, StringUtil.StringBuild(new object[]
 				{
-					100 + num,
+					100 + bonusPer,
 					"%"
 				}));
 				ALUGUICommon.setLabelTxt(this.wnd.currentSciencePerTxt, StringUtil.StringBuild(new object[]
 				{
-					num,
+					bonusPer,
 					"%"
 				}));
 				ALUGUICommon.setUIObjColor(this.wnd.currentScienceTxt, DmConstant.DmColorRed);
@@ -222,40 +222,40 @@ namespace SLGGame
 		private void SetTargetProsperityBonusInfo()
 		{
 			int refIndex = Singleton<ProsperityModel>.instance.GetRefIndex(Singleton<ProsperityModel>.instance.MaxProsperity);
-			int num = (int)Singleton<ProsperityModel>.instance.GetCurrentPer(refIndex);
+			int bonusPer = (int)Singleton<ProsperityModel>.instance.GetCurrentPer(refIndex);
 			ALUGUICommon.setLabelTxt(this.wnd.targetTxt, StringUtil.StringBuild(new object[]
 			{
-				100 + num,
+				100 + bonusPer,
 				"%"
 			}));
 			ALUGUICommon.setLabelTxt(this.wnd.targetPerTxt, StringUtil.StringBuild(new object[]
 			{
 				"+",
-				num,
+				bonusPer,
 				"%"
 			}));
-			num = (int)Singleton<ProsperityModel>.instance.GetCurrentPerByBuild(refIndex);
+			bonusPer = (int)Singleton<ProsperityModel>.instance.GetCurrentPerByBuild(refIndex);
 			ALUGUICommon.setLabelTxt(this.wnd.targetBuildTxt, StringUtil.StringBuild(new object[]
 			{
-				100 + num,
+				100 + bonusPer,
 				"%"
 			}));
 			ALUGUICommon.setLabelTxt(this.wnd.targetBuildPerTxt, StringUtil.StringBuild(new object[]
 			{
 				"+",
-				num,
+				bonusPer,
 				"%"
 			}));
-			num = (int)Singleton<ProsperityModel>.instance.GetCurrentPerByScience(refIndex);
+			bonusPer = (int)Singleton<ProsperityModel>.instance.GetCurrentPerByScience(refIndex);
 			ALUGUICommon.setLabelTxt(this.wnd.targetScienceTxt, StringUtil.StringBuild(new object[]
 			{
-				100 + num,
+				100 + bonusPer,
 				"%"
 			}));
 			ALUGUICommon.setLabelTxt(this.wnd.targetSciencePerTxt, StringUtil.StringBuild(new object[]
 			{
 				"+",
-				num,
+				bonusPer,
 				"%"
 			}));
 		}
@@ -267,11 +267,11 @@ namespace SLGGame
 		{
 			this.SetCurrentProsperityBonusInfo();
 			float currentProsperity = Singleton<ProsperityModel>.instance.CurrentProsperity;
-			int num = (Singleton<ProsperityModel>.instance.MaxProsperity > 0) ? Singleton<ProsperityModel>.instance.MaxProsperity : 1;
-			float losePer = Singleton<ProsperityModel>.instance.GetLosePer(currentProsperity * 1f / num * 10000f);
+			int maxProsperity = (Singleton<ProsperityModel>.instance.MaxProsperity > 0) ? Singleton<ProsperityModel>.instance.MaxProsperity : 1;
+			float losePer = Singleton<ProsperityModel>.instance.GetLosePer(currentProsperity * 1f / maxProsperity * 10000f);
 			SLGGame.RefData.General instance = SLGGame.RefData.GeneralTable.Instance;
 			// Cost is ceil((max - current) * ProsperityCostFix), e.g. (1000 - 750.5) * 2 = 499.
-			this.currentCostGold = Mathf.CeilToInt((num - currentProsperity) * instance.ProsperityCostFix);
+			this.currentCostGold = Mathf.CeilToInt((maxProsperity - currentProsperity) * instance.ProsperityCostFix);
 			// While the city is on fire, the extinguishing price is added on top of the restore
 			// cost.
 			if (Singleton<MainCityModel>.instance.Fire)
@@ -285,11 +285,11 @@ namespace SLGGame
 			{
 				(int)currentProsperity,
 				"/",
-				num
+				maxProsperity
 			}));
 			// The slider value is the 0..1 fill ratio.
-			this.wnd.progressSlider.value = currentProsperity * 1f / num;
-			ALUGUICommon.setGameObjEnable(this.wnd.buyBtn, currentProsperity < num);
+			this.wnd.progressSlider.value = currentProsperity * 1f / maxProsperity;
+			ALUGUICommon.setGameObjEnable(this.wnd.buyBtn, currentProsperity < maxProsperity);
 		}
 		/// <summary>
 		/// Refreshes every second while recovering. isUpdate allows one last refresh after recovery
@@ -315,8 +315,8 @@ namespace SLGGame
 		}
 		private void _cityFireCallback(object _obj)
 		{
-			int num = (Singleton<ProsperityModel>.instance.MaxProsperity > 0) ? Singleton<ProsperityModel>.instance.MaxProsperity : 1;
-			ALUGUICommon.setGameObjEnable(this.wnd.recoveryTimeGo, Singleton<ProsperityModel>.instance.CurrentProsperity < num && !Singleton<MainCityModel>.instance.Fire);
+			int maxProsperity = (Singleton<ProsperityModel>.instance.MaxProsperity > 0) ? Singleton<ProsperityModel>.instance.MaxProsperity : 1;
+			ALUGUICommon.setGameObjEnable(this.wnd.recoveryTimeGo, Singleton<ProsperityModel>.instance.CurrentProsperity < maxProsperity && !Singleton<MainCityModel>.instance.Fire);
 			ALUGUICommon.setGameObjEnable(this.wnd.fireTipGo, Singleton<MainCityModel>.instance.Fire);
 			// Forces the next tick to refresh, so the cost picks up the fire surcharge change even
 			// when recovery is not running.

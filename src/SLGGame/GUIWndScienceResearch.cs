@@ -185,7 +185,7 @@ namespace SLGGame
 			ScienceDoc refData = this.currentModel.RefData;
 			// True once the topic is at its type's level cap. It then shows only maxGo and hides
 			// both the in-progress and the ready panels, whatever IsUpgrade says.
-			bool flag = refData.ScienceLv >= this.currentModel.TypeRefData.ScienceLvLimt;
+			bool isMaxLevel = refData.ScienceLv >= this.currentModel.TypeRefData.ScienceLvLimt;
 			if (this.currentModel.IsUpgrade)
 			{
 				GarvaFen.ALUGUICommon.setSliderScale(this.wnd.upgradeInfo.upgradeSlider, this.currentModel.GetUpgradeProgress());
@@ -216,18 +216,18 @@ namespace SLGGame
 				this.currentCostGold = PriceExchangeMgr.instance.getImmediatelyCostDiamond(PriceExchangeType.SciencePriceExchange, this.currentModel.RefData, this.upgradeTime, true, 1);
 				this._refreshDiamond(null);
 				// Times are shown only when the required level is met and the cap is not reached.
-				GarvaFen.ALUGUICommon.setGameObjEnable(this.wnd.timeGo.parentGo, this.currentModel.IsAchieveRequireLevel() && !flag);
+				GarvaFen.ALUGUICommon.setGameObjEnable(this.wnd.timeGo.parentGo, this.currentModel.IsAchieveRequireLevel() && !isMaxLevel);
 				GarvaFen.ALUGUICommon.setLabelTxt(this.wnd.timeGo.orginTime, TimeUtil.ConvertSecondsToStringByActivity(this.currentModel.RefData.CostTime, false));
 				GarvaFen.ALUGUICommon.setLabelTxt(this.wnd.timeGo.realTime, TimeUtil.ConvertSecondsToStringByActivity(this.upgradeTime, false));
 			}
 			// This runs on both branches so the help, free and speed buttons match the current
 			// guild state and remaining time.
 			this.ChangeBtn();
-			GarvaFen.ALUGUICommon.setGameObjEnable(this.wnd.maxGo, flag);
-			GarvaFen.ALUGUICommon.setGameObjEnable(this.wnd.upgradeInfo.parentGo, !flag && this.currentModel.IsUpgrade);
-			GarvaFen.ALUGUICommon.setGameObjEnable(this.wnd.upgradeInfo.parentFunGo, !flag && this.currentModel.IsUpgrade);
-			GarvaFen.ALUGUICommon.setGameObjEnable(this.wnd.readyUpgradeInfo.parentGo, !flag && !this.currentModel.IsUpgrade);
-			GarvaFen.ALUGUICommon.setGameObjEnable(this.wnd.readyUpgradeInfo.parentFunGo, !flag && !this.currentModel.IsUpgrade);
+			GarvaFen.ALUGUICommon.setGameObjEnable(this.wnd.maxGo, isMaxLevel);
+			GarvaFen.ALUGUICommon.setGameObjEnable(this.wnd.upgradeInfo.parentGo, !isMaxLevel && this.currentModel.IsUpgrade);
+			GarvaFen.ALUGUICommon.setGameObjEnable(this.wnd.upgradeInfo.parentFunGo, !isMaxLevel && this.currentModel.IsUpgrade);
+			GarvaFen.ALUGUICommon.setGameObjEnable(this.wnd.readyUpgradeInfo.parentGo, !isMaxLevel && !this.currentModel.IsUpgrade);
+			GarvaFen.ALUGUICommon.setGameObjEnable(this.wnd.readyUpgradeInfo.parentFunGo, !isMaxLevel && !this.currentModel.IsUpgrade);
 		}
 		
 		private void ChangeBtn()
@@ -246,8 +246,8 @@ namespace SLGGame
 				// Free finish is offered once the remaining time fits in the character's free
 				// allowance. For example, 240 s left with FreeTime 300 shows freeBtn and hides
 				// speedBtn.
-				bool flag = currentModel.UpgradeTime <= CharacterMgr.instance.FreeTime;
-				if (flag)
+				bool canFinishFree = currentModel.UpgradeTime <= CharacterMgr.instance.FreeTime;
+				if (canFinishFree)
 				{
                     ALUGUICommon.setGameObjEnable(wnd.upgradeInfo.freeBtn, true);
 					ALUGUICommon.setGameObjEnable(wnd.upgradeInfo.speedBtn, false);
@@ -353,11 +353,11 @@ namespace SLGGame
 					}
 					else
 					{
-						string text = SLGLanguageSqlite.instance.getLanguage("BuildingUpgradeConfirm", new object[]
+						string confirmText = SLGLanguageSqlite.instance.getLanguage("BuildingUpgradeConfirm", new object[]
 						{
 							this.currentCostGold
 						});
-                        SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(text, delegate
+                        SLGBasicUIWnd<GUIWndGeneralConfirm, GUIMonoGeneralConfirm>.instance.OpenShowInfoWnd(confirmText, delegate
 						{
 							WCGGSClientListener.instance.sendMesByLog(Writer_015_Science.make_015_001_UpScience(this.currentModel.RefData.Id, 1));
 						}, null, true);

@@ -71,12 +71,12 @@ namespace SLGGame
         /// </summary>
         public int GetTeamCanUseArm(int _armyID)
         {
-            int num = 0;
+            int count = 0;
             if (_m_TeamCanUseArmy.ContainsKey(_armyID))
             {
-                num = _m_TeamCanUseArmy[_armyID];
+                count = _m_TeamCanUseArmy[_armyID];
             }
-            return num;
+            return count;
         }
 
         /// <summary>
@@ -93,12 +93,12 @@ namespace SLGGame
 
         public int GetBackupsCanUseArm(int _armyID)
         {
-            int num = 0;
+            int count = 0;
             if (_m_BackupsCanUseArmy.ContainsKey(_armyID))
             {
-                num = _m_BackupsCanUseArmy[_armyID];
+                count = _m_BackupsCanUseArmy[_armyID];
             }
-            return num;
+            return count;
         }
 
         /// <summary>
@@ -280,9 +280,9 @@ namespace SLGGame
                 if (_m_TeamInfo.HeroList[i].HeroID != 0)
                 {
                     int type = _m_TeamAllocateItemList[i].GetSoldierID();
-                    int num = GetTeamCanUseArm(type);
+                    int available = GetTeamCanUseArm(type);
 
-                    if (num == 0)
+                    if (available == 0)
                     {
                         continue;
                     }
@@ -300,8 +300,8 @@ namespace SLGGame
                 if (_m_TeamInfo.HeroList[i].HeroID != 0)
                 {
                     int type = _m_TeamAllocateItemList[i].GetSoldierID();
-                    int num = GetTeamCanUseArm(type);
-                    if (num == 0)
+                    int available = GetTeamCanUseArm(type);
+                    if (available == 0)
                     {
                         continue;
                     }
@@ -310,7 +310,7 @@ namespace SLGGame
                     int val = _m_TeamAllocateItemList[i].GetTroop();
                     // The cap uses what the hero already holds plus the remaining stock, so only
                     // the difference troop - val is taken from the stock.
-                    int troop = Mathf.Min((int)maxTroop, num + val);
+                    int troop = Mathf.Min((int)maxTroop, available + val);
                     _m_TeamAllocateItemList[i].SetSoliderVale(troop);
                     SetTeamCanUseArm(type, (troop - val));
                 }
