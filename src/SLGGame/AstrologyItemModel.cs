@@ -149,12 +149,12 @@ namespace SLGGame
         {
             // Already learned skills count as unlocked; level 0 skills unlock only when the
             // building requirement is met.
-            bool flag = (this.RefData.SkillLv > 0);
-            if (!flag)
+            bool unlocked = (this.RefData.SkillLv > 0);
+            if (!unlocked)
             {
-                flag = this.IsAchieveRequireLevel();
+                unlocked = this.IsAchieveRequireLevel();
             }
-            return flag;
+            return unlocked;
         }
 
         //能否升级,建筑需达条件
@@ -191,8 +191,8 @@ namespace SLGGame
                 var item = this.RefData.CostType(i).Value;
                 int cost = item.CostNum;
 
-                int num = Singleton<CurrencyMgr>.instance.GetItemAllValue(itemType.ItemType);
-                if (num < cost)
+                int haveNum = Singleton<CurrencyMgr>.instance.GetItemAllValue(itemType.ItemType);
+                if (haveNum < cost)
                 {
                     return false;
                 }

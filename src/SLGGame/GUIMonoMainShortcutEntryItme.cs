@@ -742,14 +742,14 @@ namespace SLGGame
                         if (hospitalModel.BuildingState == ArmyBuildingState.Cure)//医院处于治疗状态
                         {
                             ALUGUICommon.setLabelTxt(timeTxt, TimeUtil.ConvertSecondsToStringByActivity((int)hospitalModel.ManageTime));//刷新时间
-                            int num = hospitalModel.GetCureingAllNum();
+                            int cureNum = hospitalModel.GetCureingAllNum();
                             // The label is rewritten when the count changes or when the row has
                             // just entered stage 1. soliderCount is shared between the cure and
                             // wounded branches.
-                            if(!sldContentIsRefresh | soliderCount !=num)
+                            if(!sldContentIsRefresh | soliderCount !=cureNum)
                             {
-                                ALUGUICommon.setLabelTxt(sldContentTxt, SLGLanguageSqlite.instance.getLanguage("Treatmenting2",num));//治疗中2
-                                soliderCount = num;
+                                ALUGUICommon.setLabelTxt(sldContentTxt, SLGLanguageSqlite.instance.getLanguage("Treatmenting2",cureNum));//治疗中2
+                                soliderCount = cureNum;
                             }
                             slider.value = hospitalModel.GetManageProgress();//刷新进度条
                             ALUGUICommon.setGameObjEnable(soliderTxt, false);
@@ -757,12 +757,12 @@ namespace SLGGame
                         }
                         else//士兵有伤病
                         {
-                            int num = hospitalModel.GetWoundedAllNum();
-                            if (soliderCount != num)
+                            int woundedNum = hospitalModel.GetWoundedAllNum();
+                            if (soliderCount != woundedNum)
                             {
-                                ALUGUICommon.setLabelTxt(soliderTxt, SLGLanguageSqlite.instance.getLanguage("Treatmenting2", num));//治疗中2
+                                ALUGUICommon.setLabelTxt(soliderTxt, SLGLanguageSqlite.instance.getLanguage("Treatmenting2", woundedNum));//治疗中2
                                 ALUGUICommon.setGameObjEnable(soliderTxt, true);
-                                soliderCount = num;
+                                soliderCount = woundedNum;
                             }
                             SetUiStage(2);
                         }

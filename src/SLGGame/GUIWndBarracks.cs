@@ -569,8 +569,8 @@ namespace SLGGame
                     isUnlock = scienceRefData.ScienceLv > 0;
                     if (!isUnlock)
                     {
-                        string str = SLGLanguageSqlite.instance.GetLanguage(scienceItemModel.TypeRefData.ScienceName);
-                        ALUGUICommon.setLabelTxt(wnd.nullTxt, SLGLanguageSqlite.instance.getLanguage("soliderunlocktip",str));
+                        string scienceName = SLGLanguageSqlite.instance.GetLanguage(scienceItemModel.TypeRefData.ScienceName);
+                        ALUGUICommon.setLabelTxt(wnd.nullTxt, SLGLanguageSqlite.instance.getLanguage("soliderunlocktip",scienceName));
                         ALUGUICommon.setGameObjDisable(wnd.readyManageInfo.parentGo);
                         ALUGUICommon.setGameObjEnable(wnd.nullGo);
                         return;
@@ -1091,7 +1091,7 @@ namespace SLGGame
         /// <returns></returns>
         private int GetRecruitNum(SoliderDoc refData, int maxNum)
         {
-            int num = 0;
+            int recruitNum = 0;
             for (int i = 0; i < refData.CruitCostLength; i++)
             {
                 Item itemRefData = ItemTable.ItemsByKey(refData.CruitCost(i).Value.ItemType);
@@ -1104,17 +1104,17 @@ namespace SLGGame
                 // The first cost always sets the value and each later cost can only lower it. The
                 // result is the smallest affordable count across all resources, which is the
                 // bottleneck resource.
-                if(tempMaxNum <= num || i==0)
-                    num = tempMaxNum;
+                if(tempMaxNum <= recruitNum || i==0)
+                    recruitNum = tempMaxNum;
             }
             // The affordable count is capped by the building's limit, then raised to at least 1.
             // The slider therefore never starts at zero, even when nothing is affordable.
-            num = num <= maxNum ? num : maxNum;
-            if (num <= 0)
+            recruitNum = recruitNum <= maxNum ? recruitNum : maxNum;
+            if (recruitNum <= 0)
             {
-                num = 1;
+                recruitNum = 1;
             }
-            return num;
+            return recruitNum;
         }
 
         /// <summary>

@@ -73,20 +73,20 @@ namespace SLGGame
 		public void Initialize(int _armyID)
 		{
 			this._m_ArmyID = _armyID;
-			// flag true means unlocked, so the lock and the jump button show only when it is
+			// Islock gives true when unlocked, so the lock and the jump button show only when it is
 			// false.
-			bool flag = this.Islock(_armyID);
+			bool unlocked = this.Islock(_armyID);
 			Actor actorItemModel = SLGGame.RefData.ActorTable.ActorsByKey(_armyID);
 			SoliderDoc soliderDoc = SLGGame.RefData.SoliderDocTable.SoliderDocsByKey(_armyID);
 			ScienceItemModel currentScienceItemModelBySciencId = Singleton<ScienceModel>.instance.GetCurrentScienceItemModelBySciencId(soliderDoc.LevelScienceId);
 			StructGuildFlag armyFrameTexture = StringUtil.GetArmyFrameTexture(actorItemModel.HeroQuality);
 			string languageStr = SLGLanguageSqlite.instance.getLanguage(actorItemModel.Name);
-			string str;
+			string armyName;
 			// A null science model or level 0 shows the plain name; level 2 shows the name
 			// followed by "+2".
 			if (currentScienceItemModelBySciencId != null && currentScienceItemModelBySciencId.RefData.ScienceLv != 0)
 			{
-				str = StringUtil.StringBuild(new object[]
+				armyName = StringUtil.StringBuild(new object[]
 				{
 					languageStr,
 					"+",
@@ -95,19 +95,19 @@ namespace SLGGame
 			}
 			else
 			{
-				str = languageStr;
+				armyName = languageStr;
 			}
-			string _description = str;
+			string _description = armyName;
 			ALUGUICommon.setLabelTxt(base.wnd.txtName, TransitionUtil.GetHeroQualityString(actorItemModel.HeroQuality, _description));
 			// The sprites are created in _onWndInitDone, so this must not run before the window
 			// init is done.
 			this._m_ArmyIcon.setTexture(actorItemModel.Icon.Value.MainId, actorItemModel.Icon.Value.SubId);
 			this._m_FrameIcon.setTexture(armyFrameTexture.MainId, armyFrameTexture.SubId);
-			ALUGUICommon.setGameObjEnable(base.wnd.goLock, !flag);
-			ALUGUICommon.setGameObjEnable(base.wnd.btnJump, !flag);
-			ALUGUICommon.setGameObjEnable(base.wnd.goFree, flag);
-			ALUGUICommon.setGameObjEnable(base.wnd.goInjured, flag);
-			if (flag)
+			ALUGUICommon.setGameObjEnable(base.wnd.goLock, !unlocked);
+			ALUGUICommon.setGameObjEnable(base.wnd.btnJump, !unlocked);
+			ALUGUICommon.setGameObjEnable(base.wnd.goFree, unlocked);
+			ALUGUICommon.setGameObjEnable(base.wnd.goInjured, unlocked);
+			if (unlocked)
 			{
 				if (soliderDoc.BarracksType == EnumBarracksType.Barracks)
 				{

@@ -59,11 +59,11 @@ namespace SLGGame
 		public bool CanSelectHero(int _heroId)
 		{
 			BattleTeamInfo battleTeamInfo = null;
-			int num = Singleton<BattleTeamMgr>.instance.IsHeroInBattleTeam(_heroId);
+			int teamIndex = Singleton<BattleTeamMgr>.instance.IsHeroInBattleTeam(_heroId);
 			// IsHeroInBattleTeam returns -1 when the hero is in no team, otherwise the team index.
-			if (num != -1)
+			if (teamIndex != -1)
 			{
-				battleTeamInfo = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(num);
+				battleTeamInfo = Singleton<BattleTeamMgr>.instance.GetBattleTeamInfo(teamIndex);
 				if (!battleTeamInfo.IsMarchingFreeExceptGarrison())
 				{
 					SLGBasicUIWnd<GUIWndTipMessage, GUIMonoTipMessage>.instance.showTextInfo(SLGLanguageSqlite.instance.GetLanguage(battleTeamInfo.GetMarchingStatusTip()));

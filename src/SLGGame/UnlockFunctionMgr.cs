@@ -98,7 +98,7 @@ namespace SLGGame
 
         public bool IsUnlock(EnumFunctionType _type, bool _pop = false)
         {
-            bool flag = true;
+            bool unlocked = true;
             if (!FunctionOpenDocTable.ContainsKey((sbyte)_type))
             {
                 return true;
@@ -157,20 +157,20 @@ namespace SLGGame
             {
                 case EnumLimitType.Player:
                     {
-                        flag = Singleton<CharacterMgr>.instance.CheckConsumeLevel(functionOpenDoc.LimitLevel, _pop);
+                        unlocked = Singleton<CharacterMgr>.instance.CheckConsumeLevel(functionOpenDoc.LimitLevel, _pop);
                     }
                     break;
 
                 case EnumLimitType.Castle:
                     {
-                        flag = Singleton<CharacterMgr>.instance.CheckConsumeCastleLevel(functionOpenDoc.LimitLevel, _pop);
+                        unlocked = Singleton<CharacterMgr>.instance.CheckConsumeCastleLevel(functionOpenDoc.LimitLevel, _pop);
                     }
                     break;
 
                 case EnumLimitType.Building:
                     {
-                        flag = Singleton<CityBuildModel>.instance.IsHaveBuildingByRefdataId(functionOpenDoc.LimitLevel);
-                        if (!flag)
+                        unlocked = Singleton<CityBuildModel>.instance.IsHaveBuildingByRefdataId(functionOpenDoc.LimitLevel);
+                        if (!unlocked)
                         {
                             if (_pop)
                             {
@@ -182,7 +182,7 @@ namespace SLGGame
                     break;
                 case EnumLimitType.Tutorial:
                     {
-                        flag = Singleton<TutorialMgr>.instance.GetTutorialInfo(functionOpenDoc.LimitLevel);
+                        unlocked = Singleton<TutorialMgr>.instance.GetTutorialInfo(functionOpenDoc.LimitLevel);
                     }
                     break;
                 case EnumLimitType.Chapter:
@@ -195,17 +195,17 @@ namespace SLGGame
                         bool task = 0 != functionOpenDoc.LimitLevel % 100;
                         bool rewardReceived = TaskStatusType.Recieved == Singleton<TaskNewMgr>.instance.recGuideTaskReward;
                         task = task ? rewardReceived : !rewardReceived;
-                        flag = (Singleton<TaskNewMgr>.instance.curGuideTaskChapter == chapter && task) || Singleton<TaskNewMgr>.instance.curGuideTaskChapter > chapter;
+                        unlocked = (Singleton<TaskNewMgr>.instance.curGuideTaskChapter == chapter && task) || Singleton<TaskNewMgr>.instance.curGuideTaskChapter > chapter;
                     }
                     break;
                 case EnumLimitType.Terrain:
                     {
-                        flag = Singleton<CityMapModel>.instance.GetUnlockTerrainsNum() >= functionOpenDoc.LimitLevel;
+                        unlocked = Singleton<CityMapModel>.instance.GetUnlockTerrainsNum() >= functionOpenDoc.LimitLevel;
                     }
                     break;
                 case EnumLimitType.Power:
                     {
-                        flag = Singleton<CharacterMgr>.instance.Power >= functionOpenDoc.LimitLevel;
+                        unlocked = Singleton<CharacterMgr>.instance.Power >= functionOpenDoc.LimitLevel;
                     }
                     break;
                 case EnumLimitType.Activity:
@@ -231,7 +231,7 @@ namespace SLGGame
 
             // Only rows with State 2 are recorded as displayed when they unlock. Other states are
             // still returned as unlocked but are not recorded.
-            if (flag && functionOpenDoc.State == 2)
+            if (unlocked && functionOpenDoc.State == 2)
             {
                 SetDisplay(_type);
             }
@@ -252,12 +252,12 @@ namespace SLGGame
                 case EnumFunctionType.ActivityFestivalExchange:
                 case EnumFunctionType.ActivityFestivalShop:
                     {
-                        flag = IsUnlockActivity(_type, _pop);
+                        unlocked = IsUnlockActivity(_type, _pop);
                     }
                     break;
             }
 
-            return flag;
+            return unlocked;
         }
 
         public bool IsUnlockActivity(EnumFunctionType _type, bool _pop = false)
@@ -560,7 +560,7 @@ namespace SLGGame
 
         public void ShowUnlock(EnumFunctionType _type, GameObject _go)
         {
-            var flag = IsUnlock(_type);
+            var unlocked = IsUnlock(_type);
             bool isButton = false;
             bool isGrayImage = false;
             switch (_type)
@@ -568,7 +568,7 @@ namespace SLGGame
                 case EnumFunctionType.Manual:
                     {
                         isGrayImage = true;
-                        if (flag)
+                        if (unlocked)
                         {
                             SetDisplay(EnumFunctionType.Manual);
                         }
@@ -576,7 +576,7 @@ namespace SLGGame
                     break;
             }
 
-            if (flag)
+            if (unlocked)
             {
                 // The callback restores the button when the fly-in reaches it. isButton is never
                 // set in this method, so either the image is ungrayed or the object is enabled.

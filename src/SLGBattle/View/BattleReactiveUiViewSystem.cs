@@ -452,8 +452,8 @@ namespace SLGBattle.View
         /// </summary>
         private void UnusualCallBack()
         {
-            string str = SLGLanguageSqlite.instance.GetLanguage("BattleVerificationAbnormal");
-            CYNOTOMesMgr.instance.showOneBtnMes(str, SLGLanguageSqlite.instance.getLanguage("#retry"),() =>
+            string tip = SLGLanguageSqlite.instance.GetLanguage("BattleVerificationAbnormal");
+            CYNOTOMesMgr.instance.showOneBtnMes(tip, SLGLanguageSqlite.instance.getLanguage("#retry"),() =>
             {
                 WCGGStageMain.instance.enterOverDelegate += () =>
                 {
@@ -906,10 +906,10 @@ namespace SLGBattle.View
                 {
                     if (!_m_View._isServerRevert)
                     {
-                        string str = SLGLanguageSqlite.instance.GetLanguage("#LoginConnectionServerFailTip");
+                        string tip = SLGLanguageSqlite.instance.GetLanguage("#LoginConnectionServerFailTip");
                         
                         SLGGame.CYNOTOMesMgr.instance.
-                            showOneBtnMes(str, SLGLanguageSqlite.instance.getLanguage("#retry"), () =>
+                            showOneBtnMes(tip, SLGLanguageSqlite.instance.getLanguage("#retry"), () =>
                             {
                                 WCGLSClientListener.instance.RetryLogin();
                             });
