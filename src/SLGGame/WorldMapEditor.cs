@@ -485,23 +485,23 @@ namespace SLGGame
                 {
                     for (int j = -showHeight / 2; j < showHeight / 2; j++)
                     {
-                        int num7 = (int)(lastCenter.x - dirX * (showWidth / 2 - i)) + edgeShiftX;
-                        int num8 = (int)lastCenter.y + j;
-                        Vector2 oldCoordinate = new Vector2(num7, num8);
+                        int tileX = (int)(lastCenter.x - dirX * (showWidth / 2 - i)) + edgeShiftX;
+                        int tileY = (int)lastCenter.y + j;
+                        Vector2 oldCoordinate = new Vector2(tileX, tileY);
                         // On a diagonal move, a column tile whose row is also leaving the view is
                         // sent to the row it will occupy after the vertical shift. The second pass
-                        // then skips these cells (num12 > 0), so no tile is moved twice.
+                        // then skips these cells (columnOverflow > 0), so no tile is moved twice.
                         if (deltaY != 0)
                         {
-                            int num9 = dirY * ((int)_centerCoordinate.y - num8 + edgeShiftY) - showHeight / 2;
-                            if (num9 > 0)
+                            int rowOverflow = dirY * ((int)_centerCoordinate.y - tileY + edgeShiftY) - showHeight / 2;
+                            if (rowOverflow > 0)
                             {
-                                num8 = (int)lastCenter.y + dirY * (showHeight / 2 + num9) - 1 - edgeShiftY;
+                                tileY = (int)lastCenter.y + dirY * (showHeight / 2 + rowOverflow) - 1 - edgeShiftY;
                             }
                         }
 
-                        num7 = (int)_centerCoordinate.x + dirX * (showWidth / 2 - i - 1) + edgeShiftX;
-                        ReplaceGameObjectByPosition(oldCoordinate, new Vector2(num7, num8));
+                        tileX = (int)_centerCoordinate.x + dirX * (showWidth / 2 - i - 1) + edgeShiftX;
+                        ReplaceGameObjectByPosition(oldCoordinate, new Vector2(tileX, tileY));
                     }
                 }
             }
@@ -512,20 +512,20 @@ namespace SLGGame
                 {
                     for (int l = -showWidth / 2; l < showWidth / 2; l++)
                     {
-                        int num10 = (int)lastCenter.x + l;
-                        int num11 = (int)(lastCenter.y - dirY * (showHeight / 2 - k)) + edgeShiftY;
-                        Vector2 oldCoordinate2 = new Vector2(num10, num11);
+                        int tileX = (int)lastCenter.x + l;
+                        int tileY = (int)(lastCenter.y - dirY * (showHeight / 2 - k)) + edgeShiftY;
+                        Vector2 oldCoordinate2 = new Vector2(tileX, tileY);
                         if (deltaX != 0)
                         {
-                            int num12 = dirX * ((int)_centerCoordinate.x - num10 + edgeShiftX) - showWidth / 2;
-                            if (num12 > 0)
+                            int columnOverflow = dirX * ((int)_centerCoordinate.x - tileX + edgeShiftX) - showWidth / 2;
+                            if (columnOverflow > 0)
                             {
                                 continue;
                             }
                         }
 
-                        num11 = (int)_centerCoordinate.y + dirY * (showHeight / 2 - k - 1) + edgeShiftY;
-                        ReplaceGameObjectByPosition(oldCoordinate2, new Vector2(num10, num11));
+                        tileY = (int)_centerCoordinate.y + dirY * (showHeight / 2 - k - 1) + edgeShiftY;
+                        ReplaceGameObjectByPosition(oldCoordinate2, new Vector2(tileX, tileY));
                     }
                 }
             }
@@ -1095,48 +1095,48 @@ namespace SLGGame
             float epsilon = 1E-06f;
             point.x = ((!(point.x < 0f)) ? (point.x + epsilon) : (point.x - epsilon));
             point.y = ((!(point.y < 0f)) ? (point.y + epsilon) : (point.y - epsilon));
-            float num2 = (int)(point.x / width) * width;
+            float boxX = (int)(point.x / width) * width;
             if (point.x < 0f)
             {
-                num2 -= width;
+                boxX -= width;
             }
 
-            float num3 = (int)(point.y / height) * height;
+            float boxY = (int)(point.y / height) * height;
             if (point.y < 0f)
             {
-                num3 -= height;
+                boxY -= height;
             }
 
             // Boxes with even parity are split by the falling diagonal and boxes with odd parity
             // by the rising one. This follows from the diamond layout.
-            if ((int)(Mathf.Round(Mathf.Abs(num2) / width) % 2f + Mathf.Round(Mathf.Abs(num3) / height) % 2f) % 2 == 0)
+            if ((int)(Mathf.Round(Mathf.Abs(boxX) / width) % 2f + Mathf.Round(Mathf.Abs(boxY) / height) % 2f) % 2 == 0)
             {
-                float num4 = num2 + width - point.x;
-                float num5 = num4 * height / width + num3;
-                if (num5 < point.y)
+                float fromRight = boxX + width - point.x;
+                float diagonalY = fromRight * height / width + boxY;
+                if (diagonalY < point.y)
                 {
-                    num2 += width;
-                    num3 += height;
+                    boxX += width;
+                    boxY += height;
                 }
             }
             else
             {
-                float num6 = point.x - num2;
-                float num7 = num6 * height / width + num3;
-                if (num7 < point.y)
+                float fromLeft = point.x - boxX;
+                float diagonalY = fromLeft * height / width + boxY;
+                if (diagonalY < point.y)
                 {
-                    num3 += height;
+                    boxY += height;
                 }
                 else
                 {
-                    num2 += width;
+                    boxX += width;
                 }
             }
 
             // Solves x = (i + j) and y = (j - i) in box units for i and j.
-            int num8 = (int)((Mathf.Round(num2 / width) - Mathf.Round(num3 / height)) / 2f);
-            int num9 = (int)(Mathf.Round(num3 / height) + num8);
-            return new Vector2(num8, num9);
+            int cellX = (int)((Mathf.Round(boxX / width) - Mathf.Round(boxY / height)) / 2f);
+            int cellY = (int)(Mathf.Round(boxY / height) + cellX);
+            return new Vector2(cellX, cellY);
         }
 
         public Vector3 GetArrayToScreenCoordinates(Vector2 _vec, bool isWorldMap = false)
@@ -1306,47 +1306,47 @@ namespace SLGGame
 
             int.TryParse(appointX, out var result4);
             int.TryParse(appointY, out var result5);
-            int num3;
-            int num4;
+            int column;
+            int row;
             if (result >= 0)
             {
-                int num = (map_Width - result4) / result2;
-                int num2 = map_Width / result2 + 1;
-                if (result <= num)
+                int firstRowEnd = (map_Width - result4) / result2;
+                int stepsPerRow = map_Width / result2 + 1;
+                if (result <= firstRowEnd)
                 {
-                    num3 = result;
-                    num4 = 0;
+                    column = result;
+                    row = 0;
                 }
                 else
                 {
                     result4 = 0;
-                    num3 = (result - num - 1) % num2;
-                    num4 = (result - num - 1) / num2 + 1;
+                    column = (result - firstRowEnd - 1) % stepsPerRow;
+                    row = (result - firstRowEnd - 1) / stepsPerRow + 1;
                 }
             }
             else
             {
-                int num = -result4 / result2;
+                int firstRowEnd = -result4 / result2;
                 if (result4 % result2 != 0)
                 {
-                    num--;
+                    firstRowEnd--;
                 }
 
-                int num2 = map_Width / result2 + 1;
-                if (result >= num)
+                int stepsPerRow = map_Width / result2 + 1;
+                if (result >= firstRowEnd)
                 {
-                    num3 = result;
-                    num4 = 0;
+                    column = result;
+                    row = 0;
                 }
                 else
                 {
                     result4 = map_Width;
-                    num3 = (result - num + 1) % num2;
-                    num4 = (result - num + 1) / num2 - 1;
+                    column = (result - firstRowEnd + 1) % stepsPerRow;
+                    row = (result - firstRowEnd + 1) / stepsPerRow - 1;
                 }
             }
 
-            camera.transform.position = GetArrayToScreenCoordinates(new Vector2(result4 + result2 * num3, result5 + result3 * num4));
+            camera.transform.position = GetArrayToScreenCoordinates(new Vector2(result4 + result2 * column, result5 + result3 * row));
             turnStep = string.Empty + result;
         }
 
