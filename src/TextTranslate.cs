@@ -34,9 +34,9 @@ public class TextTranslate
             return null;
         for (int i = 0; i < _m_lTranslateObjs.Count; i++)
         {
-            string str = _m_lTranslateObjs[i].GetLanguage(_key);
-            if (!string.IsNullOrEmpty(str) && !string.Equals(str, _key, System.StringComparison.OrdinalIgnoreCase))
-                return str;
+            string translation = _m_lTranslateObjs[i].GetLanguage(_key);
+            if (!string.IsNullOrEmpty(translation) && !string.Equals(translation, _key, System.StringComparison.OrdinalIgnoreCase))
+                return translation;
         }
         return null;
     }

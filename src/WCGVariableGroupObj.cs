@@ -202,7 +202,7 @@ public class WCGVariableGroupObj
 	/// after appending the rest of the string.
 	/// </summary>
 	protected static int _readStringToEnd(string _str, int _startIndex, System.Text.StringBuilder _recBuilder, string _err ){
-		int num = 1;
+		int depth = 1;
 
 		int idx = _startIndex;
 		char c = '\0';
@@ -226,13 +226,13 @@ public class WCGVariableGroupObj
 
 			c = _str [idx];
 			if (c == ')') {
-				num--;
+				depth--;
 			}
 			else{
-				num++;
+				depth++;
 			}
 
-		}while(num > 0);
+		}while(depth > 0);
 
 		return idx;
 	}

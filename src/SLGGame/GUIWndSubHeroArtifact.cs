@@ -230,21 +230,21 @@ namespace SLGGame
                 // After sorting, the first candidate is taken as the best one.
                 ItemMgr.SortList(0, ref same_type);
 
-                int flag = 0;
+                int comparison = 0;
                 if (hero_artifact == null)
                 {
-                    // A hero with no artifact accepts any candidate; any positive flag means
+                    // A hero with no artifact accepts any candidate; any positive comparison means
                     // replace.
-                    flag = 2;
+                    comparison = 2;
                 }
                 else
                 {
                     // A positive result means the candidate is better than the worn artifact; zero
                     // or less keeps the worn one.
-                    flag = ItemMgr.ComparerEquipInfo(hero_artifact, same_type[0]);
+                    comparison = ItemMgr.ComparerEquipInfo(hero_artifact, same_type[0]);
                 }
 
-                if (flag > 0)
+                if (comparison > 0)
                 {
                     sids.Add(same_type[0].sid);
                 }

@@ -779,12 +779,12 @@ namespace SLGGame
 		{
 		    // A troop type missing from the squad budget reads as 0, so callers treat it the same
 		    // as an empty pool.
-		    var num = 0;
+		    var count = 0;
 			if (_m_TeamCanUseArmy.ContainsKey(_armyID))
 			{
-				num = _m_TeamCanUseArmy[_armyID];
+				count = _m_TeamCanUseArmy[_armyID];
 			}
-			return num;
+			return count;
 		}
 
 		/// <summary>

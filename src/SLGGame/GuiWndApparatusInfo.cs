@@ -303,15 +303,15 @@ namespace SLGGame
                     var value = GetScienceValue(doc.SciencePlusType,doc.Id,out isValue);
                     if (attriDoc.LevelUpDes)
                     {
-                        string str = SLGLanguageSqlite.instance.GetLanguage(attriDoc.ScienceIntroduce);
+                        string introduce = SLGLanguageSqlite.instance.GetLanguage(attriDoc.ScienceIntroduce);
                         // The introduction is formatted with the level only when it holds a
                         // placeholder, since string.Format on text with braces but no matching
                         // argument would throw.
-                        if (str.Contains("{"))
+                        if (introduce.Contains("{"))
                         {
-                            content[0] = string.Format(str, doc.ScienceLv);
+                            content[0] = string.Format(introduce, doc.ScienceLv);
                         }else{
-                            content[0] = str;
+                            content[0] = introduce;
                         }
                     }else if (isValue)
                     {

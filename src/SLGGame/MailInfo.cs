@@ -172,15 +172,15 @@ namespace SLGGame
         /// </summary>
         public int GetUnReadNum()
         {
-            int num = 0;
+            int unreadNum = 0;
             for (int i = 0; i < subMailList.Count; i++)
             {
                 if (subMailList[i].isRead == false)
                 {
-                    num++;
+                    unreadNum++;
                 }
             }
-            return num;
+            return unreadNum;
         }
         #endregion public method
 

@@ -260,14 +260,14 @@ namespace SLGGame
 
 		public string getLanguage(string _langKey)
 		{
-			string str = GetLanguage(_langKey);
+			string language = GetLanguage(_langKey);
 			// Both branches return the same string.
-			if (str == _langKey)
+			if (language == _langKey)
 			{
-				return str;
+				return language;
 			}
 			else
-				return str;
+				return language;
 		}
 
 		public string getLanguage(string _langKey, params object[] _args)

@@ -134,8 +134,8 @@ namespace SLGGame
                 {
                     GUILayout.BeginHorizontal();
                     float percent = SingletonMonoBehaviour<BackgroundDownloadMgr>.Instance.Progress * 100;
-                    string str = percent.ToString("F2") + "%";
-                    GUILayout.Label("后台下载进度: " + str, lableStyle);
+                    string percentText = percent.ToString("F2") + "%";
+                    GUILayout.Label("后台下载进度: " + percentText, lableStyle);
                     GUILayout.EndHorizontal();
                 }                
             }
