@@ -398,12 +398,12 @@ namespace GarvaFen
             for (var i = 0; i < _raycastResultList.Count; i++)
             {
                 var raycast = _raycastResultList[i];
-                var obj = raycast.gameObject;
-                if (obj != null)
+                var hitObj = raycast.gameObject;
+                if (hitObj != null)
                 {
                     // Only an exact GameObject in the list protects; children of a listed object
                     // do not.
-                    if (raycasterObjList != null && raycasterObjList.Contains(obj))
+                    if (raycasterObjList != null && raycasterObjList.Contains(hitObj))
                     {
                         hideInfo = false;
                         break;

@@ -114,7 +114,7 @@ namespace SLGBattle
                     }
                 }
 
-                bool flag = false;
+                bool shieldImmune = false;
                 // If the effect lists the shield immune state, shields are skipped and the full
                 // damage hits health.
                 if (woundcomp.EffectData.DmgFixImmuneStateTypeLength > 0)
@@ -123,13 +123,13 @@ namespace SLGBattle
                     {
                         if (woundcomp.EffectData.DmgFixImmuneStateType(j) == EnumImmuneEffectType.shield)
                         {
-                            flag = true;
+                            shieldImmune = true;
                             break;
                         }
                     }
                 }
 
-                if (injureEntity.hasShieldManage && injureEntity.shieldManage.ShieldInfoList.Count != 0 && !flag)
+                if (injureEntity.hasShieldManage && injureEntity.shieldManage.ShieldInfoList.Count != 0 && !shieldImmune)
                 {
                     // Shields are used from the end of the list backward, so the most recently
                     // added shield absorbs first. Walking backward keeps lower indices valid when

@@ -45,7 +45,7 @@ namespace SLGGame
             {
                 return;
             }
-            bool flag = false;
+            bool alreadyQueued = false;
             // Duplicates are matched by table Id; a second add of the same Id leaves the queue
             // unchanged but still refreshes the building running count.
             for (int i = upgradeQueue.Count - 1; i >= 0; i--)
@@ -53,11 +53,11 @@ namespace SLGGame
                 ApparatusItemModel info = upgradeQueue[i];
                 if (info.RefData.Id == _info.RefData.Id)
                 {
-                    flag = true;
+                    alreadyQueued = true;
                     break;
                 }
             }
-            if (!flag)
+            if (!alreadyQueued)
             {
                 upgradeQueue.Add(_info);
             }

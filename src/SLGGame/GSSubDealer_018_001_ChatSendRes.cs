@@ -15,8 +15,8 @@ namespace SLGGame
 		{
 			if (_msg.getResultCode() == 3)
 			{
-				string str = SLGLanguageSqlite.instance.GetLanguage("Chatblockinginstructions");
-				SLGBasicUIWnd<GUIWndTipMessage,GUIMonoTipMessage>.instance.showTextInfo(str);
+				string tip = SLGLanguageSqlite.instance.GetLanguage("Chatblockinginstructions");
+				SLGBasicUIWnd<GUIWndTipMessage,GUIMonoTipMessage>.instance.showTextInfo(tip);
 			}
 			else if (_msg.getResultCode() != 0)
 			{

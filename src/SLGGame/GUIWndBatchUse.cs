@@ -122,7 +122,7 @@ namespace SLGGame
 
             curUseNum = 1;
             // Item types with no extra limit keep int.MaxValue, so only the stack count caps them.
-            int num = int.MaxValue;
+            int useLimit = int.MaxValue;
             switch (_item.itemRef.ItemType)
             {
                 case EnumItemType.GiftBundle:
@@ -134,7 +134,7 @@ namespace SLGGame
                         return;
                     }
                     GiftBundle gift = GiftBundleTable.GiftBundlesByKey(itemInfo.itemRef.Id);
-                    num = gift.UseLimit;
+                    useLimit = gift.UseLimit;
                     break;
                 case EnumItemType.RecoverPotion:
 
@@ -155,12 +155,12 @@ namespace SLGGame
 
                     // Rounds up so a partial refill counts as one use: 95 left at 40 per potion
                     // gives 3.
-                    num = Mathf.CeilToInt(residueNum / potion.RecoverPotionValue);
+                    useLimit = Mathf.CeilToInt(residueNum / potion.RecoverPotionValue);
                     break;
             }
             // Capped by the stack count and then raised to at least 1, so the slider always
             // divides by a positive number even when the limit is 0 or negative.
-            maxUseNum = Mathf.Min(num, itemInfo.count);
+            maxUseNum = Mathf.Min(useLimit, itemInfo.count);
             maxUseNum = Mathf.Max(1, maxUseNum);
             UpdateSlider(curUseNum / (float)maxUseNum);
         }

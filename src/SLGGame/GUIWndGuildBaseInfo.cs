@@ -425,16 +425,16 @@ namespace SLGGame
         {
             if (!string.IsNullOrEmpty(_text))
             {
-                string str = Singleton<Translation>.instance.GetTranslatedTextByLitJson(_text);
+                string translatedText = Singleton<Translation>.instance.GetTranslatedTextByLitJson(_text);
                 // If the response can't be parsed, the current label is cached as the
                 // "translation". After that, the toggle switches between two identical texts and
                 // does not download again.
-                if (string.IsNullOrEmpty(str))
+                if (string.IsNullOrEmpty(translatedText))
                 {
-                    str = wnd.txtAnnouncement.text;
+                    translatedText = wnd.txtAnnouncement.text;
                 }
-                _m_vTranslateStr = str;
-                wnd.txtAnnouncement.setLabelTxt(str);
+                _m_vTranslateStr = translatedText;
+                wnd.txtAnnouncement.setLabelTxt(translatedText);
                 wnd.txtTranslateTip.setLabelTxt(SLGLanguageSqlite.instance.GetLanguage("text_translated"));
                 _m_vHasTranslate = true;
             }

@@ -71,8 +71,8 @@ namespace SLGGame
             ALUGUICommon.setLabelTxt(wnd.lblLv, _lv + string.Empty);
             ALUGUICommon.setLabelTxt(wnd.lblName, SLGLanguageSqlite.instance.GetLanguage(_name));
             MonsterInfo info = null;
-            bool flag = Singleton<WorldMapResource>.instance.showSimulateMonster() && Singleton<WorldMapResource>.instance.simulateMonsterVec == _pos;
-            if (flag)
+            bool isSimulated = Singleton<WorldMapResource>.instance.showSimulateMonster() && Singleton<WorldMapResource>.instance.simulateMonsterVec == _pos;
+            if (isSimulated)
             {
                 info = Singleton<WorldMapResource>.instance.simulateMonster;
             }

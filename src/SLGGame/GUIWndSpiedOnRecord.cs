@@ -125,8 +125,8 @@ namespace SLGGame
 			ALUGUICommon.setLabelTxt(wnd.txtSubTitle, _m_vMailInfo.title);
 			// Only the first MaxSpiedOnMailNum sub-reports are shown; any beyond that cap are not
 			// displayed, and an empty list shows no rows.
-			int num = Mathf.Min(DmConstant.MaxSpiedOnMailNum, _m_vMailInfo.subMailList.Count);
-			for (int i = 0; i < num; i++)
+			int shownCount = Mathf.Min(DmConstant.MaxSpiedOnMailNum, _m_vMailInfo.subMailList.Count);
+			for (int i = 0; i < shownCount; i++)
 			{
 				// Row cells are created lazily and kept for reuse, so the list only grows; later
 				// refreshes reuse existing cells instead of instantiating again.
@@ -143,7 +143,7 @@ namespace SLGGame
 			}
 			// Cells left over from a longer earlier report are hidden rather than destroyed, so
 			// they can be reused on the next refresh.
-			for (int j = num; j < _m_wSubRecords.Count; j++)
+			for (int j = shownCount; j < _m_wSubRecords.Count; j++)
 			{
 				_m_wSubRecords[j].hideWnd();
 			}
