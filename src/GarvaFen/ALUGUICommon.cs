@@ -144,6 +144,15 @@ namespace GarvaFen
             setSliderScale(_go.transform, _scale);
         }
 
+        /// <summary>
+        /// The count a slider selects: its scaled value rounded up, except that a value within
+        /// float error of a whole count gives that count (e.g. 0.3 of 10 gives 3, not 4).
+        /// </summary>
+        public static int ceilSliderCount(float _scaled)
+        {
+            return Mathf.Approximately(_scaled, Mathf.Round(_scaled)) ? Mathf.RoundToInt(_scaled) : Mathf.CeilToInt(_scaled);
+        }
+
         public static void setUIObjScale(this GameObject _go, float _scale)
         {
             if (null == _go)

@@ -104,8 +104,7 @@ namespace SLGGame
         {
             // Rounding up maps any slider position above zero to at least one, e.g. rate 0.3 of
             // max 4 gives 2; a value within float error of a whole count is not rounded up.
-            float _scaled = _rate * maxMergeCount;
-            curMergeCount = Mathf.Approximately(_scaled, Mathf.Round(_scaled)) ? Mathf.RoundToInt(_scaled) : Mathf.CeilToInt(_scaled);
+            curMergeCount = ALUGUICommon.ceilSliderCount(_rate * maxMergeCount);
 
             // A slider at zero still means one merge, because a request for zero items is never
             // sent.

@@ -255,8 +255,7 @@ namespace SLGGame
             // Rounding up maps any slider position above zero to at least one item; with max 10, a
             // rate of 0.05 gives 1 and 0.95 gives 10. A value within float error of a whole count
             // is not rounded up.
-            float _scaled = _rate * maxBuyNum;
-            curBuyNum = Mathf.Approximately(_scaled, Mathf.Round(_scaled)) ? Mathf.RoundToInt(_scaled) : Mathf.CeilToInt(_scaled);
+            curBuyNum = ALUGUICommon.ceilSliderCount(_rate * maxBuyNum);
             if (0 == curBuyNum)
                 curBuyNum = 1;
 

@@ -157,8 +157,7 @@ namespace SLGGame {
 		private void UpdateSlider(float _rate) {
 			// Rounding up keeps any nonzero slider at least 1, e.g. rate 0.21 of 10 gives 3, unless
 			// within float error of a whole count; the clamp also maps 0 to 1.
-			float _scaled = _rate * _m_vItemInfo.count;
-			_m_vUseNum = Mathf.Approximately(_scaled, Mathf.Round(_scaled)) ? Mathf.RoundToInt(_scaled) : Mathf.CeilToInt(_scaled);
+			_m_vUseNum = GarvaFen.ALUGUICommon.ceilSliderCount(_rate * _m_vItemInfo.count);
 			_m_vUseNum = Mathf.Clamp(_m_vUseNum, 1, _m_vItemInfo.count);
 			RefreshUseNum();
 		}

@@ -153,8 +153,7 @@ namespace SLGGame
         {
             // Rounds up unless within float error of a whole count, so any nonzero slider position
             // selects at least one unit; the clamp stops float error from exceeding soliderNum.
-            float _scaled = _rate * model.soliderNum;
-            currentNum = Mathf.Approximately(_scaled, Mathf.Round(_scaled)) ? Mathf.RoundToInt(_scaled) : Mathf.CeilToInt(_scaled);
+            currentNum = GarvaFen.ALUGUICommon.ceilSliderCount(_rate * model.soliderNum);
 
             currentNum = (currentNum <= model.soliderNum) ? currentNum : model.soliderNum; 
             // The slider is not reset here since it is the source of the value; the buttons set it
