@@ -273,11 +273,11 @@ namespace SLGGame
                     break;
 
                 case CreateNameType.GuildName:
-					// A rejected name is not submitted. A guild being created passes it on: the create
-					// window marks it illegal and refuses it there.
-					if (nameCheck.checkRes != CheckNameResEnum.Sussess && Singleton<GuildMgr>.instance.IsPresident()) break;
 					if (Singleton<GuildMgr>.instance.IsPresident())
 					{
+						// A rejected name is not submitted. A guild being created passes it on: the create
+						// window marks it illegal and refuses it there.
+						if (nameCheck.checkRes != CheckNameResEnum.Sussess) break;
 						if (Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(EnumItemType.Diamond, GeneralTable.Instance.GuildReNameCost))
 						{
 							btnContent = string.Format(SLGLanguageSqlite.instance.GetLanguage("GuildNameChangeConfirm"), GeneralTable.Instance.GuildReNameCost);
@@ -313,9 +313,9 @@ namespace SLGGame
                     break;
 
                 case CreateNameType.GuildCode:
-					if (nameCheck.checkRes != CheckNameResEnum.Sussess && Singleton<GuildMgr>.instance.IsPresident()) break;
 					if (Singleton<GuildMgr>.instance.IsPresident())
 					{
+						if (nameCheck.checkRes != CheckNameResEnum.Sussess) break;
 						if (Singleton<CurrencyMgr>.instance.IsEnoughCurrencyValue(EnumItemType.Diamond, GeneralTable.Instance.GuildReCodeCost))
 						{
 							btnContent = string.Format(SLGLanguageSqlite.instance.GetLanguage("GuildCodeChangeConfirm"), GeneralTable.Instance.GuildReCodeCost);
