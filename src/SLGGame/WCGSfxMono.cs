@@ -222,6 +222,11 @@ namespace SLGGame
         /// </summary>
         public void ReStart()
         {
+            if (null != gameObject)
+            {
+                gameObject.SetActive(true);
+            }
+            
             Init();
             for (int i = 0; i < particleSystem.Count; i++)
             {
@@ -231,11 +236,6 @@ namespace SLGGame
             for (int i = 0; i < particleSystem.Count; i++)
             {
                 particleSystem[i].Play();
-            }
-            
-            if (null != gameObject)
-            {
-                gameObject.SetActive(true);
             }
         }
 
