@@ -12,6 +12,6 @@ namespace SLGGame
         /// Loaded from the shared asset by the object name below.
         /// </summary>
         public static string assetPath { get { return "ui/ui_game"; } }
-        public static string objName { get { return "Win_MaterialSynthesis "; } }
+        public static string objName { get { return "Win_MaterialSynthesis"; } }
     }
 }
