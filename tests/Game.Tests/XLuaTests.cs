@@ -4,7 +4,7 @@ using XLua;
 using XLua.CSObjectWrap;
 using Xunit;
 
-public class XLuaTests
+[Collection("UnityDataRoot")] public class XLuaTests
 {
     static XLuaTests()
     {
@@ -55,6 +55,36 @@ public class XLuaTests
             var e = Assert.Throws<LuaException>(() => fail());
             Assert.Contains("broken", e.Message);
             Assert.Throws<LuaException>(() => env.DoString("local x = nil; return x.y"));
+        }
+    }
+
+    // With isLuaLoadAB off, the game's loader (LuaMainMono.LuaInit's) reads a module from the loose
+    // scripts under Data/luaScripts ("ui.probe" -> luaScripts/ui/probe.lua), not from the bundle.
+    [Fact]
+    public void LuaLoaderReadsLooseScriptsWhenNotLoadingFromTheBundle()
+    {
+        string oldRoot = UnityEngine.Application.Root;
+        GarvaFen.ALSOGlobalSetting oldSetting = GarvaFen.ALSOGlobalSetting.Instance;
+        string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lua-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            UnityEngine.Application.Root = root;
+            string dir = System.IO.Path.Combine(UnityEngine.Application.dataPath, "luaScripts", "ui");
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "probe.lua"), "return 'loose'");
+            GarvaFen.ALSOGlobalSetting.Instance = UnityEngine.ScriptableObject.CreateInstance<GarvaFen.ALSOGlobalSetting>();
+            GarvaFen.ALSOGlobalSetting.Instance.isLuaLoadAB = false;
+            using (var env = new LuaEnv())
+            {
+                env.AddLoader(new SLGGame.Lua.SlgLuaLoader());
+                Assert.Equal("loose", env.DoString("return require 'ui.probe'")[0]);
+            }
+        }
+        finally
+        {
+            GarvaFen.ALSOGlobalSetting.Instance = oldSetting;
+            UnityEngine.Application.Root = oldRoot;
+            System.IO.Directory.Delete(root, true);
         }
     }
 }

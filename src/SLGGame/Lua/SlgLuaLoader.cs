@@ -14,7 +14,7 @@ namespace SLGGame.Lua
         public SlgLuaLoader()
         {
             bool isLoadAB = ALSOGlobalSetting.Instance.isLuaLoadAB;
-            _loader = new LuaLoaderFromAB();
+            _loader = isLoadAB ? (ILuaLoader)new LuaLoaderFromAB() : new LuaLoaderInEditor();
         }
 
         public IEnumerator dealCoroutine()
