@@ -22,8 +22,8 @@ public class WCGRemarkSysMgr : SLGGame.Singleton<WCGRemarkSysMgr> {
     }
 
     /// <summary>
-    /// The done delegate runs immediately after the request is sent, not when data arrives; it is
-    /// also registered with the info, so it may run twice.
+    /// The done delegate is registered with the info and runs once, when its data arrives; for a
+    /// type already initialised it runs at once.
     /// </summary>
     public void init(EWCGClientDataType _dataType, Action _initDoneDelegate) {
         try {
@@ -42,9 +42,6 @@ public class WCGRemarkSysMgr : SLGGame.Singleton<WCGRemarkSysMgr> {
             }
             _info.regDelegate(_initDoneDelegate);
             _info.sendRequest();
-            if (null != _initDoneDelegate) {
-                _initDoneDelegate();
-            }
         }
         catch (Exception e) {
             Debug.LogErrorFormat("WCGRemarkSysMgr.init exception message:{0}", e.Message);

@@ -51,6 +51,20 @@ using Xunit;
         TextTranslate.instance.RemoveTextAmend(live);
     }
 
+    // The remark data of a type not yet initialised: init's done callback runs once, when the data is
+    // in (getDataObj gives it inside); for a type already initialised it runs at once.
+    [Fact]
+    public void RemarkInitCallsDoneOnceTheDataIsIn()
+    {
+        var remarks = Singleton<WCGRemarkSysMgr>.instance;
+        var ready = new List<bool>();
+        System.Action done = () => ready.Add(null != remarks.getDataObj(EWCGClientDataType.PVE_NEW_CHAPTER_LOCK_CLICK));
+        remarks.init(EWCGClientDataType.PVE_NEW_CHAPTER_LOCK_CLICK, done);
+        Assert.Equal(new[] { true }, ready);
+        remarks.init(EWCGClientDataType.PVE_NEW_CHAPTER_LOCK_CLICK, done);
+        Assert.Equal(new[] { true, true }, ready);
+    }
+
     // FilterWord: after Init reads the word list, a name holding a listed word (any case) is
     // invalid and a clean one is not.
     [Fact]
