@@ -43,8 +43,8 @@ namespace SLGGame
                 soliderAttributeList.Add(new GUIWndTeamSoliderAttribute(wnd.soliderAttributeList[i]));
             }
 
-            _m_Icon = new WCGGuiWndSprite(wnd.imgFrame);
-            _m_Frame = new WCGGuiWndSprite(wnd.imgIcon);
+            _m_Icon = new WCGGuiWndSprite(wnd.imgIcon);
+            _m_Frame = new WCGGuiWndSprite(wnd.imgFrame);
         }
 
         /// <summary>

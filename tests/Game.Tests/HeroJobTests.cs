@@ -424,6 +424,24 @@ namespace Game.Tests
             _m_start.ticks(3);
         }
 
+        // The soldier select window for the first hero's archers (no window of the tree opens it: opened by its ShowWnd): its detail
+        // shows the archers' icon on its icon image and their quality's frame on its frame image.
+        [Fact]
+        public void SoldierSelectShowsTheIconInItsFrame()
+        {
+            int from = _m_start.log.Count;
+            GUIWndSoliderSelect select = GUIWndSoliderSelect.instance;
+            select.ShowWnd(HERO, StandInStartingCity.SOLDIER_ID, 0);
+            _m_start.tickUntil(() => select.isShow && select.wnd.imgIcon.sprite != null && select.wnd.imgFrame.sprite != null);
+            Actor archers = ActorTable.ActorsByKey(StandInStartingCity.SOLDIER_ID);
+            StructGuildFlag frame = StringUtil.GetArmyFrameTexture(archers.HeroQuality);
+            Assert.Equal(WCGGSpriteIndex.getObjName(archers.Icon.Value.MainId, archers.Icon.Value.SubId), select.wnd.imgIcon.sprite.name);
+            Assert.Equal(WCGGSpriteIndex.getObjName(frame.MainId, frame.SubId), select.wnd.imgFrame.sprite.name);
+            Assert.False(_m_start.thrownSince(from));
+            GameStart.press(select.wnd.btnClose);
+            _m_start.ticks(3);
+        }
+
         // The siege engine on the first team and off again (8/5, 8/6): the engine raised one level first if at level 0 (its
         // buttons show above level 0: the ordnance's window, its engine's row opens the engine's window, 3/12); the team window's
         // engine slot (shown) opens the engines, whose equip puts it on the team (8/9) and closes them; the slot then shows the
