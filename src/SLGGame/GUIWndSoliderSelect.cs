@@ -203,9 +203,8 @@ namespace SLGGame
             }
 
             SoliderDoc _selectSolider = SoliderDocTable.SoliderDocsByKey(_m_selectID);
-            // Opens the research for LevelScienceId, the same id whose level is shown as "+N" in
-            // the name.
-            SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance.ShowWnd(_selectSolider.LevelScienceId);
+            // Opens the research for RequireId, the one whose level 0 keeps the type locked (Islock).
+            SLGBasicUIWnd<GUIWndScienceResearch, GUIMonoScienceResearch>.instance.ShowWnd(_selectSolider.RequireId);
         }
 
         void BtnReplaceOnClick(GameObject _go)
