@@ -17,6 +17,6 @@ namespace GarvaFen
         /// <summary> config (PHP) addresses, tried in order </summary>
         public List<string> phpUrlForLoginList = new List<string>();
         /// <summary> guest login's fallback address, used once the configured one keeps failing </summary>
-        public string guestLoginFallbackURL = "http://127.0.0.1/Login/UidRegDm";
+        public string guestLoginFallbackURL = "https://127.0.0.1/Login/UidRegDm";
     }
 }
