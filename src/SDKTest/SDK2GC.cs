@@ -44,8 +44,9 @@ namespace SDKTest {
 		    SDKLogger.LogErrorFormat("-----sdk-登录验证失败:{0}" , _res );
 
 	        //解析joson
-	        WCGSDKReturn_AutoLogin _sdkReturn = JsonMapper.ToObject<WCGSDKReturn_AutoLogin>(_res);
-	        if (_sdkReturn != null) {
+	        WCGSDKReturn_AutoLogin _sdkReturn = null;
+	        try { _sdkReturn = JsonMapper.ToObject<WCGSDKReturn_AutoLogin>(_res); } catch (Exception) { }
+	        if (_sdkReturn != null && _sdkReturn.loginResult != null) {
 	            
                 // The loginResult field is a nested JSON string, so it is parsed a second time.
                 PHPLoginCallBackData _phpLoginCallBackData = JsonMapper.ToObject<PHPLoginCallBackData>(_sdkReturn.loginResult); 
@@ -118,7 +119,8 @@ namespace SDKTest {
 		    SDKLogger.LogErrorFormat("-----sdk-登录验证失败: {0}" , _res );
 			
 	        //解析joson
-	        WCGSDKReturn_LoginFail _loginFail = JsonMapper.ToObject<WCGSDKReturn_LoginFail>(_res);
+	        WCGSDKReturn_LoginFail _loginFail = null;
+	        try { _loginFail = JsonMapper.ToObject<WCGSDKReturn_LoginFail>(_res); } catch (Exception) { }
 	        if (_loginFail != null) {
 	            if ( _loginFail.isCancelLogin == 1 ) {
 	                SDKLogger.LogWarning("...用户在登录时执行取消...");

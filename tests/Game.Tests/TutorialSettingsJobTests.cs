@@ -120,6 +120,37 @@ namespace Game.Tests
                 .Contains("from server:\naddgold 100"));
             DebugCheat.isOpen = false;
         }
+
+        // The SDK test screen's guest login (BtnGuestLogin) while the sign-in address is down (404, its fallback's too):
+        // the failure, a plain error text, leaves the screen with no account and user name.
+        [Fact]
+        public void AFailedGuestLoginOnTheSDKTestScreenClearsItsAccount()
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            WCGSDKLoginPlatformInfo guest = WCGSingleton<WCGSDKDataMgr>.instance.getSDKLoginPlatformInfo(EWCGAppLoginPlatformType.GUEST);
+            GarvaFen.WCGPlatLoginInfo plat = GarvaFen.ALSOGlobalSetting.Instance.platInfo;
+            string url = guest.loginSignUrl, fallback = plat.guestLoginFallbackURL;
+            typeof(WCGSDKLoginPlatformInfo).GetField("_m_sLoginSignUrl", flags).SetValue(guest, url + "/down");
+            plat.guestLoginFallbackURL = url + "/down";
+            SDKTest.SDKLogin_Test screen = new UnityEngine.GameObject("SDKLoginTest").AddComponent<SDKTest.SDKLogin_Test>();
+            screen.accountInfo = screen.gameObject.AddComponent<UnityEngine.UI.Text>();
+            screen.accountInfo.text = "userName: 1";
+            screen.UserName = "1";
+            try
+            {
+                screen.BtnGuestLogin();
+                _m_start.tickUntil(() => screen.UserName == string.Empty);
+                Assert.Equal(string.Empty, screen.accountInfo.text);
+            }
+            finally
+            {
+                typeof(WCGSDKLoginPlatformInfo).GetField("_m_sLoginSignUrl", flags).SetValue(guest, url);
+                plat.guestLoginFallbackURL = fallback;
+                typeof(GuestLogin).GetField("_m_useIp", flags).SetValue(Singleton<GuestLogin>.instance, false);
+                UnityEngine.Object.Destroy(screen.gameObject);
+            }
+        }
+
     }
 
     /// <summary> the language change logs in again: on the shared start before the other job tests </summary>
