@@ -680,9 +680,8 @@ namespace SLGGame
             }
             catch (Exception)
             {
-
+                PermissionCallback(false);
             }
-            PermissionCallback(false);
         }
 
         public static void WechatPayCallback(string _ret)

@@ -151,6 +151,23 @@ namespace Game.Tests
             }
         }
 
+        // The SDK asks the device for the game's permissions (SDKUtils.ReqPermissions, as the SDK init does): a device that
+        // takes the request answers later, by PermissionCallback, so the request itself reports no refusal.
+        [Fact]
+        public void APermissionRequestTheDeviceTakesIsNotRefused()
+        {
+            Func<string, object[], object> sdk = UnityEngine.AndroidJavaStandIns.classes[SDKUtils.sdk_classname];
+            UnityEngine.AndroidJavaStandIns.classes[SDKUtils.sdk_classname] = (_m, _a) => _m == "ReqPermissions" ? null : sdk(_m, _a);
+            try
+            {
+                SDKUtils.ReqPermissions(WCGSDKMainId001ProtocolMgr.instance);
+                Assert.True(WCGSingleton<WCGSDKDataMgr>.instance.isPermissionsSuc);
+            }
+            finally
+            {
+                UnityEngine.AndroidJavaStandIns.classes[SDKUtils.sdk_classname] = sdk;
+            }
+        }
     }
 
     /// <summary> the language change logs in again: on the shared start before the other job tests </summary>
