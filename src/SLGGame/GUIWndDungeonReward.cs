@@ -138,7 +138,10 @@ namespace SLGGame
                     case EnumDungeonsType.Normal:
                         if (i < chapterRef.ChapterNormalRewardLength)
                         {
-                            ItemReward itemReward = new ItemReward();
+                            // The chapter's reward at this index is a chest (a NormalReward row);
+                            // its slot shows the chest's first item.
+                            StructRewardItemlList reward = NormalRewardTable.NormalRewardsByKey(chapterRef.ChapterNormalReward(i)).Reward(0).Value;
+                            ItemReward itemReward = new ItemReward(reward.ItemId, reward.ItemNum);
                             _m_lItemList[i].SetItemData(itemReward, false, true, true);
                             _m_lItemList[i].showWnd();
                         }
@@ -150,7 +153,8 @@ namespace SLGGame
                     case EnumDungeonsType.Elite:
                         if (i < chapterRef.ChapterHeroRewardLength)
                         {                                                      
-                            ItemReward itemReward = new ItemReward();
+                            StructRewardItemlList reward = NormalRewardTable.NormalRewardsByKey(chapterRef.ChapterHeroReward(i)).Reward(0).Value;
+                            ItemReward itemReward = new ItemReward(reward.ItemId, reward.ItemNum);
                             _m_lItemList[i].SetItemData(itemReward, false, true, true);
                             _m_lItemList[i].showWnd();
                         }

@@ -289,6 +289,12 @@ namespace Game.Tests
             _m_start.tickUntil(() => GUIWndChapterBagInfo.instance.isShow);
             GameStart.press(GUIWndChapterBagInfo.instance.wnd.btnReach);
             _m_start.tickUntil(() => box.Box.state == RewardBoxState.Recieved && ItemMgr.instance.GetItemCount(StandInHeroes.RUNE_MATERIAL) == stones + 1);
+            // the chapter's rewards (its reward button, placeholder Win_DungeonReward): a slot a star box, each its rune stone
+            GameStart.press(GUIWndChapter.instance.wnd.btnReward);
+            _m_start.tickUntil(() => GUIWndDungeonReward.instance.isShow);
+            List<GUIWndBackpackItem> rewards = _part<List<GUIWndBackpackItem>>(GUIWndDungeonReward.instance, "_m_lItemList");
+            Assert.Equal(StandInHeroes.CHAPTER_BOX_STARS.Length, rewards.Count(r => r.wnd.gameObject.activeInHierarchy && r.ItemData.itemRef.Id == StandInHeroes.RUNE_MATERIAL));
+            GameStart.press(GUIWndDungeonReward.instance.wnd.btnClose);
             Assert.False(_m_start.thrownSince(from));
             GameStart.press(GUIWndChapter.instance.wnd.btnClose);
             _m_start.ticks(3);
