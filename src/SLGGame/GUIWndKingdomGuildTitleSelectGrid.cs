@@ -50,8 +50,8 @@ namespace SLGGame
 
         /// <summary>
         /// Null clears the grid. Otherwise the caller's list is kept by reference, not copied, so
-        /// later changes to it show up here. The count is set before guildList is replaced, so any
-        /// refresh started by setItemCount still reads the old list.
+        /// later changes to it show up here. guildList is replaced before the count is set, so the
+        /// refresh started by setItemCount reads the new list.
         /// </summary>
         public void RefreshGrid(List<GuildInfo> _infoList)
         {
@@ -59,8 +59,8 @@ namespace SLGGame
                 setItemCount(0);
                 guildList.Clear();
             }else {
-                setItemCount(_infoList.Count);
                 guildList = _infoList;
+                setItemCount(_infoList.Count);
             }
         }
     }

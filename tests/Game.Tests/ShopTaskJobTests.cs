@@ -417,6 +417,12 @@ namespace Game.Tests
             GameStart.press(GUIWndKingdomGuildTitleSelect.instance.wnd.btnSearch);
             GUIMonoKingdomGuildTitleSelectItem[] found = null;
             _m_start.tickUntil(() => (found = GUIWndKingdomGuildTitleSelect.instance.wnd.KingdomGuildTitleSelectGridMono.GetComponentsInChildren<GUIMonoKingdomGuildTitleSelectItem>()).Length > 0);
+            // a search by the second guild's name: its row shows it, not the first search's first guild
+            GUIWndKingdomGuildTitleSelect.instance.wnd.inputGuildName.text = StandInSocial.APPLY_GUILD_NAME;
+            GameStart.press(GUIWndKingdomGuildTitleSelect.instance.wnd.btnSearch);
+            _m_start.tickUntil(() => Singleton<SLG.Guild.GuildMgr>.instance.guildJoinList.Count == 1);
+            _m_start.ticks(3);
+            Assert.Equal(StandInSocial.APPLY_GUILD_NAME, found[0].txtGuildName.text);
             long guild = Singleton<SLG.Guild.GuildMgr>.instance.guildJoinList[0].guildSid;
             Assert.Equal(Singleton<SLG.Guild.GuildMgr>.instance.guildJoinList[0].guildName, found[0].txtGuildName.text);
             GameStart.press(found[0].btnSelect);
