@@ -6,6 +6,8 @@ namespace SLGGame
     {
         /// <summary> the title the prefab carries, read once at init </summary>
         private string title;
+        /// <summary> the caller's title; null (an overload that takes none, opened before the prefab loaded) shows the prefab's </summary>
+        private string curTitle;
         private string content;
         /// <summary> the button labels the short overloads pass; null, so the localized Ok/Cancel show </summary>
         private string rightTip;

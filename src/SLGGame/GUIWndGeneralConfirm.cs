@@ -40,7 +40,7 @@ namespace SLGGame
 
         protected override void _onShowWnd()
         {
-            ALUGUICommon.setLabelTxt(wnd.txtTitle, title);
+            ALUGUICommon.setLabelTxt(wnd.txtTitle, curTitle ?? title);
             ALUGUICommon.setLabelTxt(wnd.txtContent, content);
             ALUGUICommon.setLabelTxt(wnd.txtConfirm, curRightTip);
             ALUGUICommon.setLabelTxt(wnd.txtCancel, curLeftTip);
@@ -146,6 +146,7 @@ namespace SLGGame
             leftCallback = _callbackLeft;
             rightCallback = _callbackRight;
             needClose = _needClose;
+            curTitle = _title;
             content = _content;
 
 

@@ -161,7 +161,8 @@ namespace Game.Tests
             GameStart.press(card.heroMonthlyCardBuyBtn);
             _m_start.tickUntil(() => RechargeGiftMgr.instance.GetMonthlyCardStage(StandInShop.HERO_MONTH_CARD) == 1 && card.heroMonthlyCardRewardBtn.activeSelf);
             StandInStore.paid = false;
-            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);   // a paid guest is asked to bind the account
+            _m_start.tickUntil(() => GUIWndGeneralConfirm.instance.isShow);   // a paid guest is asked to bind the account, under its own title
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("$Bind_on_Accoun"), GUIWndGeneralConfirm.instance.wnd.txtTitle.text);
             GUIWndGeneralConfirm.instance.hideWnd();
 
             // the paid purchase's token handed on again with an order of the king card: not granted, one token one order
