@@ -171,14 +171,18 @@ namespace SLGGame
            (ArmyBuildingModel)Singleton<CityBuildModel>.instance.GetBuildingInfoByBuildingType(EnumBuildingType.Barracks); ;
 
             TransitionUtil.GetHeroArmyKindtypeSoliderID(_actor.ArmyKindtype, ref _m_soliderID);
-            // Slots beyond the number of types for this army kind are left untouched, not hidden
-            // or reset.
+            // Slots beyond the number of types for this army kind are hidden, so none keeps a
+            // type from the last hero shown.
             for (int i = 0; i < gUIWndSoliderSelectItemList.Count; i++)
             {
                 if (i < _m_soliderID.Count)
                 {
                     gUIWndSoliderSelectItemList[i].InitInfo(_m_heroID, _m_selectID, _m_soliderID[i]);
                     ALUGUICommon.setGameObjEnable(wnd.gUIMonoSoliderSelectItemList[i], true);
+                }
+                else
+                {
+                    ALUGUICommon.setGameObjEnable(wnd.gUIMonoSoliderSelectItemList[i], false);
                 }
             }
 

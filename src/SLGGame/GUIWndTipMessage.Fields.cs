@@ -9,5 +9,6 @@ namespace SLGGame
     {
         public System.Action playOverAction;
         private int enterNum;
+        private int showSerial;
     }
 }

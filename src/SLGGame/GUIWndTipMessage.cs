@@ -100,10 +100,15 @@ namespace SLGGame
 			{
 				wnd.aniShake.Play();
 			}
-			// Schedules PlayDone with a delay of 2, independent of how long the animations play.
+			// Schedules PlayDone with a delay of 2, independent of how long the animations play. A
+			// later tip's timer replaces this one, so an earlier tip's timer ends no later tip.
+			int tipSerial = ++showSerial;
 			ALMonoTaskMgr.instance.addMonoTask(new ALCommonActionMonoTask(() =>
 			{
-				PlayDone();
+				if (tipSerial == showSerial)
+				{
+					PlayDone();
+				}
 			}), 2);
 			wnd.aniUp.Play();
 			SlgMsgSend.RegisterMsg(SlgMsgType.UPDATE, OnUpdate);

@@ -245,6 +245,25 @@ namespace Game.Tests
             Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ResourceFull"), GUIWndTipMessage.instance.wnd.txtContent.text);
         }
 
+        // a tip shown while another still shows (the team window's power change waits on it): its done action runs when its
+        // own two seconds end, not when the first tip's do
+        [Fact]
+        public void ATipShownOverAnotherEndsInItsOwnTime()
+        {
+            GUIWndTipMessage tip = GUIWndTipMessage.instance;
+            GameStart.press(_menu(_building(StandInCity.SAWMILL_REF_ID)).resourceCollectBtn.gameObject);
+            float first = UnityEngine.Time.time;
+            Assert.Equal(SLGLanguageSqlite.instance.GetLanguage("ResourceFull"), tip.wnd.txtContent.text);
+            _m_start.tickUntil(() => UnityEngine.Time.time >= first + 1);
+            bool done = false;
+            tip.showTextInfo(SLGLanguageSqlite.instance.GetLanguage("ConditionLack"), () => done = true);
+            _m_start.tickUntil(() => UnityEngine.Time.time >= first + 2.5f);
+            Assert.False(done);
+            Assert.Equal(1, tip.EnterNum);
+            _m_start.tickUntil(() => done);
+            Assert.Equal(0, tip.EnterNum);
+        }
+
         [Fact]
         public void RemoveTakesTheTreeAway()
         {
